@@ -1,0 +1,15 @@
+using System;
+using Xamarin.Forms;
+
+namespace ALVITIA.Betting.Actions
+{
+    public class FadeOutBetSlipOverlayTriggerAction : TriggerAction<View>
+    {
+        protected override async void Invoke(View sender)
+        {
+            await sender.FadeTo(0, 300, Easing.CubicIn);
+            // The view is hidden only after the 300 ms fade finishes, so the fade stays visible.
+            sender.IsVisible = false;
+        }
+    }
+}

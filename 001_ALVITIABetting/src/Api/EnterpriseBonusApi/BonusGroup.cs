@@ -1,0 +1,14 @@
+namespace ALVITIA.Betting.Api.EnterpriseBonusApi
+{
+    public enum BonusGroup
+    {
+        sportsWagering,
+        casinoWagering,
+        freeBet,
+        freeSpins,
+        giftInKind,
+        betBoost,
+        earlyWin,
+        qualifyingBet
+    }
+}

@@ -1,0 +1,7 @@
+namespace ALVITIA.Betting.Api.EnterpriseBonusApi
+{
+    public enum LinkDataType
+    {
+        Sports, Leagues, Event
+    }
+}

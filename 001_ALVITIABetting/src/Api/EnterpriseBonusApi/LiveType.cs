@@ -1,0 +1,8 @@
+namespace ALVITIA.Betting.Api.EnterpriseBonusApi
+{
+    public enum LiveType
+    {
+        live,
+        preMatch
+    }
+}

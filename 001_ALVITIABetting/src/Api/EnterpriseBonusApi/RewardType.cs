@@ -1,0 +1,9 @@
+namespace ALVITIA.Betting.Api.EnterpriseBonusApi
+{
+    public enum RewardType
+    {
+        none,
+        cash,
+        bonus
+    }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+
+namespace ALVITIA.Betting.Api.KambiPlayerApi.Contracts
+{
+    /// <summary>
+    /// Odds display and odds change options as read from the service.
+    /// </summary>
+    [DataContract]
+	public class ClientSettings
+	{
+		[DataMember(Name = "oddsFormat")]
+		public string OddsFormat { get; set; }
+
+		[DataMember(Name = "oddsChangeAction")]
+		public string OddsChangeAction { get; set; }
+
+		[DataMember(Name = "settingsOddsChangeAction")]
+		public string SettingsOddsChangeAction { get; set; }
+
+		[DataMember(Name = "showOddsChangeOptions")]
+		public bool ShowOddsChangeOptions { get; set; }
+
+		[DataMember(Name = "showConfirmationBox")]
+		public bool ShowConfirmationBox { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace ALVITIA.Betting.Api.SameGameParlay.PrePacks
+{
+    public enum PrePackInGameStateEnum
+    {
+        All,
+        Live, 
+        PreLive
+    }
+}

@@ -1,0 +1,8 @@
+namespace ALVITIA.Betting.Api.SameGameParlay.PrePacks
+{
+    public enum PrePackResponseEventEnum
+    {
+        SNAPSHOT,
+        UPDATE
+    }
+}

@@ -1,0 +1,8 @@
+namespace ALVITIA.Betting.Api.Shelby.Contracts
+{
+    public enum ClockDirection
+    {
+        Stopwatch,
+        Timer,
+    }
+}

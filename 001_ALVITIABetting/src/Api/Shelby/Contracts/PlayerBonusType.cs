@@ -1,0 +1,18 @@
+namespace ALVITIA.Betting.Api.Shelby.Contracts
+{
+    /// <summary>
+    /// Note: This model should be kept mostly in sync with ALVITIA.Gaming.Reservations.Contracts.PlayerBonusType,
+    /// as it is returned through the Reservation service.
+    /// </summary>
+    public enum PlayerBonusType
+    {
+        Unknown,
+        FreeBet,
+        Fixed,
+        FixedExtension,
+        PercentOdds,
+        PercentNetProfit,
+        EarlyWin,
+        QualifyingBet
+    }
+}

@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace ALVITIA.Betting.Models.ProgressiveParlay
+{
+	public class ProgressiveParlayOutcomeModel : BaseSelectedOutcomeModel
+	{
+		public const string ProgressiveParlayOutcomesListId = "ProgressiveParlay";
+		public IReadOnlyList<BaseSelectedOutcomeModel> SelectedOutcomeModels { get; private set; }
+
+		public ProgressiveParlayOutcomeModel(List<BaseSelectedOutcomeModel> selectedOutcomes)
+		{
+			SelectedOutcomeModels = selectedOutcomes;
+		}
+
+		public void UpdateSelectedOutcomes(List<BaseSelectedOutcomeModel> selectedOutcomeModels)
+		{
+			SelectedOutcomeModels = selectedOutcomeModels;
+		}
+
+
+		public override bool IsProgressiveParlay => true;
+
+		/// <summary>
+		/// Fewer than three selections is not a valid progressive parlay; a null list would throw
+		/// here.
+		/// </summary>
+		public override bool IsValidProgressiveParlay => IsProgressiveParlay && SelectedOutcomeModels.Count >= 3;
+	}
+}

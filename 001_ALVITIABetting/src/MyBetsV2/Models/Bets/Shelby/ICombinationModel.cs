@@ -1,0 +1,13 @@
+using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
+
+namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
+{
+    /// <summary>
+    /// This is one combination line with its settlement status.
+    /// </summary>
+    public interface ICombinationModel
+    {
+        string Title { get; }
+        BetInfo.BetStatus Status { get; }
+    }
+}

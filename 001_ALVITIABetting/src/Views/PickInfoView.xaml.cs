@@ -1,0 +1,32 @@
+using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Native;
+using ALVITIA.Betting.Native.Interfaces;
+using ALVITIA.Gaming.Networking.Models.BetSlip;
+using ALVITIA.Native.Extensions;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Models.BetSlip.DragToSort;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Betting.Views
+{
+    public partial class PickInfoView : Grid
+    {
+        public PickInfoView(bool isTeased = false)
+        {
+            InitializeComponent();
+
+            // A teased pick shows no odds: the odds column collapses to 0 and the normal label and
+            // odds are removed, keeping only the teaser label.
+            if (isTeased)
+            {
+                OddsColumn.Width = 0;
+                Children.Remove(PickLabel);
+                Children.Remove(OutcomeOdds);
+                return;
+            }
+
+            Children.Remove(TeaserPickLabel);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
+
+namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
+{
+    /// <summary>
+    /// Evolution variant for No Limit City; only the media asset address differs.
+    /// </summary>
+    public class EvolutionNoLimitCityLocalGameManager : EvolutionLocalGameManager, ILocalGameManager
+    {
+        public EvolutionNoLimitCityLocalGameManager(IRequestListener requestListener, IRequestListenerConfiguration requestListenerConfiguration) : base(requestListener, requestListenerConfiguration)
+        {
+        }
+
+        /// <summary>
+        /// Keeps scheme, authority and path, dropping query and fragment; null in gives null out.
+        /// </summary>
+        protected override Uri RebuildMediaAssetsUri(Uri _mediaAssetsUri, string providerGameId)
+        {
+            if (_mediaAssetsUri == null)
+            {
+                return null;
+            }
+
+            return new UriBuilder
+            {
+                Scheme = _mediaAssetsUri.Scheme,
+                Host = _mediaAssetsUri.Authority,
+                Path = _mediaAssetsUri.AbsolutePath
+            }.Uri;
+        }
+    }
+}

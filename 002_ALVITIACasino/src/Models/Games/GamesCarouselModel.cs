@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Foundation.Core;
+
+namespace ALVITIA.Casino.Models.Games
+{
+    /// <summary>
+    /// Common shape of a titled games carousel whose list is published through an observable State.
+    /// </summary>
+    public interface IGamesCarouselModel
+    {
+        string Title { get; }
+        
+        State<List<Game>> Games { get; }
+        
+        bool HasGames { get; }
+        
+        Task Fetch();
+    }
+
+    public abstract class GamesCarouselModel<TService> : IGamesCarouselModel
+    {
+        public abstract string Title { get; }
+
+        public State<List<Game>> Games { get; } = new State<List<Game>>(new List<Game>(), "Games");
+
+        protected readonly TService Service;
+
+        protected GamesCarouselModel(TService service)
+        {
+            Service = service;
+        }
+
+        /// <summary>
+        /// A null Games value counts as no games.
+        /// </summary>
+        public bool HasGames => Games.Value?.Any() ?? false;
+
+        public abstract Task Fetch();
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace ALVITIA.Casino.Xit.Views
+{
+    /// <summary>
+    /// Empty shell whose content is drawn by a platform renderer.
+    /// </summary>
+    public class NativeGameSearchView : View
+    {
+        public NativeGameSearchView()
+        {
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using ALVITIA.Gaming.Views;
+using ALVITIA.Ioc;
+using ALVITIA.Native.Activity;
+
+using ALVITIA.Native.Arena.Loading;
+using ALVITIA.Gaming.Storybook.ViewModels;
+using ALVITIA.Native.Arena.Clock;
+using ALVITIA.Gaming.Views.Flex;
+using ALVITIA.Gaming.Views.Flex.HeaderViews;
+using ALVITIA.Gaming.Views.Flex.PeripheralViews;
+using ALVITIA.Localization;
+using ALVITIA.Gaming.Views.Spaces;
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
+using ALVITIA.Native.Arena.Footer;
+using ALVITIA.Platform;
+using ALVITIA.Gaming.Views.Flex.FooterViews;
+using ALVITIA.Gaming.Views.Packages;
+using FendeFen.EventTracker;
+using ALVITIA.Native.Influencer;
+using ALVITIA.Gaming.DataStructures.Extensions;
+using ALVITIA.Gaming.Storybook.Models;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Gaming.Storybook.Pages
+{
+    /// <summary>
+    /// An example page showing a list of bet components
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage(
+        "Maintainability",
+        "CA1506:AvoidExcessiveClassCoupling",
+        Justification = "This module depends on almost all other modules.")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MTLViewMoreStorybookPage : ContentPage
+    {
+        #region Init methods
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MTLViewMoreStorybookPage" /> class.
+        /// </summary>
+        public MTLViewMoreStorybookPage()
+        {
+            // Builds the grouped, pull-to-refresh list from XAML. Its ItemsSource binds to
+            // ComponentList, which has no data until a binding context is assigned.
+            InitializeComponent();
+
+            var mtlVm = new MTLStorybookViewModel();
+            // The XAML declares x:DataType as MTLStorybookViewModel, so its compiled ComponentList
+            // binding expects a context of exactly that type.
+            this.BindingContext = mtlVm;
+
+        }
+    }
+
+    #endregion
+
+}

@@ -1,0 +1,81 @@
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Arena;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities;
+using ALVITIA.Native.Utilities.Features;
+using System.Collections.Concurrent;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using System;
+using System.Reflection;
+
+namespace ALVITIA.Gaming.Styles
+{
+    [XamlFilePath("Styles/GamingColors.xaml")]
+    public partial class GamingColors : ResourceDictionary
+    {
+        private static PropertyInfo[] _properties = typeof(IColorTheme).GetProperties();
+
+        public GamingColors()
+        {
+            InitializeComponent();
+        }
+
+        public static bool IsLightModeOn { get; private set; }
+
+        public static void EnsureThemeLoaded()
+        {
+            var theme = ArenaLightDarkSwitcher.CurrentTheme;
+            // Only picks a theme when none is active yet, so calling this again keeps the current
+            // choice.
+            if (theme == null)
+            {
+                var manager = App.DependencyLocator.Get<IAppStorage>();
+                SwitchColorMode(null, manager);
+            }
+        }
+
+        public static void SwitchColorMode(object obj, IAppStorage appStorage)
+        {
+            if (BrandConfigUtility.GetThemeName() != null)
+            {
+                // The match ignores case, so "Dark" or "LIGHT" are accepted. Each case returns, so
+                // a matching brand theme overrides any saved user preference.
+                switch (BrandConfigUtility.GetThemeName().ToLower())
+                {
+                    case "light":
+                        IsLightModeOn = true;
+                        ArenaLightDarkSwitcher.TurnOnLightTheme();
+                        return;
+                    case "dark":
+                        IsLightModeOn = false;
+                        ArenaLightDarkSwitcher.TurnOnDarkTheme();
+                        return;
+                    case "old":
+                        IsLightModeOn = false;
+                        ArenaLightDarkSwitcher.TurnOnOldTheme();
+                        return;
+                }
+            }
+            // Reached when no brand theme name is set or the name is not "light", "dark" or "old".
+            // Checking ContainsSetting first means a device with no saved value falls through
+            // instead of reading a default.
+            if (appStorage.ContainsSetting(AppStorageSettingKey.LightModeEnabled) && appStorage.GetSetting<bool>(AppStorageSettingKey.LightModeEnabled))
+            {
+                IsLightModeOn = true;
+                ArenaLightDarkSwitcher.TurnOnLightTheme();
+            }
+            else if (FeatureManager.IsColorUpdateEnabled(true) || (appStorage.ContainsSetting(AppStorageSettingKey.DarkerModeEnabled) && appStorage.GetSetting<bool>(AppStorageSettingKey.DarkerModeEnabled)))
+            {
+                IsLightModeOn = false;
+                ArenaLightDarkSwitcher.TurnOnDarkTheme();
+            }
+            else
+            {
+                IsLightModeOn = false;
+                ArenaLightDarkSwitcher.TurnOnOldTheme();
+            }
+        }
+    }
+}

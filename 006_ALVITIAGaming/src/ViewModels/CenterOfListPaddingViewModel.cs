@@ -1,0 +1,15 @@
+namespace ALVITIA.Gaming.ViewModels
+{
+    /// <summary>
+    /// Same as the end-of-list padding row, but takes no height, so it can sit mid-list as a
+    /// divider or marker without adding space.
+    /// </summary>
+    public class CenterOfListPaddingViewModel : EndOfListPaddingViewModel
+    {
+        public CenterOfListPaddingViewModel(string searchString = null, bool isEventDivider = false) : base(searchString, isEventDivider)
+        {
+        }
+        
+        public override double ListMemberHeight => 0;
+    }
+}

@@ -1,0 +1,25 @@
+using Android.Content;
+using Android.Graphics.Drawables;
+using ALVITIA.Betting.Views;
+using ALVITIA.Native.Accessibility;
+using ALVITIA.Native.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+using EntryDaig = Xamarin.Forms.Entry;
+using EntryRendererDaig = Xamarin.Forms.Platform.Android.EntryRenderer;
+
+namespace ALVITIA.Gaming.Droid.Renderers
+{
+    public class CustomEntryRenderer : EntryRendererDaig
+    {
+        protected override void OnElementChanged(ElementChangedEventArgs<EntryDaig> e)
+         {
+            base.OnElementChanged(e);
+            if (Control != null && e.NewElement != null)
+            {
+                Control.SetTextSize(Android.Util.ComplexUnitType.Sp, (float)e.NewElement.FontSize);
+            }
+        }
+    }
+}

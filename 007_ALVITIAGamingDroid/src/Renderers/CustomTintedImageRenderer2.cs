@@ -1,0 +1,27 @@
+using Android.Content;
+using ALVITIA.Native.Android.Glide;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace ALVITIA.Gaming.Droid.Renderers
+{
+    public class CustomTintedImageRenderer2 : TintedImageRenderer
+    {
+        public CustomTintedImageRenderer2(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Image> e)
+        {
+            base.OnElementChanged(e);
+
+            if (Control != null && Element != null)
+            {
+                if (AutomationProperties.GetName(Element) == null)
+                {
+                    AutomationProperties.SetIsInAccessibleTree(Element, false);
+                }
+            }
+        }
+    }
+}

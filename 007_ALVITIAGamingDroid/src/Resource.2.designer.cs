@@ -1,0 +1,19 @@
+using Android.Runtime;
+
+namespace ALVITIA.Gaming.Droid
+{
+	public partial class Resource
+	{
+		public partial class Color
+		{
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Threading.Tasks;
+using Com.Mirilor.Xit.Gaming.Sportsbook.Init;
+using ALVITIA.Gaming.Xit;
+using ALVITIA.Native.Interfaces;
+using Java.Lang;
+using Kotlin.Jvm.Functions;
+
+namespace ALVITIA.Gaming.Droid.Xit
+{
+    public class XitEnterpriseJwtProvider : Java.Lang.Object, IEnterpriseJwtProvider
+    {
+        private IEnterpriseJWTProvider _enterpriseJWTProvider;
+
+        public XitEnterpriseJwtProvider(IEnterpriseJWTProvider enterpriseJWTProvider)
+        {
+            _enterpriseJWTProvider = enterpriseJWTProvider;
+        }
+
+        public void RegisterReceiveJWTCallback(IFunction1 onJWTToken)
+        {
+            // Runs on the thread pool; any exception stays in the unobserved task and never
+            // reaches the caller.
+            Task.Run(async () =>
+            {
+                try
+                {
+                    onJWTToken.Invoke(await JwtTokenAsync());
+                }
+                catch (System.Exception exception)
+                {
+                    throw exception;
+                }
+            });
+        }
+
+        public async Task<string> JwtTokenAsync()
+        {
+            string token = await GetEnterpriseJWTAsync();
+            return token;
+        }
+
+        internal virtual async Task<string> GetEnterpriseJWTAsync()
+        {
+            // Passes false to GetToken on every request.
+            var token = await _enterpriseJWTProvider.GetToken(false);
+            return token;
+        }
+
+    }
+}

@@ -1,0 +1,24 @@
+using ALVITIA.Inf.WebViewIntegration;
+using Xamarin.Forms;
+
+namespace ALVITIA.Inf.WebViewIntegration
+{
+    public class DKWebViewFactory
+    {
+        readonly IConfigureBaseWebView _configurator;
+
+        public DKWebViewFactory(IConfigureBaseWebView configurator)
+        {
+            _configurator = configurator;
+        }
+
+        /// <summary>
+        /// Without a source the view keeps whatever default Source it has; otherwise the given
+        /// source is set on creation.
+        /// </summary>
+        public DKWebView CreateInstance(WebViewSource source = null)
+        {
+            return source == null ? new DKWebView(_configurator) : new DKWebView(_configurator){Source = source};
+        }
+    }
+}

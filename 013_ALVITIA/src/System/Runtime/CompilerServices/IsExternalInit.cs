@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Lets init-only setters compile on .NET Standard 2.0, which lacks this type; hidden from
+    /// IntelliSense.
+    /// </summary>
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    class IsExternalInit { }
+}

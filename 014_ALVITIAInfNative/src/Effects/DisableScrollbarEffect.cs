@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace ALVITIA.Inf.Native.Effects
+{
+    /// <summary>
+    /// Renaming or moving this class changes the id platform effects must export.
+    /// </summary>
+    public class DisableScrollbarEffect : RoutingEffect
+    {
+        public DisableScrollbarEffect() : base(typeof(DisableScrollbarEffect).FullName)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace ALVITIA.Inf.Native.Effects
+{
+    /// <summary>
+    /// Return key styles for the soft keyboard.
+    /// </summary>
+    public enum ReturnKey
+    {
+        Default,
+        Next,
+        Send,
+        Done,
+        Continue,
+    }
+}

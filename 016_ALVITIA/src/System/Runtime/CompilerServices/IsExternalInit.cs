@@ -1,0 +1,12 @@
+namespace System.Runtime.CompilerServices
+{
+    using System.ComponentModel;
+
+    /// <summary>
+    /// Lets init-only setters compile on .NET Standard 2.0, which lacks this type.
+    /// </summary>
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    internal class IsExternalInit
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ALVITIA.Mocks.Betting.BetOffers
+{
+    /// <summary>
+    /// Marker type passed to FileUtility when loading bet-offer mock files.
+    /// </summary>
+    public class MockJSONDummy
+    {
+    }
+}

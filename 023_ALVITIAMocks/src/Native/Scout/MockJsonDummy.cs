@@ -1,0 +1,9 @@
+namespace ALVITIA.Mocks.Native.Scout
+{
+    /// <summary>
+    /// Empty marker type whose namespace locates the scout JSON resources.
+    /// </summary>
+    public class MockJsonDummy
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace ALVITIA.Native.Actions
+{
+    using Xamarin.Forms;
+
+    public class FadeOutTriggerAction : TriggerAction<View>
+    {
+        protected override void Invoke(View view)
+        {
+            // Starts from the current opacity; hidden once finished.
+            view.Animate("fadeAnimation", new Animation(d => view.Opacity = d, view.Opacity, 0), easing: Easing.CubicInOut, finished: (_, __) => view.IsVisible = false);
+        }
+    }
+}

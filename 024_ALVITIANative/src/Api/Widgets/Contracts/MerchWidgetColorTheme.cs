@@ -1,0 +1,11 @@
+namespace ALVITIA.Native.Api.Widgets.Contracts
+{
+    /// <summary>
+    /// DarkMode is 0, so it is the default for an uninitialized value.
+    /// </summary>
+    public enum MerchWidgetColorTheme
+    {
+        DarkMode,
+        LightMode
+    }
+}

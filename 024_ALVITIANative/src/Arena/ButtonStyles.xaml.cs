@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Native.Arena
+{
+    [XamlFilePath("Arena/Buttons/ButtonStyles.xaml")]
+    public partial class ButtonStyles : ResourceDictionary
+    {
+        /// <summary>
+        /// Loads the resources declared in the paired XAML. Unlike LabelStyles, a load failure here
+        /// reaches the caller.
+        /// </summary>
+        public ButtonStyles()
+        {
+            InitializeComponent();
+        }
+    }
+}

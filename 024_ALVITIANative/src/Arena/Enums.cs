@@ -1,0 +1,127 @@
+namespace ALVITIA.Native.Arena
+{
+    /// <summary>
+    /// Members are plain enum values. Any mapping to actual font files happens outside this enum.
+    /// </summary>
+    public enum LabelFont
+    {
+        System,
+        Saira
+    }
+
+    /// <summary>
+    /// Member names are in mixed casing. Keep them exactly as they are if they are matched by name.
+    /// </summary>
+    public enum LabelStyleType
+    {
+        Display,
+        Header,
+        Body,
+        OVERLINE,
+        Caption,
+        TAGS
+    }
+
+    /// <summary>
+    /// Medium2 sits between Medium and Small in declaration order, so inserting a member here
+    /// shifts the values of the members after it.
+    /// </summary>
+    public enum LabelStyleSize
+    {
+        Large,
+        Medium,
+        Medium2,
+        Small,
+        XSmall
+    }
+    
+    /// <summary>
+    /// The pressed and accent entries extend the base palette. Add new names at the end to keep
+    /// existing values stable.
+    /// </summary>
+    public enum ColorName
+    {
+        White,
+        Grey,
+        Black,
+        Blue,
+        Green,
+        Yellow,
+        Orange,
+        Red,
+        Purple,
+        Pressed_Green,
+        Pressed_Red,
+        Accent_Volt
+    }
+    
+    /// <summary>
+    /// L is 0 and is the default size.
+    /// </summary>
+    public enum ButtonSizeEnum
+    {
+        L,
+        M,
+        S,
+        XS,
+        XXS,
+        InlineXS,
+        InlineXXS
+    }
+
+    /// <summary>
+    /// Primary is 0 and is the default style.
+    /// </summary>
+    public enum ButtonStyleEnum
+    {
+        Primary,
+        Secondary,
+        Ghost,
+        Destructive,
+        Attention,
+        Translucent,
+        Link,
+        LinkSecondary,
+        LinkDark
+
+    }
+
+    public enum ButtonWidthEnum
+    {
+        Full,
+        Auto
+    }
+
+    /// <summary>
+    /// Selects the source of the displayed data. SelectionLine is the default.
+    /// </summary>
+    public enum DataStrategyEnum
+    {
+        SelectionLine,
+        BetOdds
+    }
+
+    /// <summary>
+    /// None is 0, so an unset state reads as None and not as Closed or Suspended.
+    /// </summary>
+    public enum DataStateEnum
+    {
+        None,
+        Closed,
+        Suspended,
+        Loading,
+        Up,
+        Down
+    }
+
+    public enum OddsStyleMode
+    {
+        Regular,
+        WagerSplit
+    }
+
+    public enum ImagePosition {
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,7 @@
+namespace ALVITIA.Native.Interfaces
+{
+    public interface IKeyboardHelper
+    {
+        void HideKeyboard();
+    }
+}

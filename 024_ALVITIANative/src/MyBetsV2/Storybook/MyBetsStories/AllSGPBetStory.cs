@@ -1,0 +1,458 @@
+using Xamarin.Forms;
+using ALVITIA.Native.MyBetsV2.Views;
+using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
+using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
+using static ALVITIA.Native.MyBetsV2.MyBetsStorybookBuilder;
+using static ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo;
+
+namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
+{
+    /// <summary>
+    /// Gallery story with six same-game parlay samples, identified by their summary titles: 4 picks
+    /// lost, 2 picks open, 2 picks with lost and won legs, 2 picks won, 2 picks open with cash-out,
+    /// and 2 picks voided. The base class's type argument places the story under
+    /// AllBetTypesChapter.
+    /// </summary>
+    public class AllSGPBetStory : ALVITIA.Native.Storybook.Story<AllBetTypesChapter>
+    {
+        /// <summary>
+        /// Builds a new page and a new set of view models on every call, so no state carries over
+        /// between two openings of the story.
+        /// </summary>
+        public override Page Page()
+        {
+            // The constructor gets null here, and the page gets all of its content later through
+            // BindingContext. Any sample data added to this story must go into the items below,
+            // not into the constructor.
+            var page = new MyBetsPageV2(null);
+
+            var items = new StorybookBetViewModel[]
+            {
+                new StorybookBetViewModel
+                {
+                    // All six samples set this to true, so the gallery only covers the expandable
+                    // form of the card. Add a sample with false if the collapsed-only layout needs
+                    // checking.
+                    IsExpandable = true,
+                    BetInfo = CreateBetInfo(BetStatus.Lost,
+                            "",
+                            "4 PICKS SGP WITH LOST STATUS",
+                            "+2000",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Status='Lost' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard='On' | MatchStatus='Live|Watch'",
+                            "Lost",
+                            "",
+                            "",
+                            null,
+                            new StorybookInfoViewModel { Title = "Wager: $500.00" },
+                            CreateTeamScore(BetScoreInfoStatus.Live | BetScoreInfoStatus.Watch, "2:16 Q3, 1st & 10 ATL 75",
+                                        CreateTeamInfo(false, "30", "ATL Falcons"),
+                                        CreateTeamInfo(true, "40", "ATL Falcons")),
+                            null,
+                            removeLine: true),
+                    BetsInfo = new IBetInfoViewModel[]
+                    {
+                        CreateBetInfo(BetStatus.Won,
+                            "",
+                            "ATL Falcons",
+                            "+100",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            string.Empty,
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            new StorybookInfoViewModel { Title = "Result:", Info = "29" },
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Lost,
+                            "",
+                            "ATL Falcons",
+                            "+200",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            string.Empty,
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            new StorybookInfoViewModel { Title = "Result:", Info = "29" },
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Voided,
+                            "",
+                            "ATL Falcons",
+                            "+300",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            string.Empty,
+                            "Next Touchdown",
+                            "",
+                            "One of the SGP legs in JAX Jaguars @ ATL Falcons (Feb 23, 2022, 1:30 pm) has been voided.  Reason for voiding: Justin Herbert injured.",
+                            "",
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Open,
+                            "",
+                            "ATL Falcons",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            string.Empty,
+                            "Next Touchdown")
+                    },
+                    Description = "Placed: 2 Dec 2021, 8:36:38 pm",
+                    ReceiptId = "DK637622991434113819",
+                    SharingViewModel = null
+                },
+
+                new StorybookBetViewModel
+                {
+                    IsExpandable = true,
+                    BetInfo = CreateBetInfo(BetStatus.Open,
+                            "",
+                            "2 PICKS SGP WITH 2 OPEN BETS",
+                            "+2000",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Status='Open' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard='On' | MatchStatus='Watch'",
+                            "Open",
+                            "",
+                            "",
+                            null,
+                            new StorybookInfoViewModel { Title = "Wager: $500.00    To Pay: $650.78" },
+                            CreateTeamScore(BetScoreInfoStatus.Watch, "2:16 Q3, 1st & 10 ATL 75",
+                                        CreateTeamInfo(false, "", "ATL Falcons"),
+                                        CreateTeamInfo(false, "", "ATL Falcons")),
+                            null,
+                            removeLine : true),
+                    BetsInfo = new IBetInfoViewModel[]
+                    {
+                        CreateBetInfo(BetStatus.Open,
+                            "",
+                            "ATL Falcons",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Open,
+                            "",
+                            "ATL Falcons",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "Blurbs goes here and can span over multiple lines of text or just one line of text.")
+                    },
+                    Description = "Placed: 2 Dec 2021, 8:36:38 pm",
+                    ReceiptId = "DK637622991434113819",
+                    SharingViewModel = null
+                },
+
+                new StorybookBetViewModel
+                {
+                    IsExpandable = true,
+                    BetInfo = CreateBetInfo(BetStatus.Lost,
+                            "",
+                            "2 PICKS SGP WITH 1 LOST AND 1 WON BET",
+                            "+2000",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Status='Lost' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard='On' | MatchStatus='Watch'",
+                            "Lost",
+                            "",
+                            "",
+                            null,
+                            new StorybookInfoViewModel { Title = "Wager: $500.00" },
+                            CreateTeamScore(BetScoreInfoStatus.Watch, "2:16 Q3, 1st & 10 ATL 75",
+                                        CreateTeamInfo(true, "40", "ATL Falcons"),
+                                        CreateTeamInfo(false, "30", "ATL Falcons")),
+                            null,
+                            removeLine : true),
+                    BetsInfo = new IBetInfoViewModel[]
+                    {
+                        CreateBetInfo(BetStatus.Lost,
+                            "",
+                            "ATL Falcons",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            new StorybookInfoViewModel { Title = "Result:", Info = "0" },
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Lost,
+                            "",
+                            "ATL Falcons",
+                            "+500",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown Twice",
+                            "",
+                            "",
+                            "",
+                            new StorybookInfoViewModel { Title = "Result:", Info = "0" })
+                    },
+                    Description = "Placed: 2 Dec 2021, 8:36:38 pm",
+                    ReceiptId = "DK637622991434113819",
+                    SharingViewModel = null
+                },
+
+                new StorybookBetViewModel
+                {
+                    IsExpandable = true,
+                    BetInfo = CreateBetInfo(BetStatus.Won,
+                            "",
+                            "2 PICKS SGP WITH WON BETS",
+                            "+2000",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Status='Won' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard='On' | MatchStatus='Live|Watch'",
+                            "Won",
+                            "",
+                            "",
+                            null,
+                            new StorybookInfoViewModel { Title = "Wager: $500.00    Paid: $1250" },
+                            CreateTeamScore(BetScoreInfoStatus.Live | BetScoreInfoStatus.Watch, "2:16 Q3, 1st & 10 ATL 75",
+                                         CreateTeamInfo(true, "40", "ATL Falcons"),
+                                         CreateTeamInfo(false, "30", "ATL Falcons")),
+                            null,
+                            removeLine : true),
+                    BetsInfo = new IBetInfoViewModel[]
+                    {
+                        CreateBetInfo(BetStatus.Won,
+                            "",
+                            "ATL Falcons",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            new StorybookInfoViewModel { Title = "Result:", Info = "29" },
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Won,
+                            "",
+                            "ATL Falcons",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            new StorybookInfoViewModel { Title = "Result:", Info = "29" })
+                    },
+                    Description = "Placed: 2 Dec 2021, 8:36:38 pm",
+                    ReceiptId = "DK637622991434113819",
+                    SharingViewModel = null
+                },
+
+                new StorybookBetViewModel
+                {
+                    IsExpandable = true,
+                    BetInfo = CreateBetInfo(BetStatus.Open,
+                            "",
+                            "2 PICKS SGP WITH 2 OPEN BETS AND CASHOUT",
+                            "+2000",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Status='Open' | Blurb='Off' | Cashout='On' | BetInfo='On' | Issue='Off' | Scoreboard=Scoreboard='On' | MatchStatus='Live|Watch'",
+                            "Open",
+                            "",
+                            "",
+                            null,
+                            new StorybookInfoViewModel { Title = "Wager: $5.00    To Pay: $50.26" },
+                            CreateTeamScore(BetScoreInfoStatus.Watch, "2:16 Q3, 1st & 10 ATL 75",
+                                        CreateTeamInfo(false, "", "ATL Falcons"),
+                                        CreateTeamInfo(false, "", "ATL Falcons")),
+                            null,
+                            removeLine : true),
+                    BetsInfo = new IBetInfoViewModel[]
+                    {
+                        CreateBetInfo(BetStatus.Open,
+                            "",
+                            "ATL Falcons 3",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "",
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Open,
+                            "",
+                            "ATL Falcons 3",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "")
+                    },
+                    Description = "Placed: 2 Dec 2021, 8:36:38 pm",
+                    ReceiptId = "DK637622991434113819",
+                    CashOutViewModel = new DynamicStorybookCashOutViewModel(
+                        new CashOutInProgressWorkFlow("", 1, null)),
+                    SharingViewModel = null
+                },
+
+                new StorybookBetViewModel
+                {
+                    IsExpandable = true,
+                    BetInfo = CreateBetInfo(BetStatus.Voided,
+                            "",
+                            "2 PICKS SGP WITH VOIDED STATUS",
+                            "+2000",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Status='Voided' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard=Scoreboard='On' | MatchStatus='Watch'",
+                            "Voided",
+                            "",
+                            "",
+                            null,
+                            new StorybookInfoViewModel { Title = "Wager: $5.00    Returned: $5.00" },
+                            CreateTeamScore(BetScoreInfoStatus.Watch, "2:16 Q3, 1st & 10 ATL 75",
+                                        CreateTeamInfo(false, "", "ATL Falcons"),
+                                        CreateTeamInfo(false, "", "ATL Falcons")),
+                            null,
+                            removeLine : true),
+                    BetsInfo = new IBetInfoViewModel[]
+                    {
+                        CreateBetInfo(BetStatus.Draw,
+                            "",
+                            "ATL Falcons 3",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "One of the SGP legs in JAX Jaguars @ ATL Falcons (Feb 23, 2022, 1:30 pm) has been voided.  Reason for voiding: Justin Herbert injured.",
+                            "",
+                            removeBackingWatch: true,
+                            showWatch: false),
+                        CreateBetInfo(BetStatus.Open,
+                            "",
+                            "ATL Falcons 3",
+                            "+400",
+                            "",
+                            "",
+                            "",
+                            null,
+                            "",
+                            "",
+                            "Next Touchdown",
+                            "",
+                            "",
+                            "")
+                    },
+                    Description = "Placed: 2 Dec 2021, 8:36:38 pm",
+                    ReceiptId = "DK637622991434113819",
+                    SharingViewModel = null
+                },
+            };
+
+            // The items reach the screen only through this binding context. CreateWithContent
+            // comes from MyBetsStorybookBuilder through the using static directive. It runs after
+            // the array is complete, so every sample must be fully built before this line.
+            page.BindingContext = CreateWithContent(items);
+
+            return page;
+        }
+
+        /// <summary>
+        /// Name shown for this story. Keep it short because it labels the entry, while the card
+        /// titles inside carry the detail.
+        /// </summary>
+        public override string Title => "SGP bets";
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Windows.Input;
+
+namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
+{
+    /// <summary>
+    /// Dead heat and half values are partial results; PartialCashout leaves the rest of the stake
+    /// open.
+    /// </summary>
+    public enum BetStatus
+    {
+        Unknown,
+        Lost,
+        Declined,
+        Won,
+        CashOut,
+        Open,
+        Draw,
+        Void,
+        Cancelled,
+        Placed,
+        Pending,
+        WaitingForApproval,
+        WaitingForApprovalLive,
+        NonRunner,
+        HalfLost,
+        HalfWon,
+        Error,
+        DeadHeatReduction,
+        WonDeadHeat,
+        PlacedDeadHeat,
+        PartialCashout,
+        NewOffer
+    }
+
+    /// <summary>
+    /// Active and NotActive pairs show whether the boost or promo applied.
+    /// </summary>
+    public enum BoostType
+    {
+        FreeBet,
+        BoostActive,
+        BoostNotActive,
+        Info,
+        EarlyWinActive,
+        EarlyWinNotActive,
+        EarlyWinStroke,
+        QualifyingBetActive,
+        QualifyingBetNotActive
+    }
+
+    public interface IBetBoostViewModel
+    {
+        string OldOdds { get; }
+        string NewOdds { get; }
+        string BoostLabel { get; }
+        /// <summary>
+        /// Null when the bet has no boost label.
+        /// </summary>
+        BoostType? BoostLabelType { get; }
+        string BoostDisclaimerText { get; }
+        /// <summary>
+        /// Only this part of the disclaimer opens on tap.
+        /// </summary>
+        string BoostClickableDisclaimerText { get; }
+        string SuccessfulBonusUsageText { get; }
+        ICommand OnDisclaimerClick { get; }
+        ICommand OnBoostLabelClick { get; }
+    }
+}

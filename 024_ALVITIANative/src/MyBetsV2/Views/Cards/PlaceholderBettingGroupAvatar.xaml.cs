@@ -1,0 +1,20 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Native.MyBetsV2.Views.Cards
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlFilePath("MyBetsV2/Views/Cards/PlaceholderBettingGroupAvatar.xaml")]
+    public partial class PlaceholderBettingGroupAvatar : Frame
+    {
+        /// <summary>
+        /// Code-behind for a static four-tile skeleton row; no bindings or state, layout lives in
+        /// XAML.
+        /// </summary>
+        public PlaceholderBettingGroupAvatar()
+        {
+            // Builds the XAML tree; the tiles follow A_GREY_700 from resources.
+            InitializeComponent();
+        }
+    }
+}

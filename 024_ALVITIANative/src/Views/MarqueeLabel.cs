@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using ALVITIA.Native.Effects;
+using ALVITIA.Native.Arena;
+
+namespace ALVITIA.Native.Views
+{
+    /// <summary>
+    /// Adds no members of its own and acts as a plain Label.
+    /// </summary>
+    public class MarqueeLabel : Label
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace ALVITIA.Native.Android.Renderers
+{
+    /// <summary>
+    /// A provider is called with the single item the user picked.
+    /// </summary>
+    public interface IContextMenuProvider
+    {
+        void SelectedContextMenu(Views.IContextItem contextMenuItem);
+    }
+}

@@ -1,0 +1,26 @@
+using ALVITIA.Bet.LogInSignUp.Models;
+using ALVITIA.Gaming.Navigation.Games;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Poker.Services;
+using ALVITIA.Poker.Services.Token;
+
+namespace ALVITIA.Poker.Models
+{
+    public class PokerGameModel
+    {
+        public string GameVariant { get; set; }
+        public string SiteExperience { get; set; }
+        public string LaunchQueryParams { get; set; }
+
+        /// <summary>
+        /// The site experience is captured at construction, so a later switch does not change this
+        /// model.
+        /// </summary>
+        public PokerGameModel(string gameVariant, string queryString)
+        {
+            GameVariant = gameVariant;
+            SiteExperience = ProductConfigurationModule.ActiveSiteExperience;
+            LaunchQueryParams = queryString;
+        }
+    }
+}

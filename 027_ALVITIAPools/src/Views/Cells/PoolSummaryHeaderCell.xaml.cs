@@ -1,0 +1,32 @@
+using System;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using ALVITIA.Pools.ViewModels;
+using ALVITIA.Gaming.TwinTechs.Helpers;
+using ALVITIA.Gaming.TwinTechs.Controls;
+
+namespace ALVITIA.Pools.Views.Cells
+{
+[XamlCompilation(XamlCompilationOptions.Compile)]
+public partial class PoolSummaryHeaderCell : FastCell
+{
+        public PoolSummaryHeaderCell()
+        {
+            if (Device.RuntimePlatform == Device.iOS) InitializeComponent();
+        }
+
+        protected override void InitializeCell()
+        {
+            InitializeComponent();
+        }
+
+        protected override void SetupCell(Boolean isRecycled)
+        {
+            if (isRecycled && BindingContext != null && BindingContext.GetType() == typeof(PoolSummaryCellViewModel))
+            {
+                (BindingContext as PoolSummaryCellViewModel).OnPoolUpdated();
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using ALVITIA.Pools.ViewModels;
+using ALVITIA.Gaming.TwinTechs.Helpers;
+using ALVITIA.Gaming.TwinTechs.Controls;
+
+namespace ALVITIA.Pools.Views.Cells
+{
+[XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ReserveEntryViewCell : FastCell
+    {
+        public ReserveEntryViewCell()
+        {
+            if (Device.RuntimePlatform == Device.iOS) InitializeComponent();
+        }
+
+        protected override void InitializeCell()
+        {
+            InitializeComponent();
+        }
+
+        protected override void SetupCell(Boolean isRecycled)
+        {
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using ALVITIA.Gaming.TwinTechs.Controls;
+using ALVITIA.Pools.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Pools.Views.Cells
+{
+    [XamlFilePath("Views/Cells/TwoColumnCell.xaml")]
+    public partial class TwoColumnCell : FastCell
+    {
+        #region - Variables -
+
+        /// <summary>
+        /// Null whenever the row item is not a TwoColumnViewModel; reassigned on every binding
+        /// change.
+        /// </summary>
+        private TwoColumnViewModel _viewModel;
+
+		#endregion
+
+		// *****************************************
+		#region - Constructor -
+
+		public TwoColumnCell()
+		{
+			// Only iOS loads the XAML at construction; other platforms load it in InitializeCell
+			// alone.
+			if (Device.RuntimePlatform == Device.iOS)
+			{
+				this.InitializeComponent();
+			}
+		}
+
+		#endregion
+
+		// *****************************************
+		#region - Setup Method Implementation -
+
+        protected override void InitializeCell()
+		{
+			this.InitializeComponent();
+		}
+
+		protected override void SetupCell(bool isRecycled)
+		{
+		}
+
+		protected override void OnBindingContextChanged()
+		{
+			base.OnBindingContextChanged();
+
+			_viewModel = BindingContext as TwoColumnViewModel;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Xamarin.Forms.Internals;
+
+using Rg.Plugins.Popup.Pages;
+
+using ALVITIA.Pools.ViewModels;
+
+namespace ALVITIA.Pools.Views
+{
+	[XamlFilePath("Views/EntryConfirmationDialog.xaml")]
+	public partial class EntryConfirmationDialog : PopupPage
+	{
+	}
+}

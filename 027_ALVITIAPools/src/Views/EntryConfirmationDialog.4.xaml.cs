@@ -1,0 +1,15 @@
+using ALVITIA.Gaming.WebViewIntegration.ViewModels.Authentication;
+using ALVITIA.Pools.ViewModels;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using WebViewView = Xamarin.Forms.WebView;
+using AppViewModel = ALVITIA.Pools.ViewModels.AppViewModel;
+
+namespace ALVITIA.Pools.Views
+{
+    [XamlCompilation( XamlCompilationOptions.Compile )]
+    public partial class EntryConfirmationDialog : PopupPage
+    {
+    }
+}

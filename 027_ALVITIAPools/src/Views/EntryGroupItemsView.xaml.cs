@@ -1,0 +1,17 @@
+using ALVITIA.Pools.Models;
+using ALVITIA.Pools.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Pools.Views
+{
+	[XamlFilePath("Views/EntryGroupItemsView.xaml")]
+	public partial class EntryGroupItemsView : Grid
+	{
+        public EntryGroupItemsView ()
+		{
+			// Builds the XAML child bound to SingleViewModel of this grid's binding context.
+			InitializeComponent ();
+		}
+	}
+}

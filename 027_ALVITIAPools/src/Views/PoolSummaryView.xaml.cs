@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using ALVITIA.Native.Accessibility;
+using ALVITIA.Native.Arena;
+using ALVITIA.Pools.Models;
+using ALVITIA.Pools.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Pools.Views
+{
+	public partial class PoolSummaryView : TapGrid
+	{
+		/// <summary>
+		/// Static, so one counter is shared by every instance; starts at one.
+		/// </summary>
+		private static int _automationIdCount = 1;
+	}
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Pools.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SimpleGroupHeaderView : ContentView
+    {
+		public SimpleGroupHeaderView ()
+		{
+			// Builds the XAML tree, whose label shows the bound GroupName in upper case.
+			InitializeComponent ();
+		}
+    }
+}

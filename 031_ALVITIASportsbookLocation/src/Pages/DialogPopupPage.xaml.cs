@@ -1,0 +1,61 @@
+using ALVITIA.Sportsbook.Location.ViewModels;
+using ALVITIA.Sportsbook.Location.Views;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ALVITIA.Sportsbook.Location.Pages
+{
+    public partial class DialogPopupPage : PopupPage
+    {
+        /// <summary>
+        /// Creates a new DialogPopupPage object.
+        /// </summary>
+        public DialogPopupPage()
+		{
+			InitializeComponent ();
+		}
+
+		public DialogPopupPage(Thickness paddingThickness)
+		{
+			InitializeComponent();
+
+			layout.Margin = paddingThickness;
+		}
+
+		public void SetContent(ContentView view)
+		{
+			DialogContent.Content = view;
+		}
+
+        /// <summary>
+        /// Returning false leaves the popup open when the background is tapped.
+        /// </summary>
+        protected override bool OnBackgroundClicked()
+        {
+            return false;
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            // For the location check view, back is consumed by returning true so the dialog stays
+            // open; the base result is ignored.
+            if (DialogContent.Content is LocationCheckView content && content.BindingContext is LocationCheckViewModel viewmodel)
+            {
+                base.OnBackButtonPressed();
+                return true;
+            }
+            else if (DialogContent.Content is RestrictedLocationView restrictedContent && restrictedContent.BindingContext is RestrictedLocationViewModel viewModel)
+            {
+                // Runs the view model's dismissal before the default back handling, so analytics
+                // are logged and the awaiting caller receives Acknowledged.
+                if (viewModel.DismissPage != null &&
+                    viewModel.DismissPage.CanExecute(null))
+                {
+                    viewModel.DismissPage.Execute(null);
+                }
+            }
+            return base.OnBackButtonPressed();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace ALVITIA.Sportsbook.Location.ViewModels
+{
+    /// <summary>
+    /// The choices a user can make on the restricted-location screen.
+    /// </summary>
+    public enum UserOption
+    {
+        RecheckLocationRequested,
+        Acknowledged
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace ALVITIA.Wallets.WalletSDK.CustomRenderers
+{
+  /// <summary>
+  /// Separate type so a platform renderer can target it; it adds no behavior.
+  /// </summary>
+  public class CustomPaymentEntry : Entry
+  {
+    public CustomPaymentEntry()
+    {
+    }
+  }
+}

@@ -1,0 +1,4 @@
+using Android.Runtime;
+
+namespace Java.Interop {
+}

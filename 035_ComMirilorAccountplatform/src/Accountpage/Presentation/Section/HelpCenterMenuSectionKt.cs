@@ -1,0 +1,51 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Mirilor.Accountplatform.Accountpage.Presentation.Section {
+	/// <summary>
+	/// Binds this Kotlin file facade as a Java type with no callable members. DoNotGenerateAcw is
+	/// set because the Java side already defines the class.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/mirilor/accountplatform/accountpage/presentation/section/HelpCenterMenuSectionKt", DoNotGenerateAcw=true)]
+	public sealed class HelpCenterMenuSectionKt : global::Java.Lang.Object {
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1510:Use ArgumentNullException throw helper", Justification = "Use C# idioms where possible")]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1510:Use ArgumentNullException throw helper", Justification = "Use C# idioms where possible")]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1510:Use ArgumentNullException throw helper", Justification = "Use C# idioms where possible")]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		/// <summary>
+		/// Only the runtime calls this, to wrap a Java reference it already holds. The transfer
+		/// value says who releases that reference.
+		/// </summary>
+		internal HelpCenterMenuSectionKt (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		/// <summary>
+		/// class_ref and the threshold members all resolve through this name, so it must match the
+		/// Java class exactly.
+		/// </summary>
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mirilor/accountplatform/accountpage/presentation/section/HelpCenterMenuSectionKt", typeof (global::Com.Mirilor.Accountplatform.Accountpage.Presentation.Section.HelpCenterMenuSectionKt));
+	}
+}

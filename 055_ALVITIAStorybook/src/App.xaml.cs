@@ -1,0 +1,182 @@
+using System;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Inf.Native;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.Native.NetworkMonitor;
+using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Native;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Native.Api.Enterprise;
+using ALVITIA.Native.Api.Scout;
+using ALVITIA.Native.Arena;
+using ALVITIA.Native.Converters;
+using ALVITIA.Native.ImageLoading;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Models;
+using ALVITIA.Native.Repositories;
+using ALVITIA.Native.Storybook;
+using ALVITIA.Native.Utilities;
+using ALVITIA.Shared.Analytics.Trackers;
+using ALVITIA.Storybook.Dependencies;
+using ALVITIA.Storybook.Styles;
+using ALVITIA.Mocks.Betting.Wagers;
+using ALVITIA.Mocks.Native.Scout;
+using ALVITIA.Wallets.WalletSDK.Interfaces;
+using Microsoft.Extensions.Logging;
+using Rg.Plugins.Popup;
+using Sharpnado.MaterialFrame;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using ALVITIA.Native.Extensions.Popups;
+using ALVITIA.Betting;
+using ALVITIA.Mocks.Native;
+using ALVITIA.Betting.EventDetails.Services;
+using ALVITIA.Inf.WebViewIntegration;
+using ALVITIA.Betting.Api.Social;
+using FendeFen.EventTracker.DependencyServices;
+using FendeFen.EventTracker;
+using ALVITIA.Native.Interfaces.Trackers;
+using ALVITIA.SportingEvents.Utilities;
+
+namespace ALVITIA.Storybook
+{
+    [XamlFilePath("App.xaml")]
+    public partial class App : Application
+    {
+        public App(Action<IDependencyLocator>? configureDependency = default)
+        {
+            // Experimental AppTheme and Brush flags are set before InitializeComponent, so the
+            // XAML resources that load next can use those APIs.
+            Device.SetFlags(
+                new []
+                {
+                    "AppTheme_Experimental",
+                    "Brush_Experimental"
+                });
+
+            InitializeComponent();
+            Initializer.Initialize(false, false);
+            // Any theme already applied is cleared first, so dark is the only theme active at
+            // startup.
+            ArenaLightDarkSwitcher.ClearTheme();
+            ArenaLightDarkSwitcher.TurnOnDarkTheme();
+
+            var loggerFactory = LoggerFactory.Create(builder => { builder.AddConsole(); });
+
+            var navPage = new NavigationPage
+            {
+                BarBackgroundColor = Color.Transparent,
+                BarTextColor = Color.White,
+                BackgroundColor = ArenaColors.Get(ColorName.neutral,
+                    900, null)
+            };
+
+            var appConfig = new NetworkEngineConfigBuilder(
+                "www.",
+                "exampleapp",
+                "exampleapppreprod",
+                "exampleapptest",
+                "exampleappdev"
+            );
+
+            var dependencyLocator = new DependencyLocator(
+                isLoggingOn: true,
+                isEncryptionOn: true,
+                loggerFactory.CreateLogger<DependencyLocator>()
+            );
+
+
+            dependencyLocator.RegisterSingle<IAppStorage, StorybookAppStorage>();
+            dependencyLocator.RegisterSingle<ITeamLogosRepository, StorybookTeamLogosRepository>();
+            dependencyLocator.RegisterSingle<ITeamLogoService, StorybookTeamLogoService>();
+            dependencyLocator.RegisterSingle<IGamingNavigationContext, StorybookGamingNavigationContext>();
+            // INavigationContext resolves to the same IGamingNavigationContext singleton, so both
+            // interfaces share one instance.
+            dependencyLocator.RegisterSingle<INavigationContext>(() => dependencyLocator.Get<IGamingNavigationContext>());
+            // Resolves to this NavigationPage's stack, so anything pushed through INavigation
+            // appears in the gallery's navigation.
+            dependencyLocator.RegisterSingle<INavigation>(() => navPage.Navigation);
+            dependencyLocator.RegisterSingle<IRemoteConfigUtility, StorybookRemoteConfigUtility>();
+            dependencyLocator.RegisterSingle<IScoutApiClient, MockScoutApiClient>();
+            dependencyLocator.RegisterSingle<IXamarinTracker, StorybookTracker>();
+            dependencyLocator.RegisterSingle<IPopupUtility, PopupUtility>();
+            dependencyLocator.RegisterSingle<IPlayerNavigationViewModelFactory, StorybookPlayerNavigationViewModelFactory>();
+            dependencyLocator.RegisterSingle<IAnalyticTracer, StorybookTracer>();
+            dependencyLocator.RegisterSingle<IAuthenticationModule, StorybookAuthenticationModule>();
+            dependencyLocator.RegisterSingle<IBettingFeatureManagerHelper, StorybookFeatureManagerHelper>();
+            dependencyLocator.RegisterSingle<IBrazeService, StorybookBrazeService>();
+            dependencyLocator.RegisterSingle<IEnterpriseJsonClientFactory, EnterpriseJsonClientFactory>();
+            dependencyLocator.RegisterSingle<IEventPusherClient, StorybookEventPusherClient>();
+            dependencyLocator.RegisterSingle<IGamingNetworkEngine, StorybookGamingNetworkEngine>();
+            // Registered as the prebuilt instance rather than a type.
+            dependencyLocator.RegisterSingle<INetworkEngineConfigBuilder>(appConfig);
+            dependencyLocator.RegisterSingle<INetworkMonitor, StorybookNetworkMonitor>();
+            dependencyLocator.RegisterSingle<INotEnoughFundsHelper, StorybookNotEnoughFundsHelper>();
+            dependencyLocator.RegisterSingle<IPlaceBetModule, MockPlaceBetModule>();
+            dependencyLocator.RegisterSingle<ISocialService, StorybookSocialService>();
+
+            // The region supplier always returns the same fixed value.
+            NativeApp.InitializeInstance(
+                dependencyLocator,
+                () => "US-MA");
+
+            // Runs after every default registration and after NativeApp is initialized; a null
+            // callback is skipped.
+            configureDependency?.Invoke(dependencyLocator);
+
+            // Stories are built after the optional callback, so they are created once all
+            // registrations are in place.
+            var storybookPage = new StorybookPage
+            {
+                BindingContext = new StorybookBuilder(navPage.Navigation).GetAllStories()
+            };
+
+            // The push is not awaited; the page is queued on the stack before the NavigationPage
+            // becomes MainPage.
+            navPage.PushAsync(storybookPage);
+
+            MainPage = navPage;
+        }
+
+        protected override void OnStart()
+        {
+        }
+
+        protected override void OnSleep()
+        {
+            base.OnSleep();
+
+            if (NativeApp.Instance != null)
+            {
+                NativeApp.Instance.IsAppBackgrounded = true;
+            }
+
+            if (ImageService.Instance != null)
+            {
+                ImageService.Instance.ClearMemoryCache();
+            }
+
+            // Playback is stopped only if the video library was initialized. The stop runs on the
+            // main thread and OnSleep does not wait for it.
+            if (NativeApp.IsVideoLibraryInitialized)
+            {
+                Device.InvokeOnMainThreadAsync(async () =>
+                {
+                    await GamingMediaManager.Stop();
+                });
+            }
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+
+            // Clears the background flag that OnSleep set.
+            if (NativeApp.Instance != null)
+            {
+                NativeApp.Instance.IsAppBackgrounded = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using ALVITIA.Native.Storybook;
+namespace ALVITIA.Storybook
+{
+  /// <summary>
+  /// Top-level chapter that groups the general component stories under one title.
+  /// </summary>
+  public class ComponentLibraryChapter : Root
+  {
+    /// <summary>
+    /// This title is the text shown for the chapter in the gallery list.
+    /// </summary>
+    public override string Title { get { return "Components Library"; } }
+  }
+}

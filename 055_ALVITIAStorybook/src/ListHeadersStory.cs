@@ -1,0 +1,21 @@
+using ALVITIA.Storybook.Arena;
+using Xamarin.Forms;
+
+namespace ALVITIA.Storybook
+{
+	/// <summary>
+	/// Story for the list headers sample; its page type comes from the Arena namespace.
+	/// </summary>
+	public class ListHeadersStory : ALVITIA.Native.Storybook.Story<ComponentLibraryChapter>
+	{
+		/// <summary>
+		/// A new page is built on every call, so no state carries over.
+		/// </summary>
+		public override Page Page()
+		{
+			return new ListHeaderPage();
+		}
+
+		public override string Title { get { return "List Headers"; } }
+	}
+}

@@ -1,0 +1,17 @@
+using Xamarin.Forms.Xaml;
+using ALVITIA.Native.Arena.Loading.PrePack;
+
+namespace ALVITIA.Storybook
+{
+  [XamlFilePath("LoadingAnimationsPage.xaml")]
+  public partial class LoadingAnimationsPage : Native.Arena.ContentPage
+  {
+    public LoadingAnimationsPage()
+    {
+      InitializeComponent();
+
+      // The switch's binding resolves against this view model, matching the page's x:DataType.
+      BindingContext = new PrePackFiltersLoadingAnimationViewModel();
+    }
+  }
+}

@@ -1,0 +1,21 @@
+using ALVITIA.Storybook.PlayerPages;
+using Xamarin.Forms;
+
+namespace ALVITIA.Storybook
+{
+  /// <summary>
+  /// Story for the player news page, listed under the player pages chapter.
+  /// </summary>
+  public class PlayerNewsStory : ALVITIA.Native.Storybook.Story<PlayerPageLibraryChapter>
+  {
+    /// <summary>
+    /// A new page is built on every call, so no state carries over.
+    /// </summary>
+    public override Page Page()
+    {
+      return new PlayerNewsPage();
+    }
+
+		public override string Title {get {return "Player News Page";}}
+  }
+}
