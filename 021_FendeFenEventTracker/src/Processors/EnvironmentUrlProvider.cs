@@ -18,9 +18,11 @@ namespace FendeFen.EventTracker.Processors
         };
 
         /// <summary>
-        /// Throws KeyNotFoundException for an environment missing from the map; every entry is a
-        /// base URL with a trailing slash, so callers append relative paths.
+        /// The EVENTTRACKER_API_URL setting, where set, points every environment at that base URL
+        /// (e.g. a local server). Otherwise throws KeyNotFoundException for an environment missing
+        /// from the map; every entry is a base URL with a trailing slash, so callers append
+        /// relative paths.
         /// </summary>
-        public static string GetUrl(Environment environment) => ApiDomainDictionary[environment];
+        public static string GetUrl(Environment environment) => System.Environment.GetEnvironmentVariable("EVENTTRACKER_API_URL") ?? ApiDomainDictionary[environment];
     }
 }
