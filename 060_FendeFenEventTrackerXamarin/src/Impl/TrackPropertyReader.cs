@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace FendeFen.EventTracker.Xamarin.Impl
+{
+    /// <summary>
+    /// Reads the values of the properties marked with <see cref="TrackPropertyAttribute"/>, keyed by
+    /// the attribute's name. The marked properties of each type are looked up once.
+    /// </summary>
+    public static class TrackPropertyReader
+    {
+        private static readonly ConcurrentDictionary<Type, (PropertyInfo Property, string Name)[]> TrackedProperties =
+            new ConcurrentDictionary<Type, (PropertyInfo, string)[]>();
+
+        public static Dictionary<string, object> Read(object source)
+        {
+            var values = new Dictionary<string, object>();
+            if (source == null)
+                return values;
+
+            var properties = TrackedProperties.GetOrAdd(source.GetType(), type => type
+                .GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(property => property.CanRead && property.GetIndexParameters().Length == 0)
+                .Select(property => (property, property.GetCustomAttribute<TrackPropertyAttribute>(true)?.Name))
+                .Where(tracked => !string.IsNullOrWhiteSpace(tracked.Name))
+                .ToArray());
+
+            foreach (var (property, name) in properties)
+            {
+                try
+                {
+                    values[name] = property.GetValue(source);
+                }
+                catch (TargetInvocationException)
+                {
+                    // A getter that throws leaves its value out rather than losing the event.
+                }
+            }
+            return values;
+        }
+    }
+}
