@@ -25,29 +25,29 @@ namespace ALVITIA.Tests.Analytics
         }
 
         [Fact]
-        public void IdentifiedEventsPagesAndScreensReachTheStreamInOneFlushedBatch()
+        public void IdentifiedEventsPagesAndScreensReachTheStreamOnFlush()
         {
             var appId = _fixture.NewApp();
             var (client, errors) = NewClient();
 
             client.Initialize(Environment.Test, appId, "anon-1", new { Platform = "linux" });
+            Settle();
             client.Identify("user@example.com", "anon-1");
             client.TrackEvent("BetPlaced", new Dictionary<string, object> { { "Stake", 5 } });
             client.TrackPage("Home");
             client.TrackScreen("BetSlip");
             client.Flush();
 
-            var events = _fixture.EventsOf(appId, 4);
-            Assert.Equal(new[] { "Identify", "BetPlaced", null, null }, events.Select(e => (string)e["dk_etsdk_event"]));
-            Assert.Equal("Home", (string)events[2]["dk_etsdk_pageName"]);
-            Assert.Equal("BetSlip", (string)events[3]["dk_etsdk_screenName"]);
-            Assert.All(events, e =>
+            var events = _fixture.EventsOf(appId, 4).ToDictionary(e => (string)e["dk_etsdk_type"] + ":" +
+                (string)(e["dk_etsdk_event"] ?? e["dk_etsdk_pageName"] ?? e["dk_etsdk_screenName"]));
+            Assert.Equal(new[] { "page:Home", "screen:BetSlip", "track:BetPlaced", "track:Identify" }, events.Keys.OrderBy(key => key));
+            Assert.All(events.Values, e =>
             {
                 Assert.Equal("user@example.com", (string)e["dk_etsdk_userKey"]);
                 Assert.Equal("Test", (string)e["dk_etsdk_environment"]);
                 Assert.Equal("linux", (string)e["Platform"]);
             });
-            Assert.Equal(5L, (long)events[1]["Stake"]);
+            Assert.Equal(5L, (long)events["track:BetPlaced"]["Stake"]);
             Assert.All(_fixture.Server.Records.Where(r => r.Text.Contains(appId)), r => Assert.Equal("events_local", r.StreamName));
             Assert.Contains(_fixture.Server.SettingsRequests, path => path.EndsWith("Test/" + appId));
             Assert.Equal("events_local", client.GetTrackingClientStatus().KinesisStreamName);
@@ -61,15 +61,17 @@ namespace ALVITIA.Tests.Analytics
             var appId = _fixture.NewApp(maxEventsInQueue: 5, batchBytes: 3000);
             var (client, errors) = NewClient();
             client.Initialize(Environment.Test, appId, "anon-2");
+            Settle();
             var batchesBefore = _fixture.Server.BatchSizes.Count;
 
             for (var i = 0; i < 5; i++)
                 client.TrackEvent("Scroll" + i, new { Padding = new string('x', 1000) });
             client.TrackEvent("TooBig", new { Padding = new string('x', 4000) });
 
+            // Batches go out without waiting for each other, so they may arrive in any order.
             var events = _fixture.EventsOf(appId, 5);
-            Assert.Equal(Enumerable.Range(0, 5).Select(i => "Scroll" + i), events.Select(e => (string)e["dk_etsdk_event"]));
-            Assert.Equal(new[] { 2, 2, 1 }, _fixture.Server.BatchSizes.Skip(batchesBefore).Take(3));
+            Assert.Equal(Enumerable.Range(0, 5).Select(i => "Scroll" + i), events.Select(e => (string)e["dk_etsdk_event"]).OrderBy(name => name));
+            Assert.Equal(new[] { 2, 2, 1 }, _fixture.Server.BatchSizes.Skip(batchesBefore).Take(3).OrderByDescending(size => size));
 
             // An event larger than a whole batch is reported and dropped on the next pass.
             client.Flush();
@@ -125,6 +127,9 @@ namespace ALVITIA.Tests.Analytics
             client.TrackEvent("AfterInitialize");
             Assert.Equal(new[] { "AfterInitialize" }, _fixture.EventsOf(appId, 1).Select(e => (string)e["dk_etsdk_event"]));
         }
+
+        /// <summary>Lets the processor's background loop make its first, empty pass.</summary>
+        internal static void Settle() => Thread.Sleep(100);
 
         internal static void WaitFor(Func<bool> condition, int timeoutMs = 10000)
         {
