@@ -21,8 +21,8 @@ namespace FendeFen.EventTracker.Xamarin.Impl
             if (source == null)
                 return values;
 
-            var properties = TrackedProperties.GetOrAdd(source.GetType(), type => type
-                .GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+            var properties = TrackedProperties.GetOrAdd(source.GetType(), type => Hierarchy(type)
+                .SelectMany(level => level.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                 .Where(property => property.CanRead && property.GetIndexParameters().Length == 0)
                 .Select(property => (property, property.GetCustomAttribute<TrackPropertyAttribute>(true)?.Name))
                 .Where(tracked => !string.IsNullOrWhiteSpace(tracked.Name))
@@ -40,6 +40,15 @@ namespace FendeFen.EventTracker.Xamarin.Impl
                 }
             }
             return values;
+        }
+
+        /// <summary>
+        /// The type and its base types, so private marked properties of a base view model count too.
+        /// </summary>
+        private static IEnumerable<Type> Hierarchy(Type type)
+        {
+            for (; type != null && type != typeof(object); type = type.BaseType)
+                yield return type;
         }
     }
 }

@@ -21,13 +21,17 @@ namespace ALVITIA.Tests.Analytics
 
         public XamarinTrackerTests(StreamServerFixture fixture) => _fixture = fixture;
 
-        public class OfferViewModel
+        public class MarketViewModel
+        {
+            // Marked private properties count too, as on the app's view models.
+            [TrackProperty("Odds")]
+            private string Odds => "+150";
+        }
+
+        public class OfferViewModel : MarketViewModel
         {
             [TrackProperty("EventId")]
             public string ProviderEventId { get; set; } = "E-7";
-
-            [TrackProperty("Odds")]
-            public string Odds => "+150";
 
             public string NotTracked => "hidden";
         }
