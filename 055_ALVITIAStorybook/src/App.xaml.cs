@@ -81,8 +81,8 @@ namespace ALVITIA.Storybook
             );
 
             var dependencyLocator = new DependencyLocator(
-                isLoggingOn: true,
-                isEncryptionOn: true,
+                autoValidate: true,
+                resolveUnregisteredConcreteTypes: true,
                 loggerFactory.CreateLogger<DependencyLocator>()
             );
 
