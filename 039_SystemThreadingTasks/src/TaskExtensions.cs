@@ -20,7 +20,7 @@ namespace System.Threading.Tasks
 
     public static class TaskExtensions
     {
-        public static void DKHandleExceptionDefault(this Task task)
+        public static Task DKHandleExceptionDefault(this Task task)
         {
             // OnlyOnFaulted skips the handler for tasks that complete successfully or are
             // cancelled.
@@ -28,7 +28,7 @@ namespace System.Threading.Tasks
             {
                 DKTaskConfig.DKDefaultExceptionHandler(t.Exception);
             }, TaskContinuationOptions.OnlyOnFaulted);
-
+            return task;
 
         }
     }
