@@ -1,0 +1,103 @@
+// Starts an app's own Application class on the stand-in platform and shows its pages as text.
+// Commands typed on standard input: tap TEXT-OR-ID, type ID TEXT, back, show, quit.
+using System;
+using System.Linq;
+using System.Reflection;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
+
+namespace ALVITIA.Host
+{
+    public static class Program
+    {
+        const string GamingApp = "ALVITIA.Gaming.App, ALVITIA.Gaming";
+        const string StorybookApp = "ALVITIA.Storybook.App, Storybook";
+        const string DiagnosticApp = "ALVITIA.Gaming.UIAutomation.AutomationDiagnosticApp, ALVITIA.Gaming";
+        const string Bootstrapper = "ALVITIA.Gaming.UIAutomation.AutomationBootstrapper, ALVITIA.Gaming";
+
+        public static int Main(string[] args)
+        {
+            var name = args.Length > 0 ? args[0].ToLowerInvariant() : "";
+            if (name != "storybook" && name != "gaming" && name != "automation")
+            {
+                Console.Error.WriteLine("usage: ALVITIA.Host storybook|gaming|automation");
+                return 2;
+            }
+            StubPlatform.Init();
+            Application app;
+            try
+            {
+                app = StubPlatform.Invoke(() => Create(name));
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("The " + name + " app could not start: " + (e is TypeLoadException ? e.Message : e.ToString()));
+                return 1;
+            }
+            var driver = new PageDriver(app);
+            Console.WriteLine(driver.Start());
+            string line;
+            while (!StubPlatform.QuitRequested && (line = Console.ReadLine()) != null)
+            {
+                string output;
+                try
+                {
+                    output = driver.Execute(line);
+                }
+                catch (Exception e)
+                {
+                    output = "! " + e.GetType().Name + ": " + e.Message + "\n" + driver.Show();
+                }
+                if (output == null)
+                    break;
+                Console.WriteLine(output);
+            }
+            return 0;
+        }
+
+        static Application Create(string name)
+        {
+            if (name == "storybook")
+                return New(StorybookApp, null);
+            if (name == "gaming")
+                return New(GamingApp, null);
+            // The automation run: the bootstrap prepares the gaming app; when it fails, the
+            // diagnostic app starts in its place and lists the failure.
+            try
+            {
+                var bootstrapper = Activator.CreateInstance(Find(Bootstrapper), Defaults(Find(Bootstrapper).GetConstructors()[0], null));
+                bootstrapper.GetType().GetMethod("Bootstrap").Invoke(bootstrapper, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                return New(DiagnosticApp, e.InnerException);
+            }
+            return New(GamingApp, null);
+        }
+
+        static Application New(string typeName, Exception failure)
+        {
+            var type = Find(typeName);
+            var constructor = type.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
+            try
+            {
+                return (Application)constructor.Invoke(Defaults(constructor, failure));
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        static Type Find(string typeName)
+            => Type.GetType(typeName) ?? throw new TypeLoadException(typeName + " is not in the build yet (its part leaves it out)");
+
+        static object[] Defaults(ConstructorInfo constructor, Exception failure)
+            => constructor.GetParameters()
+                .Select(p => typeof(Exception).IsAssignableFrom(p.ParameterType) ? failure
+                    : p.HasDefaultValue ? p.DefaultValue
+                    : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)
+                .ToArray();
+    }
+}

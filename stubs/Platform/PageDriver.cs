@@ -1,0 +1,521 @@
+// Drives a running Application on the stand-in platform the way a person does on a device, in
+// plain text: shows the page on top (popups, then modal pages, then the main page) as its visual
+// tree's labels, buttons, entries, switches and list items, and taps, types and goes back. There
+// is no layout and no drawing. The host program and the tests use it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace Xamarin.Forms.Platform.Stub
+{
+    public class PageDriver
+    {
+        /// <summary>
+        /// The open popups, bottom first. By default it reads the Rg.Plugins.Popup stand-in's
+        /// PopupNavigation.Instance.PopupStack when that assembly is loaded.
+        /// </summary>
+        public static Func<IReadOnlyList<Page>> PopupStack = ReadPopupStack;
+
+        /// <summary>Closes the top popup (by default PopupNavigation.Instance.PopAsync()).</summary>
+        public static Func<Task> PopPopup = PopTopPopup;
+
+        static readonly ConditionalWeakTable<ItemsView, Dictionary<object, View>> ItemViews =
+            new ConditionalWeakTable<ItemsView, Dictionary<object, View>>();
+
+        List<Page> _shown = new List<Page>();
+
+        public PageDriver(Application app)
+        {
+            App = app;
+        }
+
+        public Application App { get; }
+
+        /// <summary>The page on top, as the person sees it.</summary>
+        public Page CurrentPage => StubPlatform.Invoke(() => VisibleChain().LastOrDefault());
+
+        /// <summary>Sends OnStart to the app, shows its first page and returns it as text.</summary>
+        public string Start()
+        {
+            StubPlatform.Invoke(() => App.SendStart());
+            return Settle();
+        }
+
+        /// <summary>
+        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, show) and returns the page
+        /// shown after it, or a line that says why it could not run. quit returns null.
+        /// </summary>
+        public string Execute(string line)
+        {
+            var parts = (line ?? "").Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0)
+                return Show();
+            var arg = parts.Length > 1 ? parts[1].Trim() : "";
+            string error;
+            switch (parts[0].ToLowerInvariant())
+            {
+                case "quit":
+                case "exit":
+                    return null;
+                case "show":
+                    return Show();
+                case "tap":
+                    error = StubPlatform.Invoke(() => TapNow(arg));
+                    break;
+                case "type":
+                    var typed = arg.Split(new[] { ' ' }, 2);
+                    error = StubPlatform.Invoke(() => TypeNow(typed[0], typed.Length > 1 ? typed[1] : ""));
+                    break;
+                case "back":
+                    error = StubPlatform.Invoke(BackNow);
+                    break;
+                default:
+                    error = "unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, show, quit";
+                    break;
+            }
+            var page = Settle();
+            return error == null ? page : error + "\n" + page;
+        }
+
+        public string Show() => Settle();
+
+        public void Tap(string target) => Check(Execute("tap " + target));
+
+        public void Type(string target, string text) => Check(Execute("type " + target + " " + text));
+
+        public void Back() => Execute("back");
+
+        static void Check(string output)
+        {
+            if (output != null && output.StartsWith("!"))
+                throw new InvalidOperationException(output.Split('\n')[0].Substring(1).Trim());
+        }
+
+        string Settle()
+        {
+            StubPlatform.WaitIdle();
+            StubPlatform.Invoke(SendAppearing);
+            StubPlatform.WaitIdle();
+            return StubPlatform.Invoke(Render);
+        }
+
+        // What a platform does when the page on top changes: the pages that leave get
+        // OnDisappearing, those that come get OnAppearing.
+        void SendAppearing()
+        {
+            var chain = VisibleChain();
+            foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p)))
+                page.SendDisappearing();
+            foreach (var page in chain.Where(p => !_shown.Contains(p)))
+                page.SendAppearing();
+            _shown = chain;
+        }
+
+        /// <summary>The top popup, else the top modal page, else the main page, then each current child page.</summary>
+        List<Page> VisibleChain()
+        {
+            var chain = new List<Page>();
+            var popups = PopupStack?.Invoke();
+            var page = popups != null && popups.Count > 0 ? popups[popups.Count - 1] : null;
+            if (page == null && App.MainPage != null)
+                page = App.MainPage.Navigation.ModalStack.LastOrDefault() ?? App.MainPage;
+            while (page != null)
+            {
+                chain.Add(page);
+                switch (page)
+                {
+                    case NavigationPage navigation:
+                        page = navigation.CurrentPage;
+                        break;
+                    case FlyoutPage flyout:
+                        page = flyout.IsPresented ? flyout.Flyout : flyout.Detail;
+                        break;
+                    case TabbedPage tabbed:
+                        page = tabbed.CurrentPage;
+                        break;
+                    case CarouselPage carousel:
+                        page = carousel.CurrentPage;
+                        break;
+                    case Shell shell:
+                        page = shell.CurrentPage;
+                        break;
+                    default:
+                        page = null;
+                        break;
+                }
+                if (chain.Contains(page))
+                    break;
+            }
+            return chain;
+        }
+
+        string Render()
+        {
+            var chain = VisibleChain();
+            if (chain.Count == 0)
+                return "== (no page) ==";
+            var leaf = chain[chain.Count - 1];
+            var text = new StringBuilder();
+            var title = string.IsNullOrEmpty(leaf.Title) ? leaf.GetType().Name : leaf.Title;
+            var popups = PopupStack?.Invoke();
+            var where = popups != null && popups.Count > 0 ? " (popup)"
+                : App.MainPage?.Navigation.ModalStack.Count > 0 ? " (modal)" : "";
+            text.Append("== ").Append(title).Append(where).Append(" ==");
+            foreach (var node in Nodes())
+            {
+                text.Append('\n').Append(' ', node.Depth * 2).Append(node.Kind);
+                if (node.Text != null)
+                    text.Append(" \"").Append(node.Text.Replace("\r", "").Replace("\n", " ")).Append('"');
+                if (node.Extra != null)
+                    text.Append(' ').Append(node.Extra);
+                if (!string.IsNullOrEmpty(node.Element?.AutomationId))
+                    text.Append(" [").Append(node.Element.AutomationId).Append(']');
+            }
+            return text.ToString();
+        }
+
+        // One shown line of the page and what a tap or typing does to it.
+        class Node
+        {
+            public string Kind;
+            public string Text;
+            public string Extra;
+            public Element Element;
+            public int Depth;
+            public Node Parent;
+            public Action Tap;
+            public Action<string> Type;
+        }
+
+        List<Node> Nodes()
+        {
+            var nodes = new List<Node>();
+            var chain = VisibleChain();
+            var leaf = chain.LastOrDefault();
+            if (leaf == null)
+                return nodes;
+            foreach (var tabbed in chain.OfType<TabbedPage>())
+                foreach (var child in tabbed.Children)
+                    nodes.Add(new Node { Kind = "tab", Text = child.Title, Extra = child == tabbed.CurrentPage ? "(selected)" : null, Element = child, Tap = () => tabbed.CurrentPage = child });
+            Walk(leaf, 0, null, nodes);
+            foreach (var item in chain.SelectMany(p => p.ToolbarItems).Distinct())
+                nodes.Add(new Node { Kind = "toolbar", Text = item.Text, Element = item, Tap = ((IMenuItemController)item).Activate });
+            return nodes;
+        }
+
+        void Walk(Element element, int depth, Node parent, List<Node> nodes)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                return;
+            Node Add(string kind, string text)
+            {
+                var node = new Node { Kind = kind, Text = text, Element = element, Depth = depth, Parent = parent };
+                nodes.Add(node);
+                return node;
+            }
+            var taps = (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+            Action tapGesture = taps != null && taps.Count > 0 ? () => taps.ForEach(t => t.SendTapped((View)element)) : (Action)null;
+            switch (element)
+            {
+                case Label label:
+                    Add("label", label.FormattedText != null ? label.FormattedText.ToString() : label.Text).Tap = tapGesture;
+                    return;
+                case Button button:
+                    var b = Add("button", button.Text);
+                    b.Extra = button.IsEnabled ? null : "(disabled)";
+                    b.Tap = button.IsEnabled ? button.SendClicked : (Action)null;
+                    return;
+                case ImageButton imageButton:
+                    var ib = Add("button", null);
+                    ib.Extra = "(image)" + (imageButton.IsEnabled ? "" : " (disabled)");
+                    ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)null;
+                    return;
+                case SearchBar search:
+                    var s = Add("search", search.Text);
+                    s.Extra = string.IsNullOrEmpty(search.Placeholder) ? null : "placeholder \"" + search.Placeholder + "\"";
+                    s.Type = value => { search.Text = value; ((ISearchBarController)search).OnSearchButtonPressed(); };
+                    return;
+                case Entry entry:
+                    var e = Add("entry", entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text);
+                    e.Extra = string.IsNullOrEmpty(entry.Placeholder) ? null : "placeholder \"" + entry.Placeholder + "\"";
+                    e.Type = value => entry.Text = value;
+                    e.Tap = tapGesture;
+                    return;
+                case Editor editor:
+                    var ed = Add("entry", editor.Text);
+                    ed.Extra = string.IsNullOrEmpty(editor.Placeholder) ? null : "placeholder \"" + editor.Placeholder + "\"";
+                    ed.Type = value => editor.Text = value;
+                    return;
+                case Switch toggle:
+                    Add("switch", toggle.IsToggled ? "on" : "off").Tap = () => toggle.IsToggled = !toggle.IsToggled;
+                    return;
+                case CheckBox check:
+                    Add("checkbox", check.IsChecked ? "on" : "off").Tap = () => check.IsChecked = !check.IsChecked;
+                    return;
+                case Picker picker:
+                    var p = Add("picker", picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null);
+                    p.Extra = string.IsNullOrEmpty(picker.Title) ? null : "title \"" + picker.Title + "\"";
+                    p.Type = value => picker.SelectedIndex = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase)));
+                    return;
+                case ListView list:
+                    WalkListView(list, depth, parent, nodes);
+                    return;
+                case ItemsView items:
+                    WalkItemsView(items, depth, parent, nodes);
+                    return;
+            }
+            if (tapGesture != null)
+            {
+                var area = Add("tap-area", null);
+                area.Tap = tapGesture;
+                parent = area;
+                depth++;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Walk(child, depth, parent, nodes);
+        }
+
+        void WalkListView(ListView list, int depth, Node parent, List<Node> nodes)
+        {
+            if (list.Header is View header)
+                Walk(header, depth, parent, nodes);
+            var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            for (var i = 0; i < cells.Count; i++)
+            {
+                if (list.IsGroupingEnabled)
+                {
+                    var group = cells.GetGroup(i);
+                    AddCell(list, cells[i], "group", depth, parent, nodes, null);
+                    for (var j = 0; j < group.Count; j++)
+                    {
+                        var (groupIndex, inGroup) = (i, j);
+                        AddCell(list, group[j], "item", depth + 1, parent, nodes, () => list.NotifyRowTapped(groupIndex, inGroup, group[inGroup]));
+                    }
+                }
+                else
+                {
+                    var index = i;
+                    AddCell(list, cells[i], "item", depth, parent, nodes, () => list.NotifyRowTapped(index, cells[index]));
+                }
+            }
+            if (list.Footer is View footer)
+                Walk(footer, depth, parent, nodes);
+        }
+
+        void AddCell(ListView list, Cell cell, string kind, int depth, Node parent, List<Node> nodes, Action tap)
+        {
+            if (cell == null || !cell.IsEnabled && tap == null)
+                return;
+            var node = new Node { Kind = kind, Element = cell, Depth = depth, Parent = parent, Tap = cell.IsEnabled ? tap : null };
+            switch (cell)
+            {
+                case TextCell text:
+                    node.Text = text.Text;
+                    node.Extra = string.IsNullOrEmpty(text.Detail) ? null : "detail \"" + text.Detail + "\"";
+                    nodes.Add(node);
+                    return;
+                case SwitchCell toggle:
+                    node.Text = toggle.Text;
+                    node.Extra = toggle.On ? "(on)" : "(off)";
+                    node.Tap = () => toggle.On = !toggle.On;
+                    nodes.Add(node);
+                    return;
+                case EntryCell entry:
+                    node.Text = entry.Text;
+                    node.Extra = string.IsNullOrEmpty(entry.Label) ? null : "label \"" + entry.Label + "\"";
+                    node.Type = value => entry.Text = value;
+                    nodes.Add(node);
+                    return;
+                case ViewCell viewCell:
+                    nodes.Add(node);
+                    if (viewCell.View != null)
+                        Walk(viewCell.View, depth + 1, node, nodes);
+                    node.Text = FirstText(nodes, node);
+                    return;
+            }
+        }
+
+        void WalkItemsView(ItemsView items, int depth, Node parent, List<Node> nodes)
+        {
+            var structured = items as StructuredItemsView;
+            WalkHeader(structured?.Header, structured?.HeaderTemplate, items, depth, parent, nodes);
+            var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            if (source.Count == 0)
+                WalkHeader(items.EmptyView, items.EmptyViewTemplate, items, depth, parent, nodes);
+            var views = ItemViews.GetOrCreateValue(items);
+            var gone = views.Keys.Where(k => !source.Contains(k)).ToList();
+            foreach (var item in gone)
+            {
+                items.RemoveLogicalChild(views[item]);
+                views.Remove(item);
+            }
+            foreach (var item in source)
+            {
+                if (!views.TryGetValue(item, out var view))
+                {
+                    view = CreateItemView(items.ItemTemplate, item, items);
+                    items.AddLogicalChild(view);
+                    views[item] = view;
+                }
+                var node = new Node { Kind = "item", Element = view, Depth = depth, Parent = parent };
+                if (items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
+                {
+                    var chosen = item;
+                    node.Tap = () =>
+                    {
+                        if (selectable.SelectionMode == SelectionMode.Single)
+                            selectable.SelectedItem = chosen;
+                        else if (!selectable.SelectedItems.Contains(chosen))
+                            selectable.SelectedItems.Add(chosen);
+                        else
+                            selectable.SelectedItems.Remove(chosen);
+                    };
+                    if (selectable.SelectedItem == item || selectable.SelectedItems?.Contains(item) == true)
+                        node.Extra = "(selected)";
+                }
+                nodes.Add(node);
+                Walk(view, depth + 1, node, nodes);
+                node.Text = FirstText(nodes, node);
+            }
+            WalkHeader(structured?.Footer, structured?.FooterTemplate, items, depth, parent, nodes);
+        }
+
+        void WalkHeader(object content, DataTemplate template, ItemsView items, int depth, Node parent, List<Node> nodes)
+        {
+            if (content == null)
+                return;
+            if (content is View view)
+                Walk(view, depth, parent, nodes);
+            else if (template != null)
+            {
+                if (!ItemViews.GetOrCreateValue(items).TryGetValue(template, out var made))
+                {
+                    made = CreateItemView(template, content, items);
+                    items.AddLogicalChild(made);
+                    ItemViews.GetOrCreateValue(items)[template] = made;
+                }
+                Walk(made, depth, parent, nodes);
+            }
+            else
+                nodes.Add(new Node { Kind = "label", Text = content.ToString(), Depth = depth, Parent = parent });
+        }
+
+        static View CreateItemView(DataTemplate template, object item, BindableObject container)
+        {
+            if (template is DataTemplateSelector selector)
+                template = selector.SelectTemplate(item, container);
+            var content = template?.CreateContent();
+            var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item?.ToString() };
+            view.BindingContext = item;
+            return view;
+        }
+
+        // A list item is named by the first text shown inside it.
+        static string FirstText(List<Node> nodes, Node item)
+        {
+            for (var i = nodes.IndexOf(item) + 1; i < nodes.Count && nodes[i].Depth > item.Depth; i++)
+                if (!string.IsNullOrEmpty(nodes[i].Text))
+                    return nodes[i].Text;
+            return null;
+        }
+
+        /// <summary>
+        /// Finds the shown line by AutomationId, else by its whole text, else by a part of its
+        /// text (case does not count); lines that a tap acts on come first.
+        /// </summary>
+        Node Find(List<Node> nodes, string target, Func<Node, bool> usable)
+        {
+            Func<Node, bool>[] tests =
+            {
+                n => n.Element?.AutomationId == target,
+                n => string.Equals(n.Text, target, StringComparison.OrdinalIgnoreCase),
+                n => n.Text != null && n.Text.IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0,
+                n => n.Extra != null && n.Extra.IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0,
+            };
+            foreach (var test in tests)
+            {
+                var found = nodes.Where(test).ToList();
+                if (found.Count > 0)
+                    return found.FirstOrDefault(usable) ?? found[0];
+            }
+            return null;
+        }
+
+        string TapNow(string target)
+        {
+            var node = Find(Nodes(), target, n => Hit(n) != null);
+            if (node == null)
+                return "! nothing shown is named '" + target + "'";
+            var hit = Hit(node);
+            if (hit == null)
+                return "! '" + target + "' does nothing when tapped";
+            hit.Tap();
+            return null;
+        }
+
+        // A tap lands on the nearest thing around the line that answers it.
+        static Node Hit(Node node)
+        {
+            while (node != null && node.Tap == null)
+                node = node.Parent;
+            return node;
+        }
+
+        string TypeNow(string target, string text)
+        {
+            var node = Find(Nodes(), target, n => n.Type != null);
+            if (node?.Type == null)
+                return "! no entry is named '" + target + "'";
+            node.Type(text);
+            return null;
+        }
+
+        // As the Android platform does with the back key: the top popup first, then the top modal
+        // page or the main page, which pops its own navigation or modal page.
+        string BackNow()
+        {
+            var popups = PopupStack?.Invoke();
+            if (popups != null && popups.Count > 0)
+            {
+                if (!popups[popups.Count - 1].SendBackButtonPressed())
+                    PopPopup?.Invoke();
+                return null;
+            }
+            var root = App.MainPage?.Navigation.ModalStack.LastOrDefault() ?? App.MainPage;
+            if (root == null || !root.SendBackButtonPressed())
+                return "(back is not handled: on a device the app would go to the background)";
+            return null;
+        }
+
+        static object PopupNavigation()
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => a.GetName().Name == "Rg.Plugins.Popup")
+                .Select(a => a.GetType("Rg.Plugins.Popup.Services.PopupNavigation"))
+                .FirstOrDefault(t => t != null);
+            return type?.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
+        }
+
+        static IReadOnlyList<Page> ReadPopupStack()
+        {
+            var navigation = PopupNavigation();
+            var stack = navigation?.GetType().GetProperty("PopupStack")?.GetValue(navigation) as IEnumerable;
+            return stack?.OfType<Page>().ToList();
+        }
+
+        static Task PopTopPopup()
+        {
+            var navigation = PopupNavigation();
+            var pop = navigation?.GetType().GetMethods().FirstOrDefault(m => m.Name == "PopAsync");
+            if (pop == null)
+                return Task.CompletedTask;
+            var args = pop.GetParameters().Select(a => a.HasDefaultValue ? a.DefaultValue : (object)true).ToArray();
+            return pop.Invoke(navigation, args) as Task ?? Task.CompletedTask;
+        }
+    }
+}
