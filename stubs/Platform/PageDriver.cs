@@ -1,5 +1,5 @@
 // Drives a running Application on the stand-in platform the way a person does on a device, in
-// plain text: shows the page on top (popups, then modal pages, then the main page) as its visual
+// plain text: shows the page on top (dialogs, popups, modal pages, then the main page) as its visual
 // tree's labels, buttons, entries, switches and list items, and taps, types and goes back. There
 // is no layout and no drawing. The host program and the tests use it.
 using System;
@@ -112,16 +112,25 @@ namespace Xamarin.Forms.Platform.Stub
             foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p)))
                 page.SendDisappearing();
             foreach (var page in chain.Where(p => !_shown.Contains(p)))
+            {
+                // A shown page is live: its waiting alerts and sheets are sent now.
+                page.IsPlatformEnabled = true;
                 page.SendAppearing();
+            }
             _shown = chain;
         }
 
-        /// <summary>The top popup, else the top modal page, else the main page, then each current child page.</summary>
+        /// <summary>
+        /// The top dialog, else the top popup, else the top modal page, else the main page, then
+        /// each current child page.
+        /// </summary>
         List<Page> VisibleChain()
         {
             var chain = new List<Page>();
             var popups = PopupStack?.Invoke();
-            var page = popups != null && popups.Count > 0 ? popups[popups.Count - 1] : null;
+            var page = StubDialogs.Open.LastOrDefault();
+            if (page == null && popups != null && popups.Count > 0)
+                page = popups[popups.Count - 1];
             if (page == null && App.MainPage != null)
                 page = App.MainPage.Navigation.ModalStack.LastOrDefault() ?? App.MainPage;
             while (page != null)
@@ -163,7 +172,8 @@ namespace Xamarin.Forms.Platform.Stub
             var text = new StringBuilder();
             var title = string.IsNullOrEmpty(leaf.Title) ? leaf.GetType().Name : leaf.Title;
             var popups = PopupStack?.Invoke();
-            var where = popups != null && popups.Count > 0 ? " (popup)"
+            var where = StubDialogs.Open.Count > 0 ? " (dialog)"
+                : popups != null && popups.Count > 0 ? " (popup)"
                 : App.MainPage?.Navigation.ModalStack.Count > 0 ? " (modal)" : "";
             text.Append("== ").Append(title).Append(where).Append(" ==");
             foreach (var node in Nodes())
@@ -426,7 +436,7 @@ namespace Xamarin.Forms.Platform.Stub
 
         /// <summary>
         /// Finds the shown line by AutomationId, else by its whole text, else by a part of its
-        /// text (case does not count); lines that a tap acts on come first.
+        /// text or placeholder (case does not count); lines that the command acts on come first.
         /// </summary>
         Node Find(List<Node> nodes, string target, Func<Node, bool> usable)
         {
@@ -439,9 +449,15 @@ namespace Xamarin.Forms.Platform.Stub
             };
             foreach (var test in tests)
             {
-                var found = nodes.Where(test).ToList();
-                if (found.Count > 0)
-                    return found.FirstOrDefault(usable) ?? found[0];
+                var found = nodes.Where(test).FirstOrDefault(usable);
+                if (found != null)
+                    return found;
+            }
+            foreach (var test in tests)
+            {
+                var found = nodes.FirstOrDefault(test);
+                if (found != null)
+                    return found;
             }
             return null;
         }
@@ -479,6 +495,11 @@ namespace Xamarin.Forms.Platform.Stub
         // page or the main page, which pops its own navigation or modal page.
         string BackNow()
         {
+            if (StubDialogs.Open.Count > 0)
+            {
+                StubDialogs.Open.Last().SendBackButtonPressed();
+                return null;
+            }
             var popups = PopupStack?.Invoke();
             if (popups != null && popups.Count > 0)
             {

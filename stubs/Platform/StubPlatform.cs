@@ -38,6 +38,7 @@ namespace Xamarin.Forms.Platform.Stub
             Device.Info = new StubDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, StubSystemResourcesProvider>();
+            StubDialogs.Subscribe();
         }
 
         /// <summary>
