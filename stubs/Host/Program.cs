@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 
@@ -61,18 +62,25 @@ namespace ALVITIA.Host
                 return New(StorybookApp, null);
             if (name == "gaming")
                 return New(GamingApp, null);
-            // The automation run: the bootstrap prepares the gaming app; when it fails, the
-            // diagnostic app starts in its place and lists the failure.
+            // The automation run: the bootstrap prepares the gaming app, which then starts; when
+            // either fails, the diagnostic app starts in its place and lists the failure.
             try
             {
                 var bootstrapper = Activator.CreateInstance(Find(Bootstrapper), Defaults(Find(Bootstrapper).GetConstructors()[0], null));
-                bootstrapper.GetType().GetMethod("Bootstrap").Invoke(bootstrapper, null);
+                try
+                {
+                    bootstrapper.GetType().GetMethod("Bootstrap").Invoke(bootstrapper, null);
+                }
+                catch (TargetInvocationException e) when (e.InnerException != null)
+                {
+                    ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                }
+                return New(GamingApp, null);
             }
-            catch (TargetInvocationException e)
+            catch (Exception e)
             {
-                return New(DiagnosticApp, e.InnerException);
+                return New(DiagnosticApp, e);
             }
-            return New(GamingApp, null);
         }
 
         static Application New(string typeName, Exception failure)
@@ -85,7 +93,7 @@ namespace ALVITIA.Host
             }
             catch (TargetInvocationException e) when (e.InnerException != null)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
                 throw;
             }
         }

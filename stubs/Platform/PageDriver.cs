@@ -24,8 +24,9 @@ namespace Xamarin.Forms.Platform.Stub
         /// <summary>Closes the top popup (by default PopupNavigation.Instance.PopAsync()).</summary>
         public static Func<Task> PopPopup = PopTopPopup;
 
-        static readonly ConditionalWeakTable<ItemsView, Dictionary<object, View>> ItemViews =
-            new ConditionalWeakTable<ItemsView, Dictionary<object, View>>();
+        // The views made for each list's items, headers and footers, kept while the item stays.
+        static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews =
+            new ConditionalWeakTable<ItemsView, List<(object, View)>>();
 
         List<Page> _shown = new List<Page>();
 
@@ -345,7 +346,6 @@ namespace Xamarin.Forms.Platform.Stub
                     nodes.Add(node);
                     if (viewCell.View != null)
                         Walk(viewCell.View, depth + 1, node, nodes);
-                    node.Text = FirstText(nodes, node);
                     return;
             }
         }
@@ -357,21 +357,32 @@ namespace Xamarin.Forms.Platform.Stub
             var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             if (source.Count == 0)
                 WalkHeader(items.EmptyView, items.EmptyViewTemplate, items, depth, parent, nodes);
-            var views = ItemViews.GetOrCreateValue(items);
-            var gone = views.Keys.Where(k => !source.Contains(k)).ToList();
-            foreach (var item in gone)
-            {
-                items.RemoveLogicalChild(views[item]);
-                views.Remove(item);
-            }
+            var made = ItemViews.GetOrCreateValue(items);
+            var kept = new List<(object Item, View View)>();
             foreach (var item in source)
             {
-                if (!views.TryGetValue(item, out var view))
+                var index = made.FindIndex(m => Equals(m.Item, item));
+                View view;
+                if (index >= 0)
+                {
+                    view = made[index].View;
+                    made.RemoveAt(index);
+                }
+                else
                 {
                     view = CreateItemView(items.ItemTemplate, item, items);
                     items.AddLogicalChild(view);
-                    views[item] = view;
                 }
+                kept.Add((item, view));
+            }
+            foreach (var gone in made.Where(m => !(m.Item is DataTemplate)).ToList())
+            {
+                items.RemoveLogicalChild(gone.View);
+                made.Remove(gone);
+            }
+            made.AddRange(kept);
+            foreach (var (item, view) in kept)
+            {
                 var node = new Node { Kind = "item", Element = view, Depth = depth, Parent = parent };
                 if (items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
                 {
@@ -385,12 +396,11 @@ namespace Xamarin.Forms.Platform.Stub
                         else
                             selectable.SelectedItems.Remove(chosen);
                     };
-                    if (selectable.SelectedItem == item || selectable.SelectedItems?.Contains(item) == true)
+                    if (Equals(selectable.SelectedItem, item) || selectable.SelectedItems?.Contains(item) == true)
                         node.Extra = "(selected)";
                 }
                 nodes.Add(node);
                 Walk(view, depth + 1, node, nodes);
-                node.Text = FirstText(nodes, node);
             }
             WalkHeader(structured?.Footer, structured?.FooterTemplate, items, depth, parent, nodes);
         }
@@ -403,13 +413,14 @@ namespace Xamarin.Forms.Platform.Stub
                 Walk(view, depth, parent, nodes);
             else if (template != null)
             {
-                if (!ItemViews.GetOrCreateValue(items).TryGetValue(template, out var made))
+                var made = ItemViews.GetOrCreateValue(items);
+                var index = made.FindIndex(m => m.Item == template);
+                if (index < 0)
                 {
-                    made = CreateItemView(template, content, items);
-                    items.AddLogicalChild(made);
-                    ItemViews.GetOrCreateValue(items)[template] = made;
+                    made.Add((template, CreateItemView(template, content, items)));
+                    items.AddLogicalChild(made[index = made.Count - 1].View);
                 }
-                Walk(made, depth, parent, nodes);
+                Walk(made[index].View, depth, parent, nodes);
             }
             else
                 nodes.Add(new Node { Kind = "label", Text = content.ToString(), Depth = depth, Parent = parent });
@@ -423,15 +434,6 @@ namespace Xamarin.Forms.Platform.Stub
             var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item?.ToString() };
             view.BindingContext = item;
             return view;
-        }
-
-        // A list item is named by the first text shown inside it.
-        static string FirstText(List<Node> nodes, Node item)
-        {
-            for (var i = nodes.IndexOf(item) + 1; i < nodes.Count && nodes[i].Depth > item.Depth; i++)
-                if (!string.IsNullOrEmpty(nodes[i].Text))
-                    return nodes[i].Text;
-            return null;
         }
 
         /// <summary>
