@@ -15,6 +15,7 @@ namespace Xamarin.Forms.Platform.Stub
         static readonly Queue<(Action Work, bool Counts)> Queue = new Queue<(Action, bool)>();
         static Thread _mainThread;
         static int _busy;
+        static int _asyncHandlers;
         static DateTime _lastWork = DateTime.UtcNow;
 
         /// <summary>Set when the app asks the platform to quit.</summary>
@@ -78,7 +79,8 @@ namespace Xamarin.Forms.Platform.Stub
         public static void Invoke(Action work) => Invoke<object>(() => { work(); return null; });
 
         /// <summary>
-        /// Waits until the main thread has had no counted work for <paramref name="quietMs"/>, so
+        /// Waits until the main thread has had no counted work for <paramref name="quietMs"/> and
+        /// every async void handler (event handlers, commands) started on it has finished, so
         /// continuations that come back from other threads are run too; gives up after
         /// <paramref name="timeoutMs"/>.
         /// </summary>
@@ -91,7 +93,7 @@ namespace Xamarin.Forms.Platform.Stub
             {
                 while (DateTime.UtcNow < end)
                 {
-                    var pending = _busy > 0;
+                    var pending = _busy > 0 || _asyncHandlers > 0;
                     foreach (var item in Queue)
                         pending |= item.Counts;
                     var quietFor = (DateTime.UtcNow - _lastWork).TotalMilliseconds;
@@ -148,6 +150,15 @@ namespace Xamarin.Forms.Platform.Stub
             public override void Send(SendOrPostCallback d, object state) => Invoke(() => d(state));
 
             public override SynchronizationContext CreateCopy() => this;
+
+            public override void OperationStarted() => Interlocked.Increment(ref _asyncHandlers);
+
+            public override void OperationCompleted()
+            {
+                Interlocked.Decrement(ref _asyncHandlers);
+                lock (Gate)
+                    Monitor.PulseAll(Gate);
+            }
         }
     }
 }
