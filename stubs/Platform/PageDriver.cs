@@ -76,7 +76,7 @@ namespace Xamarin.Forms.Platform.Stub
                     error = StubPlatform.Invoke(BackNow);
                     break;
                 default:
-                    error = "unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, show, quit";
+                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, show, quit";
                     break;
             }
             var page = Settle();
@@ -85,15 +85,11 @@ namespace Xamarin.Forms.Platform.Stub
 
         public string Show() => Settle();
 
-        public void Tap(string target) => Check(Execute("tap " + target));
-
-        public void Type(string target, string text) => Check(Execute("type " + target + " " + text));
-
-        public void Back() => Execute("back");
-
-        static void Check(string output)
+        /// <summary>Taps what is shown under that text or AutomationId; throws when nothing is.</summary>
+        public void Tap(string target)
         {
-            if (output != null && output.StartsWith("!"))
+            var output = Execute("tap " + target);
+            if (output.StartsWith("!"))
                 throw new InvalidOperationException(output.Split('\n')[0].Substring(1).Trim());
         }
 
@@ -239,12 +235,13 @@ namespace Xamarin.Forms.Platform.Stub
                 case Button button:
                     var b = Add("button", button.Text);
                     b.Extra = button.IsEnabled ? null : "(disabled)";
-                    b.Tap = button.IsEnabled ? button.SendClicked : (Action)null;
+                    // A disabled button takes the tap and does nothing, as on a device.
+                    b.Tap = button.IsEnabled ? button.SendClicked : (Action)(() => { });
                     return;
                 case ImageButton imageButton:
                     var ib = Add("button", null);
                     ib.Extra = "(image)" + (imageButton.IsEnabled ? "" : " (disabled)");
-                    ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)null;
+                    ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)(() => { });
                     return;
                 case SearchBar search:
                     var s = Add("search", search.Text);
@@ -320,7 +317,7 @@ namespace Xamarin.Forms.Platform.Stub
 
         void AddCell(ListView list, Cell cell, string kind, int depth, Node parent, List<Node> nodes, Action tap)
         {
-            if (cell == null || !cell.IsEnabled && tap == null)
+            if (cell == null)
                 return;
             var node = new Node { Kind = kind, Element = cell, Depth = depth, Parent = parent, Tap = cell.IsEnabled ? tap : null };
             switch (cell)
