@@ -1,0 +1,218 @@
+// Stand-in for the CocosSharp renderer (package CocosSharp / CocosSharp.Forms), which is not served.
+// It only lets the game code run: nodes keep their children and properties, a layer's scheduled
+// callbacks really tick when the game view is stepped, and nothing is drawn.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xamarin.Forms;
+
+namespace CocosSharp
+{
+	public struct CCPoint
+	{
+		public float X;
+		public float Y;
+
+		public CCPoint( float x, float y )
+		{
+			X = x;
+			Y = y;
+		}
+	}
+
+	/// <summary>A texture; holds the image size read from a PNG header, or 0 by 0.</summary>
+	public class CCTexture2D
+	{
+		public int PixelsWide { get; private set; }
+		public int PixelsHigh { get; private set; }
+
+		public CCTexture2D( Stream stream )
+		{
+			if( stream == null )
+			{
+				return;
+			}
+			var header = new byte[24];
+			if( stream.Read( header, 0, 24 ) == 24 && header[1] == 'P' && header[2] == 'N' && header[3] == 'G' )
+			{
+				PixelsWide = ( header[16] << 24 ) | ( header[17] << 16 ) | ( header[18] << 8 ) | header[19];
+				PixelsHigh = ( header[20] << 24 ) | ( header[21] << 16 ) | ( header[22] << 8 ) | header[23];
+			}
+		}
+	}
+
+	public class CCNode
+	{
+		private readonly List<CCNode> m_Children = new List<CCNode>();
+		private readonly List<Action<float>> m_Scheduled = new List<Action<float>>();
+		private readonly List<KeyValuePair<float, Action<float>>> m_Once = new List<KeyValuePair<float, Action<float>>>();
+
+		public CCNode Parent { get; private set; }
+		public CCScene Scene { get; internal set; }
+		public IReadOnlyList<CCNode> Children => m_Children;
+		public CCPoint Position { get; set; }
+		public CCPoint AnchorPoint { get; set; }
+		public float Scale { get; set; } = 1f;
+		public bool Visible { get; set; } = true;
+
+		public CCGameView GameView => Scene?.View;
+
+		public virtual void AddChild( CCNode child )
+		{
+			m_Children.Add( child );
+			child.Parent = this;
+			if( Scene != null )
+			{
+				child.EnterScene( Scene );
+			}
+		}
+
+		public virtual void RemoveChild( CCNode child )
+		{
+			if( m_Children.Remove( child ) )
+			{
+				child.Parent = null;
+				child.Scene = null;
+			}
+		}
+
+		internal void EnterScene( CCScene scene )
+		{
+			Scene = scene;
+			AddedToScene();
+			foreach( var child in m_Children.ToArray() )
+			{
+				child.EnterScene( scene );
+			}
+		}
+
+		protected virtual void AddedToScene()
+		{
+		}
+
+		/// <summary>Calls the selector on every frame with the frame's delta time.</summary>
+		public void Schedule( Action<float> selector )
+		{
+			m_Scheduled.Add( selector );
+		}
+
+		public void Unschedule( Action<float> selector )
+		{
+			m_Scheduled.Remove( selector );
+		}
+
+		/// <summary>Calls the selector once, after the delay has passed.</summary>
+		public void ScheduleOnce( Action<float> selector, float delay )
+		{
+			m_Once.Add( new KeyValuePair<float, Action<float>>( delay, selector ) );
+		}
+
+		internal void Tick( float dt )
+		{
+			for( int i = 0; i < m_Once.Count; )
+			{
+				var left = m_Once[i].Key - dt;
+				if( left <= 0f )
+				{
+					var selector = m_Once[i].Value;
+					m_Once.RemoveAt( i );
+					selector( dt );
+				}
+				else
+				{
+					m_Once[i] = new KeyValuePair<float, Action<float>>( left, m_Once[i].Value );
+					++i;
+				}
+			}
+			foreach( var selector in m_Scheduled.ToArray() )
+			{
+				selector( dt );
+			}
+			foreach( var child in m_Children.ToArray() )
+			{
+				child.Tick( dt );
+			}
+		}
+	}
+
+	public class CCLayer : CCNode
+	{
+	}
+
+	public class CCSprite : CCNode
+	{
+		public CCTexture2D Texture { get; set; }
+	}
+
+	public class CCScene : CCNode
+	{
+		public CCGameView View { get; private set; }
+
+		public CCScene( CCGameView view )
+		{
+			View = view;
+			Scene = this;
+		}
+
+		public override void AddChild( CCNode child )
+		{
+			base.AddChild( child );
+		}
+	}
+
+	public class CCContentManager
+	{
+		public string RootDirectory { get; set; }
+	}
+
+	/// <summary>The native game view. Step advances one frame: scheduled callbacks run, nothing is drawn.</summary>
+	public class CCGameView
+	{
+		public CCContentManager ContentManager { get; } = new CCContentManager();
+		public CCScene RunningScene { get; private set; }
+		public Size DesignResolution { get; set; }
+
+		public void RunWithScene( CCScene scene )
+		{
+			RunningScene = scene;
+		}
+
+		public void Step( float dt )
+		{
+			RunningScene?.Tick( dt );
+		}
+	}
+
+	/// <summary>
+	/// The Xamarin.Forms view that hosts a game view. With no platform renderer here, the native
+	/// view is created when the view is first given a parent, as a renderer would on attach.
+	/// </summary>
+	public class CocosSharpView : View
+	{
+		public enum ViewResolutionPolicy
+		{
+			ExactFit,
+			NoBorder,
+			ShowAll,
+		}
+
+		public Size DesignResolution { get; set; }
+		public ViewResolutionPolicy ResolutionPolicy { get; set; }
+		public EventHandler ViewCreated { get; set; }
+		public CCGameView GameView { get; private set; }
+
+		protected override void OnParentSet()
+		{
+			base.OnParentSet();
+			if( Parent != null && GameView == null )
+			{
+				GameView = new CCGameView { DesignResolution = DesignResolution };
+				ViewCreated?.Invoke( GameView, EventArgs.Empty );
+			}
+		}
+	}
+}
+
+namespace CocosSharp.Extension
+{
+}
