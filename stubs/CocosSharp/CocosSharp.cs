@@ -44,6 +44,7 @@ namespace CocosSharp
 	public class CCNode
 	{
 		private readonly List<CCNode> m_Children = new List<CCNode>();
+		private readonly List<CCEventListener> m_Listeners = new List<CCEventListener>();
 		private readonly List<Action<float>> m_Scheduled = new List<Action<float>>();
 		private readonly List<KeyValuePair<float, Action<float>>> m_Once = new List<KeyValuePair<float, Action<float>>>();
 
@@ -88,6 +89,32 @@ namespace CocosSharp
 
 		protected virtual void AddedToScene()
 		{
+		}
+
+		public void AddEventListener( CCEventListener listener )
+		{
+			m_Listeners.Add( listener );
+		}
+
+		public void RemoveEventListener( CCEventListener listener )
+		{
+			m_Listeners.Remove( listener );
+		}
+
+		internal void DispatchTouch( int phase, List<CCTouch> touches )
+		{
+			foreach( var listener in m_Listeners.ToArray() )
+			{
+				if( listener is CCEventListenerTouchAllAtOnce touchListener )
+				{
+					var handler = phase == 0 ? touchListener.OnTouchesBegan : phase == 1 ? touchListener.OnTouchesMoved : touchListener.OnTouchesEnded;
+					handler?.Invoke( touches, new CCEvent() );
+				}
+			}
+			foreach( var child in m_Children.ToArray() )
+			{
+				child.DispatchTouch( phase, touches );
+			}
 		}
 
 		/// <summary>Calls the selector on every frame with the frame's delta time.</summary>
@@ -139,6 +166,32 @@ namespace CocosSharp
 	{
 	}
 
+	public class CCTouch
+	{
+		public CCPoint LocationOnScreen { get; }
+
+		public CCTouch( CCPoint locationOnScreen )
+		{
+			LocationOnScreen = locationOnScreen;
+		}
+	}
+
+	public class CCEvent
+	{
+	}
+
+	public class CCEventListener
+	{
+	}
+
+	public class CCEventListenerTouchAllAtOnce : CCEventListener
+	{
+		public Action<List<CCTouch>, CCEvent> OnTouchesBegan { get; set; }
+		public Action<List<CCTouch>, CCEvent> OnTouchesMoved { get; set; }
+		public Action<List<CCTouch>, CCEvent> OnTouchesEnded { get; set; }
+		public Action<List<CCTouch>, CCEvent> OnTouchesCancelled { get; set; }
+	}
+
 	public class CCSprite : CCNode
 	{
 		public CCTexture2D Texture { get; set; }
@@ -181,6 +234,11 @@ namespace CocosSharp
 		{
 			RunningScene?.Tick( dt );
 		}
+
+		/// <summary>A finger touching (down), moving on, or leaving (up) the screen at a point in view pixels.</summary>
+		public void TouchDown( float x, float y ) => RunningScene?.DispatchTouch( 0, new List<CCTouch> { new CCTouch( new CCPoint( x, y ) ) } );
+		public void TouchMove( float x, float y ) => RunningScene?.DispatchTouch( 1, new List<CCTouch> { new CCTouch( new CCPoint( x, y ) ) } );
+		public void TouchUp( float x, float y ) => RunningScene?.DispatchTouch( 2, new List<CCTouch> { new CCTouch( new CCPoint( x, y ) ) } );
 	}
 
 	/// <summary>
@@ -211,8 +269,4 @@ namespace CocosSharp
 			}
 		}
 	}
-}
-
-namespace CocosSharp.Extension
-{
 }

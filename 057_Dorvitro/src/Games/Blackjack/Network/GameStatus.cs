@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework;
-using CocosSharp.Extension;
 
-using Util = Shared.SDK.Util;
 using Game = Dorvitro.Games.SDK;
 using Dorvitro.Games.SDK.FX;
 using Card = Dorvitro.Module.CardGame;
@@ -19,6 +17,7 @@ namespace Dorvitro.Games.Blackjack.Network
         Connecting,
         IssuingAction,
         WaitingForAction,
+        Connected,
     }
 
     /// <summary>
@@ -28,7 +27,17 @@ namespace Dorvitro.Games.Blackjack.Network
     {
         OPEN,
         FINISHED,
-        CLOSED
+        CLOSED,
+
+        // The names the game's phases and transitions use for the same three states.
+        Active = OPEN,
+        InProgress = OPEN,
+        Turn = OPEN,
+        Finished = FINISHED,
+        Finalized = FINISHED,
+        End = FINISHED,
+        Payout = FINISHED,
+        Closed = CLOSED,
     }
 
     public interface IGameState

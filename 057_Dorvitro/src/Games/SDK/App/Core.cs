@@ -9,7 +9,6 @@ using Asset = Dorvitro.Games.SDK.Asset;
 using Sound = Dorvitro.Games.SDK.Sound;
 using Player = Dorvitro.Games.SDK.Player;
 using Input = Shared.SDK.Input;
-using Util = Shared.SDK.Util;
 using Dorvitro.Module.OBSAVO.Response;
 using ContentImporter;
 

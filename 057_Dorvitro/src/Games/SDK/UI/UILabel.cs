@@ -1,0 +1,45 @@
+using System.Globalization;
+using ContentImporter;
+using Dorvitro.Games.SDK.App;
+
+namespace Dorvitro.Games.SDK.UI
+{
+	/// <summary>A line of text in the game's font.</summary>
+	public class UILabel : UIElement
+	{
+		public string Label { get; set; }
+		public int FontSize { get; set; }
+		public TextAlignment Alignment { get; set; }
+		public string Font { get; set; }
+
+		protected UILabel( string name, UIImageLayout layout, string text, int fontSize, TextAlignment alignment )
+			: base( name, layout )
+		{
+			Label = text;
+			FontSize = fontSize;
+			Alignment = alignment;
+			Font = Core.Instance?.DefaultFont;
+		}
+
+		/// <summary>
+		/// Creates a visible label; when a layout entry has the text's name (a hook) the label takes
+		/// its place. It is not added to the UI.
+		/// </summary>
+		public static UILabel Create( string text, int fontSize, TextAlignment alignment )
+		{
+			var layout = string.IsNullOrEmpty( text ) ? null : Core.Instance?.UI?.GetLayoutDefinition( text );
+			return new UILabel( text, layout, text, fontSize, alignment ) { Visible = true };
+		}
+
+		/// <summary>An amount as the player's money: whole amounts without cents, e.g. "$25" or "$2.50".</summary>
+		public static string CurrencyString( float amount )
+		{
+			var culture = CultureInfo.GetCultureInfo( "en-US" );
+			if( amount == (int)amount )
+			{
+				return amount.ToString( "C0", culture );
+			}
+			return amount.ToString( "C2", culture );
+		}
+	}
+}
