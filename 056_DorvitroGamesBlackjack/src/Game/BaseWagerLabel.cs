@@ -26,6 +26,9 @@ namespace Dorvitro.Games.Blackjack.Game
             Win,
             Lose,
             Push,
+            // The insurance label's names for a won and a lost side bet.
+            Won = Win,
+            Busted = Lose,
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Model;
 using Microsoft.Xna.Framework;
 using Dorvitro.Games.SDK.Scene;
 using Dorvitro.Games.SDK.UI;

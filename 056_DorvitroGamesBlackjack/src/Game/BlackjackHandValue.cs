@@ -9,12 +9,9 @@ using Microsoft.Xna.Framework;
 using ContentImporter;
 using Shared.SDK.Asset;
 using Dorvitro.Games.SDK.FX;
-using Dorvitro.Games.Blackjack.Game.RemoteCommands;
 using Dorvitro.Games.SDK.App;
-using Dorvitro.Games.SDK.Content;
 using Dorvitro.Games.Blackjack.Game.FX;
 using Dorvitro.Games.Blackjack.Game.Templates;
-using Dorvitro.Games.Blackjack.Game.DNAClips;
 using Dorvitro.Games.Blackjack.Network;
 
 namespace Dorvitro.Games.Blackjack.Game

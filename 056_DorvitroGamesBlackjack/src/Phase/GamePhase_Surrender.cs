@@ -1,7 +1,6 @@
 using Dorvitro.Games.Blackjack.Game;
 using Dorvitro.Games.Blackjack.Network;
 using Dorvitro.Games.Blackjack.Network.Action;
-using Dorvitro.Games.SDK.Input;
 using Dorvitro.Games.SDK.UI;
 using Dorvitro.Module.OBSAVO.Response;
 

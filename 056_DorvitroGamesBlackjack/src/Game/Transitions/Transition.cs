@@ -65,11 +65,6 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
     /// </summary>
     class TransitionAddCardToHand : TransitionCard
     {
-        private struct HandTransitionData
-        {
-            public BlackjackPlayerHand m_Hand;
-            public List<CardInPlay> m_NewCards;
-        }
         private int m_CurrentSeat;
         private int m_CardsDealt = 0;
         private int m_HandDealt = 0;

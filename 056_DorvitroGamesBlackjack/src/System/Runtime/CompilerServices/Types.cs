@@ -315,6 +315,25 @@ namespace Dorvitro.Games.Blackjack.Game.Animation
             AddLookup(id, moveTween);
         }
 
+        /// <summary>
+        /// Rises from just below the bottom of the display to InitialPosition.
+        /// </summary>
+        public static void MoveUpFromBottem(string id, UIElement image, float duration, Func<float, float> easing, float delay = 0, Action<UIElement>? callback = null)
+        {
+            image.Position = new Vector2(image.InitialPosition.X, App.Core.DisplayHeight + image.Size.Y);
+            MoveToPosition(id, image, image.InitialPosition, duration, easing, delay, callback);
+        }
+
+        /// <summary>
+        /// Sinks below the bottom of the display and hides; InitialPosition is kept for the next
+        /// MoveUpFromBottem.
+        /// </summary>
+        public static void MoveOutFromBottem(string id, UIElement image, float duration, Func<float, float> easing, float delay = 0, Action<UIElement>? callback = null)
+        {
+            var pos = new Vector2(image.InitialPosition.X, App.Core.DisplayHeight + image.Size.Y);
+            MoveToPositionAndHide(id, image, pos, duration, easing, delay, callback);
+        }
+
         public static void MoveToPositionAndHide(string id, UIElement image, Vector2 pos, float duration, Func<float, float> easing, float delay = 0, Action<UIElement>? callback = null)
         {
             var moveTween = App.Core.Instance.FX.Tweener.TweenTo(image, a => image.Position, pos, duration, delay)

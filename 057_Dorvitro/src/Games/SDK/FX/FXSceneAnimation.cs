@@ -16,7 +16,8 @@ namespace Dorvitro.Games.SDK.FX
             /// </summary>
             Scale = 0x1,
             Rotation = 0x2,
-            Position = 0x4
+            Position = 0x4,
+            SPAN = Scale | Rotation | Position
         }
 
         public List<ContentImporter.SceneTransformLayout> m_Frames;

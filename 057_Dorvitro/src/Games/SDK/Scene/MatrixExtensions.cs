@@ -15,6 +15,16 @@ namespace Dorvitro.Games.SDK.Scene
 					return rotation;
 				}
 			}
+
+			/// <summary>The scale part of the transform along each axis.</summary>
+			public Vector3 Scale
+			{
+				get
+				{
+					matrix.Decompose( out Vector3 scale, out _, out _ );
+					return scale;
+				}
+			}
 		}
 	}
 }

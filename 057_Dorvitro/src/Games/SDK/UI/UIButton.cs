@@ -1,5 +1,6 @@
 using System;
 using ContentImporter;
+using Microsoft.Xna.Framework;
 
 namespace Dorvitro.Games.SDK.UI
 {
@@ -17,8 +18,40 @@ namespace Dorvitro.Games.SDK.UI
 		/// <summary>Scale factor while held, e.g. 0.9 shrinks a held chip to nine tenths.</summary>
 		public float ScaleOnPress { get; set; } = 1f;
 
+		/// <summary>Tint of a switch while it is on.</summary>
+		public Color m_ColorOnActive = Color.White;
+
+		private UIElement m_Slider;
+		private Vector2 m_SlideOffset;
+
+		/// <summary>Whether the switch is on (its slider moved by the slide offset).</summary>
+		public bool IsSlideOn { get; private set; }
+
 		public UIButton( string name, UIImageLayout layout ) : base( name, layout )
 		{
+		}
+
+		/// <summary>Grows the tappable area by x and y display pixels on each side.</summary>
+		public void ExpandCollider( int x, int y )
+		{
+			Size += new Vector2( x * 2, y * 2 );
+		}
+
+		/// <summary>Makes the button a switch whose slider sits at its place when off and moved by offset when on.</summary>
+		public void SetSlider( UIElement slider, Vector2 offset )
+		{
+			m_Slider = slider;
+			m_SlideOffset = offset;
+		}
+
+		public void SetSlideOn( bool on )
+		{
+			IsSlideOn = on;
+			NormalColor = on ? m_ColorOnActive : Color.White;
+			if( m_Slider != null )
+			{
+				m_Slider.Position = m_Slider.InitialPosition + ( on ? m_SlideOffset : Vector2.Zero );
+			}
 		}
 
 		public void SetPressed( bool pressed )

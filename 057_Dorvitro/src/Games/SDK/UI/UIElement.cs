@@ -58,7 +58,7 @@ namespace Dorvitro.Games.SDK.UI
 		}
 
 		/// <summary>Whether a display point lies inside the element's scaled size around its position.</summary>
-		public bool Contains( int x, int y )
+		public bool IsColliding( int x, int y )
 		{
 			float halfWidth = Size.X * Math.Abs( Scale.X / Math.Max( InitialScale.X, 0.0001f ) ) / 2f;
 			float halfHeight = Size.Y * Math.Abs( Scale.Y / Math.Max( InitialScale.Y, 0.0001f ) ) / 2f;

@@ -25,17 +25,20 @@ namespace Dorvitro.Games.SDK.UI
 		/// Creates a visible label; when a layout entry has the text's name (a hook) the label takes
 		/// its place. It is not added to the UI.
 		/// </summary>
-		public static UILabel Create( string text, int fontSize, TextAlignment alignment )
+		public static UILabel Create( string text, int size, TextAlignment alignment = TextAlignment.Left )
 		{
 			var layout = string.IsNullOrEmpty( text ) ? null : Core.Instance?.UI?.GetLayoutDefinition( text );
-			return new UILabel( text, layout, text, fontSize, alignment ) { Visible = true };
+			return new UILabel( text, layout, text, size, alignment ) { Visible = true };
 		}
 
-		/// <summary>An amount as the player's money: whole amounts without cents, e.g. "$25" or "$2.50".</summary>
-		public static string CurrencyString( float amount )
+		/// <summary>
+		/// An amount as the player's money, e.g. "$2.50"; whole amounts drop the cents ("$25")
+		/// unless keepCents is set ("$25.00").
+		/// </summary>
+		public static string CurrencyString( float amount, bool keepCents = false )
 		{
 			var culture = CultureInfo.GetCultureInfo( "en-US" );
-			if( amount == (int)amount )
+			if( !keepCents && amount == (int)amount )
 			{
 				return amount.ToString( "C0", culture );
 			}

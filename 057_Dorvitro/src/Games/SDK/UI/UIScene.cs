@@ -150,7 +150,7 @@ namespace Dorvitro.Games.SDK.UI
 			UIButton found = null;
 			foreach( var element in m_Elements )
 			{
-				if( element is UIButton button && button.Visible && button.Enabled && button.Contains( x, y ) )
+				if( element is UIButton button && button.Visible && button.Enabled && button.IsColliding( x, y ) )
 				{
 					if( found == null || button.DrawOrderIndex >= found.DrawOrderIndex )
 					{
