@@ -9,7 +9,8 @@ namespace Dorvitro.Games.Blackjack.Phase
 	/// <summary>
 	/// Base of the game phases. TInput names the phase's buttons: each value maps to the UI button
 	/// "btn_" + its name, found once at construction. A button press reaches PerformAction only
-	/// while this phase is the game's active phase and the game takes input.
+	/// while this phase is the game's active phase and the game takes input; the phase is refreshed
+	/// after it.
 	/// Beginning shows the phase's buttons and runs the begin transition, which must end in
 	/// BeginPhaseFinish; ending runs the end transition, which must end in EndPhaseFinish, and that
 	/// hides the buttons. skipTransition goes straight to the finish.
@@ -52,6 +53,12 @@ namespace Dorvitro.Games.Blackjack.Phase
 				return;
 			}
 			PerformAction( action, button, pressed );
+
+			// The buttons follow what the action changed, unless it ended the phase.
+			if( IsActive && ReferenceEquals( Game.GetActivePhase(), this ) )
+			{
+				Refresh();
+			}
 		}
 
 		protected virtual void PerformAction( TInput action, UIButton button, bool pressed )

@@ -16,5 +16,104 @@ namespace ALVITIA.Tests.Blackjack
 				Assert.True( table.Embedded.Initialized );
 			}
 		}
+
+		[Fact]
+		public void ChipsBuildTheInitialBetAndDealTakesItFromTheBalance()
+		{
+			// Player 10 and 7, dealer 9 up: no ace, no blackjack.
+			using( var table = new BlackjackTable( "h10,c9,h7,d8" ) )
+			{
+				table.RunUntilPhase( BlackjackGame.Phase.InitialBet );
+				table.Tap( "Bet_25" );
+				table.Tap( "Bet_5" );
+				table.Tap( "DoubleBet" );
+				Assert.Equal( 60, SeatWager( table ) );
+				table.Tap( "Clear" );
+				Assert.Equal( 0, SeatWager( table ) );
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				Assert.Equal( 975f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 975f, table.Game.ShownBalance );
+				Assert.Contains( true, table.InProgressReports );
+			}
+		}
+
+		[Fact]
+		public void HitThenStandPlaysTheHandOutAndTheRoundEnds()
+		{
+			// Player 10 and 2, dealer 9 up and 8 down; the hit draws a 5 for 17 against 17: a push.
+			using( var table = new BlackjackTable( "h10,c9,h2,d8,s5" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Hit" );
+				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 975f && table.Game.IsInteractive );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Stand" );
+
+				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.BeginNextRound );
+				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 1000f, table.Game.ShownBalance );
+				Assert.False( table.InProgressReports[table.InProgressReports.Count - 1] );
+			}
+		}
+
+		[Fact]
+		public void InsuranceIsOfferedWhenTheDealerShowsAnAceAndTakingItCostsHalfTheBet()
+		{
+			// Player 10 and 9, dealer ace up and 5 down: no dealer blackjack, so play goes on.
+			using( var table = new BlackjackTable( "h10,ca,h9,d5" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.Insurance );
+				table.Tap( "InsuranceYes" );
+
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				Assert.Equal( 1000f - 25f - 12.5f, table.Server.GetBalance( BlackjackTable.Token ) );
+			}
+		}
+
+		[Fact]
+		public void AfterTheRoundRebetDealsTheSameWagerAgain()
+		{
+			// Round one: 20 against the dealer's 10 and 7, a win; round two is dealt from the shoe.
+			using( var table = new BlackjackTable( "h10,c10,hk,d7" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Stand" );
+				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
+				Assert.Equal( 1025f, table.Server.GetBalance( BlackjackTable.Token ) );
+
+				table.Tap( "Rebet" );
+				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 1000f && table.Game.IsGameInProgress );
+			}
+		}
+
+		[Fact]
+		public void ADealAboveTheBalanceShowsInsufficientFundsAndKeepsTheMoney()
+		{
+			using( var table = new BlackjackTable() )
+			{
+				table.Tap( "Bet_1000" );
+				table.Tap( "Bet_500" );
+				table.Tap( "Deal" );
+
+				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.InsufficentFunds );
+				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
+				table.RunUntilPhase( BlackjackGame.Phase.InitialBet );
+			}
+		}
+
+		/// <summary>The wager on the table, as the bet phase keeps it out of the shown balance.</summary>
+		private static int SeatWager( BlackjackTable table )
+		{
+			return (int)( 1000f - table.Game.GetActivePhase().ModifyGameBalance( 1000f ) );
+		}
 	}
 }

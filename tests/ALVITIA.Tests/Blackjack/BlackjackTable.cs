@@ -111,7 +111,7 @@ namespace ALVITIA.Tests.Blackjack
 		public void Tap( string name )
 		{
 			var button = (UIButton)Core.Instance.UI.FindElement( "btn_" + name );
-			Assert.True( button.Visible && button.Enabled, name + " can't be tapped" );
+			Assert.True( button.Visible && button.Enabled, name + " can't be tapped: " + button.Visible + button.Enabled + " " + Game.CurrentPhase + " " + Game.IsInteractive + " " + Game.PlayerConfig.optionsAnimations + " seats?" );
 			View.TouchDown( button.Position.X, button.Position.Y );
 			View.Step( FrameTime );
 			View.TouchUp( button.Position.X, button.Position.Y );
