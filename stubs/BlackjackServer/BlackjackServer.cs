@@ -172,9 +172,11 @@ namespace BlackjackServer
 				var what = path[2];
 				if( what == "player-config" )
 				{
-					if( request.HttpMethod == "PUT" && body != null )
+					if( request.HttpMethod == "PUT" )
 					{
-						player.Config = body;
+						player.Config = body ?? new JObject();
+						Reply( context, 200, new JObject() );
+						return;
 					}
 					Reply( context, 200, new JObject { ["config"] = player.Config.DeepClone() } );
 					return;

@@ -1,3 +1,4 @@
+using BlackjackServer;
 using Dorvitro.Games.Blackjack.Game;
 using Xunit;
 
@@ -14,6 +15,7 @@ namespace ALVITIA.Tests.Blackjack
 				Assert.Equal( 1000f, table.Game.ShownBalance );
 				Assert.Equal( 500f, table.Game.GameConfig.m_BetLimit );
 				Assert.True( table.Embedded.Initialized );
+				Assert.True( table.BalanceReports > 0 );
 			}
 		}
 
@@ -107,6 +109,134 @@ namespace ALVITIA.Tests.Blackjack
 				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.InsufficentFunds );
 				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
 				table.RunUntilPhase( BlackjackGame.Phase.InitialBet );
+			}
+		}
+
+		[Fact]
+		public void DoubleTakesTheStakeAgainForOneCard()
+		{
+			// Player 6 and 5 doubles into a 10 for 21 against the dealer's 17: 50 staked, 100 back.
+			using( var table = new BlackjackTable( "h6,c9,h5,d8,s10" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "DoubleDown" );
+
+				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
+				Assert.Equal( 1050f, table.Server.GetBalance( BlackjackTable.Token ) );
+			}
+		}
+
+		[Fact]
+		public void SplitMakesTwoHandsThatArePlayedInTurn()
+		{
+			// Eights split; the hands draw 3 and 2 and both stand below the dealer's 17.
+			using( var table = new BlackjackTable( "h8,c9,s8,d8,h3,c2" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Split" );
+				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 950f );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				var firstHand = table.Game.CurrentPlayerHand;
+				table.Tap( "Stand" );
+				table.RunUntil( () => table.Game.CurrentPlayerHand != firstHand && table.Game.CurrentPlayerHand != null );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Stand" );
+
+				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
+				Assert.Equal( 950f, table.Server.GetBalance( BlackjackTable.Token ) );
+			}
+		}
+
+		[Fact]
+		public void TheSafetyNetAsksBeforeHittingASeventeen()
+		{
+			// Player 17 against the dealer's 17; the confirmed hit draws a 2, and 19 wins.
+			using( var table = new BlackjackTable( "h10,c9,h7,d8,s2" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Hit" );
+				table.RunUntilPhase( BlackjackGame.Phase.SaftyNet );
+				table.Tap( "InsuranceYes" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Stand" );
+
+				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
+				Assert.Equal( 1025f, table.Server.GetBalance( BlackjackTable.Token ) );
+			}
+		}
+
+		[Fact]
+		public void SurrenderInTheSurrenderVariantReturnsHalfTheBet()
+		{
+			using( var table = new BlackjackTable( "h10,c9,h6,d8", surrender: true ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Tap( "Surrender" );
+				table.RunUntilPhase( BlackjackGame.Phase.Surrender );
+				table.Tap( "InsuranceYes" );
+
+				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 987.5f );
+			}
+		}
+
+		[Fact]
+		public void ChangedOptionsAreSavedOnTheServerWhenThePanelCloses()
+		{
+			using( var table = new BlackjackTable() )
+			{
+				table.Tap( "Options" );
+				table.RunUntilPhase( BlackjackGame.Phase.Options );
+				table.Tap( "optionsAudioFrame" );
+				table.Tap( "optionsLeftHandedFrame" );
+				table.Tap( "Close" );
+
+				table.RunUntilPhase( BlackjackGame.Phase.InitialBet );
+				var saved = table.Server.GetConfig( BlackjackTable.Token );
+				Assert.False( (bool)saved["optionsAudio"] );
+				Assert.True( (bool)saved["optionsLeftHanded"] );
+				Assert.False( table.Game.Sound.AudioEnabled );
+			}
+		}
+
+		[Fact]
+		public void ADealAboveTheSpendingLimitShowsTheLimitMessage()
+		{
+			using( var table = new BlackjackTable( setup: s => s.SpendingLimit = 20 ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+
+				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.SpendingLimitExceeded );
+				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
+			}
+		}
+
+		[Fact]
+		public void AnInterruptedGameIsResumedWhereItStood()
+		{
+			Server server;
+			using( var first = new BlackjackTable( "h10,c9,h6,d8" ) )
+			{
+				first.Tap( "Bet_25" );
+				first.Tap( "Deal" );
+				first.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				server = first.Server;
+
+				// The app is closed mid-round and opened again against the same server.
+				using( var second = new BlackjackTable( server: server ) )
+				{
+					second.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+					Assert.Contains( "hit", second.Game.AvailablePlayerOptions );
+					Assert.True( second.Game.IsGameInProgress );
+				}
 			}
 		}
 

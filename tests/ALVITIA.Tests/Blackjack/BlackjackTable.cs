@@ -51,11 +51,15 @@ namespace ALVITIA.Tests.Blackjack
 		public List<bool> InProgressReports { get; } = new List<bool>();
 		public int BalanceReports { get; private set; }
 
-		public BlackjackTable( string forceCards = null, Action<Server> setup = null, bool surrender = false )
+		private readonly bool m_OwnsServer;
+
+		/// <summary>Starts the game on a new server, or on the given one (whose player is then known).</summary>
+		public BlackjackTable( string forceCards = null, Action<Server> setup = null, bool surrender = false, Server server = null )
 		{
-			Server = new Server( FreePort() );
+			m_OwnsServer = server == null;
+			Server = server ?? new Server( FreePort() );
 			setup?.Invoke( Server );
-			Server.Start();
+			if( m_OwnsServer ) Server.Start();
 
 			GameHost.GameInProgressChanged += InProgressReports.Add;
 			GameHost.BalanceChanged += () => BalanceReports++;
@@ -74,7 +78,8 @@ namespace ALVITIA.Tests.Blackjack
 			var cocosView = (CocosSharpView)Embedded.View;
 			new ContentView { Content = cocosView };
 			View = cocosView.GameView;
-			RunUntil( () => Embedded.Initialized && Game?.CurrentPhase == BlackjackGame.Phase.InitialBet );
+			RunUntil( () => Embedded.Initialized && Game?.CurrentPhase != BlackjackGame.Phase.None && Game.CurrentPhase != BlackjackGame.Phase.Loading && Game.IsInteractive );
+			Run( 0.5f );
 		}
 
 		/// <summary>Steps frames until the condition holds; fails after ten real seconds.</summary>
@@ -85,7 +90,7 @@ namespace ALVITIA.Tests.Blackjack
 			{
 				if( clock.Elapsed > TimeSpan.FromSeconds( 10 ) )
 				{
-					throw new TimeoutException( "Game stuck in phase " + Game?.CurrentPhase );
+					throw new TimeoutException( "Game stuck in phase " + Game?.CurrentPhase + " interactive " + Game?.IsInteractive + " " + Game?.PreviousPhase );
 				}
 				View.Step( FrameTime );
 				System.Threading.Thread.Sleep( 1 );
@@ -111,7 +116,7 @@ namespace ALVITIA.Tests.Blackjack
 		public void Tap( string name )
 		{
 			var button = (UIButton)Core.Instance.UI.FindElement( "btn_" + name );
-			Assert.True( button.Visible && button.Enabled, name + " can't be tapped: " + button.Visible + button.Enabled + " " + Game.CurrentPhase + " " + Game.IsInteractive + " " + Game.PlayerConfig.optionsAnimations + " seats?" );
+			Assert.True( button.Visible && button.Enabled, name + " can't be tapped in " + Game.CurrentPhase );
 			View.TouchDown( button.Position.X, button.Position.Y );
 			View.Step( FrameTime );
 			View.TouchUp( button.Position.X, button.Position.Y );
@@ -121,7 +126,7 @@ namespace ALVITIA.Tests.Blackjack
 		public void Dispose()
 		{
 			GameHost.ClearGameCache();
-			Server.Dispose();
+			if( m_OwnsServer ) Server.Dispose();
 		}
 
 		private static int FreePort()
