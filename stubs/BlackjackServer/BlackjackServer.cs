@@ -26,7 +26,9 @@ namespace BlackjackServer
 		private int m_NextGameId = 1;
 
 		public int Port { get; }
-		public string HostURL => "http://127.0.0.1:" + Port + "/";
+		public string BaseURL => "http://127.0.0.1:" + Port + "/";
+		/// <summary>The game's entry, as the casino passes it in the game's hostURL parameter.</summary>
+		public string HostURL => BaseURL + "rgs/game";
 		public float StartBalance { get; set; } = 1000f;
 		public float MaxBet { get; set; } = 5000f;
 		/// <summary>Most a player may stake in one session; above it a deal is refused with 451.</summary>
@@ -38,7 +40,7 @@ namespace BlackjackServer
 		{
 			Port = port;
 			m_Random = seed.HasValue ? new Random( seed.Value ) : new Random();
-			m_Listener.Prefixes.Add( HostURL );
+			m_Listener.Prefixes.Add( BaseURL );
 		}
 
 		public void Start()
@@ -95,6 +97,7 @@ namespace BlackjackServer
 			public JObject Config = new JObject();
 			public Game Game;
 			public Queue<string> Forced = new Queue<string>();
+			public List<string> Shoe;
 		}
 
 		private class Hand
@@ -165,7 +168,8 @@ namespace BlackjackServer
 				}
 				if( path.Length == 2 )
 				{
-					player.Surrender = request.QueryString["surrender"] == "true";
+					// The surrender variants ("...-surrender") offer surrender on the first two cards.
+					player.Surrender = ( request.QueryString["game"] ?? "" ).EndsWith( "-surrender" );
 					Reply( context, 200, EntryDocument( player ) );
 					return;
 				}
@@ -208,7 +212,7 @@ namespace BlackjackServer
 
 		// ---- documents ----
 
-		private string Url( string path ) => HostURL + "rgs/game/" + path;
+		private string Url( string path ) => HostURL + "/" + path;
 
 		private JObject PlayerPart( Player player )
 		{
@@ -363,7 +367,15 @@ namespace BlackjackServer
 			player.Balance -= total;
 			player.Staked += total;
 
-			var game = new Game { Id = m_NextGameId++, Shoe = NewShoe( player ) };
+			// The shoe lasts over rounds and is shuffled anew when a deck or less is left; forced
+			// cards come off its top, in the order given.
+			if( player.Shoe == null || player.Shoe.Count < 52 )
+			{
+				player.Shoe = NewShoe();
+			}
+			player.Shoe.InsertRange( 0, player.Forced );
+			player.Forced.Clear();
+			var game = new Game { Id = m_NextGameId++, Shoe = player.Shoe };
 			foreach( var s in stakes )
 			{
 				game.Hands.Add( new Hand { Id = s.Id, Stake = s.Stake } );
@@ -543,7 +555,7 @@ namespace BlackjackServer
 
 		// ---- cards ----
 
-		private List<string> NewShoe( Player player )
+		private List<string> NewShoe()
 		{
 			var shoe = new List<string>();
 			for( int deck = 0; deck < 6; ++deck )
@@ -555,9 +567,6 @@ namespace BlackjackServer
 				int j = m_Random.Next( i + 1 );
 				var t = shoe[i]; shoe[i] = shoe[j]; shoe[j] = t;
 			}
-			// Forced cards come off the top, in the order given.
-			shoe.InsertRange( 0, player.Forced );
-			player.Forced.Clear();
 			return shoe;
 		}
 

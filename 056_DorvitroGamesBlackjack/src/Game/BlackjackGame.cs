@@ -890,8 +890,10 @@ namespace Dorvitro.Games.Blackjack.Game
 			UpdateGameBalance(true);
 
 			// 450 and 451 are server-specific codes for insufficient funds and spending limit; a
-			// conflict reloads and resumes the game from server state.
-			if (status == (HttpStatusCode)450)
+			// conflict reloads and resumes the game from server state; no status means no server.
+			if (status == 0)
+				AdvanceGame(Phase.ConnectionFailed);
+			else if (status == (HttpStatusCode)450)
 				AdvanceGame(Phase.InsufficentFunds);
 			else if (status == (HttpStatusCode)451)
 				AdvanceGame(Phase.SpendingLimitExceeded);

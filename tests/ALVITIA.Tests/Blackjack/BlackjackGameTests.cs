@@ -39,6 +39,8 @@ namespace ALVITIA.Tests.Blackjack
 				Assert.Equal( 975f, table.Server.GetBalance( BlackjackTable.Token ) );
 				Assert.Equal( 975f, table.Game.ShownBalance );
 				Assert.Contains( true, table.InProgressReports );
+				// Not a surrender variant.
+				Assert.False( table.Game.UI.FindElement( "btn_Surrender" ).Visible );
 			}
 		}
 
@@ -82,8 +84,8 @@ namespace ALVITIA.Tests.Blackjack
 		[Fact]
 		public void AfterTheRoundRebetDealsTheSameWagerAgain()
 		{
-			// Round one: 20 against the dealer's 10 and 7, a win; round two is dealt from the shoe.
-			using( var table = new BlackjackTable( "h10,c10,hk,d7" ) )
+			// Round one: 20 against the dealer's 10 and 7, a win; round two: 17 against 17.
+			using( var table = new BlackjackTable( "h10,c10,hk,d7,h9,c10,h8,d7" ) )
 			{
 				table.Tap( "Bet_25" );
 				table.Tap( "Deal" );
@@ -237,6 +239,19 @@ namespace ALVITIA.Tests.Blackjack
 					Assert.Contains( "hit", second.Game.AvailablePlayerOptions );
 					Assert.True( second.Game.IsGameInProgress );
 				}
+			}
+		}
+
+		[Fact]
+		public void LosingTheServerShowsConnectionFailed()
+		{
+			using( var table = new BlackjackTable() )
+			{
+				table.Server.Dispose();
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+
+				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.ConnectionFailed );
 			}
 		}
 

@@ -27,7 +27,9 @@ namespace ALVITIA.Tests.Blackjack
 		{
 			public Host()
 			{
-				RegisterGame<BlackjackGame>( "blackjack" );
+				// Two of the variants the app's host registers.
+				RegisterGame<BlackjackGame>( "american-blackjack" );
+				RegisterGame<BlackjackGame>( "american-blackjack-surrender" );
 			}
 		}
 
@@ -66,12 +68,11 @@ namespace ALVITIA.Tests.Blackjack
 
 			var parameters = new Dictionary<string, string>
 			{
-				["game"] = "blackjack",
+				["game"] = surrender ? "american-blackjack-surrender" : "american-blackjack",
 				["hostURL"] = Server.HostURL,
 				["ccy"] = "USD",
 			};
 			if( forceCards != null ) parameters["forcestring"] = forceCards;
-			if( surrender ) parameters["surrender"] = "true";
 
 			Embedded = GameHost.GetOrCreateGame( 750, 824, parameters );
 			Embedded.Startup( Token );

@@ -15,8 +15,8 @@ using Newtonsoft.Json.Linq;
 namespace Dorvitro.Module.OBSAVO.Response
 {
 	/// <summary>
-	/// Link-following JSON client of the game server at hostURL/rgs/game. Connect reads the entry
-	/// document; every later request follows a link named in the last document (an action request
+	/// Link-following JSON client of the game server. Connect reads the entry document at hostURL
+	/// (the casino passes the server's "/rgs/game" address); every later request follows a link named in the last document (an action request
 	/// follows the link named by its identifier). Requests run one at a time in the background and
 	/// their documents are handed out on the game's thread by ProcessResponses: player balance,
 	/// session parameters, game definition, player settings and game state, in that order. A
@@ -27,8 +27,6 @@ namespace Dorvitro.Module.OBSAVO.Response
 		where TState : class, IGameState
 		where TConfig : class
 	{
-		public const string EntryPath = "rgs/game";
-
 		public event Action<NetworkState> OnStateChanged;
 		public event Action<TConfig> OnPlayerConfigReceived;
 		public event Action<TDefinition> OnGameDefinitonReceived;
@@ -66,7 +64,7 @@ namespace Dorvitro.Module.OBSAVO.Response
 		{
 			m_Player = player;
 			var query = string.Join( "&", gameParams.Select( kv => Uri.EscapeDataString( kv.Key ) + "=" + Uri.EscapeDataString( kv.Value ?? "" ) ) );
-			m_EntryURL = hostURL.TrimEnd( '/' ) + "/" + EntryPath + ( query.Length > 0 ? "?" + query : "" );
+			m_EntryURL = hostURL + ( query.Length > 0 ? ( hostURL.Contains( "?" ) ? "&" : "?" ) + query : "" );
 			Reconnect();
 		}
 
