@@ -206,11 +206,6 @@ namespace CocosSharp
 			View = view;
 			Scene = this;
 		}
-
-		public override void AddChild( CCNode child )
-		{
-			base.AddChild( child );
-		}
 	}
 
 	public class CCContentManager
@@ -243,7 +238,9 @@ namespace CocosSharp
 
 	/// <summary>
 	/// The Xamarin.Forms view that hosts a game view. With no platform renderer here, the native
-	/// view is created when the view is first given a parent, as a renderer would on attach.
+	/// view is created when the view is first given a parent, as a renderer would on attach. When a
+	/// Xamarin.Forms platform is running, its timer then steps the game 60 times a second while the
+	/// view is on a page and not paused; without one the owner steps GameView itself.
 	/// </summary>
 	public class CocosSharpView : View
 	{
@@ -258,6 +255,22 @@ namespace CocosSharp
 		public ViewResolutionPolicy ResolutionPolicy { get; set; }
 		public EventHandler ViewCreated { get; set; }
 		public CCGameView GameView { get; private set; }
+		public bool Paused { get; set; }
+
+		private const float FrameTime = 1f / 60f;
+
+		private static bool PlatformRunning()
+		{
+			try
+			{
+				return Device.PlatformServices != null;
+			}
+			catch( InvalidOperationException )
+			{
+				// Xamarin.Forms answers so while no platform is set.
+				return false;
+			}
+		}
 
 		protected override void OnParentSet()
 		{
@@ -266,6 +279,17 @@ namespace CocosSharp
 			{
 				GameView = new CCGameView { DesignResolution = DesignResolution };
 				ViewCreated?.Invoke( GameView, EventArgs.Empty );
+				if( PlatformRunning() )
+				{
+					Device.StartTimer( TimeSpan.FromSeconds( FrameTime ), () =>
+					{
+						if( !Paused )
+						{
+							GameView.Step( FrameTime );
+						}
+						return Parent != null;
+					} );
+				}
 			}
 		}
 	}

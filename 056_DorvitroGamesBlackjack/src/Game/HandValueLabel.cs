@@ -1,5 +1,4 @@
 using Dorvitro.Games.SDK.Scene;
-using Dorvitro.Games.SDK.UI;
 using Microsoft.Xna.Framework;
 
 namespace Dorvitro.Games.Blackjack.Game
@@ -40,11 +39,6 @@ namespace Dorvitro.Games.Blackjack.Game
 				m_Value = value;
 				SetTexture( ImagePrefix + value );
 			}
-		}
-
-		protected override UIImage CreateElement()
-		{
-			return UIImage.Create( Name );
 		}
 	}
 }

@@ -76,7 +76,9 @@ namespace ALVITIA.Tests.Blackjack
 
 			Embedded = GameHost.GetOrCreateGame( 750, 824, parameters );
 			Embedded.Startup( Token );
+			// The test steps the frames itself.
 			var cocosView = (CocosSharpView)Embedded.View;
+			cocosView.Paused = true;
 			new ContentView { Content = cocosView };
 			View = cocosView.GameView;
 			RunUntil( () => Embedded.Initialized && Game?.CurrentPhase != BlackjackGame.Phase.None && Game.CurrentPhase != BlackjackGame.Phase.Loading && Game.IsInteractive );
