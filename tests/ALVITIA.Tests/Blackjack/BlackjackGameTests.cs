@@ -82,6 +82,21 @@ namespace ALVITIA.Tests.Blackjack
 		}
 
 		[Fact]
+		public void EvenMoneyIsOfferedForABlackjackAgainstAnAceAndPaysAtOnce()
+		{
+			using( var table = new BlackjackTable( "ha,ca,hk,d5" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.Insurance );
+				Assert.False( table.Game.UI.FindElement( "btn_InsuranceYes" ).Visible );
+				table.Tap( "EvenMoneyYes" );
+
+				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 1025f );
+			}
+		}
+
+		[Fact]
 		public void AfterTheRoundRebetDealsTheSameWagerAgain()
 		{
 			// Round one: 20 against the dealer's 10 and 7, a win; round two: 17 against 17.
@@ -93,6 +108,8 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Stand" );
 				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
 				Assert.Equal( 1025f, table.Server.GetBalance( BlackjackTable.Token ) );
+				// The default jurisdiction allows a double rebet.
+				Assert.True( table.Game.UI.FindElement( "btn_DoubleRebet" ).Visible );
 
 				table.Tap( "Rebet" );
 				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 1000f && table.Game.IsGameInProgress );
