@@ -93,7 +93,7 @@ namespace ALVITIA.Tests.Blackjack
 			{
 				if( clock.Elapsed > TimeSpan.FromSeconds( 10 ) )
 				{
-					throw new TimeoutException( "Game stuck in phase " + Game?.CurrentPhase + " interactive " + Game?.IsInteractive + " " + Game?.PreviousPhase );
+					throw new TimeoutException( "Game stuck in phase " + Game?.CurrentPhase );
 				}
 				View.Step( FrameTime );
 				System.Threading.Thread.Sleep( 1 );
