@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Wallets.WalletSDK.Pages;
+using ALVITIA.Casino.Xit.Pages;
 using Rg.Plugins.Popup.Services;
 using Xunit;
 
@@ -9,18 +9,21 @@ namespace ALVITIA.Tests.Popups
 {
     public class PopupStackTests
     {
+        static XitGameInfoModalPage NewGameInfoPage(string title) =>
+            new XitGameInfoModalPage(title, "test", false, new Dictionary<string, object>()) { Title = title };
+
         [Fact]
         public async Task PushPopAndRemoveKeepTheStackInOrderAndTellEachPage()
         {
             var navigation = PopupNavigation.Instance;
-            var first = new LoadingPage();
-            var second = new LoadingPage();
-            var third = new LoadingPage();
+            var first = NewGameInfoPage("first");
+            var second = NewGameInfoPage("second");
+            var third = NewGameInfoPage("third");
             var pages = new[] { first, second, third };
             var seen = new List<string>();
             foreach (var page in pages)
             {
-                var name = page == first ? "first" : page == second ? "second" : "third";
+                var name = page.Title;
                 page.Appearing += (s, e) => seen.Add(name + " appearing");
                 page.Disappearing += (s, e) => seen.Add(name + " disappearing");
             }
