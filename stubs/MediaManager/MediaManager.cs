@@ -1,7 +1,7 @@
 // Stand-in for Plugin.MediaManager (assembly MediaManager): the shared media player. No decoder
-// runs here, so a played item never ends or fails by itself; the player keeps its state
-// (playing, paused, stopped) and raises StateChanged on each change, and the volume raises
-// VolumeChanged when muted or unmuted.
+// runs here, so a played item never ends or fails by itself (MediaItemFinished is never
+// raised); the player keeps its state (playing, paused, stopped) and raises StateChanged on
+// each change, and the volume raises VolumeChanged when muted or unmuted.
 using System;
 using System.Threading.Tasks;
 using MediaManager.Library;
@@ -54,7 +54,7 @@ namespace MediaManager
         }
     }
 
-    public class MediaManagerImplementation : IMediaManager, IMediaPlayer
+    class MediaManagerImplementation : IMediaManager, IMediaPlayer
     {
         MediaPlayerState _state = MediaPlayerState.Stopped;
 
@@ -74,12 +74,10 @@ namespace MediaManager
 
         public VideoAspectMode VideoAspect { get; set; }
 
-        /// <summary>The item playing or paused, null when stopped.</summary>
-        public IMediaItem Current { get; private set; }
-
         public Task<IMediaItem> Play(IMediaItem mediaItem)
         {
-            Current = mediaItem ?? throw new ArgumentNullException(nameof(mediaItem));
+            if (mediaItem == null)
+                throw new ArgumentNullException(nameof(mediaItem));
             SetState(MediaPlayerState.Loading);
             SetState(MediaPlayerState.Playing);
             return Task.FromResult(mediaItem);
@@ -99,7 +97,6 @@ namespace MediaManager
 
         public Task Stop()
         {
-            Current = null;
             SetState(MediaPlayerState.Stopped);
             return Task.CompletedTask;
         }
@@ -215,12 +212,6 @@ namespace MediaManager.Media
 {
     public class MediaItemEventArgs : EventArgs
     {
-        public MediaItemEventArgs(IMediaItem mediaItem)
-        {
-            MediaItem = mediaItem;
-        }
-
-        public IMediaItem MediaItem { get; }
     }
 }
 

@@ -26,7 +26,7 @@ namespace Plugin.DeviceInfo
         public static IDeviceInfo Current => _current.Value;
     }
 
-    public class DeviceInfoImplementation : IDeviceInfo
+    class DeviceInfoImplementation : IDeviceInfo
     {
         const string MachineIdFile = "/etc/machine-id";
 

@@ -22,7 +22,7 @@ namespace Plugin.StoreReview
         public static IStoreReview Current => _current.Value;
     }
 
-    public class StoreReviewImplementation : IStoreReview
+    class StoreReviewImplementation : IStoreReview
     {
         public Task RequestReview(bool testMode)
         {

@@ -6,29 +6,20 @@ using System.Windows.Input;
 
 namespace Xamarin.CommunityToolkit.ObjectModel
 {
-    public interface IAsyncCommand : ICommand
-    {
-        Task ExecuteAsync();
-    }
-
-    public class AsyncCommand : IAsyncCommand
+    public class AsyncCommand : ICommand
     {
         readonly Func<Task> _execute;
-        readonly Func<object, bool> _canExecute;
-        readonly Action<Exception> _onException;
 
         public event EventHandler CanExecuteChanged;
 
-        public AsyncCommand(Func<Task> execute, Func<object, bool> canExecute = null, Action<Exception> onException = null)
+        public AsyncCommand(Func<Task> execute)
         {
             _execute = execute ?? throw new ArgumentNullException(nameof(execute));
-            _canExecute = canExecute;
-            _onException = onException;
         }
 
         public bool CanExecute(object parameter)
         {
-            return _canExecute?.Invoke(parameter) ?? true;
+            return true;
         }
 
         public Task ExecuteAsync()
@@ -36,25 +27,10 @@ namespace Xamarin.CommunityToolkit.ObjectModel
             return _execute();
         }
 
-        /// <summary>
-        /// Starts the task without waiting for it. A fault goes to onException where one was
-        /// given; otherwise it is rethrown.
-        /// </summary>
+        /// <summary>Starts the task without waiting for it; a fault in it is rethrown.</summary>
         public async void Execute(object parameter)
         {
-            try
-            {
-                await ExecuteAsync();
-            }
-            catch (Exception e) when (_onException != null)
-            {
-                _onException(e);
-            }
-        }
-
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+            await ExecuteAsync();
         }
     }
 }
