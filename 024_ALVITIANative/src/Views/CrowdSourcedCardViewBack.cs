@@ -4,6 +4,7 @@ using System.Windows.Input;
 using ALVITIA.Inf.Native.Interfaces;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 
 namespace ALVITIA.Native.Views
 {

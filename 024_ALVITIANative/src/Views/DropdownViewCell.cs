@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Inf.Native.Converters;
 
 namespace ALVITIA.Native.Views

@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using ALVITIA.Native.Effects;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 
 namespace ALVITIA.Native.Views
 {

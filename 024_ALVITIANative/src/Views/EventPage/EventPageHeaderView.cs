@@ -3,6 +3,7 @@ using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Repositories;
 using ALVITIA.Native.Utilities.Features;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Input;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Models;
 using MediaManager;
 using MediaManager.Forms;

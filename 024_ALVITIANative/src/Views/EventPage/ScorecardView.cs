@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.EventPage;

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities.Features;

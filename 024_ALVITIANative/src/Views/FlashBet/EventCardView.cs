@@ -1,5 +1,6 @@
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.ViewModels.FlashBet;
 using System;
 using System.Linq;

@@ -1,6 +1,7 @@
 using System;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Utilities;
 

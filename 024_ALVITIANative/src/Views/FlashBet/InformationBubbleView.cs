@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using Xamarin.Forms;
 
 namespace ALVITIA.Native.Views.FlashBet

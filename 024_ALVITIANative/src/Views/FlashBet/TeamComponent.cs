@@ -1,5 +1,6 @@
 using Sharpnado.MaterialFrame;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;

@@ -12,6 +12,7 @@ using ALVITIA.Native.Views.Sportsbook;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 
 namespace ALVITIA.Native.Views.MerchandizingWidget
 {

@@ -1,6 +1,7 @@
 using System.Globalization;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Utilities.Features;
 
 namespace ALVITIA.Native.Views.MerchandizingWidget

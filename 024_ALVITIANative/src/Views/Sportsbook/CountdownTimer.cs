@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using Xamarin.Forms;
 
 namespace ALVITIA.Native.Views.Sportsbook {

@@ -6,6 +6,7 @@ using Xamarin.Forms.Shapes;
 
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.ViewModels.Sportsbook;
 
 using Color = Xamarin.Forms.Color;

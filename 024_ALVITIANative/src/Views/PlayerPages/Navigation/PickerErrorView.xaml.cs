@@ -1,5 +1,6 @@
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.ViewModels.PlayerNavigation;
 using Xamarin.Forms;
