@@ -6,7 +6,6 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Misc;
-using ALVITIA.Inf.Native.Providers;
 
 namespace ALVITIA.Native.Utilities
 {

@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 using ALVITIA.Inf.Native;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Native.Utilities.Features
 {
     /// <summary>
     /// Answers whether each feature is on, from the flags in FeatureSwitchManager. A method IsXEnabled
-    /// reads the flag "X_Enabled"; a flag that is missing, or set to anything but Enabled, is off.
+    /// reads the flag "X_Enabled": the feature is on only when that flag is Enabled, and a flag that
+    /// is not loaded gives the default the caller passes (off when it passes none).
     /// </summary>
     public static class FeatureManager
     {
@@ -20,7 +22,20 @@ namespace ALVITIA.Native.Utilities.Features
             return flag.GetState();
         }
 
-        public static bool IsFeatureEnabled(string feature) => GetState(feature) == FeatureState.Enabled;
+        /// <summary>
+        /// A feature is on only when its flag is Enabled. The default answers for a flag that is
+        /// not among the loaded flags.
+        /// </summary>
+        public static bool IsFeatureEnabled(string feature, bool defaultValue = false)
+        {
+            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
+            if (feature == null || flags == null || !flags.Contains(new FeatureFlag { Feature = feature }))
+            {
+                return defaultValue;
+            }
+
+            return GetState(feature) == FeatureState.Enabled;
+        }
 
         public static bool AreHomePageFallbacksEnabled() => IsFeatureEnabled("HomePageFallbacks_Enabled");
         /// <summary>
@@ -103,7 +118,7 @@ namespace ALVITIA.Native.Utilities.Features
         public static bool IsCasinoStandaloneNativeEmbedFilteringEnabled() => IsFeatureEnabled("CasinoStandaloneNativeEmbedFiltering_Enabled");
         public static bool IsCasinoStandaloneODRGamesEnabled() => IsFeatureEnabled("CasinoStandaloneODRGames_Enabled");
         public static bool IsCollegeConferenceNavigationEnabled() => IsFeatureEnabled("CollegeConferenceNavigation_Enabled");
-        public static bool IsColorUpdateEnabled() => IsFeatureEnabled("ColorUpdate_Enabled");
+        public static bool IsColorUpdateEnabled(bool defaultValue = false) => IsFeatureEnabled("ColorUpdate_Enabled", defaultValue);
         public static bool IsComponent330Enabled() => IsFeatureEnabled("Component330_Enabled");
         public static bool IsContentCardImagesEnabled() => IsFeatureEnabled("ContentCardImages_Enabled");
         public static bool IsDelayedCashOutFallbackEnabled() => IsFeatureEnabled("DelayedCashOutFallback_Enabled");
@@ -126,7 +141,7 @@ namespace ALVITIA.Native.Utilities.Features
         public static bool IsGoToCasinoFromSliderGameEnabled() => IsFeatureEnabled("GoToCasinoFromSliderGame_Enabled");
         public static bool IsHittingIMGFromNative() => IsFeatureEnabled("HittingIMGFromNative_Enabled");
         public static bool IsHomePageFeaturedPlayersAboveGameLinesEnabled() => IsFeatureEnabled("HomePageFeaturedPlayersAboveGameLines_Enabled");
-        public static bool IsHomePageFeaturedPlayersEnabled() => IsFeatureEnabled("HomePageFeaturedPlayers_Enabled");
+        public static bool IsHomePageFeaturedPlayersEnabled(bool defaultValue = false) => IsFeatureEnabled("HomePageFeaturedPlayers_Enabled", defaultValue);
         public static bool IsHomePageMerchandisingWidgetEnabled() => IsFeatureEnabled("HomePageMerchandisingWidget_Enabled");
         public static bool IsHomePageOpsMode() => IsFeatureEnabled("HomePageOpsMode_Enabled");
         public static bool IsHomePageWidgetsEnabled() => IsFeatureEnabled("HomePageWidgets_Enabled");
@@ -135,7 +150,10 @@ namespace ALVITIA.Native.Utilities.Features
         public static bool IsInstantTennisEnabled() => IsFeatureEnabled("InstantTennis_Enabled");
         public static bool IsLazyConnectingPusherClientEnabled() => IsFeatureEnabled("LazyConnectingPusherClient_Enabled");
         public static bool IsLeagueMerchandisingWidgetEnabled() => IsFeatureEnabled("LeagueMerchandisingWidget_Enabled");
-        public static bool IsLeaguePageSearchEnabled() => IsFeatureEnabled("LeaguePageSearch_Enabled");
+        /// <summary>
+        /// With a display group, that sport's own flag ("LeaguePageSearch_5312_Enabled") decides.
+        /// </summary>
+        public static bool IsLeaguePageSearchEnabled(string displayGroupId = null) => IsFeatureEnabled(displayGroupId == null ? "LeaguePageSearch_Enabled" : $"LeaguePageSearch_{displayGroupId}_Enabled");
         public static bool IsLeaguePageWidgetsEnabled() => IsFeatureEnabled("LeaguePageWidgets_Enabled");
         public static bool IsLegTrackingEnabled() => IsFeatureEnabled("LegTracking_Enabled");
         public static bool IsLightModeEnabled() => IsFeatureEnabled("LightMode_Enabled");
@@ -184,14 +202,14 @@ namespace ALVITIA.Native.Utilities.Features
         public static bool IsProgressiveParlayEnabled() => IsFeatureEnabled("ProgressiveParlay_Enabled");
         public static bool IsProgressiveParlayQuickLinkEnabled() => IsFeatureEnabled("ProgressiveParlayQuickLink_Enabled");
         public static bool IsPusherDebugEnabled() => IsFeatureEnabled("PusherDebug_Enabled");
-        public static bool IsQuickBetEnabled() => IsFeatureEnabled("QuickBet_Enabled");
+        public static bool IsQuickBetEnabled(bool defaultValue = false) => IsFeatureEnabled("QuickBet_Enabled", defaultValue);
         public static bool IsQuickLinkIconsEnabled() => IsFeatureEnabled("QuickLinkIcons_Enabled");
         public static bool IsQuickParlaySpaceEnabled() => IsFeatureEnabled("QuickParlaySpace_Enabled");
         public static bool IsQuickParlayTrendingEnabled() => IsFeatureEnabled("QuickParlayTrending_Enabled");
         public static bool IsRealTimeUpdatesSystemEventPageEnabled() => IsFeatureEnabled("RealTimeUpdatesSystemEventPage_Enabled");
         public static bool IsRealTimeUpdatesSystemHomePageEnabled() => IsFeatureEnabled("RealTimeUpdatesSystemHomePage_Enabled");
         public static bool IsRealTimeUpdatesSystemQuickParlayPageEnabled() => IsFeatureEnabled("RealTimeUpdatesSystemQuickParlayPage_Enabled");
-        public static bool IsSBNotificationsEnabled() => IsFeatureEnabled("SBNotifications_Enabled");
+        public static bool IsSBNotificationsEnabled(bool defaultValue = false) => IsFeatureEnabled("SBNotifications_Enabled", defaultValue);
         public static bool IsSBProgressiveParlayPayTableEnabled() => IsFeatureEnabled("SBProgressiveParlayPayTable_Enabled");
         public static bool IsSBSmartBetSlipAllMarketsTagEnabled() => IsFeatureEnabled("SBSmartBetSlipAllMarketsTag_Enabled");
         public static bool IsSBSmartBetSlipCalculateBetsSendAllEnabled() => IsFeatureEnabled("SBSmartBetSlipCalculateBetsSendAll_Enabled");
@@ -222,19 +240,22 @@ namespace ALVITIA.Native.Utilities.Features
         public static bool IsSocialLoadingSpinnerTimeoutEnabled() => IsFeatureEnabled("SocialLoadingSpinnerTimeout_Enabled");
         public static bool IsSocial_Optimization_Enabled() => IsFeatureEnabled("Social_Optimization_Enabled");
         public static bool IsSocial_Served_By_Sportsbook_Enabled() => IsFeatureEnabled("Social_Served_By_Sportsbook_Enabled");
-        public static bool IsSpecialEventTakeoverSpaceEnabled() => IsFeatureEnabled("SpecialEventTakeoverSpace_Enabled");
+        public static bool IsSpecialEventTakeoverSpaceEnabled(bool defaultValue = false) => IsFeatureEnabled("SpecialEventTakeoverSpace_Enabled", defaultValue);
         public static bool IsSportscastMarketsUsingSportsDataUpdatesEnabled() => IsFeatureEnabled("SportscastMarketsUsingSportsDataUpdates_Enabled");
         public static bool IsSseClientV2Enabled() => IsFeatureEnabled("SseClientV2_Enabled");
         public static bool IsSseOperationsForCashoutEnabled() => IsFeatureEnabled("SseOperationsForCashout_Enabled");
-        public static bool IsStraplinePromotionEnabled() => IsFeatureEnabled("StraplinePromotion_Enabled");
-        public static bool IsStreamingEnabled() => IsFeatureEnabled("Streaming_Enabled");
+        /// <summary>
+        /// With a zone, the zone's own flag ("StraplinePromotion_Homepage_Enabled") decides.
+        /// </summary>
+        public static bool IsStraplinePromotionEnabled(StraplineZoneEnum? zone = null) => IsFeatureEnabled(zone == null ? "StraplinePromotion_Enabled" : $"StraplinePromotion_{zone}_Enabled");
+        public static bool IsStreamingEnabled(bool defaultValue = false) => IsFeatureEnabled("Streaming_Enabled", defaultValue);
         public static bool IsTabCoordinationEventPageEnabled() => IsFeatureEnabled("TabCoordinationEventPage_Enabled");
         public static bool IsTeamPagesEnabled() => IsFeatureEnabled("TeamPages_Enabled");
         public static bool IsTeamPagesNewsTabEnabled() => IsFeatureEnabled("TeamPagesNewsTab_Enabled");
         public static bool IsTeamPagesRosterTabEnabled() => IsFeatureEnabled("TeamPagesRosterTab_Enabled");
         public static bool IsTeamPagesStatsTabEnabled() => IsFeatureEnabled("TeamPagesStatsTab_Enabled");
         public static bool IsTestStreamEnabled() => IsFeatureEnabled("TestStream_Enabled");
-        public static bool IsTwoButtonPromotionEnabled() => IsFeatureEnabled("TwoButtonPromotion_Enabled");
+        public static bool IsTwoButtonPromotionEnabled(bool defaultValue = false) => IsFeatureEnabled("TwoButtonPromotion_Enabled", defaultValue);
         public static bool IsUniversalPromoPageEnabled() => IsFeatureEnabled("UniversalPromoPage_Enabled");
         public static bool IsUpdateSideloadFromPlaystoreEnabled() => IsFeatureEnabled("UpdateSideloadFromPlaystore_Enabled");
         public static bool IsUserProfileRetryEnabled() => IsFeatureEnabled("UserProfileRetry_Enabled");

@@ -1,0 +1,86 @@
+using System;
+using System.Reflection;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Inf.Native.Networking;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ALVITIA.Tests.Native
+{
+    public class ProductConfigurationModuleTests
+    {
+        private const string Endpoint = "http://127.0.0.1/productconfig.json";
+
+        private const string Configs = @"{
+            ""siteExperiences"": {
+                ""US-NJ-SB"": { ""siteName"": ""New Jersey"", ""defaultCurrencyCode"": ""USD"", ""isCasinoEnabled"": true },
+                ""CA-ON-SB"": { ""siteName"": ""Ontario"", ""defaultCurrencyCode"": ""CAD"" }
+            },
+            ""currencyCodes"": {
+                ""USD"": { ""displayCurrencyTemplate"": ""${0}"" },
+                ""CAD"": { ""displayCurrencyTemplate"": ""CA${0}"" }
+            }
+        }";
+
+        /// <summary>
+        /// Stands in for the engine's plain JSON client: answers GET requests for the endpoint
+        /// with the current payload, deserialized as the caller asks.
+        /// </summary>
+        public class FakeJsonClient : DispatchProxy
+        {
+            public string Payload;
+            public string RequestedPath;
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                if (targetMethod.Name != nameof(IHttpClient.GetAsync) || !targetMethod.IsGenericMethod)
+                    throw new NotSupportedException(targetMethod.Name);
+
+                RequestedPath = (string)args[0];
+                var responseType = targetMethod.GetGenericArguments()[0];
+                var fromResult = typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(responseType);
+                return fromResult.Invoke(null, new[] { Payload == null ? null : JsonConvert.DeserializeObject(Payload, responseType) });
+            }
+        }
+
+        public class FakeEngine : DispatchProxy
+        {
+            public IHttpClient Other;
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.Other))
+                    return Other;
+                throw new NotSupportedException(targetMethod.Name);
+            }
+        }
+
+        [Fact]
+        public async Task LoadsTheActiveSiteExperiencesConfigAndKeepsItWhenARefreshFails()
+        {
+            var client = DispatchProxy.Create<IHttpClient, FakeJsonClient>();
+            var fakeClient = (FakeJsonClient)(object)client;
+            fakeClient.Payload = Configs;
+            var engine = DispatchProxy.Create<IGamingNetworkEngine, FakeEngine>();
+            ((FakeEngine)(object)engine).Other = client;
+
+            ProductConfigurationModule.ProductConfigApiEndpoint = Endpoint;
+            ProductConfigurationModule.DefaultSiteExperience = "CA-ON-SB";
+
+            Assert.True(await ProductConfigurationModule.GetProductConfigsAsync(engine, "D"));
+            Assert.Equal(Endpoint, fakeClient.RequestedPath);
+            Assert.Equal("CA-ON-SB", ProductConfigurationModule.ActiveSiteExperience);
+            Assert.Equal("Ontario", ProductConfigurationModule.ActiveProductConfig.SiteName);
+            Assert.Equal("CAD", ProductConfigurationModule.ActiveCurrencyCode.Key);
+            Assert.Equal("CA${0}", ProductConfigurationModule.ActiveCurrencyCode.Value.DisplayCurrencyTemplate);
+            Assert.True(ProductConfigurationModule.SiteExperienceToProductConfiguration["US-NJ-SB"].IsCasinoEnabled);
+
+            fakeClient.Payload = null;
+            Assert.False(await ProductConfigurationModule.GetProductConfigsAsync(engine, "D"));
+            Assert.Equal("Ontario", ProductConfigurationModule.ActiveProductConfig.SiteName);
+            Assert.Equal(2, ProductConfigurationModule.SiteExperienceToProductConfiguration.Count);
+        }
+    }
+}
