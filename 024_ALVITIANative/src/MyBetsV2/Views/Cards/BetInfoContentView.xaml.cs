@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 namespace ALVITIA.Native.MyBetsV2.Views.Cards
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("MyBetsV2/Views/Cards/BetInfoContentView.xaml")]
 	public partial class BetInfoContentView : StackLayout
 	{
 		public BetInfoContentView()

@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace ALVITIA.Native.MyBetsV2.Views.Cards {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("MyBetsV2/Views/Cards/CurrentScoreColumnView.xaml")]
     public partial class CurrentScoreColumnView : Grid {
         public CurrentScoreColumnView() {
             // Loads the compiled XAML, whose bindings expect an IScoreInfoViewModel binding

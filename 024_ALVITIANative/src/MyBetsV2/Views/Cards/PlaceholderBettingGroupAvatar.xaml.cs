@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace ALVITIA.Native.MyBetsV2.Views.Cards
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("MyBetsV2/Views/Cards/PlaceholderBettingGroupAvatar.xaml")]
     public partial class PlaceholderBettingGroupAvatar : Frame
     {
         /// <summary>
