@@ -36,6 +36,11 @@ namespace ALVITIA.Native.Arena
             { ColorName.Pressed_Green, new SortedDictionary<int, string> { { 0, "#3FA92A" } } },
             { ColorName.Pressed_Red, new SortedDictionary<int, string> { { 0, "#C1281D" } } },
             { ColorName.Accent_Volt, new SortedDictionary<int, string> { { 0, "#D7FF3C" } } },
+            { ColorName.Watermelon, new SortedDictionary<int, string> { { 0, "#FFECEF" }, { 400, "#FF5C7A" }, { 700, "#C7334F" }, { 900, "#4D1420" } } },
+            { ColorName.GoldMid, new SortedDictionary<int, string> { { 0, "#FFF6DB" }, { 400, "#F6B700" }, { 700, "#B88A00" }, { 900, "#5C4500" } } },
+            { ColorName.LiveRed, new SortedDictionary<int, string> { { 0, "#E0281B" } } },
+            { ColorName.TargetRed, new SortedDictionary<int, string> { { 0, "#FF4438" } } },
+            { ColorName.DarkOrange, new SortedDictionary<int, string> { { 0, "#E07B00" } } },
         };
 
         private static readonly int[] OpacityPercents = { 10, 20, 60 };
@@ -59,13 +64,13 @@ namespace ALVITIA.Native.Arena
         }
 
         /// <summary>
-        /// The colour of the given name and shade. A shade the palette lacks gives the nearest one
-        /// it has; colours with a single value ignore the shade.
+        /// The colour of the given name and shade; no shade means the base shade 400. A shade the
+        /// palette lacks gives the nearest one it has; colours with a single value ignore the shade.
         /// </summary>
-        public static Color Get(ColorName colorName, int shade = 400, float opacity = 1f)
+        public static Color Get(ColorName colorName, int? shade = null, float opacity = 1f)
         {
             var shades = Palette[colorName];
-            var nearest = shades.Keys.OrderBy(candidate => Math.Abs(candidate - shade)).First();
+            var nearest = shades.Keys.OrderBy(candidate => Math.Abs(candidate - (shade ?? 400))).First();
             return Color.FromHex(shades[nearest]).MultiplyAlpha(opacity);
         }
     }

@@ -52,7 +52,12 @@ namespace ALVITIA.Native.Arena
         Purple,
         Pressed_Green,
         Pressed_Red,
-        Accent_Volt
+        Accent_Volt,
+        Watermelon,
+        GoldMid,
+        LiveRed,
+        TargetRed,
+        DarkOrange
     }
     
     /// <summary>
