@@ -20,11 +20,6 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
             set => SetValue(IsLogoLoadedSuccessfullyProperty, value);
         }
 
-        public BetInfoHeaderView()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Leg mode (true) switches the labels and spans to smaller styles and tighter spacing.
         /// False restores the full-size bet header.
