@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using Xamarin.Forms;
 using ALVITIA.Native.Accessibility;
 

@@ -3,6 +3,7 @@ using System.Linq;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Effects;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Helpers;

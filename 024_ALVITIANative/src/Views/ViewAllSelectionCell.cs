@@ -2,6 +2,7 @@ using System.Linq;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.Views.Sportsbook;
 using ALVITIA.Native.Views.MerchandizingWidget;

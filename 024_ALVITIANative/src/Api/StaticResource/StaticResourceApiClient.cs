@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Gaming.ProductConfig.Contracts.Locale;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Cache;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.StaticResource.Contracts;
 using ALVITIA.Native.Misc;
-using ALVITIA.Platform;
-using ALVITIA.Platform.Analytics;
 
 namespace ALVITIA.Native.Api.StaticResource
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ALVITIA.Platform.Analytics;
 
 namespace ALVITIA.Native.Api.StaticResource.Contracts
 {
