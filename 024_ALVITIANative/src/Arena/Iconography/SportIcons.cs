@@ -48,9 +48,8 @@ namespace ALVITIA.Native.Arena.Iconography
         };
 
         /// <summary>
-        /// A league's own icon ("league_{id}.png") is not known here, so the sport's icon stands
-        /// for the league. Without a sport icon the default icon is given when useDefault is set,
-        /// else null.
+        /// A league shows its sport's icon. Without a sport icon the default icon is given when
+        /// useDefault is set, else null.
         /// </summary>
         public static string Get(IconIds iconIds, bool useDefault = false)
         {
