@@ -32,7 +32,7 @@ using ALVITIA.Ioc;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using System.Collections.ObjectModel.RangedObservableCollection;
+using System.Collections.ObjectModel;
 using ALVITIA.Inf.Native;
 using ALVITIA.Native;
 using ALVITIA.Native.Cloudphones;

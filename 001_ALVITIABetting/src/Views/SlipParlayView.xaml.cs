@@ -5,7 +5,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Threading.Tasks;
-using ALVITIA.Native.NativeApp;
+using ALVITIA.Native;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.Sportsbook;
 using ALVITIA.Native.Accessibility;

@@ -6,7 +6,7 @@ using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Arena.Iconography;
 using ALVITIA.Native.Extensions;
-using ALVITIA.Native.NativeApp;
+using ALVITIA.Native;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using ALVITIA.Gaming.Repositories;

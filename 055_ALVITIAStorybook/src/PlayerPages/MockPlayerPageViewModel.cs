@@ -6,7 +6,7 @@ using ALVITIA.Native.Api.Scout.Contracts;
 using ALVITIA.Native.Api.Scout.Contracts.Statistics;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.NativeApp;
+using ALVITIA.Native;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.EventPage;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ALVITIA.Mocks.Native.Scout;
 using ALVITIA.Native.Api.Scout;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.NativeApp;
+using ALVITIA.Native;
 using ALVITIA.Native.ViewModels.PlayerPages.News;
 using ALVITIA.Native.Views;
 using ALVITIA.Native.Views.PlayerPages.News;

@@ -7,7 +7,7 @@ using ALVITIA.Casino.Services;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
 using ALVITIA.Casino.ViewModels.EventArgs;
 using ALVITIA.Foundation.Core;
-using ALVITIA.Native.NativeApp;
+using ALVITIA.Native;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.Casino;
 
