@@ -1,0 +1,152 @@
+// Stand-in for the app's backend servers (api., secure., sportsbook, casino, pools, poker and wallet
+// hosts), which can't be had here: one small HTTP server on 127.0.0.1 that keeps its own store and
+// answers from it. Each part's endpoints stand in a file of their own: a partial BackendServer with
+// a [Routes] method that maps them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ALVITIA.Backend
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class RoutesAttribute : Attribute { }
+
+    /// <summary>One request as a route sees it.</summary>
+    public sealed class BackendRequest
+    {
+        public HttpListenerRequest Raw { get; internal set; }
+        public Match Path { get; internal set; }
+        public string Body { get; internal set; }
+        public string this[string pathGroup] => Path.Groups[pathGroup].Value;
+        public string Query(string name) => Raw.QueryString[name];
+        public string Header(string name) => Raw.Headers[name];
+        public T Json<T>() => string.IsNullOrEmpty(Body) ? default : JsonConvert.DeserializeObject<T>(Body);
+        public JObject JsonObject() => string.IsNullOrEmpty(Body) ? new JObject() : JObject.Parse(Body);
+    }
+
+    /// <summary>What a route answers: a status and a JSON body (or none).</summary>
+    public sealed class BackendResponse
+    {
+        public int Status { get; set; } = 200;
+        public object Body { get; set; }
+        public Dictionary<string, string> Headers { get; } = new Dictionary<string, string>();
+
+        public static BackendResponse Ok(object body = null) => new BackendResponse { Body = body };
+        public static BackendResponse Error(int status, string message) =>
+            new BackendResponse { Status = status, Body = new { error = message } };
+    }
+
+    public partial class BackendServer : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly List<(string Method, Regex Path, Func<BackendRequest, BackendResponse> Handle)> _routes =
+            new List<(string, Regex, Func<BackendRequest, BackendResponse>)>();
+        private readonly object _lock = new object();
+
+        /// <summary>http://127.0.0.1:PORT/ — what the app's environment setting points at.</summary>
+        public Uri BaseUri { get; }
+
+        /// <summary>Every request received, as "METHOD /path", for tests to read.</summary>
+        public List<string> Received { get; } = new List<string>();
+
+        public BackendServer(int port = 0)
+        {
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            BaseUri = new Uri($"http://127.0.0.1:{port}/");
+            _listener.Prefixes.Add(BaseUri.ToString());
+            foreach (var method in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                         .Where(m => m.GetCustomAttribute<RoutesAttribute>() != null))
+            {
+                method.Invoke(this, null);
+            }
+        }
+
+        /// <summary>Maps METHOD and a path pattern (a regex, named groups allowed) to a handler.</summary>
+        protected void Map(string method, string pathPattern, Func<BackendRequest, BackendResponse> handle)
+        {
+            _routes.Add((method, new Regex("^" + pathPattern + "$", RegexOptions.IgnoreCase), handle));
+        }
+
+        public BackendServer Start()
+        {
+            _listener.Start();
+            Task.Run(Loop);
+            return this;
+        }
+
+        private async Task Loop()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = await _listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                _ = Task.Run(() => Serve(context));
+            }
+        }
+
+        private void Serve(HttpListenerContext context)
+        {
+            var path = context.Request.Url.AbsolutePath;
+            string body;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            BackendResponse response;
+            lock (_lock)
+            {
+                Received.Add($"{context.Request.HttpMethod} {path}");
+                var route = _routes.Select(r => (r, m: r.Path.Match(path)))
+                    .FirstOrDefault(x => x.m.Success && x.r.Method == context.Request.HttpMethod);
+                try
+                {
+                    response = route.r.Handle == null
+                        ? BackendResponse.Error(404, $"no route for {context.Request.HttpMethod} {path}")
+                        : route.r.Handle(new BackendRequest { Raw = context.Request, Path = route.m, Body = body });
+                }
+                catch (Exception e)
+                {
+                    response = BackendResponse.Error(500, e.Message);
+                }
+            }
+            context.Response.StatusCode = response.Status;
+            foreach (var header in response.Headers)
+                context.Response.Headers[header.Key] = header.Value;
+            if (response.Body != null)
+            {
+                var bytes = Encoding.UTF8.GetBytes(response.Body as string ?? JsonConvert.SerializeObject(response.Body));
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            }
+            context.Response.Close();
+        }
+
+        public void Dispose()
+        {
+            if (_listener.IsListening)
+                _listener.Stop();
+            _listener.Close();
+        }
+
+        public static void Main(string[] args)
+        {
+            using var server = new BackendServer(args.Length > 0 ? int.Parse(args[0]) : 5080).Start();
+            Console.WriteLine($"backend on {server.BaseUri} (Ctrl+C to stop)");
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+        }
+    }
+}
