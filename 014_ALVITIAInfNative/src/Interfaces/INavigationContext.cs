@@ -3,6 +3,7 @@ using Xamarin.Forms.Xaml;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.DataStructures;
 using System;
 
 namespace ALVITIA.Inf.Native.Interfaces
@@ -25,6 +26,11 @@ namespace ALVITIA.Inf.Native.Interfaces
         /// </summary>
         Task PushIntoNavigationModal(Page page, bool modalAnimated, Color? barBackgroundColor = null, bool pushAnimated = true);
         Task<Page> PopNavigationModal(bool animated);
+        /// <summary>
+        /// Shows the page modally inside a navigation page with a close button; see
+        /// CloseOptionNavigationPage for how the alert and the close event are used.
+        /// </summary>
+        Task PushModalWithCloseButtonAsync(Page page, DisplayAlertInformation alertInfo = null, EventHandler closeEvent = null);
         string GetUserLocation();
         void OpenDeeplink(string deeplink, string pageTitle = "");
         bool NavigationModalDisplayed { get; }

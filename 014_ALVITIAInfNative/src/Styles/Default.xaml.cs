@@ -6,7 +6,6 @@ using ALVITIA.Inf.Native.Converters;
 
 namespace ALVITIA.Inf.Native.Styles
 {
-	[XamlFilePath("Styles/Default.xaml")]
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Default : Xamarin.Forms.ResourceDictionary
 	{

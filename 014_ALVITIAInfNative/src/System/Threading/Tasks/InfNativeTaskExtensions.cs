@@ -13,7 +13,7 @@ namespace System.Threading.Tasks
             // OnlyOnFaulted means the handler never runs for tasks that complete or are cancelled.
             task.ContinueWith(t =>
             {
-                InfNativeTaskConfig.DKDefaultExceptionHandler(t.Exception);
+                DKTaskConfig.DKDefaultExceptionHandler(t.Exception);
             }, TaskContinuationOptions.OnlyOnFaulted);
         }
     }
