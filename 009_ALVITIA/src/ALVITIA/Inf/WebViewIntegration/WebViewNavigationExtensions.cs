@@ -12,7 +12,7 @@ namespace ALVITIA.Inf.WebViewIntegration
 {
     public static class WebViewNavigationExtensions
     {
-        public static async Task<WebView> PushWebViewAsync(GenericWebViewViewModel viewModel, bool isBackgroundTransparent = true, DisplayAlertInformation alertInfo = null)
+        public static async Task<WebView> PushWebViewAsync(this GenericWebViewViewModel viewModel, bool isBackgroundTransparent = true, DisplayAlertInformation alertInfo = null)
         {
             // The sender is a throwaway page; only the message key matters to receivers.
             SafeMessagingCenter.Send(new Page(), MessagingCenterKeys.WebViewLoaded.ToString());
