@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Net;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Cache;
@@ -14,7 +16,9 @@ namespace ALVITIA.Inf.Native.Api
     /// the server answers 5xx; other error answers are not retried. Once it finally fails, a
     /// client set up with AddRetryPopOnError asks the user whether to try again, and one set up
     /// with AddAlertPopOnFailure shows an alert; both name the network error code. Then the
-    /// error is rethrown, or with throwOnError false the default value is returned.
+    /// error is rethrown (a connection failure as WebException when ThrowWebExceptions is set), or
+    /// with throwOnError false the default value is returned. Every finished request is logged
+    /// with GetAdditionalProperties.
     /// </summary>
     public abstract class BaseApiClient
     {
@@ -50,6 +54,12 @@ namespace ALVITIA.Inf.Native.Api
         /// Second part of the network error code: the client within its project.
         /// </summary>
         protected int NetworkErrorApiClientCode { get; set; }
+
+        /// <summary>
+        /// When set, a request that finally fails without an answer from the server (connection
+        /// failure or timeout) throws WebException, whatever throwOnError says.
+        /// </summary>
+        protected bool ThrowWebExceptions { get; set; }
 
         /// <summary>
         /// Shows an alert with the network error code when a request finally fails.
@@ -100,7 +110,7 @@ namespace ALVITIA.Inf.Native.Api
             }
 
             var response = await Send(() => client.GetAsync<TResponse>(relativeUrl, httpRequestOptions),
-                endpoint, retryOptions, throwOnError, null);
+                relativeUrl, "GET", endpoint, retryOptions, throwOnError, null);
 
             if (useCache && response != null)
             {
@@ -119,7 +129,7 @@ namespace ALVITIA.Inf.Native.Api
             Action<Exception> onFailure = null)
         {
             return Send(() => client.PostAsync<TResponse>(relativeUrl, requestBody, httpRequestOptions),
-                endpoint, retryOptions, throwOnError, onFailure);
+                relativeUrl, "POST", endpoint, retryOptions, throwOnError, onFailure);
         }
 
         protected Task<TResponse> Put<TRequest, TResponse>(IHttpClient client, string relativeUrl, TRequest requestBody,
@@ -128,14 +138,14 @@ namespace ALVITIA.Inf.Native.Api
             Action<Exception> onFailure = null)
         {
             return Send(() => client.PutAsync<TResponse>(relativeUrl, requestBody, httpRequestOptions),
-                endpoint, retryOptions, throwOnError, onFailure);
+                relativeUrl, "PUT", endpoint, retryOptions, throwOnError, onFailure);
         }
 
         protected Task<TResponse> Delete<TResponse>(IHttpClient client, string relativeUrl, int endpoint = 0,
             HttpRequestOptions httpRequestOptions = null, RetryOptions retryOptions = null, bool throwOnError = true)
         {
             return Send(() => client.DeleteAsync<TResponse>(relativeUrl, httpRequestOptions),
-                endpoint, retryOptions, throwOnError, null);
+                relativeUrl, "DELETE", endpoint, retryOptions, throwOnError, null);
         }
 
         protected Task<TResponse> Delete<TRequest, TResponse>(IHttpClient client, string relativeUrl, TRequest requestBody,
@@ -143,11 +153,42 @@ namespace ALVITIA.Inf.Native.Api
             bool throwOnError = true)
         {
             return Send(() => client.DeleteAsync<TResponse>(relativeUrl, requestBody, httpRequestOptions),
-                endpoint, retryOptions, throwOnError, null);
+                relativeUrl, "DELETE", endpoint, retryOptions, throwOnError, null);
         }
 
-        private async Task<TResponse> Send<TResponse>(Func<Task<TResponse>> request, int endpoint,
-            RetryOptions retryOptions, bool throwOnError, Action<Exception> onFailure)
+        /// <summary>
+        /// Properties logged with each finished request; subclasses add their own. response is
+        /// null and exception set when the request failed; tag is the endpoint.
+        /// </summary>
+        protected virtual Task<IDictionary<string, object>> GetAdditionalProperties(string path, string httpMethod, object response, Exception exception, object tag)
+        {
+            IDictionary<string, object> properties = new Dictionary<string, object>
+            {
+                { "Path", path },
+                { "HttpMethod", httpMethod },
+                { "Endpoint", tag },
+            };
+            if (exception != null)
+            {
+                properties.Add("NetworkErrorCode", GetNetworkErrorCode(tag is int endpoint ? endpoint : 0, exception));
+                properties.Add("Exception", exception.Message);
+            }
+
+            return Task.FromResult(properties);
+        }
+
+        /// <summary>
+        /// Stops the stopwatch and returns its elapsed milliseconds, so later readings give the
+        /// same value.
+        /// </summary>
+        protected long GetTimeMilliseconds(Stopwatch stopwatch)
+        {
+            stopwatch.Stop();
+            return stopwatch.ElapsedMilliseconds;
+        }
+
+        private async Task<TResponse> Send<TResponse>(Func<Task<TResponse>> request, string path, string httpMethod,
+            int endpoint, RetryOptions retryOptions, bool throwOnError, Action<Exception> onFailure)
         {
             var options = retryOptions ?? DefaultRetryOptions ?? new RetryOptions();
             var attempt = 0;
@@ -155,7 +196,9 @@ namespace ALVITIA.Inf.Native.Api
             {
                 try
                 {
-                    return await request();
+                    var response = await request();
+                    await LogRequest(path, httpMethod, response, null, endpoint);
+                    return response;
                 }
                 catch (Exception ex)
                 {
@@ -167,7 +210,7 @@ namespace ALVITIA.Inf.Native.Api
                     }
 
                     var errorCode = GetNetworkErrorCode(endpoint, ex);
-                    Log.Warning($"Request failed with network error {errorCode}", ex);
+                    await LogRequest(path, httpMethod, null, ex, endpoint);
 
                     if (_retryPopOnError && _navigationContext != null &&
                         await _navigationContext.DisplayAlert(NetworkErrorTitle, string.Format(NetworkErrorRetryMessage, errorCode), RetryButton, CancelButton))
@@ -182,6 +225,11 @@ namespace ALVITIA.Inf.Native.Api
                     }
 
                     onFailure?.Invoke(ex);
+                    if (ThrowWebExceptions && !(ex is HttpClientException))
+                    {
+                        throw new WebException(ex.Message, ex, ex is TaskCanceledException ? WebExceptionStatus.Timeout : WebExceptionStatus.ConnectFailure, null);
+                    }
+
                     if (throwOnError)
                     {
                         throw;
@@ -189,6 +237,27 @@ namespace ALVITIA.Inf.Native.Api
 
                     return default;
                 }
+            }
+        }
+
+        private async Task LogRequest(string path, string httpMethod, object response, Exception exception, int endpoint)
+        {
+            try
+            {
+                var properties = await GetAdditionalProperties(path, httpMethod, response, exception, endpoint);
+                var text = string.Join(", ", properties);
+                if (exception == null)
+                {
+                    Log.Debug($"Request finished: {text}");
+                }
+                else
+                {
+                    Log.Warning($"Request failed: {text}", exception);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Could not gather the request's properties", ex);
             }
         }
 
