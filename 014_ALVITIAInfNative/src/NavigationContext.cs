@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using ALVITIA.Inf.Native.CommonViews;
 using ALVITIA.Inf.Native.DataStructures;
 using ALVITIA.Inf.Native.Interfaces;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace ALVITIA.Inf.Native
@@ -144,7 +143,7 @@ namespace ALVITIA.Inf.Native
         /// </summary>
         public virtual void OpenDeeplink(string deeplink, string pageTitle = "")
         {
-            Launcher.OpenAsync(deeplink).DKHandleExceptionDefault();
+            Device.OpenUri(new Uri(deeplink));
         }
 
         public void InsertPageBefore(Page page, Page before) => Navigation.InsertPageBefore(page, before);

@@ -41,6 +41,7 @@ namespace ALVITIA.Inf.WebViewIntegration
             });
 
             dependencyLocator.RegisterSingle<IDKAppHostProvider, DKAppHostProvider>();
+            dependencyLocator.RegisterSingle<IConfigureBaseWebView, WebViewConfigurator>();
             
             return Instance;
         }
