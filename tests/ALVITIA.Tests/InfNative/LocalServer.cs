@@ -32,10 +32,19 @@ namespace ALVITIA.Tests.InfNative
             return port;
         }
 
-        /// <summary>Answers the next request; returns its method, path with query, and body.</summary>
+        /// <summary>
+        /// Answers the next request; returns its method, path with query, and body. Throws
+        /// TimeoutException when no request comes within ten seconds.
+        /// </summary>
         public async Task<(string Method, string PathAndQuery, string Body)> AnswerAsync(int status, string body)
         {
-            var context = await _listener.GetContextAsync();
+            var next = _listener.GetContextAsync();
+            if (await Task.WhenAny(next, Task.Delay(TimeSpan.FromSeconds(10))) != next)
+            {
+                throw new TimeoutException("No request reached the server");
+            }
+
+            var context = await next;
             string requestBody;
             using (var reader = new StreamReader(context.Request.InputStream))
             {
