@@ -1,32 +1,17 @@
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace ALVITIA.Inf.Native.Helpers
 {
     /// <summary>
-    /// Size of the main display, read from the device each time: ScreenSize in device-independent
+    /// Size of the device screen as the platform reports it: ScreenSize in device-independent
     /// units, PixelScreenSize in pixels, ScalingFactor the pixels per unit.
     /// </summary>
     public static class AppHelper
     {
-        public static double ScalingFactor => DeviceDisplay.MainDisplayInfo.Density;
+        public static double ScalingFactor => Device.Info.ScalingFactor;
 
-        public static Size PixelScreenSize
-        {
-            get
-            {
-                var info = DeviceDisplay.MainDisplayInfo;
-                return new Size(info.Width, info.Height);
-            }
-        }
+        public static Size PixelScreenSize => Device.Info.PixelScreenSize;
 
-        public static Size ScreenSize
-        {
-            get
-            {
-                var info = DeviceDisplay.MainDisplayInfo;
-                return new Size(info.Width / info.Density, info.Height / info.Density);
-            }
-        }
+        public static Size ScreenSize => Device.Info.ScaledScreenSize;
     }
 }
