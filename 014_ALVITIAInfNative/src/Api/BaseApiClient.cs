@@ -29,7 +29,7 @@ namespace ALVITIA.Inf.Native.Api
         private bool _alertPopOnFailure;
         private bool _retryPopOnError;
 
-        protected static readonly ILogger Log = LogManager.GetLogger(nameof(BaseApiClient));
+        private static readonly ILogger Log = LogManager.GetLogger(nameof(BaseApiClient));
 
         /// <summary>
         /// The cache service is only used by Get calls that pass CacheOptions.
