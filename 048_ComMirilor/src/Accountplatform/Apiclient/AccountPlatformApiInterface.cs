@@ -81,5 +81,51 @@ namespace Com.Mirilor.Accountplatform.Apiclient
 			class_ref = JNIEnv.NewGlobalRef(localClass);
 			JNIEnv.DeleteLocalRef(localClass);
 		}
+
+		IntPtr id_config;
+		public unsafe global::ReactiveX.Single? Config(string? operatorId, global::System.Collections.Generic.IDictionary<string, string>? headers, string? format)
+		{
+			if (id_config == IntPtr.Zero)
+				id_config = JNIEnv.GetMethodID(class_ref, "config", "(Ljava/lang/String;Ljava/util/Map;Ljava/lang/String;)Lio/reactivex/Single;");
+			IntPtr native_operatorId = JNIEnv.NewString(operatorId);
+			IntPtr native_headers = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle(headers);
+			IntPtr native_format = JNIEnv.NewString(format);
+			try {
+				JValue* __args = stackalloc JValue[3];
+				__args[0] = new JValue(native_operatorId);
+				__args[1] = new JValue(native_headers);
+				__args[2] = new JValue(native_format);
+				return Java.Lang.Object.GetObject<global::ReactiveX.Single>(JNIEnv.CallObjectMethod(Handle, id_config, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef(native_operatorId);
+				JNIEnv.DeleteLocalRef(native_headers);
+				JNIEnv.DeleteLocalRef(native_format);
+			}
+		}
+
+		IntPtr id_loginV4;
+		public unsafe global::ReactiveX.Single? LoginV4(string? operatorId, global::System.Collections.Generic.IDictionary<string, string>? headers, global::Com.Mirilor.Accountplatform.Contracts.LoginCommandV4? loginCommand, string? format, string? userAgent)
+		{
+			if (id_loginV4 == IntPtr.Zero)
+				id_loginV4 = JNIEnv.GetMethodID(class_ref, "loginV4", "(Ljava/lang/String;Ljava/util/Map;Lcom/mirilor/accountplatform/contracts/LoginCommandV4;Ljava/lang/String;Ljava/lang/String;)Lio/reactivex/Single;");
+			IntPtr native_operatorId = JNIEnv.NewString(operatorId);
+			IntPtr native_headers = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle(headers);
+			IntPtr native_format = JNIEnv.NewString(format);
+			IntPtr native_userAgent = JNIEnv.NewString(userAgent);
+			try {
+				JValue* __args = stackalloc JValue[5];
+				__args[0] = new JValue(native_operatorId);
+				__args[1] = new JValue(native_headers);
+				__args[2] = new JValue((loginCommand == null) ? IntPtr.Zero : ((global::Java.Lang.Object) loginCommand).Handle);
+				__args[3] = new JValue(native_format);
+				__args[4] = new JValue(native_userAgent);
+				return Java.Lang.Object.GetObject<global::ReactiveX.Single>(JNIEnv.CallObjectMethod(Handle, id_loginV4, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef(native_operatorId);
+				JNIEnv.DeleteLocalRef(native_headers);
+				JNIEnv.DeleteLocalRef(native_format);
+				JNIEnv.DeleteLocalRef(native_userAgent);
+			}
+		}
 	}
 }

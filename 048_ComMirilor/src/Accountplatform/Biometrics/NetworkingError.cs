@@ -60,7 +60,7 @@ namespace Com.Mirilor.Accountplatform.Biometrics {
 				// SetHandle between them, so the handle is set before the Java constructor
 				// completes.
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;)V", this.GetType (), __args);
-				SetHandle (__r.Handle, JniHandleOwnership.Transfer);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;)V", this, __args);
 			} finally {
 				// The local string reference is released whether construction succeeds or throws,

@@ -65,7 +65,7 @@ namespace Com.Mirilor.Accountplatform.Biometrics {
 				// Creation order matters: the Java object is allocated, its handle is attached to
 				// this peer, and only then is the constructor run.
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/String;)V", this.GetType (), __args);
-				SetHandle (__r.Handle, JniHandleOwnership.Transfer);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/String;)V", this, __args);
 			} finally {
 				// Both temporary strings are released after the call. The Java object holds its
@@ -159,7 +159,7 @@ namespace Com.Mirilor.Accountplatform.Biometrics {
 					// constructor does not read this parameter.
 					__args [0] = new JniArgumentValue ((_constructor_marker == null) ? IntPtr.Zero : ((global::Java.Lang.Object) _constructor_marker).Handle);
 					var __r = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this.GetType (), __args);
-					SetHandle (__r.Handle, JniHandleOwnership.Transfer);
+					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
 				} finally {
 					// KeepAlive keeps the marker wrapper from being collected while its handle is

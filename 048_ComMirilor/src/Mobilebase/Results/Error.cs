@@ -25,8 +25,8 @@ namespace Com.Mirilor.Mobilebase.Results {
 		{
 			get
 			{
-				const string field = "INSTANCE.Lcom/mirilor/mobilebase/results/UnknownError;";
-				var value = _members.StaticFields.GetObjectValue(field);
+				const string @field = "INSTANCE.Lcom/mirilor/mobilebase/results/UnknownError;";
+				var value = _members.StaticFields.GetObjectValue(@field);
 				return GetObject<UnknownError>(value.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}

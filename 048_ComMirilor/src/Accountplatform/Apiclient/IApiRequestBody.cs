@@ -8,7 +8,7 @@ namespace Com.Mirilor.Accountplatform.Apiclient;
 /// An interface which models the request body of an API call.
 /// </summary>
 [Register("com/mirilor/accountplatform/apiclient/ApiRequestBody", "", "Com.Mirilor.Accountplatform.Apiclient.IApiRequestBodyInvoker")]
-public interface IApiRequestBody : IJavaObject, IDisposable, IJavaPeerable {
+public partial interface IApiRequestBody : IJavaObject, IDisposable, IJavaPeerable {
 	/// <summary>
 	/// The binding allows a null result, so callers must check before sending it as a request body.
 	/// </summary>

@@ -7,7 +7,7 @@ namespace Com.Mirilor.Accountplatform.Apiclient {
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.mirilor.accountplatform.apiclient']/interface[@name='AccountPlatformApiInterface']"
 	[Register ("com/mirilor/accountplatform/apiclient/AccountPlatformApiInterface", "", "Com.Mirilor.Accountplatform.Apiclient.IAccountPlatformApiInterfaceInvoker")]
-	public interface IAccountPlatformApiInterface : global::Com.Mirilor.Accountplatform.Apiclient.IAccountPlatformApiService {
+	public partial interface IAccountPlatformApiInterface : global::Com.Mirilor.Accountplatform.Apiclient.IAccountPlatformApiService {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.mirilor.accountplatform.apiclient']/interface[@name='AccountPlatformApiInterface']/method[@name='config' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;'] and parameter[3][@type='java.lang.String']]"
 		[Register ("config", "(Ljava/lang/String;Ljava/util/Map;Ljava/lang/String;)Lio/reactivex/Single;", "GetConfig_Ljava_lang_String_Ljava_util_Map_Ljava_lang_String_Handler:Com.Mirilor.Accountplatform.Apiclient.IAccountPlatformApiInterfaceInvoker, MiriLor.Xit.Common.Android.AccountPlatform")]
