@@ -43,7 +43,7 @@ namespace Com.Mirilor.Longshot {
     /// existing Java class, and new Java objects of it cannot be made from managed code.
     /// </summary>
     [Register ("com/mirilor/longshot/LongshotPreProdEnvironment", DoNotGenerateAcw=true)]
-    public sealed class LongshotPreProdEnvironment : global::Java.Lang.Object, ILongshotConfiguration, ILongshotClientCallbacks
+    public sealed unsafe class LongshotPreProdEnvironment : global::Java.Lang.Object, ILongshotConfiguration, ILongshotClientCallbacks
     {
         /// <summary>
         /// This hides the class reference of Java.Lang.Object so that static lookups resolve
@@ -201,7 +201,7 @@ namespace Com.Mirilor.Longshot {
     /// reads the wrong Java class.
     /// </summary>
     [Register ("com/mirilor/longshot/LongshotProdEnvironment", DoNotGenerateAcw=true)]
-    public sealed class LongshotProdEnvironment : global::Java.Lang.Object, ILongshotConfiguration, ILongshotClientCallbacks
+    public sealed unsafe class LongshotProdEnvironment : global::Java.Lang.Object, ILongshotConfiguration, ILongshotClientCallbacks
     {
         internal static new nint class_ref {
             get {
@@ -323,7 +323,7 @@ namespace Com.Mirilor.Longshot {
     /// the Instance field signature differ.
     /// </summary>
     [Register ("com/mirilor/longshot/LongshotTestEnvironment", DoNotGenerateAcw=true)]
-    public sealed class LongshotTestEnvironment : global::Java.Lang.Object, ILongshotConfiguration, ILongshotClientCallbacks
+    public sealed unsafe class LongshotTestEnvironment : global::Java.Lang.Object, ILongshotConfiguration, ILongshotClientCallbacks
     {
         internal static new nint class_ref {
             get {

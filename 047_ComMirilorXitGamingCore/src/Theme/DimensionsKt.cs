@@ -5,7 +5,7 @@ namespace Com.Mirilor.Xit.Gaming.Core.Theme;
 /// constructor is internal, so .NET code never creates or extends it.
 /// </summary>
 [global::Android.Runtime.RegisterAttribute ("com/mirilor/xit/gaming/core/theme/DimensionsKt", DoNotGenerateAcw=true)]
-public sealed class DimensionsKt : global::Java.Lang.Object {
+public sealed unsafe class DimensionsKt : global::Java.Lang.Object {
 	/// <summary>
 	/// Each static getter resolves its Java method through this table, so the class name here must
 	/// match the registered one above.

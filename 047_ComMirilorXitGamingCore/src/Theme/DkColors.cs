@@ -6,7 +6,7 @@ namespace Com.Mirilor.Xit.Gaming.Core.Theme;
 /// run time.
 /// </summary>
 [global::Android.Runtime.Register ("com/mirilor/xit/gaming/core/theme/DkColors", DoNotGenerateAcw=true)]
-public class DkColors : global::Java.Lang.Object {
+public unsafe class DkColors : global::Java.Lang.Object {
 	/// <summary>
 	/// One member table per type, keyed by the JNI class name. Every getter below finds its Java
 	/// method through it.

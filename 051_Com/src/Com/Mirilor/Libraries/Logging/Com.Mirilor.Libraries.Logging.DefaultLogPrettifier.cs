@@ -78,7 +78,7 @@ namespace Com.Mirilor.Libraries.Logging {
 				__args [2] = new JniArgumentValue (logLevel == null ? IntPtr.Zero : ((global::Java.Lang.Object) logLevel).Handle);
 				__args [3] = new JniArgumentValue (native_tag);
 				__args [4] = new JniArgumentValue (native_message);
-				__args [5] = new JniArgumentValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [5] = new JniArgumentValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod ("prettifyLogMessage.(Ljava/lang/String;Ljava/util/Date;Lcom/mirilor/libraries/logging/DkLogLevel;Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;", this, __args);
 				// Ownership of the returned local reference passes to GetString, so it needs no
 				// separate delete.
