@@ -22,7 +22,7 @@ namespace Com.Drarebex.Internal {
 		{
 			// If the runtime is activating a peer for an existing Java exception, the handle is
 			// already set and no new Java object is made.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 			// The message is passed to the Java constructor as a new Java string.
