@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Mirilor.Obnolia.Channelswitcher {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.obnolia.channelswitcher']/class[@name='ChannelSwitcherState']"
 	[global::Android.Runtime.Register ("com/mirilor/obnolia/channelswitcher/ChannelSwitcherState", DoNotGenerateAcw=true)]
-	public sealed class ChannelSwitcherState : global::Java.Lang.Object {
+	public sealed unsafe class ChannelSwitcherState : global::Java.Lang.Object {
 		/// <summary>
 		/// The handle belongs to _members and stays valid as long as they do. Callers must not
 		/// delete it.
@@ -191,7 +191,7 @@ namespace Com.Mirilor.Obnolia.Channelswitcher {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.obnolia.channelswitcher']/class[@name='ProductDeeplink']"
 	[global::Android.Runtime.Register ("com/mirilor/obnolia/channelswitcher/ProductDeeplink", DoNotGenerateAcw=true)]
-	public sealed class ProductDeeplink : global::Java.Lang.Object {
+	public sealed unsafe class ProductDeeplink : global::Java.Lang.Object {
 		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
@@ -354,7 +354,7 @@ namespace Com.Mirilor.Obnolia.Branding {
 namespace Com.Mirilor.Obnolia.Balance {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.obnolia.balance']/class[@name='BalanceData']"
 	[global::Android.Runtime.Register ("com/mirilor/obnolia/balance/BalanceData", DoNotGenerateAcw=true)]
-	public sealed class BalanceData : global::Java.Lang.Object {
+	public sealed unsafe class BalanceData : global::Java.Lang.Object {
 		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Mirilor.Obnolia.Profile {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.obnolia.profile']/class[@name='UserInfo']"
 	[global::Android.Runtime.Register ("com/mirilor/obnolia/profile/UserInfo", DoNotGenerateAcw=true)]
-	public sealed partial class UserInfo : global::Java.Lang.Object {
+	public sealed unsafe partial class UserInfo : global::Java.Lang.Object {
 		/// <summary>
 		/// Raw JNI handle of the Java UserInfo class, read through _members.
 		/// </summary>

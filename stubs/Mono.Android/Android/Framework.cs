@@ -39,6 +39,8 @@ namespace Android.Content
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public BroadcastReceiver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+		[Register ("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler")]
+		public abstract void OnReceive (Context context, Intent intent);
 	}
 
 	[Register ("android/content/ContentProvider", DoNotGenerateAcw = true)]

@@ -10,7 +10,7 @@ using Java.Interop;
 /// The Java class already exists in the library, so no Java wrapper is generated.
 /// </summary>
 [Register("com/mirilor/xit/gaming/casino/model/GameUnmatchedEvents", DoNotGenerateAcw = true)]
-public sealed class GameUnmatchedEvents : Java.Lang.Object
+public sealed unsafe class GameUnmatchedEvents : Java.Lang.Object
 {
     private static readonly JniPeerMembers _members = new XAPeerMembers("com/mirilor/xit/gaming/casino/model/GameUnmatchedEvents", typeof(GameUnmatchedEvents));
 

@@ -11,7 +11,7 @@ using Java.Interop;
 /// is sealed, so every call below is invoked nonvirtually.
 /// </summary>
 [Register("com/mirilor/xit/gaming/casino/model/GamesModel", DoNotGenerateAcw = true)]
-public sealed class GamesModel : Java.Lang.Object
+public sealed unsafe class GamesModel : Java.Lang.Object
 {
     /// <summary>
     /// The class name here must match the Register attribute. Every method and constructor lookup

@@ -64,7 +64,7 @@ namespace Com.Mirilor.Xit.Gaming.Casino.Model
             // A Java peer may already be attached when the runtime builds this wrapper around an
             // object created on the Java side. Returning here stops a second Java instance from
             // being made.
-            if (((global::Java.Interop.IJavaPeerable) this).Handle != global::System.IntPtr.Zero)
+            if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
                 return;
 
             // Each NewString creates a JNI local reference, which the finally block deletes.
