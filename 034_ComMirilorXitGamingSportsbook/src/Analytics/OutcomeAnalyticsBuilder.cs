@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
+using Java.Interop;
 using Android.Views;
 
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Analytics {

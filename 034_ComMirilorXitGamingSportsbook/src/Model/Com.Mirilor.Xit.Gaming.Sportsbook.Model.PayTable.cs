@@ -7,7 +7,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Model
 	/// com/mirilor/xit/gaming/sportsbook/model/PayTable
 	/// </java-name>
 	[global::Android.Runtime.Register("com/mirilor/xit/gaming/sportsbook/model/PayTable", DoNotGenerateAcw = true)]
-	public sealed partial class PayTable : global::Java.Lang.Object
+	public sealed unsafe partial class PayTable : global::Java.Lang.Object
 	{
 		/// <summary>
 		/// Handle of the Java class, resolved once through _members and shared by every instance of

@@ -13,7 +13,7 @@ using Java.Interop;
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.xit.gaming.sportsbook.redux.favorites']/class[@name='FavoritesState']"
     [global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState", DoNotGenerateAcw=true)]
-    public sealed class FavoritesState : global::Java.Lang.Object {
+    public sealed unsafe class FavoritesState : global::Java.Lang.Object {
 
 		/// <summary>
 		/// JNI class reference for the Java FavoritesState class, taken from the member cache. It
@@ -722,7 +722,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 		/// id.
 		/// </summary>
 		[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState$Filter", DoNotGenerateAcw=true)]
-		public sealed class Filter : global::Java.Lang.Object {
+		public sealed unsafe class Filter : global::Java.Lang.Object {
 
 			internal static new IntPtr class_ref {
 				get {
@@ -950,7 +950,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 		/// One entry of a Filter list: id, name and icon.
 		/// </summary>
 		[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState$FilterItem", DoNotGenerateAcw=true)]
-		public sealed class FilterItem : global::Java.Lang.Object {
+		public sealed unsafe class FilterItem : global::Java.Lang.Object {
 
 			internal static new IntPtr class_ref {
 				get {
@@ -1503,7 +1503,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 			/// Variant holding two strings, url then initials.
 			/// </summary>
 			[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState$IconSource$Player", DoNotGenerateAcw=true)]
-			public sealed class Player : global::Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites.FavoritesState.IconSource {
+			public sealed unsafe class Player : global::Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites.FavoritesState.IconSource {
 
 				internal static new IntPtr class_ref {
 					get {
@@ -1817,7 +1817,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 			/// The one list status that carries data: the list of ListItem values.
 			/// </summary>
 			[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState$ListContentState$Loaded", DoNotGenerateAcw=true)]
-			public sealed class Loaded : global::Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites.FavoritesState.ListContentState {
+			public sealed unsafe class Loaded : global::Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites.FavoritesState.ListContentState {
 
 				internal static new IntPtr class_ref {
 					get {
@@ -2006,7 +2006,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 		/// description, type, iconSource, selected, isRemovable.
 		/// </summary>
 		[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState$ListItem", DoNotGenerateAcw=true)]
-		public sealed class ListItem : global::Java.Lang.Object {
+		public sealed unsafe class ListItem : global::Java.Lang.Object {
 
 			internal static new IntPtr class_ref {
 				get {
@@ -2287,7 +2287,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Favorites {
 		/// ListContentState.
 		/// </summary>
 		[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/favorites/FavoritesState$ListState", DoNotGenerateAcw=true)]
-		public sealed class ListState : global::Java.Lang.Object {
+		public sealed unsafe class ListState : global::Java.Lang.Object {
 
 			internal static new IntPtr class_ref {
 				get {

@@ -7,7 +7,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Redux.Searchpage.State {
 	
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.xit.gaming.sportsbook.redux.searchpage.state']/class[@name='SearchPageState']"
 	[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/redux/searchpage/state/SearchPageState", DoNotGenerateAcw=true)]
-	public sealed class SearchPageState : global::Java.Lang.Object {
+	public sealed unsafe class SearchPageState : global::Java.Lang.Object {
 		/// <summary>
 		/// Wraps a Java SearchPageState and holds no state of its own beyond the Java handle. Every
 		/// property read crosses into Java and builds a new wrapper for the result, so callers

@@ -1,4 +1,5 @@
 using System;
+using Java.Interop;
 using System.Collections.Generic;
 using Android.Runtime;
 using System.Diagnostics.CodeAnalysis;

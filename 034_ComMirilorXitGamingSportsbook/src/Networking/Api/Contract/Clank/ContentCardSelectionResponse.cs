@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Clank {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.xit.gaming.sportsbook.networking.api.contract.clank']/class[@name='ContentCardSelectionResponse']"
 	[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/clank/ContentCardSelectionResponse", DoNotGenerateAcw=true)]
-	public sealed class ContentCardSelectionResponse : global::Java.Lang.Object {
+	public sealed unsafe class ContentCardSelectionResponse : global::Java.Lang.Object {
 		/// <summary>
 		/// This JNI class name, and the one in the Register attribute, must match the Java class in
 		/// the bound library exactly. No Java wrapper is generated for this type, and every member

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Clank {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.xit.gaming.sportsbook.networking.api.contract.clank']/class[@name='ContentCardsResponse']"
 	[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/clank/ContentCardsResponse", DoNotGenerateAcw=true)]
-	public sealed class ContentCardsResponse : global::Java.Lang.Object {
+	public sealed unsafe class ContentCardsResponse : global::Java.Lang.Object {
 		/// <summary>
 		/// The JNI class name must match the Java class and the Register attribute above. Otherwise
 		/// member lookups fail at runtime.

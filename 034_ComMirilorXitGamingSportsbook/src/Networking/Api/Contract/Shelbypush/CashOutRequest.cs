@@ -1,4 +1,5 @@
 using System;
+using Java.Interop;
 using Android.Runtime;
 
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Shelbypush {

@@ -1,3 +1,4 @@
+using System;
 using Android.Runtime;
 using Java.Interop;
 using Kotlin.Jvm.Internal;
@@ -5,7 +6,7 @@ using Kotlin.Jvm.Internal;
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Sportsdata {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.xit.gaming.sportsbook.networking.api.contract.sportsdata']/class[@name='PrePack']"
 	[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/sportsdata/PrePack", DoNotGenerateAcw=true)]
-	public sealed partial class PrePack : global::Java.Lang.Object {
+	public sealed unsafe partial class PrePack : global::Java.Lang.Object {
 		/// <summary>
 		/// JNI handle of the Java class this type binds, taken from the shared _members. It is
 		/// shared with ThresholdClass, so it must name the same class.

@@ -1,10 +1,11 @@
+using System;
 using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Sportsdata {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mirilor.xit.gaming.sportsbook.networking.api.contract.sportsdata']/class[@name='PrePackDisplayOdds']"
 	[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/sportsdata/PrePackDisplayOdds", DoNotGenerateAcw=true)]
-	public sealed partial class PrePackDisplayOdds : global::Java.Lang.Object {
+	public sealed unsafe partial class PrePackDisplayOdds : global::Java.Lang.Object {
 		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

@@ -10,7 +10,7 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Zones
 	/// wrapper is generated, so the Java class itself must be present in the app at run time.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/zones/ZonesResponse", DoNotGenerateAcw=true)]
-	public sealed class ZonesResponse : global::Java.Lang.Object {
+	public sealed unsafe class ZonesResponse : global::Java.Lang.Object {
 		/// <summary>
 		/// This is the JNI class reference for the bound Java type, taken from the shared
 		/// peer-members table instead of being looked up again.

@@ -1,0 +1,26 @@
+// Bindings for Java types that this part's other bindings name but that were missing from it,
+// written in the binding generator's shape from their callers (members: only those called).
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Mirilor.Xit.Gaming.Sportsbook.Networking.Api.Contract.Zones {
+
+	[Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/zones/ApiPlayerDetail", DoNotGenerateAcw=true)]
+	public partial class ApiPlayerDetail : Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/zones/ApiPlayerDetail", typeof (ApiPlayerDetail));
+		public override JniPeerMembers JniPeerMembers => _members;
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected override Type ThresholdType => _members.ManagedPeerType;
+		protected ApiPlayerDetail (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/zones/ApiWidget", DoNotGenerateAcw=true)]
+	public partial class ApiWidget : Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mirilor/xit/gaming/sportsbook/networking/api/contract/zones/ApiWidget", typeof (ApiWidget));
+		public override JniPeerMembers JniPeerMembers => _members;
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected override Type ThresholdType => _members.ManagedPeerType;
+		protected ApiWidget (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}

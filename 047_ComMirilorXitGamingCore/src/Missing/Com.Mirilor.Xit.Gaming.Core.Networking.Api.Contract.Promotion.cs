@@ -1,0 +1,17 @@
+// Bindings for Java types that this part's other bindings name but that were missing from it,
+// written in the binding generator's shape from their callers (members: only those called).
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Mirilor.Xit.Gaming.Core.Networking.Api.Contract.Promotion {
+
+	[Register ("com/mirilor/xit/gaming/core/networking/api/contract/promotion/UserPromotionsDetails", DoNotGenerateAcw=true)]
+	public partial class UserPromotionsDetails : Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mirilor/xit/gaming/core/networking/api/contract/promotion/UserPromotionsDetails", typeof (UserPromotionsDetails));
+		public override JniPeerMembers JniPeerMembers => _members;
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected override Type ThresholdType => _members.ManagedPeerType;
+		protected UserPromotionsDetails (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
