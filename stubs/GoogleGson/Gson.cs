@@ -14,6 +14,5 @@ namespace GoogleGson
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Gson (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Gson () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }

@@ -55,19 +55,10 @@ namespace Java.Interop
 
 			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
@@ -75,13 +66,8 @@ namespace Java.Interop
 			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 		}
 
@@ -92,13 +78,9 @@ namespace Java.Interop
 
 			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
-			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => throw members.Unavailable (encodedMember);
 		}
 
@@ -109,20 +91,10 @@ namespace Java.Interop
 
 			public bool GetBooleanValue (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, IJavaPeerable self, bool value) => throw members.Unavailable (encodedMember);
-			public sbyte GetSByteValue (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, IJavaPeerable self, sbyte value) => throw members.Unavailable (encodedMember);
-			public char GetCharValue (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, IJavaPeerable self, char value) => throw members.Unavailable (encodedMember);
-			public short GetInt16Value (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, IJavaPeerable self, short value) => throw members.Unavailable (encodedMember);
 			public int GetInt32Value (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, IJavaPeerable self, int value) => throw members.Unavailable (encodedMember);
 			public long GetInt64Value (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, IJavaPeerable self, long value) => throw members.Unavailable (encodedMember);
-			public float GetSingleValue (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, IJavaPeerable self, float value) => throw members.Unavailable (encodedMember);
-			public double GetDoubleValue (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, IJavaPeerable self, double value) => throw members.Unavailable (encodedMember);
 			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => throw members.Unavailable (encodedMember);
 		}
@@ -132,22 +104,10 @@ namespace Java.Interop
 			readonly JniPeerMembers members;
 			internal JniStaticFields (JniPeerMembers members) { this.members = members; }
 
-			public bool GetBooleanValue (string encodedMember) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, bool value) => throw members.Unavailable (encodedMember);
-			public sbyte GetSByteValue (string encodedMember) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, sbyte value) => throw members.Unavailable (encodedMember);
-			public char GetCharValue (string encodedMember) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, char value) => throw members.Unavailable (encodedMember);
-			public short GetInt16Value (string encodedMember) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, short value) => throw members.Unavailable (encodedMember);
 			public int GetInt32Value (string encodedMember) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, int value) => throw members.Unavailable (encodedMember);
-			public long GetInt64Value (string encodedMember) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, long value) => throw members.Unavailable (encodedMember);
-			public float GetSingleValue (string encodedMember) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, float value) => throw members.Unavailable (encodedMember);
-			public double GetDoubleValue (string encodedMember) => throw members.Unavailable (encodedMember);
-			public void SetValue (string encodedMember, double value) => throw members.Unavailable (encodedMember);
 			public JniObjectReference GetObjectValue (string encodedMember) => throw members.Unavailable (encodedMember);
 			public void SetValue (string encodedMember, JniObjectReference value) => throw members.Unavailable (encodedMember);
 		}

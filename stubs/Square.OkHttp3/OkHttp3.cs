@@ -14,6 +14,5 @@ namespace Square.OkHttp3
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected OkHttpClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public OkHttpClient () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }

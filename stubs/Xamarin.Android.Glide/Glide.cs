@@ -14,7 +14,6 @@ namespace Bumptech.Glide.Module
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected LibraryGlideModule (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public LibraryGlideModule () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("com/bumptech/glide/module/AppGlideModule", DoNotGenerateAcw = true)]
@@ -25,6 +24,5 @@ namespace Bumptech.Glide.Module
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected AppGlideModule (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public AppGlideModule () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }

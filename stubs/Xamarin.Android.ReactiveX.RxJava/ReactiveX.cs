@@ -15,7 +15,6 @@ namespace ReactiveX
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Observable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Observable () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("io/reactivex/Single", DoNotGenerateAcw = true)]
@@ -26,7 +25,6 @@ namespace ReactiveX
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Single (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Single () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("io/reactivex/Scheduler", DoNotGenerateAcw = true)]
@@ -37,7 +35,6 @@ namespace ReactiveX
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Scheduler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Scheduler () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }
 

@@ -14,6 +14,5 @@ namespace AndroidX.DataBinding
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected BaseObservable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public BaseObservable () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }

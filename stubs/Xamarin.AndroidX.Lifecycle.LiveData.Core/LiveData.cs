@@ -14,7 +14,6 @@ namespace AndroidX.Lifecycle
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected LiveData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public LiveData () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("androidx/lifecycle/MutableLiveData", DoNotGenerateAcw = true)]
@@ -25,6 +24,5 @@ namespace AndroidX.Lifecycle
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected MutableLiveData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public MutableLiveData () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }

@@ -14,6 +14,5 @@ namespace AndroidX.Lifecycle
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected ViewModel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public ViewModel () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }

@@ -15,24 +15,6 @@ namespace Kotlin
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Pair (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Pair (Java.Lang.Object first, Java.Lang.Object second) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { First = first; Second = second; }
-		public Java.Lang.Object First { get; }
-		public Java.Lang.Object Second { get; }
-	}
-
-	[Register ("kotlin/Unit", DoNotGenerateAcw = true)]
-	public sealed partial class Unit : Java.Lang.Object
-	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("kotlin/Unit", typeof (Unit));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
-		protected Unit (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	[Register ("kotlin/Function", DoNotGenerateAcw = true)]
-	public partial interface IFunction : IJavaObject
-	{
 	}
 }
 
@@ -42,31 +24,18 @@ namespace Kotlin.Coroutines
 	public partial interface IContinuation : IJavaObject
 	{
 	}
-
-	[Register ("kotlin/coroutines/CoroutineContext", DoNotGenerateAcw = true)]
-	public partial interface ICoroutineContext : IJavaObject
-	{
-	}
 }
 
 namespace Kotlin.Jvm.Functions
 {
 	[Register ("kotlin/jvm/functions/Function0", DoNotGenerateAcw = true)]
-	public partial interface IFunction0 : Kotlin.IFunction
+	public partial interface IFunction0 : IJavaObject
 	{
-		Java.Lang.Object Invoke ();
 	}
 
 	[Register ("kotlin/jvm/functions/Function1", DoNotGenerateAcw = true)]
-	public partial interface IFunction1 : Kotlin.IFunction
+	public partial interface IFunction1 : IJavaObject
 	{
-		Java.Lang.Object Invoke (Java.Lang.Object p0);
-	}
-
-	[Register ("kotlin/jvm/functions/Function2", DoNotGenerateAcw = true)]
-	public partial interface IFunction2 : Kotlin.IFunction
-	{
-		Java.Lang.Object Invoke (Java.Lang.Object p0, Java.Lang.Object p1);
 	}
 }
 
@@ -93,8 +62,5 @@ namespace Kotlin.Ranges
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected IntRange (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public IntRange (int start, int endInclusive) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Start = start; EndInclusive = endInclusive; }
-		public int Start { get; }
-		public int EndInclusive { get; }
 	}
 }

@@ -16,7 +16,6 @@ namespace Android.Content
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Context () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]
@@ -27,7 +26,6 @@ namespace Android.Content
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected ContextWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public ContextWrapper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
@@ -38,7 +36,6 @@ namespace Android.Content
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public BroadcastReceiver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 		[Register ("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler")]
 		public abstract void OnReceive (Context context, Intent intent);
 	}
@@ -51,7 +48,6 @@ namespace Android.Content
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected ContentProvider (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public ContentProvider () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
@@ -62,7 +58,6 @@ namespace Android.Content
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Intent () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }
 
@@ -76,18 +71,6 @@ namespace Android.App
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Application () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-	}
-
-	[Register ("android/app/Service", DoNotGenerateAcw = true)]
-	public abstract partial class Service : Android.Content.ContextWrapper
-	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/app/Service", typeof (Service));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
-		protected Service (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Service () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
@@ -98,7 +81,6 @@ namespace Android.App
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Activity () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }
 
@@ -130,7 +112,6 @@ namespace Android.Net
 			protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 			protected override Type ThresholdType => _members.ManagedPeerType;
 			protected NetworkCallback (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-			public NetworkCallback () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 		}
 	}
 }
@@ -145,7 +126,6 @@ namespace Android.OS
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Handler () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/os/Parcel", DoNotGenerateAcw = true)]
@@ -190,7 +170,6 @@ namespace Android.Util
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected SparseArray (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public SparseArray () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }
 
@@ -297,7 +276,6 @@ namespace Android.Webkit
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected WebViewClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public WebViewClient () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/webkit/WebChromeClient", DoNotGenerateAcw = true)]
@@ -308,7 +286,6 @@ namespace Android.Webkit
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected WebChromeClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public WebChromeClient () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 		[Register ("android/webkit/WebChromeClient$FileChooserParams", DoNotGenerateAcw = true)]
 		public abstract partial class FileChooserParams : Java.Lang.Object
 		{
@@ -317,7 +294,6 @@ namespace Android.Webkit
 			protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 			protected override Type ThresholdType => _members.ManagedPeerType;
 			protected FileChooserParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-			public FileChooserParams () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 		}
 	}
 
@@ -329,7 +305,6 @@ namespace Android.Webkit
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected CookieManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public CookieManager () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/webkit/PermissionRequest", DoNotGenerateAcw = true)]
@@ -340,7 +315,6 @@ namespace Android.Webkit
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected PermissionRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public PermissionRequest () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("android/webkit/WebResourceError", DoNotGenerateAcw = true)]

@@ -37,18 +37,6 @@ namespace Java.Net
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected CookieHandler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public CookieHandler () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-	}
-
-	[Register ("java/net/CookieManager", DoNotGenerateAcw = true)]
-	public partial class CookieManager : Java.Net.CookieHandler
-	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("java/net/CookieManager", typeof (CookieManager));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
-		protected CookieManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public CookieManager () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("java/net/HttpCookie", DoNotGenerateAcw = true)]
@@ -117,7 +105,6 @@ namespace Java.Util
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Date () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
@@ -149,7 +136,6 @@ namespace Java.IO
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected IOException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public IOException () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }
 
@@ -176,7 +162,6 @@ namespace Org.Json
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected JSONObject (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public JSONObject () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 
 	[Register ("org/json/JSONArray", DoNotGenerateAcw = true)]
@@ -187,7 +172,6 @@ namespace Org.Json
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected JSONArray (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public JSONArray () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 	}
 }
 

@@ -15,7 +15,6 @@ namespace Java.Lang
 		JniObjectReferenceType handleType;
 		JniManagedPeerStates peerState;
 		int identityHashCode;
-		readonly Throwable cause;
 
 		public Throwable ()
 		{
@@ -29,13 +28,6 @@ namespace Java.Lang
 		public Throwable (string message, Throwable cause)
 			: base (message, cause)
 		{
-			this.cause = cause;
-		}
-
-		public Throwable (Throwable cause)
-			: base (cause?.ToString (), cause)
-		{
-			this.cause = cause;
 		}
 
 		public Throwable (IntPtr handle, JniHandleOwnership transfer)
@@ -58,20 +50,10 @@ namespace Java.Lang
 		public int JniIdentityHashCode => identityHashCode;
 		public JniManagedPeerStates JniManagedPeerState => peerState;
 
-		public Throwable Cause => cause;
-		public virtual string LocalizedMessage => Message;
-
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
 			handle = value;
 			handleType = value == IntPtr.Zero ? JniObjectReferenceType.Invalid : JniObjectReferenceType.Global;
-		}
-
-		public static Throwable FromException (global::System.Exception e)
-		{
-			if (e == null)
-				return null;
-			return e as Throwable ?? new Throwable (e.Message);
 		}
 
 		public void Dispose ()
@@ -104,17 +86,7 @@ namespace Java.Lang
 		public Exception () { }
 		public Exception (string message) : base (message) { }
 		public Exception (string message, Throwable cause) : base (message, cause) { }
-		public Exception (Throwable cause) : base (cause) { }
 		protected Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
-	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
-	public class RuntimeException : Exception
-	{
-		public RuntimeException () { }
-		public RuntimeException (string message) : base (message) { }
-		public RuntimeException (string message, Throwable cause) : base (message, cause) { }
-		public RuntimeException (Throwable cause) : base (cause) { }
-		protected RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-	}
 }
