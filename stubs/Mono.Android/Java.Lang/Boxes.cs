@@ -1,0 +1,71 @@
+// Stand-in for Java's boxed values (Java.Lang.Number, Integer, Long, Float, Double, Boolean), which
+// the bindings pass as nullable numbers: made on the managed side they hold their value.
+using System;
+using System.Globalization;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Number", DoNotGenerateAcw = true)]
+	public abstract class Number : Object, Java.IO.ISerializable
+	{
+		protected Number () { }
+		protected Number (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
+	public sealed class Integer : Number
+	{
+		readonly int value;
+		public Integer (int value) { this.value = value; }
+		public Integer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public override bool Equals (object obj) => obj is Integer o && o.value == value;
+		public override int GetHashCode () => value;
+		public override string ToString () => value.ToString (CultureInfo.InvariantCulture);
+	}
+
+	[Register ("java/lang/Long", DoNotGenerateAcw = true)]
+	public sealed class Long : Number
+	{
+		readonly long value;
+		public Long (long value) { this.value = value; }
+		public Long (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public override bool Equals (object obj) => obj is Long o && o.value == value;
+		public override int GetHashCode () => value.GetHashCode ();
+		public override string ToString () => value.ToString (CultureInfo.InvariantCulture);
+	}
+
+	[Register ("java/lang/Float", DoNotGenerateAcw = true)]
+	public sealed class Float : Number
+	{
+		readonly float value;
+		public Float (float value) { this.value = value; }
+		public Float (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public override bool Equals (object obj) => obj is Float o && o.value.Equals (value);
+		public override int GetHashCode () => value.GetHashCode ();
+		public override string ToString () => value.ToString (CultureInfo.InvariantCulture);
+	}
+
+	[Register ("java/lang/Double", DoNotGenerateAcw = true)]
+	public sealed class Double : Number
+	{
+		readonly double value;
+		public Double (double value) { this.value = value; }
+		public Double (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public override bool Equals (object obj) => obj is Double o && o.value.Equals (value);
+		public override int GetHashCode () => value.GetHashCode ();
+		public override string ToString () => value.ToString (CultureInfo.InvariantCulture);
+	}
+
+	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
+	public sealed class Boolean : Object, Java.IO.ISerializable
+	{
+		readonly bool value;
+		public Boolean (bool value) { this.value = value; }
+		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public bool BooleanValue () => value;
+		public override bool Equals (object obj) => obj is Boolean o && o.value == value;
+		public override int GetHashCode () => value ? 1231 : 1237;
+		public override string ToString () => value ? "true" : "false";
+	}
+}
