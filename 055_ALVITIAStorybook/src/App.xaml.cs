@@ -41,7 +41,6 @@ using ALVITIA.SportingEvents.Utilities;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("App.xaml")]
     public partial class App : Application
     {
         public App(Action<IDependencyLocator>? configureDependency = default)

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-	[XamlFilePath("FlashBet/CarouselPage.xaml")]
 	public partial class CarouselPage : ContentPage
 	{
 		List<CoordinatedTabViewModel> _cards;

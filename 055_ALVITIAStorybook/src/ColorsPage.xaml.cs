@@ -9,7 +9,6 @@ using ALVITIA.Native.Tabs;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("Styles/ColorsPage.xaml")]
     public partial class ColorsPage : ContentView
     {
         public ColorsPage()

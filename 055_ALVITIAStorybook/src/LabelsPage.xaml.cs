@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("Styles/LabelsPage.xaml")]
     public partial class LabelsPage : ContentView
     {
         public LabelsPage()

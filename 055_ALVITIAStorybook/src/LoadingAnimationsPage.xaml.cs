@@ -3,7 +3,6 @@ using ALVITIA.Native.Arena.Loading.PrePack;
 
 namespace ALVITIA.Storybook
 {
-  [XamlFilePath("LoadingAnimationsPage.xaml")]
   public partial class LoadingAnimationsPage : Native.Arena.ContentPage
   {
     public LoadingAnimationsPage()

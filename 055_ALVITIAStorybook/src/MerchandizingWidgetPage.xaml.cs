@@ -13,7 +13,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("MerchandizingWidgetPage.xaml")]
     public partial class MerchandizingWidgetPage : ContentPage
     {
         private MerchandizingWidgetViewModel _viewModel;

@@ -6,7 +6,6 @@ using ALVITIA.Native.Views;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("Styles/StylesPage.xaml")]
     public partial class StylesPage : ALVITIA.Native.Arena.ContentPage
     {
         private int _selectedPosition = 0;

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("TabsPage.xaml")]
     public partial class TabsPage : ContentPage
     {
         public TabsPage()

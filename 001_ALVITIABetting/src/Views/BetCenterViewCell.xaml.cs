@@ -10,7 +10,6 @@ using ALVITIA.Native.ViewExtensions;
 
 namespace ALVITIA.Betting.Views
 {
-    [XamlFilePath("Views/MyBets/BetCenterViewCell.xaml")]
     public partial class BetCenterViewCell : BetViewCell
     {
         public BetCenterViewCell()

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Betting.Views
 {
-    [XamlFilePath("Views/CondensedSettingsPickerView.xaml")]
     public partial class CondensedSettingsPickerView : Frame
     {
         

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Betting.Views
 {
-    [XamlFilePath("Views/CondensedSettingsSwitchView.xaml")]
     public partial class CondensedSettingsSwitchView : Frame
     {
         /// <summary>

@@ -10,7 +10,6 @@ using static ALVITIA.Betting.ViewModels.InputStakeViewModel;
 
 namespace ALVITIA.Betting.Views
 {
-    [XamlFilePath("Views/InputStakeView.xaml")]
     public partial class InputStakeView : TapGrid
     {
         /// <summary>

@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Betting.Views
 {
-    [XamlFilePath("Views/KeyboardContainer.xaml")]
     public partial class KeyboardContainer : Grid
     {
         /// <summary>

@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Pages
 {
-	[XamlFilePath("Pages/DeveloperSettingsPage.xaml")]
 	public partial class DeveloperSettingsPage : ContentPage, IListPage
 	{
 		public ListView List { get; }

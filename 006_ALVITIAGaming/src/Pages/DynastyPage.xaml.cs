@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Pages
 {
-	[XamlFilePath("Pages/DynastyPage.xaml")]
 	public partial class DynastyPage : ALVITIA.Inf.Native.Pages.TrackingPage
 	{
 		private DynastyViewModel _viewModel;

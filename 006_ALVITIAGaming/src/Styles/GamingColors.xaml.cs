@@ -12,7 +12,6 @@ using System.Reflection;
 
 namespace ALVITIA.Gaming.Styles
 {
-    [XamlFilePath("Styles/GamingColors.xaml")]
     public partial class GamingColors : ResourceDictionary
     {
         private static PropertyInfo[] _properties = typeof(IColorTheme).GetProperties();

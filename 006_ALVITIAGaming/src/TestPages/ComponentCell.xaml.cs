@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.TestPages
 {
-    [XamlFilePath("TestPages/ComponentCell.xaml")]
     public partial class ComponentCell : ContentView
     {
         /// <summary>

@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.TestPages
 {
-	[XamlFilePath("TestPages/ComponentPage.xaml")]
 	public partial class ComponentPage : ContentPage
 	{
         private string _name;

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views
 {
-    [XamlFilePath("Views/H2HParlayCardRow.xaml")]
     public partial class H2HParlayCardRow : TapGrid
     {
         public H2HParlayCardRow(bool isTopRow)

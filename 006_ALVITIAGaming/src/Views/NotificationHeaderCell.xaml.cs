@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views
 {
-    [XamlFilePath("Views/Cells/NotificationHeaderCell.xaml")]
     public partial class NotificationHeaderCell : FastCell
     {
         private NotificationSectionViewModel _lastViewModel;

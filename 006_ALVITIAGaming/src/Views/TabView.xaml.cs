@@ -4,7 +4,6 @@ using ALVITIA.Native.Accessibility;
 
 namespace ALVITIA.Gaming.Views
 {
-    [XamlFilePath("Views/TabView.xaml")]
 
     public partial class TabView : TapGrid
     {

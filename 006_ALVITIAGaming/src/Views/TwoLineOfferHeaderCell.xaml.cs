@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views
 {
-    [XamlFilePath("Views/Cells/TwoLineOfferHeaderCell.xaml")]
     public partial class TwoLineOfferHeaderCell
     {
         /// <summary>

@@ -10,7 +10,6 @@ using ALVITIA.Native.MobileBuild;
 
 namespace ALVITIA.Pools.Pages
 {
-    [XamlFilePath("Pages/PrivatePoolsFinishPage.xaml")]
     public partial class PrivatePoolsFinishPage : TrackingPage
     {
         PrivatePoolsFinishPageViewModel _viewModel;

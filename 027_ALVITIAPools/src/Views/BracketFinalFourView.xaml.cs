@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-    [XamlFilePath("Views/BracketFinalFourView.xaml")]
     public partial class BracketFinalFourView : Xamarin.Forms.Grid
     {
         public BracketFinalFourView()

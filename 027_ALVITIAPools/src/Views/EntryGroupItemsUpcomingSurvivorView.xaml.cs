@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/EntryGroupItemsUpcomingSurvivorView.xaml")]
 	public partial class EntryGroupItemsUpcomingSurvivorView : AbsoluteLayout
 	{
         

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/EntryGroupItemsView.xaml")]
 	public partial class EntryGroupItemsView : Grid
 	{
         public EntryGroupItemsView ()

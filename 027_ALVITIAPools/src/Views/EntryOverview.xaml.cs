@@ -6,7 +6,6 @@ using Xamarin.Forms.Internals;
 
 namespace ALVITIA.Pools.Views
 {
-    [XamlFilePath("Views/EntryOverview.xaml")]
     public partial class EntryOverview : Grid
     {
         EntryOverviewViewModel _viewModel;

@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/PayTableView.xaml")]
 	public partial class PayTableView : Xamarin.Forms.Grid
 	{
 		public PayTableView()

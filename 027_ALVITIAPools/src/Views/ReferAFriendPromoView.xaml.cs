@@ -5,7 +5,6 @@ using System;
 
 namespace ALVITIA.Pools.Views
 {
-    [XamlFilePath("Views/ReferAFriendPromoView.xaml")]
     public partial class ReferAFriendPromoView : StackLayout
     {
         ReferAFriendPromoViewModel _viewModel;

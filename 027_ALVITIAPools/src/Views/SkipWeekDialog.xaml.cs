@@ -4,7 +4,6 @@ using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views {
-	[XamlFilePath("Views/SkipWeekDialog.xaml")]
 	public partial class SkipWeekDialog : PopupPage {
 		private SkipWeekDialogViewModel _viewModel;
 		

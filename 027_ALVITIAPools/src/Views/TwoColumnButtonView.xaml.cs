@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/TwoColumnButtonView.xaml")]
 	public partial class TwoColumnButtonView : Grid
 	{
 		TwoColumnViewModel _viewModel;

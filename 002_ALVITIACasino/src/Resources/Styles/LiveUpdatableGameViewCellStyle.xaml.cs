@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Casino.Resources.Styles
 {
-    [XamlFilePath("Resources/Styles/LiveUpdatableGameViewCellStyle.xaml")]
     public partial class LiveUpdatableGameViewCellStyle : ResourceDictionary
     {
         /// <summary>

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Casino.Views.Components
 {
-    [XamlFilePath("Views/Components/EmphasizedLabel.xaml")]
     public partial class EmphasizedLabel : StackLayout
     {
         /// <summary>

@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views.Cells
 {
-    [XamlFilePath("Views/Cells/EventHeaderCell.xaml")]
     public partial class EventHeaderCell : FastCell
     {
         public static readonly BindableProperty IsPrematchProperty =

@@ -8,7 +8,6 @@ using ALVITIA.Gaming.TwinTechs.Controls;
 
 namespace ALVITIA.Gaming.Views.Cells
 {
-    [XamlFilePath("Views/Cells/ResponsibleGamingNavigationItemCell.xaml")]
     public partial class ResponsibleGamingNavigationItemCell : FastCell
     {
         public ResponsibleGamingNavigationItemCell()

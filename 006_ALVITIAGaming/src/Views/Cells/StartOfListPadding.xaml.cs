@@ -8,7 +8,6 @@ using ALVITIA.Gaming.TwinTechs.Controls;
 
 namespace ALVITIA.Gaming.Views.Cells
 {
-    [XamlFilePath("Views/Cells/StartOfListPadding.xaml")]
     public partial class StartOfListPadding : FastCell
     {
         public StartOfListPadding()

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views.Spaces
 {
-	[XamlFilePath("Views/Spaces/EventSpace.xaml")]
 	public partial class EventSpace : Grid
 	{
 		private SameGameParlayUtil _sameGameParlayUtil;

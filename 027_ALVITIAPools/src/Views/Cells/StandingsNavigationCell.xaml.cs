@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views.Cells
 {
-	[XamlFilePath("Views/Cells/StandingsNavigationCell.xaml")]
 	public partial class StandingsNavigationCell : FastCell
 	{
 		/// <summary>

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Casino.SliderGames.Views
 {
-    [XamlFilePath("Views/SliderGameView.xaml")]
     public partial class SliderGameView : ContentView
     {
         public SliderGameView(IDependencyLocator dependencyLocator)
