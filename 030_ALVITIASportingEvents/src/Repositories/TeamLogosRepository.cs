@@ -2,6 +2,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Repositories;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.SportingEvents.Api.TeamLogos;
@@ -142,6 +143,31 @@ namespace ALVITIA.SportingEvents.Repositories
                    _teamLogosEventGroups != null &&
                    _teamLogosEventGroups.TryGetValue(eventGroupId, out var teamLogosEventGroup) &&
                    teamLogosEventGroup.EnablePlayerImages;
+        }
+
+        public bool IsPlayerLogosEnabled(IEnumerable<Offer> offers)
+        {
+            if (offers == null) return false;
+            foreach (var offer in offers)
+            {
+                if (IsPlayerLogosEnabled(offer)) return true;
+            }
+            return false;
+        }
+
+        public bool IsPlayerLogosEnabled(Offer offer)
+        {
+            return offer?.EventGroupId != null && IsPlayerLogosEnabled(offer.EventGroupId);
+        }
+
+        public bool IsPlayerPagesEnabled(string eventGroupId)
+        {
+            return eventGroupId != null && IsPlayerLogosEnabled(eventGroupId);
+        }
+
+        public bool IsTeamPagesEnabled(string eventGroupId)
+        {
+            return FeatureManager.IsTeamPagesEnabled() && GetMiddleTerm(eventGroupId) != null;
         }
     }
 }

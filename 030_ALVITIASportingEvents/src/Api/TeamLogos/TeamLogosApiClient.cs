@@ -4,7 +4,6 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Utilities;
 using System;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Networking.CommonApi;
 
 namespace ALVITIA.SportingEvents.Api.TeamLogos
 {

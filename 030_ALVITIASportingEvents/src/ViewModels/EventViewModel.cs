@@ -1,0 +1,143 @@
+using System;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Repositories;
+using ALVITIA.SportingEvents.Factories;
+using ALVITIA.SportingEvents.Misc;
+using ALVITIA.SportingEvents.Models;
+using ALVITIA.SportingEvents.Utilities;
+using Xamarin.Forms;
+
+namespace ALVITIA.SportingEvents.ViewModels
+{
+    /// <summary>
+    /// One event as shown in a row of the given view mode: names, logos, score and clock. It
+    /// follows the event's pushes ("event-" + EventId) and the team logo refreshes until disposed.
+    /// </summary>
+    public class EventViewModel : PusherViewModel, IDisposable
+    {
+        private const string LiveState = "STARTED";
+
+        private readonly INavigationContext _navigationContext;
+        private readonly ITeamLogosRepository _teamLogosRepository;
+        private Event _eventModel;
+        private ILiveUpdateModel _liveUpdateModel;
+
+        public EventViewModel(Event eventModel, EventViewMode viewMode, INavigationContext navigationContext, ITeamLogosRepository teamLogosRepository, bool isInOfferCard)
+        {
+            ViewMode = viewMode;
+            IsInOfferCard = isInOfferCard;
+            _navigationContext = navigationContext;
+            _teamLogosRepository = teamLogosRepository;
+
+            UpdateViewModel(eventModel);
+
+            if (eventModel?.EventId != null)
+            {
+                SubscribeToEvent(eventModel.EventId, (sender, pushedEvent) => UpdateViewModel(pushedEvent));
+            }
+
+            MessagingCenter.Subscribe<Application, bool>(this, DKSportingEventsMessagingCenterKeys.TeamLogosUpdated.ToString(), (app, updated) => UpdateLogos());
+        }
+
+        public EventViewMode ViewMode { get; }
+
+        public bool IsInOfferCard { get; }
+
+        public Event EventModel => _eventModel;
+
+        public string ProviderEventId => _eventModel?.EventId;
+
+        public string EventName => _eventModel?.Name;
+
+        public string TeamName1 => _eventModel?.TeamName1;
+
+        public string TeamName2 => _eventModel?.TeamName2;
+
+        public string TeamShortName1 => _eventModel?.TeamShortName1;
+
+        public string TeamShortName2 => _eventModel?.TeamShortName2;
+
+        public string TeamLogo1 { get; private set; }
+
+        public string TeamLogo2 { get; private set; }
+
+        public bool HasBothLogos => TeamLogo1 != null && TeamLogo2 != null;
+
+        public string MiddleTerm => _teamLogosRepository?.GetMiddleTerm(_eventModel?.EventGroupId);
+
+        public string Score1 => _eventModel?.EventStatus?.FirstTeamScore;
+
+        public string Score2 => _eventModel?.EventStatus?.SecondTeamScore;
+
+        public bool IsLive => _eventModel?.EventStatus?.State == LiveState;
+
+        public bool IsSameGameParlayEligible => _eventModel?.IsSameGameParlayEligible == true;
+
+        public bool ShouldShowScorecard => IsLive && _eventModel?.EventScorecard?.MainScorecard != null;
+
+        public string BaseballBaseDiamonds => _eventModel?.EventScorecard?.MainScorecard?.LiveScoreData?.BaseballBase;
+
+        public ILiveUpdateModel LiveUpdateModel => _liveUpdateModel;
+
+        /// <summary>
+        /// Live events show the period and clock, the others their start time.
+        /// </summary>
+        public string TimeDisplay
+        {
+            get
+            {
+                var status = _eventModel?.EventStatus;
+                if (!IsLive || status == null)
+                {
+                    return DateFormattingUtil.FormatDate(_eventModel);
+                }
+
+                return status.IsClockDisabled ? status.Period : $"{status.Period} {status.Minute}:{status.Second:00}".Trim();
+            }
+        }
+
+        /// <summary>
+        /// Takes the new event data and raises a change for every property the rows bind to. A
+        /// disabled push only marks the kept event as disabled.
+        /// </summary>
+        public void UpdateViewModel(Event eventModel)
+        {
+            if (eventModel == null)
+            {
+                return;
+            }
+
+            if (eventModel.IsDisabled && _eventModel != null && eventModel.Name == null)
+            {
+                _eventModel.IsDisabled = true;
+            }
+            else
+            {
+                _eventModel = eventModel;
+            }
+
+            _liveUpdateModel = EventLiveUpdateModelFactory.Create(_eventModel, TimeDisplay, TeamShortName1, TeamShortName2);
+            UpdateLogos();
+            OnPropertyChanged(null);
+        }
+
+        private void UpdateLogos()
+        {
+            TeamLogo1 = _teamLogosRepository?.GetLogoUrl(_eventModel?.EventGroupId, TeamName1);
+            TeamLogo2 = _teamLogosRepository?.GetLogoUrl(_eventModel?.EventGroupId, TeamName2);
+            OnPropertyChanged(nameof(TeamLogo1));
+            OnPropertyChanged(nameof(TeamLogo2));
+            OnPropertyChanged(nameof(HasBothLogos));
+        }
+
+        public void Dispose()
+        {
+            MessagingCenter.Unsubscribe<Application, bool>(this, DKSportingEventsMessagingCenterKeys.TeamLogosUpdated.ToString());
+            if (_eventModel?.EventId != null)
+            {
+                UnsubscribeFromEvent(_eventModel.EventId);
+            }
+        }
+    }
+}
