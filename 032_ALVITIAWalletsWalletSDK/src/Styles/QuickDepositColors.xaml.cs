@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using ALVITIA.Native.Logging;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

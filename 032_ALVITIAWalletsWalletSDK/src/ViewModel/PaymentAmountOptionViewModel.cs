@@ -1,5 +1,4 @@
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Native.Infrastructure.Localization;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Wallets.WalletSDK.Styles;
 using ALVITIA.Wallets.WalletSDK.Util;

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Native.Infrastructure.Localization;
 using ALVITIA.Wallets.WalletSDK.Util;
 using ALVITIA.Native.Utilities;
 

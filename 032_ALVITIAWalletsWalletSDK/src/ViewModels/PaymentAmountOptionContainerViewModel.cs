@@ -1,4 +1,3 @@
-using ALVITIA.Inf.Native.Logging;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using ALVITIA.Wallets.WalletSDK.Models.Contracts.PaymentsApi;

@@ -41,7 +41,7 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
 
                 switch (paymentType)
                 {
-                    case PaymentType.MasterCard:
+                    case PaymentType.Mastercard:
                     case PaymentType.Visa:
                     case PaymentType.Discover:
                         return $"{paymentType} Credit  •• {Instrument.DisplayName}";
@@ -76,7 +76,7 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
             {
                 Enum.TryParse<PaymentType>(Instrument?.PaymentType, out var paymentType);
                 return (paymentType == PaymentType.AmericanExpress ||
-                        paymentType == PaymentType.MasterCard ||
+                        paymentType == PaymentType.Mastercard ||
                         paymentType == PaymentType.Visa ||
                         paymentType == PaymentType.Discover) ? 
                     $"wallet_sdk_{Instrument?.PaymentType.ToLower()}.png" : null;
@@ -103,7 +103,7 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
 
                 switch (paymentType)
                 {
-                    case PaymentType.MasterCard:
+                    case PaymentType.Mastercard:
                     case PaymentType.Visa:
                     case PaymentType.Discover:
                         return $"{paymentType} Credit  •• {Instrument.DisplayName}";
@@ -126,7 +126,7 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
             {
                 Enum.TryParse<PaymentType>(Instrument?.PaymentType, out var paymentType);
                 return (paymentType == PaymentType.AmericanExpress ||
-                        paymentType == PaymentType.MasterCard ||
+                        paymentType == PaymentType.Mastercard ||
                         paymentType == PaymentType.Visa ||
                         paymentType == PaymentType.Discover) ?
                     $"wallet_sdk_{Instrument?.PaymentType.ToLower()}.png" : null;

@@ -1,4 +1,3 @@
-using ALVITIA.Native.Infrastructure.Localization;
 using ALVITIA.Wallets.WalletSDK.Models;
 using ALVITIA.Wallets.WalletSDK.Models.Contracts;
 using ALVITIA.Wallets.WalletSDK.ViewModels;

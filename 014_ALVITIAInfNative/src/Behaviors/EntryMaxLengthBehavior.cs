@@ -1,7 +1,7 @@
 using System;
 using Xamarin.Forms;
 
-namespace ALVITIA.Wallets.WalletSDK.Behaviors
+namespace ALVITIA.Inf.Native.Behaviors
 {
     public class EntryMaxLengthBehavior : Behavior<Entry>
     {
