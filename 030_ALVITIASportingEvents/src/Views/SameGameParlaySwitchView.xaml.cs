@@ -38,7 +38,7 @@ namespace ALVITIA.SportingEvents.Views
         private void SwitchToggled(object sender, ToggledEventArgs toggledEventArgs)
         {
             SetBackgroundBoxColor();
-            _xamarinTracker?.TrackCustomTapEvent(sender as View);
+            _xamarinTracker?.TrackCustomTapEvent(sender as View, null);
         }
         
         private void SetBackgroundBoxColor()
