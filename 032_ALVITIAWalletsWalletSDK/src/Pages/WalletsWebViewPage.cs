@@ -1,4 +1,3 @@
-using ALVITIA.Wallets.WalletSDK.Relays;
 using ALVITIA.Wallets.WalletSDK.Styles;
 using Xamarin.Forms;
 using ALVITIA.Inf.WebViewIntegration;

@@ -65,7 +65,7 @@ namespace ALVITIA.Wallets.WalletSDK.Views.QuickDeposit
                     e.Cancel = true;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
-                        if (await WebAuthenticatorService.InitiateAuthenticationSessionAsync(e.Url) == WebAuthenticatorServiceResult.Success)
+                        if (await WebAuthenticatorService.InitiateAuthenticationSessionAsync(e.Url) == WebAuthenticatorServiceResult.Authenticated)
                         {
                             Eval("window.proceedToTrustlyChooseAccount();");
                         }
