@@ -8,6 +8,10 @@ namespace ALVITIA.Poker
     {
         Lobby,
         Slider_BlackJack,
-        Game
+        Game,
+
+        // The names the gaming app launches and dismantles the lobby and game client by.
+        LobbyApp = Lobby,
+        GameAssets = Game
     }
 }

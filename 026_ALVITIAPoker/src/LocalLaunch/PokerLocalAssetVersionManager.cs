@@ -1,4 +1,3 @@
-using ALVITIA.Inf.Impl;
 using ALVITIA.Poker.Models;
 using ALVITIA.Poker.Services;
 using System;
@@ -7,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static Poker.PokerAssetDownloadUtils;
 
 
 namespace ALVITIA.Poker.LocalLaunch

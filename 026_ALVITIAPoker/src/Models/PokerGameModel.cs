@@ -1,8 +1,5 @@
-using ALVITIA.Bet.LogInSignUp.Models;
-using ALVITIA.Gaming.Navigation.Games;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Poker.Services;
-using ALVITIA.Poker.Services.Token;
 
 namespace ALVITIA.Poker.Models
 {

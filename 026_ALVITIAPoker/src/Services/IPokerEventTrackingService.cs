@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Native.Misc;
+using ALVITIA.Casino.Models;
 using ALVITIA.Poker.Models;
 using ALVITIA.Poker.Tracking;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
+using ALVITIA.Casino.Models;
 using ALVITIA.Poker.LocalLaunch;
 using ALVITIA.Poker.Models;
 using ALVITIA.Poker.Tracking;

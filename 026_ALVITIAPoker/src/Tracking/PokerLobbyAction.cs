@@ -19,6 +19,9 @@ namespace ALVITIA.Poker.Tracking
         LocalAssetMinVersionChecked,
 
         UpdateUserBalance,
-        ShareNativeCookies
+        ShareNativeCookies,
+
+        PokerObserveOrRebuy,
+        PokerDirectLaunch
     }
 }

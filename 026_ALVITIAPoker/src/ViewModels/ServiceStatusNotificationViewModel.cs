@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Misc;
+using ALVITIA.Casino.Models;
+using ALVITIA.Casino.EventArgs;
 using Xamarin.Forms;
 
 namespace ALVITIA.Poker.ViewModels

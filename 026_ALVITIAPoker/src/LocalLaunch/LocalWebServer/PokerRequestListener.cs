@@ -24,6 +24,7 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
         private readonly IDictionary<string, KeyValuePair<string, string>> _incorrectPathMap;
         readonly IList<string> _redirectWildcards;
         private readonly IDictionary<string, string> _redirectMap;
+        private readonly IDictionary<string, bool> _useSSLMap = new Dictionary<string, bool>();
         protected readonly HttpClient _httpClient;
         protected readonly IMediaTypeDataStore _mediaTypeDataStore;
 
@@ -69,11 +70,12 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
             _responseHandlers.Add(responseHandler);
         }
 
-        public void AddReverseProxy(string path, string proxyDestination, bool isWildcard = false)
+        public void AddReverseProxy(string path, string proxyDestination, bool isWildcard = false, bool useSSL = true)
         {
             if (!_reverseProxyMap.ContainsKey(path))
             {
                 _reverseProxyMap.Add(path, proxyDestination);
+                _useSSLMap[path] = useSSL;
                 if (isWildcard)
                 {
                     _reverseProxyWildcards.Add(path);
@@ -91,11 +93,12 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
             }
         }
 
-        public void AddRedirect(string path, string redirectDestination, bool isWildcard = false)
+        public void AddRedirect(string path, string redirectDestination, bool isWildcard = false, bool useSSL = false)
         {
             if (!_redirectMap.ContainsKey(path))
             {
                 _redirectMap.Add(path, redirectDestination);
+                _useSSLMap["redirect:" + path] = useSSL;
                 if (isWildcard)
                 {
                     _redirectWildcards.Add(path);
@@ -143,23 +146,23 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                                 if (MatchesWildcardRedirect(context))
                                 {
                                     request = DefaultRedirectRequestHandler(request,
-                                        _redirectMap[GetMatchingRedirectPath(context)]);
+                                        _redirectMap[GetMatchingRedirectPath(context)], _useSSLMap["redirect:" + GetMatchingRedirectPath(context)]);
                                 }
                                 else if (_redirectMap.ContainsKey(request.Url.AbsolutePath))
                                 {
                                     request =
-                                        DefaultRedirectRequestHandler(request, _redirectMap[request.Url.AbsolutePath]);
+                                        DefaultRedirectRequestHandler(request, _redirectMap[request.Url.AbsolutePath], _useSSLMap["redirect:" + request.Url.AbsolutePath]);
                                 }
 
                                 if (MatchesWildcardReverseProxy(context))
                                 {
                                     response = await DefaultReverseProxyRequestHandler(request, localhostPrefix: context.Request.Url.Authority,
-                                        proxyDestination: _reverseProxyMap[GetMatchingReverseProxyWildcardPath(context)]);
+                                        proxyDestination: _reverseProxyMap[GetMatchingReverseProxyWildcardPath(context)], useSSL: _useSSLMap[GetMatchingReverseProxyWildcardPath(context)]);
                                 }
                                 else if (_reverseProxyMap.ContainsKey(context.Request.Url.AbsolutePath))
                                 {
                                     response = await DefaultReverseProxyRequestHandler(request, context.Request.Url.Authority,
-                                        _reverseProxyMap[context.Request.Url.AbsolutePath]);
+                                        _reverseProxyMap[context.Request.Url.AbsolutePath], _useSSLMap[context.Request.Url.AbsolutePath]);
                                 }
                                 else if (resource.RemoteAssetPath.Authority.Contains(".mirilor") && context.Request.Url.AbsoluteUri.Contains("/rgs/game"))
                                 {
@@ -464,12 +467,12 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
             return url;
         }
 
-        private PokerRequest DefaultRedirectRequestHandler(PokerRequest incomingRequest, string redirectDestination)
+        private PokerRequest DefaultRedirectRequestHandler(PokerRequest incomingRequest, string redirectDestination, bool useSSL = false)
         {
             Uri requestUri = incomingRequest.Url;
             UriBuilder builder = new UriBuilder
             {
-                Scheme = requestUri.Scheme,
+                Scheme = useSSL ? Uri.UriSchemeHttps : requestUri.Scheme,
                 Host = requestUri.Host,
                 Port = requestUri.Port,
                 Path = redirectDestination,
@@ -481,10 +484,11 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
         }
 
         private async Task<PokerResponse> DefaultReverseProxyRequestHandler(PokerRequest incomingRequest,
-            string localhostPrefix, string proxyDestination)
+            string localhostPrefix, string proxyDestination, bool useSSL = true)
         {
             var requestUri = incomingRequest.Url.AbsoluteUri.Replace(localhostPrefix, proxyDestination);
-            requestUri = requestUri.Replace("http", "https");
+            if (useSSL)
+                requestUri = requestUri.Replace("http", "https");
             requestUri = ReplaceIncorrectPathSegments(incomingRequest, requestUri);
             HttpRequestMessage forwardedRequest;
             try
@@ -510,7 +514,7 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                 {
                     Method = new HttpMethod(incomingRequest.HttpMethod),
                     RequestUri = new Uri(requestUri),
-                    Content = new StringContent(ReadBody(incomingRequest), Encoding.UTF8, null),
+                    Content = new StringContent(ReadBody(incomingRequest), Encoding.UTF8, (string)null),
                 };
 
                 PokerLocalLaunchLogger.LogError(

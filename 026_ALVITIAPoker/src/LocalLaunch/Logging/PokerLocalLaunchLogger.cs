@@ -48,7 +48,7 @@ namespace ALVITIA.Poker.LocalLaunch.Logging
             logException("", ex);
         }
 
-        public static void logException(string log, Exception ex)
+        public static void logException(string log, Exception exception)
         {
             // Resolved outside the try, so a failure to resolve the service is not caught.
             IPokerEventTrackingService pokerEventTrackingService = Instance.DependencyLocator.Get<IPokerEventTrackingService>();
@@ -59,7 +59,7 @@ namespace ALVITIA.Poker.LocalLaunch.Logging
                 {
                     eventProperties["LogMessage"] = log;
                 }
-                pokerEventTrackingService.TrackEvent("PokerLocalLaunchWebServerErrors", eventProperties, ex);
+                pokerEventTrackingService.TrackEvent("PokerLocalLaunchWebServerErrors", eventProperties, exception);
             }
             catch { }
         }

@@ -1,9 +1,6 @@
-using ALVITIA.Casino.Helpers;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Poker.Constants;
 using ALVITIA.Poker.Extensions;
-using ALVITIA.Poker.Interfaces;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.Poker.LocalLaunch.LocalWebServer;
 using ALVITIA.Poker.LocalLaunch.LocalWebServer.Interfaces;

@@ -1,4 +1,3 @@
-using ALVITIA.Casino.Helpers;
 using ALVITIA.Poker.Extensions;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.Poker.LocalLaunch.LocalWebServer;
@@ -11,8 +10,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Poker.Services;
-using ALVITIA.Poker.DataModels;
-using ALVITIA.Poker.Constants;
 
 namespace ALVITIA.Poker.LocalLaunch.ResourceManagers
 {

@@ -1,13 +1,10 @@
 using ALVITIA.Poker.Extensions;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using ALVITIA.Casino.Helpers;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.Poker.LocalLaunch.LocalWebServer;
-using ALVITIA.Poker.Constants;
 using ALVITIA.Poker.LocalLaunch.ResourceManagers;
-using ALVITIA.Poker.Interfaces;
 using ALVITIA.Poker.LocalLaunch.LocalWebServer.Interfaces;
 
 namespace ALVITIA.Poker.LocalLaunch.Services

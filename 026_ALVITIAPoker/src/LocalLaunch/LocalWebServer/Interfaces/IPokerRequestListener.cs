@@ -26,9 +26,9 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer.Interfaces
         /// <summary>
         /// With isWildcard set, the path matches as a wildcard instead of exactly.
         /// </summary>
-        void AddReverseProxy(string path, string proxyDestination, bool isWildcard = false);
+        void AddReverseProxy(string path, string proxyDestination, bool isWildcard = false, bool useSSL = true);
 
-        void AddRedirect(string path, string redirectDestination, bool isWildcard = false);
+        void AddRedirect(string path, string redirectDestination, bool isWildcard = false, bool useSSL = false);
 
         /// <summary>
         /// Rewrites one segment of a matching path into a replacement segment.
