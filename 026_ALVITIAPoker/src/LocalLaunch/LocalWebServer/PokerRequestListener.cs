@@ -208,6 +208,8 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
 
                                     foreach (var header in response.Headers)
                                     {
+                                        // The body is sent whole with its length, so a proxied chunked encoding is not passed on.
+                                        if (header.Key == "Transfer-Encoding") continue;
                                         context.Response.AddHeader(header.Key, header.Value);
                                     }
 

@@ -20,9 +20,9 @@ namespace ALVITIA.Poker.LocalLaunch.Services
         /// LobbyPort, and the lobby manager writes LobbyPort into served pages, so changing a port
         /// changes those rewrites too.
         /// </summary>
-        public static readonly int LobbyPort = 18300;
-        public static readonly int SliderGamePort = 18400;
-        public static readonly int GameClientPort = 18500;
+        public static int LobbyPort = 18300;
+        public static int SliderGamePort = 18400;
+        public static int GameClientPort = 18500;
 
         private static Dictionary<PokerAssetType, IPokerRequestListener> _requestListeners = new Dictionary<PokerAssetType,IPokerRequestListener>();
         private static Dictionary<PokerAssetType, IPokerResourceManager> _resourceManagers = new Dictionary<PokerAssetType, IPokerResourceManager>();
