@@ -24,7 +24,8 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer.Interfaces
         void AddResponseHandler(Func<PokerRequest, PokerResponse, Uri, Task<PokerResponse>> responseHandler);
 
         /// <summary>
-        /// With isWildcard set, the path matches as a wildcard instead of exactly.
+        /// With isWildcard set, the path matches as a wildcard instead of exactly. With useSSL set,
+        /// the request is forwarded over https, else over http.
         /// </summary>
         void AddReverseProxy(string path, string proxyDestination, bool isWildcard = false, bool useSSL = true);
 
