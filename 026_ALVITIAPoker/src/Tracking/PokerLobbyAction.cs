@@ -22,6 +22,9 @@ namespace ALVITIA.Poker.Tracking
         ShareNativeCookies,
 
         PokerObserveOrRebuy,
-        PokerDirectLaunch
+        PokerDirectLaunch,
+
+        HandHistory,
+        UpdateBalanceCallback
     }
 }
