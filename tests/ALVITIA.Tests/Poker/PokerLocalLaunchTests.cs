@@ -27,6 +27,13 @@ using Xunit;
 
 namespace ALVITIA.Tests.Poker
 {
+    /// <summary>
+    /// Poker reads process-wide state that other tests also set (product config, feature flags,
+    /// HOME), so these tests run on their own after the parallel ones.
+    /// </summary>
+    [CollectionDefinition("Poker", DisableParallelization = true)]
+    public class PokerCollection { }
+
     [Collection("Poker")]
     public class PokerLocalLaunchTests : IDisposable
     {
