@@ -19,6 +19,12 @@ namespace ALVITIA.Poker.Tracking
         LocalAssetMinVersionChecked,
 
         UpdateUserBalance,
-        ShareNativeCookies
+        ShareNativeCookies,
+
+        PokerObserveOrRebuy,
+        PokerDirectLaunch,
+
+        HandHistory,
+        UpdateBalanceCallback
     }
 }
