@@ -3,15 +3,6 @@ using ALVITIA.Foundation;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
 {
-    public interface IAllCashOutModel
-    {
-        void ClearContent();
-        void StopServices();
-        void RefreshContent();
-        void StartServices();
-        CashOutModel GetCashOutModel(Api.Shelby.Contracts.ShelbyBet shelbyBet, int sportId);
-    }
-    
     /// <summary>
     /// Keeps one cash-out model per bet id, creating each on first request and reusing it
     /// afterwards, and drives the shared update services for all of them.

@@ -3,19 +3,6 @@ using ALVITIA.Foundation;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
 {
-    /// <summary>
-    /// Builds the user-facing cash-out texts from the localised strings.
-    /// </summary>
-    public interface ICashOutLocalisationService
-    {
-        string CashoutTitle(decimal amount, string currencyCode);
-        string ConfirmTitle(decimal amount, string currencyCode);
-        string DefaultErrorMessage();
-        string TryAgainLaterErrorMessage();
-        string OddsChangeMessage();
-        string BoostMessage(bool isEarlyWin, bool isQualifying);
-    }
-
     public class CashOutLocalisationService : ICashOutLocalisationService
     {
         public string CashoutTitle(decimal amount, string currencyCode)
