@@ -9,8 +9,6 @@ using ALVITIA.Betting.MyBetsV2.Services;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.NetworkMonitor;
 using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.SportingEvents.Repositories;
-using ALVITIA.SportingEvents.Utilities;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 
 namespace ALVITIA.Betting
@@ -89,11 +87,5 @@ namespace ALVITIA.Betting
 
         private IAnalyticEventHandler _analyticEventHandler;
         public IAnalyticEventHandler AnalyticEventHandler { get => Resolve(ref _analyticEventHandler); set => _analyticEventHandler = value; }
-
-        private EventViewModelFactory _eventViewModelFactory;
-        public EventViewModelFactory EventViewModelFactory { get => Resolve(ref _eventViewModelFactory); set => _eventViewModelFactory = value; }
-
-        private IEventPusherClient _eventPusherClient;
-        public IEventPusherClient EventPusherClient { get => Resolve(ref _eventPusherClient); set => _eventPusherClient = value; }
     }
 }

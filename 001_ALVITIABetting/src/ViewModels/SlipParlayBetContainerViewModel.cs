@@ -233,7 +233,7 @@ namespace ALVITIA.Betting.ViewModels
                 // When teasers become unavailable, selection, carried stake and the list page are
                 // cleared and the static default is dropped; the new value is then written back to
                 // the static default.
-                SetProperty(ref _areTeasersAvailable, value, callback: () =>
+                SetProperty(ref _areTeasersAvailable, value, onChanged: () =>
                 {
                     if (!value)
                     {
@@ -254,7 +254,7 @@ namespace ALVITIA.Betting.ViewModels
             // Teasers count as selected only while they are also available, so losing availability
             // turns off selection without touching the stored flag.
             get => _areTeasersSelected && AreTeasersAvailable;
-            set => SetProperty(ref _areTeasersSelected, value, callback: () =>
+            set => SetProperty(ref _areTeasersSelected, value, onChanged: () =>
             {
                 _updateButton();
                 // Focus moves to the other variant's stake so the keyboard stays on the bet that
@@ -301,7 +301,7 @@ namespace ALVITIA.Betting.ViewModels
                 return _slipTeaserViewModel;
             }
             // Each assigned teaser also becomes the static default that later containers will get.
-            private set => SetProperty(ref _slipTeaserViewModel, value, callback: () => { DefaultTeasersViewModel = value; });
+            private set => SetProperty(ref _slipTeaserViewModel, value, onChanged: () => { DefaultTeasersViewModel = value; });
         }
         
         public override SlipBetViewModel SlipBetViewModel => !AreTeasersSelected ? SlipParlayViewModel : (SlipTeaserViewModel ?? SlipParlayViewModel);
