@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using ALVITIA.Betting.Api.SameGameParlay;
+using ALVITIA.Betting.Api.Wager.Contracts;
+using ALVITIA.Betting.Misc.SameGameParlayPrePacks;
+
+namespace ALVITIA.Betting.Models
+{
+    /// <summary>
+    /// One same game parlay in the bet slip: the picks added for one event, the wager selections
+    /// sent for them, the pre-pack it came from (if any), and its offer state as the slip last
+    /// saw it. Property changes are raised so the slip view model can follow them.
+    /// </summary>
+    public class SameGameParlayModel : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public SameGameParlayModel(SameGameParlayAddToBetSlipModel selectionsToAdd, SameGameParlayPrePackInfo prePackInfo)
+        {
+            SelectionsToAdd = selectionsToAdd?.Selections?.ToList() ?? new List<SameGameParlaySelectionModel>();
+            ProviderEventId = selectionsToAdd?.ProviderEventId;
+            EventId = selectionsToAdd?.EventId;
+            IsInHouseSgp = selectionsToAdd?.IsInHouseSgp ?? false;
+            TrackingData = selectionsToAdd?.TrackingData;
+            PrePackInfo = prePackInfo ?? selectionsToAdd?.PrePackInfo;
+            // The SGP is known by its picks, so the same picks for the same event give the same id.
+            Id = ProviderEventId + ":" + string.Join(",", SelectionsToAdd.Select(selection => selection.SelectionId));
+        }
+
+        public string Id { get; }
+        public string ProviderEventId { get; }
+        public string EventId { get; }
+        public bool IsInHouseSgp { get; }
+        public AdditionalBetslipTrackingData TrackingData { get; }
+        public SameGameParlayPrePackInfo PrePackInfo { get; }
+        public List<SameGameParlaySelectionModel> SelectionsToAdd { get; private set; }
+
+        /// <summary>
+        /// The wager selections for the picks, in pick order.
+        /// </summary>
+        public Selection[] Selections => SelectionsToAdd
+            .Select(selection => new Selection
+            {
+                Id = selection.SelectionId,
+                Points = selection.Points,
+                TrueOdds = selection.TrueOdds,
+                PrePackId = selection.PrePackId,
+                BlurbId = selection.BlurbId,
+                MarketId = selection.MarketId,
+                ProviderEventId = ProviderEventId,
+                SocialShareId = selection.SocialShareId,
+                SocialShareOrigin = selection.SocialShareOrigin,
+                TrackingData = TrackingData,
+            })
+            .ToArray();
+
+        private string _displayOdds;
+        public string DisplayOdds { get => _displayOdds; set => Set(ref _displayOdds, value); }
+
+        private decimal? _trueOdds;
+        public decimal? TrueOdds { get => _trueOdds; set => Set(ref _trueOdds, value); }
+
+        private bool _isOfferOpen = true;
+        public bool IsOfferOpen { get => _isOfferOpen; set => Set(ref _isOfferOpen, value); }
+
+        private bool _isOfferSuspended;
+        public bool IsOfferSuspended { get => _isOfferSuspended; set => Set(ref _isOfferSuspended, value); }
+
+        private SameGameParlayModelState _sameGameParlayModelState;
+        public SameGameParlayModelState SameGameParlayModelState { get => _sameGameParlayModelState; set => Set(ref _sameGameParlayModelState, value); }
+
+        /// <summary>
+        /// Restored from the previous session's saved slip.
+        /// </summary>
+        public bool FromPreviousSession { get; set; }
+
+        /// <summary>
+        /// Kept in the slip after its bet was placed.
+        /// </summary>
+        public bool IsFromKeepInSlip { get; set; }
+
+        /// <summary>
+        /// A pre-pack is placed as offered; picks can be added only to one built by the user.
+        /// </summary>
+        public bool IsSameGameParlayEditable() => PrePackInfo == null;
+
+        /// <summary>
+        /// Takes the given picks out of the parlay.
+        /// </summary>
+        public void UpdateSelections(IEnumerable<string> selectionIdsToRemove)
+        {
+            var toRemove = new HashSet<string>(selectionIdsToRemove ?? Enumerable.Empty<string>());
+            SelectionsToAdd = SelectionsToAdd.Where(selection => !toRemove.Contains(selection.SelectionId)).ToList();
+            OnPropertyChanged(nameof(SelectionsToAdd));
+            OnPropertyChanged(nameof(Selections));
+        }
+
+        private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+                return;
+            field = value;
+            OnPropertyChanged(propertyName);
+        }
+
+        private void OnPropertyChanged(string propertyName) =>
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+}
