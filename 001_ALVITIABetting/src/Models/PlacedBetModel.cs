@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using PlaceBetResponse = ALVITIA.Betting.Api.Wager.Contracts.PlaceBetResponse;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.ViewModels;

@@ -4,6 +4,7 @@ using System.Linq;
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Bookie.Contracts;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using PlaceBetResponse = ALVITIA.Betting.Api.Wager.Contracts.PlaceBetResponse;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Utilities.Features;

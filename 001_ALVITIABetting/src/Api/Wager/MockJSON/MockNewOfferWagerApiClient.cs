@@ -31,10 +31,10 @@ namespace ALVITIA.Betting.Api.Wager.MockJSON
             return await _wagerApiClient.AcceptPurchase(purchaseId, newOfferId);
         }
 
-        public async Task<CalculateBetsResponse> CalculateBets(CalculateBetsRequest request)
+        public async Task<CalculateBetsResponse> CalculateBets(CalculateBetsRequest request, CalculateBetsCaller caller, bool isRecall)
         {
 
-            return await _wagerApiClient.CalculateBets(request);
+            return await _wagerApiClient.CalculateBets(request, caller, isRecall);
         }
 
         public async Task<CalculateBetsResponse> CachedWidgetCalculateBets(CalculateBetsRequest request)

@@ -108,7 +108,7 @@ namespace ALVITIA.Betting.Api.Wager.MockJSON
 
         }
 
-        public async Task<CalculateBetsResponse> CalculateBets(CalculateBetsRequest request)
+        public async Task<CalculateBetsResponse> CalculateBets(CalculateBetsRequest request, CalculateBetsCaller caller, bool isRecall)
         {
 
             if (CalculateDoesntReturn)
