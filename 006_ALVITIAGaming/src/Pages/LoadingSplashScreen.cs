@@ -1,4 +1,5 @@
  using ALVITIA.Gaming.Utilities;
+ using FendeFen.EventTracker.Xamarin;
  using ALVITIA.Native.Views;
  using Xamarin.Forms;
  using Xamarin.Forms.Xaml;

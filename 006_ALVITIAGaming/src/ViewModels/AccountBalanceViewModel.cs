@@ -215,7 +215,7 @@ namespace ALVITIA.Gaming.ViewModels
         {
             ALVITIA.Native.Utilities.PageLoadTimeTracker.StartTrackingLoadTimeWithName("AccountPage");
             var vm = accountPageViewModelFactory();
-            var page = new Pages.AccountPage(shouldShowBottomTabs: true)
+            var page = new Pages.AccountPage(allowBackButton: true)
             {
                 BindingContext = vm
             };

@@ -62,7 +62,7 @@ namespace ALVITIA.Gaming.Api.BetOfferApi
                     _engine.SportsbookApi,
                     url,
                     (int)FlashBetEndpoints.GetFlashBetEvent,
-                    requestOptions: new HttpRequestOptions
+                    httpRequestOptions: new HttpRequestOptions
                     {
                         ThrowOnError = false
                     },

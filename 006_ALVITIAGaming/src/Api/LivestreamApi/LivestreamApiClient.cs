@@ -31,7 +31,7 @@ namespace ALVITIA.Gaming.Api.LivestreamApi
 
             try
             {
-                LivestreamResponse response = await _engine.Other.GetAsync<LivestreamResponse>(uri: livestreamUri);
+                LivestreamResponse response = await _engine.Other.GetAsync<LivestreamResponse>(pathAndQuery: livestreamUri);
                 return response?.url;
             }
             catch (Exception)
@@ -51,7 +51,7 @@ namespace ALVITIA.Gaming.Api.LivestreamApi
 
             try
             {
-                LivestreamResponse response = await _engine.Other.GetAsync<LivestreamResponse>(uri: livestreamUri);
+                LivestreamResponse response = await _engine.Other.GetAsync<LivestreamResponse>(pathAndQuery: livestreamUri);
                 return response?.url;
             }
             catch (Exception)
@@ -70,7 +70,7 @@ namespace ALVITIA.Gaming.Api.LivestreamApi
 
             try
             {
-                return await _engine.Other.GetAsync<IMGAuthTokenResponse>(uri: authRequestUri);
+                return await _engine.Other.GetAsync<IMGAuthTokenResponse>(pathAndQuery: authRequestUri);
             }
             catch (Exception)
             {
@@ -89,7 +89,7 @@ namespace ALVITIA.Gaming.Api.LivestreamApi
                 string IMGStreamAPIRequestUri = GetIMGStreamUrl(streamId, authTokenResponse);
 
                 return await _engine.Other.GetAsync<IMGStreamResponse>(
-                    uri: IMGStreamAPIRequestUri,
+                    pathAndQuery: IMGStreamAPIRequestUri,
                     options: new HttpRequestOptions()
                     {
                         ThrowOnError = false, // Do not throw error outside the client.
