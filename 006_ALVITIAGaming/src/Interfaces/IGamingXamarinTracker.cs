@@ -2,8 +2,6 @@ namespace ALVITIA.Gaming.Interfaces
 {
     using System.Collections.Generic;
 
-    using Tracking;
-
     using Inf.Native.Interfaces;
 
     using Native.Interfaces;
@@ -26,6 +24,11 @@ namespace ALVITIA.Gaming.Interfaces
         /// Forces a navigation to be tracked for the given page.
         /// </summary>
         void ForceTrackNavigation(Page page);
+
+        /// <summary>
+        /// Called by the tabbed page when the current tab changes, with the tab's index.
+        /// </summary>
+        void HandleRootPageChange(Page page, int index);
         #endregion
 
         #region Properties::Public
