@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ALVITIA.Native.Arena;
 using Xamarin.Forms;
+using Label = Xamarin.Forms.Label;
 
 namespace ALVITIA.Gaming.Views
 {
