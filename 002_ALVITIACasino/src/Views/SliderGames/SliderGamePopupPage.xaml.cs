@@ -112,7 +112,7 @@ namespace ALVITIA.Casino.Views.SliderGames
                 { "interface", game.GameLaunchConfig.Interface },
                 { "token", game.GameLaunchConfig.Token },
                 { "mode", game.GameLaunchConfig.Mode },
-                { "hostURL", game.Uri.Scheme + "://" + game.Uri.Host + "/rgs/game" },
+                { "hostURL", game.Uri.Scheme + "://" + game.Uri.Authority + "/rgs/game" },
                 { "rulesURL", _sliderGameConfig.Blackjack.UrlRules },
                 { "paytableURL", _sliderGameConfig.Blackjack.UrlPaytable },
                 { "environment", _networkEngine.CurrentEnvironmentString },
