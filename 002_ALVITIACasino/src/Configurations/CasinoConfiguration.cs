@@ -2,6 +2,7 @@ using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
 using ALVITIA.Casino.Models;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services;
+using IGeolocationService = ALVITIA.Casino.Services.IGeolocationService;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Gaming.ProductConfig.ProductConfigurations.Models;
@@ -375,17 +376,17 @@ namespace ALVITIA.Casino.Configurations
             }
         }
 
-        private void OnLoggedIn(object sender, EventArgs eventArgs)
+        private void OnLoggedIn(object sender, System.EventArgs eventArgs)
         {
             LoggedIn?.Invoke(this, eventArgs);
         }
 
-        private void OnLoggedOut(object sender, EventArgs eventArgs)
+        private void OnLoggedOut(object sender, System.EventArgs eventArgs)
         {
             LoggedOut?.Invoke(this, eventArgs);
         }
 
-        private void OnAlreadyLoggedIn(object sender, EventArgs eventArgs)
+        private void OnAlreadyLoggedIn(object sender, System.EventArgs eventArgs)
         {
             AlreadyLoggedIn?.Invoke(this, eventArgs);
         }

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using ALVITIA.Casino.CasinoCore;
 using ALVITIA.Casino.Interfaces;
-using ALVITIA.Casino.Services.EventTrackingService;
+using static ALVITIA.Casino.Services.EventTrackingService;
 using ALVITIA.Gaming.ProductConfig;
 using Xamarin.Forms;
 

@@ -43,7 +43,7 @@ namespace ALVITIA.Casino.CustomRenderedViews
 		/// Polls every 500 ms until the body height is 100vh, then navigates to a custom scheme URL
 		/// once and stops polling.
 		/// </summary>
-		async void OnODRGameWebViewLoaded(object sender, EventArgs eventArgs){
+		async void OnODRGameWebViewLoaded(object sender, System.EventArgs eventArgs){
 			string javascript = "function test(){var intervalId=setInterval(function(){if(document.body.style.height=='100vh')"+
 				"{window.location.href='webviewintegrationdk://workaroundonrequestmediaready';clearInterval(intervalId);}}" +
 				",500);};test();";

@@ -15,6 +15,9 @@ namespace ALVITIA.Casino.DataStores
     using ALVITIA.Casino.Api.Clients.CasinoGames.Contracts;
     using ALVITIA.Casino.LocalGameLaunch;
     using ALVITIA.Casino.Models;
+    using Game = ALVITIA.Casino.Models.Games.Game;
+    using Menu = ALVITIA.Casino.Models.Games.Menu;
+    using Category = ALVITIA.Casino.Models.Categories.Category;
 
     /// <summary>
     /// Central store for games, menus, categories and jackpot state, and the source of jackpot

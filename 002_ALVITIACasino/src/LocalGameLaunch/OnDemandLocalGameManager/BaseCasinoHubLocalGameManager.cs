@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
-using ALVITIA.Casino.LocalGameLaunch.GameWebServer.RequestListener;
+using static ALVITIA.Casino.LocalGameLaunch.GameWebServer.RequestListener;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Utilities.Features;

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Threading.Tasks;
 using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
-using ALVITIA.Casino.LocalGameLaunch.GameWebServer.RequestListener;
+using static ALVITIA.Casino.LocalGameLaunch.GameWebServer.RequestListener;
 
 
 namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Queries;
 using ALVITIA.Casino.Models.Games;
+using Game = ALVITIA.Casino.Models.Games.Game;
+using GameState = ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Queries.GameState;
 using Newtonsoft.Json;
 
 namespace ALVITIA.Casino.Models.LiveLobbyEvents

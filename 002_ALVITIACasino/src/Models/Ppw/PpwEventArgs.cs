@@ -7,7 +7,7 @@ namespace ALVITIA.Casino.Models.Ppw
     /// Carries a free-form property bag; the dictionary passed in is stored as given, including
     /// null.
     /// </summary>
-    public class PpwEventArgs : EventArgs
+    public class PpwEventArgs : System.EventArgs
     {
         public Dictionary<string, object> Properties { get; }
 

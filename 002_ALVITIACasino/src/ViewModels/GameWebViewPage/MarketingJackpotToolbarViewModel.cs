@@ -4,7 +4,7 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Input;
 using ALVITIA.Casino.Models.Games;
-using ALVITIA.Casino.Models.Games.MiriLorJackpot;
+using static ALVITIA.Casino.Models.Games.MiriLorJackpot;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
 using ALVITIA.Casino.ViewModels.EventArgs;
 using ALVITIA.Casino.Services.Pusher.Contracts;

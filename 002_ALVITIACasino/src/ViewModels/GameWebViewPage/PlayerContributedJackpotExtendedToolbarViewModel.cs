@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Input;
 using ALVITIA.Casino.Interfaces;
 using ALVITIA.Casino.Models.Games;
-using ALVITIA.Casino.Models.Games.MiriLorJackpot;
+using static ALVITIA.Casino.Models.Games.MiriLorJackpot;
 using ALVITIA.Casino.Services.Pusher.Contracts;
 using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
 using ALVITIA.Casino.Services.Pusher.Contracts.GameInitializationEvents;

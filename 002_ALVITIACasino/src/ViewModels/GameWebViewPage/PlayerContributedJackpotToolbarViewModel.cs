@@ -7,7 +7,7 @@ using ALVITIA.Native.Arena;
 using System.Linq;
 using System.Collections.Generic;
 using ALVITIA.Casino.ViewModels.EventArgs;
-using ALVITIA.Casino.Models.Games.MiriLorJackpot;
+using static ALVITIA.Casino.Models.Games.MiriLorJackpot;
 using System.Timers;
 using ALVITIA.Native.Utilities.Accessibility;
 using System.Windows.Input;

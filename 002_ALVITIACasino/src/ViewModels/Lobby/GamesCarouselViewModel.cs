@@ -5,6 +5,7 @@ using ALVITIA.Casino.EventArgs;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
+using BaseViewModel = ALVITIA.Casino.ViewModels.BaseViewModels.BaseViewModel;
 using ALVITIA.Casino.ViewModels.EventArgs;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native;

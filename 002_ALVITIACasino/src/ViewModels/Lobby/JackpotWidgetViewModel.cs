@@ -149,7 +149,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby
             _gameDataStore.RefreshChosenJackpotWidget += HandleJackpotChanged;
         }
 
-        private void HandleJackpotChanged(object sender, EventArgs e)
+        private void HandleJackpotChanged(object sender, System.EventArgs e)
         {
             SetNewChosenJackpot();
         }

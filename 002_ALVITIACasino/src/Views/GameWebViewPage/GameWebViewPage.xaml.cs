@@ -150,7 +150,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             return true;
         }
         
-        private async void OnOpenODRLogsButtonClickedAsync(object sender, EventArgs e)
+        private async void OnOpenODRLogsButtonClickedAsync(object sender, System.EventArgs e)
         {
             // This reads the "ODRLogs" and "ODRErrorLogs" keys directly, which throws if either
             // key is missing from Application.Current.Properties.
@@ -165,7 +165,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             await DisplayAlert("Copied All Logs", Application.Current.Properties["ODRErrorLogs"].ToString(), "Dismiss");
         }
 
-        private async void OnOpenWebViewContentButtonClickedAsync(object sender, EventArgs e)
+        private async void OnOpenWebViewContentButtonClickedAsync(object sender, System.EventArgs e)
         {
             try
             {

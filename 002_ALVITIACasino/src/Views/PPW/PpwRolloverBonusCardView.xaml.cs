@@ -20,7 +20,7 @@ namespace ALVITIA.Casino.Views.PPW
             CardBack.Opacity = 0.0;
         }
 
-        private void TapGestureRecognizer_OnTapped(object sender, EventArgs e)
+        private void TapGestureRecognizer_OnTapped(object sender, System.EventArgs e)
         {
             // Animations are not awaited, so rapid taps retarget fades mid-flight.
             _isFrontSideVisible = !_isFrontSideVisible;

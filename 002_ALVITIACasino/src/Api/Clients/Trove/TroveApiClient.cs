@@ -9,7 +9,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Cache;
 using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Casino.Services.EventTrackingService;
+using static ALVITIA.Casino.Services.EventTrackingService;
 using ALVITIA.Inf.Native.Interfaces;
 
 namespace ALVITIA.Casino.Api.Clients.Trove

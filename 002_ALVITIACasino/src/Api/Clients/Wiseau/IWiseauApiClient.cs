@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Commands;
 using ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Queries;
 using ALVITIA.Casino.Models.Games;
+using Game = ALVITIA.Casino.Models.Games.Game;
 
 namespace ALVITIA.Casino.Api.Clients.Wiseau
 {
