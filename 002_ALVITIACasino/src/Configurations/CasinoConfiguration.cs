@@ -1,3 +1,4 @@
+using ALVITIA.Casino.Extensions;
 using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
 using ALVITIA.Casino.Models;
 using ALVITIA.Casino.Models.Games;

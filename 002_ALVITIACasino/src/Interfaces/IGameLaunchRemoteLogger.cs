@@ -1,5 +1,6 @@
 namespace ALVITIA.Casino.Interfaces
 {
+    using ALVITIA.Casino.Extensions;
     using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
     using ALVITIA.Casino.Models.Games;
     using ALVITIA.Casino.Services;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using ALVITIA.Casino.EventArgs;
 using ALVITIA.Native.Models;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
-using ViewModels = ALVITIA.Casino.ViewModels.EventArgs;
 
 namespace ALVITIA.Casino.Services
 {
@@ -22,6 +21,6 @@ namespace ALVITIA.Casino.Services
         Task UpdateWalletAsync();
         Task<bool> DepositAsync();
         Task<NotEnoughFundsResult> HandleNotEnoughFundsAsync(EventHandler onGoToDepositEvent);
-        Task<bool> OnDepositButtonTapped(object sender, ViewModels.GameSelectedEventArgs eventArgs, string context, IEventTrackingService eventTrackingService);
+        Task<bool> OnDepositButtonTapped(object sender, ALVITIA.Casino.ViewModels.EventArgs.GameSelectedEventArgs eventArgs, string context, IEventTrackingService eventTrackingService);
     }
 }

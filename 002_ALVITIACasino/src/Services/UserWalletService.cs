@@ -136,7 +136,7 @@ namespace ALVITIA.Casino.Services
         /// </summary>
         public async Task<bool> OnDepositButtonTapped(
             object sender,
-            ViewModels.GameSelectedEventArgs eventArgs,
+            ViewModels.EventArgs.GameSelectedEventArgs eventArgs,
             string context,
             IEventTrackingService eventTrackingService)
         {

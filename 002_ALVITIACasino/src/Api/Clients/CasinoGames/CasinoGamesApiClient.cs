@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using ALVITIA.Casino.Api.Clients.CasinoGames.Contracts;
-using ALVITIA.Casino.Api.Constants;
-using ALVITIA.Casino.Api.Extensions;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;

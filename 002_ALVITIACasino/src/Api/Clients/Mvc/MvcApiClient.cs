@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
-using ALVITIA.Casino.Api.Constants;
-using ALVITIA.Casino.Api.Extensions;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Cache;
 using ALVITIA.Inf.Native.Extensions;

@@ -4,8 +4,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
-using ALVITIA.Casino.Api.Constants;
-using ALVITIA.Casino.Api.Extensions;
 using ALVITIA.Casino.Models.Extensions;
 using ALVITIA.Casino.Models.Ppw;
 using ALVITIA.Casino.Models.Promotions;

@@ -7,7 +7,7 @@ namespace ALVITIA.Casino.Views.GameAdvisor.Storybook
         /// <summary>
         /// Gives the storybook a parameterless game with a fixed display name.
         /// </summary>
-        public StorybookGame() : this("Mock Game Name")
+        public StorybookGame() : base("Mock Game Name")
         {
         }
     }

@@ -1,0 +1,19 @@
+namespace ALVITIA.Casino.Extensions
+{
+    /// <summary>
+    /// The served logParseConfig.json: the known HTML errors a locally launched game page can show,
+    /// and whether and how often each one reloads the game.
+    /// </summary>
+    public class LogParseConfigFileModel
+    {
+        public HTMLError[] HTMLErrors { get; set; } = new HTMLError[0];
+
+        public class HTMLError
+        {
+            public string name { get; set; }
+            public string htmlContent { get; set; }
+            public bool restartFlag { get; set; }
+            public int maxGameRelaunchAttempts { get; set; }
+        }
+    }
+}
