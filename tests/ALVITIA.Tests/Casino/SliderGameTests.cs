@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using ALVITIA.Casino.Coordinators;
 using ALVITIA.Casino.SliderGames.ViewModels;
 using CocosSharp;
@@ -21,6 +22,12 @@ namespace ALVITIA.Tests.Casino
     [Collection("Blackjack")]
     public class SliderGameTests
     {
+        [DllImport("libc", EntryPoint = "setenv")]
+        private static extern int SetEnv(string name, string value, int overwrite);
+
+        // No sound card here: OpenAL plays into its null device.
+        static SliderGameTests() => SetEnv("ALSOFT_DRIVERS", "null", 0);
+
         [Fact]
         public void OpeningTheSliderGameStartsTheHostedBlackjackGameAndClosingItShutsItDown()
         {
