@@ -17,7 +17,7 @@ namespace ALVITIA.Tests.Casino
     /// The slider game as the casino opens it: the launch parameters go to 004's view model over the
     /// casino's slider game host, which builds the embedded blackjack game; the game starts with the
     /// token once the view is visible and sized, and talks to the game server named by hostURL.
-    /// The blackjack game is a single instance, so this runs in the blackjack tests' collection.
+    /// The blackjack game is a single instance, so this runs alone, after the parallel tests.
     /// </summary>
     [Collection("Blackjack")]
     public class SliderGameTests
@@ -81,4 +81,8 @@ namespace ALVITIA.Tests.Casino
             return port;
         }
     }
+
+    /// <summary>Tests that drive the single blackjack game instance; they run alone.</summary>
+    [CollectionDefinition("Blackjack", DisableParallelization = true)]
+    public class BlackjackCollection { }
 }
