@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Threading.Tasks;
 using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
+using Responders = ALVITIA.Casino.LocalGameLaunch.GameWebServer.Responders;
 using ALVITIA.Casino.Models.Games;
 
 namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Casino.LocalGameLaunch.GameWebServer;
+using Responders = ALVITIA.Casino.LocalGameLaunch.GameWebServer.Responders;
 
 namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
 {
