@@ -1,0 +1,156 @@
+// Stand-in for the identity servers (login, logout, token refresh and play spans) in the backend
+// replacement: a seeded user signs in with its password and gets a JWS cookie; play spans are kept
+// per user with their expiry. The JWS is signed with a key of this server only.
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+
+namespace ALVITIA.Backend
+{
+    public partial class BackendServer
+    {
+        public class IdentityUser
+        {
+            public string Username;
+            public string Password;
+            public string UserKey;
+            public string Email;
+            public string VisitorId;
+        }
+
+        /// <summary>Seeded users by username.</summary>
+        public Dictionary<string, IdentityUser> IdentityUsers { get; } = new Dictionary<string, IdentityUser>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["demo"] = new IdentityUser { Username = "demo", Password = "Passw0rd1", UserKey = "uk-1001", Email = "demo@example.test", VisitorId = "vid-1001" },
+        };
+
+        /// <summary>How long a new or extended play span lasts.</summary>
+        public TimeSpan PlaySpanDuration { get; set; } = TimeSpan.FromMinutes(30);
+
+        private readonly byte[] _jwsKey = RandomNumberGenerator.GetBytes(32);
+        private readonly Dictionary<string, string> _sessions = new Dictionary<string, string>(); // jws -> user key
+        private readonly Dictionary<string, (string UserKey, DateTime Created, DateTime Expires)> _playSpans =
+            new Dictionary<string, (string, DateTime, DateTime)>();
+
+        [Routes]
+        private void IdentityRoutes()
+        {
+            Map("POST", "/users/v[34]/providers/mirilor/logins", req =>
+            {
+                var body = req.JsonObject();
+                var username = (string)body["username"];
+                var password = (string)body["password"];
+                if (string.IsNullOrEmpty(username) || string.IsNullOrEmpty(password))
+                    return IdentityError(400, "MissingCredentials", "username and password are required");
+                if (!IdentityUsers.TryGetValue(username, out var user) || user.Password != password)
+                    return IdentityError(401, "InvalidCredentials", "the username or password is wrong");
+                return WithJws(BackendResponse.Ok(new { }), user);
+            });
+            Map("POST", "/users/v1/providers/mirilor/logouts", req =>
+            {
+                var jws = req.Raw.Cookies["jws"]?.Value;
+                if (jws != null)
+                    _sessions.Remove(jws);
+                var response = BackendResponse.Ok(new { });
+                response.Headers["Set-Cookie"] = "jws=; Path=/; Expires=Thu, 01 Jan 1970 00:00:00 GMT";
+                return response;
+            });
+            Map("GET", "/users/v1/tokens/jws", req =>
+            {
+                var user = SessionUser(req);
+                if (user == null)
+                    return IdentityError(401, "NotLoggedIn", "no session");
+                _sessions.Remove(req.Raw.Cookies["jws"].Value);
+                return WithJws(BackendResponse.Ok(new { }), user);
+            });
+            Map("POST", "/users/v1/playspans", req =>
+            {
+                var user = SessionUser(req);
+                if (user == null)
+                    return IdentityError(401, "NotLoggedIn", "no session");
+                var key = Guid.NewGuid().ToString("N");
+                var now = DateTime.UtcNow;
+                _playSpans[key] = (user.UserKey, now, now + PlaySpanDuration);
+                return PlaySpanReply(key);
+            });
+            Map("PUT", "/users/v1/playspans/(?<key>[^/]+)", req =>
+            {
+                var user = SessionUser(req);
+                if (!_playSpans.TryGetValue(req["key"], out var span) || user == null || span.UserKey != user.UserKey || span.Expires <= DateTime.UtcNow)
+                    return IdentityError(404, "PlaySpanNotFound", "no active play span with this key");
+                _playSpans[req["key"]] = (span.UserKey, span.Created, DateTime.UtcNow + PlaySpanDuration);
+                return PlaySpanReply(req["key"]);
+            });
+            Map("GET", "/users/v1/playspans/(?<key>[^/]+)", req =>
+            {
+                var user = SessionUser(req);
+                if (!_playSpans.TryGetValue(req["key"], out var span) || user == null || span.UserKey != user.UserKey || span.Expires <= DateTime.UtcNow)
+                    return IdentityError(404, "PlaySpanNotFound", "no active play span with this key");
+                return PlaySpanReply(req["key"]);
+            });
+        }
+
+        /// <summary>Expires the given play span at once (as the server does when its time is up).</summary>
+        public void ExpirePlaySpan(string clientKey)
+        {
+            lock (_lock)
+            {
+                var span = _playSpans[clientKey];
+                _playSpans[clientKey] = (span.UserKey, span.Created, DateTime.UtcNow);
+            }
+        }
+
+        private BackendResponse PlaySpanReply(string key)
+        {
+            var span = _playSpans[key];
+            var now = DateTime.UtcNow;
+            return BackendResponse.Ok(new
+            {
+                playSpan = new
+                {
+                    clientKey = key,
+                    currentAgeSeconds = (int)(now - span.Created).TotalSeconds,
+                    timeUntilExpirationSeconds = (int)(span.Expires - now).TotalSeconds,
+                    grantType = "playsportsbook",
+                },
+                currentServerTime = now,
+                siteExperienceServerTime = now,
+            });
+        }
+
+        private IdentityUser SessionUser(BackendRequest req)
+        {
+            var jws = req.Raw.Cookies["jws"]?.Value;
+            if (jws == null || !_sessions.TryGetValue(jws, out var userKey))
+                return null;
+            foreach (var user in IdentityUsers.Values)
+                if (user.UserKey == userKey)
+                    return user;
+            return null;
+        }
+
+        private BackendResponse WithJws(BackendResponse response, IdentityUser user)
+        {
+            string Encode(byte[] bytes) => Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            var header = Encode(Encoding.UTF8.GetBytes("{\"alg\":\"HS256\",\"typ\":\"JWT\"}"));
+            var payload = Encode(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new Dictionary<string, object>
+            {
+                ["unique_name"] = user.Username,
+                ["uk"] = user.UserKey,
+                ["email"] = user.Email,
+                ["vid"] = user.VisitorId,
+                ["iat"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+            })));
+            var signature = Encode(new HMACSHA256(_jwsKey).ComputeHash(Encoding.UTF8.GetBytes(header + "." + payload)));
+            var jws = header + "." + payload + "." + signature;
+            _sessions[jws] = user.UserKey;
+            response.Headers["Set-Cookie"] = "jws=" + jws + "; Path=/";
+            return response;
+        }
+
+        private static BackendResponse IdentityError(int status, string code, string message) =>
+            new BackendResponse { Status = status, Body = new { errorStatus = new { code, developerMessage = message } } };
+    }
+}
