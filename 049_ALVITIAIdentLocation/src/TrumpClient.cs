@@ -118,7 +118,7 @@ namespace ALVITIA.Ident.Location
             try
             {
                 response = await Get<LocationsResponse>(_networkEngine.Api, url,
-                        (int) TrumpClientEndpoints.SoftGeoLocationCheck, httpOptions: options, secure: true, authenticate:false)
+                        (int) TrumpClientEndpoints.SoftGeoLocationCheck, httpRequestOptions: options, secure: true, authenticate:false)
                     .ConfigureAwait(false);
             }
             catch (Exception e)
