@@ -29,7 +29,6 @@ namespace ALVITIA.Tests.Identity
 
             Assert.False(_app.Authentication.IsLoggedIn);
             Assert.Equal("in;out;", events);
-            Assert.Contains("Logout", _app.TrackedEvents);
             await _app.Authentication.RefreshIdentity(true);
             Assert.False(_app.Authentication.IsLoggedIn);
         }

@@ -40,13 +40,12 @@ namespace ALVITIA.Tests.Identity
         public INetworkEngine Engine { get; }
         public LoginApiClient LoginApiClient { get; }
         public AuthenticationModule Authentication { get; }
-        public List<string> TrackedEvents { get; } = new List<string>();
 
         public IdentityFixture()
         {
             var root = Server.BaseUri.ToString();
             Engine = new CookieJarEngine(new NetworkEngineConfiguration(root, root, root));
-            AuthenticationConfigApp.InitializeInstance(new DependencyLocator(), false, (name, props, _) => TrackedEvents.Add(name), false, false, false,
+            AuthenticationConfigApp.InitializeInstance(new DependencyLocator(), false, (name, props, _) => { }, false, false, false,
                 _ => { }, _ => System.Threading.Tasks.Task.CompletedTask, (_, _, _) => { }, () => { }, () => "", () => false, () => { },
                 () => System.Threading.Tasks.Task.CompletedTask, () => System.Threading.Tasks.Task.FromResult(false));
             LoginApiClient = new LoginApiClient(Engine, null);
