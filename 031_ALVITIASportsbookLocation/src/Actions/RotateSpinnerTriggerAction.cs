@@ -38,7 +38,7 @@ namespace ALVITIA.Sportsbook.Location.Actions
 						}
 						else
 						{
-							await sender.RotateTo(direction: i * 60, length: 250);
+							await sender.RotateTo(rotation: i * 60, length: 250);
 						}
 					}
 				}
