@@ -96,7 +96,12 @@ namespace ALVITIA.Ident.Native.Authentication
             SetIdentity(string.IsNullOrEmpty(jws) ? null : JwsDecoder.Decode(jws));
         }
 
-        public void TrackEvent(string name, Dictionary<string, object> properties)
+        public void TrackEvent(object sender, Tuple<string, IDictionary<string, object>> nameAndProperties)
+        {
+            TrackEvent(nameAndProperties.Item1, new Dictionary<string, object>(nameAndProperties.Item2));
+        }
+
+        private void TrackEvent(string name, Dictionary<string, object> properties)
         {
             AuthenticationConfigApp.Instance?.TrackEvent?.Invoke(name, properties, false);
         }

@@ -25,6 +25,9 @@ namespace ALVITIA.Ident.Native.Authentication
         Task LogoutAsync(string context, Dictionary<string, object> args, bool silentLogout, LogoutReasonEnum reason);
         Task SoftLogoutAsync(string context, Dictionary<string, object> args, LogoutReasonEnum reason);
         Task RefreshIdentity(bool refreshJws);
-        void TrackEvent(string name, Dictionary<string, object> properties);
+        /// <summary>
+        /// Tracks the named event with its properties; shaped as an event handler.
+        /// </summary>
+        void TrackEvent(object sender, Tuple<string, IDictionary<string, object>> nameAndProperties);
     }
 }

@@ -5,6 +5,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using Xamarin.Forms;
 using System.Linq;
 using ALVITIA.Native.Misc;
+using ALVITIA.Ident.Native.Authentication.Misc;
 namespace ALVITIA.Ident.Native.Authentication.ViewModels
 {
 /// <summary>
