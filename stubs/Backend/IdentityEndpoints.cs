@@ -28,6 +28,9 @@ namespace ALVITIA.Backend
             ["demo"] = new IdentityUser { Username = "demo", Password = "Passw0rd1", UserKey = "uk-1001", Email = "demo@example.test", VisitorId = "vid-1001" },
         };
 
+        /// <summary>Users (by username) whose play-time limit is reached: no play span is granted.</summary>
+        public HashSet<string> PlayLimitReachedUsers { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
         /// <summary>How long a new or extended play span lasts.</summary>
         public TimeSpan PlaySpanDuration { get; set; } = TimeSpan.FromMinutes(30);
 
@@ -72,6 +75,8 @@ namespace ALVITIA.Backend
                 var user = SessionUser(req);
                 if (user == null)
                     return IdentityError(401, "NotLoggedIn", "no session");
+                if (PlayLimitReachedUsers.Contains(user.Username))
+                    return IdentityError(403, "PlayTimeLimitReached", "the play-time limit is reached");
                 var key = Guid.NewGuid().ToString("N");
                 var now = DateTime.UtcNow;
                 _playSpans[key] = (user.UserKey, now, now + PlaySpanDuration);

@@ -1,7 +1,8 @@
 using System;
 using System.Threading.Tasks;
+using ALVITIA.Identity.PlaySpans;
 using ALVITIA.Identity.PlaySpans.Api;
-using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Misc;
 using Xunit;
 
 namespace ALVITIA.Tests.Identity
@@ -9,6 +10,12 @@ namespace ALVITIA.Tests.Identity
     public class PlaySpanTests : IDisposable
     {
         private readonly IdentityFixture _app = new IdentityFixture();
+        private readonly PlaySpanModule _module;
+
+        public PlaySpanTests()
+        {
+            _module = new PlaySpanModule(new PlaySpanApiClient(_app.Engine, null));
+        }
 
         public void Dispose() => _app.Dispose();
 
@@ -16,33 +23,49 @@ namespace ALVITIA.Tests.Identity
         public async Task PlaySpanIsCreatedExtendedAndVerifiedForTheSignedInUser()
         {
             await _app.Authentication.LoginAsync("demo", "Passw0rd1");
-            var client = new PlaySpanApiClient(_app.Engine, null);
+            PlaySpan created = null;
+            var heartbeats = 0;
+            _module.SessionPlaySpanCreated += (s, span) => created = span;
+            _module.Heartbeat += (s, e) => heartbeats++;
 
-            var created = await client.CreatePlaySpan("Login");
-            var key = created.PlaySpan.ClientKey;
-            Assert.True(created.PlaySpan.HasSportsbookGrant);
-            Assert.InRange(created.PlaySpan.TimeUntilExpirationSeconds, 1700, 1800);
+            Assert.Equal(GamingTaskEnum.Complete, await _module.UpdateUserSession("Login"));
+            Assert.Same(created, _module.Playspan);
+            Assert.InRange(created.TimeUntilExpirationSeconds, 1700, 1800);
+            Assert.InRange(_module.UTCServerTime.Value, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
 
             _app.Server.PlaySpanDuration = TimeSpan.FromHours(1);
-            var extended = await client.ExtendPlaySpan(key, "Heartbeat");
-            Assert.Equal(key, extended.PlaySpan.ClientKey);
-            Assert.InRange(extended.PlaySpan.TimeUntilExpirationSeconds, 3500, 3600);
+            var (extended, extendedOk) = await _module.VerifyPlayspan(true, "Heartbeat");
+            Assert.True(extendedOk);
+            Assert.Equal(created.ClientKey, extended.PlaySpan.ClientKey);
+            Assert.InRange(_module.Playspan.TimeUntilExpirationSeconds, 3500, 3600);
 
-            var verified = await client.VerifyPlaySpan(key);
-            Assert.Equal(key, verified.PlaySpan.ClientKey);
-            Assert.True(verified.CurrentServerTime > DateTime.UtcNow.AddMinutes(-1));
+            var (_, verifiedOk) = await _module.VerifyPlayspan(false, "Resume");
+            Assert.True(verifiedOk);
+            Assert.Equal(2, heartbeats);
         }
 
         [Fact]
-        public async Task ExpiredPlaySpanFailsVerificationAsTheCallerAsked()
+        public async Task LostPlaySpanIsClearedAndRecreatedAndAPlayLimitRestricts()
         {
             await _app.Authentication.LoginAsync("demo", "Passw0rd1");
-            var client = new PlaySpanApiClient(_app.Engine, null);
-            var key = (await client.CreatePlaySpan("Login")).PlaySpan.ClientKey;
-            _app.Server.ExpirePlaySpan(key);
+            await _module.UpdateUserSession("Login");
+            var first = _module.Playspan.ClientKey;
+            var cleared = false;
+            _module.SessionPlaySpanCleared += (s, e) => cleared = true;
 
-            Assert.Null(await client.VerifyPlaySpan(key, supressWebException: true));
-            await Assert.ThrowsAnyAsync<Exception>(() => client.ExtendPlaySpan(key, "Heartbeat"));
+            _app.Server.ExpirePlaySpan(first);
+            Assert.False((await _module.VerifyPlayspan(false, "Resume")).Item2);
+            Assert.True(cleared);
+            Assert.False(_module.HasPlayspan);
+            Assert.Equal(GamingTaskEnum.Restart, await _module.UpdateUserSession("Resume", doLogin: false));
+
+            Assert.Equal(GamingTaskEnum.Complete, await _module.UpdateUserSession("Resume"));
+            Assert.NotEqual(first, _module.Playspan.ClientKey);
+
+            _module.ClearCurrentPlaySpan();
+            _app.Server.PlayLimitReachedUsers.Add("demo");
+            Assert.Equal(GamingTaskEnum.RestrictedPlayLimit, await _module.UpdateUserSession("Login"));
+            Assert.True(_module.IsPlayspanRestricted);
         }
     }
 }

@@ -7,8 +7,9 @@ using ALVITIA.Native.Misc;
 namespace ALVITIA.Identity.PlaySpans.Api
 {
     /// <summary>
-    /// Creates, extends and verifies the user's play span on the secure users API. Failures come
-    /// back as null unless the caller asked for web exceptions.
+    /// Creates, extends and verifies the user's play span on the secure users API. A refused create
+    /// comes back with its error status; other failures come back as null unless the caller asked
+    /// for web exceptions.
     /// </summary>
     public class PlaySpanApiClient : BaseApiClient, IPlaySpanApiClient
     {
@@ -32,7 +33,7 @@ namespace ALVITIA.Identity.PlaySpans.Api
 
         public Task<PlaySpanResponse> CreatePlaySpan(string context, int retryAttempt = 0)
         {
-            return Send(() => Post<object, PlaySpanResponse>(_networkEngine.Secure, $"{playSpansURL}?context={context}&retryAttempt={retryAttempt}", new object(), (int)PlaySpanEndpoints.CreatePlaySpan), true);
+            return Send(() => Post<object, PlaySpanResponse>(_networkEngine.Secure, $"{playSpansURL}?context={context}&retryAttempt={retryAttempt}", new object(), (int)PlaySpanEndpoints.CreatePlaySpan, new HttpRequestOptions { ThrowOnError = false }), true);
         }
 
         public Task<PlaySpanResponse> ExtendPlaySpan(string playSpanClientKey, string context, bool supressWebException = false, int retryAttempt = 0)
