@@ -24,6 +24,9 @@ namespace Rg.Plugins.Popup.Pages
         public static readonly BindableProperty BackgroundInputTransparentProperty =
             BindableProperty.Create(nameof(BackgroundInputTransparent), typeof(bool), typeof(PopupPage), false);
 
+        /// <summary>Back is not handled by the popup itself: the popup stack closes it.</summary>
+        protected override bool OnBackButtonPressed() => false;
+
         public bool IsAnimationEnabled
         {
             get => (bool)GetValue(IsAnimationEnabledProperty);
