@@ -3,8 +3,13 @@ using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Gaming.ProductConfig.ProductConfigurations;
+using ALVITIA.Inf.Native.Misc;
+using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Inf.Native.Networking;
 using Newtonsoft.Json;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
@@ -81,6 +86,34 @@ namespace ALVITIA.Tests.Native
             Assert.False(await ProductConfigurationModule.GetProductConfigsAsync(engine, "D"));
             Assert.Equal("Ontario", ProductConfigurationModule.ActiveProductConfig.SiteName);
             Assert.Equal(2, ProductConfigurationModule.SiteExperienceToProductConfiguration.Count);
+        }
+    
+
+        [Fact]
+        public async Task DaemonLoadsTheConfigWhenANativeModalAppearsAndStopsWhenItCloses()
+        {
+            StubPlatform.Init();
+            var app = StubPlatform.Invoke(() => new Application());
+            var client = DispatchProxy.Create<IHttpClient, FakeJsonClient>();
+            var fakeClient = (FakeJsonClient)(object)client;
+            fakeClient.Payload = Configs.Replace("Ontario", "Ontario (daemon)");
+            var engine = DispatchProxy.Create<IGamingNetworkEngine, FakeEngine>();
+            ((FakeEngine)(object)engine).Other = client;
+            ProductConfigurationModule.ProductConfigApiEndpoint = Endpoint;
+            ProductConfigurationModule.DefaultSiteExperience = "CA-ON-SB";
+
+            var daemon = new ProductConfigDaemon(engine);
+            Assert.Null(fakeClient.RequestedPath);
+
+            SafeMessagingCenter.Send(app, MessagingCenterKeys.NativeModalWillAppear.ToString());
+            for (var i = 0; i < 100 && fakeClient.RequestedPath == null; i++)
+                await Task.Delay(20);
+
+            Assert.Equal(Endpoint, fakeClient.RequestedPath);
+            Assert.Equal("Ontario (daemon)", ProductConfigurationModule.ActiveProductConfig.SiteName);
+            SafeMessagingCenter.Send(app, MessagingCenterKeys.NativeModalWillDisappear.ToString());
+            SafeMessagingCenter.Unsubscribe<Application>(daemon, MessagingCenterKeys.NativeModalWillAppear.ToString());
+            SafeMessagingCenter.Unsubscribe<Application>(daemon, MessagingCenterKeys.NativeModalWillDisappear.ToString());
         }
     }
 }

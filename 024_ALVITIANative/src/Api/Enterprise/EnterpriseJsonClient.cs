@@ -1,4 +1,5 @@
 using ALVITIA.Inf.Native.Networking;
+using HttpRequestOptions = ALVITIA.Inf.Native.Networking.HttpRequestOptions;
 using ALVITIA.Native.Interfaces;
 using System;
 using System.Linq;

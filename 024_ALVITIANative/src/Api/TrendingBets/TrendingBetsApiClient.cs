@@ -68,7 +68,7 @@ namespace ALVITIA.Native.Api.TrendingBets
                 var route = $"{TRENDING_BASE}/{SPLITS_ROUTE}/{eventGroupId}.json?includeOdds=false&limit=16";
                 var trendingEventWrapper = await Get<EventWrapper>(_networkEngine.Api, route,
                     (int) TrendingBetsEndpoints.GetBettingSplits,
-                    options: new HttpRequestOptions
+                    httpRequestOptions: new HttpRequestOptions
                     {
                         ThrowOnError = false,
                         Timeout = System.TimeSpan.FromSeconds(1)
@@ -88,7 +88,7 @@ namespace ALVITIA.Native.Api.TrendingBets
             try
             {
                 var route = $"{TRENDING_BASE}/{EVENTS_ROUTE}?eventGroupId={eventGroupId}{CreateTrendingParameters()}";
-                return await this.Get<TrendingEventWrapper>(this._networkEngine.Api, route, (int)TrendingBetsEndpoints.GetTrendingEventsByLeague, options: new HttpRequestOptions()
+                return await this.Get<TrendingEventWrapper>(this._networkEngine.Api, route, (int)TrendingBetsEndpoints.GetTrendingEventsByLeague, httpRequestOptions: new HttpRequestOptions()
                 {
                     ThrowOnError = false
                 });
@@ -104,7 +104,7 @@ namespace ALVITIA.Native.Api.TrendingBets
             try
             {
                 var route = $"{TRENDING_BASE}/{EVENTS_ROUTE}?marketType={marketType}{CreateTrendingParameters()}";
-                return await this.Get<TrendingEventWrapper>(this._networkEngine.Api, route, (int)TrendingBetsEndpoints.GetTrendingEventsByMarketType, options: new HttpRequestOptions()
+                return await this.Get<TrendingEventWrapper>(this._networkEngine.Api, route, (int)TrendingBetsEndpoints.GetTrendingEventsByMarketType, httpRequestOptions: new HttpRequestOptions()
                 {
                     ThrowOnError = false
                 });

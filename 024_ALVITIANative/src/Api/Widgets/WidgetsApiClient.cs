@@ -1,7 +1,6 @@
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Inf.Native.Logging;
 using ALVITIA.Native.Api.Widgets.Contracts;
 using System;
 using System.Threading.Tasks;
@@ -12,7 +11,6 @@ using Newtonsoft.Json;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Services;
 using ALVITIA.Inf.Native.Services.Render.Contracts;
-using ALVITIA.Inf.Native.Logging;
 using ALVITIA.Inf.Native.Connections;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Native.Utilities.Features;
