@@ -9,9 +9,6 @@ using ALVITIA.Gaming.Networking;
 using System.Net.Http;
 using Newtonsoft.Json;
 using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Native.Services;
-using ALVITIA.Inf.Native.Services.Render.Contracts;
-using ALVITIA.Inf.Native.Connections;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Native.Utilities.Features;
 namespace ALVITIA.Native.Api.Widgets

@@ -1,4 +1,3 @@
-using ALVITIA.Native.Services;
 using ALVITIA.Native.TemplateSelectors;
 using System.Linq;
 using Xamarin.Forms;

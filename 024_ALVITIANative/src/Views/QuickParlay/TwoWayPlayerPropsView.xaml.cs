@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Native.Services;
 using ALVITIA.Native.Enums;
 
 namespace ALVITIA.Native.Views.QuickParlay
