@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Native.Arena
 {
-    [XamlFilePath("Arena/Buttons/ButtonStyles.xaml")]
     public partial class ButtonStyles : ResourceDictionary
     {
         /// <summary>

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Native.Arena
 {
-    [XamlFilePath("Arena/LabelStyles.xaml")]
     public partial class LabelStyles : ResourceDictionary
     {
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Inf.Native.Logging;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.Model.Common.Headshots.Media;

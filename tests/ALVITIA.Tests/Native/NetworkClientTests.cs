@@ -1,0 +1,108 @@
+using System;
+using System.Threading.Tasks;
+using ALVITIA.Backend;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Native;
+using ALVITIA.Native.Api.Dashes;
+using ALVITIA.Native.Api.Enterprise;
+using ALVITIA.Native.Api.TrendingBets;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Utilities;
+using Xunit;
+
+namespace ALVITIA.Tests.Native
+{
+    /// <summary>
+    /// The gaming network engine pointed at the backend replacement by its environment setting, and
+    /// the clients built on it.
+    /// </summary>
+    public class NetworkClientTests : IDisposable
+    {
+        /// <summary>An engine as the app's platform engines write it, with no native cookie store.</summary>
+        private class LocalGamingNetworkEngine : GamingNetworkEngine
+        {
+            public LocalGamingNetworkEngine() : base(new EnterpriseJsonClientFactory())
+            {
+            }
+
+            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new LocalApiClient(configuration);
+
+            protected override NativeCookie NativeCookieValue => null;
+
+            public override void SetNativeCookiesForUri(string domain)
+            {
+            }
+
+            protected override void SetNativeCookieForUri(string name, string value, string domain)
+            {
+            }
+
+            protected override void DeleteNativeCookie(string name, string domain)
+            {
+            }
+
+            private class LocalApiClient : ApiClient
+            {
+                public LocalApiClient(IApiClientConfiguration configuration) : base(configuration)
+                {
+                }
+
+                protected override ApiClient CreateExclusiveClient() => new LocalApiClient(_configuration);
+
+                protected override IApiCookieManager CreateCookieManager() => new EmptyCookieManager();
+            }
+        }
+
+        private class SessionTokenProvider : IEnterpriseJWTProvider
+        {
+            public string Token;
+            public event EventHandler<string> TokenCreated;
+            public event EventHandler TokenDeleted;
+            public Task<string> GetToken(bool forceRefresh = false) => Task.FromResult(Token);
+        }
+
+        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly SessionTokenProvider _tokens = new SessionTokenProvider();
+        private readonly LocalGamingNetworkEngine _engine;
+
+        public NetworkClientTests()
+        {
+            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
+            var locator = new DependencyLocator();
+            locator.RegisterSingle<IEnterpriseJWTProvider>(_tokens);
+            NativeApp.InitializeInstance(locator, () => "US-NJ");
+            _engine = new LocalGamingNetworkEngine();
+            var local = _backend.BaseUri.ToString();
+            _engine.Configure(new NetworkEngineConfiguration(local, local, local));
+        }
+
+        public void Dispose() => _backend.Dispose();
+
+        [Fact]
+        public async Task EnterpriseClientSendsTheSessionsBearerToken()
+        {
+            var client = (IHttpClient)_engine.EnterpriseSafeHarborApi;
+
+            _tokens.Token = "token-ada";
+            var user = await client.GetAsync<UserInfoResponse>("dashes/v1/users/me/platforms/native/dashes/home?Format=json");
+            Assert.Equal(1001, user.UserId);
+            Assert.Equal(125.50m, user.AccountBalance);
+
+            _tokens.Token = null;
+            var status = await client.GetAsyncWithStatusCode<UserInfoResponse>("dashes/v1/users/me/platforms/native/dashes/home?Format=json", new HttpRequestOptions { ThrowOnError = false });
+            Assert.Equal(System.Net.HttpStatusCode.Unauthorized, status.Item2);
+        }
+
+        [Fact]
+        public async Task TrendingBetCountComesFromTheEnginesApi()
+        {
+            var trending = new TrendingBetsApiClient(_engine, null);
+
+            Assert.Equal(3, (await trending.GetTrendingBetCount("P-100")).BetCount);
+            Assert.Equal(0, (await trending.GetTrendingBetCount("P-999")).BetCount);
+            Assert.Contains("GET /trending/v1/trending/bets/parlays/count", _backend.Received);
+        }
+    }
+}
