@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
 using Label = ALVITIA.Native.Arena.Label;
+using Button = Xamarin.Forms.Button;
 using Xamarin.Forms;
 
 namespace ALVITIA.Native.Views

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using ALVITIA.Native.Arena;
 using Label = ALVITIA.Native.Arena.Label;
+using Button = Xamarin.Forms.Button;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
 
