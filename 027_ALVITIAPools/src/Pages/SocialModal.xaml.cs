@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Gaming;
-using ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native.Interfaces;

@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.App;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Api;

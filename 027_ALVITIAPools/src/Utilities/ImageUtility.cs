@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using SkiaSharp;
 using Xamarin.Forms;

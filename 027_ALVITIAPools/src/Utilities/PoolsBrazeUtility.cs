@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALVITIA.Gaming.App;
 using FendeFen.EventTracker.DependencyServices;
 
 namespace ALVITIA.Pools.Utilities

@@ -1,7 +1,6 @@
 namespace ALVITIA.Pools.ViewModels
 {
     using ALVITIA.Gaming;
-    using ALVITIA.Gaming.App;
     using ALVITIA.Gaming.Models;
     using ALVITIA.Gaming.Utilities;
     using ALVITIA.Inf.Native.Interfaces;

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ALVITIA.Gaming.App;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Gaming.Formatters;
 using Xamarin.Forms;

@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.Api.MarketingOfferApi;
-using ALVITIA.Gaming.App;
 using ALVITIA.Gaming.DependencyServices;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Repositories;

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;

@@ -1,5 +1,4 @@
 using System;
-using ALVITIA.Gaming.App;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
