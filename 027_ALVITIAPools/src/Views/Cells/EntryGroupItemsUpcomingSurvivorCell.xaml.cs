@@ -1,6 +1,5 @@
 using ALVITIA.Gaming.TwinTechs;
 using ALVITIA.Gaming.TwinTechs.Controls;
-using ALVITIA.Pools.Controls;
 using ALVITIA.Pools.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,6 @@
 using ALVITIA.Gaming.TwinTechs;
 using ALVITIA.Gaming.TwinTechs.Controls;
 using ALVITIA.Pools;
-using ALVITIA.Pools.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.TwinTechs.Controls;
-using ALVITIA.Pools.Views.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
