@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Gaming;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native.Interfaces;

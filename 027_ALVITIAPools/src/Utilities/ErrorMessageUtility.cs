@@ -1,3 +1,4 @@
+using static ALVITIA.Gaming.App;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Api;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using SkiaSharp;
 using Xamarin.Forms;

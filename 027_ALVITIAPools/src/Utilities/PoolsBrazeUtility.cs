@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using static ALVITIA.Gaming.App;
 using FendeFen.EventTracker.DependencyServices;
 
 namespace ALVITIA.Pools.Utilities

@@ -1,6 +1,7 @@
 namespace ALVITIA.Pools.ViewModels
 {
     using ALVITIA.Gaming;
+    using static ALVITIA.Gaming.App;
     using ALVITIA.Gaming.Models;
     using ALVITIA.Gaming.Utilities;
     using ALVITIA.Inf.Native.Interfaces;

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Gaming.Formatters;
 using Xamarin.Forms;

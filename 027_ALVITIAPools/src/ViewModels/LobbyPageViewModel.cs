@@ -1,4 +1,5 @@
 using ALVITIA.Gaming.Api.MarketingOfferApi;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Gaming.DependencyServices;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Repositories;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;

@@ -1,4 +1,5 @@
 using System;
+using static ALVITIA.Gaming.App;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
