@@ -16,7 +16,7 @@ namespace ALVITIA.Mocks.Betting.Bookie
     /// </summary>
     public class MockBookieApiClient : IBookieApiClient
     {
-        public async Task<BetHistoryResponse> GetBetHistory(int numberOfBets = 50, BetHistoryType types = BetHistoryType.All, DateTime? startDate = null, bool kambiOnlyMode = false, int retryCount = 0)
+        public async Task<BetHistoryResponse> GetBetHistory(int numberOfBets = 50, BetHistoryType types = BetHistoryType.all, DateTime? startDate = null, bool kambiOnlyMode = false, int retryCount = 0)
         {
             // Delay scales with the requested count to imitate load time, e.g. 50 bets wait 200
             // ms.
@@ -26,14 +26,8 @@ namespace ALVITIA.Mocks.Betting.Bookie
 
             switch (types)
             {
-                case BetHistoryType.All:
+                case BetHistoryType.all:
                     fileName = "BetHistoryAll";
-                    break;
-                case BetHistoryType.Wagers:
-                    fileName = "WillsSingles";
-                    break;
-                case BetHistoryType.DailyDfs:
-                    fileName = "DHDSingles";
                     break;
                 default:
                     break;

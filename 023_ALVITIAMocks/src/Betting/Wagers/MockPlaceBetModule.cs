@@ -10,12 +10,12 @@ namespace ALVITIA.Mocks.Betting.Wagers
     public class MockPlaceBetModule : IPlaceBetModule, IBettingPermissionsModule
     {
         /// <summary>
-        /// The arguments are ignored, so every login flow type gets Granted.
+        /// The arguments are ignored, so every login flow type gets None (no restriction).
         /// </summary>
         public Task<BetPlacementRestriction> CheckForBetPlacementRestriction(
             string loginFlowType, bool shouldBeLoggedInAtStart = false, bool requiresThirdPartyAuth = true)
         {
-            return Task.FromResult(BetPlacementRestriction.Granted);
+            return Task.FromResult(BetPlacementRestriction.None);
         }
 
         /// <summary>

@@ -482,6 +482,53 @@ namespace ALVITIA.Mocks.Betting.Wagers
                 return null;
             }
         }
+        public Task<CalculateBetsResponse> CachedWidgetCalculateBets(CalculateBetsRequest request)
+        {
+            return CalculateBets(request, CalculateBetsCaller.BetSlipState_AddMultiplePicksAtOnce, false);
+        }
+
+        public Task<CalculateBetsResponse> CachedWidgetCalculateBetsSGPx(CalculateBetsRequest request)
+        {
+            return CalculateBets(request, CalculateBetsCaller.BetSlipState_AddMultiplePicksAtOnce, false);
+        }
+
+        public Task<PlaceBetResponse> AcceptPurchase(string purchaseId, string newOfferId)
+        {
+            return Task.FromResult(GetMockResponse<MockPlaceBetResponses>("BetPlacementResponses").MockBets[0]);
+        }
+
+        public Task<PlaceBetResponse> RejectPurchase(string purchaseId)
+        {
+            return Task.FromResult(new PlaceBetResponse());
+        }
+
+        public Task<EnterpriseJWT> GenerateEnterpriseJWT()
+        {
+            return Task.FromResult(new EnterpriseJWT { Token = "mock-enterprise-token", ExpiresInSeconds = 3600 });
+        }
+
+        public Task<EnterpriseJWT> GenerateAnonymousEnterpriseJWT()
+        {
+            return Task.FromResult(new EnterpriseJWT { Token = "mock-anonymous-token", ExpiresInSeconds = 3600 });
+        }
+
+        public Task<CashOutOperationResponse> AcceptCashoutNewOffer(AcceptCashoutNewOfferRequest request)
+        {
+            return Task.FromResult(new CashOutOperationResponse
+            {
+                Status = "Accepted",
+                CashOutOperation = new CashOutOperation { CashOutInformation = new CashOutInformation { BetId = request.BetId } }
+            });
+        }
+
+        public Task<CashOutOperationResponse> DeclineCashoutNewOffer(DeclineCashoutNewOfferRequest request)
+        {
+            return Task.FromResult(new CashOutOperationResponse
+            {
+                Status = "Declined",
+                CashOutOperation = new CashOutOperation { CashOutInformation = new CashOutInformation { BetId = request.BetId } }
+            });
+        }
         #endregion
     }
 }
