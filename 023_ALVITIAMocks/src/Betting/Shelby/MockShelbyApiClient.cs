@@ -8,11 +8,6 @@ using System.Threading.Tasks;
 
 namespace ALVITIA.Mocks.Betting.Shelby
 {
-    /// <summary>
-    /// Type argument for GetParsedMockData; holds no members.
-    /// </summary>
-    public class MockJSONDummy { }
-    
     public class MockShelbyApiClient : IShelbyApiClient
     {
         /// <summary>

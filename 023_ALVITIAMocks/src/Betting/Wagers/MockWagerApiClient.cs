@@ -5,6 +5,7 @@ using ALVITIA.Mocks.Betting.Shelby;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace ALVITIA.Mocks.Betting.Wagers
@@ -235,7 +236,7 @@ namespace ALVITIA.Mocks.Betting.Wagers
             }
             else if (IsSameGameParlayBet)
             {
-                if (CalculateBetsResponse == CalculateBetsResponseStatus.Accepted)
+                if (CalculateBetsResponse == CalculateBetsResponseStatus.Regular)
                 {
                     var mockCalculatesSGP = GetMockResponse<MockCalculateBetsResponses>("CalculateBetSGPResponse");
 
@@ -529,6 +530,8 @@ namespace ALVITIA.Mocks.Betting.Wagers
                 CashOutOperation = new CashOutOperation { CashOutInformation = new CashOutInformation { BetId = request.BetId } }
             });
         }
+        public Selection[] RemoveDuplicateSelections(Selection[] inputSelections) =>
+            inputSelections?.Distinct().ToArray();
         #endregion
     }
 }

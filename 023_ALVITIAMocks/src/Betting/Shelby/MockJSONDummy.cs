@@ -1,0 +1,7 @@
+namespace ALVITIA.Mocks.Betting.Shelby
+{
+    /// <summary>
+    /// Type argument for GetParsedMockData; holds no members.
+    /// </summary>
+    public class MockJSONDummy { }
+}
