@@ -6,12 +6,12 @@ using ALVITIA.Wallets.WalletSDK.Interfaces;
 namespace ALVITIA.Storybook.Dependencies
 {
     /// <summary>
-    /// Every funds check resolves at once to Cancel, so flows that lack funds stop there. The
+    /// Every funds check resolves at once to Cancelled, so flows that lack funds stop there. The
     /// deposit event is never raised.
     /// </summary>
     public class StorybookNotEnoughFundsHelper : INotEnoughFundsHelper
     {
-        private NotEnoughFundsResult NotEnoughFundsResult { get; } = NotEnoughFundsResult.Cancel;
+        private NotEnoughFundsResult NotEnoughFundsResult { get; } = NotEnoughFundsResult.Cancelled;
         public Task<NotEnoughFundsResult> HandleNotEnoughFundsSportsbookAsync(decimal wager, bool shouldIncludeClientCheck, EventHandler goToDepositEvent)
         {
             return Task.FromResult(NotEnoughFundsResult);

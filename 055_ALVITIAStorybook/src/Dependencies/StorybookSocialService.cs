@@ -38,11 +38,11 @@ namespace ALVITIA.Storybook.Dependencies
 
         /// <summary>
         /// Returns false, so callers treat the display option as unset. The out value is filled
-        /// with Mine only because an out parameter must be assigned.
+        /// with None only because an out parameter must be assigned.
         /// </summary>
         public bool TryGetDisplayOption(out SocialDisplayOptions socialDisplayOptions)
         {
-            socialDisplayOptions = SocialDisplayOptions.Mine;
+            socialDisplayOptions = SocialDisplayOptions.None;
             return false;
         }
 
