@@ -1,21 +1,16 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace ALVITIA.Casino.ViewModels.BaseViewModels
 {
     /// <summary>
-    /// Base of the casino's view models: property change notification, a busy flag and a title
-    /// that subclasses may override, and the dispose pattern.
+    /// Base of the casino's view models: the app's property change notification, plus a busy flag
+    /// and a title that subclasses may override, and the dispose pattern.
     /// </summary>
-    public class BaseViewModel : INotifyPropertyChanged, IDisposable
+    public class BaseViewModel : ALVITIA.Inf.Native.ViewModels.BaseViewModel, IDisposable
     {
         private bool _isBusy;
         private string _title;
         private bool _disposed;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual bool IsBusy
         {
@@ -27,23 +22,6 @@ namespace ALVITIA.Casino.ViewModels.BaseViewModels
         {
             get => _title;
             set => SetProperty(ref _title, value);
-        }
-
-        /// <summary>Sets the field and raises PropertyChanged (then onChanged) only when the value differs.</summary>
-        protected bool SetProperty<T>(ref T field, T newValue, [CallerMemberName] string propertyName = "", Action onChanged = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, newValue))
-                return false;
-
-            field = newValue;
-            onChanged?.Invoke();
-            OnPropertyChanged(propertyName);
-            return true;
-        }
-
-        public virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         public void Dispose()
