@@ -13,22 +13,6 @@ namespace ALVITIA.Tests.Betting
 {
     public class WagerApiClientTests : IDisposable
     {
-        private class Engine : NetworkEngine
-        {
-            public Engine(NetworkEngineConfiguration configuration) : base(configuration) { }
-
-            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new Client(configuration, false);
-        }
-
-        private class Client : ApiClient
-        {
-            public Client(IApiClientConfiguration configuration, bool exclusive) : base(configuration, exclusive) { }
-
-            protected override ApiClient CreateExclusiveClient() => new Client(_configuration, true);
-
-            protected override IApiCookieManager CreateCookieManager() => null;
-        }
-
         /// <summary>The gaming engine's bet placement host is the engine's Api client.</summary>
         public class GamingEngine : DispatchProxy
         {
@@ -49,7 +33,7 @@ namespace ALVITIA.Tests.Betting
         {
             var root = _backend.BaseUri.ToString();
             var engine = DispatchProxy.Create<IGamingNetworkEngine, GamingEngine>();
-            ((GamingEngine)(object)engine).Engine = new Engine(new NetworkEngineConfiguration(root, root, root));
+            ((GamingEngine)(object)engine).Engine = new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root));
             _client = new WagerApiClient(engine, null);
         }
 

@@ -12,22 +12,6 @@ namespace ALVITIA.Tests.Foundation
 {
     public class NetworkEngineTests : IDisposable
     {
-        private class Engine : NetworkEngine
-        {
-            public Engine(NetworkEngineConfiguration configuration) : base(configuration) { }
-
-            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new Client(configuration, false);
-        }
-
-        private class Client : ApiClient
-        {
-            public Client(IApiClientConfiguration configuration, bool exclusive) : base(configuration, exclusive) { }
-
-            protected override ApiClient CreateExclusiveClient() => new Client(_configuration, true);
-
-            protected override IApiCookieManager CreateCookieManager() => null;
-        }
-
         public class Order
         {
             public int Id { get; set; }
@@ -50,7 +34,7 @@ namespace ALVITIA.Tests.Foundation
 
         public void Dispose() => _listener.Close();
 
-        private Engine CreateEngine() => new Engine(new NetworkEngineConfiguration(_root + "api/", _root + "secure/", _root + "legacy/"));
+        private TestNetworkEngine CreateEngine() => new TestNetworkEngine(new NetworkEngineConfiguration(_root + "api/", _root + "secure/", _root + "legacy/"));
 
         /// <summary>Answers one request with the given status and body, returning what was asked.</summary>
         private async Task<(string Method, string Path, string Body)> AnswerAsync(int status, string body, string cookie = null)

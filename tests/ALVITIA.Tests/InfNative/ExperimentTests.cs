@@ -9,22 +9,6 @@ namespace ALVITIA.Tests.InfNative
 {
     public class ExperimentTests : IDisposable
     {
-        private class Engine : NetworkEngine
-        {
-            public Engine(NetworkEngineConfiguration configuration) : base(configuration) { }
-
-            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new Client(configuration, false);
-        }
-
-        private class Client : ApiClient
-        {
-            public Client(IApiClientConfiguration configuration, bool exclusive) : base(configuration, exclusive) { }
-
-            protected override ApiClient CreateExclusiveClient() => new Client(_configuration, true);
-
-            protected override IApiCookieManager CreateCookieManager() => null;
-        }
-
         private readonly LocalServer _server = new LocalServer();
 
         public void Dispose() => _server.Dispose();
@@ -35,7 +19,7 @@ namespace ALVITIA.Tests.InfNative
         [Fact]
         public async Task ModuleBuildsAssignmentsFromTheMappingAndPostsATouch()
         {
-            var engine = new Engine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
+            var engine = new TestNetworkEngine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
             var module = new ExperimentModule(null, engine);
 
             var mapping = module.SetExperimentMappings("nj");
@@ -58,7 +42,7 @@ namespace ALVITIA.Tests.InfNative
         [Fact]
         public async Task FailedMappingDownloadLeavesAssignmentsEmpty()
         {
-            var engine = new Engine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
+            var engine = new TestNetworkEngine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
             var module = new ExperimentModule(null, engine);
 
             var mapping = module.SetExperimentMappings("nj");

@@ -14,25 +14,12 @@ namespace ALVITIA.Tests.Poker
     /// </summary>
     public class PokerBackendEngine : DispatchProxy
     {
-        private class Engine : NetworkEngine
-        {
-            public Engine(NetworkEngineConfiguration configuration) : base(configuration) { }
-            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new Client(configuration, false);
-        }
-
-        private class Client : ApiClient
-        {
-            public Client(IApiClientConfiguration configuration, bool exclusive) : base(configuration, exclusive) { }
-            protected override ApiClient CreateExclusiveClient() => new Client(_configuration, true);
-            protected override IApiCookieManager CreateCookieManager() => null;
-        }
-
-        private Engine _engine;
+        private TestNetworkEngine _engine;
 
         public static IGamingNetworkEngine Create(Uri root)
         {
             var proxy = DispatchProxy.Create<IGamingNetworkEngine, PokerBackendEngine>();
-            ((PokerBackendEngine)(object)proxy)._engine = new Engine(new NetworkEngineConfiguration(root.ToString(), root.ToString(), root.ToString()));
+            ((PokerBackendEngine)(object)proxy)._engine = new TestNetworkEngine(new NetworkEngineConfiguration(root.ToString(), root.ToString(), root.ToString()));
             return proxy;
         }
 

@@ -17,7 +17,7 @@ namespace ALVITIA.Tests.Sports
         {
             var root = backend.ToString();
             var engine = Create<IGamingNetworkEngine, SportsEngine>();
-            ((SportsEngine)(object)engine).Inner = new Engine(new NetworkEngineConfiguration(root, root, root));
+            ((SportsEngine)(object)engine).Inner = new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root));
             return engine;
         }
 
@@ -28,22 +28,6 @@ namespace ALVITIA.Tests.Sports
                 return Inner.Api;
             }
             return targetMethod.Invoke(Inner, args);
-        }
-
-        private class Engine : NetworkEngine
-        {
-            public Engine(NetworkEngineConfiguration configuration) : base(configuration) { }
-
-            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new Client(configuration, false);
-        }
-
-        private class Client : ApiClient
-        {
-            public Client(IApiClientConfiguration configuration, bool exclusive) : base(configuration, exclusive) { }
-
-            protected override ApiClient CreateExclusiveClient() => new Client(_configuration, true);
-
-            protected override IApiCookieManager CreateCookieManager() => null;
         }
     }
 }
