@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ALVITIA.AccountPlatform.StandIn;
 using ALVITIA.Gaming.ProductConfig.Utilities;
 using ALVITIA.Ident.Native.Authentication.Api;
 using ALVITIA.Ident.Native.Authentication.Contracts.Login;
@@ -29,5 +30,17 @@ namespace ALVITIA.Ident.Native.Authentication
         /// Tracks the named event with its properties; shaped as an event handler.
         /// </summary>
         void TrackEvent(object sender, Tuple<string, IDictionary<string, object>> nameAndProperties);
+        /// <summary>
+        /// Tracks how an account-platform SDK flow ended and where it was started.
+        /// </summary>
+        void TrackAPSDKEvent(AccountPlatformSValraNixResult result, APSDKEntryPoint entryPoint)
+        {
+            AuthenticationConfigApp.Instance?.TrackEvent?.Invoke("APSDK", new Dictionary<string, object>
+            {
+                { "EntryPoint", entryPoint.ToString() },
+                { "Result", result.Result.ToString() },
+                { "Error", result.Exception?.Message ?? result.Message }
+            }, false);
+        }
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using ALVITIA.Ident.Native.Authentication.Api;
 using ALVITIA.Ident.Native.Authentication.Contracts.Login;
 using ALVITIA.Ident.Native.Authentication.Contracts.Registration;
-using ALVITIA.Ident.Native.Authentication.Exceptions;
+
 using ALVITIA.Ident.Native.Authentication.ViewModels;
 using ALVITIA.Ident.Native.Authentication.Views;
 using ALVITIA.Inf.Native.Interfaces;
@@ -104,7 +104,7 @@ namespace ALVITIA.Ident.Native.Authentication
             // On failure an alert is shown but the code page is still pushed, with _strongAuthKey
             // null or kept from an earlier call.
             await StrongAuthEnrollNewDevice(_phoneNumber);
-            _strongAuthPageViewModel = new StrongAuthenticationViewModel(_navigationContext, hasSkipButton: false, phoneNumber: _phoneNumber, showUpdatePhoneButton: true);
+            _strongAuthPageViewModel = new StrongAuthenticationViewModel(_navigationContext, fromRecognizedDevices: false, phoneNumber: _phoneNumber, canEditPhoneNumber: true);
 
             var page = new StrongAuthenticationPage();
             NavigationPage.SetHasBackButton(page, false);

@@ -1,7 +1,7 @@
 using ALVITIA.Inf.Native.Interfaces;
 using System;
 using System.Threading.Tasks;
-using ALVITIA.Native.Misc;
+using ALVITIA.AccountPlatform.StandIn;
 using Xamarin.Forms;
 
 namespace ALVITIA.Ident.Native.Authentication

@@ -1,3 +1,4 @@
+using ALVITIA.Inf.Native.ViewModels;
 using Xamarin.Forms;
 
 namespace ALVITIA.Ident.Native.Authentication.ViewModels

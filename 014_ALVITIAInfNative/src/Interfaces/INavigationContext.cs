@@ -24,8 +24,8 @@ namespace ALVITIA.Inf.Native.Interfaces
         /// The bar colour falls back to the default when null; opening the modal and pushing the
         /// page can be animated separately.
         /// </summary>
-        Task PushIntoNavigationModal(Page page, bool modalAnimated, Color? barBackgroundColor = null, bool pushAnimated = true);
-        Task<Page> PopNavigationModal(bool animated);
+        Task PushIntoNavigationModal(Page page, bool modalAnimated = true, Color? barBackgroundColor = null, bool pushAnimated = true);
+        Task<Page> PopNavigationModal(bool animated = true);
         /// <summary>
         /// Shows the page modally inside a navigation page with a close button; see
         /// CloseOptionNavigationPage for how the alert and the close event are used.

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ALVITIA.Ident.Location.Helpers;
+
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Inf.Native.Utilities;

@@ -1,0 +1,35 @@
+using Xamarin.Forms;
+
+namespace ALVITIA.Ident.Native.Authentication.Views
+{
+    /// <summary>
+    /// The SMS code page: the code is typed into one entry and submits itself at six characters;
+    /// bound to a StrongAuthenticationViewModel.
+    /// </summary>
+    public class StrongAuthenticationPage : ContentPage
+    {
+        public StrongAuthenticationPage()
+        {
+            var header = new Label();
+            header.SetBinding(Label.TextProperty, "StrongAuthenticationHeader");
+            var instructions = new Label();
+            instructions.SetBinding(Label.TextProperty, "StrongAuthenticationInstructions");
+            var phoneNumber = new Label { AutomationId = "PhoneNumberLabel" };
+            phoneNumber.SetBinding(Label.TextProperty, "FormattedPhoneNumber");
+
+            var code = new Entry { AutomationId = "CodeEntry", Keyboard = Keyboard.Numeric };
+            code.SetBinding(Entry.TextProperty, "AuthenticationCodeText", BindingMode.TwoWay);
+            code.TextChanged += (s, e) => (BindingContext as ViewModels.StrongAuthenticationViewModel)?.AuthenticationCodeTextChangedCommand.Execute(null);
+
+            var resend = new Button { AutomationId = "ResendCodeButton" };
+            resend.SetBinding(Button.TextProperty, "ResendCodeButtonText");
+            resend.SetBinding(Button.CommandProperty, "ResendCodeCommand");
+
+            var changeNumber = new Button { AutomationId = "ChangePhoneNumberButton", Text = Strings.StrongAuthenticationChange };
+            changeNumber.SetBinding(Button.CommandProperty, "ChangePhoneNumberCommand");
+            changeNumber.SetBinding(IsVisibleProperty, "CanEditPhoneNumber");
+
+            Content = new StackLayout { Children = { header, instructions, phoneNumber, code, resend, changeNumber } };
+        }
+    }
+}
