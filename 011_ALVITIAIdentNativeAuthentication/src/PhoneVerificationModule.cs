@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ALVITIA.Ident.Native.Authentication.Api;
 using ALVITIA.Ident.Native.Authentication.Contracts.Login;
 using ALVITIA.Ident.Native.Authentication.Contracts.Registration;
-
 using ALVITIA.Ident.Native.Authentication.ViewModels;
 using ALVITIA.Ident.Native.Authentication.Views;
 using ALVITIA.Inf.Native.Interfaces;

@@ -7,7 +7,11 @@ namespace ALVITIA.Sportsbook.Location
 	{
 		Acknowledged,
 		Verified,
-		Restricted
+		Restricted,
+		/// <summary>
+		/// The name the poker gate uses for a verified location.
+		/// </summary>
+		Granted = Verified
 	}
 	
 	public interface IRestrictedLocationFlow

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.WebViewIntegration.Client.Contracts;
-using ALVITIA.Gaming.WebViewIntegration.Client.Misc;
 using ALVITIA.Ident.Location.Contracts;
 using ALVITIA.Ident.Location.Enums;
 using ALVITIA.Ident.Location.Interfaces;

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using Poker.Pages.Modals;
-using ALVITIA.Inf.Impl;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.Poker.Services;
 using ALVITIA.Poker.Tracking;
@@ -12,12 +10,10 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using ALVITIA.Inf.WebViewIntegration;
 using Governance = ALVITIA.Gaming.ProductConfig;
-using Environment = ALVITIA.Gaming.Networking.Wiseau.Environment;
 using Application = Xamarin.Forms.Application;
 using ALVITIA.Ident.Native.Authentication.Misc;
 using ALVITIA.Gaming.Networking;
 using System.Threading.Tasks;
-using ALVITIA.Inf.Impl.Constants;
 
 namespace ALVITIA.Poker.Pages
 {

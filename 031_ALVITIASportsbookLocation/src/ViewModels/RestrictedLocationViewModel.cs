@@ -1,7 +1,6 @@
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Sportsbook.Location.Misc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +15,6 @@ using ALVITIA.Ident.Location.Enums;
 using ALVITIA.Sportsbook.Location.Pages;
 using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Platform;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Ident.Location.Contracts;
 using ALVITIA.Inf.Native.Helpers;
@@ -174,7 +172,7 @@ namespace ALVITIA.Sportsbook.Location.ViewModels
         {
             // Tiny, Small and Medium get the larger sizes and Large the smaller ones; any other
             // size leaves every value at 0.
-            switch (DeviceUtil.GetDeviceSize(Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Height, Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Density))
+            switch (DeviceUtil.GetDeviceSize())
             {
                 case DeviceSize.Tiny:
                 case DeviceSize.Small:

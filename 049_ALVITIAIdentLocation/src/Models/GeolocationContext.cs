@@ -34,6 +34,30 @@ namespace ALVITIA.Ident.Location.Models
         /// <summary>
         /// Cancel button pressed
         /// </summary>
-        GeoCheckCancelled
+        GeoCheckCancelled,
+
+        /// <summary>
+        /// The names the other modules use: Verified and Valid for a verified location, Restricted
+        /// and NotVerified for a restricted one.
+        /// </summary>
+        Verified = VerifiedLocation,
+        Valid = VerifiedLocation,
+        Restricted = RestrictedLocation,
+        NotVerified = RestrictedLocation,
+
+        /// <summary>
+        /// A check forced from the restricted-location popup is running.
+        /// </summary>
+        RestrictedForcePopup,
+
+        /// <summary>
+        /// Restricted because blocked software or a blocked service was found.
+        /// </summary>
+        Blocked,
+
+        DoesNotExist,
+        NotFunday,
+        StateLineAllowedNative,
+        StateWholeSaleNative
     }
 }

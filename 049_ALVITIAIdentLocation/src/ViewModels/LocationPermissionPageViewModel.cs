@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
-
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Inf.Native.Utilities;
