@@ -20,12 +20,14 @@ namespace ALVITIA.Backend
             public string UserKey;
             public string Email;
             public string VisitorId;
+            public string Phone;
+            public bool PhoneVerified;
         }
 
         /// <summary>Seeded users by username.</summary>
         public Dictionary<string, IdentityUser> IdentityUsers { get; } = new Dictionary<string, IdentityUser>(StringComparer.OrdinalIgnoreCase)
         {
-            ["demo"] = new IdentityUser { Username = "demo", Password = "Passw0rd1", UserKey = "uk-1001", Email = "demo@example.test", VisitorId = "vid-1001" },
+            ["demo"] = new IdentityUser { Username = "demo", Password = "Passw0rd1", UserKey = "uk-1001", Email = "demo@example.test", VisitorId = "vid-1001", Phone = "+19785550100" },
         };
 
         /// <summary>Users (by username) whose play-time limit is reached: no play span is granted.</summary>
@@ -213,7 +215,19 @@ namespace ALVITIA.Backend
                     expiration,
                     recheckConfig = new { retryImmediately = false, geolocateInSeconds = (int)GeoClearanceLifetime.TotalSeconds - 60, bufferTimeSeconds = 60 },
                 });
-                response.Headers["Set-Cookie"] = $"gch={Guid.NewGuid():N}|{location}|{expiration.ToUnixTimeSeconds()}; Path=/";
+                var clearance = JsonConvert.SerializeObject(new
+                {
+                    id = Guid.NewGuid().ToString("N"),
+                    status = 1,
+                    location,
+                    siteExperience = location,
+                    expires = expiration,
+                    restricted = false,
+                    bufferTimeSeconds = 60,
+                    geolocateInSeconds = (int)GeoClearanceLifetime.TotalSeconds - 60,
+                });
+                response.Headers["Set-Cookie"] = $"gch={Guid.NewGuid():N}|{location}|{expiration.ToUnixTimeSeconds()}; Path=/, " +
+                    $"gch_sb={Convert.ToBase64String(Encoding.UTF8.GetBytes(clearance))}; Path=/";
                 return response;
             });
             Map("GET", "/geolocations/v1/locations", req =>
@@ -238,5 +252,102 @@ namespace ALVITIA.Backend
 
         private static BackendResponse GeoError(JObject body, string code, string message) =>
             BackendResponse.Ok(new { requestIdentifier = (string)body["requestIdentifier"], errorStatus = new { code, developerMessage = message } });
+    }
+
+    // Strong authentication by SMS (a challenge for a signed-in user, or the enrollment of a new
+    // phone number), and the legacy username and e-mail availability checks. No SMS leaves this
+    // machine: each code sent is kept in SentSms, as a phone would receive it.
+    public partial class BackendServer
+    {
+        /// <summary>Codes sent by SMS, in order: the number and the code.</summary>
+        public List<(string Phone, string Code)> SentSms { get; } = new List<(string, string)>();
+
+        private readonly Dictionary<string, (string UserKey, string Phone, string Code)> _strongAuthRequests =
+            new Dictionary<string, (string, string, string)>();
+        private readonly Dictionary<string, (string UserKey, string Phone, string Code)> _enrollments =
+            new Dictionary<string, (string, string, string)>();
+
+        [Routes]
+        private void StrongAuthRoutes()
+        {
+            Map("POST", "/authentications/v2/requests", req =>
+            {
+                var user = SessionUser(req);
+                if (user == null)
+                    return IdentityError(401, "NotLoggedIn", "no session");
+                var key = Guid.NewGuid().ToString("N");
+                _strongAuthRequests[key] = (user.UserKey, user.Phone, null);
+                var challenges = new List<object>();
+                if (!string.IsNullOrEmpty(user.Phone))
+                    challenges.Add(new { challengeType = "SMS2FA", contactInfo = user.Phone, editable = true });
+                return BackendResponse.Ok(new { strongAuthRequestKey = key, availableChallengeTypes = challenges });
+            });
+            Map("POST", "/authentications/v2/requests/(?<key>[^/]+)", req =>
+            {
+                if (!_strongAuthRequests.TryGetValue(req["key"], out var request))
+                    return IdentityError(404, "StrongAuthRequestNotFound", "unknown strong-auth request");
+                var phone = (string)req.JsonObject()["overrideContactInfo"] ?? request.Phone;
+                if (string.IsNullOrEmpty(phone))
+                    return IdentityError(400, "NoContactInfo", "no number to send the code to");
+                _strongAuthRequests[req["key"]] = (request.UserKey, phone, SendCode(phone));
+                return BackendResponse.Ok(new { });
+            });
+            Map("POST", "/authentications/v1/challenges", req =>
+            {
+                var body = req.JsonObject();
+                var key = (string)body["strongAuthRequestKey"] ?? "";
+                if (!_strongAuthRequests.TryGetValue(key, out var request) || request.Code == null)
+                    return IdentityError(404, "StrongAuthRequestNotFound", "unknown strong-auth request");
+                if ((string)body["providedSolution"] != request.Code)
+                    return IdentityError(400, "StrongAuthIncorrect", "the code is wrong");
+                _strongAuthRequests.Remove(key);
+                return BackendResponse.Ok(new { token = Guid.NewGuid().ToString("N") });
+            });
+            Map("POST", "/authentications/v1/enrollments", req =>
+            {
+                var user = SessionUser(req);
+                if (user == null)
+                    return IdentityError(401, "NotLoggedIn", "no session");
+                var phone = (string)req.JsonObject()["strongAuthContactInfo"];
+                if (string.IsNullOrEmpty(phone) || !phone.StartsWith("+") || phone.Length < 11)
+                    return IdentityError(400, "InvalidPhoneNumber", "the number can't take an SMS");
+                var key = Guid.NewGuid().ToString("N");
+                _enrollments[key] = (user.UserKey, phone, SendCode(phone));
+                return BackendResponse.Ok(new { strongAuthEnrollmentKey = key });
+            });
+            Map("PUT", "/authentications/v1/enrollments/(?<key>[^/]+)", req =>
+            {
+                if (!_enrollments.TryGetValue(req["key"], out var enrollment))
+                    return IdentityError(404, "EnrollmentNotFound", "unknown enrollment");
+                if ((string)req.JsonObject()["strongAuthChallenge"] != enrollment.Code)
+                    return IdentityError(400, "StrongAuthIncorrect", "the code is wrong");
+                _enrollments.Remove(req["key"]);
+                foreach (var user in IdentityUsers.Values)
+                    if (user.UserKey == enrollment.UserKey)
+                    {
+                        user.Phone = enrollment.Phone;
+                        user.PhoneVerified = true;
+                    }
+                return BackendResponse.Ok(new { });
+            });
+            // Legacy checks: statusId 0 when nobody uses the name or address, 1 otherwise.
+            Map("GET", "/account/checkusername", req =>
+                BackendResponse.Ok(new { statusId = IdentityUsers.ContainsKey(req.Query("username") ?? "") ? 1 : 0 }));
+            Map("GET", "/account/checkemail", req =>
+            {
+                var email = req.Query("email") ?? "";
+                var used = false;
+                foreach (var user in IdentityUsers.Values)
+                    used |= string.Equals(user.Email, email, StringComparison.OrdinalIgnoreCase);
+                return BackendResponse.Ok(new { statusId = used ? 1 : 0 });
+            });
+        }
+
+        private string SendCode(string phone)
+        {
+            var code = RandomNumberGenerator.GetInt32(0, 1000000).ToString("D6", CultureInfo.InvariantCulture);
+            SentSms.Add((phone, code));
+            return code;
+        }
     }
 }

@@ -1,6 +1,10 @@
 using System;
 using System.Threading.Tasks;
+using ALVITIA.AccountPlatform.StandIn;
 using ALVITIA.Gaming.ProductConfig.Utilities;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Ident.Native.Authentication.Api;
+using ALVITIA.Inf.Native;
 using Xunit;
 
 namespace ALVITIA.Tests.Identity
@@ -63,6 +67,34 @@ namespace ALVITIA.Tests.Identity
             Assert.Equal("uk-1001", _app.Authentication.Identity.UserKey);
             Assert.False(loggedOut);
             Assert.Contains("GET /users/v1/tokens/jws", _app.Server.Received);
+        }
+    
+        [Fact]
+        public async Task LoginFlowResolvesWithTheIdentityOnlyWhenTheSignInSucceeds()
+        {
+            var password = "nope12345";
+            var sdk = new StandInAccountPlatformSDK(async () =>
+            {
+                var result = await _app.Authentication.LoginAsync("demo", password);
+                return result.Response != null && result.Response.ErrorStatus == null;
+            });
+            StandardLoginFlow Flow() => new StandardLoginFlow(new NavigationContext(), null, _app.Authentication, sdk, new LoginKPIEventTracker());
+
+            Assert.Null(await Flow().StartAsync());
+
+            password = "Passw0rd1";
+            var identity = await Flow().StartAsync();
+            Assert.Equal("uk-1001", identity.UserKey);
+        }
+
+        [Fact]
+        public async Task UsernameAvailabilityFollowsTheAccountsTheServerHolds()
+        {
+            var client = new CredentialAvailabilityApiClient(_app.Engine, null);
+
+            Assert.False(await client.CheckUsernameAvailabilityAsync("demo"));
+            Assert.True(await client.CheckUsernameAvailabilityAsync("new user&1"));
+            Assert.Contains("GET /account/checkusername", _app.Server.Received);
         }
     }
 }

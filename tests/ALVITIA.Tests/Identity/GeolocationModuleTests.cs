@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using ALVITIA.Betting;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location;
+using ALVITIA.Ident.Location.Enums;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Ident.Location.Models;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Tests.Poker;
+using Xunit;
+
+namespace ALVITIA.Tests.Identity
+{
+    [Collection("IdentityUi")]
+    public class GeolocationModuleTests : IDisposable
+    {
+        private readonly IdentityFixture _app = new IdentityFixture();
+        private readonly StandInGeoLocationClient _device = new StandInGeoLocationClient { Location = null };
+
+        public void Dispose() => _app.Dispose();
+
+        /// <summary>The location module as the app's start joins it, on the device stand-in.</summary>
+        internal static IGeoLocationModule JoinLocationModule(IdentityFixture app, IGeoLocationClient device, INavigationContext navigation)
+        {
+            var locator = new DependencyLocator();
+            locator.RegisterSingle<INetworkEngine>(app.Engine);
+            locator.RegisterSingle<INavigationContext>(navigation);
+            locator.RegisterSingle<IAppStorage>(new MockAppStorage());
+            locator.RegisterSingle<IAuthenticationModule>(app.Authentication);
+            locator.RegisterSingle<IGeoLocationClient>(device);
+            locator.RegisterSingle<IXamarinTracker>(DispatchProxy.Create<IXamarinTracker, RecordingTracker>());
+            LocationApp.InitializeInstance(locator, e => { }, () => true, () => Task.FromResult(true));
+            return locator.Get<IGeoLocationModule>();
+        }
+
+        private int Verifies() => _app.Server.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
+
+        [Fact]
+        public async Task CheckEndsRestrictedWithTheReasonThenVerifiesAndRefreshesBeforeTheClearanceExpires()
+        {
+            var module = JoinLocationModule(_app, _device, new NavigationContext());
+            var contexts = new List<GeolocationContext>();
+            module.GeolocationContextUpdated += (s, e) => { lock (contexts) contexts.Add(e.Context); };
+
+            await module.BeginGeoLocationChecking("AppStart");
+            Assert.Equal(GeolocationContext.Restricted, module.CurrentGeolocationStatus.Context);
+            Assert.Equal(GeoLocationRestrictedReason.NotEnoughInformation, module.CurrentGeolocationContextRestrictedReason);
+            Assert.Null(module.Location);
+
+            // A clearance of 62 s with the server's 60 s buffer: the refresh is due about 2 s in.
+            _app.Server.GeoClearanceLifetime = TimeSpan.FromSeconds(62);
+            _device.Location = "US-NJ";
+            await module.ForceRefreshGeoLocationAsync("Recheck");
+            _app.Server.GeoClearanceLifetime = TimeSpan.FromMinutes(10);
+            Assert.Equal(GeolocationContext.Verified, module.CurrentGeolocationStatus.Context);
+            Assert.Equal("US-NJ", module.Location);
+            Assert.True(module.HasUnExpiredGCH);
+
+            var verifies = Verifies();
+            await module.VerifyGeoLocationAsync("Resume");
+            Assert.Equal(verifies, Verifies());
+
+            for (var i = 0; i < 100 && Verifies() == verifies; i++)
+                await Task.Delay(50);
+            Assert.Equal(verifies + 1, Verifies());
+            Assert.Equal(new[] { GeolocationContext.CheckingLocation, GeolocationContext.Restricted, GeolocationContext.CheckingLocation, GeolocationContext.Verified, GeolocationContext.Verified },
+                contexts.Take(5));
+        }
+    }
+}
