@@ -251,7 +251,12 @@ namespace ALVITIA.Backend
         }
 
         private static BackendResponse GeoError(JObject body, string code, string message) =>
-            BackendResponse.Ok(new { requestIdentifier = (string)body["requestIdentifier"], errorStatus = new { code, developerMessage = message } });
+            BackendResponse.Ok(new
+            {
+                requestIdentifier = (string)body["requestIdentifier"],
+                errorStatus = new { code, developerMessage = message },
+                troubleshooterMessages = new[] { new { message } },
+            });
     }
 
     // Strong authentication by SMS (a challenge for a signed-in user, or the enrollment of a new

@@ -29,7 +29,7 @@ namespace ALVITIA.Tests.Identity
         public void Dispose() => _app.Dispose();
 
         /// <summary>The location module as the app's start joins it, on the device stand-in.</summary>
-        internal static IGeoLocationModule JoinLocationModule(IdentityFixture app, IGeoLocationClient device, INavigationContext navigation)
+        internal static DependencyLocator JoinLocationModule(IdentityFixture app, IGeoLocationClient device, INavigationContext navigation)
         {
             var locator = new DependencyLocator();
             locator.RegisterSingle<INetworkEngine>(app.Engine);
@@ -39,15 +39,17 @@ namespace ALVITIA.Tests.Identity
             locator.RegisterSingle<IGeoLocationClient>(device);
             locator.RegisterSingle<IXamarinTracker>(DispatchProxy.Create<IXamarinTracker, RecordingTracker>());
             LocationApp.InitializeInstance(locator, e => { }, () => true, () => Task.FromResult(true));
-            return locator.Get<IGeoLocationModule>();
+            return locator;
         }
 
-        private int Verifies() => _app.Server.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
+        internal static int Verifies(IdentityFixture app) => app.Server.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
+
+        private int Verifies() => Verifies(_app);
 
         [Fact]
         public async Task CheckEndsRestrictedWithTheReasonThenVerifiesAndRefreshesBeforeTheClearanceExpires()
         {
-            var module = JoinLocationModule(_app, _device, new NavigationContext());
+            var module = JoinLocationModule(_app, _device, new NavigationContext()).Get<IGeoLocationModule>();
             var contexts = new List<GeolocationContext>();
             module.GeolocationContextUpdated += (s, e) => { lock (contexts) contexts.Add(e.Context); };
 
