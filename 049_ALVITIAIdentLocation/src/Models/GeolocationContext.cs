@@ -37,15 +37,6 @@ namespace ALVITIA.Ident.Location.Models
         GeoCheckCancelled,
 
         /// <summary>
-        /// The names the other modules use: Verified and Valid for a verified location, Restricted
-        /// and NotVerified for a restricted one.
-        /// </summary>
-        Verified = VerifiedLocation,
-        Valid = VerifiedLocation,
-        Restricted = RestrictedLocation,
-        NotVerified = RestrictedLocation,
-
-        /// <summary>
         /// A check forced from the restricted-location popup is running.
         /// </summary>
         RestrictedForcePopup,
@@ -58,6 +49,15 @@ namespace ALVITIA.Ident.Location.Models
         DoesNotExist,
         NotFunday,
         StateLineAllowedNative,
-        StateWholeSaleNative
+        StateWholeSaleNative,
+
+        /// <summary>
+        /// The names the other modules use: Verified and Valid for a verified location, Restricted
+        /// and NotVerified for a restricted one.
+        /// </summary>
+        Verified = VerifiedLocation,
+        Valid = VerifiedLocation,
+        Restricted = RestrictedLocation,
+        NotVerified = RestrictedLocation
     }
 }
