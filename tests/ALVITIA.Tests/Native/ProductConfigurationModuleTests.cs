@@ -106,7 +106,7 @@ namespace ALVITIA.Tests.Native
             Assert.Null(fakeClient.RequestedPath);
 
             SafeMessagingCenter.Send(app, MessagingCenterKeys.NativeModalWillAppear.ToString());
-            for (var i = 0; i < 100 && fakeClient.RequestedPath == null; i++)
+            for (var i = 0; i < 100 && ProductConfigurationModule.ActiveProductConfig?.SiteName != "Ontario (daemon)"; i++)
                 await Task.Delay(20);
 
             Assert.Equal(Endpoint, fakeClient.RequestedPath);
