@@ -17,7 +17,6 @@ using ALVITIA.Native.Models;
 using ALVITIA.Native.Repositories;
 using ALVITIA.Native.Storybook;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Shared.Analytics.Trackers;
 using ALVITIA.Storybook.Dependencies;
 using ALVITIA.Storybook.Styles;
 using ALVITIA.Mocks.Betting.Wagers;
@@ -36,7 +35,6 @@ using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Betting.Api.Social;
 using FendeFen.EventTracker.DependencyServices;
 using FendeFen.EventTracker;
-using ALVITIA.Native.Interfaces.Trackers;
 using ALVITIA.SportingEvents.Utilities;
 
 namespace ALVITIA.Storybook

@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using ALVITIA.Storybook.Widgets;
 using ALVITIA.Storybook.Dependencies;
 using ALVITIA.Native.Views;
 

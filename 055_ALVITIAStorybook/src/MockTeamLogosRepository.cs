@@ -94,5 +94,29 @@ namespace ALVITIA.Storybook
     {
       return false;
     }
+
+
+    public bool IsPlayerLogosEnabled(System.Collections.Generic.IEnumerable<ALVITIA.Native.Api.BetOffers.Contracts.Offer> offers)
+    {
+      return false;
+    }
+
+
+    public bool IsPlayerLogosEnabled(ALVITIA.Native.Api.BetOffers.Contracts.Offer offer)
+    {
+      return false;
+    }
+
+
+    public bool IsPlayerPagesEnabled(string eventGroupId)
+    {
+      return false;
+    }
+
+
+    public bool IsTeamPagesEnabled(string eventGroupId)
+    {
+      return false;
+    }
   }
 }

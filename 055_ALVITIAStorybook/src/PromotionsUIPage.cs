@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("PromotionsUIPage.xaml")]
     public partial class PromotionsUIPage : ALVITIA.Native.Arena.ContentPage
     {
         public List<Command> Promotions { get; }

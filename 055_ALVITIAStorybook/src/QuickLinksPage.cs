@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-    [XamlFilePath("QuickLinksPage.xaml")]
     public partial class QuickLinksPage : ALVITIA.Native.Arena.ContentPage
     {
         public List<QuickLinkViewModel> TopQuickLinks { get; }

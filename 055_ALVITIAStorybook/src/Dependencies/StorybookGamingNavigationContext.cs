@@ -180,6 +180,12 @@ namespace ALVITIA.Storybook.Dependencies
             throw new NotImplementedException();
         }
 
+        public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false,
+            bool shouldPopInnerRoot = true, string context = "", System.Collections.Generic.Dictionary<string, object> trackingProps = null)
+        {
+            throw new NotImplementedException();
+        }
+
         public void OpenUniversalLink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "")
         {
             throw new NotImplementedException();
