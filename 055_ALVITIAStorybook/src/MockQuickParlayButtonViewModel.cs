@@ -21,7 +21,7 @@ namespace ALVITIA.Storybook
             get => _isSelected;
             // OnSelection runs only when the value actually changes, so setting the same state
             // twice does not fire it again.
-            set => SetProperty(ref _isSelected, value, () =>
+            set => SetProperty(ref _isSelected, value, onChanged: () =>
             {
                 // The offer id is passed with the button so the handler can tell which offer was
                 // toggled.

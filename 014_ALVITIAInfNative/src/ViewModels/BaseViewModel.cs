@@ -29,9 +29,6 @@ namespace ALVITIA.Inf.Native.ViewModels
             return true;
         }
 
-        protected bool SetProperty<T>(ref T field, T newValue, Action onChanged, [CallerMemberName] string propertyName = "")
-            => SetProperty(ref field, newValue, propertyName, onChanged);
-
         public virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

@@ -1,9 +1,7 @@
 using System;
 using ALVITIA.Native.Api.Scout.Contracts;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.ViewModels.AccountSettings.Models;
 using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
-using Player = ALVITIA.Native.Models.Player;
 
 namespace ALVITIA.Storybook.Dependencies
 {
