@@ -9,7 +9,6 @@ using ALVITIA.Native.Models;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Views;
-using ALVITIA.Inf.Native.DI;
 using ALVITIA.Inf.Native.ViewModels;
 
 namespace ALVITIA.Storybook
