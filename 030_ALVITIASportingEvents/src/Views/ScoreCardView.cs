@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.SportingEvents.Views
 {
-    [XamlFilePath("Views/ScoreCardView.xaml")]
     public partial class ScoreCardView : TapGrid
     {
         public ScoreCardView()

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.SportingEvents.Views
 {
-    [XamlFilePath("Views/TimeStatus.xaml")]
     public partial class TimeStatus : TapGrid
     {
         public TimeStatus()
