@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using ALVITIA.Social.CustomRenderedViews;
 using ALVITIA.Native.MyBetsV2.ViewModels;
 using ALVITIA.Native.Utilities.Features;
+using AppStorageSettingKey = ALVITIA.Native.Misc.AppStorageSettingKey;
 
 namespace ALVITIA.Social.Services
 {
@@ -75,7 +76,7 @@ namespace ALVITIA.Social.Services
 
         /// <summary>
         /// Returns true only when a saved choice was read. On a missing, null or unreadable record
-        /// it returns false and defaults to On.
+        /// it returns false and defaults to Show.
         /// </summary>
         public bool TryGetDisplayOption(out SocialDisplayOptions socialDisplayOptions)
         {
@@ -87,17 +88,17 @@ namespace ALVITIA.Social.Services
                     var socialStorageData = JsonConvert.DeserializeObject<SocialAppStorageData>(socialStorageDataJson);
                     if (socialStorageData == null)
                     {
-                        socialDisplayOptions = SocialDisplayOptions.On;
+                        socialDisplayOptions = SocialDisplayOptions.Show;
                         return false;
                     }
 
                     // Uses local time both when saving and when comparing, e.g. a hide saved 25
-                    // hours ago reads back as On.
+                    // hours ago reads back as Show.
                     if (socialStorageData.DisplayOptions == SocialDisplayOptions.TemporaryHide
                         && DateTime.Now - socialStorageData.UpdateTime > _temporaryHideTime)
                     {
                         // If data is old, show social widget
-                        socialDisplayOptions = SocialDisplayOptions.On;
+                        socialDisplayOptions = SocialDisplayOptions.Show;
                     }
                     else
                     {
@@ -112,7 +113,7 @@ namespace ALVITIA.Social.Services
                 Console.WriteLine("Failed to get social dispaly options. Exception - " + err.Message);
             }
 
-            socialDisplayOptions = SocialDisplayOptions.On;
+            socialDisplayOptions = SocialDisplayOptions.Show;
             return false;
         }
 

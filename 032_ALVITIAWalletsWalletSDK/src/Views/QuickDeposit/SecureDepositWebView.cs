@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.Networking.Dto.Responses;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using ALVITIA.Wallets.WalletSDK.Models;
