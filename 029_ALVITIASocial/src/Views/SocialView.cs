@@ -18,12 +18,12 @@ namespace ALVITIA.Social.Views
 
         public SocialView() : this(factory => factory.CreateInstance())
         {
+            WebView.AutomationId = "SocialWebView";
         }
 
         protected SocialView(Func<SocialWebViewFactory, SocialWebView> createWebView)
         {
             WebView = createWebView(SocialApp.Instance.DependencyLocator.Get<SocialWebViewFactory>());
-            WebView.AutomationId = "SocialWebView";
             WebView.Navigated += OnNavigated;
 
             var spinner = new ActivityIndicator { AutomationId = "SocialLoadingSpinner" };
