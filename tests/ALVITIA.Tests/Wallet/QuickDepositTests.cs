@@ -146,6 +146,27 @@ namespace ALVITIA.Tests.Wallet
         }
 
         [Fact]
+        public async Task AWrongCvvShowsTheServersErrorAndARetryWithTheRightOneGoesThrough()
+        {
+            var (module, driver) = StartWallet("user-1");
+            var result = StubPlatform.Invoke(() => module.ShowQuickDeposit());
+            await WaitFor(driver, "[DepositButton]");
+
+            driver.Execute("type CVVEntry 999");
+            driver.Tap("DepositButton");
+            var failed = await WaitFor(driver, "[ErrorBannerMessage]");
+            Assert.Contains("PMT-401", failed);
+            Assert.False(result.IsCompleted);
+            Assert.Equal(5m, _backend.WalletUsers["user-1"].Balance);
+
+            driver.Execute("type CVVEntry 123");
+            driver.Tap("DepositButton");
+            var payment = await result.WaitAsync(TimeSpan.FromSeconds(10));
+            Assert.Equal(QuickDepositStatus.SuccessfulDeposit, payment.Status);
+            Assert.Equal(55m, _backend.WalletUsers["user-1"].Balance);
+        }
+
+        [Fact]
         public async Task WithoutAStoredCardTheSecureDepositWebFlowOpens()
         {
             _backend.WalletUsers["user-1"].CardToken = null;
