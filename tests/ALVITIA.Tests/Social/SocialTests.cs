@@ -12,6 +12,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.WebViewIntegration;
+using ALVITIA.Native.Interfaces;
 using ALVITIA.Social;
 using ALVITIA.Social.Interfaces;
 using ALVITIA.Social.Pages;
@@ -55,7 +56,7 @@ namespace ALVITIA.Tests.Social
 
         private static IApiClient ClientAt(string root) => new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root)).Api;
 
-        private IDependencyLocator StartSocial()
+        private IDependencyLocator StartSocial(bool signedIn = true)
         {
             StubPlatform.Init();
             if (Application.Current == null) Application.Current = new Application();
@@ -68,7 +69,7 @@ namespace ALVITIA.Tests.Social
 
             var locator = new DependencyLocator();
             locator.RegisterSingle(() => engine);
-            locator.RegisterSingle(() => DispatchProxy.Create<IAuthenticationModule, SignedIn>());
+            locator.RegisterSingle(() => signedIn ? DispatchProxy.Create<IAuthenticationModule, SignedIn>() : DispatchProxy.Create<IAuthenticationModule, Quiet>());
             locator.RegisterSingle(() => DispatchProxy.Create<INavigationContext, Quiet>());
             locator.RegisterSingle(() => DispatchProxy.Create<IConfigureBaseWebView, Quiet>());
             locator.RegisterSingle(() => DispatchProxy.Create<IAppStorage, Quiet>());
@@ -88,6 +89,19 @@ namespace ALVITIA.Tests.Social
             var tennis = (InstantTennisPage)StubPlatform.Invoke(() => locator.Get<IInstantTennisService>()
                 .GetInstantTennisPage(locator.Get<IGamingNetworkEngine>(), locator.Get<IAuthenticationModule>(), null, new List<string> { "match", "42" }));
             Assert.Equal(_backend.BaseUri + "instanttennis/match/42?closeNav=true", tennis.GetInstantTennisView().Location);
+        }
+
+        [Fact]
+        public void ASignedOutUsersSocialViewWaitsAndLoadsItsAddressWhenToldTo()
+        {
+            var locator = StartSocial(signedIn: false);
+
+            var socialView = StubPlatform.Invoke(() => locator.Get<ISocialViewFactory>().GetSocialView("groups", null, null, false, null));
+            var view = (ALVITIA.Social.Views.SocialView)socialView.View;
+            Assert.Null(view.Location);
+
+            StubPlatform.Invoke(socialView.UpdateDelayUrl);
+            Assert.Equal(_backend.BaseUri + "social/groups?fromApp=1", view.Location);
         }
 
         [Fact]
