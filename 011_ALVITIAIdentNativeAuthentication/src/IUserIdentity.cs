@@ -9,6 +9,7 @@ namespace ALVITIA.Ident.Native.Authentication
         string UserKey { get; }
         string Email { get; }
         string VisitorId { get; }
+        string Cur { get; }
         bool HasPermission(string permission);
     }
 }

@@ -20,6 +20,8 @@ namespace ALVITIA.Ident.Native.Authentication.Contracts
         public string Email { get; set; }
         [DataMember(Name = "vid")]
         public string VisitorId { get; set; }
+        [DataMember(Name = "cur")]
+        public string Cur { get; set; }
 
         [JsonExtensionData]
         private Dictionary<string, JToken> _extensionData = new Dictionary<string, JToken>();
