@@ -1,7 +1,6 @@
 using System;
 using ALVITIA.Casino.Coordinators;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Casino.Utils;
 using ALVITIA.Inf.Native.ServiceLocator;
 using Xamarin.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using ALVITIA.Casino.CasinoCore;
 using ALVITIA.Casino.Interfaces;
 using static ALVITIA.Casino.Services.EventTrackingService;
 using ALVITIA.Gaming.ProductConfig;

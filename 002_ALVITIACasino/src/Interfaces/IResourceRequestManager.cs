@@ -2,7 +2,6 @@ namespace ALVITIA.Casino.Interfaces
 {
     using ALVITIA.Casino.LocalGameLaunch;
     using ALVITIA.Casino.Misc;
-    using ALVITIA.Inf.Native.Key_value_storage;
     using System;
     using System.Threading.Tasks;
 

@@ -5,7 +5,6 @@ using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.DataStores.AppDataStore;
 using ALVITIA.Casino.DataStores.JackpotDataStore;
 using ALVITIA.Casino.EventArgs;
-using ALVITIA.Casino.Models.Config;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services.Pusher;
 using ALVITIA.Identity.PlaySpans;

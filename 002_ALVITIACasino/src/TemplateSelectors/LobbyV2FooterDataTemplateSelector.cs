@@ -4,11 +4,9 @@ using ALVITIA.Casino.ViewModels.BaseViewModels;
 using ALVITIA.Casino.ViewModels.GameCarousel;
 using ALVITIA.Casino.ViewModels.Lobby;
 using ALVITIA.Casino.ViewModels.Lobby.OfferCards;
-using ALVITIA.Casino.Views.Lobby.ListViewCells;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Views;
 using ALVITIA.Native.Views.DynamicColumnLists;
-using ALVITIA.Native.Views.Helpers;
 using System;
 using Xamarin.Forms;
 

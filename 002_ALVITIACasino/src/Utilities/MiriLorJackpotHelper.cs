@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Native.ServiceLocator;
 using ALVITIA.Native.Utilities.Features;
 
 namespace ALVITIA.Casino.Utilities

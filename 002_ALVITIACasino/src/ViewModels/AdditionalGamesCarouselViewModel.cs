@@ -2,7 +2,6 @@ using ALVITIA.Casino.Resources;
 using ALVITIA.Casino.Services;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
 using ALVITIA.Native;
-using ALVITIA.Native.Models.Bonus;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.Casino;
 using System.Collections.Generic;

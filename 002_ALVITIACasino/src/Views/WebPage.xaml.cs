@@ -1,7 +1,6 @@
 using ALVITIA.Casino.CustomRenderedViews;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native;
-using ALVITIA.Platform;
 using Dorvitro.Hosting;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

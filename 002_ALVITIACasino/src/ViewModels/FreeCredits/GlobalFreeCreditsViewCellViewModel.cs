@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Input;
-using ALVITIA.Casino.Services.Games.Events.Advisor;
-using ALVITIA.Casino.Services.Pusher.Contracts.AdvisorEvents;
 using ALVITIA.Casino.Utilities;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
 using Xamarin.Forms;

@@ -1,14 +1,11 @@
 using ALVITIA.Casino.Interfaces;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
-using ALVITIA.Casino.ViewModels.Interfaces;
 using ALVITIA.Casino.Models.Games;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
 using System;
 using ALVITIA.Casino.ViewModels.EventArgs;
-using ALVITIA.Casino.ViewModels.Mapper.Pusher.Contracts;
-using ALVITIA.Casino.Services.Pusher.Contracts.JackpotEvents;
 using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
 using Xamarin.Forms.Internals;
 using ALVITIA.Casino.Utilities;

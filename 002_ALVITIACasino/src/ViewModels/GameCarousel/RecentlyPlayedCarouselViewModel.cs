@@ -1,19 +1,15 @@
 using ALVITIA.Casino.Utilities;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.ServiceLocator;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Casino.Interfaces;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services;
-using ALVITIA.Casino.Services.Games.Events.Apps;
 using ALVITIA.Casino.ViewModels;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
-using ALVITIA.Casino.ViewModels.CasinoLobby;
 using ALVITIA.Casino.ViewModels.EventArgs;
 using ALVITIA.Casino.ViewModels.FreeCredits;
 using ALVITIA.Casino.ViewModels.GameCarousel;
 using ALVITIA.Casino.ViewModels.GameWebViewPage;
-using pl.Arena.DK.Game.Service.Contracts.DataObjects.Apps;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 

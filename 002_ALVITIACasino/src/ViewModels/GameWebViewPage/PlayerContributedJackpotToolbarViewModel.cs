@@ -9,11 +9,9 @@ using System.Collections.Generic;
 using ALVITIA.Casino.ViewModels.EventArgs;
 using static ALVITIA.Casino.Models.Games.MiriLorJackpot;
 using System.Timers;
-using ALVITIA.Native.Utilities.Accessibility;
 using System.Windows.Input;
 using ALVITIA.Casino.Interfaces;
 using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
-using pl.Arena.Casino.Interfaces;
 
 namespace ALVITIA.Casino.ViewModels.GameWebViewPage
 {

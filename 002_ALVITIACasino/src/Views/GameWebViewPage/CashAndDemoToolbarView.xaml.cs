@@ -1,6 +1,7 @@
 using ALVITIA.Casino.ViewModels.GameWebViewPage;
 
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Casino.Views.GameWebViewPage
 {

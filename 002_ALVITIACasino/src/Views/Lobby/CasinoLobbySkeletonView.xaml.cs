@@ -1,6 +1,5 @@
 using ALVITIA.Inf.Native.Helpers;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Platform;
 using ALVITIA.Native.Utilities;
 using System;
 using Xamarin.Forms;

@@ -1,6 +1,4 @@
 using Xamarin.CommunityToolkit.Extensions;
-using ALVITIA.Casino.ViewModels.Search;
-using ALVITIA.Gaming.Networking.Responses;
 using Xamarin.Forms;
 
 namespace ALVITIA.Casino.Views.Search

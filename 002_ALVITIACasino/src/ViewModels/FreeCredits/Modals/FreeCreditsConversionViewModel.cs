@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using ALVITIA.Casino.ViewModels.Contracts;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Utilities;
 using ALVITIA.Casino.ViewModels.EventArgs;

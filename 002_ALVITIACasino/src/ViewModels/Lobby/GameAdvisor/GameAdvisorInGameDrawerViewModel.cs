@@ -41,7 +41,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby.GameAdvisor
         /// Each listed game is tagged with its source section and whether its type matches the open
         /// game's type, serialised as one JSON string under "text".
         /// </summary>
-        public override Dictionary<string, object> GetTrackingProperties(string eventName)
+        public virtual Dictionary<string, object> GetTrackingProperties(string eventName)
         {
             var gameListEvent = new JArray();
 

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using ALVITIA.Casino.Models.Games;
-using ALVITIA.Casino.Modals;
 using ALVITIA.Casino.Services;
 using ALVITIA.Casino.Services.Pusher.Contracts.GameLaunch;
 using ALVITIA.Casino.ViewModels;

@@ -1,0 +1,198 @@
+// Casino endpoints of the backend stand-in: the game catalogue service (menus, categories and their
+// games, a game by guid or deeplink alias, free-credit games, recently played), game launch (cash,
+// demo, jackpot and free-credit launch URLs) and jackpot opt in/out, answered from a seeded store in
+// the shapes of 002's Wiseau and Trove contracts. A launch of a cash or free-credit game goes into
+// the recently played history; a free-credit launch needs credits on that game.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ALVITIA.Backend
+{
+    public partial class BackendServer
+    {
+        public sealed class CasinoGame
+        {
+            public Guid Guid = Guid.NewGuid();
+            public string Name;
+            public string Slug;
+            public string GameType = "Slots";
+            public string Provider = "DK";
+            public string CurrencyCode = "USD";
+            public bool IsActive = true;
+            /// <summary>Restricted free credits the player holds on this game.</summary>
+            public decimal FreeCredits;
+            /// <summary>Jackpot game: the player may opt in or out of its jackpot.</summary>
+            public bool HasJackpot;
+        }
+
+        public sealed class CasinoCategory
+        {
+            public int Id;
+            public string Name;
+            public List<CasinoGame> Games = new List<CasinoGame>();
+        }
+
+        public sealed class CasinoMenu
+        {
+            public long Id;
+            public string Name;
+            public List<CasinoCategory> Categories = new List<CasinoCategory>();
+        }
+
+        public List<CasinoMenu> CasinoMenus { get; } = SeedCasino();
+
+        /// <summary>Launched games, latest first.</summary>
+        public List<Guid> CasinoRecentlyPlayed { get; } = new List<Guid>();
+
+        /// <summary>Jackpot games the player has opted in to.</summary>
+        public HashSet<Guid> CasinoJackpotOptIns { get; } = new HashSet<Guid>();
+
+        /// <summary>Every launch token handed out, with the game and mode it is for.</summary>
+        public Dictionary<string, (Guid Game, string Mode)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string)>();
+
+        private static List<CasinoMenu> SeedCasino()
+        {
+            var blackjack = new CasinoGame { Name = "Blackjack", Slug = "blackjack", GameType = "Table" };
+            var roulette = new CasinoGame { Name = "Roulette", Slug = "roulette", GameType = "Table" };
+            var gold = new CasinoGame { Name = "Gold Rush", Slug = "gold-rush", FreeCredits = 10m, HasJackpot = true };
+            var fruit = new CasinoGame { Name = "Fruit Party", Slug = "fruit-party" };
+            var closed = new CasinoGame { Name = "Old Reels", Slug = "old-reels", IsActive = false };
+            return new List<CasinoMenu>
+            {
+                new CasinoMenu
+                {
+                    Id = 1, Name = "Casino",
+                    Categories =
+                    {
+                        new CasinoCategory { Id = 10, Name = "Slots", Games = { gold, fruit, closed } },
+                        new CasinoCategory { Id = 11, Name = "Table Games", Games = { blackjack, roulette } },
+                    },
+                },
+                new CasinoMenu { Id = 2, Name = "Live Dealer", Categories = { new CasinoCategory { Id = 20, Name = "Live Blackjack", Games = { blackjack } } } },
+            };
+        }
+
+        private IEnumerable<CasinoGame> CasinoGames => CasinoMenus.SelectMany(m => m.Categories).SelectMany(c => c.Games).Distinct();
+
+        private CasinoGame FindCasinoGame(Guid guid) => CasinoGames.FirstOrDefault(g => g.Guid == guid);
+
+        private static object CasinoGameJson(CasinoGame game) => new
+        {
+            GameGuid = game.Guid,
+            GameName = game.Name,
+            game.GameType,
+            game.Provider,
+            ProviderGameId = game.Slug,
+            game.CurrencyCode,
+            Slug = game.Slug,
+            game.IsActive,
+            Attributes = new object[0],
+            RestrictedFreeCredits = game.FreeCredits > 0 ? new { Amount = game.FreeCredits } : null,
+            FreeCreditAccount = game.FreeCredits > 0 ? new { Balance = game.FreeCredits } : null,
+        };
+
+        private static object CasinoError(string code, string message) => new
+        {
+            Success = false,
+            ErrorStatus = new { code, developerMessage = message },
+        };
+
+        /// <summary>Answers a launch: an unknown or inactive game is refused, else a token for it.</summary>
+        private BackendResponse CasinoLaunch(BackendRequest req, Guid guid, string mode)
+        {
+            var game = FindCasinoGame(guid);
+            if (game == null)
+                return BackendResponse.Ok(CasinoError("CAS-404", "unknown game"));
+            if (!game.IsActive)
+                return BackendResponse.Ok(CasinoError("CAS-410", "game is not active"));
+            if (mode == "freecredit" && game.FreeCredits <= 0)
+                return BackendResponse.Ok(CasinoError("WSU-403", "insufficient free credit balance"));
+
+            var token = Guid.NewGuid().ToString("N");
+            CasinoLaunchTokens[token] = (game.Guid, mode);
+            if (mode != "demo")
+            {
+                CasinoRecentlyPlayed.Remove(game.Guid);
+                CasinoRecentlyPlayed.Insert(0, game.Guid);
+            }
+
+            return BackendResponse.Ok(new
+            {
+                Success = true,
+                Url = BaseUri + "games/" + game.Slug + "/?token=" + token + "&mode=" + mode,
+                ProviderApiURL = BaseUri,
+                Attributes = new { game = game.Slug, language = "en", ccy = game.CurrencyCode, token, mode },
+            });
+        }
+
+        private object CasinoGameList(IEnumerable<CasinoGame> games) => new { Games = games.Select(CasinoGameJson).ToList() };
+
+        [Routes]
+        private void CasinoRoutes()
+        {
+            Map("GET", "/api/api/v1/menus", req => BackendResponse.Ok(new
+            {
+                Menus = CasinoMenus.Select((m, i) => new { MenuId = m.Id, m.Name, SortOrder = i, IsActive = true }).ToList(),
+            }));
+
+            Map("GET", "/api/api/v[34]/menus/(?<menu>[^/]+)/categories", req =>
+            {
+                var menu = CasinoMenus.FirstOrDefault(m => m.Id.ToString() == req["menu"]);
+                if (menu == null)
+                    return BackendResponse.Error(404, "unknown menu");
+                return BackendResponse.Ok(new
+                {
+                    Categories = menu.Categories.Select(c => new { CategoryId = c.Id, c.Name, Games = c.Games.Select(CasinoGameJson).ToList() }).ToList(),
+                    Jackpots = new object[0],
+                });
+            });
+
+            Map("GET", "/api/api/v4/games/(?<game>[0-9a-fA-F-]{36})", req =>
+            {
+                var game = FindCasinoGame(Guid.Parse(req["game"]));
+                return game == null ? BackendResponse.Error(404, "unknown game") : BackendResponse.Ok(new { Game = CasinoGameJson(game) });
+            });
+
+            Map("GET", "/api/api/v1/games/deeplink/(?<alias>[^/]+)", req =>
+            {
+                var game = CasinoGames.FirstOrDefault(g => g.Slug == req["alias"]);
+                return game == null ? BackendResponse.Error(404, "unknown game") : BackendResponse.Ok(new { Game = CasinoGameJson(game) });
+            });
+
+            Map("GET", "/api/api/v[12]/freecredits/games", req => BackendResponse.Ok(new
+            {
+                FreeCreditUsableGames = CasinoGames.Where(g => g.FreeCredits > 0 && g.IsActive).Select(CasinoGameJson).ToList(),
+                FreeCreditUpcomingGames = new object[0],
+            }));
+
+            Map("GET", "/api/api/(v2/history|v1/history/me)/games", req =>
+            {
+                var max = int.TryParse(req.Query("MaxGameCount"), out var n) ? n : int.MaxValue;
+                return BackendResponse.Ok(CasinoGameList(CasinoRecentlyPlayed.Take(max).Select(FindCasinoGame)));
+            });
+
+            Map("POST", "/api/(v3|v[12]/jackpot)/gamelaunch(/cash)?", req =>
+            {
+                var body = req.JsonObject();
+                var freeplay = (bool?)body["freeplay"] ?? false;
+                return CasinoLaunch(req, (Guid?)body["gameGuid"] ?? Guid.Empty, freeplay ? "demo" : "real");
+            });
+
+            Map("POST", "/api/v1/freecredits/gamelaunch", req =>
+                CasinoLaunch(req, (Guid?)req.JsonObject()["gameGuid"] ?? Guid.Empty, "freecredit"));
+
+            Map("POST", "/api/jackpot/v1/(?<op>optin|optout)", req =>
+            {
+                var game = FindCasinoGame((Guid?)req.JsonObject()["GameId"] ?? Guid.Empty);
+                if (game == null || !game.HasJackpot)
+                    return BackendResponse.Ok(new { responseStatus = new Dictionary<string, string> { ["Error"] = "JP-404", ["Message"] = "not a jackpot game" } });
+                if (req["op"] == "optin")
+                    CasinoJackpotOptIns.Add(game.Guid);
+                else
+                    CasinoJackpotOptIns.Remove(game.Guid);
+                return BackendResponse.Ok(new { });
+            });
+        }
+    }
+}
