@@ -14,7 +14,10 @@ namespace ALVITIA.Casino
     {
         WillLaunchCashGame = 0,
         WillLaunchSliderGame,
-        WillLaunchFreeCreditGame
+        WillLaunchFreeCreditGame,
+        MobileLobbyPlayButtonTapped,
+        GameLaunchPreAppEmbeddedGamingSessionForOptedInUser,
+        GamingLobbyGoBackTapped
     }
 
     /// <summary>

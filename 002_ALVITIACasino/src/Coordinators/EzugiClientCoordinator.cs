@@ -28,7 +28,7 @@ namespace ALVITIA.Casino.Coordinators
         {
             var baseEzugiListenerScript = LoadJS("ezugi-client-api.js");
 
-            _ezugiClientApiBridge.InjectableScripts.Add(new InjectableScript(baseEzugiListenerScript, InjectLocation.AfterPageLoaded));
+            _ezugiClientApiBridge.InjectableScripts.Add(new InjectableScript(baseEzugiListenerScript, InjectLocation.DocumentEnd));
         }
 
         /// <summary>

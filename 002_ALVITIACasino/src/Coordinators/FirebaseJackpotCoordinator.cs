@@ -48,7 +48,7 @@ namespace ALVITIA.Casino.Coordinators
                     {"StackTrace", e.StackTrace },
                     {"Method", "ReinitializeAndAuthenticateAsync" },
                     {"FirebaseJackpotFlowId", flowId }
-                }, timeTrackingEntireEvent: false);
+                }, false);
             }
         }
 
@@ -73,7 +73,7 @@ namespace ALVITIA.Casino.Coordinators
                     {"Exception", e.Message },
                     {"StackTrace", e.StackTrace },
                     {"Method", "DecodeFbJwt" }
-                }, timeTrackingEntireEvent: false);
+                }, false);
                 return null;
             }
         }

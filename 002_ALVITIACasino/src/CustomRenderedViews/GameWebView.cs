@@ -20,7 +20,7 @@ namespace ALVITIA.Casino.CustomRenderedViews
 				{
 					// Raised before the link is opened, so the lobby reacts even when no app can
 					// handle the link.
-					GameReturnedBackToLobby?.Invoke(this, EventArgs.Empty);
+					GameReturnedBackToLobby?.Invoke(this, System.EventArgs.Empty);
 
 					var deepLink = new Uri(e.Url);
 					if (await Launcher.CanOpenAsync(deepLink))

@@ -14,6 +14,8 @@ namespace ALVITIA.Casino.Resources
         public static string DisplayUpdateAppAlertTitle => "Update Required";
         public static string ForYouCategoryName => "For You";
         public static string FreeCredits => "Free Credits";
+        public static string GameInformationModalOptInButtonText => "Opt In";
+        public static string GameInformationModalOptOutButtonText => "Opt Out";
         public static string GameSearchNoResultsFoundDetailText => "Try searching for another game.";
         public static string GameViewModelOverlayBetBehind => "Bet Behind";
         public static string GameViewModelOverlayTableOpens => "Table opens at";
@@ -23,6 +25,8 @@ namespace ALVITIA.Casino.Resources
         public static string LowBalanceForMinBetFormat => "Your {0} are too low for the minimum bet. Play with your {1} instead?";
         public static string PCJackpotTermsLinkText => "Jackpot Terms";
         public static string PlayWith => "Play With";
+        public static string PlayerContributedJackpotContributionValueText => "Jackpot contribution: {0} per bet";
+        public static string PlayerCurrentlyOptedInText => "You are opted in to this jackpot";
         public static string RecentlyPlayedSectionTitle => "Recently Played";
         public static string ReturnToLobby => "Return to Lobby";
         public static string StorageAlmostFullModalBody => "Free up space on your device to play this game.";

@@ -160,7 +160,7 @@ namespace ALVITIA.Casino.Services
                     // A player who has not yet chosen gets three seconds, after which the game is
                     // reread from the cache so that an opt-in that arrived in the meantime is
                     // seen.
-                    if (game.MiriLorJackpot.UserOptIn == MiriLorJackpot.UserOptInStatus.None)
+                    if (game.MiriLorJackpot.UserOptIn == MiriLorJackpot.UserOptInStatus.Unknown)
                     {
                         // wait for 3 seconds in case user opts in meanwhile
                         await Task.Delay(3000);

@@ -92,7 +92,7 @@ namespace ALVITIA.Casino.Services
         {
             UserProfileModel userProfileModel = await UserProfileModule.UpdateAndGetUserInfoAsync();
 
-            if (userProfileModel == null || userProfileModel.UserProfileStatus != UserProfileStatus.Valid)
+            if (userProfileModel == null || userProfileModel.UserProfileStatus != UserProfileStatus.LoggedInSuccess)
             {
                 return;
             }

@@ -58,7 +58,7 @@ namespace ALVITIA.Casino.ViewModels
                     // FreeCreditAccount is null.
                     Game.FreeCreditAccount = new FreeCreditAccount(.0M, Game.FreeCreditAccount.Expiration, Game.FreeCreditAccount.PublicAccountId);
                     // Throws if RestrictedFreeCredits is null.
-                    Game.RestrictedFreeCredits = new FreeCredits(.0M, Game.RestrictedFreeCredits.Expiration);
+                    Game.RestrictedFreeCredits = new Models.Games.FreeCredits(.0M, Game.RestrictedFreeCredits.Expiration);
                     AllFreeCreditsUsedEventHappened?.Invoke(this,
                         new GameSelectedEventArgs(Game, "Casino credit game - all casino credits used", null, false));
                     break;

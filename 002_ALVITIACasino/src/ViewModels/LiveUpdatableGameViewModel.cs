@@ -277,7 +277,7 @@ namespace ALVITIA.Casino.ViewModels
             // Jackpot events with no provider jackpot leave the shown amount as it is.
             if (Game.ProviderJackpot != null)
             {
-                SetJackpotAmount(Game.ProviderJackpot.Amount);
+                SetJackpotAmount(Game.ProviderJackpot.Amount, null);
             }
         }
 

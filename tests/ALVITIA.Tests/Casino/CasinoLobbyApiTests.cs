@@ -3,46 +3,54 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
+using ALVITIA.Casino;
+using ALVITIA.Casino.Api.Clients.Mvc;
+using ALVITIA.Casino.Api.Clients.StaticResource;
+using ALVITIA.Casino.Api.Clients.Trove;
 using ALVITIA.Casino.Api.Clients.Wiseau;
 using ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Commands;
 using ALVITIA.Casino.Api.Exceptions;
+using ALVITIA.Casino.DataStores;
+using ALVITIA.Casino.Services;
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Tests.Poker;
 using Xunit;
 
 namespace ALVITIA.Tests.Casino
 {
     /// <summary>
-    /// The casino's catalogue and launch client against the backend replacement: the lobby's menus,
-    /// categories and games, launch URLs for cash, demo and free-credit play, and the recently
-    /// played history the launches fill.
+    /// The casino's API clients and data store against the backend replacement: the lobby's menus,
+    /// categories and games, launch URLs for cash, demo and free-credit play and the recently played
+    /// history they fill, jackpot opt in and out, and the service status banner.
     /// </summary>
     public class CasinoLobbyApiTests : IDisposable
     {
-        /// <summary>The gaming engine's casino host is the engine's Api client.</summary>
-        public class GamingEngine : DispatchProxy
+        /// <summary>The site experiences the casino configuration reports.</summary>
+        public class SiteConfiguration : DispatchProxy
         {
-            public INetworkEngine Engine;
-
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
-                if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.CasinoBase))
-                    return Engine.Api;
-                throw new NotSupportedException(targetMethod.Name);
+                switch (targetMethod.Name)
+                {
+                    case "get_IsCasinoApp": return true;
+                    case "get_ActiveSiteExperience": return "US-NJ";
+                    case "get_CrossProductSiteExperience": return "US-NJ-SB";
+                    default: throw new NotSupportedException(targetMethod.Name);
+                }
             }
         }
 
         private static readonly Uri Lobby = new Uri("https://casino.example/lobby");
 
         private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly IGamingNetworkEngine _engine;
         private readonly WiseauApiClient _client;
 
         public CasinoLobbyApiTests()
         {
-            var root = _backend.BaseUri.ToString();
-            var engine = DispatchProxy.Create<IGamingNetworkEngine, GamingEngine>();
-            ((GamingEngine)(object)engine).Engine = new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root));
-            _client = new WiseauApiClient(engine, null);
+            _engine = PokerBackendEngine.Create(_backend.BaseUri);
+            _client = new WiseauApiClient(_engine, null);
         }
 
         public void Dispose() => _backend.Dispose();
@@ -88,6 +96,43 @@ namespace ALVITIA.Tests.Casino
 
             Assert.StartsWith("CAS-410", inactive.Message);
             Assert.Empty(_backend.CasinoRecentlyPlayed);
+        }
+
+        [Fact]
+        public async Task PlayerOptsInAndOutOfAJackpotGameAndAnOptOnAnotherGameFailsAndIsTracked()
+        {
+            var tracker = DispatchProxy.Create<IXamarinTracker, RecordingTracker>();
+            var trove = new TroveApiClient(_engine, null, new EventTrackingService(tracker));
+            var jackpotGame = _backend.CasinoMenus[0].Categories[0].Games.Single(g => g.HasJackpot);
+
+            var optedIn = await trove.OptInPlayerToJackpotGameAsync(jackpotGame.Guid);
+            var inAfterOptIn = _backend.CasinoJackpotOptIns.Contains(jackpotGame.Guid);
+            var optedOut = await trove.OptOutPlayerToJackpotGameAsync(jackpotGame.Guid);
+            var refused = await trove.OptInPlayerToJackpotGameAsync(_backend.CasinoMenus[0].Categories[1].Games[0].Guid);
+
+            Assert.True(optedIn.IsOptIn);
+            Assert.True(inAfterOptIn);
+            Assert.False(optedOut.IsOptIn);
+            Assert.Empty(_backend.CasinoJackpotOptIns);
+            Assert.Null(refused);
+            Assert.Contains(((RecordingTracker)(object)tracker).Events, e => (string)e.Properties["Message"] == "JP-404: not a jackpot game");
+        }
+
+        [Fact]
+        public async Task StatusBannerShowsTheSiteNoticeUnlessAUniversalOneIsEnabled()
+        {
+            var configuration = DispatchProxy.Create<ICasinoConfiguration, SiteConfiguration>();
+            var store = new MvcDataStore(new MvcApiClient(_engine, null), new StaticResourceApiClient(_engine, null), configuration);
+            _backend.ServiceNotices.Add(new BackendServer.ServiceNotice { Enabled = false, NativeMessage = "Casino is down" });
+            _backend.ServiceNotices.Add(new BackendServer.ServiceNotice { SiteExperiences = new[] { "US-NJ" }, NativeMessage = "NJ slots are slow" });
+            _backend.ServiceNotices.Add(new BackendServer.ServiceNotice { SiteExperiences = new[] { "US-PA" }, NativeMessage = "PA is down" });
+
+            var siteNotice = await store.GetServiceNotificationAsync();
+            _backend.ServiceNotices[0].Enabled = true;
+            var universal = await store.GetServiceNotificationAsync();
+
+            Assert.Equal("NJ slots are slow", siteNotice.Message);
+            Assert.Equal("Casino is down", universal.Message);
         }
     }
 }

@@ -74,9 +74,7 @@ namespace ALVITIA.Casino.ViewModels.FreeCredits
                     var liveUpdatableGameViewModel = new LiveUpdatableGameViewModel(
                         restrictedGame,
                         "Casino Credits Games",
-                        activeGameCellPadding: new Thickness(5, 0),
-                        showsDemoMode: !FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled(),
-                        showFreeCreditsInfo:false);
+                        padding: new Thickness(5, 0));
                     liveUpdatableGameViewModel.DemoButtonTapped += OnDemoButtonTapped;
                     liveUpdatableGameViewModel.PlayButtonTapped += OnPlayButtonTapped;
                     liveUpdatableGameViewModel.GameInfoIconTapped += OnGameInfoIconTapped;

@@ -132,7 +132,7 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
                 IsJackpotPCOptButtonEnabled = false;             
                 // The flag tells the handler whether the user was opted in but shown the refresh
                 // state.
-                OptOutButtonTapped?.Invoke(this, new GameSelectedEventArgs(Game, null, null, flag:PCJackpotOptedInAndShowRefresh));
+                OptOutButtonTapped?.Invoke(this, new GameSelectedEventArgs(Game, null, null, shouldRefreshGame:PCJackpotOptedInAndShowRefresh));
             });
         
         /// <summary>
@@ -145,7 +145,7 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
                 IsJackpotPCOptButtonEnabled = false;
                 // The flag tells the handler whether the user was opted out but shown the refresh
                 // state.
-                OptInButtonTapped?.Invoke(this, new GameSelectedEventArgs(Game, null, null, flag:PCJackpotOptedOutAndShowRefresh));
+                OptInButtonTapped?.Invoke(this, new GameSelectedEventArgs(Game, null, null, shouldRefreshGame:PCJackpotOptedOutAndShowRefresh));
                 
             });
 

@@ -18,7 +18,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby
     /// Carousel whose game view models are derived from Model.Games through a tracked selector and
     /// reused from a shared data store.
     /// </summary>
-    public abstract class GamesCarouselViewModel<TGamesCarouselModel> : BaseViewModel, IGamesCarouselViewModel where TGamesCarouselModel : IGamesCarouselModel
+    public abstract class GamesCarouselViewModel<TGamesCarouselModel> : BaseViewModel, IGamesCarouselViewModel, ALVITIA.Foundation.State.IOnPropertyChanged where TGamesCarouselModel : IGamesCarouselModel
     {
         private readonly StateTracker _stateTracker;
         private readonly Selector<IEnumerable<LiveUpdatableGameViewModel>> _gamesSelector;

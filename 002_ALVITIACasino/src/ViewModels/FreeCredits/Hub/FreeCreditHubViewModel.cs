@@ -130,13 +130,10 @@ namespace ALVITIA.Casino.ViewModels.FreeCredits.Hub
 
                 foreach (var game in availableGames)
                 {
-                    // Position -1 leaves ordering to the rank computed on tap; allowGame is turned
-                    // off when the new free-credits launch flow is enabled.
+                    // Position -1 leaves ordering to the rank computed on tap.
                     var gameViewCellModel = new LiveUpdatableGameViewModel(game,
                         "Casino Credits Games",
-                        itemPosition: -1,
-                        allowGame: !FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled()
-                    );
+                        gameOrderTracking: -1);
 
                     gameViewCellModel.DemoButtonTapped += OnDemoButtonTapped;
                     gameViewCellModel.PlayButtonTapped += OnPlayButtonTapped;
