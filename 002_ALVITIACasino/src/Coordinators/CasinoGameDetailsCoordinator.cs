@@ -312,7 +312,7 @@ namespace ALVITIA.Casino.Coordinators
             // The gate decides whether the launch runs at all. The encounter name is the enum
             // member's name, for example "CasinoPlayCashGameFlow".
             await _casinoConfiguration.PerformGatedAction(
-                gatedAction: async () =>
+                action: async () =>
                 {
                     // The modal is dismissed inside the gate, so it stays open if the gate never
                     // runs the action.
@@ -332,11 +332,11 @@ namespace ALVITIA.Casino.Coordinators
                         }
                         else if (isPlayerContributionJackpotGame)
                         {
-                            await _gameCoordinator.LaunchCashGameAsync(eventArgs.Game, eventArgs.Context, isJackpotContribution: true, eventArgs.Properties, isOptIn);
+                            await _gameCoordinator.LaunchCashGameAsync(eventArgs.Game, eventArgs.Context, isPlayerContributionJackpotGame: true, eventArgs.Properties, isOptIn);
                         }
                         else
                         {
-                            await _gameCoordinator.LaunchCashGameAsync(eventArgs.Game, eventArgs.Context, trackingProps: eventArgs.Properties);
+                            await _gameCoordinator.LaunchCashGameAsync(eventArgs.Game, eventArgs.Context, eventTrackingProperties: eventArgs.Properties);
                         }
                     }
                     catch (Exception ex)
@@ -348,7 +348,7 @@ namespace ALVITIA.Casino.Coordinators
                             new ALVITIA.Casino.EventArgs.GameLaunchFailedEventArgs(eventArgs.Game, ex));
                     }
                 },
-                encounter: gameFlow.ToString());
+                flowType: gameFlow.ToString());
         }
 
         /// <summary>Launches the game that is associated with the <paramref name="game"/>.</summary>

@@ -2,7 +2,7 @@ namespace ALVITIA.Casino.Extensions
 {
     /// <summary>
     /// The served logParseConfig.json: the known HTML errors a locally launched game page can show,
-    /// and whether and how often each one reloads the game.
+    /// whether and how often each one reloads the game, and whether it may refetch the game's bundle.
     /// </summary>
     public class LogParseConfigFileModel
     {
@@ -14,6 +14,7 @@ namespace ALVITIA.Casino.Extensions
             public string htmlContent { get; set; }
             public bool restartFlag { get; set; }
             public int maxGameRelaunchAttempts { get; set; }
+            public bool refetchFlag { get; set; }
         }
     }
 }

@@ -1,5 +1,4 @@
 using ALVITIA.Casino.ViewModels.BaseViewModels;
-using ALVITIA.Native.ViewModels.Promotions;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

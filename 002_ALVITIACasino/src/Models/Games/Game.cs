@@ -67,6 +67,7 @@ namespace ALVITIA.Casino.Models.Games
         public Uri MediaAssetsUrl { get; set; }
         public ProviderJackpot ProviderJackpot { get; set; }
         public MiriLorJackpot MiriLorJackpot { get; set; }
+        public ALVITIA.Identity.PlaySpans.Api.PlaySpan PlaySpan { get; set; }
         public FreeCreditAccount FreeCreditAccount { get; set; }
         public FreeCredits RestrictedFreeCredits { get; set; }
         public FreeCredits UnrestrictedFreeCredits { get; set; }

@@ -16,7 +16,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
         {
             AutomationId = "GameWebViewCloseButton";
             BackgroundColor = Color.Transparent;
-            SetBinding(CommandProperty, "CloseCommand");
+            this.SetBinding(CommandProperty, "CloseCommand");
         }
 
         public ImageSource ImageSource

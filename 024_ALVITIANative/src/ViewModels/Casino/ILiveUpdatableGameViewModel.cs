@@ -39,8 +39,8 @@ namespace ALVITIA.Native.ViewModels.Casino
 
         bool HasFreeCredits { get; }
 
-        bool IsButtonEnabled { get; }
+        bool IsButtonEnabled { get; set; }
 
-        bool IsBusy { get; }
+        bool IsBusy { get; set; }
     }
 }
