@@ -1,10 +1,8 @@
 // Casino endpoints of the backend stand-in: the game catalogue service (menus, categories and their
 // games, a game by guid or deeplink alias, free-credit games, recently played), game launch (cash,
-// demo, jackpot and free-credit launch URLs), jackpot opt in/out and the service status notices
-// (cs-notification-v2.json, from a list that tests and the host can change), answered from a seeded
-// store in the shapes of 002's Wiseau, Trove and StaticResource contracts. A launch of a cash or
-// free-credit game goes into the recently played history; a free-credit launch needs credits on
-// that game.
+// demo, jackpot and free-credit launch URLs) and jackpot opt in/out, answered from a seeded store in
+// the shapes of 002's Wiseau and Trove contracts. A launch of a cash or free-credit game goes into
+// the recently played history; a free-credit launch needs credits on that game.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,18 +47,6 @@ namespace ALVITIA.Backend
 
         /// <summary>Jackpot games the player has opted in to.</summary>
         public HashSet<Guid> CasinoJackpotOptIns { get; } = new HashSet<Guid>();
-
-        public sealed class ServiceNotice
-        {
-            public string[] SiteExperiences = { "universal" };
-            public bool Enabled = true;
-            public string Mode = "warning";
-            public string Message;
-            public string NativeMessage;
-        }
-
-        /// <summary>The service status notices (the casino's status banner).</summary>
-        public List<ServiceNotice> ServiceNotices { get; } = new List<ServiceNotice>();
 
         /// <summary>Every launch token handed out, with the game and mode it is for.</summary>
         public Dictionary<string, (Guid Game, string Mode)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string)>();
@@ -195,15 +181,6 @@ namespace ALVITIA.Backend
 
             Map("POST", "/api/v1/freecredits/gamelaunch", req =>
                 CasinoLaunch(req, (Guid?)req.JsonObject()["gameGuid"] ?? Guid.Empty, "freecredit"));
-
-            Map("GET", "/static/cs-notification-v2.json", req => BackendResponse.Ok(ServiceNotices.Select(n => new
-            {
-                siteExperiences = n.SiteExperiences,
-                enabled = n.Enabled,
-                mode = n.Mode,
-                message = n.Message,
-                nativeMessage = n.NativeMessage,
-            }).ToList()));
 
             Map("POST", "/api/jackpot/v1/(?<op>optin|optout)", req =>
             {

@@ -111,7 +111,7 @@ namespace ALVITIA.Casino.DataStores
             List<ServiceStatusNotificationResponse> notificationResponses;
             try
             {
-                notificationResponses = await _staticResourceApiClient.GetServiceStatusNotificationAsync().ConfigureAwait(false);
+                notificationResponses = await _staticResourceApiClient.GetServiceStatusNotificationAsync(ServiceStatusNotificationType.AppCompatibility).ConfigureAwait(false);
             }
             catch (Exception)
             {

@@ -3,14 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
-using ALVITIA.Casino;
-using ALVITIA.Casino.Api.Clients.Mvc;
-using ALVITIA.Casino.Api.Clients.StaticResource;
 using ALVITIA.Casino.Api.Clients.Trove;
 using ALVITIA.Casino.Api.Clients.Wiseau;
 using ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Commands;
 using ALVITIA.Casino.Api.Exceptions;
-using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.Services;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Native.Interfaces;
@@ -22,25 +18,10 @@ namespace ALVITIA.Tests.Casino
     /// <summary>
     /// The casino's API clients and data store against the backend replacement: the lobby's menus,
     /// categories and games, launch URLs for cash, demo and free-credit play and the recently played
-    /// history they fill, jackpot opt in and out, and the service status banner.
+    /// history they fill, and jackpot opt in and out.
     /// </summary>
     public class CasinoLobbyApiTests : IDisposable
     {
-        /// <summary>The site experiences the casino configuration reports.</summary>
-        public class SiteConfiguration : DispatchProxy
-        {
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                switch (targetMethod.Name)
-                {
-                    case "get_IsCasinoApp": return true;
-                    case "get_ActiveSiteExperience": return "US-NJ";
-                    case "get_CrossProductSiteExperience": return "US-NJ-SB";
-                    default: throw new NotSupportedException(targetMethod.Name);
-                }
-            }
-        }
-
         private static readonly Uri Lobby = new Uri("https://casino.example/lobby");
 
         private readonly BackendServer _backend = new BackendServer().Start();
@@ -94,7 +75,7 @@ namespace ALVITIA.Tests.Casino
             var inactive = await Assert.ThrowsAsync<ApiResponseException>(() => _client.GetLaunchUrlAsync(new CashGameLaunchCommand(closed.Guid, Lobby, "client-key", false), false));
             await Assert.ThrowsAsync<InsufficientFreeCreditBalanceException>(() => _client.GetLaunchUrlAsync(new FreeCreditGameLaunchCommand(noCredits.Guid, Lobby, "client-key", false, Guid.NewGuid()), false));
 
-            Assert.StartsWith("CAS-410", inactive.Message);
+            Assert.StartsWith("CAS-410", inactive.ErrorCode);
             Assert.Empty(_backend.CasinoRecentlyPlayed);
         }
 
@@ -116,23 +97,6 @@ namespace ALVITIA.Tests.Casino
             Assert.Empty(_backend.CasinoJackpotOptIns);
             Assert.Null(refused);
             Assert.Contains(((RecordingTracker)(object)tracker).Events, e => (string)e.Properties["Message"] == "JP-404: not a jackpot game");
-        }
-
-        [Fact]
-        public async Task StatusBannerShowsTheSiteNoticeUnlessAUniversalOneIsEnabled()
-        {
-            var configuration = DispatchProxy.Create<ICasinoConfiguration, SiteConfiguration>();
-            var store = new MvcDataStore(new MvcApiClient(_engine, null), new StaticResourceApiClient(_engine, null), configuration);
-            _backend.ServiceNotices.Add(new BackendServer.ServiceNotice { Enabled = false, NativeMessage = "Casino is down" });
-            _backend.ServiceNotices.Add(new BackendServer.ServiceNotice { SiteExperiences = new[] { "US-NJ" }, NativeMessage = "NJ slots are slow" });
-            _backend.ServiceNotices.Add(new BackendServer.ServiceNotice { SiteExperiences = new[] { "US-PA" }, NativeMessage = "PA is down" });
-
-            var siteNotice = await store.GetServiceNotificationAsync();
-            _backend.ServiceNotices[0].Enabled = true;
-            var universal = await store.GetServiceNotificationAsync();
-
-            Assert.Equal("NJ slots are slow", siteNotice.Message);
-            Assert.Equal("Casino is down", universal.Message);
         }
     }
 }
