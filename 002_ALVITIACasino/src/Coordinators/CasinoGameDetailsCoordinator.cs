@@ -368,7 +368,7 @@ namespace ALVITIA.Casino.Coordinators
             switch (game.LaunchBehavior)
             {
                 case Models.Games.LaunchBehavior.Direct:
-                    await _gameCoordinator.LaunchCashGameAsync(game, context, trackingProps: trackingProps);
+                    await _gameCoordinator.LaunchCashGameAsync(game, context, eventTrackingProperties: trackingProps);
                     break;
                 case Models.Games.LaunchBehavior.Interstitial:
                     await PresentGameInformationModalAsync(game, context, trackingProps);
@@ -377,7 +377,7 @@ namespace ALVITIA.Casino.Coordinators
                     // Enum.GetName returns null for a value with no named member, so the log then
                     // shows empty quotes.
                     string name = Enum.GetName(typeof(Models.Games.LaunchBehavior), game.LaunchBehavior);
-                    _logService.Log($"Unexpected case \"{name}\"", logLevel: null);
+                    _logService.Log($"Unexpected case \"{name}\"");
                     break;
             }
         }

@@ -240,7 +240,7 @@ namespace ALVITIA.Casino.Services
                 string reason = "Invalid location/permission";
                 // An invalid geolocation context outranks every permission state, so a device both
                 // out of area and permission-blocked is reported as location restricted.
-                if (_geoLocationModule.CurrentGeolocationStatus.Context != Ident.Location.Models.GeolocationContext.Valid)
+                if (_geoLocationModule.CurrentGeolocationStatus.Context != Ident.Location.Models.GeolocationContext.VerifiedLocation)
                 {
                     reason = "Location is restricted";
                 }
