@@ -5,7 +5,6 @@ using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.DataStores.AppDataStore;
 using ALVITIA.Casino.DataStores.JackpotDataStore;
 using ALVITIA.Casino.EventArgs;
-using ALVITIA.Casino.Models.Config;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services.Pusher;
 using ALVITIA.Identity.PlaySpans;
@@ -161,7 +160,7 @@ namespace ALVITIA.Casino.Services
                     // A player who has not yet chosen gets three seconds, after which the game is
                     // reread from the cache so that an opt-in that arrived in the meantime is
                     // seen.
-                    if (game.MiriLorJackpot.UserOptIn == MiriLorJackpot.UserOptInStatus.None)
+                    if (game.MiriLorJackpot.UserOptIn == MiriLorJackpot.UserOptInStatus.Unknown)
                     {
                         // wait for 3 seconds in case user opts in meanwhile
                         await Task.Delay(3000);
@@ -241,7 +240,7 @@ namespace ALVITIA.Casino.Services
                 string reason = "Invalid location/permission";
                 // An invalid geolocation context outranks every permission state, so a device both
                 // out of area and permission-blocked is reported as location restricted.
-                if (_geoLocationModule.CurrentGeolocationStatus.Context != Ident.Location.Models.GeolocationContext.Valid)
+                if (_geoLocationModule.CurrentGeolocationStatus.Context != Ident.Location.Models.GeolocationContext.VerifiedLocation)
                 {
                     reason = "Location is restricted";
                 }

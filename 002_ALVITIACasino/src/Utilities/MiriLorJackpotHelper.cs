@@ -1,10 +1,8 @@
 using ALVITIA.Casino.ViewModels.BaseViewModels;
-using ALVITIA.Native.ViewModels.Promotions;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Native.ServiceLocator;
 using ALVITIA.Native.Utilities.Features;
 
 namespace ALVITIA.Casino.Utilities

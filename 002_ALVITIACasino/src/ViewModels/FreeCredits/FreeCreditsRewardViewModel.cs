@@ -4,11 +4,9 @@ using ALVITIA.Native.Arena;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
-using ALVITIA.Casino.ViewModels.Interfaces;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Utilities;
 using ALVITIA.Native.Utilities.Features;
-using ALVITIA.Casino.ViewModels.CasinoLobby;
 using ALVITIA.Casino.Services;
 using ALVITIA.Casino.Interfaces;
 using ALVITIA.Casino.Collections;
@@ -76,9 +74,7 @@ namespace ALVITIA.Casino.ViewModels.FreeCredits
                     var liveUpdatableGameViewModel = new LiveUpdatableGameViewModel(
                         restrictedGame,
                         "Casino Credits Games",
-                        activeGameCellPadding: new Thickness(5, 0),
-                        showsDemoMode: !FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled(),
-                        showFreeCreditsInfo:false);
+                        padding: new Thickness(5, 0));
                     liveUpdatableGameViewModel.DemoButtonTapped += OnDemoButtonTapped;
                     liveUpdatableGameViewModel.PlayButtonTapped += OnPlayButtonTapped;
                     liveUpdatableGameViewModel.GameInfoIconTapped += OnGameInfoIconTapped;
