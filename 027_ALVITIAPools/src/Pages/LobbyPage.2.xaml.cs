@@ -2,7 +2,6 @@ using System;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Inf.Native.Pages;
 using ALVITIA.Native.Arena;
-using ALVITIA.Pools.Actions;
 using ALVITIA.Pools.TemplateSelectors;
 using ALVITIA.Pools.Views;
 using Xamarin.Forms;

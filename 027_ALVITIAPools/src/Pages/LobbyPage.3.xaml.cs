@@ -1,8 +1,5 @@
 using System;
-using ALVITIA.Gaming.Recent.Filtering.Interfaces;
-using ALVITIA.Gaming.Recent.Filtering.Services;
 using ALVITIA.Inf.Native.Pages;
-using ALVITIA.Native.ViewModels.Promotions;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Pools.Views;
 using Xamarin.Forms;

@@ -1,7 +1,4 @@
 using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Native.Logging;
-using ALVITIA.Native.Streaming;
-using ALVITIA.Pools.Services;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Pools.Views;
 using Rg.Plugins.Popup.Services;

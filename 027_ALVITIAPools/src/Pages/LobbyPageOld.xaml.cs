@@ -1,6 +1,5 @@
 using System;
 
-using ALVITIA.Pools.Types;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Inf.Native.Pages;
 using Xamarin.Forms;

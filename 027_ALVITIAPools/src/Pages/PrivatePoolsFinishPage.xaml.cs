@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 using ALVITIA.Inf.Native.Pages;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Pools.TemplateSelectors;
-using ALVITIA.Native.MobileBuild;
 
 namespace ALVITIA.Pools.Pages
 {

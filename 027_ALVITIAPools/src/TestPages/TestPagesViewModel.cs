@@ -10,7 +10,6 @@ using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc.Renderers;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Pages;
-using ALVITIA.Pools.Services;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Pools.Views.Cells;
 using ALVITIA.Inf.Native.CommonViews;

@@ -9,7 +9,6 @@ using ALVITIA.Inf.Native.NetworkMonitor;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Networking;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Pools.Models;
 using Newtonsoft.Json;

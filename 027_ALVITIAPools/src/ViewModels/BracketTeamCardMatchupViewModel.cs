@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.Session;
 using ALVITIA.Inf.Native.ViewModels;
 using Rg.Plugins.Popup.Services;
 using System.Collections.Generic;

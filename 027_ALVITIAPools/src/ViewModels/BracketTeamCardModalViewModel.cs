@@ -1,15 +1,11 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using ALVITIA.Gaming.Session;
-using ALVITIA.Gaming.WebViewIntegration;
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Native.WebViewIntegration;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Models;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
-using ALVITIA.Pools.ServiceLocator;
 using ALVITIA.Gaming.Formatters;
 using ALVITIA.Native.Arena;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Gaming.Formatters;
-using ALVITIA.Gaming.Session;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Pools.Models;
 using Xamarin.Forms;

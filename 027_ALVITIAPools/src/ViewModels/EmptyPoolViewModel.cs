@@ -1,6 +1,5 @@
 namespace ALVITIA.Pools.ViewModels
 {
-    using ALVITIA.Inf.Native.Settings;
     using ALVITIA.Inf.Native.Utilities;
     using ALVITIA.Inf.Native.ViewModels;
     using ALVITIA.Native.Interfaces;

@@ -5,7 +5,6 @@ using ALVITIA.Native.Colors;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Pools.Formatters;
-using ALVITIA.Pools.Limits;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
 using System;

@@ -1,15 +1,12 @@
 using ALVITIA.Gaming;
-using ALVITIA.Gaming.Social;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Colors;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;
-using ALVITIA.Pools.Limits;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
-using ALVITIA.Pools.SettlementRules;
 using ALVITIA.SportingEvents.Models;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;

@@ -13,7 +13,6 @@ using ALVITIA.Native.Colors;
 using ALVITIA.Gaming;
 using ALVITIA.Native;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Analytics;
 using ALVITIA.Native.Interfaces;
 using System.Linq.Expressions;
 

@@ -1,5 +1,3 @@
-using ALVITIA.Gaming.Social;
-using ALVITIA.Gaming.Social.Models;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Pools.Misc;
 using Newtonsoft.Json;

@@ -2,7 +2,6 @@ using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
-using ALVITIA.Pools.SettlementRules;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels

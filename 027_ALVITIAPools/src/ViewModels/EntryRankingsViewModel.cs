@@ -4,7 +4,6 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.NetworkMonitor;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Extensions;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;
@@ -12,7 +11,6 @@ using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.Utilities;
-using ALVITIA.Platform.Content.Models;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels

@@ -1,5 +1,4 @@
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Native.Extensions;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc;

@@ -4,7 +4,6 @@ using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Colors;
-using ALVITIA.Pools.Styles;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels

@@ -1,6 +1,5 @@
 using System;
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Pools.Styles;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels

@@ -5,17 +5,14 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Native.App;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Pools.Entries;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Pages;
-using ALVITIA.Pools.Picks;
 using ALVITIA.Pools.ViewModels;
 using Xamarin.Forms;
 

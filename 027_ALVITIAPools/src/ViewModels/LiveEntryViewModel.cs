@@ -22,7 +22,6 @@ using ALVITIA.Pools.Views;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Gaming.Networking;
 using Xamarin.Forms;
-using ALVITIA.Pools.Generics;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 

@@ -1,6 +1,5 @@
 using System;
 using ALVITIA.Inf.Native.ViewModels;
-using ALVITIA.Native.Formatters;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;

@@ -12,7 +12,6 @@ using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities.Features;
-using ALVITIA.Native.ViewModels.Promotions;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;

@@ -4,20 +4,14 @@ using System.Linq;
 using System.Windows.Input;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Arena.Extensions;
-using ALVITIA.Native.Arena.Popups;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Pools.FacebookInstant;
 using ALVITIA.Pools.Formatters;
-using ALVITIA.Pools.Game;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
-using ALVITIA.Pools.Navigation;
 using ALVITIA.Pools.Utilities;
-using ALVITIA.Platform.Utilities;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels

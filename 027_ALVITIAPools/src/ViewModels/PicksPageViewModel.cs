@@ -17,12 +17,10 @@ using ALVITIA.Native.Arena;
 using Newtonsoft.Json;
 using System.Linq;
 using ALVITIA.Pools.Formatters;
-using ALVITIA.Inf.Native.Formatters;
 using Xamarin.Forms.Internals;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Pools.Utilities;
 using FendeFen.EventTracker;
-using ALVITIA.SportingEvents.DataStructures;
 
 namespace ALVITIA.Pools.ViewModels
 {

@@ -13,7 +13,6 @@ using Xamarin.Forms;
 using System.Linq;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Inf.Native.Extensions;
-using ALVITIA.Inf.Native.Formatters;
 using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Essentials;
 

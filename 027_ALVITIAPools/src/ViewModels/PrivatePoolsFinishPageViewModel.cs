@@ -4,24 +4,14 @@ using Xamarin.Forms;
 using System.Collections.ObjectModel;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.DependencyServices;
-using ALVITIA.Gaming.Entries.Esports;
-using ALVITIA.Gaming.Navigation.Pages;
-using ALVITIA.Gaming.Navigation.ViewModels;
-using ALVITIA.Gaming.ViewModels.CommonElements.ListModels;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Gaming.Game_Cards;
 using ALVITIA.Gaming.Api;
 using ALVITIA.Gaming.Api.BonusOffers;
 using ALVITIA.Gaming.Api.MarketingOfferApi;
-using ALVITIA.Gaming.App.Market;
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.Services.CommonServices.Market;
-using ALVITIA.Gaming.Services.Development;
-using ALVITIA.Gaming.Services.GamingServices.Services;
-using ALVITIA.Gaming.Utilities.Extensions;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;
@@ -29,9 +19,7 @@ using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Pages;
 using Brand = ALVITIA.Gaming.Api.BonusOffers.Brand;
 using Category = ALVITIA.Gaming.Api.BonusOffers.Category;
-using ALVITIA.Inf.ComponentModel;
 using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Gaming.Api.StarsApiClient;
 
 namespace ALVITIA.Pools.ViewModels
 {

@@ -1,20 +1,15 @@
 using System.Net.Http;
-using ALVITIA.Gaming.Api.SportingEvents;
-using ALVITIA.Gaming.WebViewIntegration;
 using ALVITIA.Inf.Native.Logger;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Api;
-using ALVITIA.Pools.DependencyServices;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.Utilities;
-using ALVITIA.Pools.ViewModels.Filters;
 using ALVITIA.Pools.Views;
-using ALVITIA.Pools.Views.PickViews;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -1,12 +1,8 @@
-using ALVITIA.Framework.Models;
 using ALVITIA.Inf.Native.ViewModels;
 using Xamarin.Forms;
-using ALVITIA.Native.Collections;
-using ALVITIA.Native.COre.Events;
 using ALVITIA.Native;
 using Xamarin.Essentials;
 using ALVITIA.Native.Arena;
-using ALVITIA.Pools.Utils;
 using ALVITIA.Gaming.ProductConfig;
 
 namespace ALVITIA.Pools.ViewModels

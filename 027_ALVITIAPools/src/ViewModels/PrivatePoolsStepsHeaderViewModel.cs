@@ -1,8 +1,6 @@
-using ALVITIA.Framework.Models;
 using ALVITIA.Inf.Native.ViewModels;
 using Xamarin.Forms;
 using ALVITIA.Native;
-using ALVITIA.Native.Collections;
 
 namespace ALVITIA.Pools.ViewModels
 {

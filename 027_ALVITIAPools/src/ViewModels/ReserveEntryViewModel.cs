@@ -2,7 +2,6 @@ using System;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Utilities;
-using ALVITIA.Pools.ViewModels.Steps;
 using ALVITIA.Pools.Views;
 using Xamarin.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using ALVITIA.Inf.Native.ViewModels;
 using Xamarin.Forms;
-using ALVITIA.Pools.Stacks;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models;

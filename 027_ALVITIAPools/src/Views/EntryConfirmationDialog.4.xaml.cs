@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.WebViewIntegration.ViewModels.Authentication;
 using ALVITIA.Pools.ViewModels;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;

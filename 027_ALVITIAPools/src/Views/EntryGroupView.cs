@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/EntryGroupView.xaml")]
 	public partial class EntryGroupView : Grid
 	{
 		private static int _automationIdCount = 0;

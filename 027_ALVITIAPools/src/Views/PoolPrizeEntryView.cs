@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using ALVITIA.Pools.Extensions;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Models;
-using ALVITIA.Pools.Popups;
 using ALVITIA.Pools.Utilities;
 using System.Threading.Tasks;
 using Label = ALVITIA.Native.Arena.Label;

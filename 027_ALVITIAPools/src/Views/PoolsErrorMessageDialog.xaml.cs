@@ -1,6 +1,5 @@
 using ALVITIA.Native.Arena;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Pools.Views.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

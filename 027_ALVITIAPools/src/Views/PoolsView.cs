@@ -8,7 +8,6 @@ using ALVITIA.Native.Misc;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Utilities;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.SportingEvents.Util;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -17,7 +16,6 @@ using Application = Xamarin.Forms.Application;
 
 namespace ALVITIA.Pools.Views
 {
-    [XamlFilePath("Views/PoolsView.xaml")]
     public partial class PoolsView : ContentView
     {
         private IUserProfileModule _userProfileModule;

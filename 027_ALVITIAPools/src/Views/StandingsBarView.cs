@@ -1,14 +1,7 @@
-using ALVITIA.Gaming.DataConversion;
 using ALVITIA.Native.Arena;
-using ALVITIA.Platform;
-using ALVITIA.Pools.DataConversion;
 using ALVITIA.Pools.Models;
-using ALVITIA.Resources.Views;
 using ALVITIA.SportingEvents;
-using ALVITIA.SportingEvents.DataConversion;
 using static ALVITIA.Resources.LocalizedResources.LocalizedResources;
-using ALVITIA.Utility;
-using ALVITIA.ViewModels.Pools;
 using Newtonsoft.Json.Linq;
 using S = ALVITIA.Platform.PlatformUtilities;
 using LC = ALVITIA.Resources.LocalizedResources.LocalizationConstants;

@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.TwinTechs.Controls;
-using ALVITIA.Gaming.TwinTechs.Views.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

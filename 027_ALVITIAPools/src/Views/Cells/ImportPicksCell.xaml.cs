@@ -1,6 +1,5 @@
 using ALVITIA.Pools;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Pools.ViewModels.Cells;
 using ALVITIA.Gaming.TwinTechs.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

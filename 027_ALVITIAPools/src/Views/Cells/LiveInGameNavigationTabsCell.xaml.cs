@@ -1,7 +1,6 @@
 using ALVITIA.Gaming.TwinTechs.Controls;
 using ALVITIA.Pools.Models;
 using ALVITIA.Gaming.Views;
-using ALVITIA.Inf.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

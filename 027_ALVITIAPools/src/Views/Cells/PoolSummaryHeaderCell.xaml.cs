@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Gaming.TwinTechs.Helpers;
 using ALVITIA.Gaming.TwinTechs.Controls;
 
 namespace ALVITIA.Pools.Views.Cells

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Gaming.TwinTechs.Helpers;
 using ALVITIA.Gaming.TwinTechs.Controls;
 
 namespace ALVITIA.Pools.Views.Cells

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Gaming.TwinTechs.Helpers;
 using ALVITIA.Gaming.TwinTechs.Controls;
 
 namespace ALVITIA.Pools.Views.Cells

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using ALVITIA.Platform;
 using ALVITIA.Gaming.TwinTechs.Controls;
 using ALVITIA.Pools.ViewModels;
 

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 using ALVITIA.Gaming.TwinTechs.Controls;
 using ALVITIA.Gaming.Models;
 using ALVITIA.Pools.Models;
-using ALVITIA.Platform;
 
 namespace ALVITIA.Pools.Views.Cells
 {

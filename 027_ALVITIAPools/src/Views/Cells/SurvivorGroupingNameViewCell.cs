@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views.Cells
 {
-    [XamlFilePath("Views/Cells/SurvivorGroupingNameViewCell.xaml")]
     public partial class SurvivorGroupingNameViewCell : FastCell
     {
         public SurvivorGroupingNameViewCell()

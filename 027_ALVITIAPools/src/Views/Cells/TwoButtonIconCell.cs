@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views.Cells
 {
-    [XamlFilePath("Views/Cells/TwoButtonIconCell.xaml")]
     public partial class TwoButtonIconCell : FastCell
     {
         public TwoButtonIconCell()

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views.Cells
 {
-    [XamlFilePath("Views/Cells/TwoButtonViewCell.xaml")]
     public partial class TwoButtonViewCell : FastCell
     {
         public TwoButtonViewCell()

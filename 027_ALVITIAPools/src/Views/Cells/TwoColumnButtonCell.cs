@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views.Cells
 {
-    [XamlFilePath("Views/Cells/TwoColumnButtonCell.xaml")]
     public partial class TwoColumnButtonCell : FastCell
     {
         #region - Variables -

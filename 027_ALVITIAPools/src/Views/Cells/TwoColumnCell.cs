@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views.Cells
 {
-    [XamlFilePath("Views/Cells/TwoColumnCell.xaml")]
     public partial class TwoColumnCell : FastCell
     {
         #region - Variables -
