@@ -42,7 +42,6 @@ namespace ALVITIA.Pools
             dependencyLocator.RegisterSingle<IEntryGroupApiClient, EntryGroupApiClient>();
             dependencyLocator.RegisterSingle<ISportCustomizer, SportCustomizer>();
             dependencyLocator.RegisterSingle<IPickSetRendering, PickSetRendering>();
-            dependencyLocator.RegisterSingle<IPoolsPusherClient, PoolsPusherClient>();
 
             return Instance;
         }

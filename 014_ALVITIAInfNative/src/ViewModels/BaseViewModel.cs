@@ -29,6 +29,9 @@ namespace ALVITIA.Inf.Native.ViewModels
             return true;
         }
 
+        /// <summary>The same, with the change callback passed before the property name.</summary>
+        protected bool SetProperty<T>(ref T field, T newValue, Action changed, [CallerMemberName] string propertyName = "") => SetProperty(ref field, newValue, propertyName, changed);
+
         public virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

@@ -290,7 +290,7 @@ namespace ALVITIA.Pools.ViewModels
 						MakePicks = new OneColumnButtonViewModel("Make Picks", new Command(async () =>
 						{
 							await OpenEditPickPage();
-						}), ButtonStyleEnum.SecondaryWithBorder, ButtonSizeEnum.Medium);
+						}), ButtonStyleEnum.SecondaryWithBorder, ButtonSizeEnum.M);
 						MakePicks.SetEnabled();
 						_entryActionText = "";
 						EntryGroupAction = new Command(() => { });

@@ -209,7 +209,8 @@ namespace ALVITIA.Pools.ViewModels
         public enum StatusLocation
         {
             Bottom,
-            Top
+            Top,
+            Right
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
+using Label = Xamarin.Forms.Label;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Pools.Formatters;

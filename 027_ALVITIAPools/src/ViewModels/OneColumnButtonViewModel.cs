@@ -229,7 +229,7 @@ namespace ALVITIA.Pools.ViewModels
         #region constructor
 
         public OneColumnButtonViewModel(string buttonText, Command buttonTapped, ButtonStyleEnum buttonStyle = ButtonStyleEnum.Primary, 
-            ButtonSizeEnum buttonSize = ButtonSizeEnum.Medium)
+            ButtonSizeEnum buttonSize = ButtonSizeEnum.M)
         {
             ButtonStyle = buttonStyle;
             ButtonSize = buttonSize;

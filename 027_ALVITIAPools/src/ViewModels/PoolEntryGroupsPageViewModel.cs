@@ -334,7 +334,7 @@ namespace ALVITIA.Pools.ViewModels
                 OpenEditPicksPage(pool, entryGroup.PoolEntryGroupKey);
             });
 
-            return new ButtonWithHeaderViewModel(viewButtonLabel, viewCommand, ButtonStyleEnum.Primary, ButtonSizeEnum.Medium, "Make Picks", 14, new Thickness(15d));
+            return new ButtonWithHeaderViewModel(viewButtonLabel, viewCommand, ButtonStyleEnum.Primary, ButtonSizeEnum.M, "Make Picks", 14, new Thickness(15d));
         }
 
         private IndividualEventSelectedOutcomesCellViewModel CreateIndividualEventSelectedOutcomesCellVM(Pool pool, EntryGroup entryGroup, string entryText)

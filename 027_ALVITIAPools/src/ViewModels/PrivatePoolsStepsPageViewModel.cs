@@ -153,21 +153,21 @@ namespace ALVITIA.Pools.ViewModels
             // tapping a row.
             if (_currentPoolStep == PrivatePoolSteps.PoolName)
             {
-                this._submitPoolViewModel = new OneColumnButtonViewModel("Next", new Command(this.PoolNameConfirmed), ButtonStyleEnum.Primary, ButtonSizeEnum.Small);
+                this._submitPoolViewModel = new OneColumnButtonViewModel("Next", new Command(this.PoolNameConfirmed), ButtonStyleEnum.Primary, ButtonSizeEnum.S);
                 this._submitPoolViewModel.SetEnabled();
                 this.SubmitButtonVisible = true;
             }
 
             if (_currentPoolStep == PrivatePoolSteps.Confirm)
             {
-                this._submitPoolViewModel = new OneColumnButtonViewModel("Submit", new Command(this.PoolConfirmed), ButtonStyleEnum.Primary, ButtonSizeEnum.Small);
+                this._submitPoolViewModel = new OneColumnButtonViewModel("Submit", new Command(this.PoolConfirmed), ButtonStyleEnum.Primary, ButtonSizeEnum.S);
                 this._submitPoolViewModel.SetEnabled();
                 this.SubmitButtonVisible = true;
             }
 
             if (_currentPoolStep == PrivatePoolSteps.Welcome)
             {
-                this._submitPoolViewModel = new OneColumnButtonViewModel("Make Picks", new Command(this.MakePicksTapped), ButtonStyleEnum.Primary, ButtonSizeEnum.Small);
+                this._submitPoolViewModel = new OneColumnButtonViewModel("Make Picks", new Command(this.MakePicksTapped), ButtonStyleEnum.Primary, ButtonSizeEnum.S);
                 this._submitPoolViewModel.SetEnabled();
                 this.SubmitButtonVisible = true;
             }

@@ -312,7 +312,7 @@ namespace ALVITIA.Pools.Views
 		{
 			var button = new ArenaButton();
 			button.SetValue(ArenaButton.ButtonWidthProperty, ButtonWidthEnum.Full);
-			button.SetValue(ArenaButton.ButtonSizeProperty, ButtonSizeEnum.Medium);
+			button.SetValue(ArenaButton.ButtonSizeProperty, ButtonSizeEnum.M);
 			button.SetValue(ArenaButton.ButtonStyleProperty, style);
 			return button;
 		}

@@ -1,0 +1,428 @@
+// Stand-in for the pools servers the pools part calls (lobby, pool details, entries, picks,
+// private pools, standings), in the shapes of the pools part's own contracts (ALVITIA.Pools.Api
+// responses over ALVITIA.Pools.Models). It keeps its own pools with their pick sets, the current
+// user's entries, private pool joins, the results of settled pick items and a pools balance that
+// paid entries are taken from, and answers from them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ALVITIA.Backend
+{
+    public partial class BackendServer
+    {
+        /// <summary>A pool: its details, its pick set, its prize package and who may see it.</summary>
+        public sealed class PoolsPool
+        {
+            public JObject Details;
+            public JObject PickSet;
+            public JObject PrizePackage;
+            public bool Private;
+        }
+
+        /// <summary>One entry group of the current user: the picks of one or more entries.</summary>
+        public sealed class PoolsEntryGroup
+        {
+            public string Key;
+            public string PoolKey;
+            /// <summary>pick item id -> the outcome ids picked for it.</summary>
+            public Dictionary<long, List<long>> Picks = new Dictionary<long, List<long>>();
+            public int NumberOfEntries;
+            public decimal Cost;
+            public DateTime EntryDate;
+        }
+
+        /// <summary>The balance paid entries are taken from.</summary>
+        public decimal PoolsBalance { get; set; } = 100m;
+
+        /// <summary>Every pool by its key, seeded with a paid pick'em pool and a free one.</summary>
+        public Dictionary<string, PoolsPool> Pools { get; } = new Dictionary<string, PoolsPool>();
+
+        /// <summary>The current user's entry groups by their key.</summary>
+        public Dictionary<string, PoolsEntryGroup> PoolsEntryGroups { get; } = new Dictionary<string, PoolsEntryGroup>();
+
+        /// <summary>Private pools the current user has joined.</summary>
+        public HashSet<string> PoolsPrivateJoins { get; } = new HashSet<string>();
+
+        /// <summary>Settled pick items: pick item id -> the winning outcome id.</summary>
+        public Dictionary<long, long> PoolsResults { get; } = new Dictionary<long, long>();
+
+        private int _nextPoolsKey = 700;
+
+        private void SeedPools()
+        {
+            AddPool("nfl-week-1", "NFL Week 1 Pick'em", 5m, false, 3, new[] { ("Jets", "Bills"), ("Giants", "Eagles") }, 1000);
+            AddPool("nba-free-night", "NBA Free Night", 0m, true, 1, new[] { ("Knicks", "Celtics"), ("Lakers", "Suns"), ("Bulls", "Heat") }, 2000);
+        }
+
+        /// <summary>Adds a GameWinners pool whose pick items are the given matches (away, home).</summary>
+        public PoolsPool AddPool(string key, string name, decimal entryFee, bool freeToPlay, int maxEntriesPerUser, IEnumerable<(string Away, string Home)> matches, long firstPickItemId, bool isPrivate = false)
+        {
+            var items = new JArray();
+            var id = firstPickItemId;
+            foreach (var (away, home) in matches)
+            {
+                var itemId = id++;
+                items.Add(new JObject
+                {
+                    ["pickItemId"] = itemId,
+                    ["matchStartTime"] = DateTime.UtcNow.AddDays(1),
+                    ["lockTime"] = DateTime.UtcNow.AddDays(1),
+                    ["matchStatus"] = "Upcoming",
+                    ["matchOutcomePickItemOutcomes"] = new JArray(
+                        new JObject { ["pickItemOutcomeId"] = itemId * 10 + 1, ["teamName"] = away, ["teamCode"] = away.ToUpperInvariant(), ["isHomeTeam"] = false },
+                        new JObject { ["pickItemOutcomeId"] = itemId * 10 + 2, ["teamName"] = home, ["teamCode"] = home.ToUpperInvariant(), ["isHomeTeam"] = true }),
+                });
+            }
+
+            var pickSetId = firstPickItemId / 10;
+            var pool = new PoolsPool
+            {
+                Private = isPrivate,
+                Details = new JObject
+                {
+                    ["poolKey"] = key,
+                    ["poolTypeId"] = isPrivate ? 2 : 1,
+                    ["poolStatusId"] = 1,
+                    ["name"] = name,
+                    ["poolStartTime"] = DateTime.UtcNow.AddDays(1),
+                    ["eventCategoryId"] = 1,
+                    ["eventCategoryName"] = "Football",
+                    ["pickSetId"] = pickSetId,
+                    ["pickSetTypeId"] = 1,
+                    ["entryFee"] = entryFee,
+                    ["maxTotalEntries"] = 1000,
+                    ["currentEntryCount"] = 0,
+                    ["currentPrizePool"] = 0,
+                    ["maxEntriesPerUser"] = maxEntriesPerUser,
+                    ["freeToPlay"] = freeToPlay,
+                    ["gameTypeId"] = 1,
+                    ["gameTypeName"] = "Pick'em",
+                },
+                PickSet = new JObject
+                {
+                    ["pickSetId"] = pickSetId,
+                    ["pickSetTypeId"] = 1,
+                    ["matchOutcomePickItems"] = items,
+                    ["maxTotalPicks"] = items.Count,
+                },
+                PrizePackage = new JObject
+                {
+                    ["prizePackageId"] = 1,
+                    ["description"] = "Winner takes all",
+                    ["totalPlacesPaid"] = 1,
+                    ["isPercentagePayout"] = true,
+                    ["positions"] = new JArray(new JObject { ["positionDescription"] = "1st", ["payoutPercent"] = 100 }),
+                },
+            };
+            Pools[key] = pool;
+            return pool;
+        }
+
+        [Routes]
+        private void PoolsRoutes()
+        {
+            SeedPools();
+
+            Map("GET", "/api/pools/v1/lobby\\.json", req => BackendResponse.Ok(new JObject
+            {
+                ["success"] = true,
+                ["poolList"] = new JArray(Pools.Values.Where(p => !p.Private).Select(PoolDetails)),
+                ["banners"] = new JArray(),
+            }));
+
+            Map("GET", "/api/pools/v1/poolentries/upcoming\\.json", req => BackendResponse.Ok(new JObject
+            {
+                ["success"] = true,
+                ["upcomingPoolEntries"] = new JArray(Pools.Keys.Where(k => PoolsEntryGroups.Values.Any(g => g.PoolKey == k)).Select(EntryGroupSet)),
+                ["unenteredPrivatePoolJoins"] = new JArray(PoolsPrivateJoins.Where(k => PoolsEntryGroups.Values.All(g => g.PoolKey != k)).Select(EntryGroupSet)),
+            }));
+
+            Map("GET", "/api/pools/v1/poolentries/upcoming/pools/(?<pool>[^/]+)\\.json", req =>
+                !Pools.ContainsKey(req["pool"]) ? PoolsRefused(404, "PoolNotFound", "No such pool")
+                    : BackendResponse.Ok(new JObject { ["success"] = true, ["entryGroupSet"] = EntryGroupSet(req["pool"]) }));
+
+            Map("GET", "/api/pools/v1/poolentries/entrygroups/(?<group>[^/]+)\\.json", req =>
+            {
+                if (!PoolsEntryGroups.TryGetValue(req["group"], out var group))
+                    return PoolsRefused(404, "EntryNotFound", "No such entry");
+                return BackendResponse.Ok(new JObject
+                {
+                    ["success"] = true,
+                    ["poolDetails"] = PoolDetails(Pools[group.PoolKey]),
+                    ["entryGroup"] = EntryGroup(group),
+                });
+            });
+
+            Map("POST", "/api/wallets/v1/pools/enter\\.json", req => EnterPool(req.JsonObject(), false));
+            Map("POST", "/api/pools/v1/ftp/poolentries\\.json", req => EnterPool(req.JsonObject(), true));
+            Map("PUT", "/api/wallets/v1/pools/poolentries\\.json", req => EditEntries(req.JsonObject(), false));
+            Map("PUT", "/api/pools/v1/ftp/poolentries\\.json", req => EditEntries(req.JsonObject(), true));
+
+            Map("GET", "/api/pools/v1/private/joins(/includeentered/1)?\\.json", req => BackendResponse.Ok(new JObject
+            {
+                ["success"] = true,
+                ["privatePoolJoins"] = new JArray(PoolsPrivateJoins
+                    .Where(k => req.Path.Groups[1].Success || PoolsEntryGroups.Values.All(g => g.PoolKey != k))
+                    .Select(k => new JObject
+                    {
+                        ["poolDetails"] = PoolDetails(Pools[k]),
+                        ["joinStatus"] = new JObject { ["hasCurrentUserEnteredPool"] = PoolsEntryGroups.Values.Any(g => g.PoolKey == k) },
+                    })),
+            }));
+
+            Map("POST", "/api/pools/v1/private/joins\\.json", req =>
+            {
+                var key = (string)req.JsonObject()["poolKey"];
+                if (key == null || !Pools.TryGetValue(key, out var pool) || !pool.Private)
+                    return PoolsRefused(400, "InvalidPoolCode", "No private pool has this code");
+                PoolsPrivateJoins.Add(key);
+                return BackendResponse.Ok(new JObject { ["success"] = true });
+            });
+
+            Map("DELETE", "/api/pools/v1/private/joins/(?<pool>[^/]+)\\.json", req =>
+            {
+                if (PoolsEntryGroups.Values.Any(g => g.PoolKey == req["pool"]))
+                    return PoolsRefused(400, "PoolEntered", "A pool with entries can't be left");
+                return PoolsPrivateJoins.Remove(req["pool"])
+                    ? BackendResponse.Ok(new JObject { ["success"] = true })
+                    : PoolsRefused(404, "NotJoined", "This pool was not joined");
+            });
+
+            Map("POST", "/api/pools/v1/private\\.json", req =>
+            {
+                var create = req.JsonObject();
+                var template = Pools.Values.FirstOrDefault(p => (long)p.PickSet["pickSetId"] == (long?)create["pickSetId"]);
+                if (template == null || string.IsNullOrWhiteSpace((string)create["name"]))
+                    return PoolsRefused(400, "InvalidPool", "A private pool needs a name and a pick set");
+                var key = "private-" + _nextPoolsKey++;
+                var pool = new PoolsPool
+                {
+                    Private = true,
+                    Details = (JObject)template.Details.DeepClone(),
+                    PickSet = (JObject)template.PickSet.DeepClone(),
+                    PrizePackage = (JObject)template.PrizePackage.DeepClone(),
+                };
+                pool.Details["poolKey"] = key;
+                pool.Details["name"] = (string)create["name"];
+                pool.Details["poolTypeId"] = 2;
+                pool.Details["entryFee"] = (decimal?)create["entryFee"] ?? 0m;
+                pool.Details["freeToPlay"] = ((decimal?)create["entryFee"] ?? 0m) == 0m;
+                Pools[key] = pool;
+                PoolsPrivateJoins.Add(key);
+                return BackendResponse.Ok(new JObject { ["success"] = true, ["poolKey"] = key, ["successMessage"] = "Your pool is ready. Share the code " + key + "." });
+            });
+
+            Map("GET", "/api/pools/v1/(?<pool>[^/]+)/results/scoredistribution\\.json", req =>
+                !Pools.ContainsKey(req["pool"]) ? PoolsRefused(404, "PoolNotFound", "No such pool")
+                    : BackendResponse.Ok(ScoreDistribution(req["pool"], req.Query("fillInScoresWithNoEntries") == "true")));
+
+            Map("GET", "/api/pools/v1/(?<pool>[^/]+)/results/pickdistribution\\.json", req =>
+            {
+                if (!Pools.TryGetValue(req["pool"], out var pool))
+                    return PoolsRefused(404, "PoolNotFound", "No such pool");
+                var groups = PoolsEntryGroups.Values.Where(g => g.PoolKey == req["pool"]).ToList();
+                var picks = (JObject)pool.PickSet.DeepClone();
+                foreach (var item in picks["matchOutcomePickItems"])
+                {
+                    var itemId = (long)item["pickItemId"];
+                    var total = groups.Where(g => g.Picks.ContainsKey(itemId)).Sum(g => g.NumberOfEntries);
+                    foreach (var outcome in item["matchOutcomePickItemOutcomes"])
+                    {
+                        var picked = groups.Where(g => g.Picks.TryGetValue(itemId, out var p) && p.Contains((long)outcome["pickItemOutcomeId"])).Sum(g => g.NumberOfEntries / g.Picks[itemId].Count);
+                        outcome["percentSelected"] = total == 0 ? 0 : Math.Round(100m * picked / total, 1);
+                    }
+                }
+                return BackendResponse.Ok(new JObject { ["success"] = true, ["poolDetails"] = PoolDetails(pool), ["pickItemDetails"] = picks });
+            });
+
+            Map("GET", "/api/pools/v1/(?<pool>[^/]+)\\.json", req =>
+            {
+                if (!Pools.TryGetValue(req["pool"], out var pool))
+                    return PoolsRefused(404, "PoolNotFound", "No such pool");
+                return BackendResponse.Ok(new JObject
+                {
+                    ["success"] = true,
+                    ["poolDetails"] = PoolDetails(pool),
+                    ["poolPrizePackage"] = pool.PrizePackage,
+                    ["pickSetDisplayDetails"] = pool.PickSet,
+                });
+            });
+        }
+
+        private static BackendResponse PoolsRefused(int status, string code, string message) => new BackendResponse
+        {
+            Status = status,
+            Body = new JObject { ["success"] = false, ["errorStatus"] = new JObject { ["code"] = code, ["errorMessage"] = message } },
+        };
+
+        /// <summary>The pool's details with its live entry count and prize pool.</summary>
+        private JObject PoolDetails(PoolsPool pool)
+        {
+            var details = (JObject)pool.Details.DeepClone();
+            var key = (string)details["poolKey"];
+            var groups = PoolsEntryGroups.Values.Where(g => g.PoolKey == key).ToList();
+            details["currentEntryCount"] = groups.Sum(g => g.NumberOfEntries);
+            details["currentUserEntryCount"] = groups.Sum(g => g.NumberOfEntries);
+            details["currentPrizePool"] = groups.Sum(g => g.Cost);
+            return details;
+        }
+
+        private JObject EntryGroupSet(string poolKey)
+        {
+            var groups = PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey).ToList();
+            return new JObject
+            {
+                ["poolDetails"] = PoolDetails(Pools[poolKey]),
+                ["entryDetails"] = new JObject
+                {
+                    ["totalNumberOfEntries"] = groups.Sum(g => g.NumberOfEntries),
+                    ["totalEntryCost"] = groups.Sum(g => g.Cost),
+                    ["entryGroups"] = new JArray(groups.Select(EntryGroup)),
+                },
+            };
+        }
+
+        /// <summary>The entry group with its pool's pick set, the picked outcomes marked selected.</summary>
+        private JObject EntryGroup(PoolsEntryGroup group)
+        {
+            var picks = (JObject)Pools[group.PoolKey].PickSet.DeepClone();
+            foreach (var item in picks["matchOutcomePickItems"])
+            {
+                group.Picks.TryGetValue((long)item["pickItemId"], out var picked);
+                foreach (var outcome in item["matchOutcomePickItemOutcomes"])
+                    outcome["isSelected"] = picked != null && picked.Contains((long)outcome["pickItemOutcomeId"]);
+            }
+            return new JObject
+            {
+                ["poolEntryGroupKey"] = group.Key,
+                ["numberOfEntries"] = group.NumberOfEntries,
+                ["entryGroupCost"] = group.Cost,
+                ["entryDate"] = group.EntryDate,
+                ["pickItemDetails"] = picks,
+            };
+        }
+
+        /// <summary>
+        /// Reads the picks of a request against the pool's pick set: every pick item needs at least
+        /// one of its own outcomes. Picking both sides of a match boxes it, so the group holds one
+        /// entry per combination. Returns null and the refusal when the picks don't make an entry.
+        /// </summary>
+        private (Dictionary<long, List<long>> Picks, int Entries, BackendResponse Refused) ReadPicks(PoolsPool pool, JToken picksToken)
+        {
+            var outcomesByItem = pool.PickSet["matchOutcomePickItems"].ToDictionary(
+                item => (long)item["pickItemId"],
+                item => item["matchOutcomePickItemOutcomes"].Select(o => (long)o["pickItemOutcomeId"]).ToList());
+            var picks = new Dictionary<long, List<long>>();
+            foreach (var pick in (picksToken as JArray ?? new JArray()).OfType<JObject>())
+            {
+                var itemId = (long?)pick["pickItemId"] ?? 0;
+                var outcomeIds = (pick["pickItemOutcomeIds"] as JArray ?? new JArray()).Select(o => (long)o).Distinct().ToList();
+                if (!outcomesByItem.TryGetValue(itemId, out var allowed) || outcomeIds.Any(o => !allowed.Contains(o)))
+                    return (null, 0, PoolsRefused(400, "InvalidPick", "Pick " + itemId + " is not in this pool"));
+                if (outcomeIds.Count > 0)
+                    picks[itemId] = outcomeIds;
+            }
+            var missing = outcomesByItem.Keys.Count(k => !picks.ContainsKey(k));
+            if (missing > 0)
+                return (null, 0, PoolsRefused(400, "IncompletePicks", missing + " of " + outcomesByItem.Count + " picks are missing"));
+            return (picks, picks.Values.Aggregate(1, (n, p) => n * p.Count), null);
+        }
+
+        private BackendResponse EnterPool(JObject request, bool freeToPlay)
+        {
+            var key = (string)request["poolKey"];
+            if (key == null || !Pools.TryGetValue(key, out var pool))
+                return PoolsRefused(404, "PoolNotFound", "No such pool");
+            if ((bool)pool.Details["freeToPlay"] != freeToPlay)
+                return PoolsRefused(400, "WrongEntryType", freeToPlay ? "This pool takes paid entries" : "This pool is free to play");
+            if (pool.Private && !PoolsPrivateJoins.Contains(key))
+                return PoolsRefused(403, "NotJoined", "Join this private pool first");
+
+            var (picks, entries, refused) = ReadPicks(pool, request["picks"]);
+            if (refused != null)
+                return refused;
+            var held = PoolsEntryGroups.Values.Where(g => g.PoolKey == key).Sum(g => g.NumberOfEntries);
+            if (held + entries > (int)pool.Details["maxEntriesPerUser"])
+                return PoolsRefused(400, "MaxEntriesReached", "At most " + pool.Details["maxEntriesPerUser"] + " entries per user");
+            var cost = entries * (decimal)pool.Details["entryFee"];
+            if (cost > PoolsBalance)
+                return PoolsRefused(400, "InsufficientFunds", "The balance does not cover " + cost);
+
+            PoolsBalance -= cost;
+            var group = new PoolsEntryGroup
+            {
+                Key = "eg-" + _nextPoolsKey++,
+                PoolKey = key,
+                Picks = picks,
+                NumberOfEntries = entries,
+                Cost = cost,
+                EntryDate = DateTime.UtcNow,
+            };
+            PoolsEntryGroups[group.Key] = group;
+            return BackendResponse.Ok(new JObject { ["success"] = true, ["entryGroupKey"] = group.Key });
+        }
+
+        /// <summary>
+        /// New picks for entry groups; the number of entries a group holds stays as it was, so the
+        /// new picks must box to the same count.
+        /// </summary>
+        private BackendResponse EditEntries(JObject request, bool freeToPlay)
+        {
+            var keys = (request["entryGroupKeys"] as JArray ?? new JArray()).Select(k => (string)k).ToList();
+            if (keys.Count == 0 || keys.Any(k => !PoolsEntryGroups.ContainsKey(k)))
+                return PoolsRefused(404, "EntryNotFound", "No such entry");
+            foreach (var key in keys)
+            {
+                var group = PoolsEntryGroups[key];
+                var pool = Pools[group.PoolKey];
+                if ((bool)pool.Details["freeToPlay"] != freeToPlay)
+                    return PoolsRefused(400, "WrongEntryType", "Wrong entry type for this pool");
+                var (picks, entries, refused) = ReadPicks(pool, request["picks"]);
+                if (refused != null)
+                    return refused;
+                if (entries != group.NumberOfEntries)
+                    return PoolsRefused(400, "EntryCountChanged", "The picks make " + entries + " entries, the entry holds " + group.NumberOfEntries);
+                group.Picks = picks;
+            }
+            return BackendResponse.Ok(new JObject { ["success"] = true });
+        }
+
+        /// <summary>
+        /// Each entry scores one point per settled pick item it picked right (a boxed group's
+        /// entries score apart, one per combination); the rows count entries per score.
+        /// </summary>
+        private JObject ScoreDistribution(string poolKey, bool fillInScoresWithNoEntries)
+        {
+            var items = Pools[poolKey].PickSet["matchOutcomePickItems"].Select(i => (long)i["pickItemId"]).ToList();
+            var resulted = items.Count(PoolsResults.ContainsKey);
+            var scores = new List<int>();
+            foreach (var group in PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey))
+            {
+                IEnumerable<int> combos = new[] { 0 };
+                foreach (var item in items)
+                {
+                    var picked = group.Picks[item];
+                    combos = combos.SelectMany(score => picked.Select(o => score + (PoolsResults.TryGetValue(item, out var won) && won == o ? 1 : 0))).ToList();
+                }
+                scores.AddRange(combos);
+            }
+            var rows = scores.GroupBy(s => s).ToDictionary(g => g.Key, g => g.Count());
+            if (fillInScoresWithNoEntries)
+                for (var s = 0; s <= resulted; s++)
+                    if (!rows.ContainsKey(s)) rows[s] = 0;
+            return new JObject
+            {
+                ["success"] = true,
+                ["poolResultsSummary"] = new JObject { ["hasScoringNotYetStarted"] = resulted == 0, ["resultedPickItemCount"] = resulted },
+                ["scoreDistribution"] = new JArray(rows.OrderByDescending(r => r.Key).Select(r => new JObject
+                {
+                    ["score"] = r.Key,
+                    ["totalNumberOfEntries"] = r.Value,
+                    ["currentUserNumberOfEntries"] = r.Value,
+                })),
+            };
+        }
+    }
+}
