@@ -58,7 +58,7 @@ namespace ALVITIA.Tests.Pools
         /// <summary>Picks the first outcome (the away team) of every pick item, or of all but the last.</summary>
         private static List<PoolPick> Picks(PickSetDisplay pickSet, int skip = 0) => pickSet.MatchOutcomePickItems
             .Take(pickSet.MatchOutcomePickItems.Count - skip)
-            .Select(item => new PoolPick { PickItemId = item.PickItemId, PickItemOutcomeIds = new List<long> { item.MatchOutcomePickItemOutcomes[0].pickItemOutcomeId } })
+            .Select(item => new PoolPick { PickItemId = item.PickItemId, PickItemOutcomeIds = new List<long> { item.Outcomes[0].pickItemOutcomeId } })
             .ToList();
 
         [Fact]
@@ -125,7 +125,7 @@ namespace ALVITIA.Tests.Pools
             var pool = await _lobby.GetPoolDetails("nfl-week-1");
             var entry = await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool.PickSetDisplayDetails) }, false);
             var home = pool.PickSetDisplayDetails.MatchOutcomePickItems
-                .Select(item => new PoolPick { PickItemId = item.PickItemId, PickItemOutcomeIds = new List<long> { item.MatchOutcomePickItemOutcomes[1].pickItemOutcomeId } })
+                .Select(item => new PoolPick { PickItemId = item.PickItemId, PickItemOutcomeIds = new List<long> { item.Outcomes[1].pickItemOutcomeId } })
                 .ToList();
 
             var edit = await _entries.UpdateEntryGroup(new EditPoolEntry { EntryGroupKeys = new List<string> { entry.EntryGroupKey }, PickSetId = (int)pool.PoolDetails.PickSetId, Picks = home }, false);
@@ -133,7 +133,7 @@ namespace ALVITIA.Tests.Pools
 
             var group = await _entries.GetPoolEntryGroup(entry.EntryGroupKey);
             Assert.All(group.EntryGroup.PickItemDetails.MatchOutcomePickItems, item =>
-                Assert.Equal(new bool?[] { false, true }, item.MatchOutcomePickItemOutcomes.Select(o => o.isSelected)));
+                Assert.Equal(new bool?[] { false, true }, item.Outcomes.Select(o => o.isSelected)));
         }
 
         [Fact]
@@ -144,9 +144,9 @@ namespace ALVITIA.Tests.Pools
             await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool.PickSetDisplayDetails) }, false);
             // The first match boxed (both sides): two entries, one of which has it right.
             var boxed = Picks(pool.PickSetDisplayDetails);
-            boxed[0].PickItemOutcomeIds.Add(items[0].MatchOutcomePickItemOutcomes[1].pickItemOutcomeId);
+            boxed[0].PickItemOutcomeIds.Add(items[0].Outcomes[1].pickItemOutcomeId);
             await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = boxed }, false);
-            _backend.PoolsResults[items[0].PickItemId] = items[0].MatchOutcomePickItemOutcomes[0].pickItemOutcomeId;
+            _backend.PoolsResults[items[0].PickItemId] = items[0].Outcomes[0].pickItemOutcomeId;
 
             var standings = await _entries.GetScoreDistribution("nfl-week-1", true);
 
