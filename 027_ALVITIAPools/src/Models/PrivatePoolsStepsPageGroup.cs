@@ -11,7 +11,7 @@ namespace ALVITIA.Pools.Models
         public bool NeedsHeader;
         public BaseViewModel PrivatePoolsStepsHeaderViewModel;
 
-        public PrivatePoolsStepsPageGroup(bool needsHeader, BaseViewModel privatePoolsStepsHeaderViewModel)
+        public PrivatePoolsStepsPageGroup(bool needsHeader, BaseViewModel privatePoolsStepsHeaderViewModel = null)
             : base()
         {
             NeedsHeader = needsHeader;

@@ -11,7 +11,6 @@ using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Ident.Native.Authentication;
-using FendeFen.EventTracker.Xamarin.Core.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.ViewModels;

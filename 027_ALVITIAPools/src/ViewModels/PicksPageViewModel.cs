@@ -11,7 +11,6 @@ using ALVITIA.Pools.Api;
 using Xamarin.Forms;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using DKSlimMessage = ALVITIA.Inf.Native.DataStructures.DKSlimMessage;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Native.Arena;
 using Newtonsoft.Json;

@@ -9,6 +9,7 @@ using ALVITIA.Pools.Misc;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Native.Arena;
+using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using System.Linq;
 using ALVITIA.Pools.Formatters;
@@ -128,7 +129,7 @@ namespace ALVITIA.Pools.ViewModels
                 // nothing.
                 if (HasSummaryLink && Uri.IsWellFormedUriString(PoolDetails.PoolDetails.BlurbLink, UriKind.Absolute))
                 {
-                    _navigationContext.PushWebViewAsync(new GenericWebViewViewModel(new Uri(PoolDetails.PoolDetails.BlurbLink), PoolDetails.PoolDetails.BlurbLinkText, false)).DKHandleExceptionDefault();
+                    new GenericWebViewViewModel(new Uri(PoolDetails.PoolDetails.BlurbLink), PoolDetails.PoolDetails.BlurbLinkText, false).PushWebViewAsync().DKHandleExceptionDefault();
                 }
             });
         }    

@@ -1,4 +1,4 @@
-using ALVITIA.Ident.Native.Authentication.ViewModels;
+using ALVITIA.Inf.Native.ViewModels;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels

@@ -4,12 +4,15 @@ using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ArenaButton = ALVITIA.Native.Arena.Button;
+using Label = Xamarin.Forms.Label;
 
 namespace ALVITIA.Pools.Views 
 {
 	[XamlFilePath("Views/EntryConfirmationDialog.xaml")]
 	public partial class EntryConfirmationDialog : PopupPage 
 	{
+		private StackLayout RootLayout;
+
 		/// <summary>
 		/// Builds the popup in code. Page and root layout bind to IsPageOpen, so while it is false
 		/// the page ignores input, the background click does not close it, and the content is
@@ -252,13 +255,13 @@ namespace ALVITIA.Pools.Views
 			cancelButton.SetValue(ArenaButton.TextProperty, "Cancel");
 			buttonStack.Children.Add(cancelButton);
 
-			var dontShowButton = CreateButton(ButtonStyleEnum.Text);
+			var dontShowButton = CreateButton(ButtonStyleEnum.Link);
 			dontShowButton.SetBinding(ArenaButton.CommandProperty, new Binding("DontShowCommand"));
 			dontShowButton.SetBinding(IsVisibleProperty, new Binding("DontShowVisible"));
 			dontShowButton.SetValue(ArenaButton.TextProperty, "Don't Show Me This Again");
 			buttonStack.Children.Add(dontShowButton);
 
-			var shareButton = CreateButton(ButtonStyleEnum.Text);
+			var shareButton = CreateButton(ButtonStyleEnum.Link);
 			shareButton.SetBinding(ArenaButton.CommandProperty, new Binding("ShareCommand"));
 			shareButton.SetBinding(IsVisibleProperty, new Binding("ShareVisible"));
 			shareButton.SetBinding(ArenaButton.TextProperty, new Binding("ShareText"));

@@ -8,7 +8,6 @@ using ALVITIA.Pools.ViewModels;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/EntryConfirmationDialog.xaml")]
 	public partial class EntryConfirmationDialog : PopupPage
 	{
 	}

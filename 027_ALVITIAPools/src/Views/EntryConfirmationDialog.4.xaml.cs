@@ -3,7 +3,6 @@ using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using WebViewView = Xamarin.Forms.WebView;
-using AppViewModel = ALVITIA.Pools.ViewModels.AppViewModel;
 
 namespace ALVITIA.Pools.Views
 {

@@ -21,6 +21,7 @@ namespace ALVITIA.Pools.Misc.Renderers
 
         public DKPoolsPickSetRenderingStyle RenderingStyle { get { return DKPoolsPickSetRenderingStyle.GameWinners; } }
         public string PickTypeDescription { get { return "Games"; } }
+        public PoolsPickSetTypes PickSetTypeId { get { return PoolsPickSetTypes.GameWinners; } }
         public List<object> PickItems { get { return _pickItems; } }
         public DKPoolsEventStatus EventStatus
         {

@@ -21,6 +21,7 @@ namespace ALVITIA.Pools.Misc.Renderers
 
         public DKPoolsPickSetRenderingStyle RenderingStyle { get { return DKPoolsPickSetRenderingStyle.Spreads; } }
         public string PickTypeDescription { get { return "Games"; } }
+        public PoolsPickSetTypes PickSetTypeId { get { return PoolsPickSetTypes.Spreads; } }
         public List<object> PickItems { get { return _pickItems; } }
         public DKPoolsEventStatus EventStatus
         {
