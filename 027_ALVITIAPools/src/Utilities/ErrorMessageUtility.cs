@@ -25,7 +25,7 @@ namespace ALVITIA.Pools.Utilities
             return message;
         }
 
-        public static void ShowErrorMessage(IGamingNavigationContext navigationContext, string errorTitle, string errorMessage, Command dismissCommand)
+        public static void ShowErrorMessage(IGamingNavigationContext navigationContext, string errorTitle, string errorMessage, Command dismissCommand = null)
         {
             // Built and pushed on the main thread because it creates and shows a page; callers may
             // be on any thread.

@@ -130,7 +130,7 @@ namespace ALVITIA.Pools.ViewModels
         /// When defaultPlaceholder is true, the placeholder also becomes the starting text and is
         /// pushed through EntryChanged during construction.
         /// </summary>
-        public PrivatePoolsStepsDataEntryViewModel(string titleText, string enteredText, string placeholderText, bool buttonVisible, Command<string> buttonTapped, Command<string> entryChanged,bool defaultPlaceholder)
+        public PrivatePoolsStepsDataEntryViewModel(string titleText, string enteredText, string placeholderText, bool buttonVisible, Command<string> buttonTapped, Command<string> entryChanged = null, bool defaultPlaceholder = false)
 		{
             _titleText = titleText;
             _enteredText = enteredText;
