@@ -1732,7 +1732,7 @@ namespace ALVITIA.Pools.ViewModels
 
             _selectedRow = selectedRow;
 
-            DKPoolsSportingEventType sport = DKPoolsSportingEventType.FromLong(pool.EventCategoryId);
+            DKPoolsSportingEvent sport = DKPoolsSportingEventType.FromLong(pool.EventCategoryId);
             IconValue = _sportCustomizer.GetSmallIcon(sport);
             IconValue2 = _sportCustomizer.GetSecondarySmallIcon(sport);
             IconOverlayValue = _sportCustomizer.GetSmallIconOverlay(sport);

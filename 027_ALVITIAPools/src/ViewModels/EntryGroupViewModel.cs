@@ -197,7 +197,7 @@ namespace ALVITIA.Pools.ViewModels
 
             // For example, this gives "<fee> X <entries>", combining the fee per entry and the
             // formatted entry count.
-            EntryInfo = $"{CurrencyFormatter.Format(pool.EntryFee)} X {EntryFormatter.FormatEntryGroupAsEntries(entryGroup.NumberOfEntries)}";
+            EntryInfo = $"{CurrencyFormatter.Format((decimal)pool.EntryFee)} X {EntryFormatter.FormatEntryGroupAsEntries(entryGroup.NumberOfEntries)}";
 
             var items = new List<object>();
             var rnd = new Random();

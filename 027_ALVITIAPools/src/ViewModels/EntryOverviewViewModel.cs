@@ -73,12 +73,12 @@ namespace ALVITIA.Pools.ViewModels
             set { SetProperty(ref _isEdit, value);
                   if (_pickSetDisplay != null)
                   {
-                      if (_pickSetDisplay.PickSetTypeId == (int)EPickSetTypeId.SurvivorPool && value == true)
+                      if (_pickSetDisplay.PickSetTypeId == (int)PoolsPickSetTypes.Survivor && value == true)
                       {
                           IsEditSurvivorPool = true;
                       }
                   }
-                  else if (Pool.PickSetTypeId == (int)EPickSetTypeId.SurvivorPool && value == true)
+                  else if (Pool.PickSetTypeId == (int)PoolsPickSetTypes.Survivor && value == true)
                   {
                       IsEditSurvivorPool = true;
                   }

@@ -273,7 +273,7 @@ namespace ALVITIA.Pools.ViewModels
                 // border and text colours are the same in both.
                 BothBackgroundColor = (Color)Application.Current.Resources["FB_PRIMARY_BG_OPPOSITE"];
 
-                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800, null);
+                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800);
 
                 BothTextColor = (Color)Application.Current.Resources["FB_PRIMARY_TEXT"];
             }
@@ -282,7 +282,7 @@ namespace ALVITIA.Pools.ViewModels
             {
                 BothBackgroundColor = (Color)Application.Current.Resources["FB_PRIMARY_BG"];
 
-                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800, null);
+                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800);
 
                 BothTextColor = (Color)Application.Current.Resources["FB_PRIMARY_TEXT"];
             }

@@ -137,7 +137,7 @@ namespace ALVITIA.Tests.Pools
         }
 
         [Fact]
-        public async Task ScoreDistributionCountsEntriesBySettledCorrectPicks()
+        public async Task StandingsCountEntriesBySettledCorrectPicksAndPicksByOutcome()
         {
             var pool = await _lobby.GetPoolDetails("nfl-week-1");
             var items = pool.PickSetDisplayDetails.MatchOutcomePickItems;
@@ -153,6 +153,10 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal(1, standings.PoolResultsSummary.ResultedPickItemCount);
             Assert.Equal(new[] { (1, 2), (0, 1) }, standings.ScoreDistribution.Select(s => (s.Score, s.TotalNumberOfEntries)));
             Assert.Equal(85m, _backend.PoolsBalance);
+
+            // Two of the three entries picked the away side of the first match.
+            var distribution = await _entries.GetPickDistribution("nfl-week-1");
+            Assert.Equal(new double?[] { 66.7, 33.3 }, distribution.PickItemDetails.MatchOutcomePickItems[0].Outcomes.Select(o => o.PercentSelected));
         }
 
         [Fact]
