@@ -17,13 +17,13 @@ namespace ALVITIA.Pools.Utilities
 		/// Both branches share the configurator; Source is set only when given, so a null source
 		/// leaves the view's default.
 		/// </summary>
-		public Webview CreateInstance(WebViewSource source = null)
+		public DKWebView CreateInstance(WebViewSource source = null)
 		{
 			if (source == null)
 			{
-				return new Webview(_configurator);
+				return new DKWebView(_configurator);
 			}
-			return new Webview(_configurator) { Source = source };
+			return new DKWebView(_configurator) { Source = source };
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace ALVITIA.Pools.Views
     {
         private IUserProfileModule _userProfileModule;
         private PoolsPageViewModel _viewModel;
-        private Webview _webView;
+        private DKWebView _webView;
         private bool _webViewLoaded;
         private StackLayout _webViewStack;
         private Command<object> _overrideAddBet;
