@@ -6,9 +6,7 @@ using System.Windows.Input;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Utilities;
-using ALVITIA.Inf.Native.Utilities.Extensions;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Arena.Models;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Pools.Formatters;
@@ -17,9 +15,6 @@ using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Utilities;
 using ALVITIA.Pools.Views;
-using ALVITIA.Services.Misc;
-using ALVITIA.Ui.Services;
-using ALVITIA.Ui.Services.Popup.Controls;
 using Rg.Plugins.Popup.Extensions;
 using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
@@ -1737,7 +1732,7 @@ namespace ALVITIA.Pools.ViewModels
 
             _selectedRow = selectedRow;
 
-            DKPoolsSportingEventType sport = DKPoolsSportingEventType.FromLong(pool.EventCategoryId);
+            DKPoolsSportingEvent sport = DKPoolsSportingEventType.FromLong(pool.EventCategoryId);
             IconValue = _sportCustomizer.GetSmallIcon(sport);
             IconValue2 = _sportCustomizer.GetSecondarySmallIcon(sport);
             IconOverlayValue = _sportCustomizer.GetSmallIconOverlay(sport);

@@ -4,20 +4,14 @@ using System.Linq;
 using System.Windows.Input;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Arena.Extensions;
-using ALVITIA.Native.Arena.Popups;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Pools.FacebookInstant;
 using ALVITIA.Pools.Formatters;
-using ALVITIA.Pools.Game;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
-using ALVITIA.Pools.Navigation;
 using ALVITIA.Pools.Utilities;
-using ALVITIA.Platform.Utilities;
 using Xamarin.Forms;
 
 namespace ALVITIA.Pools.ViewModels
@@ -279,7 +273,7 @@ namespace ALVITIA.Pools.ViewModels
                 // border and text colours are the same in both.
                 BothBackgroundColor = (Color)Application.Current.Resources["FB_PRIMARY_BG_OPPOSITE"];
 
-                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800, null);
+                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800);
 
                 BothTextColor = (Color)Application.Current.Resources["FB_PRIMARY_TEXT"];
             }
@@ -288,7 +282,7 @@ namespace ALVITIA.Pools.ViewModels
             {
                 BothBackgroundColor = (Color)Application.Current.Resources["FB_PRIMARY_BG"];
 
-                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800, null);
+                BothBorderColor = ArenaColors.Get(ColorName.Neutral, 800);
 
                 BothTextColor = (Color)Application.Current.Resources["FB_PRIMARY_TEXT"];
             }

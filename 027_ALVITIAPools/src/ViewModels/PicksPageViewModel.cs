@@ -11,18 +11,15 @@ using ALVITIA.Pools.Api;
 using Xamarin.Forms;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using DKSlimMessage = ALVITIA.Inf.Native.DataStructures.DKSlimMessage;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Native.Arena;
 using Newtonsoft.Json;
 using System.Linq;
 using ALVITIA.Pools.Formatters;
-using ALVITIA.Inf.Native.Formatters;
 using Xamarin.Forms.Internals;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Pools.Utilities;
 using FendeFen.EventTracker;
-using ALVITIA.SportingEvents.DataStructures;
 
 namespace ALVITIA.Pools.ViewModels
 {

@@ -9,11 +9,11 @@ using ALVITIA.Pools.Misc;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Native.Arena;
+using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using System.Linq;
 using ALVITIA.Pools.Formatters;
 using ALVITIA.Inf.Native.Extensions;
-using ALVITIA.Inf.Native.Formatters;
 using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Essentials;
 
@@ -129,7 +129,7 @@ namespace ALVITIA.Pools.ViewModels
                 // nothing.
                 if (HasSummaryLink && Uri.IsWellFormedUriString(PoolDetails.PoolDetails.BlurbLink, UriKind.Absolute))
                 {
-                    _navigationContext.PushWebViewAsync(new GenericWebViewViewModel(new Uri(PoolDetails.PoolDetails.BlurbLink), PoolDetails.PoolDetails.BlurbLinkText, false)).DKHandleExceptionDefault();
+                    new GenericWebViewViewModel(new Uri(PoolDetails.PoolDetails.BlurbLink), PoolDetails.PoolDetails.BlurbLinkText, false).PushWebViewAsync().DKHandleExceptionDefault();
                 }
             });
         }    

@@ -8,7 +8,6 @@ using ALVITIA.Native.Misc;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Utilities;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.SportingEvents.Util;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -17,12 +16,11 @@ using Application = Xamarin.Forms.Application;
 
 namespace ALVITIA.Pools.Views
 {
-    [XamlFilePath("Views/PoolsView.xaml")]
     public partial class PoolsView : ContentView
     {
         private IUserProfileModule _userProfileModule;
         private PoolsPageViewModel _viewModel;
-        private Webview _webView;
+        private DKWebView _webView;
         private bool _webViewLoaded;
         private StackLayout _webViewStack;
         private Command<object> _overrideAddBet;
