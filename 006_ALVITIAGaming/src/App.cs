@@ -1,10 +1,43 @@
 using System;
 using System.ComponentModel;
+using System.IO;
+using System.Threading.Tasks;
+using ALVITIA.Betting;
+using ALVITIA.Betting.EventDetails.Services;
+using ALVITIA.Gaming.Api.AttributionApi;
+using ALVITIA.Gaming.Api.DisplayGroupInfo;
+using ALVITIA.Gaming.Api.LiveBetOffers;
+using ALVITIA.Gaming.Api.LivestreamApi;
+using ALVITIA.Gaming.Api.MissionsApi;
+using ALVITIA.Gaming.Api.NotificationsApi;
+using ALVITIA.Gaming.Api.PromotionalOfferApi;
+using ALVITIA.Gaming.Api.RewardsApi;
+using ALVITIA.Gaming.Api.UserProfileApi;
+using ALVITIA.Gaming.Builders.EventDetailsConnector;
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.KPITrackers;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Gaming.Utilities;
+using ALVITIA.Gaming.Utilities.Features;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Misc;
+using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native;
+using ALVITIA.Native.Api.Enterprise;
+using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities;
+using ALVITIA.Poker;
+using ALVITIA.SportingEvents;
+using ALVITIA.Wallets.WalletSDK.Interfaces;
+using FendeFen.EventTracker;
 using Microsoft.Extensions.Logging;
 using Xamarin.Forms;
 
@@ -51,6 +84,16 @@ namespace ALVITIA.Gaming
         /// test can add or replace them.</param>
         public App(Action<IDependencyLocator> configureDependency = null)
         {
+            ColdBootTracker.Start();
+
+            // The platform hands the brand config (domains, product config address) in; on this
+            // machine it is the file ALVITIA_BRAND_CONFIG names.
+            var brandConfigPath = System.Environment.GetEnvironmentVariable("ALVITIA_BRAND_CONFIG");
+            if (!string.IsNullOrEmpty(brandConfigPath))
+            {
+                BrandConfigUtility.InitializeBrandConfig(File.ReadAllText(brandConfigPath));
+            }
+
             var loggerFactory = LoggerFactory.Create(builder => { builder.AddConsole(); });
             var dependencyLocator = new DependencyLocator(
                 autoValidate: false,
@@ -58,15 +101,90 @@ namespace ALVITIA.Gaming
                 loggerFactory.CreateLogger<DependencyLocator>());
             DependencyLocator = dependencyLocator;
 
+            Register(dependencyLocator);
+
             GamingApp.InitializeInstance(dependencyLocator);
             // The device's region comes from the location app once it is started here.
             NativeApp.InitializeInstance(dependencyLocator, null);
+            BettingApp.InitializeInstance(dependencyLocator);
+            SportingEventsApp.InitializeInstance(dependencyLocator);
+            PokerApp.InitializeInstance(
+                dependencyLocator,
+                (name, value, domain) => Task.CompletedTask,
+                () => BrandConfigUtility.GetUrlsKey(BrandConfigUtility.UrlDomains.Domain),
+                null);
+            AuthenticationConfigApp.InitializeInstance(dependencyLocator, false,
+                (name, properties, includeGch) => dependencyLocator.Get<IXamarinTracker>().TrackEvent(name, properties),
+                false, false, false,
+                exception => System.Diagnostics.Debug.WriteLine(exception),
+                _ => Task.CompletedTask, (_, _, _) => { }, () => { }, () => string.Empty, () => false, () => { },
+                () => Task.CompletedTask, () => Task.FromResult(false));
+            WebViewModule.InitializeInstance(dependencyLocator,
+                (name, properties) => dependencyLocator.Get<IXamarinTracker>().TrackEvent(name, properties),
+                () => string.Empty,
+                () => "gaming",
+                () => ProductConfigurationModule.ActiveSiteExperience,
+                () => { },
+                () => { });
 
-            // Registering the network engine, storage, navigation context, tracker, modules and
-            // API clients, the product apps (betting, location, authentication, poker, social,
-            // casino, pools), MainPageViewModel and MainTabbedPage wait for parts 001, 002, 024,
-            // 026, 027 and 030 to compile; see issue 15.
+            // The betting and casino modules, PoolsApp, SocialApp, LocationApp, MainPageViewModel
+            // and MainTabbedPage join here once their parts compile; see issue 15.
             configureDependency?.Invoke(dependencyLocator);
+
+            MainPage = new NavigationPage(new LoadingSplashScreen());
+        }
+
+        /// <summary>
+        /// The app's implementations. The network engine starts on the environment the app storage
+        /// holds (EnvironmentSwitcher saves it there), else on production.
+        /// </summary>
+        private static void Register(DependencyLocator dependencyLocator)
+        {
+            dependencyLocator.RegisterSingle<IAppStorage>(() => new AppStorage());
+            dependencyLocator.RegisterSingle<IEnterpriseJsonClientFactory, EnterpriseJsonClientFactory>();
+            dependencyLocator.RegisterSingle<IGamingNetworkEngine>(() =>
+            {
+                var engine = new LocalGamingNetworkEngine(dependencyLocator.Get<IEnterpriseJsonClientFactory>());
+                var storage = dependencyLocator.Get<IAppStorage>();
+                if (storage.ContainsSetting(AppStorageSettingKey.NetworkConfiguration))
+                {
+                    engine.Configure(new GamingNetworkEngineConfiguration(storage.GetSetting<NetworkEngineConfiguration>(AppStorageSettingKey.NetworkConfiguration)));
+                }
+                return engine;
+            });
+            dependencyLocator.RegisterSingle<INetworkEngine>(() => dependencyLocator.Get<IGamingNetworkEngine>());
+            dependencyLocator.RegisterSingle<INavigationContext, NavigationContext>();
+            dependencyLocator.RegisterSingle<IGamingXamarinTracker>(() => new GamingXamarinTracker(new TrackingClient(),
+                FendeFen.EventTracker.Models.Environment.Production, Guid.NewGuid().ToString()));
+            dependencyLocator.RegisterSingle<IXamarinTracker>(() => dependencyLocator.Get<IGamingXamarinTracker>());
+
+            dependencyLocator.RegisterSingle<IAttributionApiClient, AttributionApiClient>();
+            dependencyLocator.RegisterSingle<IDisplayGroupInfoApiClient, DisplayGroupInfoApiClient>();
+            dependencyLocator.RegisterSingle<IFeaturedBetOffersApiClient, FeaturedBetOffersApiClient>();
+            dependencyLocator.RegisterSingle<ILivestreamApiClient, LivestreamApiClient>();
+            dependencyLocator.RegisterSingle<IMissionsApiClient, MissionsApiClient>();
+            dependencyLocator.RegisterSingle<INotificationsApiClient, NotificationsApiClient>();
+            dependencyLocator.RegisterSingle<IOptInApiClient, OptInApiClient>();
+            dependencyLocator.RegisterSingle<IPromotionalOffersApiClient, PromotionalOffersApiClient>();
+            dependencyLocator.RegisterSingle<IRewardsApiClient, RewardsApiClient>();
+            dependencyLocator.RegisterSingle<IUserProfileApiClient, UserProfileApiClient>();
+
+            dependencyLocator.RegisterSingle<ILivestreamService, LiveStreamService>();
+            dependencyLocator.RegisterSingle<ITeamLogoService, TeamLogoService>();
+            dependencyLocator.RegisterSingle<INetworkErrorAlertKPITracker, NetworkErrorAlertKpiTracker>();
+            dependencyLocator.RegisterSingle<IBettingFeatureManagerHelper, BettingFeatureManagerHelper>();
+            dependencyLocator.RegisterSingle<IStoreReviewHelper, StoreReviewHelper>();
+            dependencyLocator.RegisterSingle<IWalletEventTracker, WalletEventTracker>();
+            SportingEventsApp.Register(dependencyLocator);
+        }
+
+        /// <summary>
+        /// Loads the product config of the brand's site experience from the engine's environment.
+        /// </summary>
+        protected override async void OnStart()
+        {
+            base.OnStart();
+            await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A");
         }
 
         protected override void OnSleep()
