@@ -1,5 +1,4 @@
 using System;
-using ALVITIA.Gaming.ViewModels.QuickBet;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Actions

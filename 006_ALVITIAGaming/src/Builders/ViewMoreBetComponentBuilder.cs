@@ -1,8 +1,6 @@
 using ALVITIA.Betting.Models;
-using ALVITIA.Gaming.ComponentsEnums;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Gaming.ViewModels.BasketballPlayerRunningTotal;
 using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.BetOffers.Contracts;

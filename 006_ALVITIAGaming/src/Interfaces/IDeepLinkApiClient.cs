@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Api.DeepLinkApi;
-using ALVITIA.Native.Api.AbstractClasses;
 
 namespace ALVITIA.Gaming.Interfaces
 {

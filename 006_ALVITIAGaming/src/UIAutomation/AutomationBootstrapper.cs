@@ -1,10 +1,7 @@
 using System;
 using System.Net.Http;
 using ALVITIA.Gaming.UIAutomation.Wiremock;
-using ALVITIA.Native.CouponCode;
-using ALVITIA.Native.CouponCode.Entities;
 using ALVITIA.Native.Utilities.Features;
-using ALVITIA.UIAutomation;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.UIAutomation

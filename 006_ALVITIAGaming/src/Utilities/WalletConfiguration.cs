@@ -1,7 +1,6 @@
 using System;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.ServiceLocator;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using ALVITIA.Wallets.WalletSDK.Models;

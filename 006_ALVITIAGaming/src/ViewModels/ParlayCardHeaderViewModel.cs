@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.Inf.Native.Interfaces;
 
 namespace ALVITIA.Gaming.ViewModels

@@ -3,7 +3,6 @@ using ALVITIA.Native.Interfaces;
 using Rg.Plugins.Popup.Pages;
 using System.Threading;
 using System.Threading.Tasks;
-using ALVITIA.Native.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,7 +2,6 @@ using System;
 using ALVITIA.Gaming.Utilities.WebViewFactories;
 using ALVITIA.Inf.Native.Helpers;
 using Xamarin.Forms;
-using ALVITIA.Gaming.Themes;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using ALVITIA.Native.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

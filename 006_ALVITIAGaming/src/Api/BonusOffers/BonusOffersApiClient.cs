@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using ALVITIA.Native.Utilities.Extensions;
 using Microsoft.Extensions.Logging;
 
 namespace ALVITIA.Gaming.Api.BonusOffers

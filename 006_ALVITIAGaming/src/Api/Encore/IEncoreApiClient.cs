@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using ALVITIA.Native.Api.Encore.Contracts;
-using ALVITIA.Native.Api.AbstractClasses;
 
 namespace ALVITIA.Gaming.Api.Encore
 {

@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.Api.AbstractClasses;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -9,6 +9,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using Newtonsoft.Json;
+using HttpRequestOptions = ALVITIA.Inf.Native.Networking.HttpRequestOptions;
 
 namespace ALVITIA.Gaming.Api.PlayerApi
 {

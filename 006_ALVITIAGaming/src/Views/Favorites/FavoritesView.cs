@@ -2,7 +2,6 @@ using System;
 using ALVITIA.Native.Effects;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Views.EventPage;
-using ALVITIA.Native.Views.SBTickets;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Views.Favorites

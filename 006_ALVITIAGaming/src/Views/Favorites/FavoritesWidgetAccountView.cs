@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Gaming.ViewModels.Favorites;
 using System;
 using System.Net.NetworkInformation;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.Providers;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Views.MultiProductBarViews
