@@ -157,6 +157,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IGamingXamarinTracker>(() => new GamingXamarinTracker(new TrackingClient(),
                 FendeFen.EventTracker.Models.Environment.Production, Guid.NewGuid().ToString()));
             dependencyLocator.RegisterSingle<IXamarinTracker>(() => dependencyLocator.Get<IGamingXamarinTracker>());
+            dependencyLocator.RegisterSingle<IAnalyticsClient, LocalAnalyticsClient>();
 
             dependencyLocator.RegisterSingle<IAttributionApiClient, AttributionApiClient>();
             dependencyLocator.RegisterSingle<IDisplayGroupInfoApiClient, DisplayGroupInfoApiClient>();

@@ -102,7 +102,7 @@ namespace ALVITIA.Backend
 
         private void Serve(HttpListenerContext context)
         {
-            var path = context.Request.Url.AbsolutePath;
+            var path = Regex.Replace(context.Request.Url.AbsolutePath, "^/sites/[^/]+(?=/)", ""); // the API serves each site experience under /sites/{name}/
             string body;
             using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 body = reader.ReadToEnd();

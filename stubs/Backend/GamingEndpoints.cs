@@ -1,6 +1,8 @@
 // Gaming app endpoints of the backend replacement: the product config file the app loads at its
-// start (ProductConfigsResponse: each site experience's config and the currency templates), served
-// from the store below.
+// start (ProductConfigsResponse: each site experience's config and the currency templates), each
+// user's notifications (NotificationsApiClient: counts, list, acknowledge and delete, one or many)
+// and loyalty status tier (RewardsApiClient), served from the stores below.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -20,6 +22,33 @@ namespace ALVITIA.Backend
         {
             ["USD"] = "${0}",
         };
+
+        /// <summary>Per user key: the user's notifications, newest last.</summary>
+        public Dictionary<string, List<Notification>> Notifications { get; } = new Dictionary<string, List<Notification>>
+        {
+            ["uk-1001"] = new List<Notification>
+            {
+                new Notification { Id = "n-1", Title = "Welcome", Message = "Your account is ready", Category = "account" },
+                new Notification { Id = "n-2", Title = "Odds boost", Message = "A boost is waiting for you", Category = "promotion", ActionUrl = "sb/home" },
+            },
+        };
+
+        /// <summary>Per user key: the current loyalty status tier.</summary>
+        public Dictionary<string, string> LoyaltyTiers { get; } = new Dictionary<string, string>
+        {
+            ["uk-1001"] = "Silver",
+        };
+
+        public class Notification
+        {
+            public string Id;
+            public string Title;
+            public string Message;
+            public string Category;
+            public string ActionUrl;
+            public bool Acknowledged;
+            public DateTime Created = DateTime.UtcNow;
+        }
 
         public class SiteExperience
         {
@@ -44,6 +73,56 @@ namespace ALVITIA.Backend
                     ["displayCurrencyTemplate"] = c.Value,
                 }))),
             }.ToString()));
+
+            Map("GET", "/notifications/v2/users/(?<user>[^/]+)/counts", req =>
+            {
+                var list = NotificationsOf(req["user"]);
+                var unread = list.Count(n => !n.Acknowledged);
+                return BackendResponse.Ok(new JObject
+                {
+                    ["unacknowledgedNotificationCount"] = unread,
+                    ["new"] = unread.ToString(),
+                    ["read"] = (list.Count - unread).ToString(),
+                }.ToString());
+            });
+            Map("GET", "/notifications/v2/users/(?<user>[^/]+)/list", req => BackendResponse.Ok(
+                new JArray(NotificationsOf(req["user"]).Select(n => new JObject
+                {
+                    ["id"] = n.Id,
+                    ["statusName"] = n.Acknowledged ? "Acknowledged" : "New",
+                    ["createdDate"] = n.Created,
+                    ["content"] = new JObject { ["title"] = n.Title, ["message"] = n.Message, ["actionUrl"] = n.ActionUrl },
+                    ["metadata"] = new JObject { ["category"] = n.Category },
+                })).ToString()));
+            Map("PUT", "/notifications/v2/users/(?<user>[^/]+)/(?<id>[^/]+)", req =>
+                Each(req["user"], new[] { req["id"] }, n => n.Acknowledged = true));
+            Map("DELETE", "/notifications/v2/users/(?<user>[^/]+)/(?<id>[^/]+)", req =>
+                Each(req["user"], new[] { req["id"] }, n => NotificationsOf(req["user"]).Remove(n)));
+            Map("PUT", "/notifications/v2/users/(?<user>[^/]+)", req =>
+                Each(req["user"], Keys(req), n => n.Acknowledged = true));
+            Map("DELETE", "/notifications/v2/users/(?<user>[^/]+)", req =>
+                Each(req["user"], Keys(req), n => NotificationsOf(req["user"]).Remove(n)));
+
+            Map("GET", "/loyaltystatus/v1/(?<user>[^/]+)/summary", req => LoyaltyTiers.TryGetValue(req["user"], out var tier)
+                ? BackendResponse.Ok(new JObject { ["currentStatusTier"] = tier }.ToString())
+                : BackendResponse.Error(404, "no loyalty status for " + req["user"]));
+        }
+
+        private List<Notification> NotificationsOf(string userKey)
+            => Notifications.TryGetValue(userKey, out var list) ? list : Notifications[userKey] = new List<Notification>();
+
+        private static IEnumerable<string> Keys(BackendRequest req)
+            => req.JsonObject()["notificationKeys"]?.Values<string>() ?? Enumerable.Empty<string>();
+
+        /// <summary>Applies the change to each named notification of the user; an unknown id is a 404.</summary>
+        private BackendResponse Each(string userKey, IEnumerable<string> ids, Action<Notification> change)
+        {
+            var list = NotificationsOf(userKey);
+            var found = ids.Select(id => list.FirstOrDefault(n => n.Id == id)).ToList();
+            if (found.Any(n => n == null))
+                return BackendResponse.Error(404, "no such notification");
+            found.ForEach(change);
+            return BackendResponse.Ok(new JObject().ToString());
         }
     }
 }
