@@ -10,6 +10,9 @@ using ALVITIA.Gaming.Api.LiveBetOffers;
 using ALVITIA.Gaming.Api.LivestreamApi;
 using ALVITIA.Gaming.Api.MissionsApi;
 using ALVITIA.Gaming.Api.NotificationsApi;
+using ALVITIA.Gaming.Api.PlayerApi;
+using ALVITIA.Gaming.Api.PrivacyApi;
+using ALVITIA.Gaming.Api.QuickLink;
 using ALVITIA.Gaming.Api.PromotionalOfferApi;
 using ALVITIA.Gaming.Api.RewardsApi;
 using ALVITIA.Gaming.Api.UserProfileApi;
@@ -169,6 +172,9 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IPromotionalOffersApiClient, PromotionalOffersApiClient>();
             dependencyLocator.RegisterSingle<IRewardsApiClient, RewardsApiClient>();
             dependencyLocator.RegisterSingle<IUserProfileApiClient, UserProfileApiClient>();
+            dependencyLocator.RegisterSingle<IPlayerApiClient, PlayerApiClient>();
+            dependencyLocator.RegisterSingle<IPrivacyApiClient, PrivacyApiClient>();
+            dependencyLocator.RegisterSingle<IQuickLinkApiClient, QuickLinkApiClient>();
 
             dependencyLocator.RegisterSingle<ILivestreamService, LiveStreamService>();
             dependencyLocator.RegisterSingle<ITeamLogoService, TeamLogoService>();
