@@ -1,7 +1,8 @@
 // Gaming app endpoints of the backend replacement: the product config file the app loads at its
 // start (ProductConfigsResponse: each site experience's config and the currency templates), each
 // user's notifications (NotificationsApiClient: counts, list, acknowledge and delete, one or many)
-// and loyalty status tier (RewardsApiClient), served from the stores below.
+// and loyalty status tier (RewardsApiClient), and the home feed's quick links per recommendation
+// context (QuickLinkApiClient), served from the stores below.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,6 +38,15 @@ namespace ALVITIA.Backend
         public Dictionary<string, string> LoyaltyTiers { get; } = new Dictionary<string, string>
         {
             ["uk-1001"] = "Silver",
+        };
+
+        /// <summary>Per recommendation context: the quick link rows, each a list of name and deeplink.</summary>
+        public Dictionary<string, List<List<(string Name, string Deeplink)>>> QuickLinks { get; } = new Dictionary<string, List<List<(string Name, string Deeplink)>>>
+        {
+            ["home"] = new List<List<(string Name, string Deeplink)>>
+            {
+                new List<(string Name, string Deeplink)> { ("NFL", "sb/league/88808"), ("Casino", "multi_prod/casino"), ("Pools", "multi_prod/pools") },
+            },
         };
 
         public class Notification
@@ -102,6 +112,12 @@ namespace ALVITIA.Backend
                 Each(req["user"], Keys(req), n => n.Acknowledged = true));
             Map("DELETE", "/notifications/v2/users/(?<user>[^/]+)", req =>
                 Each(req["user"], Keys(req), n => NotificationsOf(req["user"]).Remove(n)));
+
+            Map("GET", "/api/v4/quicklinks", req => BackendResponse.Ok(new JObject
+            {
+                ["quickLinks"] = new JArray((QuickLinks.TryGetValue(req.Query("reccontext") ?? "", out var rows) ? rows : new List<List<(string Name, string Deeplink)>>())
+                    .Select(row => new JArray(row.Select(link => new JObject { ["name"] = link.Name, ["deeplink"] = link.Deeplink })))),
+            }.ToString()));
 
             Map("GET", "/loyaltystatus/v1/(?<user>[^/]+)/summary", req => LoyaltyTiers.TryGetValue(req["user"], out var tier)
                 ? BackendResponse.Ok(new JObject { ["currentStatusTier"] = tier }.ToString())
