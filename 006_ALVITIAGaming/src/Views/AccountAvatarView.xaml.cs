@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views
 {
-	[XamlFilePath ("Views/AccountAvatarView.xaml")]
 	public partial class AccountAvatarView : LocationCheck
 	{
 		/// <summary>

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Views
 {
-    [XamlFilePathAttribute("Views/NavigationItemView.xaml")]
     public partial class NavigationItemView : TapGrid
     {
         /// <summary>

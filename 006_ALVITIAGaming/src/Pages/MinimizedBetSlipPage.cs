@@ -1,0 +1,22 @@
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Views;
+using ALVITIA.Inf.Native.Pages;
+
+namespace ALVITIA.Gaming.Pages
+{
+    /// <summary>
+    /// A page that shows the minimized bet slip bar over its content: the page places a
+    /// MinimizedBetSlipView in its layout and hands it here, and the bar is bound to the app's
+    /// one minimized bet slip view model, so it shows the current picks and opens the slip.
+    /// </summary>
+    public class MinimizedBetSlipPage : TrackingPage
+    {
+        public MinimizedBetSlipView MinimizedBetSlip { get; private set; }
+
+        protected void SetMinimizedBetSlip(MinimizedBetSlipView minimizedBetSlip)
+        {
+            MinimizedBetSlip = minimizedBetSlip;
+            minimizedBetSlip.BindingContext = App.DependencyLocator.Get<IMinimizedBetslipViewModel>();
+        }
+    }
+}
