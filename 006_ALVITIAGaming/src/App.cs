@@ -5,6 +5,10 @@ using System.Threading.Tasks;
 using ALVITIA.Betting;
 using ALVITIA.Betting.EventDetails.Services;
 using ALVITIA.Gaming.Api.AttributionApi;
+using ALVITIA.Gaming.Api.BonusOffers;
+using ALVITIA.Gaming.Api.ConferenceConfig;
+using ALVITIA.Gaming.Api.Encore;
+using ALVITIA.Gaming.Api.MarketingOfferApi;
 using ALVITIA.Gaming.Api.DisplayGroupInfo;
 using ALVITIA.Gaming.Api.LiveBetOffers;
 using ALVITIA.Gaming.Api.LivestreamApi;
@@ -25,6 +29,7 @@ using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Gaming.Utilities;
 using ALVITIA.Gaming.Utilities.Features;
 using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Ident.Native.Authentication.Api;
 using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Misc;
@@ -161,6 +166,8 @@ namespace ALVITIA.Gaming
                 FendeFen.EventTracker.Models.Environment.Production, Guid.NewGuid().ToString()));
             dependencyLocator.RegisterSingle<IXamarinTracker>(() => dependencyLocator.Get<IGamingXamarinTracker>());
             dependencyLocator.RegisterSingle<IAnalyticsClient, LocalAnalyticsClient>();
+            dependencyLocator.RegisterSingle<IAppInformation, LocalAppInformation>();
+            dependencyLocator.RegisterSingle<IDeviceInfoProvider, LocalDeviceInfoProvider>();
 
             dependencyLocator.RegisterSingle<IAttributionApiClient, AttributionApiClient>();
             dependencyLocator.RegisterSingle<IDisplayGroupInfoApiClient, DisplayGroupInfoApiClient>();
@@ -169,18 +176,23 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IMissionsApiClient, MissionsApiClient>();
             dependencyLocator.RegisterSingle<INotificationsApiClient, NotificationsApiClient>();
             dependencyLocator.RegisterSingle<IOptInApiClient, OptInApiClient>();
-            dependencyLocator.RegisterSingle<IPromotionalOffersApiClient, PromotionalOffersApiClient>();
             dependencyLocator.RegisterSingle<IRewardsApiClient, RewardsApiClient>();
             dependencyLocator.RegisterSingle<IUserProfileApiClient, UserProfileApiClient>();
             dependencyLocator.RegisterSingle<IPlayerApiClient, PlayerApiClient>();
             dependencyLocator.RegisterSingle<IPrivacyApiClient, PrivacyApiClient>();
             dependencyLocator.RegisterSingle<IQuickLinkApiClient, QuickLinkApiClient>();
+            dependencyLocator.RegisterSingle<IBonusOffersApiClient, BonusOffersApiClient>();
+            dependencyLocator.RegisterSingle<IConferenceConfigApiClient, ConferenceConfigApiClient>();
+            dependencyLocator.RegisterSingle<IEncoreApiClient, EncoreApiClient>();
+            dependencyLocator.RegisterSingle<IMarketingOfferApiClient, MarketingOfferApiClient>();
+            dependencyLocator.RegisterSingle<ILoginApiClient, LoginApiClient>();
+            dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
 
-            dependencyLocator.RegisterSingle<ILivestreamService, LiveStreamService>();
             dependencyLocator.RegisterSingle<ITeamLogoService, TeamLogoService>();
             dependencyLocator.RegisterSingle<INetworkErrorAlertKPITracker, NetworkErrorAlertKpiTracker>();
             dependencyLocator.RegisterSingle<IBettingFeatureManagerHelper, BettingFeatureManagerHelper>();
             dependencyLocator.RegisterSingle<IStoreReviewHelper, StoreReviewHelper>();
+            dependencyLocator.RegisterSingle<IGatedActionUtility, GatedActionUtility>();
             dependencyLocator.RegisterSingle<IWalletEventTracker, WalletEventTracker>();
             SportingEventsApp.Register(dependencyLocator);
         }

@@ -23,6 +23,9 @@ namespace ALVITIA.Tests.Gaming
                 Thread.Sleep(50);
             Assert.Equal("Seeded Jersey", ProductConfigurationModule.ActiveProductConfig?.SiteName);
             Assert.Contains("GET /productconfig/productconfigs.json", app.Backend.Received);
+
+            // Every implementation the app registers can be built from the others.
+            App.DependencyLocator.Validate();
         }
     }
 }
