@@ -185,6 +185,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IConferenceConfigApiClient, ConferenceConfigApiClient>();
             dependencyLocator.RegisterSingle<IEncoreApiClient, EncoreApiClient>();
             dependencyLocator.RegisterSingle<IMarketingOfferApiClient, MarketingOfferApiClient>();
+            dependencyLocator.RegisterSingle<Repositories.IPromotionsStateRepository, Repositories.PromotionsStateRepository>();
             dependencyLocator.RegisterSingle<ILoginApiClient, LoginApiClient>();
             dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
 

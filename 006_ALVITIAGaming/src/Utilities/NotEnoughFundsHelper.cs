@@ -51,7 +51,7 @@ namespace ALVITIA.Gaming.Utilities
             // is still passed to the deposit flow.
             var neededBalance = attemptedBet - sportsbookPlayableBalance;
 
-            return await DepositAsync(goToDepositEvent, neededBalance) ? NotEnoughFundsResult.Deposited : NotEnoughFundsResult.DepositCancelled;
+            return await DepositAsync(goToDepositEvent, neededBalance) ? NotEnoughFundsResult.DepositedFunds : NotEnoughFundsResult.Cancelled;
         }
 
         public async Task<NotEnoughFundsResult> HandleNotEnoughFundsSportsbookAsync(decimal wager, bool shouldIncludeClientCheck, System.EventHandler onGoToDepositEvent)
@@ -65,7 +65,7 @@ namespace ALVITIA.Gaming.Utilities
                 if (_sportsbookPlayableBalance >= attemptedBet)
                 {
                     // The cached balance covers the bet, so no refresh and no alert.
-                    return NotEnoughFundsResult.NotApplicable;
+                    return NotEnoughFundsResult.HasEnoughFunds;
                 }
             }
 
@@ -85,7 +85,7 @@ namespace ALVITIA.Gaming.Utilities
 
                 if (sportsbookBalance >= attemptedBet)
                 {
-                    return NotEnoughFundsResult.NotApplicable;
+                    return NotEnoughFundsResult.HasEnoughFunds;
                 }
             }
 
@@ -130,22 +130,22 @@ namespace ALVITIA.Gaming.Utilities
                 case var _ when result == Strings.NotEnoughMoneyModalAccept:
                     if (await DepositAsync(onGoToDepositEvent, additionalBalanceNeeded))
                     {
-                        return NotEnoughFundsResult.Deposited;
+                        return NotEnoughFundsResult.DepositedFunds;
                     }
                     // A deposit that was opened but not completed falls through to
-                    // DepositCancelled.
+                    // Cancelled.
                     break;
                 
                 case var _ when result == Strings.NotEnoughMoneyModalBalance:
                     ShowFinancialCenterWebView(navigationContext);
-                    return NotEnoughFundsResult.ViewedBalances;
+                    return NotEnoughFundsResult.WhatsInBalance;
 
-                // Decline and any other result, including a dismissal, count as Declined.
+                // Decline and any other result, including a dismissal, count as NotEnoughFunds.
                 default:
-                    return NotEnoughFundsResult.Declined;
+                    return NotEnoughFundsResult.NotEnoughFunds;
             }
 
-            return NotEnoughFundsResult.DepositCancelled;
+            return NotEnoughFundsResult.Cancelled;
         }
 
         private async Task<bool> DepositAsync(System.EventHandler onGoToDepositEvent, decimal? additionalBalanceNeeded)
