@@ -43,7 +43,53 @@ namespace ALVITIA.Native.Arena
             { ColorName.DarkOrange, new SortedDictionary<int, string> { { 0, "#E07B00" } } },
         };
 
+        /// <summary>
+        /// Names of other versions of the design system, each read from one scale of the palette:
+        /// the neutral scale is the greys, primary and brand the greens, secondary the gold.
+        /// </summary>
+        private static readonly Dictionary<ColorName, ColorName> Aliases = new Dictionary<ColorName, ColorName>
+        {
+            { ColorName.Neutral, ColorName.Grey }, { ColorName.neutral, ColorName.Grey }, { ColorName.Gray, ColorName.Grey },
+            { ColorName.GRAY, ColorName.Grey }, { ColorName.gray, ColorName.Grey }, { ColorName.GreyLight, ColorName.Grey },
+            { ColorName.SpaceGray, ColorName.Grey }, { ColorName.MIDGREY, ColorName.Grey }, { ColorName.DARKGREY, ColorName.Grey },
+            { ColorName.Primary, ColorName.Green }, { ColorName.primary, ColorName.Green }, { ColorName.Brand, ColorName.Green },
+            { ColorName.Brand1, ColorName.Green }, { ColorName.Sport, ColorName.Green }, { ColorName.GREEN, ColorName.Green },
+            { ColorName.Jade, ColorName.Green }, { ColorName.Mint, ColorName.Green }, { ColorName.GreenApple, ColorName.Green },
+            { ColorName.FINCASH_GREEN, ColorName.Green }, { ColorName.Cool, ColorName.Green }, { ColorName.StatePrimary, ColorName.Green },
+            { ColorName.Secondary, ColorName.GoldMid }, { ColorName.Highlight, ColorName.Yellow }, { ColorName.Golden, ColorName.GoldMid },
+            { ColorName.AccentGold, ColorName.GoldMid }, { ColorName.ACCENT, ColorName.Accent_Volt },
+            { ColorName.ArenaBlue, ColorName.Blue }, { ColorName.BLUE, ColorName.Blue }, { ColorName.blue, ColorName.Blue },
+            { ColorName.LightBlue, ColorName.Blue }, { ColorName.SemanticHyperlink, ColorName.Blue },
+            { ColorName.RED, ColorName.Red }, { ColorName.red, ColorName.Red }, { ColorName.LUCKY_RED, ColorName.Red },
+            { ColorName.CardinalRed, ColorName.Red }, { ColorName.Error, ColorName.Red },
+            { ColorName.ORANGE, ColorName.Orange }, { ColorName.Warning, ColorName.Orange },
+            { ColorName.Tyrian, ColorName.Purple }, { ColorName.WHITE, ColorName.White }, { ColorName.FullWhite, ColorName.White },
+        };
+
+        /// <summary>Single colours of other versions, each with its own value.</summary>
+        private static readonly Dictionary<ColorName, string> Singles = new Dictionary<ColorName, string>
+        {
+            { ColorName.A_GREY_900, "#121212" }, { ColorName.Core, "#242424" }, { ColorName.Background, "#121212" },
+            { ColorName.Obsidian, "#0B0B0B" }, { ColorName.SurfaceDark, "#1C1C1C" }, { ColorName.SurfaceDefault, "#242424" },
+            { ColorName.ArenaBg, "#121212" }, { ColorName.SportsbookBackground, "#121212" }, { ColorName.FillA, "#323232" },
+            { ColorName.A_GREEN, "#53D337" }, { ColorName.GreenOpacity, "#3353D337" }, { ColorName.RedOpacity, "#33F44336" },
+            { ColorName.Teal, "#1FB5AD" }, { ColorName.Floodlight, "#FFFFFF" }, { ColorName.Text, "#FFFFFF" }, { ColorName.TextHigh, "#F1F1F1" },
+        };
+
         private static readonly int[] OpacityPercents = { 10, 20, 60 };
+
+        static ArenaColors()
+        {
+            foreach (var alias in Aliases)
+            {
+                Palette[alias.Key] = Palette[alias.Value];
+            }
+
+            foreach (var single in Singles)
+            {
+                Palette[single.Key] = new SortedDictionary<int, string> { { 0, single.Value } };
+            }
+        }
 
         public ArenaColors()
         {
@@ -53,6 +99,12 @@ namespace ALVITIA.Native.Arena
                 foreach (var shade in colorShades.Value)
                 {
                     var key = colorShades.Value.Count == 1 ? $"A_{name}" : $"A_{name}_{shade.Key}";
+                    // Names that differ only in case (Neutral, neutral) give one key.
+                    if (ContainsKey(key))
+                    {
+                        continue;
+                    }
+
                     var color = Color.FromHex(shade.Value);
                     Add(key, color);
                     foreach (var percent in OpacityPercents)

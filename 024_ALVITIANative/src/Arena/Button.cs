@@ -149,9 +149,10 @@ namespace ALVITIA.Native.Arena
         {
             var key = ThemeKeyPrefix + ButtonStyle.ToString().ToLowerInvariant();
             object found = null;
-            if (ColorTheme?.TryGetValue(key, out found) != true)
+            if (ColorTheme?.TryGetValue(key, out found) != true
+                && Application.Current?.Resources?.TryGetValue(key, out found) != true)
             {
-                Application.Current?.Resources?.TryGetValue(key, out found);
+                ButtonStyles.Default.Value.TryGetValue(key, out found);
             }
 
             _styleModel = found switch

@@ -30,7 +30,23 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
         WonDeadHeat,
         PlacedDeadHeat,
         PartialCashout,
-        NewOffer
+        NewOffer,
+        // Names that other versions of the screens and the bet history contracts use; added at
+        // the end so the values above keep their numbers.
+        Live,
+        InProgress,
+        Crossed,
+        Winning,
+        Losing,
+        Voided,
+        CashedOut,
+        NotSet,
+        ProgressiveParlayOpen,
+        ProgressiveParlayOpenLive,
+        Rejected,
+        CashedOff,
+        DeadHeatReductionWon,
+        ErrorLoading
     }
 
     /// <summary>

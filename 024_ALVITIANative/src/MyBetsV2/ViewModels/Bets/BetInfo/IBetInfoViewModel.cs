@@ -13,6 +13,12 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
         None,
         NotStarted,
         InProgress,
-        Closed
+        Closed,
+        // The bet history's event states, added at the end so the values above keep their numbers.
+        Live,
+        NotLive,
+        PostEvent,
+        Postponed,
+        Settled
     }
 }
