@@ -76,6 +76,18 @@ namespace ALVITIA.Backend
             }
         }
 
+        private readonly List<(Regex Path, Func<HttpListenerContext, Match, Task> Handle)> _socketRoutes =
+            new List<(Regex, Func<HttpListenerContext, Match, Task>)>();
+
+        /// <summary>
+        /// Maps a path pattern to a handler of web socket requests (the push channels): it gets the
+        /// context to accept the socket on and keeps it for as long as it runs.
+        /// </summary>
+        protected void MapWebSocket(string pathPattern, Func<HttpListenerContext, Match, Task> handle)
+        {
+            _socketRoutes.Add((new Regex("^" + pathPattern + "$", RegexOptions.IgnoreCase), handle));
+        }
+
         /// <summary>Maps METHOD and a path pattern (a regex, named groups allowed) to a handler.</summary>
         protected void Map(string method, string pathPattern, Func<BackendRequest, BackendResponse> handle)
         {
@@ -103,6 +115,17 @@ namespace ALVITIA.Backend
         private void Serve(HttpListenerContext context)
         {
             var path = context.Request.Url.AbsolutePath;
+            if (context.Request.IsWebSocketRequest)
+            {
+                var socketRoute = _socketRoutes.Select(r => (r, m: r.Path.Match(path))).FirstOrDefault(x => x.m.Success);
+                lock (_lock)
+                    Received.Add($"WS {path}");
+                if (socketRoute.r.Handle != null)
+                {
+                    _ = socketRoute.r.Handle(context, socketRoute.m);
+                    return;
+                }
+            }
             string body;
             using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 body = reader.ReadToEnd();

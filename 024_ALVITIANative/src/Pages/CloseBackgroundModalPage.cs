@@ -1,13 +1,11 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Foundation.Arena;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Helpers;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Pages.Decks;
 using ALVITIA.Native.Utilities;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
@@ -15,6 +13,7 @@ using ContentPage = ALVITIA.Native.Arena.ContentPage;
 using Grid = Xamarin.Forms.Grid;
 using Page = Xamarin.Forms.Page;
 using View = Xamarin.Forms.View;
+using Button = Xamarin.Forms.Button;
 
 namespace ALVITIA.Native.Pages
 {
@@ -31,13 +30,13 @@ namespace ALVITIA.Native.Pages
 		/// Centre content gets shorter open and close animations than bottom content, in
 		/// milliseconds.
 		/// </summary>
-		uint _animateOpenDuration => AppearFromCenterContent != null ? 250 : 400;
-		uint _animateCloseDuration => AppearFromCenterContent != null ? 200 : 300;
+		uint _animateOpenDuration => AppearFromCenterContent != null ? 250u : 400u;
+		uint _animateCloseDuration => AppearFromCenterContent != null ? 200u : 300u;
 
 		Easing _animateOpenEasing => AppearFromCenterContent != null ? Easing.CubicInOut : Easing.CubicOut;
 		Easing _animateCloseEasing => AppearFromCenterContent != null ? Easing.CubicInOut : Easing.CubicIn;
 
-		public static uint ANIMATION_RATE => Device.RuntimePlatform == Device.Android ? 100 : 16;
+		public static uint ANIMATION_RATE => Device.RuntimePlatform == Device.Android ? 100u : 16u;
 		private View _slideFromBottomContent;
 		private View _appearFromCenterContent;
 		public static bool IsCloseBackgroundModalPagePresented { get; set; } = false;

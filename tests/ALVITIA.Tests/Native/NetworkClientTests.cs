@@ -20,41 +20,6 @@ namespace ALVITIA.Tests.Native
     /// </summary>
     public class NetworkClientTests : IDisposable
     {
-        /// <summary>An engine as the app's platform engines write it, with no native cookie store.</summary>
-        private class LocalGamingNetworkEngine : GamingNetworkEngine
-        {
-            public LocalGamingNetworkEngine() : base(new EnterpriseJsonClientFactory())
-            {
-            }
-
-            protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new LocalApiClient(configuration);
-
-            protected override NativeCookie NativeCookieValue => null;
-
-            public override void SetNativeCookiesForUri(string domain)
-            {
-            }
-
-            protected override void SetNativeCookieForUri(string name, string value, string domain)
-            {
-            }
-
-            protected override void DeleteNativeCookie(string name, string domain)
-            {
-            }
-
-            private class LocalApiClient : ApiClient
-            {
-                public LocalApiClient(IApiClientConfiguration configuration) : base(configuration)
-                {
-                }
-
-                protected override ApiClient CreateExclusiveClient() => new LocalApiClient(_configuration);
-
-                protected override IApiCookieManager CreateCookieManager() => new EmptyCookieManager();
-            }
-        }
-
         private class SessionTokenProvider : IEnterpriseJWTProvider
         {
             public string Token;
@@ -65,17 +30,15 @@ namespace ALVITIA.Tests.Native
 
         private readonly BackendServer _backend = new BackendServer().Start();
         private readonly SessionTokenProvider _tokens = new SessionTokenProvider();
-        private readonly LocalGamingNetworkEngine _engine;
+        private readonly TestGamingNetworkEngine _engine;
 
         public NetworkClientTests()
         {
-            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
+            TestBrand.Ensure();
             var locator = new DependencyLocator();
             locator.RegisterSingle<IEnterpriseJWTProvider>(_tokens);
             NativeApp.InitializeInstance(locator, () => "US-NJ");
-            _engine = new LocalGamingNetworkEngine();
-            var local = _backend.BaseUri.ToString();
-            _engine.Configure(new NetworkEngineConfiguration(local, local, local));
+            _engine = TestGamingNetworkEngine.At(_backend.BaseUri);
         }
 
         public void Dispose() => _backend.Dispose();
