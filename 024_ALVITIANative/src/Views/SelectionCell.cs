@@ -6,7 +6,6 @@ using ALVITIA.Native.Arena;
 using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Effects;
 using ALVITIA.Native.Accessibility;
-using ALVITIA.Native.Helpers;
 using ALVITIA.Native.Repositories;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;

@@ -6,6 +6,9 @@ namespace ALVITIA.Native.Api.Widgets.Contracts
     public enum MerchWidgetColorTheme
     {
         DarkMode,
-        LightMode
+        LightMode,
+        // The names of another version of the widgets.
+        Dark = DarkMode,
+        Light = LightMode
     }
 }
