@@ -62,12 +62,12 @@ namespace ALVITIA.Backend
         }
 
         private object LeagueJson(string leagueId) =>
-            ScoutLeagues.Where(l => l.LeagueId == leagueId).Select(l => new { leagueId = l.LeagueId, leagueName = l.LeagueName, sportId = l.SportId }).FirstOrDefault();
+            ScoutLeagues.Where(l => l.LeagueId == leagueId).Select(l => new { leagueId = l.LeagueId, leagueName = l.LeagueName, sportId = l.SportId, enabled = true }).FirstOrDefault();
 
         private object TeamJson(ScoutTeam t) => t == null ? null : new
         {
             teamId = t.TeamId, teamName = t.TeamName, leagueId = t.LeagueId, sportId = t.SportId, primaryTeamColor = t.Color,
-            teamLogoUrls = new Dictionary<string, string> { ["50"] = $"logos/{t.TeamId}-50.png", ["160"] = $"logos/{t.TeamId}-160.png" },
+            teamLogoUrls = new Dictionary<string, string> { ["50"] = $"{BaseUri}logos/{t.TeamId}-50.png", ["160"] = $"{BaseUri}logos/{t.TeamId}-160.png" },
         };
 
         private object PlayerJson(ScoutPlayer p) => new

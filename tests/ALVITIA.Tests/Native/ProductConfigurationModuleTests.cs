@@ -106,7 +106,8 @@ namespace ALVITIA.Tests.Native
             Assert.Null(fakeClient.RequestedPath);
 
             SafeMessagingCenter.Send(app, MessagingCenterKeys.NativeModalWillAppear.ToString());
-            for (var i = 0; i < 100 && fakeClient.RequestedPath == null; i++)
+            // The request is recorded before its answer is applied, so wait for both.
+            for (var i = 0; i < 100 && (fakeClient.RequestedPath == null || ProductConfigurationModule.ActiveProductConfig?.SiteName != "Ontario (daemon)"); i++)
                 await Task.Delay(20);
 
             Assert.Equal(Endpoint, fakeClient.RequestedPath);

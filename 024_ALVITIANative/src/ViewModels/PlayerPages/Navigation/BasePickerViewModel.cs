@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using ALVITIA.Inf.Native.Auth;
-using ALVITIA.Inf.Native.API;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.Scout;
-using ALVITIA.Native.Api.Scout.Contracts.Players;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Tabs;
