@@ -88,8 +88,14 @@ namespace ALVITIA.Native.Utilities
             _networkEngine.Configure(new GamingNetworkEngineConfiguration(networkEngineConfiguration));
 
             // Ends the app immediately, so the caller's awaited task never completes.
-            System.Diagnostics.Process.GetCurrentProcess().Kill();
+            ExitApp();
         }
+
+        /// <summary>
+        /// Closes the app after a switch so it starts again on the saved environment: the process
+        /// is ended. A host that runs the app inside a longer-lived process sets its own.
+        /// </summary>
+        public static Action ExitApp { get; set; } = () => System.Diagnostics.Process.GetCurrentProcess().Kill();
 
         private readonly GamingNetworkEngine _networkEngine;
     }

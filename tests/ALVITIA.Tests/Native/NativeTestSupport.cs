@@ -71,7 +71,11 @@ namespace ALVITIA.Tests.Native
             if (config != null)
             {
                 config.ThirdPartyKeys ??= new Dictionary<string, string>();
-                config.Urls ??= new Dictionary<string, string> { ["DomainProd"] = "example" };
+                config.Urls ??= new Dictionary<string, string>();
+                config.Urls.TryAdd("DomainProd", "example");
+                config.Urls.TryAdd("DomainPreprod", "example-preprod");
+                config.Urls.TryAdd("DomainTest", "example-test");
+                config.Urls.TryAdd("LegacySubdomain", "sportsbook.");
             }
 
             return config;
