@@ -3,13 +3,13 @@ using Xamarin.Forms;
 
 namespace ALVITIA.Native.Arena
 {
-    public class StylesUtil
+    public static class StylesUtil
     {
         /// <summary>
         /// Searches the style, then its BasedOn chain, returning default(T) when no setter matches.
         /// Value types must match exactly or unboxing throws.
         /// </summary>
-        public static T GetStyleValue<T>(Style style, BindableProperty bindableProperty)
+        public static T GetStyleValue<T>(this Style style, BindableProperty bindableProperty)
         {
             var setter = style.Setters.FirstOrDefault(candidate => candidate.Property == bindableProperty);
 
