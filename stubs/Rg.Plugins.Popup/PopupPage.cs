@@ -1,5 +1,6 @@
 // Stand-in for Rg.Plugins.Popup.Pages.PopupPage (package Rg.Plugins.Popup): a ContentPage that
 // PopupNavigation shows above the regular navigation.
+using System;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Interfaces.Animations;
 using Rg.Plugins.Popup.Services;
@@ -63,9 +64,34 @@ namespace Rg.Plugins.Popup.Pages
         /// </summary>
         public async Task SendBackgroundClick()
         {
-            if (OnBackgroundClicked())
+            BackgroundClicked?.Invoke(this, EventArgs.Empty);
+            if (BackgroundClickedCommand?.CanExecute(BackgroundClickedCommandParameter) == true)
+                BackgroundClickedCommand.Execute(BackgroundClickedCommandParameter);
+            // The command may have closed the page already (a bubble's close does).
+            if (OnBackgroundClicked() && System.Linq.Enumerable.Contains(PopupNavigation.Instance.PopupStack, this))
                 await PopupNavigation.Instance.RemovePageAsync(this);
         }
+
+        public static readonly BindableProperty BackgroundClickedCommandProperty =
+            BindableProperty.Create(nameof(BackgroundClickedCommand), typeof(System.Windows.Input.ICommand), typeof(PopupPage));
+
+        public static readonly BindableProperty BackgroundClickedCommandParameterProperty =
+            BindableProperty.Create(nameof(BackgroundClickedCommandParameter), typeof(object), typeof(PopupPage));
+
+        /// <summary>Runs on each tap outside the popup content, before the page is closed (if it closes).</summary>
+        public System.Windows.Input.ICommand BackgroundClickedCommand
+        {
+            get => (System.Windows.Input.ICommand)GetValue(BackgroundClickedCommandProperty);
+            set => SetValue(BackgroundClickedCommandProperty, value);
+        }
+
+        public object BackgroundClickedCommandParameter
+        {
+            get => GetValue(BackgroundClickedCommandParameterProperty);
+            set => SetValue(BackgroundClickedCommandParameterProperty, value);
+        }
+
+        public event EventHandler BackgroundClicked;
 
         protected virtual bool OnBackgroundClicked()
         {

@@ -53,5 +53,7 @@ namespace ALVITIA.Native.Misc
         public static AppStorageSettingKey SocialAppStorageData = new AppStorageSettingKey("SocialAppStorageData");
         public static AppStorageSettingKey WasProgressiveParlayTutorialDisplayed = new AppStorageSettingKey("WasProgressiveParlayTutorialDisplayed");
         public static AppStorageSettingKey XitRecentSearches = new AppStorageSettingKey("XitRecentSearches");
+        public static AppStorageSettingKey BettingSplitsFeatureBubbleSeen = new AppStorageSettingKey("BettingSplitsFeatureBubbleSeen");
+        public static AppStorageSettingKey PlayerImageFeatureBubbleSeen = new AppStorageSettingKey("PlayerImageFeatureBubbleSeen");
     }
 }

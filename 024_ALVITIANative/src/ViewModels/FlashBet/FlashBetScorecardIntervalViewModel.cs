@@ -51,17 +51,17 @@ namespace ALVITIA.Native.ViewModels.FlashBet
             // Darker grey only when both scores are empty.
             if (_columnModel.FirstTeamScore == "" && _columnModel.SecondTeamScore == "")
             {
-                return Arena.ArenaColors.Get(Arena.ColorName.Grey, 600);
+                return Native.Arena.ArenaColors.Get(Native.Arena.ColorName.Grey, 600);
             }
             else
             {
-                return Arena.ArenaColors.Get(Arena.ColorName.Grey, 300);
+                return Native.Arena.ArenaColors.Get(Native.Arena.ColorName.Grey, 300);
             }
         }
 
         private Color GetHighlightedColor()
         {
-            return Arena.ArenaColors.Get(Arena.ColorName.Yellow, 400);
+            return Native.Arena.ArenaColors.Get(Native.Arena.ColorName.Yellow, 400);
         }
 
         public int Offset => _columnModel.IntervalNumber == int.MaxValue || _columnModel.IntervalNumber == -1 ? 4 : 0;

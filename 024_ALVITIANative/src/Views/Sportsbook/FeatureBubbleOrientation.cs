@@ -6,6 +6,13 @@ namespace ALVITIA.Native.Views.Sportsbook {
         BubbleTop,
         BubbleRight,
         BubbleBottom,
-        BubbleLeft
+        BubbleLeft,
+        // The names of other versions: the side the arrow points from, and the storybook's
+        // corner placement.
+        ArrowTop,
+        ArrowBottom,
+        ArrowLeft,
+        ArrowRight,
+        RIGHT_UP
     }
 }
