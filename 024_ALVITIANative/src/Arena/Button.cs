@@ -95,6 +95,9 @@ namespace ALVITIA.Native.Arena
             yield return Tuple.Create<VisualElement, BindableProperty>(button, isBorderOnly ? BorderColorProperty : BackgroundColorProperty);
         }
 
+        /// <summary>Measures the button again (after its text or style changed).</summary>
+        public void ForceLayout() => InvalidateMeasure();
+
         public static Color GetPressedColor(VisualElement element) =>
             (element as Button)?._styleModel?.PressedColor ?? CurrentColor(element);
 

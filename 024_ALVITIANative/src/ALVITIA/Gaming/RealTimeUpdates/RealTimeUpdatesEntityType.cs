@@ -24,6 +24,18 @@ namespace ALVITIA.Gaming.RealTimeUpdates
         /// <summary>
         /// Special betting offers.
         /// </summary>
-        PrePacks
+        PrePacks,
+
+        /// <summary>
+        /// Events with their markets in one channel.
+        /// </summary>
+        EventsAndMarkets,
+
+        // The single-entity names that the socket clients and another version of the channels use.
+        EventGroup,
+        Event,
+        Market,
+        Prepack,
+        Selection
     }
 }
