@@ -224,7 +224,13 @@ namespace ALVITIA.Native.Utilities
             DomainDev,
             SportsbookSubdomain,
             CasinoSubdomain,
-            FreeCreditInfoUrlSuffix
+            FreeCreditInfoUrlSuffix,
+            // Keys of the brand config's Urls that other versions read: the domain with its
+            // top-level domain, the casino lobby host, the API host and the gaming domain.
+            DomainWithTLD,
+            lobby,
+            api,
+            GamingDomain
         }
 
         public static string GetUrlsKey(UrlDomains domain)

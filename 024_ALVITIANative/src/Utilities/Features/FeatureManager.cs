@@ -37,7 +37,29 @@ namespace ALVITIA.Native.Utilities.Features
             return GetState(feature) == FeatureState.Enabled;
         }
 
+        /// <summary>
+        /// A flag set on is on; a flag set to experiment is on for users in the given group of the
+        /// experiment; otherwise the default.
+        /// </summary>
+        public static bool IsFeatureEnabled(FeatureFlag featureFlag, ExperimentEvaluator.ExperimentName experimentName, ExperimentEvaluator.ExperimentGroup experimentGroup, bool defaultValue = false)
+        {
+            var state = GetState(featureFlag?.Feature);
+            if (state == FeatureState.Experiment)
+            {
+                return ExperimentEvaluator.CheckExperiment(experimentName, experimentGroup);
+            }
+
+            return featureFlag?.Feature != null && FeatureSwitchManager.FeatureFlagLookupDict?.Contains(new FeatureFlag { Feature = featureFlag.Feature }) == true
+                ? state == FeatureState.Enabled
+                : defaultValue;
+        }
+
         public static bool AreHomePageFallbacksEnabled() => IsFeatureEnabled("HomePageFallbacks_Enabled");
+        public static bool IsAllSportsFeaturedPlayersEnabled() => IsFeatureEnabled("AllSportsFeaturedPlayers_Enabled");
+        public static bool IsBetSlipRequestOrderingEnabled() => IsFeatureEnabled("BetSlipRequestOrdering_Enabled");
+        public static bool IsCasinoODRIgnoreMediaAssetS3Enabled() => IsFeatureEnabled("CasinoODRIgnoreMediaAssetS3_Enabled");
+        public static bool IsCasinoSwiftLocalWebServerEnabled() => IsFeatureEnabled("CasinoSwiftLocalWebServer_Enabled");
+        public static bool IsPlayerNavigationStaticRowsEnabled() => IsFeatureEnabled("PlayerNavigationStaticRows_Enabled");
         /// <summary>
         /// Seconds the cash out confirmation waits after a new offer. Flags carry no values, so this is the app's setting.
         /// </summary>
