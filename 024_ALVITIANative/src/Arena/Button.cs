@@ -95,6 +95,9 @@ namespace ALVITIA.Native.Arena
             yield return Tuple.Create<VisualElement, BindableProperty>(button, isBorderOnly ? BorderColorProperty : BackgroundColorProperty);
         }
 
+        /// <summary>Measures the button again (after its text or style changed).</summary>
+        public void ForceLayout() => InvalidateMeasure();
+
         public static Color GetPressedColor(VisualElement element) =>
             (element as Button)?._styleModel?.PressedColor ?? CurrentColor(element);
 
@@ -149,9 +152,10 @@ namespace ALVITIA.Native.Arena
         {
             var key = ThemeKeyPrefix + ButtonStyle.ToString().ToLowerInvariant();
             object found = null;
-            if (ColorTheme?.TryGetValue(key, out found) != true)
+            if (ColorTheme?.TryGetValue(key, out found) != true
+                && Application.Current?.Resources?.TryGetValue(key, out found) != true)
             {
-                Application.Current?.Resources?.TryGetValue(key, out found);
+                ButtonStyles.Default.Value.TryGetValue(key, out found);
             }
 
             _styleModel = found switch

@@ -1,13 +1,16 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.Experiment;
 
 namespace ALVITIA.Native.Utilities.Features
 {
     /// <summary>
-    /// Answers whether the user sits in a group of an experiment, from the test-to-group
-    /// assignments that the app's IExperimentModule decoded. Names are compared as the enum
-    /// member names; without a registered module the user is in no experiment.
+    /// Answers whether the user is in a given group of an experiment, from the experiment module's
+    /// assignments (IExperimentModule, as the app registered it). Names are compared without case,
+    /// dashes or underscores, so "journey-exp-internal" is JourneyExpInternal. Without a module or
+    /// an assignment the user is in no group (only Default matches then).
     /// </summary>
     public static class ExperimentEvaluator
     {
@@ -25,51 +28,57 @@ namespace ALVITIA.Native.Utilities.Features
             JourneyExpInternalCV1
         }
 
-        private static IExperimentModule Module
+        /// <summary>The experiment module to read; the app's registered one when not set.</summary>
+        public static IExperimentModule Module { get; set; }
+
+        private static IExperimentModule CurrentModule
         {
             get
             {
+                if (Module != null)
+                {
+                    return Module;
+                }
+
                 try
                 {
                     return NativeApp.Instance?.DependencyLocator?.Get<IExperimentModule>();
                 }
-                catch
+                catch (Exception)
                 {
                     return null;
                 }
             }
         }
 
-        /// <summary>
-        /// A copy of the user's experiment name to group name assignments (empty when none).
-        /// </summary>
-        public static Dictionary<string, string> ObtainUserExperimentToGroupMappings()
-        {
-            var mapping = Module?.UserExperimentToGroupMapping;
-            return mapping == null ? new Dictionary<string, string>() : new Dictionary<string, string>(mapping);
-        }
+        /// <summary>Every experiment the user is in, with the group they are in.</summary>
+        public static Dictionary<string, string> ObtainUserExperimentToGroupMappings() =>
+            new Dictionary<string, string>(CurrentModule?.UserExperimentToGroupMapping ?? new Dictionary<string, string>());
 
         /// <summary>
-        /// True when the user is assigned to the group in the experiment. With touch set, the
-        /// module is told the experiment was looked at for the active site experience.
+        /// True when the user is in the group of the experiment (Default: when the user has no
+        /// assignment in it); with touch, the experiment is told the user reached it.
         /// </summary>
-        public static bool CheckExperiment(ExperimentName experimentName, ExperimentGroup experimentGroup, bool touch)
+        public static bool CheckExperiment(ExperimentName experimentName, ExperimentGroup experimentGroup, bool touch = false)
         {
-            var module = Module;
-            if (module == null)
+            var module = CurrentModule;
+            var assignments = module?.UserExperimentToGroupMapping ?? new Dictionary<string, string>();
+            var assignment = assignments.FirstOrDefault(pair => Same(pair.Key, experimentName.ToString()));
+            if (assignment.Key == null)
             {
-                return false;
+                return experimentGroup == ExperimentGroup.Default;
             }
 
-            var name = experimentName.ToString();
-            if (touch)
+            if (touch && experimentName != ExperimentName.Default)
             {
-                module.Touch(name, ProductConfigurationModule.ActiveSiteExperience);
+                module?.Touch(assignment.Key, ProductConfigurationModule.ActiveSiteExperience);
             }
 
-            return module.UserExperimentToGroupMapping != null
-                && module.UserExperimentToGroupMapping.TryGetValue(name, out var group)
-                && group == experimentGroup.ToString();
+            return Same(assignment.Value, experimentGroup.ToString());
         }
+
+        private static bool Same(string a, string b) => Normalize(a) == Normalize(b);
+
+        private static string Normalize(string name) => (name ?? "").Replace("-", "").Replace("_", "").ToLowerInvariant();
     }
 }

@@ -1,9 +1,10 @@
 namespace ALVITIA.Gaming.RealTimeUpdates
 {
     /// <summary>
-    /// One real-time updates channel: which entities it carries, the league display group it
-    /// belongs to, the key it is registered under and the path the socket subscribes to. Each
-    /// kind of channel builds its query, markets filter, key and path in its constructor.
+    /// One live-update channel: what kind of entity it carries, for which display group (sport),
+    /// its key (one subscription per key), the query that selects its entities, the markets to
+    /// include with them, and the path the channel is opened at. Whether the current state is
+    /// sent first (InitialData) and the league it belongs to are set by the subscriber.
     /// </summary>
     public abstract class AbstractUpdateChannelConfiguration
     {
@@ -17,19 +18,18 @@ namespace ALVITIA.Gaming.RealTimeUpdates
 
         public string DisplayGroupId { get; }
 
+        public abstract string ChannelKey { get; set; }
+
         public abstract string QueryString { get; init; }
 
         public abstract string IncludeMarkets { get; init; }
 
-        public abstract string ChannelKey { get; set; }
+        public string ChannelPath { get; protected set; }
 
-        public string ChannelPath { get; set; }
-
-        /// <summary>
-        /// Whether the current state is sent when the subscription starts.
-        /// </summary>
         public bool InitialData { get; set; }
 
         public string LeagueId { get; set; }
+
+        public override string ToString() => ChannelKey;
     }
 }
