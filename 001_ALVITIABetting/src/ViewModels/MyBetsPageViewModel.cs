@@ -16,6 +16,7 @@ using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Betting.Api.Wager;
 using ALVITIA.Inf.Native.Utilities.TimeProvider;
 using ALVITIA.Ident.Native.Authentication;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Betting.Api.PusherClient;

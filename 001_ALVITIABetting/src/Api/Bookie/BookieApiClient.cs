@@ -5,6 +5,7 @@ using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Networking.Users;
 using ALVITIA.Ident.Native.Authentication;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Cache;
 using ALVITIA.Inf.Native.Extensions;

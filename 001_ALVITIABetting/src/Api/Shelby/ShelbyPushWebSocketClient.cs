@@ -8,6 +8,7 @@ using ALVITIA.Betting.Api.Shelby.Contracts;
 using ALVITIA.Foundation;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Ident.Native.Authentication;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.NetworkMonitor;

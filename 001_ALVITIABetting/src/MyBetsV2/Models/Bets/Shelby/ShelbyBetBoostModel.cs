@@ -12,6 +12,7 @@ using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 {
+    using ALVITIA.Foundation.Core;
     /// <summary>
     /// Bonus display state for one bet in the history list. Most values are fixed at construction;
     /// only the disclaimer, usage text, clickable disclaimer and type are live, switching to

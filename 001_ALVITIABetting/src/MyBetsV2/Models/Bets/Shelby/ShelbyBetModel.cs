@@ -21,6 +21,7 @@ using Xamarin.Forms.Internals;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 {
+    using ALVITIA.Foundation.Core;
     /// <summary>
     /// Builds the "my bets" entry for one placed bet, deriving its text once at construction;
     /// status, wager, links and leg tracking are reactive selectors that re-evaluate when the
