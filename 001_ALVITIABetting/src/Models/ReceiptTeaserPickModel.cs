@@ -15,7 +15,7 @@ namespace ALVITIA.Betting.Models
             OriginalLineLabel = OutcomeModelUtil.GetLineLabel(orginalLine, outcomeLabel ?? string.Empty);
             // Same outcome label as the original line, but flagged as teased for the adjusted
             // value.
-            TeasedLineLabel = OutcomeModelUtil.GetLineLabel(teasedLine, outcomeLabel ?? string.Empty,  asTeasedOutcome: true);
+            TeasedLineLabel = OutcomeModelUtil.GetLineLabel(teasedLine, outcomeLabel ?? string.Empty,  isTeased: true);
         }
 
         public string TeasedLineLabel { get; protected set; }

@@ -1,4 +1,5 @@
 using ALVITIA.Native.Arena;
+using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Effects;
 using Xamarin.Forms;
 

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 namespace ALVITIA.Betting.Views
 {
 
-    [XamlFilePath("Views/SlipButtonView.xaml")]
     public partial class SlipButtonView : TapGrid
     {
         public SlipButtonView()

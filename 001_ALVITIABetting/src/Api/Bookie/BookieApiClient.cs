@@ -1,6 +1,6 @@
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Bookie.Contracts;
-using ALVITIA.Betting.Api.PusherClient.CashoutPusherClient;
+using static ALVITIA.Betting.Api.PusherClient.CashoutPusherClient;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Networking.Users;

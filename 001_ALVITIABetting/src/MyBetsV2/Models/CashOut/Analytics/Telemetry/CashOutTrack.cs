@@ -1,5 +1,5 @@
 using ALVITIA.Betting.Analytics;
-using ALVITIA.Betting.Analytics.AnalyticTracker;
+using static ALVITIA.Betting.Analytics.AnalyticTracker;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.CashOut.Analytics.Telemetry
 {
