@@ -2,7 +2,6 @@ using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.Interfaces;
-using ALVITIA.Betting.ViewModels.Interfaces.BetSlip;
 
 namespace ALVITIA.Betting.Models
 {

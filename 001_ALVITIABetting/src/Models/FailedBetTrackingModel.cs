@@ -1,7 +1,4 @@
-using ALVITIA.Gaming.Networking.API.Models;
-using ALVITIA.Inf.Networking;
 using ALVITIA.Betting.Misc;
-using ALVITIA.Betting.Api.Bets.Models;
 
 namespace ALVITIA.Betting.Models
 {

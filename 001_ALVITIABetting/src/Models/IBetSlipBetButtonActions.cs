@@ -1,6 +1,4 @@
-using ALVITIA.Betting.Api.SameGameParlay.Contracts;
 using ALVITIA.Betting.Api.Wager;
-using ALVITIA.Betting.BetValidationStatus.Enums;
 using System.Threading;
 
 namespace ALVITIA.Betting.Models

@@ -1,5 +1,4 @@
 using ALVITIA.Betting.Api.Wager.Contracts;
-using ALVITIA.Inf.Modularity;
 
 namespace ALVITIA.Betting.Models
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using ALVITIA.Betting.Api.EnterpriseBetApi.Contracts;
 using ALVITIA.Betting.Misc;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using ALVITIA.Betting.Api.MyBets.Contracts;
 
 namespace ALVITIA.Betting.Api.CashoutPusherClient.Contracts
 {
