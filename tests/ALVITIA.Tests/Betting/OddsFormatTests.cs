@@ -10,7 +10,7 @@ namespace ALVITIA.Tests.Betting
 {
     public class OddsFormatTests
     {
-        private class MemoryStorage : IAppStorage
+        internal class MemoryStorage : IAppStorage
         {
             private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
             public T GetSetting<T>(IAppStorageSettingKey key) => (T)_values[key.Key];

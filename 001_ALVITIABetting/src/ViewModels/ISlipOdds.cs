@@ -4,7 +4,7 @@ using System.ComponentModel;
 using ALVITIA.Betting.Models;
 using ALVITIA.Native.Arena;
 
-namespace ALVITIA.Betting.ViewModels.Interfaces
+namespace ALVITIA.Betting.ViewModels
 {
     /// <summary>
     /// The odds shown on one pick of the bet slip and the states they pass through (changed,
