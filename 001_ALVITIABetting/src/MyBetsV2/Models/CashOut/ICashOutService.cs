@@ -1,5 +1,4 @@
 using ALVITIA.Betting.Api.Wager.Contracts;
-using ALVITIA.Betting.MyBetsV2.Api.Wager;
 using System;
 using System.Threading.Tasks;
 

@@ -1,5 +1,4 @@
 using ALVITIA.Betting.Api.Wager.Contracts;
-using ALVITIA.Inf.Native.Networking.Rest.Interfaces;
 using System;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
