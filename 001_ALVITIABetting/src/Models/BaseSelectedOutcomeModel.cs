@@ -14,7 +14,7 @@ namespace ALVITIA.Betting.Models
     /// Initialize overloads; the slip, the receipt and the tracking read it through the members
     /// below.
     /// </summary>
-    public abstract class BaseSelectedOutcomeModel
+    public abstract class BaseSelectedOutcomeModel : IOutcomeModel
     {
         /// <summary>
         /// A single outcome of an offer on an event.

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Api.KambiPlayerApi.Contracts;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Native.Api.BetOffers.Contracts;
@@ -12,9 +13,9 @@ using WagerTeaserOption = ALVITIA.Betting.Api.Wager.Contracts.TeaserOption;
 
 namespace ALVITIA.Tests.Betting
 {
-    public class TeaserAndReceiptTests
+    public class TeaserRewardAndReceiptTests
     {
-        public TeaserAndReceiptTests()
+        public TeaserRewardAndReceiptTests()
         {
             BettingApp.InitializeInstance(null).AppStorage = new OddsFormatTests.MemoryStorage();
             OddsConverter.Init();
@@ -23,7 +24,7 @@ namespace ALVITIA.Tests.Betting
         private static BetSlipSelectedOutcomeModel Pick(string outcomeId, string label, decimal line, bool isOpen = true) =>
             new BetSlipSelectedOutcomeModel(
                 new Offer { ProviderOfferId = "offer-" + outcomeId, Label = "Total Points", IsOpen = isOpen },
-                new Event { EventId = "ev-" + outcomeId, Name = "Home @ Away" },
+                new Event { EventId = "ev-" + outcomeId, Name = "Home @ Away", EventGroupId = "nfl", EventGroupName = "NFL" },
                 new Outcome { ProviderOutcomeId = outcomeId, Label = label, Line = line, OddsDecimal = 1.91m, OddsAmerican = "-110" },
                 null);
 
@@ -64,6 +65,19 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(new[] { "p1" }, kept.Select(pick => pick.OutcomeId));
             Assert.Equal(OutcomePlaceBetStatus.FreeToPlaceBet, open.PlaceBetStatus);
             Assert.Equal("2 of 2 bets placed", receipt.NumBetPlacedText);
+        }
+    
+        [Fact]
+        public void RewardsTellWhereTheyCanBeUsedForThePickInTheSlip()
+        {
+            var pick = Pick("p1", "Home", -3m);
+
+            Assert.Equal("Not available for single bets",
+                new RewardModel(new Reward { ValidFor = new[] { "COMBINATION" } }, pick).AvailabilityDescription);
+            Assert.Equal("Not available for NFL",
+                new RewardModel(new Reward { ValidFor = new[] { "SINGLE" }, EventGroupIds = new[] { "nba" } }, pick).AvailabilityDescription);
+            Assert.Equal("Available for NFL and 2 other groups of events",
+                new RewardModel(new Reward { EventGroupIds = new[] { "nfl", "nba", "nhl" } }, pick, new ValidReward()).AvailabilityDescription);
         }
     }
 }
