@@ -12,7 +12,7 @@ namespace ALVITIA.Foundation
     /// subscription removes itself on the next event. RemoveWeakEventListener drops every
     /// subscription made on a source.
     /// </summary>
-    public class WeakEventManager
+    public partial class WeakEventManager : IWeakEventManager
     {
         private readonly List<(WeakReference Source, Action Unsubscribe)> _subscriptions = new List<(WeakReference, Action)>();
 
