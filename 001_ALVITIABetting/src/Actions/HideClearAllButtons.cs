@@ -14,7 +14,7 @@ namespace ALVITIA.Betting.Actions
         protected override void Invoke(View sender)
         {
             sender.Animate("heightChange",
-                           new Animation(obj => ((sender as Grid).RowDefinitions[0].Height = obj), (sender as Grid).RowDefinitions[0].Height.Value, 47), 16, 120, Easing.CubicOut,
+                           new Animation(obj => (sender as Grid).RowDefinitions[0].Height = obj, (sender as Grid).RowDefinitions[0].Height.Value, 47), 16, 120, Easing.CubicOut,
                            (v, f) =>
                            {
                                // The finish callback runs after 120 ms, so the grid and header are
