@@ -70,6 +70,9 @@ namespace ALVITIA.Betting
         private IEnterpriseApiClient _enterpriseApiClient;
         public IEnterpriseApiClient EnterpriseApiClient { get => Resolve(ref _enterpriseApiClient); set => _enterpriseApiClient = value; }
 
+        private ALVITIA.Ident.Native.Authentication.IAuthenticationModule _authenticationModule;
+        public ALVITIA.Ident.Native.Authentication.IAuthenticationModule AuthenticationModule { get => Resolve(ref _authenticationModule); set => _authenticationModule = value; }
+
         private IBettingPermissionsModule _bettingPermissionsModule;
         public IBettingPermissionsModule BettingPermissionsModule { get => Resolve(ref _bettingPermissionsModule); set => _bettingPermissionsModule = value; }
 
