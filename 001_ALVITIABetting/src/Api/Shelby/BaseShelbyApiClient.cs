@@ -7,6 +7,7 @@ using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Shelby.Contracts;
 using ALVITIA.Foundation;
 using ALVITIA.Inf.Native.Api;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Interfaces;
 using Newtonsoft.Json;
