@@ -1,10 +1,11 @@
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Bookie.Contracts;
-using ALVITIA.Betting.Api.PusherClient.CashoutPusherClient;
+using static ALVITIA.Betting.Api.PusherClient.CashoutPusherClient;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Networking.Users;
 using ALVITIA.Ident.Native.Authentication;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Cache;
 using ALVITIA.Inf.Native.Extensions;
