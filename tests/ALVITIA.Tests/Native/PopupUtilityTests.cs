@@ -5,6 +5,7 @@ using ALVITIA.Native;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Native.Extensions.Popups;
 using ALVITIA.Native.ViewModels.Arena;
 using ALVITIA.Native.ViewModels.Sportsbook;
 using ALVITIA.Native.Views.Sportsbook;

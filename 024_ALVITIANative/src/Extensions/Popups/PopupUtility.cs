@@ -1,20 +1,137 @@
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Utilities;
+using ALVITIA.Native.ViewModels.Arena;
+using ALVITIA.Native.ViewModels.Sportsbook;
+using ALVITIA.Native.Views.Sportsbook;
+using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
 
 namespace ALVITIA.Native.Extensions.Popups
 {
     /// <summary>
-    /// IPopupUtility over the popup stack of Rg.Plugins.Popup, where the drawers open.
+    /// Shows drawers and feature bubbles on the popup stack: a drawer is a popup page with its
+    /// header and content at the bottom of the screen; a bubble is a FeatureBubblePage placed by
+    /// its anchor. A bubble already seen (its storage key set) is not shown again.
     /// </summary>
     public class PopupUtility : IPopupUtility
     {
-        public Task HideDrawer()
+        private readonly IAppStorage _appStorage;
+        private DrawerPage _drawer;
+        private FeatureBubblePage _bubble;
+
+        public PopupUtility() : this(null)
         {
-            return PopupNavigation.Instance.PopupStack.Any()
-                ? PopupNavigation.Instance.PopAsync()
-                : Task.CompletedTask;
+        }
+
+        public PopupUtility(IAppStorage appStorage)
+        {
+            _appStorage = appStorage;
+        }
+
+        public bool IsDrawerShown => _drawer != null && PopupNavigation.Instance.PopupStack.Contains(_drawer);
+
+        public bool IsFeatureBubbleShown => _bubble != null && PopupNavigation.Instance.PopupStack.Contains(_bubble);
+
+        public async Task ShowDrawer(DrawerViewModel drawerViewModel, View content, View header = null)
+        {
+            await HideDrawer();
+            _drawer = new DrawerPage(this, drawerViewModel, content, header);
+            drawerViewModel.IsOpen = true;
+            await PopupNavigation.Instance.PushAsync(_drawer);
+        }
+
+        public async Task HideDrawer()
+        {
+            var drawer = _drawer;
+            _drawer = null;
+            if (drawer == null)
+            {
+                return;
+            }
+
+            if (PopupNavigation.Instance.PopupStack.Contains(drawer))
+            {
+                await PopupNavigation.Instance.RemovePageAsync(drawer);
+            }
+
+            drawer.ViewModel.IsOpen = false;
+            drawer.ViewModel.OnDismissed?.Invoke();
+        }
+
+        public async Task ShowFeatureBubble(FeatureBubbleViewModel featureBubbleViewModel, View anchor, Point offset, bool shouldDisplayAsOverlayBubble = false, int overlayBubbleCutoutRadius = 0)
+        {
+            var storage = _appStorage ?? NativeApp.Instance?.DependencyLocator?.Get<IAppStorage>();
+            if (featureBubbleViewModel == null || !featureBubbleViewModel.ShouldShow(storage))
+            {
+                return;
+            }
+
+            await HideFeatureBubble();
+            var bounds = anchor?.Bounds ?? new Rectangle();
+            var location = new Point(bounds.X + offset.X, bounds.Y + bounds.Height + offset.Y);
+            _bubble = new FeatureBubblePage(featureBubbleViewModel.MarkSeenCommand(storage), location)
+            {
+                BindingContext = featureBubbleViewModel,
+            };
+            await PopupNavigation.Instance.PushAsync(_bubble);
+        }
+
+        public async Task HideFeatureBubble()
+        {
+            var bubble = _bubble;
+            _bubble = null;
+            if (bubble != null && PopupNavigation.Instance.PopupStack.Contains(bubble))
+            {
+                await PopupNavigation.Instance.RemovePageAsync(bubble);
+            }
+        }
+
+        /// <summary>The drawer's popup page: title, header and content in a panel at the bottom.</summary>
+        private class DrawerPage : PopupPage
+        {
+            public DrawerPage(PopupUtility owner, DrawerViewModel viewModel, View content, View header)
+            {
+                ViewModel = viewModel;
+                Title = viewModel.Title;
+                BackgroundColor = viewModel.DropShadow ? Color.FromRgba(0, 0, 0, 0.5) : Color.Transparent;
+                CloseWhenBackgroundIsClicked = false;
+                BackgroundClickedCommand = new Command(async () =>
+                {
+                    if (viewModel.CanDismiss)
+                    {
+                        await owner.HideDrawer();
+                    }
+                });
+
+                var panel = new StackLayout { BackgroundColor = viewModel.BackgroundColor, VerticalOptions = LayoutOptions.End, Spacing = 0 };
+                if (!string.IsNullOrEmpty(viewModel.Title))
+                {
+                    panel.Children.Add(new Label { Text = viewModel.Title, FontAttributes = FontAttributes.Bold, Margin = new Thickness(16, 12) });
+                }
+
+                if (header != null)
+                {
+                    panel.Children.Add(header);
+                }
+
+                if (content != null)
+                {
+                    panel.Children.Add(content);
+                }
+
+                if (viewModel.Height >= 0)
+                {
+                    panel.HeightRequest = viewModel.Height;
+                }
+
+                Content = panel;
+            }
+
+            public DrawerViewModel ViewModel { get; }
         }
     }
 }
