@@ -144,14 +144,16 @@ namespace ALVITIA.Backend
         {
             string Encode(byte[] bytes) => Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
             var header = Encode(Encoding.UTF8.GetBytes("{\"alg\":\"HS256\",\"typ\":\"JWT\"}"));
-            var payload = Encode(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new Dictionary<string, object>
+            var claims = new Dictionary<string, object>
             {
                 ["unique_name"] = user.Username,
                 ["uk"] = user.UserKey,
                 ["email"] = user.Email,
                 ["vid"] = user.VisitorId,
                 ["iat"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
-            })));
+            };
+            AddPermissionClaims(user, claims);
+            var payload = Encode(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(claims)));
             var signature = Encode(new HMACSHA256(_jwsKey).ComputeHash(Encoding.UTF8.GetBytes(header + "." + payload)));
             var jws = header + "." + payload + "." + signature;
             _sessions[jws] = user.UserKey;

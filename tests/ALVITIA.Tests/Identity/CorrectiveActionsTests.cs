@@ -12,7 +12,7 @@ namespace ALVITIA.Tests.Identity
 {
     public class CorrectiveActionsTests
     {
-        private class RecordingTracker : IXamarinTracker
+        internal class RecordingTracker : IXamarinTracker
         {
             public readonly List<IDictionary<string, object>> Events = new List<IDictionary<string, object>>();
             public void Initialize(string appId) { }

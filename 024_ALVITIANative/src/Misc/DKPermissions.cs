@@ -1,4 +1,4 @@
-namespace ALVITIA.Ident.Native.Authentication.Misc
+namespace ALVITIA.Native.Misc
 {
 	/// <summary>
 	/// Static readonly rather than const, so referencing assemblies read these values at run time
@@ -28,6 +28,18 @@ namespace ALVITIA.Ident.Native.Authentication.Misc
 
 		public static readonly string AppAllowedPokerActionsPermission = "DKP-AllowedPokerActions";
 		public static readonly string AppAllowedPokerActionsCorrectiveAction = "AllowedPokerActions";
+
+		public static readonly string DenyDepositPermission = "DKP-DenyDeposit";
+
+		/// <summary>
+		/// The casino has its own play key; every other type (both sportsbook spellings and the NJ
+		/// default) asks for the sportsbook's.
+		/// </summary>
+		public static string AppPermissionPlay(PermissionType type) =>
+			type == PermissionType.Casino ? AppCasinoPermissionPlay : AppSportsbookPermissionPlay;
+
+		public static string AppCorrectiveActionPlay(PermissionType type) =>
+			type == PermissionType.Casino ? AppCasinoCorrectiveActionPlay : AppSportsbookCorrectiveActionPlay;
 
 		public DKPermissions()
 		{
