@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Ident.Native.Authentication.Pages;
+using ALVITIA.Ident.Native.Authentication.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -18,6 +19,8 @@ namespace ALVITIA.Tests.Identity
             public readonly List<string> Saved = new List<string>();
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
+                if (targetMethod.Name == nameof(IEasyLoginModule.GetPasscode))
+                    return Task.FromResult(Saved.Count > 0 ? Saved[^1] : null);
                 if (targetMethod.Name == nameof(IEasyLoginModule.SetPasscode))
                     Saved.Add((string)args[0]);
                 return Task.CompletedTask;
@@ -43,6 +46,27 @@ namespace ALVITIA.Tests.Identity
             driver.Execute("type ConfirmPasscodeEntry 1234");
             Assert.True(await created);
             Assert.Equal(new[] { "1234" }, ((RecordingEasyLogin)(object)easyLogin).Saved);
+        }
+
+        [Fact]
+        public async Task TheSavedPasscodeSignsInAndAWrongOneIsClearedWithAnError()
+        {
+            StubPlatform.Init();
+            var easyLogin = DispatchProxy.Create<IEasyLoginModule, RecordingEasyLogin>();
+            ((RecordingEasyLogin)(object)easyLogin).Saved.Add("2468");
+            var viewModel = new EnterPasscodeViewModel(easyLogin);
+            var page = StubPlatform.Invoke(() => new EnterPasscodePage { BindingContext = viewModel });
+            var driver = new PageDriver(StubPlatform.Invoke(() => new Application { MainPage = page }));
+            driver.Start();
+            var signedIn = viewModel.Start();
+
+            driver.Execute("type PasscodeEntry 1357");
+            Assert.Contains("Passcode incorrect error", driver.Show());
+            Assert.Equal("", viewModel.EnteredPasscode);
+            Assert.False(signedIn.IsCompleted);
+
+            driver.Execute("type PasscodeEntry 2468");
+            Assert.True(await signedIn);
         }
     }
 }
