@@ -26,7 +26,6 @@ namespace ALVITIA.Ident.Native.Verification.Api
         {
             _networkEngine = networkEngine;
             DefaultRetryOptions = new RetryOptions { RetryCount = 0 };
-            NetworkErrorProjectCode = 2;
         }
 
         /// <summary>
