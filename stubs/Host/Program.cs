@@ -1,9 +1,12 @@
 // Starts an app's own Application class on the stand-in platform and shows its pages as text.
 // Commands typed on standard input: tap TEXT-OR-ID, type ID TEXT, back, show, quit.
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using ALVITIA.Backend;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 
@@ -24,6 +27,8 @@ namespace ALVITIA.Host
                 Console.Error.WriteLine("usage: ALVITIA.Host storybook|gaming|automation");
                 return 2;
             }
+            if (name != "storybook")
+                StartBackend();
             StubPlatform.Init();
             Application app;
             try
@@ -54,6 +59,33 @@ namespace ALVITIA.Host
                 Console.WriteLine(output);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The gaming app reaches its backend through its settings (stubs/Host/gaming: the brand
+        /// config and the stored environment point at 127.0.0.1:5080). Unless ALVITIA_BRAND_CONFIG
+        /// and ALVITIA_APP_STORAGE name others, the host hands it those (the storage as a fresh
+        /// copy) and starts the backend replacement on that port, unless one already runs there.
+        /// </summary>
+        static void StartBackend()
+        {
+            var folder = Path.Combine(AppContext.BaseDirectory, "gaming");
+            if (Environment.GetEnvironmentVariable("ALVITIA_BRAND_CONFIG") == null)
+                Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", Path.Combine(folder, "brandconfig.json"));
+            if (Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE") == null)
+            {
+                var storage = Path.Combine(Path.GetTempPath(), "alvitia-host-settings-" + Environment.ProcessId + ".json");
+                File.Copy(Path.Combine(folder, "settings.json"), storage, true);
+                Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", storage);
+            }
+            try
+            {
+                new BackendServer(5080).Start();
+            }
+            catch (HttpListenerException)
+            {
+                Console.Error.WriteLine("A server already listens on 127.0.0.1:5080; the app uses it.");
+            }
         }
 
         static Application Create(string name)
