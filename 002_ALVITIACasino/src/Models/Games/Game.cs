@@ -75,6 +75,8 @@ namespace ALVITIA.Casino.Models.Games
         /// <summary>Set once a playable game is fetched; a game with a Uri is launched for cash.</summary>
         public Uri Uri { get; set; }
         public GameLaunchConfig GameLaunchConfig { get; set; }
+        /// <summary>The free-credit account's Pusher channel that a free-credit launch hands back.</summary>
+        public string PusherChannel { get; set; }
         public LaunchBehavior LaunchBehavior { get; set; }
         public bool IsDemoable { get; set; }
 
