@@ -1,0 +1,221 @@
+namespace ALVITIA.Casino.Coordinators
+{
+    using ALVITIA.Casino.DataStores;
+    using ALVITIA.Casino.EventArgs;
+    using ALVITIA.Casino.Models.Games;
+    using ALVITIA.Casino.Services;
+    using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
+    using ALVITIA.Casino.ViewModels;
+    using ALVITIA.Casino.ViewModels.EventArgs;
+    using ALVITIA.Casino.Views;
+    using ALVITIA.Native.Utilities.Features;
+    using System;
+    using System.Collections.Generic;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// Launches cash, free credit and demo games: the launch prep service gets the playable game
+    /// (location and permission gate, launch URL), and the game is shown in a modal web page until
+    /// the player closes it or the session is suspended.
+    /// </summary>
+    public class GameCoordinator : IGameCoordinator
+    {
+        private const string LobbyLayout = "Lobby";
+
+        private readonly IGameLaunchPrepService _gameLaunchPrepService;
+        private readonly IGameDataStore _gameDataStore;
+        private readonly INavigationService _navigationService;
+        private readonly IEventTrackingService _eventTrackingService;
+        private readonly ISessionService _sessionService;
+        private readonly ICasinoConfiguration _casinoConfiguration;
+
+        private GameWebViewModel _gameWebViewModel;
+        private string _launchContext;
+        private bool _isSuspended;
+
+        public event EventHandler<GameLaunchFailedEventArgs> GameLaunchFailed;
+        public event EventHandler GameDismissed;
+        public event EventHandler RefreshPage;
+        public event EventHandler<GameModeSwitchFailedEventArgs> GameModeSwitchFailed;
+        public event EventHandler<GameLaunchFailedEventArgs> PrepareFreeCreditGameFailed;
+
+        public GameCoordinator(IGameLaunchPrepService gameLaunchPrepService,
+            IGameDataStore gameDataStore,
+            INavigationService navigationService,
+            IEventTrackingService eventTrackingService,
+            ISessionService sessionService,
+            ICasinoConfiguration casinoConfiguration)
+        {
+            _gameLaunchPrepService = gameLaunchPrepService ?? throw new ArgumentNullException(nameof(gameLaunchPrepService));
+            _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
+            _navigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
+            _eventTrackingService = eventTrackingService ?? throw new ArgumentNullException(nameof(eventTrackingService));
+            _sessionService = sessionService ?? throw new ArgumentNullException(nameof(sessionService));
+            _casinoConfiguration = casinoConfiguration ?? throw new ArgumentNullException(nameof(casinoConfiguration));
+
+            _gameLaunchPrepService.GameLaunchFailed += OnGameLaunchFailed;
+        }
+
+        public Game SelectedGame { get; set; }
+
+        public bool IsBusy { get; set; }
+
+        public bool IsGameWebViewVisible { get; set; }
+
+        /// <summary>
+        /// Suspending takes the open game off screen but keeps its session (the page's view model);
+        /// resuming shows it again.
+        /// </summary>
+        public void ResumeSession()
+        {
+            if (!_isSuspended || _gameWebViewModel == null)
+                return;
+
+            _isSuspended = false;
+            IsGameWebViewVisible = true;
+            _ = _navigationService.PresentModalPageAsync(new WebPage { BindingContext = _gameWebViewModel });
+        }
+
+        public void SuspendSession()
+        {
+            if (!IsGameWebViewVisible)
+                return;
+
+            _isSuspended = true;
+            IsGameWebViewVisible = false;
+            _ = _navigationService.DismissModalPageAsync();
+        }
+
+        public Task LaunchCashGameAsync(Game game, string context, bool isPlayerContributionJackpotGame = false, Dictionary<string, object> eventTrackingProperties = null, bool isOptIn = false) =>
+            LaunchAsync(game, GameLaunchType.Cash, GameLifeCycle.WillLaunchCashGame, context, eventTrackingProperties,
+                () => isPlayerContributionJackpotGame
+                    ? _gameLaunchPrepService.PreparePlayerContributedJackpotCashGameAsync(game, isOptIn)
+                    : _gameLaunchPrepService.PrepareCashGameAsync(game));
+
+        public async Task LaunchFreeCreditGameAsync(Game game, string context, Dictionary<string, object> eventTrackingProperties = null)
+        {
+            var launched = await LaunchAsync(game, GameLaunchType.FreeCredit, GameLifeCycle.WillLaunchFreeCreditGame, context, eventTrackingProperties,
+                () => _gameLaunchPrepService.PrepareCashGameAsync(game, string.Empty, true, FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled()));
+
+            if (launched == false)
+                PrepareFreeCreditGameFailed?.Invoke(this, new GameLaunchFailedEventArgs(game, context));
+        }
+
+        public Task LaunchDemoGameAsync(Game game, string context, Dictionary<string, object> eventTrackingProperties = null) =>
+            LaunchAsync(game, GameLaunchType.Demo, null, context, eventTrackingProperties,
+                () => _gameLaunchPrepService.PrepareDemoGameAsync(game));
+
+        /// <summary>
+        /// One launch at a time. Returns null when no launch was tried (busy or stopped
+        /// by the host), false when the game could not be prepared, true when it is shown.
+        /// </summary>
+        private async Task<bool?> LaunchAsync(Game game, GameLaunchType launchType, GameLifeCycle? lifeCycleEvent, string context,
+            Dictionary<string, object> eventTrackingProperties, Func<Task<Game>> prepare)
+        {
+            if (game == null)
+                throw new ArgumentNullException(nameof(game));
+            if (IsBusy)
+                return null;
+
+            IsBusy = true;
+            try
+            {
+                _launchContext = context;
+                _eventTrackingService.StartAndTrackNewCasinoGameLaunchInstance(game, launchType, context, _sessionService.Session?.UserKey ?? string.Empty, LobbyLayout, eventTrackingProperties);
+
+                if (lifeCycleEvent.HasValue && !await _casinoConfiguration.ShouldContinueExecutionAsync(lifeCycleEvent.Value))
+                    return null;
+
+                var playableGame = await prepare();
+                if (playableGame?.Uri == null)
+                {
+                    // The prep service has raised GameLaunchFailed for a game it could not get.
+                    return false;
+                }
+
+                await ShowGameAsync(playableGame, context);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                OnGameLaunchFailed(this, new GameLaunchFailedEventArgs(game, context, ex));
+                return false;
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        private async Task ShowGameAsync(Game game, string context)
+        {
+            SelectedGame = game;
+            _gameWebViewModel = new GameWebViewModel(game);
+            _gameWebViewModel.CloseButtonTapped += OnCloseButtonTapped;
+
+            await _navigationService.PresentModalPageAsync(new WebPage { BindingContext = _gameWebViewModel });
+            IsGameWebViewVisible = true;
+
+            _eventTrackingService.TrackCasinoGameLaunchSuccess(context, false, LobbyLayout);
+        }
+
+        private async void OnCloseButtonTapped(object sender, GameSelectedEventArgs e)
+        {
+            _eventTrackingService.TrackCasinoGameSessionEvent(e?.Game ?? SelectedGame, _launchContext);
+            await DismissGameAsync();
+        }
+
+        private async Task DismissGameAsync()
+        {
+            if (_gameWebViewModel != null)
+                _gameWebViewModel.CloseButtonTapped -= OnCloseButtonTapped;
+            _gameWebViewModel = null;
+            _isSuspended = false;
+
+            if (IsGameWebViewVisible)
+            {
+                IsGameWebViewVisible = false;
+                await _navigationService.DismissModalPageAsync();
+            }
+
+            SelectedGame = null;
+            GameDismissed?.Invoke(this, System.EventArgs.Empty);
+            RefreshPage?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        public void OnGameLaunchFailed(object sender, GameLaunchFailedEventArgs args)
+        {
+            IsBusy = false;
+            _eventTrackingService.TrackCasinoGameLaunchFailure(args.Context ?? _launchContext, false, LobbyLayout, args.Exception, args.Properties);
+            GameLaunchFailed?.Invoke(this, args);
+        }
+
+        public void OnJackpotTermsTapped(object sender, GameSelectedEventArgs eventArgs)
+        {
+            if (eventArgs?.Game != null)
+                OnJackpotTermsTapped(eventArgs.Game.Guid);
+        }
+
+        /// <summary>Shows the terms (title and details) of the jackpot the game belongs to.</summary>
+        public void OnJackpotTermsTapped(Guid gameGuid)
+        {
+            var jackpot = _gameDataStore.GameCache.TryGetCachedGame(gameGuid, out var game) ? game.MiriLorJackpot : null;
+            jackpot = jackpot ?? (SelectedGame?.Guid == gameGuid ? SelectedGame.MiriLorJackpot : null);
+            if (jackpot == null)
+                return;
+
+            _ = _navigationService.PresentAlert(jackpot.Title, jackpot.Details, "Okay", null);
+        }
+
+        /// <summary>A game the jackpot no longer matches loses the jackpot on the open game page.</summary>
+        public void OnJackpotGameCodeMatchingStateChanged(GameCodeMatchingStateChangedEventArgs e)
+        {
+            if (e == null || e.IsMatched || SelectedGame?.MiriLorJackpot == null || SelectedGame.MiriLorJackpot.Id != e.JackpotId)
+                return;
+
+            SelectedGame.MiriLorJackpot = null;
+            SelectedGame.OnRefreshMiriLorJackpotGameModel();
+            RefreshPage?.Invoke(this, System.EventArgs.Empty);
+        }
+    }
+}

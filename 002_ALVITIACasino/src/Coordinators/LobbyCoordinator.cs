@@ -1,0 +1,213 @@
+namespace ALVITIA.Casino.Coordinators
+{
+    using ALVITIA.Casino.DataStores;
+    using ALVITIA.Casino.EventArgs;
+    using ALVITIA.Casino.Models.Categories;
+    using ALVITIA.Casino.Models.Games;
+    using ALVITIA.Casino.Services;
+    using ALVITIA.Casino.Services.Pusher;
+    using ALVITIA.Casino.ViewModels.EventArgs;
+    using ALVITIA.Casino.ViewModels.FreeCredits;
+    using ALVITIA.Casino.ViewModels.Lobby;
+    using ALVITIA.Casino.Views;
+    using ALVITIA.Casino.Views.FreeCredits.Hub;
+    using ALVITIA.Native;
+    using ALVITIA.Native.Utilities.Features;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Xamarin.Forms;
+
+    /// <summary>
+    /// The casino lobby: loads the lobby menu's categories and games from the game data store,
+    /// builds the lobby view (category strip over the selected category's games) and launches
+    /// what the player picks there or in the free credit hub through the game coordinator.
+    /// </summary>
+    public class LobbyCoordinator : ILobbyCoordinator
+    {
+        private readonly IGameDataStore _gameDataStore;
+        private readonly IGameCoordinator _gameCoordinator;
+        private readonly ICasinoConfiguration _casinoConfiguration;
+        private readonly IEventTrackingService _eventTrackingService;
+        private readonly IPusherService _pusherService;
+        private readonly INavigationService _navigationService;
+
+        private ContentView _lobbyView;
+        private LobbyViewModel _lobbyViewModel;
+        private Action _loadNativeCache;
+
+        public event EventHandler<GameLaunchFailedEventArgs> GameLaunchFailed;
+        public event EventHandler GameDismissed;
+        public event EventHandler<IEnumerable<Game>> FreeCreditGamesUpdated;
+
+        public LobbyCoordinator(IGameDataStore gameDataStore,
+            IGameCoordinator gameCoordinator,
+            ICasinoConfiguration casinoConfiguration,
+            IEventTrackingService eventTrackingService,
+            IPusherService pusherService,
+            INavigationService navigationService)
+        {
+            _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
+            _gameCoordinator = gameCoordinator ?? throw new ArgumentNullException(nameof(gameCoordinator));
+            _casinoConfiguration = casinoConfiguration ?? throw new ArgumentNullException(nameof(casinoConfiguration));
+            _eventTrackingService = eventTrackingService ?? throw new ArgumentNullException(nameof(eventTrackingService));
+            _pusherService = pusherService ?? throw new ArgumentNullException(nameof(pusherService));
+            _navigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
+
+            _gameCoordinator.GameLaunchFailed += (sender, e) => GameLaunchFailed?.Invoke(this, e);
+            _gameCoordinator.GameDismissed += (sender, e) => GameDismissed?.Invoke(this, e);
+        }
+
+        public bool IsActive { get; private set; }
+
+        public void SendOnAppearing() => _lobbyViewModel?.OnAppearing(_lobbyView);
+
+        public bool TrySetActiveState(bool value)
+        {
+            if (IsActive == value)
+                return false;
+
+            IsActive = value;
+            return true;
+        }
+
+        public bool HandleCategoryDeeplink(Category category)
+        {
+            var target = _lobbyViewModel?.Categories.FirstOrDefault(c => c.Id == category?.Id);
+            if (target == null)
+                return false;
+
+            _lobbyViewModel.SelectedCategory = target;
+            _lobbyViewModel.ScrollingCategoriesViewModel.ScrollToCategory(target);
+            return true;
+        }
+
+        public void ReloadLobbyAfterNativeLobbyError()
+        {
+            _lobbyView = null;
+            _lobbyViewModel = null;
+            _loadNativeCache?.Invoke();
+        }
+
+        /// <summary>
+        /// The menu is the lobby menu the configuration names for categories, else the first
+        /// menu; a category id picks the category shown first. Null when there is nothing to show.
+        /// </summary>
+        public async Task<ContentView> GetLobbyContentViewAsync(long? categoryId = null, bool forceRefresh = false)
+        {
+            var menus = (await _gameDataStore.GetMenusAsync(forceRefresh)).ToList();
+            var menuId = _casinoConfiguration.LobbyMenuId?.Categories;
+            var menu = menus.FirstOrDefault(m => m.Id == menuId) ?? menus.FirstOrDefault();
+            if (menu == null)
+            {
+                _eventTrackingService.TrackCasinoLobbyFailureEvent("menus is empty", nameof(GetLobbyContentViewAsync), Environment.StackTrace);
+                return null;
+            }
+
+            var categories = (await _gameDataStore.GetCategoriesAsync(menu.Id, forceRefresh)).Where(c => c.Games.Any()).ToList();
+            if (!categories.Any())
+            {
+                _eventTrackingService.TrackCasinoLobbyFailureEvent("categories is empty", nameof(GetLobbyContentViewAsync), Environment.StackTrace);
+                return null;
+            }
+
+            if (_lobbyViewModel != null)
+            {
+                _lobbyViewModel.PlayButtonTapped -= OnPlayButtonTapped;
+                _lobbyViewModel.DemoButtonTapped -= OnDemoButtonTapped;
+            }
+
+            _lobbyViewModel = new LobbyViewModel(categories);
+            _lobbyViewModel.PlayButtonTapped += OnPlayButtonTapped;
+            _lobbyViewModel.DemoButtonTapped += OnDemoButtonTapped;
+            if (categoryId.HasValue)
+                _lobbyViewModel.SelectedCategory = categories.FirstOrDefault(c => c.Id == categoryId.Value) ?? _lobbyViewModel.SelectedCategory;
+
+            _lobbyView = new ContentView { BindingContext = _lobbyViewModel, Content = BuildLobbyContent(_lobbyViewModel) };
+            IsActive = true;
+            SubscribeToCasinoLobbyPusherChannels();
+            return _lobbyView;
+        }
+
+        private static View BuildLobbyContent(LobbyViewModel viewModel)
+        {
+            var strip = new ScrollingCategoriesV2View { BindingContext = viewModel.ScrollingCategoriesViewModel };
+            strip.SetBinding(ScrollingCategoriesV2View.CategoriesCollectionProperty, nameof(ScrollingCategoriesV2ViewModel.CategoryItemViewModels));
+            viewModel.ScrollingCategoriesViewModel.StickyScrollingCategoriesView = strip;
+
+            var title = new Label();
+            title.SetBinding(Label.TextProperty, $"{nameof(LobbyViewModel.SelectedCategory)}.{nameof(Category.HeaderText)}");
+
+            var games = new StackLayout();
+            BindableLayout.SetItemTemplate(games, new DataTemplate(() =>
+            {
+                var name = new Label();
+                name.SetBinding(Label.TextProperty, nameof(Game.Name));
+                var play = new Button { Text = "Play", Command = viewModel.PlayCommand };
+                play.SetBinding(Button.CommandParameterProperty, ".");
+                play.SetBinding(Element.AutomationIdProperty, nameof(Game.Name), stringFormat: "{0}-play");
+                var demo = new Button { Text = "Demo", Command = viewModel.DemoCommand };
+                demo.SetBinding(Button.CommandParameterProperty, ".");
+                demo.SetBinding(Element.AutomationIdProperty, nameof(Game.Name), stringFormat: "{0}-demo");
+                return new StackLayout { Orientation = StackOrientation.Horizontal, Children = { name, play, demo } };
+            }));
+            games.SetBinding(BindableLayout.ItemsSourceProperty, nameof(LobbyViewModel.Games));
+
+            return new StackLayout { Children = { strip, title, new ScrollView { Content = games } } };
+        }
+
+        private async void OnPlayButtonTapped(object sender, GameSelectedEventArgs e) => await PlayAsync(e.Game, e.Context, e.Properties);
+
+        private async void OnDemoButtonTapped(object sender, GameSelectedEventArgs e) => await _gameCoordinator.LaunchDemoGameAsync(e.Game, e.Context, e.Properties);
+
+        /// <summary>A game with free credits on it is played with them; any other for cash.</summary>
+        private Task PlayAsync(Game game, string context, Dictionary<string, object> properties) =>
+            game.HasFreeCredits
+                ? _gameCoordinator.LaunchFreeCreditGameAsync(game, context, properties)
+                : _gameCoordinator.LaunchCashGameAsync(game, context, game.MiriLorJackpot?.IsPlayerContributionJackpot() ?? false, properties);
+
+        public async Task<FreeCreditsRewardViewModel> GetFreeCreditsRewardViewModelAsync()
+        {
+            var games = await _gameDataStore.GetFreeCreditGamesAsync(true);
+            if (games == null)
+                return null;
+
+            FreeCreditGamesUpdated?.Invoke(this, games.Games);
+            var locator = NativeApp.Instance.DependencyLocator;
+            return new FreeCreditsRewardViewModel(games, IsActive, _casinoConfiguration,
+                locator.Get<ISuggestedGamesService>(),
+                locator.Get<RecentlyPlayedGamesModel>(),
+                locator.Get<IGameAdvisorModel>(),
+                FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled());
+        }
+
+        /// <summary>The free credit hub: its play and demo buttons launch through the game coordinator.</summary>
+        public async Task ShowFreeCreditHubAsync()
+        {
+            var viewModel = await GetFreeCreditsRewardViewModelAsync();
+            if (viewModel == null)
+                return;
+
+            var page = new FreeCreditsHubPage { BindingContext = viewModel };
+            viewModel.PlayButtonTapped += async (sender, e) => await _gameCoordinator.LaunchFreeCreditGameAsync(e.Game, e.Context, e.Properties);
+            viewModel.DemoButtonTapped += async (sender, e) => await _gameCoordinator.LaunchDemoGameAsync(e.Game, e.Context, e.Properties);
+            viewModel.BackButtonTapped += async (sender, e) => await _navigationService.PopPageAsync();
+            await _navigationService.PushPageAsync(page);
+        }
+
+        public void SetLoadNativeCache(Action action) => _loadNativeCache = action;
+
+        public void NativePlayButtonTapped(object sender, Game game, string context, Dictionary<string, object> properties) =>
+            _ = PlayAsync(game, context, properties);
+
+        /// <summary>The lobby listens on the player's casino channel (jackpot, free credit and live lobby messages).</summary>
+        public void SubscribeToCasinoLobbyPusherChannels()
+        {
+            _gameDataStore.AddPusherMessageReceived();
+            var channel = _casinoConfiguration.CasinoUserPusherChannel;
+            if (!string.IsNullOrEmpty(channel) && !_pusherService.IsSubscribed(channel))
+                _pusherService.Subscribe(channel, isCasinoLobby: true);
+        }
+    }
+}

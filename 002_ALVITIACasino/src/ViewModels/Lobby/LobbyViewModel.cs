@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Input;
+using ALVITIA.Casino.Models.Categories;
+using ALVITIA.Casino.Models.Games;
+using ALVITIA.Casino.ViewModels.BaseViewModels;
+using ALVITIA.Casino.ViewModels.EventArgs;
+using ALVITIA.Casino.Views;
+using Xamarin.Forms;
+
+namespace ALVITIA.Casino.ViewModels.Lobby
+{
+    /// <summary>
+    /// The lobby's view model: the category strip (ScrollingCategoriesV2ViewModel) over the games
+    /// of the selected category, each with a play and a demo action that the lobby coordinator
+    /// launches. OnAppearing takes the lobby view when it is shown (as BaseLobbyView calls it).
+    /// </summary>
+    public class LobbyViewModel : BaseViewModel
+    {
+        private Category _selectedCategory;
+
+        public LobbyViewModel(IList<Category> categories)
+        {
+            Categories = categories ?? throw new ArgumentNullException(nameof(categories));
+            ScrollingCategoriesViewModel = new ScrollingCategoriesV2ViewModel(categories);
+            ScrollingCategoriesViewModel.CategoryTileTapped += (sender, e) => SelectedCategory = e.Category;
+
+            PlayCommand = new Command<Game>(game => PlayButtonTapped?.Invoke(this, new GameSelectedEventArgs(game, "Lobby")));
+            DemoCommand = new Command<Game>(game => DemoButtonTapped?.Invoke(this, new GameSelectedEventArgs(game, "Lobby")));
+
+            SelectedCategory = ScrollingCategoriesViewModel.SelectedCategoryItem?.Category ?? categories.FirstOrDefault();
+        }
+
+        public event EventHandler<GameSelectedEventArgs> PlayButtonTapped;
+        public event EventHandler<GameSelectedEventArgs> DemoButtonTapped;
+        public event EventHandler Appeared;
+
+        public IList<Category> Categories { get; }
+
+        public ScrollingCategoriesV2ViewModel ScrollingCategoriesViewModel { get; }
+
+        public Category SelectedCategory
+        {
+            get => _selectedCategory;
+            set
+            {
+                if (SetProperty(ref _selectedCategory, value))
+                {
+                    OnPropertyChanged(nameof(Games));
+                    if (value != null && ScrollingCategoriesViewModel.CategoryItemViewModels != null)
+                        ScrollingCategoriesViewModel.SetActiveCategory(value);
+                }
+            }
+        }
+
+        /// <summary>The active games of the selected category.</summary>
+        public IList<Game> Games => _selectedCategory?.Games.Where(g => g.IsActive).ToList() ?? new List<Game>();
+
+        public ICommand PlayCommand { get; }
+
+        public ICommand DemoCommand { get; }
+
+        public void OnAppearing(ContentView view) => Appeared?.Invoke(this, System.EventArgs.Empty);
+    }
+}
