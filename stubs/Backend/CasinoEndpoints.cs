@@ -22,9 +22,22 @@ namespace ALVITIA.Backend
             public bool IsActive = true;
             /// <summary>Restricted free credits the player holds on this game.</summary>
             public decimal FreeCredits;
+            public Guid FreeCreditAccountId = Guid.NewGuid();
+            public DateTimeOffset FreeCreditsExpire = DateTimeOffset.UtcNow.AddDays(7);
             /// <summary>Jackpot game: the player may opt in or out of its jackpot.</summary>
             public bool HasJackpot;
         }
+
+        /// <summary>A progressive jackpot over jackpot games, with one pot.</summary>
+        public sealed class CasinoJackpot
+        {
+            public string Id;
+            public string Title;
+            public decimal Pot;
+        }
+
+        /// <summary>The jackpots the lobby's categories carry; each covers the seeded jackpot games.</summary>
+        public List<CasinoJackpot> CasinoJackpots { get; } = new List<CasinoJackpot> { new CasinoJackpot { Id = "jp-gold", Title = "Gold Jackpot", Pot = 1250m } };
 
         public sealed class CasinoCategory
         {
@@ -88,8 +101,9 @@ namespace ALVITIA.Backend
             Slug = game.Slug,
             game.IsActive,
             Attributes = new object[0],
-            RestrictedFreeCredits = game.FreeCredits > 0 ? new { Amount = game.FreeCredits } : null,
-            FreeCreditAccount = game.FreeCredits > 0 ? new { Balance = game.FreeCredits } : null,
+            Images = new Dictionary<string, string> { ["square"] = "https://casino.example/images/" + game.Slug + ".png" },
+            RestrictedFreeCredits = game.FreeCredits > 0 ? new { Amount = game.FreeCredits, ExpirationDate = game.FreeCreditsExpire } : null,
+            FreeCreditAccount = game.FreeCredits > 0 ? new { Balance = game.FreeCredits, Expiration = game.FreeCreditsExpire, PublicAccountId = game.FreeCreditAccountId } : null,
         };
 
         private static object CasinoError(string code, string message) => new
@@ -143,8 +157,25 @@ namespace ALVITIA.Backend
                     return BackendResponse.Error(404, "unknown menu");
                 return BackendResponse.Ok(new
                 {
-                    Categories = menu.Categories.Select(c => new { CategoryId = c.Id, c.Name, Games = c.Games.Select(CasinoGameJson).ToList() }).ToList(),
-                    Jackpots = new object[0],
+                    Categories = menu.Categories.Select(c => new
+                    {
+                        CategoryId = c.Id,
+                        c.Name,
+                        Images = new Dictionary<string, string>
+                        {
+                            ["categoryIconV2Active"] = "https://casino.example/categories/" + c.Id + "-on.png",
+                            ["categoryIconV2Inactive"] = "https://casino.example/categories/" + c.Id + "-off.png",
+                        },
+                        Games = c.Games.Select(CasinoGameJson).ToList(),
+                    }).ToList(),
+                    Jackpots = CasinoJackpots.Select(j => new
+                    {
+                        id = j.Id,
+                        title = j.Title,
+                        gameCodes = CasinoGames.Where(g => g.HasJackpot).Select(g => g.Guid).ToList(),
+                        pots = new[] { new { id = "grand", name = "Grand", amount = j.Pot } },
+                        isUserOptedIn = CasinoGames.Any(g => g.HasJackpot && CasinoJackpotOptIns.Contains(g.Guid)),
+                    }).ToList(),
                 });
             });
 

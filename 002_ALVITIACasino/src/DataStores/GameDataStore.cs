@@ -270,7 +270,7 @@ namespace ALVITIA.Casino.DataStores
             return (response?.Games ?? new List<Api.Clients.Wiseau.Contracts.Queries.Game>())
                 .Where(g => g != null)
                 .Take(maxCount)
-                .Select(g => ToLobbyGame(g, unrestricted, true))
+                .Select(g => ToLobbyGame(g, unrestricted, true, replace: false))
                 .ToList();
         }
 
