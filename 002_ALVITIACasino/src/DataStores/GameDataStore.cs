@@ -227,8 +227,7 @@ namespace ALVITIA.Casino.DataStores
                 .Select(c => new Category(c.Id, c.Name, new Image(c.Images ?? new Dictionary<string, Uri>()),
                     (c.Games ?? Enumerable.Empty<Api.Clients.Wiseau.Contracts.Queries.Game>())
                         .Select(g => ToLobbyGame(g, unrestricted, tryAddGameToGameCache))
-                        .ToList(),
-                    c.Description))
+                        .ToList()))
                 .ToList();
 
             _categoriesByMenu[menuId] = categories;
