@@ -1,10 +1,12 @@
 using System;
 using ALVITIA.Casino.Api.Clients.CasinoGames;
+using ALVITIA.Casino.Api.Clients.Ppw;
 using ALVITIA.Casino.Api.Clients.Trove;
 using ALVITIA.Casino.Api.Clients.Wiseau;
 using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.DataStores.AppDataStore;
 using ALVITIA.Casino.DataStores.JackpotDataStore;
+using ALVITIA.Casino.DataStores.PpwDataStore;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services;
 using ALVITIA.Casino.Services.Pusher;
@@ -47,6 +49,11 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IRecentlyPlayedGamesService, RecentlyPlayedGamesService>();
             locator.RegisterSingle<ISuggestedGamesService, SuggestedGamesService>();
             locator.RegisterSingle<RecentlyPlayedGamesModel>();
+            locator.RegisterSingle<IGameAdvisorService, GameAdvisorService>();
+            locator.RegisterSingle<IGameAdvisorModel, GameAdvisorModel>();
+            locator.RegisterSingle<IPpwApiClient, PpwApiClient>();
+            locator.RegisterSingle<IPpwDataStore, PpwDataStore>();
+            locator.RegisterSingle<IPpwCoordinator, PpwCoordinator>();
             locator.RegisterSingle<IGameLaunchPrepService, GameLaunchPrepService>();
 
             locator.RegisterSingle<IGameCoordinator, GameCoordinator>();
