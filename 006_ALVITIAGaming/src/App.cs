@@ -39,6 +39,7 @@ using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native;
 using ALVITIA.Native.Api.Enterprise;
+using ALVITIA.Native.Api.Promotions;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
@@ -168,6 +169,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IAnalyticsClient, LocalAnalyticsClient>();
             dependencyLocator.RegisterSingle<IAppInformation, LocalAppInformation>();
             dependencyLocator.RegisterSingle<IDeviceInfoProvider, LocalDeviceInfoProvider>();
+            dependencyLocator.RegisterSingle<IAppStoreInformation, LocalAppStoreInformation>();
 
             dependencyLocator.RegisterSingle<IAttributionApiClient, AttributionApiClient>();
             dependencyLocator.RegisterSingle<IDisplayGroupInfoApiClient, DisplayGroupInfoApiClient>();
@@ -186,6 +188,8 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IEncoreApiClient, EncoreApiClient>();
             dependencyLocator.RegisterSingle<IMarketingOfferApiClient, MarketingOfferApiClient>();
             dependencyLocator.RegisterSingle<Repositories.IPromotionsStateRepository, Repositories.PromotionsStateRepository>();
+            dependencyLocator.RegisterSingle<IPromotionalOffersRepository, PromotionalOffersRepository>();
+            dependencyLocator.RegisterSingle<IPromotionalOffersApiClient, PromotionalOffersApiClient>();
             dependencyLocator.RegisterSingle<ILoginApiClient, LoginApiClient>();
             dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
 

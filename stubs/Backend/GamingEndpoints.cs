@@ -2,7 +2,8 @@
 // start (ProductConfigsResponse: each site experience's config and the currency templates), each
 // user's notifications (NotificationsApiClient: counts, list, acknowledge and delete, one or many)
 // and loyalty status tier (RewardsApiClient), and the home feed's quick links per recommendation
-// context (QuickLinkApiClient), served from the stores below.
+// context (QuickLinkApiClient), and the promotions with the player's opt-ins
+// (PromotionalOffersApiClient, OptInApiClient), served from the stores below.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,6 +49,25 @@ namespace ALVITIA.Backend
                 new List<(string Name, string Deeplink)> { ("NFL", "sb/league/88808"), ("Casino", "multi_prod/casino"), ("Pools", "multi_prod/pools") },
             },
         };
+
+        /// <summary>The promotions offered, each with its id, headline, sort order and strapline zone.</summary>
+        public List<Promotion> Promotions { get; } = new List<Promotion>
+        {
+            new Promotion { Id = 501, Headline = "Odds boost", SortOrder = 2, CanOptIn = true },
+            new Promotion { Id = 502, Headline = "Home strapline", SortOrder = 1, StraplineZone = "NativeHomeScreenZone" },
+        };
+
+        /// <summary>The ids of the promotions the player has opted into.</summary>
+        public HashSet<long> OptedInPromotionIds { get; } = new HashSet<long>();
+
+        public class Promotion
+        {
+            public long Id;
+            public string Headline;
+            public int SortOrder;
+            public bool CanOptIn;
+            public string StraplineZone;
+        }
 
         public class Notification
         {
@@ -118,6 +138,33 @@ namespace ALVITIA.Backend
                 ["quickLinks"] = new JArray((QuickLinks.TryGetValue(req.Query("reccontext") ?? "", out var rows) ? rows : new List<List<(string Name, string Deeplink)>>())
                     .Select(row => new JArray(row.Select(link => new JObject { ["name"] = link.Name, ["deeplink"] = link.Deeplink })))),
             }.ToString()));
+
+            Map("GET", "/api/promotions/v2/promotions/details", req => BackendResponse.Ok(new JObject
+            {
+                ["userPromotionDetails"] = new JArray(Promotions.Select(p => new JObject
+                {
+                    ["isOptedIn"] = OptedInPromotionIds.Contains(p.Id),
+                    ["Promotion"] = new JObject
+                    {
+                        ["promotionId"] = p.Id,
+                        ["promotionHeadline"] = p.Headline,
+                        ["sortOrder"] = p.SortOrder,
+                        ["optIn"] = p.CanOptIn,
+                        ["productName"] = "Sportsbook",
+                        ["isStraplinePromotion"] = p.StraplineZone != null,
+                        ["nativeStraplineZone"] = p.StraplineZone,
+                        ["siteExperience"] = new JArray(req.Query("SiteExperience") ?? ""),
+                    },
+                })),
+            }.ToString()));
+            Map("POST", "/api/promotions/v1/promotions/(?<id>\\d+)/optin", req =>
+            {
+                var promotion = Promotions.FirstOrDefault(p => p.Id.ToString() == req["id"]);
+                if (promotion == null || !promotion.CanOptIn)
+                    return BackendResponse.Error(404, "no promotion to opt into: " + req["id"]);
+                OptedInPromotionIds.Add(promotion.Id);
+                return BackendResponse.Ok(new JObject { ["optedInPromotionIds"] = new JArray(OptedInPromotionIds) }.ToString());
+            });
 
             Map("GET", "/loyaltystatus/v1/(?<user>[^/]+)/summary", req => LoyaltyTiers.TryGetValue(req["user"], out var tier)
                 ? BackendResponse.Ok(new JObject { ["currentStatusTier"] = tier }.ToString())
