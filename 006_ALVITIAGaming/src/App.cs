@@ -192,6 +192,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IPromotionalOffersApiClient, PromotionalOffersApiClient>();
             dependencyLocator.RegisterSingle<ILoginApiClient, LoginApiClient>();
             dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
+            dependencyLocator.RegisterSingle<Utilities.SiteMaintenanceBanner.ISiteMaintenanceBannerModule, Utilities.SiteMaintenanceBanner.SiteMaintenanceBannerModule>();
 
             dependencyLocator.RegisterSingle<ITeamLogoService, TeamLogoService>();
             dependencyLocator.RegisterSingle<INetworkErrorAlertKPITracker, NetworkErrorAlertKpiTracker>();

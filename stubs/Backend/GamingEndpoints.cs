@@ -3,7 +3,8 @@
 // user's notifications (NotificationsApiClient: counts, list, acknowledge and delete, one or many)
 // and loyalty status tier (RewardsApiClient), and the home feed's quick links per recommendation
 // context (QuickLinkApiClient), and the promotions with the player's opt-ins
-// (PromotionalOffersApiClient, OptInApiClient), served from the stores below.
+// (PromotionalOffersApiClient, OptInApiClient) and the site maintenance notices
+// (SiteMaintenanceBannerModule), served from the stores below.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,6 +60,17 @@ namespace ALVITIA.Backend
 
         /// <summary>The ids of the promotions the player has opted into.</summary>
         public HashSet<long> OptedInPromotionIds { get; } = new HashSet<long>();
+
+        /// <summary>The site maintenance notices, in priority order.</summary>
+        public List<MaintenanceNotice> MaintenanceNotices { get; } = new List<MaintenanceNotice>();
+
+        public class MaintenanceNotice
+        {
+            public bool Enabled;
+            public string Mode;
+            public string NativeMessage;
+            public List<string> SiteExperiences = new List<string>();
+        }
 
         public class Promotion
         {
@@ -165,6 +177,16 @@ namespace ALVITIA.Backend
                 OptedInPromotionIds.Add(promotion.Id);
                 return BackendResponse.Ok(new JObject { ["optedInPromotionIds"] = new JArray(OptedInPromotionIds) }.ToString());
             });
+
+            Map("GET", "/static/sb-notification-v2\\.json", req => BackendResponse.Ok(
+                new JArray(MaintenanceNotices.Select(n => new JObject
+                {
+                    ["enabled"] = n.Enabled,
+                    ["mode"] = n.Mode,
+                    ["message"] = n.NativeMessage,
+                    ["nativeMessage"] = n.NativeMessage,
+                    ["siteExperiences"] = new JArray(n.SiteExperiences),
+                })).ToString()));
 
             Map("GET", "/loyaltystatus/v1/(?<user>[^/]+)/summary", req => LoyaltyTiers.TryGetValue(req["user"], out var tier)
                 ? BackendResponse.Ok(new JObject { ["currentStatusTier"] = tier }.ToString())
