@@ -170,6 +170,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IAppInformation, LocalAppInformation>();
             dependencyLocator.RegisterSingle<IDeviceInfoProvider, LocalDeviceInfoProvider>();
             dependencyLocator.RegisterSingle<IAppStoreInformation, LocalAppStoreInformation>();
+            dependencyLocator.RegisterSingle<IFavoritesLocalStorageService, FavoritesLocalStorageService>();
 
             dependencyLocator.RegisterSingle<IAttributionApiClient, AttributionApiClient>();
             dependencyLocator.RegisterSingle<IDisplayGroupInfoApiClient, DisplayGroupInfoApiClient>();
