@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using ALVITIA.Gaming.Api;
+using DisplayGroupInfo = ALVITIA.Gaming.Api.DisplayGroupInfo;
 
 namespace ALVITIA.Gaming.Models
 {
