@@ -2,7 +2,6 @@ using System;
 using CynoTroWrapper.Wrappers;
 using CynoTroWrapper.Wrappers.Models;
 using GCInterface.Form;
-using GCInterface.Models;
 using Com.Drarebex.Client;
 
 namespace ALVITIA.Ident.DrareBex.Android;

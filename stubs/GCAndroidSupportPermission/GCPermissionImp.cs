@@ -1,0 +1,7 @@
+// Stand-in for the geolocation SDK's Android permission helper: no device permissions here.
+namespace GCAndroidSupportPermission
+{
+    public class GCPermissionImp
+    {
+    }
+}
