@@ -39,3 +39,80 @@ namespace Android.Content.PM
 		public int VersionCode { get; set; }
 	}
 }
+
+namespace Android.Net
+{
+	public abstract partial class Uri
+	{
+		public static Uri Parse (string uriString) => throw new JniUnavailableException ("Uri.Parse");
+	}
+}
+
+namespace Org.Json
+{
+	public partial class JSONObject
+	{
+		public JSONObject (System.Collections.IDictionary copyFrom) => throw new JniUnavailableException ("JSONObject(Map)");
+	}
+}
+
+namespace Android.OS
+{
+	public enum BuildVersionCodes
+	{
+		N = 24,
+		Tiramisu = 33,
+	}
+
+	public static class Build
+	{
+		public static class VERSION
+		{
+			public static BuildVersionCodes SdkInt => throw new JniUnavailableException ("Build.VERSION.SdkInt");
+		}
+	}
+}
+
+namespace Android.Provider
+{
+	public static class Settings
+	{
+		public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
+		public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
+	}
+}
+
+namespace Android.Content
+{
+	[Flags]
+	public enum ActivityFlags
+	{
+		NewTask = 0x10000000,
+	}
+
+	public abstract partial class Context
+	{
+		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo => throw new JniUnavailableException ("Context.ApplicationInfo");
+		public virtual void StartActivity (Intent intent) => throw new JniUnavailableException ("Context.StartActivity");
+	}
+
+	public partial class Intent
+	{
+		public Intent () { }
+		public Intent (string action) { Action = action; }
+		public Intent (string action, Android.Net.Uri uri) { Action = action; }
+		public virtual string Action { get; private set; }
+		public virtual Intent SetAction (string action) { Action = action; return this; }
+		public virtual Intent AddFlags (ActivityFlags flags) => this;
+		public virtual Intent PutExtra (string name, string value) => this;
+		public virtual Intent PutExtra (string name, int value) => this;
+	}
+}
+
+namespace Android.Content.PM
+{
+	public partial class ApplicationInfo : Java.Lang.Object
+	{
+		public int Uid { get; set; }
+	}
+}

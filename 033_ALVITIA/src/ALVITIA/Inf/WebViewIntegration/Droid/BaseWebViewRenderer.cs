@@ -9,6 +9,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AColor = Android.Graphics.Color;
+using WebView = Xamarin.Forms.WebView;
 
 namespace ALVITIA.Inf.WebViewIntegration.Droid
 {
@@ -30,21 +31,21 @@ namespace ALVITIA.Inf.WebViewIntegration.Droid
         {
             var scripts = new List<InjectableScript>
             {
-                new InjectableScript(webView.AppHostProvider.GetAppHost(webView).GetAsGlobalJavascriptDeclaration(), InjectLocation.DocEnd),
-                new InjectableScript(ResourceString.Get("dkJsDriver.js"), InjectLocation.DocEnd)
+                new InjectableScript(webView.AppHostProvider.GetAppHost(webView).GetAsGlobalJavascriptDeclaration(), InjectLocation.DocumentEnd),
+                new InjectableScript(ResourceString.Get("dkJsDriver.js"), InjectLocation.DocumentEnd)
             };
 
             var injectableScripts = webView?.InjectableScripts ?? new List<InjectableScript>();
-            var hasDocStartScripts = injectableScripts.Any(s => s.Location == InjectLocation.DocStart);
+            var hasDocStartScripts = injectableScripts.Any(s => s.Location == InjectLocation.DocumentStart);
 
             if (hasDocStartScripts)
             {
                 throw new InvalidOperationException("Javascript cannot be reliably injected at document start on Android");
             }
 
-            scripts.AddRange(injectableScripts.Where(s => s.Location == InjectLocation.DocEnd));
+            scripts.AddRange(injectableScripts.Where(s => s.Location == InjectLocation.DocumentEnd));
 
-            var concatedScripts = scripts.ConcatScripts(InjectLocation.DocEnd);
+            var concatedScripts = scripts.ConcatScripts(InjectLocation.DocumentEnd);
 
             return SelfExecuting(concatedScripts);
         }

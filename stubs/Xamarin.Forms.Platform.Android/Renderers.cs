@@ -1,0 +1,99 @@
+// Stand-in for the Xamarin.Forms Android renderers the app's own Android code derives from. A
+// renderer keeps its element and raises OnElementChanged when one is set; its native control
+// is an Android view, which can't be made to draw here.
+using System;
+using Android.Content;
+using Java.Interop;
+
+namespace Xamarin.Forms
+{
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : Attribute
+    {
+        public ExportRendererAttribute(Type handler, Type target)
+        {
+            Handler = handler;
+            Target = target;
+        }
+
+        public Type Handler { get; }
+        public Type Target { get; }
+    }
+
+    public static class Forms
+    {
+        public static Context Context { get; private set; }
+    }
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
+    {
+        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+        {
+            OldElement = oldElement;
+            NewElement = newElement;
+        }
+
+        public TElement OldElement { get; }
+        public TElement NewElement { get; }
+    }
+
+    public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup where TElement : VisualElement
+    {
+        protected VisualElementRenderer(Context context) : base(context)
+        {
+        }
+
+        public TElement Element { get; private set; }
+
+        public void SetElement(TElement element)
+        {
+            var old = Element;
+            Element = element;
+            OnElementChanged(new ElementChangedEventArgs<TElement>(old, element));
+        }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
+        {
+        }
+    }
+
+    public abstract class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView>
+        where TView : View where TNativeView : global::Android.Views.View
+    {
+        protected ViewRenderer(Context context) : base(context)
+        {
+        }
+
+        public TNativeView Control { get; private set; }
+
+        protected void SetNativeControl(TNativeView control) => Control = control;
+    }
+
+    public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
+    {
+        public WebViewRenderer(Context context) : base(context)
+        {
+        }
+
+        public static void Initialize()
+        {
+        }
+
+        protected void UpdateCanGoBackForward()
+        {
+            if (Element == null || Control == null)
+                return;
+            throw new JniUnavailableException("WebView.CanGoBack");
+        }
+    }
+
+    public class FormsWebViewClient : global::Android.Webkit.WebViewClient
+    {
+        public FormsWebViewClient(WebViewRenderer renderer)
+        {
+        }
+    }
+}
