@@ -31,11 +31,13 @@ namespace Kotlin.Jvm.Functions
 	[Register ("kotlin/jvm/functions/Function0", DoNotGenerateAcw = true)]
 	public partial interface IFunction0 : IJavaObject
 	{
+		Java.Lang.Object Invoke ();
 	}
 
 	[Register ("kotlin/jvm/functions/Function1", DoNotGenerateAcw = true)]
 	public partial interface IFunction1 : IJavaObject
 	{
+		Java.Lang.Object Invoke (Java.Lang.Object p0);
 	}
 }
 

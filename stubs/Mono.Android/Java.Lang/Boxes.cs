@@ -68,4 +68,12 @@ namespace Java.Lang
 		public override int GetHashCode () => value ? 1231 : 1237;
 		public override string ToString () => value ? "true" : "false";
 	}
+
+	public partial class Object
+	{
+		public static implicit operator Object (bool value) => new Boolean (value);
+		public static implicit operator Object (int value) => new Integer (value);
+		public static implicit operator Object (long value) => new Long (value);
+		public static implicit operator Object (double value) => new Double (value);
+	}
 }
