@@ -52,8 +52,10 @@ namespace ALVITIA.Inf.Native.Networking.Droid
 			var stopwatch = Stopwatch.StartNew();
 			// Locking the static regex serializes every instance's use of the shared web view
 			// cookie store, covering reads here and writes in SendWithLockAsync.
+			// The store gives null when it holds no cookie for the address; no header is sent then.
 			lock(_cookieSplitter)
-				request.Headers.Add("Cookie", CookieManager.Instance.GetCookie(request.RequestUri.ToString()));
+				if(CookieManager.Instance.GetCookie(request.RequestUri.ToString()) is string cookie)
+					request.Headers.Add("Cookie", cookie);
 			stopwatch.Stop();
 
 			var result = await base.SendAsync(request, timeout).ConfigureAwait(false);
