@@ -20,7 +20,7 @@ namespace Xamarin.Forms
         public Type Target { get; }
     }
 
-    public static class Forms
+    public static partial class Forms
     {
         public static Context Context { get; private set; }
     }

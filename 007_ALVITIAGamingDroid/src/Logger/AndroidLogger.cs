@@ -2,6 +2,7 @@ using System;
 using ALVITIA.Inf.Native.Logger;
 using Android.Util;
 using Com.Mirilor.Libraries.Logging;
+using ILogger = ALVITIA.Inf.Native.Logger.ILogger;
 
 namespace ALVITIA.Gaming.Droid.Logger
 {

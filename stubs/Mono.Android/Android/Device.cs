@@ -1,0 +1,159 @@
+// Stand-in for the Mono.Android device members that the app's own Android code calls: system
+// services (connectivity, telephony), bundles, the log, layout inflation and the files folder.
+// There is no Android runtime here: each member that would reach Java throws
+// JniUnavailableException.
+using System;
+using Java.Interop;
+
+namespace Android.Content
+{
+	public abstract partial class Context
+	{
+		public const string ConnectivityService = "connectivity";
+		public const string TelephonyService = "phone";
+		public const string InputMethodService = "input_method";
+		public virtual Java.Lang.Object GetSystemService (string name) => throw new JniUnavailableException ("Context.GetSystemService");
+		public virtual Java.IO.File FilesDir => throw new JniUnavailableException ("Context.FilesDir");
+		public virtual Context BaseContext => throw new JniUnavailableException ("ContextWrapper.BaseContext");
+	}
+}
+
+namespace Java.IO
+{
+	public partial class File : Java.Lang.Object
+	{
+		public File (string pathname) { AbsolutePath = pathname; }
+		public virtual string AbsolutePath { get; }
+	}
+}
+
+namespace Java.Lang
+{
+	public partial class Throwable
+	{
+		public Throwable Cause => InnerException as Throwable;
+	}
+
+	public partial class ClassNotFoundException : Java.Lang.Exception
+	{
+	}
+}
+
+namespace Android.Net
+{
+	public sealed partial class ConnectivityManager
+	{
+		public NetworkInfo ActiveNetworkInfo => throw new JniUnavailableException ("ConnectivityManager.ActiveNetworkInfo");
+	}
+
+	public partial class NetworkInfo : Java.Lang.Object
+	{
+		public virtual string Subtype => throw new JniUnavailableException ("NetworkInfo.Subtype");
+	}
+}
+
+namespace Android.Telephony
+{
+	public enum DataConnectionStatus
+	{
+		Disconnected = 0,
+		Connecting = 1,
+		Connected = 2,
+		Suspended = 3,
+	}
+
+	public enum NetworkType
+	{
+		Unknown = 0,
+	}
+
+	public partial class TelephonyManager : Java.Lang.Object
+	{
+		public virtual DataConnectionStatus DataState => throw new JniUnavailableException ("TelephonyManager.DataState");
+		public virtual bool DataEnabled => throw new JniUnavailableException ("TelephonyManager.DataEnabled");
+		public virtual NetworkType NetworkType => throw new JniUnavailableException ("TelephonyManager.NetworkType");
+		public virtual SignalStrength SignalStrength => throw new JniUnavailableException ("TelephonyManager.SignalStrength");
+	}
+
+	public partial class SignalStrength : Java.Lang.Object
+	{
+		public virtual int GsmBitErrorRate => throw new JniUnavailableException ("SignalStrength.GsmBitErrorRate");
+		public virtual int GsmSignalStrength => throw new JniUnavailableException ("SignalStrength.GsmSignalStrength");
+	}
+}
+
+namespace Android.Telephony.Gsm
+{
+	public partial class GsmCellLocation : Java.Lang.Object
+	{
+	}
+}
+
+namespace Android.OS
+{
+	public sealed partial class Bundle : Java.Lang.Object
+	{
+		readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object> ();
+		public void PutString (string key, string value) => values [key] = value;
+		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
+		public void Remove (string key) => values.Remove (key);
+	}
+}
+
+namespace Android.Util
+{
+	public static partial class Log
+	{
+		public static int Warning (string tag, string msg) => throw new JniUnavailableException ("Log.Warning");
+	}
+}
+
+namespace Android.Views
+{
+	public abstract partial class LayoutInflater : Java.Lang.Object
+	{
+		public virtual View Inflate (int resource, ViewGroup root) => throw new JniUnavailableException ("LayoutInflater.Inflate");
+	}
+
+	public partial class InflateException : Java.Lang.Exception
+	{
+	}
+}
+
+namespace Android.Widget
+{
+	public partial class RelativeLayout : Android.Views.ViewGroup
+	{
+		public RelativeLayout (Android.Content.Context context) : base (context) { }
+	}
+}
+
+namespace Android.Runtime
+{
+	public static partial class Extensions
+	{
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject =>
+			instance == null ? null : instance as TResult ?? throw new JniUnavailableException ("JavaCast");
+	}
+}
+
+namespace Android.Content
+{
+	public abstract partial class Context
+	{
+		protected Context () { }
+	}
+
+	public partial class ContextWrapper
+	{
+		public ContextWrapper () { }
+	}
+}
+
+namespace Android.App
+{
+	public partial class Activity
+	{
+		public Activity () { }
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for the Xamarin.AndroidX.AppCompat binding (androidx.appcompat): the app-compat
+// activity and its toolbar. There is no Android runtime here: each member that would reach
+// Java throws JniUnavailableException.
+using System;
+using Java.Interop;
+
+namespace AndroidX.AppCompat.App
+{
+	public partial class AppCompatActivity : AndroidX.Activity.ComponentActivity
+	{
+		public AppCompatActivity () { }
+
+		protected override void OnCreate (global::Android.OS.Bundle savedInstanceState) { }
+
+		public virtual global::Android.Views.LayoutInflater LayoutInflater => throw new JniUnavailableException ("Activity.LayoutInflater");
+		public virtual void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => throw new JniUnavailableException ("AppCompatActivity.SetSupportActionBar");
+		public virtual void SetContentView (global::Android.Views.View view) => throw new JniUnavailableException ("AppCompatActivity.SetContentView");
+	}
+}
+
+namespace AndroidX.AppCompat.Widget
+{
+	public partial class Toolbar : global::Android.Views.ViewGroup
+	{
+		public Toolbar (global::Android.Content.Context context) : base (context) { }
+	}
+}
