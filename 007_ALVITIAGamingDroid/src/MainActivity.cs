@@ -1,0 +1,76 @@
+using System;
+using ALVITIA.Gaming.Droid.Logger;
+using ALVITIA.Gaming.Droid.Networking;
+using ALVITIA.Gaming.Droid.Xit;
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Inf.Native.Android;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.Logger;
+using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Inf.WebViewIntegration;
+using ALVITIA.Native.Android;
+using ALVITIA.Native.Api.Enterprise;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Poker.LocalLaunch.Interfaces;
+using ALVITIA.WebViewIntegration;
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Dorvitro.Hosting;
+using Dorvitro.Hosting.Android;
+using FendeFen.EventTracker.DependencyServices;
+using FendeFen.EventTracker.Droid.DependencyServices;
+
+namespace ALVITIA.Gaming.Droid
+{
+    /// <summary>
+    /// The app's Android start: creates the gaming app (or reuses the running one) and registers the
+    /// Android implementations of the interfaces the shared code calls.
+    /// </summary>
+    [Activity(Label = "ALVITIA", MainLauncher = true, LaunchMode = LaunchMode.SingleTop,
+        ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize)]
+    public class MainActivity : ReusableFormsAppCompatActivity
+    {
+        public static MainActivity Instance { get; private set; }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            Instance = this;
+            base.OnCreate(savedInstanceState);
+            Xamarin.Forms.Forms.Init(this, savedInstanceState);
+            LoadApplication();
+        }
+
+        protected override Xamarin.Forms.Application CreateApplication() => new App(RegisterPlatformServices);
+
+        /// <summary>
+        /// Each implementation is made when first asked for, so nothing reaches Android before the
+        /// shared code needs it.
+        /// </summary>
+        public void RegisterPlatformServices(IDependencyLocator locator)
+        {
+            var logManager = new AndroidLogManager();
+            locator.RegisterSingle<INativeLogManager>(logManager);
+            locator.RegisterSingle<IGameHost>(() => new AndroidGameHost());
+            locator.RegisterSingle<IEnterpriseJsonClientFactory>(() => new DroidEnterpriseJsonClientFactory());
+            locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
+            locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
+            locator.RegisterSingle<IGoToSettingsHelper>(() => new AndroidGoToSettingsHelper());
+            locator.RegisterSingle<INotificationPermissionHelper>(() => new AndroidNotificationPermissionHelper());
+            locator.RegisterSingle<IDeviceInfoProvider>(() => new DroidDeviceInfoProvider());
+            locator.RegisterSingle<INativeCookieConfiguration>(() => new DroidNativeCookieConfiguration());
+            locator.RegisterSingle<IPokerLocalLaunchCookieHelper>(() => new ALVITIA.Poker.Droid.DroidPokerLocalLaunchCookieHelper());
+            locator.RegisterSingle<IMiriLorTracer>(() => new AndroidMiriLorTracer());
+            locator.RegisterSingle<ISingularService>(() => new DroidSingularService(this, Intent,
+                link => (Xamarin.Forms.Application.Current as App)?.OnOpenUrl(new Uri(link))));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IXitNavigationProvider>(() => new XitNavigationProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IProductConfigProvider>(() => new XitProductConfigProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IBrandConfigProvider>(() => new XitBrandConfigProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Featureflag.IFeatureFlagProvider>(() => new XitFeatureFlagProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICurrencyFormatProvider>(() => new XitCurrencyFormatProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.ISiteExperienceProvider>(() =>
+                new ALVITIA.Casino.Android.Xit.XitSiteExperienceProvider(locator.Get<IGamingNetworkEngine>()));
+        }
+    }
+}
