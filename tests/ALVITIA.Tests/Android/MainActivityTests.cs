@@ -1,0 +1,36 @@
+using ALVITIA.Gaming;
+using ALVITIA.Gaming.Droid;
+using ALVITIA.Gaming.Interfaces;
+using Dorvitro.Hosting;
+using Dorvitro.Hosting.Android;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Android
+{
+    public class MainActivityTests
+    {
+        private sealed class LaunchedActivity : MainActivity
+        {
+            public void Launch() => OnCreate(null);
+        }
+
+        [Fact]
+        public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
+        {
+            StubPlatform.Init();
+            StubPlatform.Invoke(() => Application.Current = null);
+            var activity = new LaunchedActivity();
+
+            StubPlatform.Invoke(activity.Launch);
+
+            var app = Assert.IsType<App>(Application.Current);
+            Assert.Same(activity, MainActivity.Instance);
+            Assert.Same(activity, Forms.Context);
+            Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
+            // No connectivity service answers here, so the monitor reports no details.
+            Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
+        }
+    }
+}
