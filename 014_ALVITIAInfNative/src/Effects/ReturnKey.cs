@@ -10,5 +10,6 @@ namespace ALVITIA.Inf.Native.Effects
         Send,
         Done,
         Continue,
+        Go,
     }
 }
