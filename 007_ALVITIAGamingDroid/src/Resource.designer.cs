@@ -4,7 +4,6 @@ namespace ALVITIA.Gaming.Droid {
 	
 	
 	using Android.Runtime;
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
 	public partial class Resource {
 		
 		static Resource() {

@@ -25,8 +25,29 @@ namespace Android.App
 	}
 }
 
+namespace Android.App
+{
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed partial class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string [] actions) { Actions = actions; }
+		public string [] Actions { get; }
+		public int Priority { get; set; }
+	}
+}
+
 namespace Android.Content
 {
+	public partial class ContextWrapper
+	{
+		public ContextWrapper (Context @base) { }
+	}
+
+	public partial class Intent
+	{
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
+	}
+
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed partial class BroadcastReceiverAttribute : Attribute
 	{
