@@ -56,6 +56,7 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<IEnterpriseJsonClientFactory>(() => new DroidEnterpriseJsonClientFactory());
             locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
             locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
+            Xamarin.Forms.DependencyService.Register<ITextMeter, ALVITIA.Native.Android.Utilities.AndroidTextMeter>();
             locator.RegisterSingle<IGoToSettingsHelper>(() => new AndroidGoToSettingsHelper());
             locator.RegisterSingle<INotificationPermissionHelper>(() => new AndroidNotificationPermissionHelper());
             locator.RegisterSingle<IDeviceInfoProvider>(() => new DroidDeviceInfoProvider());
@@ -68,6 +69,7 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IProductConfigProvider>(() => new XitProductConfigProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IBrandConfigProvider>(() => new XitBrandConfigProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Featureflag.IFeatureFlagProvider>(() => new XitFeatureFlagProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IAppStorageProvider>(() => new XitAppStorageProvider(locator.Get<IAppStorage>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICurrencyFormatProvider>(() => new XitCurrencyFormatProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.ISiteExperienceProvider>(() =>
                 new ALVITIA.Casino.Android.Xit.XitSiteExperienceProvider(locator.Get<IGamingNetworkEngine>()));

@@ -66,3 +66,11 @@ namespace Kotlin.Ranges
 		protected IntRange (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
+
+namespace Kotlin.Coroutines
+{
+	public partial interface IContinuation
+	{
+		void ResumeWith (Java.Lang.Object result);
+	}
+}

@@ -8,7 +8,7 @@ using Java.Interop;
 
 namespace Android.Runtime
 {
-	public static unsafe class JNIEnv
+	public static unsafe partial class JNIEnv
 	{
 		static Exception Unavailable (string what) => new JniUnavailableException ("JNIEnv." + what);
 

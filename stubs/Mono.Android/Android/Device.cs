@@ -157,3 +157,41 @@ namespace Android.App
 		public Activity () { }
 	}
 }
+
+namespace Android.Content
+{
+	public abstract partial class BroadcastReceiver
+	{
+		protected BroadcastReceiver () { }
+	}
+
+	public partial class Intent
+	{
+		public virtual Android.OS.Bundle Extras => throw new JniUnavailableException ("Intent.Extras");
+	}
+}
+
+namespace Android.OS
+{
+	public sealed partial class Bundle
+	{
+		public Java.Lang.Object Get (string key) => values.TryGetValue (key, out var value) ? value as Java.Lang.Object : null;
+	}
+}
+
+namespace Android.Runtime
+{
+	public static unsafe partial class JNIEnv
+	{
+		public static int GetArrayLength (IntPtr array_ptr) => array_ptr == IntPtr.Zero ? 0 : throw new JniUnavailableException ("GetArrayLength");
+	}
+}
+
+namespace Android.Telephony
+{
+	public sealed partial class SmsMessage : Java.Lang.Object
+	{
+		public static SmsMessage CreateFromPdu (byte [] pdu, string format) => throw new JniUnavailableException ("SmsMessage.CreateFromPdu");
+		public string MessageBody => throw new JniUnavailableException ("SmsMessage.MessageBody");
+	}
+}
