@@ -31,11 +31,13 @@ namespace Kotlin.Jvm.Functions
 	[Register ("kotlin/jvm/functions/Function0", DoNotGenerateAcw = true)]
 	public partial interface IFunction0 : IJavaObject
 	{
+		Java.Lang.Object Invoke ();
 	}
 
 	[Register ("kotlin/jvm/functions/Function1", DoNotGenerateAcw = true)]
 	public partial interface IFunction1 : IJavaObject
 	{
+		Java.Lang.Object Invoke (Java.Lang.Object p0);
 	}
 }
 
@@ -62,5 +64,13 @@ namespace Kotlin.Ranges
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected IntRange (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Kotlin.Coroutines
+{
+	public partial interface IContinuation
+	{
+		void ResumeWith (Java.Lang.Object result);
 	}
 }
