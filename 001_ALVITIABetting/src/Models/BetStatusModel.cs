@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using Xamarin.Forms;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.Models
 {

@@ -34,7 +34,13 @@ namespace ALVITIA.Betting.Models
             NoLabel,
             AtLeastOrLessThanLine,
             NoSign,
-            Unknown
+            Unknown,
+            // Names the gaming screens use under another version: the first four are the kinds above,
+            // the rest are added at the end so the values above keep their numbers.
+            None = NoLabel, AtLeast = AtLeastOrLessThanLine, OverUnderLine = OULine, OverUnderLabel = OverUnderLabelLine,
+            Odds = Unknown + 1, Outcome, OutcomeLabel, Simple, Plain, CriteriaName, Header, PriceAndDifferential, TwoRow,
+            SupportLabels, TeamName, Position, Over, OVER, OverUnder, OverUnderFull, OverUnderAbbreviated, HardCodedYes,
+            QuestionOutcome, CondensedWagerGraphicLabel, OVER_UNDER_NUMBER_LINE
         }
         
         public string[] Tags

@@ -5,6 +5,7 @@ using ALVITIA.Betting.MyBetsV2.Models;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using JetBrains.Annotations;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2
 {

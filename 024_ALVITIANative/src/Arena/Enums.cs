@@ -32,7 +32,8 @@ namespace ALVITIA.Native.Arena
         Medium,
         Medium2,
         Small,
-        XSmall
+        XSmall,
+        ExtraSmall = XSmall
     }
     
     /// <summary>
@@ -176,7 +177,11 @@ namespace ALVITIA.Native.Arena
         Suspended,
         Loading,
         Up,
-        Down
+        Down,
+        // Names the bet slip uses under another version; the first seven are the states above.
+        NONE = None, Normal = None, Default = None, UP = Up, Increased = Up, DOWN = Down, Decreased = Down,
+        UpDown = 6,
+        ErrorClosedOffer = 7
     }
 
     public enum OddsStyleMode

@@ -109,6 +109,7 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels
     {
         None = 0,
         Show = 1,
-        TemporaryHide = 2
+        TemporaryHide = 2,
+        Hide = 3
     }
 }

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using ALVITIA.Foundation;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using Newtonsoft.Json;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.Api.Shelby.Contracts
 {

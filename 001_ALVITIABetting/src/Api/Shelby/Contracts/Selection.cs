@@ -2,6 +2,7 @@ using ALVITIA.Foundation;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.Api.Shelby.Contracts
 {

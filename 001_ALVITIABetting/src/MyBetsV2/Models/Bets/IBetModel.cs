@@ -4,6 +4,7 @@ using ALVITIA.Betting.MyBetsV2.Models.CashOut;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using System.Collections.Generic;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets
 {

@@ -1,5 +1,6 @@
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets
 {

@@ -1,6 +1,7 @@
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using System.Collections.Generic;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets
 {

@@ -5,6 +5,7 @@ using ALVITIA.Betting.MyBetsV2.Models.Bets;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.ViewModels.Bets
 {

@@ -34,7 +34,8 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets
         Confirm,
         Suspended,
         InProgress,
-        NotAvailable
+        NotAvailable,
+        Available = CashOut, Hidden = NotAvailable
     }
 
     /// <summary>

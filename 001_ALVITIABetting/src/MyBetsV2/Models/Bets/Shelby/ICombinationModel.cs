@@ -1,4 +1,5 @@
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 {

@@ -12,6 +12,7 @@ using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Helpers;
 using ALVITIA.Native.Extensions;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 {

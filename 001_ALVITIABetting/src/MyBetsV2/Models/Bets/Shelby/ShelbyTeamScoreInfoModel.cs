@@ -12,6 +12,7 @@ using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Logger;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo;
+using BetInfo = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 {
