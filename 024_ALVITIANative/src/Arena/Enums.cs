@@ -32,8 +32,7 @@ namespace ALVITIA.Native.Arena
         Medium,
         Medium2,
         Small,
-        XSmall,
-        ExtraSmall = XSmall
+        XSmall
     }
     
     /// <summary>
@@ -132,7 +131,8 @@ namespace ALVITIA.Native.Arena
         XS,
         XXS,
         InlineXS,
-        InlineXXS
+        InlineXXS,
+        small = S
     }
 
     /// <summary>
@@ -148,8 +148,8 @@ namespace ALVITIA.Native.Arena
         Translucent,
         Link,
         LinkSecondary,
-        LinkDark
-
+        LinkDark,
+        primary = Primary, secondary = Secondary, ghost = Ghost
     }
 
     public enum ButtonWidthEnum
@@ -164,7 +164,8 @@ namespace ALVITIA.Native.Arena
     public enum DataStrategyEnum
     {
         SelectionLine,
-        BetOdds
+        BetOdds,
+        Odds = BetOdds
     }
 
     /// <summary>
@@ -187,7 +188,8 @@ namespace ALVITIA.Native.Arena
     public enum OddsStyleMode
     {
         Regular,
-        WagerSplit
+        WagerSplit,
+        Split = WagerSplit
     }
 
     public enum ImagePosition {

@@ -36,6 +36,8 @@ namespace ALVITIA.Native.Arena
         public Style SelectionLineStateStyle { get; }
         public OddsStyleMode IsWagerSplitMode { get; set; }
 
+        public OddsDataLabel() : this(DataStrategyEnum.SelectionLine) { }
+
         public OddsDataLabel(DataStrategyEnum dataStrategyEnum)
         {
             switch (dataStrategyEnum)
