@@ -131,7 +131,8 @@ namespace ALVITIA.Native.Arena
         XS,
         XXS,
         InlineXS,
-        InlineXXS
+        InlineXXS,
+        small = S
     }
 
     /// <summary>
@@ -147,8 +148,8 @@ namespace ALVITIA.Native.Arena
         Translucent,
         Link,
         LinkSecondary,
-        LinkDark
-
+        LinkDark,
+        primary = Primary, secondary = Secondary, ghost = Ghost
     }
 
     public enum ButtonWidthEnum
@@ -163,7 +164,8 @@ namespace ALVITIA.Native.Arena
     public enum DataStrategyEnum
     {
         SelectionLine,
-        BetOdds
+        BetOdds,
+        Odds = BetOdds
     }
 
     /// <summary>
@@ -176,13 +178,18 @@ namespace ALVITIA.Native.Arena
         Suspended,
         Loading,
         Up,
-        Down
+        Down,
+        // Names the bet slip uses under another version; the first seven are the states above.
+        NONE = None, Normal = None, Default = None, UP = Up, Increased = Up, DOWN = Down, Decreased = Down,
+        UpDown = 6,
+        ErrorClosedOffer = 7
     }
 
     public enum OddsStyleMode
     {
         Regular,
-        WagerSplit
+        WagerSplit,
+        Split = WagerSplit
     }
 
     public enum ImagePosition {
