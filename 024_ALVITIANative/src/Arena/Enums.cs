@@ -131,7 +131,8 @@ namespace ALVITIA.Native.Arena
         XS,
         XXS,
         InlineXS,
-        InlineXXS
+        InlineXXS,
+        Small = S
     }
 
     /// <summary>
@@ -147,7 +148,8 @@ namespace ALVITIA.Native.Arena
         Translucent,
         Link,
         LinkSecondary,
-        LinkDark
+        LinkDark,
+        Tertiary
 
     }
 

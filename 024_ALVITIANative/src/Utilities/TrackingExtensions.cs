@@ -21,7 +21,7 @@ namespace ALVITIA.Native.Utilities
 			if (page is Views.ToastPopupPage)
 			{
 				if (page.BindingContext is ViewModels.ToastMessageViewModel toastMessage)
-					return toastMessage.Header + ": " + toastMessage.MessageLine1 + " " + toastMessage.MessageLine2;
+					return toastMessage.Header + ": " + toastMessage.Message;
 			}
 
 			// Falls back to type names; with a null binding context this yields just the page type

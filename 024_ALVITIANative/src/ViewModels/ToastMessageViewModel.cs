@@ -29,5 +29,6 @@ namespace ALVITIA.Native.ViewModels
 
         /// <summary>Set by whoever shows the toast: closes it before its time.</summary>
         public ICommand CloseCommand { get; set; }
+        public ICommand TapCommand { get; set; }
     }
 }
