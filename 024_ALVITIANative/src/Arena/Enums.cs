@@ -132,7 +132,8 @@ namespace ALVITIA.Native.Arena
         XXS,
         InlineXS,
         InlineXXS,
-        small = S
+        small = S,
+        Small = S
     }
 
     /// <summary>
@@ -149,6 +150,7 @@ namespace ALVITIA.Native.Arena
         Link,
         LinkSecondary,
         LinkDark,
+        Tertiary,
         primary = Primary, secondary = Secondary, ghost = Ghost
     }
 
