@@ -118,12 +118,13 @@ namespace ALVITIA.Native.Arena
         /// <summary>
         /// The colour of the given name and shade; no shade means the base shade 400. A shade the
         /// palette lacks gives the nearest one it has; colours with a single value ignore the shade.
+        /// No opacity keeps the colour opaque.
         /// </summary>
-        public static Color Get(ColorName colorName, int? shade = null, float opacity = 1f)
+        public static Color Get(ColorName colorName, int? shade = null, float? opacity = null)
         {
             var shades = Palette[colorName];
             var nearest = shades.Keys.OrderBy(candidate => Math.Abs(candidate - (shade ?? 400))).First();
-            return Color.FromHex(shades[nearest]).MultiplyAlpha(opacity);
+            return Color.FromHex(shades[nearest]).MultiplyAlpha(opacity ?? 1f);
         }
     }
 }

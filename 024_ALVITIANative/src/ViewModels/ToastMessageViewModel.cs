@@ -29,5 +29,8 @@ namespace ALVITIA.Native.ViewModels
 
         /// <summary>Set by whoever shows the toast: closes it before its time.</summary>
         public ICommand CloseCommand { get; set; }
+
+        /// <summary>Run when the toast is tapped, after it closes.</summary>
+        public ICommand TapCommand { get; set; }
     }
 }

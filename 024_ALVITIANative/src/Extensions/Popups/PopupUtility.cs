@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Arena.Drawers;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.ViewModels.Arena;
@@ -88,50 +89,6 @@ namespace ALVITIA.Native.Extensions.Popups
             {
                 await PopupNavigation.Instance.RemovePageAsync(bubble);
             }
-        }
-
-        /// <summary>The drawer's popup page: title, header and content in a panel at the bottom.</summary>
-        private class DrawerPage : PopupPage
-        {
-            public DrawerPage(PopupUtility owner, DrawerViewModel viewModel, View content, View header)
-            {
-                ViewModel = viewModel;
-                Title = viewModel.Title;
-                BackgroundColor = viewModel.DropShadow ? Color.FromRgba(0, 0, 0, 0.5) : Color.Transparent;
-                CloseWhenBackgroundIsClicked = false;
-                BackgroundClickedCommand = new Command(async () =>
-                {
-                    if (viewModel.CanDismiss)
-                    {
-                        await owner.HideDrawer();
-                    }
-                });
-
-                var panel = new StackLayout { BackgroundColor = viewModel.BackgroundColor, VerticalOptions = LayoutOptions.End, Spacing = 0 };
-                if (!string.IsNullOrEmpty(viewModel.Title))
-                {
-                    panel.Children.Add(new Label { Text = viewModel.Title, FontAttributes = FontAttributes.Bold, Margin = new Thickness(16, 12) });
-                }
-
-                if (header != null)
-                {
-                    panel.Children.Add(header);
-                }
-
-                if (content != null)
-                {
-                    panel.Children.Add(content);
-                }
-
-                if (viewModel.Height >= 0)
-                {
-                    panel.HeightRequest = viewModel.Height;
-                }
-
-                Content = panel;
-            }
-
-            public DrawerViewModel ViewModel { get; }
         }
     }
 }
