@@ -24,10 +24,6 @@ namespace ALVITIA.Native.Extensions.Popups
         private DrawerPage _drawer;
         private FeatureBubblePage _bubble;
 
-        public PopupUtility() : this(null)
-        {
-        }
-
         public PopupUtility(IAppStorage appStorage)
         {
             _appStorage = appStorage;
