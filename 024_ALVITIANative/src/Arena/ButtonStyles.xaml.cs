@@ -29,6 +29,14 @@ namespace ALVITIA.Native.Arena
             AddStyle(ButtonStyleEnum.Link, Color.Transparent, Color.Transparent, ArenaColors.Get(ColorName.Green, 400), underlined: true);
             AddStyle(ButtonStyleEnum.LinkSecondary, Color.Transparent, Color.Transparent, ArenaColors.Get(ColorName.Grey, 300), underlined: true);
             AddStyle(ButtonStyleEnum.LinkDark, Color.Transparent, Color.Transparent, ArenaColors.Get(ColorName.Grey, 800), underlined: true);
+            AddStyle(ButtonStyleEnum.SecondaryWithBorder, ArenaColors.Get(ColorName.Grey, 400), ArenaColors.Get(ColorName.Grey, 600), ArenaColors.Get(ColorName.White), borderOnly: true);
+            AddStyle(ButtonStyleEnum.NEUTRAL, ArenaColors.Get(ColorName.Grey, 700), ArenaColors.Get(ColorName.Grey, 800), ArenaColors.Get(ColorName.White));
+            AddStyle(ButtonStyleEnum.Fill, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
+            AddStyle(ButtonStyleEnum.InverseBoldTextBordered, ArenaColors.Get(ColorName.Grey, 400), ArenaColors.Get(ColorName.Grey, 600), ArenaColors.Get(ColorName.White), borderOnly: true);
+            AddStyle(ButtonStyleEnum.Bold, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
+            AddStyle(ButtonStyleEnum.Dark, ArenaColors.Get(ColorName.Grey, 700), ArenaColors.Get(ColorName.Grey, 800), ArenaColors.Get(ColorName.White));
+            AddStyle(ButtonStyleEnum.Green, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
+            AddStyle(ButtonStyleEnum.Submit, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
         }
 
         private void AddStyle(ButtonStyleEnum style, Color starting, Color pressed, Color text, bool borderOnly = false, bool underlined = false)

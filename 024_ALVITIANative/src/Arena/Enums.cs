@@ -131,7 +131,13 @@ namespace ALVITIA.Native.Arena
         XS,
         XXS,
         InlineXS,
-        InlineXXS
+        InlineXXS,
+        Medium = M,
+        Small = S,
+        SMALL = S,
+        SmallText = XS,
+        KYCFull = L,
+        FullWidth = L
     }
 
     /// <summary>
@@ -147,14 +153,26 @@ namespace ALVITIA.Native.Arena
         Translucent,
         Link,
         LinkSecondary,
-        LinkDark
+        LinkDark,
+        SecondaryWithBorder,
+        NEUTRAL,
+        Fill,
+        InverseBoldTextBordered,
+        Bold,
+        Dark,
+        Green,
+        Submit
 
     }
 
     public enum ButtonWidthEnum
     {
         Full,
-        Auto
+        Auto,
+        Small = Auto,
+        Broad = Full,
+        Fixed = Auto,
+        FitContent = Auto
     }
 
     /// <summary>
