@@ -42,6 +42,7 @@ namespace ALVITIA.Pools
             dependencyLocator.RegisterSingle<IEntryGroupApiClient, EntryGroupApiClient>();
             dependencyLocator.RegisterSingle<ISportCustomizer, SportCustomizer>();
             dependencyLocator.RegisterSingle<IPickSetRendering, PickSetRendering>();
+            dependencyLocator.RegisterSingle<IPoolsPusherClient, PoolsPusherClient>();
 
             return Instance;
         }

@@ -22,32 +22,13 @@ namespace ALVITIA.Tests.Pools
     /// </summary>
     public class PoolsApiTests : IDisposable
     {
-        /// <summary>The gaming engine's pools hosts are the test engine's Api client.</summary>
-        public class GamingEngine : DispatchProxy
-        {
-            public INetworkEngine Engine;
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.Pools) || targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.PoolsBetPlacement))
-                    return Engine.Api;
-                throw new NotSupportedException(targetMethod.Name);
-            }
-        }
-
         private readonly BackendServer _backend = new BackendServer().Start();
         private readonly ILobbyApiClient _lobby;
         private readonly IEntryGroupApiClient _entries;
 
         public PoolsApiTests()
         {
-            var root = _backend.BaseUri.ToString();
-            var engine = DispatchProxy.Create<IGamingNetworkEngine, GamingEngine>();
-            ((GamingEngine)(object)engine).Engine = new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root));
-
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IGamingNetworkEngine>(engine);
-            locator.RegisterSingle<INavigationContext>(new NavigationContext());
+            var locator = PoolsPusherTests.HostLocator(_backend.BaseUri);
             PoolsApp.InitializeInstance(locator);
             _lobby = PoolsApp.Instance.DependencyLocator.Get<ILobbyApiClient>();
             _entries = PoolsApp.Instance.DependencyLocator.Get<IEntryGroupApiClient>();
