@@ -133,7 +133,12 @@ namespace ALVITIA.Native.Arena
         InlineXS,
         InlineXXS,
         small = S,
-        Small = S
+        Medium = M,
+        Small = S,
+        SMALL = S,
+        SmallText = XS,
+        KYCFull = L,
+        FullWidth = L
     }
 
     /// <summary>
@@ -151,13 +156,25 @@ namespace ALVITIA.Native.Arena
         LinkSecondary,
         LinkDark,
         Tertiary,
+        SecondaryWithBorder,
+        NEUTRAL,
+        Fill,
+        InverseBoldTextBordered,
+        Bold,
+        Dark,
+        Green,
+        Submit,
         primary = Primary, secondary = Secondary, ghost = Ghost
     }
 
     public enum ButtonWidthEnum
     {
         Full,
-        Auto
+        Auto,
+        Small = Auto,
+        Broad = Full,
+        Fixed = Auto,
+        FitContent = Auto
     }
 
     /// <summary>
