@@ -138,6 +138,7 @@ namespace ALVITIA.Gaming
 
             // The betting and casino modules, PoolsApp, SocialApp, LocationApp, MainPageViewModel
             // and MainTabbedPage join here once their parts compile; see issue 15.
+            dependencyLocator.AllowOverridingRegistrations = true;
             configureDependency?.Invoke(dependencyLocator);
 
             MainPage = new NavigationPage(new LoadingSplashScreen());

@@ -30,9 +30,16 @@ namespace Xamarin.Forms.Platform.Stub
 
         List<Page> _shown = new List<Page>();
 
+        /// <summary>
+        /// Drives the app's pages. Popups and dialogs an earlier app left open are closed first,
+        /// so the new app's screen starts clean.
+        /// </summary>
         public PageDriver(Application app)
         {
             App = app;
+            for (var left = PopupStack?.Invoke()?.Count ?? 0; left > 0; left--)
+                StubPlatform.Invoke(() => PopPopup?.Invoke() ?? Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
+            StubPlatform.Invoke(() => StubDialogs.Open.Clear());
         }
 
         public Application App { get; }

@@ -48,6 +48,14 @@ namespace ALVITIA.Inf.Native.ServiceLocator
             _logger = logger;
         }
 
+        /// <summary>
+        /// Lets a later registration of a type replace the earlier one (off unless set).
+        /// </summary>
+        public bool AllowOverridingRegistrations
+        {
+            set => _container.Options.AllowOverridingRegistrations = value;
+        }
+
         private void LogResolveUnregisteredType(object sender, UnregisteredTypeEventArgs e)
         {
             // HashSet.Add returns false for a type already present, which suppresses repeat
