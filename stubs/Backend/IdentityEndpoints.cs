@@ -346,7 +346,8 @@ namespace ALVITIA.Backend
                 var used = false;
                 foreach (var user in IdentityUsers.Values)
                     used |= string.Equals(user.Email, email, StringComparison.OrdinalIgnoreCase);
-                return BackendResponse.Ok(new { statusId = used ? 1 : 0 });
+                // This check answers 1 for an address not in use (the app's client reads it so).
+                return BackendResponse.Ok(new { statusId = used ? 0 : 1 });
             });
         }
 

@@ -88,13 +88,15 @@ namespace ALVITIA.Tests.Identity
         }
 
         [Fact]
-        public async Task UsernameAvailabilityFollowsTheAccountsTheServerHolds()
+        public async Task UsernameAndEmailAvailabilityFollowTheAccountsTheServerHolds()
         {
             var client = new CredentialAvailabilityApiClient(_app.Engine, null);
 
             Assert.False(await client.CheckUsernameAvailabilityAsync("demo"));
             Assert.True(await client.CheckUsernameAvailabilityAsync("new user&1"));
             Assert.Contains("GET /account/checkusername", _app.Server.Received);
+            Assert.False(await client.CheckEmailAvailabilityAsync("demo@example.test"));
+            Assert.True(await client.CheckEmailAvailabilityAsync("someone.new@example.com"));
         }
     }
 }
