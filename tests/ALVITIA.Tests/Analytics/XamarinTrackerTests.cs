@@ -98,7 +98,8 @@ namespace ALVITIA.Tests.Analytics
             client.TrackPage("Wallet");
             client.Flush();
 
-            TrackingClientTests.WaitFor(() => recorder.Posts.Count > 0);
+            // The failed attempt's error may be raised after the resend is recorded: wait for both.
+            TrackingClientTests.WaitFor(() => recorder.Posts.Count > 0 && errors.Count > 0);
             var (path, body) = recorder.Posts.Single();
             Assert.Equal("events/v1/stream/", path);
             var payload = JObject.FromObject(body);
