@@ -436,7 +436,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                 {
                     Method = new HttpMethod(incomingRequest.HttpMethod),
                     RequestUri = new Uri(proxyUrl),
-                    Content = new StringContent(incomingRequest.Body, Encoding.UTF8, null)
+                    Content = new StringContent(incomingRequest.Body, Encoding.UTF8, (string)null)
                 };
                 ODRLogger.logError(string.Format("[RESOURCE MANAGER] ERROR: REQUEST STILL CREATED WITHOUT CONTENT TYPE ({0}) -> {1}", forwardedRequest.RequestUri, ex.Message));
                 return null;
