@@ -55,6 +55,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IPpwDataStore, PpwDataStore>();
             locator.RegisterSingle<IPpwCoordinator, PpwCoordinator>();
             locator.RegisterSingle<IGameLaunchPrepService, GameLaunchPrepService>();
+            locator.RegisterSingle<IUserWalletService, UserWalletService>();
 
             locator.RegisterSingle<IGameCoordinator, GameCoordinator>();
             locator.RegisterSingle<ILobbyCoordinator, LobbyCoordinator>();

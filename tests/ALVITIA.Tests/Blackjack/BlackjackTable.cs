@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using ALVITIA.Casino.Coordinators;
+using ALVITIA.Casino.SliderGames.ViewModels;
 using BlackjackServer;
 using CocosSharp;
 using Dorvitro.Games.Blackjack.Game;
@@ -17,22 +19,12 @@ using Xunit;
 namespace ALVITIA.Tests.Blackjack
 {
 	/// <summary>
-	/// The blackjack game as the casino hosts it: a game host gives the embedded game, its view is
-	/// put on a page (which makes the platform create the game view), frames are stepped, and the
-	/// player taps buttons where they sit on the screen. The game talks to a local game server.
+	/// The blackjack game as the casino hosts it: the casino's slider game view model gets the
+	/// embedded game from the casino's game host and starts it with the token, its view is put on
+	/// a page (which makes the platform create the game view), frames are stepped, and the player taps buttons where they sit on the screen. The game talks to a local game server.
 	/// </summary>
 	internal sealed class BlackjackTable : IDisposable
 	{
-		private sealed class Host : CCGameHost
-		{
-			public Host()
-			{
-				// Two of the variants the app's host registers.
-				RegisterGame<BlackjackGame>( "american-blackjack" );
-				RegisterGame<BlackjackGame>( "american-blackjack-surrender" );
-			}
-		}
-
 		public const string Token = "player-token";
 		private const float FrameTime = 1f / 30f;
 
@@ -46,7 +38,7 @@ namespace ALVITIA.Tests.Blackjack
 		}
 
 		public Server Server { get; }
-		public IGameHost GameHost { get; } = new Host();
+		public IGameHost GameHost { get; } = new SliderGameHost();
 		public IEmbeddedGame Embedded { get; }
 		public CCGameView View { get; }
 		public BlackjackGame Game => BlackjackGame.Instance;
@@ -63,21 +55,22 @@ namespace ALVITIA.Tests.Blackjack
 			setup?.Invoke( Server );
 			if( m_OwnsServer ) Server.Start();
 
-			GameHost.GameInProgressChanged += InProgressReports.Add;
-			GameHost.BalanceChanged += () => BalanceReports++;
-
 			var parameters = new Dictionary<string, string>
 			{
 				["game"] = surrender ? "american-blackjack-surrender" : "american-blackjack",
 				["hostURL"] = Server.HostURL,
 				["ccy"] = "USD",
+				["token"] = Token,
 			};
 			if( forceCards != null ) parameters["forcestring"] = forceCards;
 
+			// The casino's slider game view model starts the game over the casino's host once it is shown and sized.
+			var sliderGame = new SliderGameViewModel( parameters, GameHost, InProgressReports.Add, () => BalanceReports++ );
+			sliderGame.OnAppearing();
+			sliderGame.OnSizeAllocated( 750, 824 );
 			Embedded = GameHost.GetOrCreateGame( 750, 824, parameters );
-			Embedded.Startup( Token );
 			// The test steps the frames itself.
-			var cocosView = (CocosSharpView)Embedded.View;
+			var cocosView = (CocosSharpView)sliderGame.GameContent;
 			cocosView.Paused = true;
 			new ContentView { Content = cocosView };
 			View = cocosView.GameView;

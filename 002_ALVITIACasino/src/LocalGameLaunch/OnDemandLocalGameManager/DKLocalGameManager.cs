@@ -35,7 +35,8 @@ namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
             var builder = new UriBuilder
             {
                 Scheme = launchUri.Scheme,
-                Host = launchUri.Authority
+                Host = launchUri.Host,
+                Port = launchUri.Port
             };
             baseLaunchUri = builder.Uri;
 
