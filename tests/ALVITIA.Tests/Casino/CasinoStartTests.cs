@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Casino;
+using ALVITIA.Casino.Coordinators;
+using ALVITIA.Casino.ViewModels;
+using ALVITIA.Casino.ViewModels.Lobby;
 using ALVITIA.Casino.Views;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Native;
@@ -18,7 +23,8 @@ namespace ALVITIA.Tests.Casino
 {
     /// <summary>
     /// The casino as the host starts it: its registrations go into the host's locator (made as the
-    /// host makes it) beside the host's services, and the lobby comes from the backend. The module
+    /// host makes it) beside the host's services: the lobby comes from the backend, and a game of
+    /// it launched for cash plays in a web page from its launch URL until it is closed. The module
     /// itself can't be made here: it listens to Xamarin.Essentials' connectivity, which has no
     /// implementation off a device. It sets the app's locator, so it runs alone.
     /// </summary>
@@ -29,35 +35,77 @@ namespace ALVITIA.Tests.Casino
 
         public void Dispose() => _backend.Dispose();
 
-        [Fact]
-        public async Task TheCasinoStartedInTheHostsLocatorGivesTheLobby()
+        private readonly List<Page> _modals = new List<Page>();
+
+        /// <summary>Starts the casino in a locator made as the host makes it, with the host's services.</summary>
+        private IDependencyLocator StartCasino()
         {
             StubPlatform.Init();
             var locator = new DependencyLocator(false, true, NullLogger.Instance);
             NativeApp.InitializeInstance(locator, () => null);
             var engine = DispatchProxy.Create<IGamingNetworkEngine, HostEngine>();
             ((HostEngine)(object)engine).Inner = PokerBackendEngine.Create(_backend.BaseUri);
+            var navigation = DispatchProxy.Create<INavigationContext, HostService>();
+            ((HostService)(object)navigation).Modals = _modals;
 
             new App(locator, host =>
             {
                 host.RegisterSingle<IGamingNetworkEngine>(engine);
                 host.RegisterSingle<ALVITIA.Inf.Native.Networking.INetworkEngine>(engine);
-                host.RegisterSingle<ICasinoConfiguration>(DispatchProxy.Create<ICasinoConfiguration, CasinoLobbyTests.TestCasinoConfiguration>());
+                host.RegisterSingle<ICasinoConfiguration>(DispatchProxy.Create<ICasinoConfiguration, SignedInPlayer>());
+                host.RegisterSingle(navigation);
                 foreach (var service in HostServices)
                     typeof(IDependencyLocator).GetMethods().Single(m => m.Name == "RegisterSingle" && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsGenericParameter)
                         .MakeGenericMethod(service).Invoke(host, new[] { DispatchProxy.Create(service, typeof(HostService)) });
             });
-            var view = await locator.Get<ALVITIA.Casino.Coordinators.ILobbyCoordinator>().GetLobbyContentViewAsync();
+            return locator;
+        }
+
+        [Fact]
+        public async Task TheCasinoStartedInTheHostsLocatorGivesTheLobby()
+        {
+            var locator = StartCasino();
+
+            var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
 
             var strip = ((StackLayout)view.Content).Children.OfType<ScrollingCategoriesV2View>().Single();
             Assert.Equal(new[] { "Slots", "Table Games" }, ((StackLayout)strip.Content).Children.Cast<Button>().Select(c => c.Text));
         }
 
+        [Fact]
+        public async Task ACashGameOfTheLobbyOpensItsLaunchUrlInAWebPageUntilItIsClosed()
+        {
+            var locator = StartCasino();
+            var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
+            var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
+            var games = locator.Get<IGameCoordinator>();
+
+            await games.LaunchCashGameAsync(game, "Lobby");
+            var webGame = (GameWebViewModel)Assert.Single(_modals).BindingContext;
+            var token = webGame.Source.Split("token=")[1].Split('&')[0];
+            var visible = games.IsGameWebViewVisible;
+            webGame.CloseCommand.Execute(null);
+
+            Assert.True(visible);
+            Assert.Equal((game.Guid, "real"), _backend.CasinoLaunchTokens[token]);
+            Assert.False(games.IsGameWebViewVisible);
+            Assert.Empty(_modals);
+        }
+
+        /// <summary>The host's casino settings for a signed-in player whose location is verified.</summary>
+        public class SignedInPlayer : CasinoLobbyTests.TestCasinoConfiguration
+        {
+            protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+                targetMethod.Name == "CheckLocationAsync" ? Task.FromResult(true)
+                : targetMethod.Name == "get_UserKey" ? "player-1"
+                : base.Invoke(targetMethod, args);
+        }
+
         /// <summary>The host's services the casino calls but this job doesn't reach.</summary>
         private static readonly Type[] HostServices =
         {
-            typeof(ALVITIA.Inf.Native.Interfaces.INavigationContext),
             typeof(ALVITIA.Native.Interfaces.IXamarinTracker),
+            typeof(ALVITIA.Inf.WebViewIntegration.IConfigureBaseWebView),
             typeof(ALVITIA.Native.Interfaces.IGamingPusherClient),
             typeof(ALVITIA.Native.Interfaces.IFirebaseJackpotModule),
             typeof(ALVITIA.Native.Interfaces.IPermissionStateHelper),
@@ -74,11 +122,26 @@ namespace ALVITIA.Tests.Casino
                 targetMethod.Name == "GetNativeCookiesForIOSLogging" ? "" : targetMethod.Invoke(Inner, args);
         }
 
-        /// <summary>A host service the job calls only to be told of things: it answers nothing.</summary>
+        /// <summary>
+        /// A host service the job calls only to be told of things: it answers nothing, except that
+        /// the play span is the player's, and as the navigation it keeps the modal pages it shows.
+        /// </summary>
         public class HostService : DispatchProxy
         {
+            public List<Page> Modals;
+
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
+                if (targetMethod.Name == "get_Playspan")
+                    return new ALVITIA.Identity.PlaySpans.Api.PlaySpan { ClientKey = "client-key" };
+                if (targetMethod.Name == "PushModalAsync")
+                    Modals.Add((Page)args[0]);
+                if (targetMethod.Name == "PopModalAsync")
+                {
+                    var page = Modals[Modals.Count - 1];
+                    Modals.Remove(page);
+                    return Task.FromResult(page);
+                }
                 var type = targetMethod.ReturnType;
                 if (type == typeof(Task))
                     return Task.CompletedTask;
