@@ -5,6 +5,7 @@ using ALVITIA.Casino.Api.Clients.Trove;
 using ALVITIA.Casino.Api.Clients.Wiseau;
 using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.DataStores.AppDataStore;
+using ALVITIA.Casino.DataStores.GameViewModelDataStore;
 using ALVITIA.Casino.DataStores.JackpotDataStore;
 using ALVITIA.Casino.DataStores.PpwDataStore;
 using ALVITIA.Casino.Models.Games;
@@ -49,6 +50,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IRecentlyPlayedGamesService, RecentlyPlayedGamesService>();
             locator.RegisterSingle<ISuggestedGamesService, SuggestedGamesService>();
             locator.RegisterSingle<RecentlyPlayedGamesModel>();
+            locator.RegisterSingle<IGameViewModelDataStore, GameViewModelDataStore>();
             locator.RegisterSingle<IGameAdvisorService, GameAdvisorService>();
             locator.RegisterSingle<IGameAdvisorModel, GameAdvisorModel>();
             locator.RegisterSingle<IPpwApiClient, PpwApiClient>();

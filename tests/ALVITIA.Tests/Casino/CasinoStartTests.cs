@@ -6,6 +6,11 @@ using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Casino;
 using ALVITIA.Casino.Coordinators;
+using ALVITIA.Casino.DataStores.AppDataStore;
+using ALVITIA.Casino.DataStores.GameViewModelDataStore;
+using ALVITIA.Casino.Models.Games;
+using ALVITIA.Casino.ViewModels.Lobby.RecentlyPlayed;
+using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Casino.ViewModels;
 using ALVITIA.Casino.ViewModels.Lobby;
 using ALVITIA.Casino.Views;
@@ -24,9 +29,10 @@ namespace ALVITIA.Tests.Casino
     /// <summary>
     /// The casino as the host starts it: its registrations go into the host's locator (made as the
     /// host makes it) beside the host's services: the lobby comes from the backend, and a game of
-    /// it launched for cash plays in a web page from its launch URL until it is closed. The module
+    /// it launched for cash plays in a web page from its launch URL until it is closed, and then
+    /// shows in the recently played carousel. The module
     /// itself can't be made here: it listens to Xamarin.Essentials' connectivity, which has no
-    /// implementation off a device. It sets the app's locator, so it runs alone.
+    /// implementation off a device. They set the app's locator and feature flags, so they run alone.
     /// </summary>
     [Collection("Blackjack")]
     public class CasinoStartTests : IDisposable
@@ -41,7 +47,7 @@ namespace ALVITIA.Tests.Casino
         private IDependencyLocator StartCasino()
         {
             StubPlatform.Init();
-            var locator = new DependencyLocator(false, true, NullLogger.Instance);
+            var locator = new DependencyLocator(false, true, NullLogger.Instance) { AllowOverridingRegistrations = true };
             NativeApp.InitializeInstance(locator, () => null);
             var engine = DispatchProxy.Create<IGamingNetworkEngine, HostEngine>();
             ((HostEngine)(object)engine).Inner = PokerBackendEngine.Create(_backend.BaseUri);
@@ -54,6 +60,9 @@ namespace ALVITIA.Tests.Casino
                 host.RegisterSingle<ALVITIA.Inf.Native.Networking.INetworkEngine>(engine);
                 host.RegisterSingle<ICasinoConfiguration>(DispatchProxy.Create<ICasinoConfiguration, SignedInPlayer>());
                 host.RegisterSingle(navigation);
+                // The casino keeps its app data in the device's preferences, which Xamarin.Essentials
+                // doesn't implement off a device: the host's store stands in.
+                host.RegisterSingle(DispatchProxy.Create<IAppDataStore, HostService>());
                 foreach (var service in HostServices)
                     typeof(IDependencyLocator).GetMethods().Single(m => m.Name == "RegisterSingle" && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsGenericParameter)
                         .MakeGenericMethod(service).Invoke(host, new[] { DispatchProxy.Create(service, typeof(HostService)) });
@@ -92,6 +101,37 @@ namespace ALVITIA.Tests.Casino
             Assert.Empty(_modals);
         }
 
+        [Fact]
+        public async Task TheRecentlyPlayedCarouselShowsTheGameJustPlayedAndPassesOnItsPlayTap()
+        {
+            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "CasinoRecentlyPlayedGamesSection_Enabled", State = 1 } };
+            try
+            {
+                var locator = StartCasino();
+                var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
+                var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
+                await locator.Get<IGameCoordinator>().LaunchCashGameAsync(game, "Lobby");
+                var store = locator.Get<IGameViewModelDataStore>();
+                var model = locator.Get<RecentlyPlayedGamesModel>();
+                var carousel = new RecentlyPlayedGamesViewModel(model, store);
+                var played = new List<string>();
+                store.PlayButtonTapped += (sender, e) => played.Add(e.Game.Name);
+
+                await model.Fetch();
+                var tile = (LiveUpdatableGameViewModel)Assert.Single(carousel.Games);
+                tile.PlayCashGameCommand.Execute(null);
+
+                Assert.Equal(game.Guid, tile.Game.Guid);
+                Assert.Equal(new[] { "Fruit Party" }, played);
+                Assert.False(tile.IsButtonEnabled);
+            }
+            finally
+            {
+                FeatureSwitchManager.FeatureFlagLookupDict = flags;
+            }
+        }
+
         /// <summary>The host's casino settings for a signed-in player whose location is verified.</summary>
         public class SignedInPlayer : CasinoLobbyTests.TestCasinoConfiguration
         {
@@ -111,6 +151,7 @@ namespace ALVITIA.Tests.Casino
             typeof(ALVITIA.Native.Interfaces.IPermissionStateHelper),
             typeof(ALVITIA.Native.Interfaces.IRestrictedPlayspanHelper),
             typeof(ALVITIA.Identity.PlaySpans.IPlaySpanModule),
+            typeof(ALVITIA.Ident.Native.Authentication.IAuthenticationModule),
             typeof(ALVITIA.Ident.Location.Interfaces.IGeoLocationModule),
         };
 
@@ -124,7 +165,7 @@ namespace ALVITIA.Tests.Casino
 
         /// <summary>
         /// A host service the job calls only to be told of things: it answers nothing, except that
-        /// the play span is the player's, and as the navigation it keeps the modal pages it shows.
+        /// the player is signed in with a play span, and as the navigation it keeps the modal pages it shows.
         /// </summary>
         public class HostService : DispatchProxy
         {
@@ -132,6 +173,8 @@ namespace ALVITIA.Tests.Casino
 
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
+                if (targetMethod.Name == "get_IsLoggedIn")
+                    return true;
                 if (targetMethod.Name == "get_Playspan")
                     return new ALVITIA.Identity.PlaySpans.Api.PlaySpan { ClientKey = "client-key" };
                 if (targetMethod.Name == "PushModalAsync")
