@@ -30,9 +30,9 @@ namespace ALVITIA.Tests.Casino
     /// The casino as the host starts it: its registrations go into the host's locator (made as the
     /// host makes it) beside the host's services: the lobby comes from the backend, and a game of
     /// it launched for cash plays in a web page from its launch URL until it is closed, and then
-    /// shows in the recently played carousel. The module
-    /// itself can't be made here: it listens to Xamarin.Essentials' connectivity, which has no
-    /// implementation off a device. They set the app's locator and feature flags, so they run alone.
+    /// shows in the recently played carousel. The module itself can't be made here: it listens to
+    /// Xamarin.Essentials' connectivity, which has no implementation off a device. The tests set
+    /// the app's locator and feature flags, so they run alone.
     /// </summary>
     [Collection("Blackjack")]
     public class CasinoStartTests : IDisposable
