@@ -8,6 +8,7 @@ using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Api.BetOfferApi;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.BetOffers.Contracts;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using ALVITIA.Native.Api.BetOffers.Contracts;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Api.BetOfferApi;

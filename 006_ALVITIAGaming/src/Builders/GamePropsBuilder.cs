@@ -15,6 +15,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.BetOffers.Contracts;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;

@@ -4,6 +4,7 @@ using ALVITIA.Gaming.Api.BetOfferApi;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.BetOffers.Contracts;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;
 

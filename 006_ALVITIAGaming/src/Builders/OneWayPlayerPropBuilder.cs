@@ -9,6 +9,7 @@ using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.ViewModels.PrePack;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.BetOffers.Contracts;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;

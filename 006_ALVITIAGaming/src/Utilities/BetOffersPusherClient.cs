@@ -398,7 +398,7 @@ namespace ALVITIA.Gaming.Utilities
             // offer as closed.
             if (!offer.Outcomes.Any()) // special case for closing pregame/specials offers
             {
-                SafeMessagingCenter.Send(this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
+                SafeMessagingCenter.Send((object)this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
                 return;
             }
             
@@ -409,7 +409,7 @@ namespace ALVITIA.Gaming.Utilities
 
             OutcomeModel outcomeModel;
 
-            SafeMessagingCenter.Send(this, "offer-" + offer.ProviderOfferId, offer);
+            SafeMessagingCenter.Send((object)this, "offer-" + offer.ProviderOfferId, offer);
             
             var suspended = offer.IsSuspended;
             
@@ -417,17 +417,17 @@ namespace ALVITIA.Gaming.Utilities
             {
                 outcomeModel = new OutcomeModel(outcome, suspended, offer.IsOpen, offer.ProviderId);
                 
-                SafeMessagingCenter.Send(this, "offerchannel-outcome-" + outcome.ProviderOutcomeId, outcomeModel);
+                SafeMessagingCenter.Send((object)this, "offerchannel-outcome-" + outcome.ProviderOutcomeId, outcomeModel);
 
                 // The main-outcome message is only sent for offers with at most two outcomes.
                 if (outcome.IsMain && offer.Outcomes.Count <= 2) {
-                    SafeMessagingCenter.Send(this, "main-outcome-offer-" + offer.ProviderOfferId, outcomeModel);
+                    SafeMessagingCenter.Send((object)this, "main-outcome-offer-" + offer.ProviderOfferId, outcomeModel);
                 } 
             }
             // Sent a second time after the outcome updates, so offer-level views refresh after
             // their outcomes.
-            SafeMessagingCenter.Send(this, "offer-" + offer.ProviderOfferId, offer);
-            SafeMessagingCenter.Send(this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
+            SafeMessagingCenter.Send((object)this, "offer-" + offer.ProviderOfferId, offer);
+            SafeMessagingCenter.Send((object)this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace ALVITIA.Gaming.Utilities
                 
                 if (offer.Outcomes.Count == 0) // special case for closing pregame/specials offers
                 {
-                    SafeMessagingCenter.Send(this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
+                    SafeMessagingCenter.Send((object)this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
                     continue;
                 }
 
@@ -464,17 +464,17 @@ namespace ALVITIA.Gaming.Utilities
                 {
                     var outcomeModel = new OutcomeModel(outcome, suspended, offer.IsOpen, offer.ProviderId);
                     
-                    SafeMessagingCenter.Send(this, "outcome-" + outcome.ProviderOutcomeId, outcomeModel);
+                    SafeMessagingCenter.Send((object)this, "outcome-" + outcome.ProviderOutcomeId, outcomeModel);
                     
                     if (outcome.IsMain && offer.Outcomes.Count <= 2)
                     {
-                        SafeMessagingCenter.Send(this, "main-outcome-offer-" + offer.ProviderOfferId, outcomeModel);
+                        SafeMessagingCenter.Send((object)this, "main-outcome-offer-" + offer.ProviderOfferId, outcomeModel);
                     }
                     
                 }
                 
-                SafeMessagingCenter.Send(this, "offer-" + offer.ProviderOfferId, offer);
-                SafeMessagingCenter.Send(this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
+                SafeMessagingCenter.Send((object)this, "offer-" + offer.ProviderOfferId, offer);
+                SafeMessagingCenter.Send((object)this, "availability-offer-" + offer.ProviderOfferId, new OfferAvailabilityModel(offer));
 
                 if (channel != null && sendReceiveDelta > 0)
                 {
