@@ -13,7 +13,14 @@ using ALVITIA.Native;
 using ALVITIA.Casino.CustomRenderedViews;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Gaming.ProductConfig;
-using static ALVITIA.Gaming.ProductConfig.ProductConfigurations;
+using ALVITIA.Gaming.ProductConfig.ProductConfigurations;
+using ALVITIA.Poker.Coordinators;
+using ALVITIA.Poker.Coordinators.Tracking;
+using ALVITIA.Poker.Models;
+using ALVITIA.Poker.Pages;
+using ALVITIA.Poker.Services;
+using ALVITIA.Poker.ViewModels;
+using PokerLobbyAction = ALVITIA.Poker.Tracking.PokerLobbyAction;
 
 namespace ALVITIA.Gaming.Poker
 {
@@ -50,7 +57,20 @@ namespace ALVITIA.Gaming.Poker
             _gatedActionUtility = gatedActionUtility ?? throw new ArgumentNullException(nameof(gatedActionUtility));
         }
 
-        public async Task LaunchPokerGameClientAsync(PokerGameModel pokerGameModel)
+        public Task LaunchPokerGameClientAsync(PokerGameModel pokerGameModel, PokerLobbyAction action)
+            => LaunchAsync(baseUri => ConstructPokerClientLaunchUri(baseUri, pokerGameModel), pokerGameModel);
+
+        /// <summary>
+        /// Opens a hand replay in the game client: the same page as a game, on the client's
+        /// handhistory route for the site, with the deeplink's query.
+        /// </summary>
+        public Task LaunchPokerGameHandHistoryViewAsync(string deeplink, string gameVariant, PokerLobbyAction action)
+            => LaunchAsync(baseUri => new UriBuilder(ConstructPokerClientLaunchUri(baseUri, new PokerGameModel(gameVariant, new Uri(deeplink).Query)))
+            {
+                Path = $"handhistory/{GetPokerSE()}"
+            }.Uri, new PokerGameModel(gameVariant, null));
+
+        private async Task LaunchAsync(Func<Uri, Uri> launchUri, PokerGameModel pokerGameModel)
         {
             // Only one game page is shown at a time. A visible one is popped before the new page
             // is built and pushed.
@@ -62,7 +82,7 @@ namespace ALVITIA.Gaming.Poker
             var gamePageToLaunch = GetPokerGameWebViewPage();
             await _gatedActionUtility.PerformGatedActionAsync(async () =>
             {
-                await LaunchPokerGameAsync(gamePageToLaunch, pokerGameModel);
+                await LaunchPokerGameAsync(gamePageToLaunch, pokerGameModel, launchUri);
             },
             "PokerGameLaunch");
         }
@@ -84,12 +104,12 @@ namespace ALVITIA.Gaming.Poker
         {
             var se = GetPokerSE();
             string path = $"tables/{se}";
-            string query = $"gameVariant={pokerGameModel.GameVariant}&tableId={pokerGameModel.TableId}&tournamentId={pokerGameModel.TournamentId}";
-            // isObserving is added only when the model sets it, so the client falls back to its
-            // own default otherwise.
-            if(pokerGameModel.IsObserving != null)
+            // The model's launch parameters (table, tournament, observing) follow the variant as
+            // given.
+            string query = $"gameVariant={pokerGameModel.GameVariant}";
+            if (!string.IsNullOrEmpty(pokerGameModel.LaunchQueryParams))
             {
-                query += $"&isObserving={pokerGameModel.IsObserving.Value}";
+                query += "&" + pokerGameModel.LaunchQueryParams.TrimStart('?');
             }
 
             UriBuilder builder = new UriBuilder
@@ -108,7 +128,7 @@ namespace ALVITIA.Gaming.Poker
         /// call that started it. When a page is already visible, nothing is pushed and no launch
         /// event is tracked.
         /// </summary>
-        private async Task LaunchPokerGameAsync(PokerGameWebViewPage page, PokerGameModel pokerGameModel)
+        private async Task LaunchPokerGameAsync(PokerGameWebViewPage page, PokerGameModel pokerGameModel, Func<Uri, Uri> launchUri)
         {
             _isBusy = true;
             var properties = new Dictionary<string, object>();
@@ -122,7 +142,7 @@ namespace ALVITIA.Gaming.Poker
                     await _navigationContext.PushModalAsync(page);
                     IsPokerGameWebViewVisible = true;
                     var gameWebView = new GameWebView(NativeApp.Instance.DependencyLocator.Get<IConfigureBaseWebView>(), ApplicationConfigurationModule.DeeplinkPrefix);
-                    gameWebView.Source = ConstructPokerClientLaunchUri(_gamingNetworkEngine.PokerBase.BaseUri, pokerGameModel);
+                    gameWebView.Source = launchUri(_gamingNetworkEngine.PokerBase.BaseUri);
                     page.SetWebViewContent(gameWebView);
                     _currentGameLaunched = pokerGameModel;
                     await _userProfileModule.UpdateAndGetUserInfoAsync();
@@ -144,7 +164,7 @@ namespace ALVITIA.Gaming.Poker
 
         private PokerGameWebViewPage GetPokerGameWebViewPage()
         {
-            var gamePage = new PokerGameWebViewPage("CloseIcon");
+            var gamePage = new PokerGameWebViewPage("CloseIcon", _pokerEventTrackingService);
             var pageViewModel = new PokerGameWebViewPageViewModel();
             pageViewModel.CloseButtonTapped += OnPokerGameWebPageCloseButtonTappedAsync;
             pageViewModel.DepositButtonTapped += OnDepositButtonTappedAsync;

@@ -20,11 +20,11 @@ namespace ALVITIA.Gaming.Views
             {
                 if (isTopRow)
                 {
-                    this.SetReadoutDescription(new ReadoutDescription { Description = "Row 1 of 2", ReadoutOrder = ReadoutOrder.After });
+                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription { Description = "Row 1 of 2", ReadoutOrder = ReadoutOrder.After });
                 }
                 else
                 {
-                    this.SetReadoutDescription(new ReadoutDescription { Description = "Row 2 of 2", ReadoutOrder = ReadoutOrder.After });
+                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription { Description = "Row 2 of 2", ReadoutOrder = ReadoutOrder.After });
                 }
 
             }
