@@ -26,11 +26,11 @@ namespace ALVITIA.Gaming.Builders
         }
 
         /// <summary>
-        /// Returns Unknown when storage is null or the setting was never saved.
+        /// Returns American odds, the app's default, when storage is null or the setting was never saved.
         /// </summary>
         public static OddsType GetCurrentOddsType(IAppStorage appStorage)
         {
-            OddsType currentOddsType = OddsType.Unknown;
+            OddsType currentOddsType = OddsType.AmericanOdds;
             if (appStorage != null && appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 currentOddsType = appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);

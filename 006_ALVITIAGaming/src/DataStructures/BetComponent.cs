@@ -59,7 +59,7 @@ namespace ALVITIA.Gaming.DataStructures
 
         public string TabId  { get; set; }
 
-        public BetComponent(BetComponentViewModel viewModel)
+        public BetComponent(BetComponentViewModel viewModel = null)
         {
             SetViewModel(viewModel);
             _isCollapsed = viewModel?.IsExpanded == false;

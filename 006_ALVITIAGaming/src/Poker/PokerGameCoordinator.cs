@@ -6,6 +6,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Models;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Ident.Native.Authentication;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using Xamarin.Forms;
 using ALVITIA.Native.Misc;
 using System;
@@ -141,7 +142,7 @@ namespace ALVITIA.Gaming.Poker
                     // coordinator free to launch again.
                     await _navigationContext.PushModalAsync(page);
                     IsPokerGameWebViewVisible = true;
-                    var gameWebView = new GameWebView(NativeApp.Instance.DependencyLocator.Get<IConfigureBaseWebView>(), ApplicationConfigurationModule.DeeplinkPrefix);
+                    var gameWebView = new GameWebView(NativeApp.Instance.DependencyLocator.Get<IConfigureBaseWebView>(), ApplicationConfigurationModule.DeeplinkPrefix, OnPokerGameWebPageCloseButtonTappedAsync);
                     gameWebView.Source = launchUri(_gamingNetworkEngine.PokerBase.BaseUri);
                     page.SetWebViewContent(gameWebView);
                     _currentGameLaunched = pokerGameModel;

@@ -16,7 +16,6 @@ using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Platform.Mobile.Utilities.ExtensionMethods;
 using ALVITIA.SportingEvents.Utilities;
 using Newtonsoft.Json;
 
