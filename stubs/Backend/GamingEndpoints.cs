@@ -97,6 +97,7 @@ namespace ALVITIA.Backend
             public string SiteName;
             public string CurrencyCode;
             public bool IsCasinoEnabled;
+            public string GeoCode = "NJ";
         }
 
         [Routes]
@@ -109,6 +110,7 @@ namespace ALVITIA.Backend
                     ["siteName"] = se.Value.SiteName,
                     ["defaultCurrencyCode"] = se.Value.CurrencyCode,
                     ["isCasinoEnabled"] = se.Value.IsCasinoEnabled,
+                    ["geoCodeEmbeddedResourceId"] = se.Value.GeoCode,
                 }))),
                 ["currencyCodes"] = new JObject(CurrencyTemplates.Select(c => new JProperty(c.Key, new JObject
                 {

@@ -619,8 +619,8 @@ namespace ALVITIA.Gaming.DataStructures
                                                         betButtonVM.NavigationContext,
                                                         offerIndexOffset,
                                                         viewModel.TrackingData),
-                    participantName: outcome.Participant ?? outcome.Label,
-                    offerTitle: betButtonVM.OfferEvent.Name)
+                    label: outcome.Participant ?? outcome.Label,
+                    searchableString: betButtonVM.OfferEvent.Name)
                 {
                     Label = "",
                     IsExpandable = false
@@ -705,8 +705,8 @@ namespace ALVITIA.Gaming.DataStructures
                                                         betButtonVM.NavigationContext,
                                                         offerIndexOffset,
                                                         viewModel.TrackingData),
-                    participantName: firstOutcome.Participant ?? secondOutcome.Participant ?? firstOutcome.Label ?? secondOutcome.Label,
-                    offerTitle: betButtonVM.OfferEvent.Name)
+                    label: firstOutcome.Participant ?? secondOutcome.Participant ?? firstOutcome.Label ?? secondOutcome.Label,
+                    searchableString: betButtonVM.OfferEvent.Name)
                 {
                     Label = "",
                     IsExpandable = false
