@@ -34,11 +34,11 @@ namespace ALVITIA.Tests.Gaming
             property.SetValue(null, slip);
             try
             {
-                var outcome = new Outcome { ProviderOutcomeId = "o1", ProviderOfferId = "of1", Label = "Over", Line = 2.5m, OddsAmerican = "-110", OddsDecimal = 1.91m };
+                var outcome = new Outcome { ProviderOutcomeId = "o1", ProviderOfferId = "of1", Label = "Over", Line = 2.5m, OddsAmerican = "+105", OddsDecimal = 2.05m };
                 var offer = new Offer { ProviderOfferId = "of1", Label = "Total", IsOpen = true, Outcomes = new List<Outcome> { outcome } };
                 var button = new BetButtonViewModel(new Event { EventId = "e1", Name = "A @ B" }, offer, outcome,
                     new OutcomeModel(outcome, false, true, 0), OddsType.AmericanOdds, BetButtonHostPage.EventPage);
-                Assert.Equal("-110", button.HighlightedText);
+                Assert.Equal("+105", button.HighlightedText);
                 Assert.False(button.IsSelected);
 
                 button.OnClick.Execute(null);

@@ -7,6 +7,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Poker;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Poker.Coordinators;
 using ALVITIA.Poker.Models;
