@@ -25,14 +25,6 @@ using Outcome = ALVITIA.Native.Api.Bookie.Contracts.Outcome;
 
 namespace ALVITIA.Gaming.Builders
 {
-    public enum TwoWayPlayerPropBuilderMode
-    {
-        OverUnderLabel,
-        OverUnderLabelLine,
-        PlainLabel,
-        AtLeastOrLessThan
-    }
-
     public class TwoWayPlayerPropBuilder : ViewMoreBetComponentBuilder, IBetComponentBuilder, IDisposable
     {
         TwoWayPlayerPropBuilderMode _mode;

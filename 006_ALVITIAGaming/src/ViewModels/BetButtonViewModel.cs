@@ -172,6 +172,18 @@ namespace ALVITIA.Gaming.ViewModels
 
         public string ProviderOfferId => _outcomeModel?.providerOfferId ?? Offer?.ProviderOfferId;
 
+        /// <summary>
+        /// The outcome's own label ("Over", a team), by which rows match a button to a pushed
+        /// outcome.
+        /// </summary>
+        public string OutcomeLabel => _outcomeModel?.label ?? Outcome?.Label;
+
+        public decimal? Line => _outcomeModel?.line ?? Outcome?.Line;
+
+        public string OfferName => Offer?.Label;
+
+        public OutcomeModel GetOutcomeModel() => _outcomeModel;
+
         public string TeamLogo { get; set; }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.TwinTechs.Controls;
+using FastCell = ALVITIA.Gaming.TwinTechs.Controls.FastCell;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Helpers;
 using ALVITIA.Inf.Native.Interfaces;
