@@ -11,6 +11,19 @@ namespace ALVITIA.SportingEvents.ViewModels
         H2HParlayCardBottomRow,
         Header,
         Condensed,
-        OfferCard
+        OfferCard,
+        // The modes the gaming screens and builders name, added at the end so the values above
+        // keep their numbers.
+        BetCenter,
+        BetOffers,
+        Betting,
+        CenterOfList,
+        Draft,
+        LEAGUE_LIST,
+        MarketsList,
+        Matchup,
+        MoreWagers,
+        MultipleMarkets,
+        WithDate
     }
 }
