@@ -11,6 +11,20 @@ namespace ALVITIA.Gaming.Views
     /// </summary>
     public class BaseBetButton : TapGrid
     {
+        /// <summary>
+        /// A compact button (a parlay card's narrow columns) shows the odds alone.
+        /// </summary>
+        public static readonly BindableProperty IsCompactProperty = BindableProperty.Create(nameof(IsCompact), typeof(bool),
+            typeof(BaseBetButton), false, propertyChanged: (bindable, _, value) => ((BaseBetButton)bindable)._secondaryLabel.IsVisible = !(bool)value);
+
+        readonly Label _secondaryLabel;
+
+        public bool IsCompact
+        {
+            get => (bool)GetValue(IsCompactProperty);
+            set => SetValue(IsCompactProperty, value);
+        }
+
         public BaseBetButton()
         {
             RowSpacing = 0;
@@ -19,10 +33,10 @@ namespace ALVITIA.Gaming.Views
 
             var oddsLabel = new Label { HorizontalTextAlignment = TextAlignment.Center, FontAttributes = FontAttributes.Bold };
             oddsLabel.SetBinding(Label.TextProperty, nameof(IBetButtonViewModel.HighlightedText));
-            var secondaryLabel = new Label { HorizontalTextAlignment = TextAlignment.Center, FontSize = 12 };
-            secondaryLabel.SetBinding(Label.TextProperty, nameof(IBetButtonViewModel.SecondaryText));
+            _secondaryLabel = new Label { HorizontalTextAlignment = TextAlignment.Center, FontSize = 12 };
+            _secondaryLabel.SetBinding(Label.TextProperty, nameof(IBetButtonViewModel.SecondaryText));
             Children.Add(oddsLabel, 0, 0);
-            Children.Add(secondaryLabel, 0, 1);
+            Children.Add(_secondaryLabel, 0, 1);
 
             this.SetBinding(TapCommandProperty, nameof(IBetButtonViewModel.OnClick));
             this.SetBinding(IsSelectedProperty, nameof(IBetButtonViewModel.IsSelected));

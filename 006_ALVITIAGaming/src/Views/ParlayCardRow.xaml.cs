@@ -1,5 +1,6 @@
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = Xamarin.Forms.Label;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
