@@ -21,6 +21,7 @@ namespace ALVITIA.Tests.Gaming
     /// A bet button adds its pick to the slip the app holds, follows the slip's changes, and takes
     /// the outcome's pushed odds and suspension.
     /// </summary>
+    [Collection("BetSlip")]
     public class BetButtonTests
     {
         [Fact]
@@ -87,9 +88,15 @@ namespace ALVITIA.Tests.Gaming
                     case nameof(ISelectedOutcomesRepository.IsOutcomeSelected):
                         return Picks.Any(p => p.OutcomeModel?.providerOutcomeId == (string)args[0]);
                     default:
-                        return targetMethod.ReturnType.IsValueType ? System.Activator.CreateInstance(targetMethod.ReturnType) : null;
+                        return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void) ? System.Activator.CreateInstance(targetMethod.ReturnType) : null;
                 }
             }
         }
+    }
+
+    /// <summary>The app's slip is a static: tests that set it run alone.</summary>
+    [CollectionDefinition("BetSlip", DisableParallelization = true)]
+    public class BetSlipCollection
+    {
     }
 }
