@@ -1,5 +1,6 @@
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
+using Label = Xamarin.Forms.Label;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -20,11 +21,11 @@ namespace ALVITIA.Gaming.Views
             {
                 if (isTopRow)
                 {
-                    this.SetReadoutDescription(new ReadoutDescription { Description = "Row 1 of 2", ReadoutOrder = ReadoutOrder.AfterMainText });
+                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription { Description = "Row 1 of 2", ReadoutOrder = ReadoutOrder.After });
                 }
                 else
                 {
-                    this.SetReadoutDescription(new ReadoutDescription { Description = "Row 2 of 2", ReadoutOrder = ReadoutOrder.AfterMainText });
+                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription { Description = "Row 2 of 2", ReadoutOrder = ReadoutOrder.After });
                 }
 
             }
