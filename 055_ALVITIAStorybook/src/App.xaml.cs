@@ -105,6 +105,7 @@ namespace ALVITIA.Storybook
             dependencyLocator.RegisterSingle<IBrazeService, StorybookBrazeService>();
             dependencyLocator.RegisterSingle<IEnterpriseJsonClientFactory, EnterpriseJsonClientFactory>();
             dependencyLocator.RegisterSingle<IEventPusherClient, StorybookEventPusherClient>();
+            dependencyLocator.RegisterSingle<IFirebaseJackpotModule, StorybookFirebaseJackpotModule>();
             dependencyLocator.RegisterSingle<IGamingNetworkEngine, StorybookGamingNetworkEngine>();
             // Registered as the prebuilt instance rather than a type.
             dependencyLocator.RegisterSingle<INetworkEngineConfigBuilder>(appConfig);

@@ -8,7 +8,7 @@ using ALVITIA.Native.ViewModels;
 namespace ALVITIA.Storybook
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class BettingSplitsPage : ContentPage
+    public partial class BettingSplitsPage : Xamarin.Forms.ContentPage
     {
         /// <summary>
         /// Builds three copies of the same splits widget, each bound to its own view model, so

@@ -9,7 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-	public partial class CarouselPage : ContentPage
+	public partial class CarouselPage : Xamarin.Forms.ContentPage
 	{
 		List<CoordinatedTabViewModel> _cards;
 		public Command OpenTracker { get; }

@@ -19,6 +19,11 @@ namespace ALVITIA.Mocks.Betting.EnterpriseBonusApi
             return Task.FromResult<PlayerRewardsResponse>(GetMockResponse<PlayerRewardsResponse>("NonActiveRewards"));
         }
 
+        public Task<PlayerRewardsBetBoostResponse> GetBetBoostInfo(string playerBonusID)
+        {
+            return Task.FromResult(GetMockResponse<PlayerRewardsBetBoostResponse>("BetBoostInfo"));
+        }
+
         private T GetMockResponse<T>(string fileName)
         {
             return FileUtility.GetParsedMockData<T, MockJsonDummy>(fileName + ".json");

@@ -11,16 +11,16 @@ namespace ALVITIA.Mocks.Betting.Shelby
     public class MockShelbyApiClient : IShelbyApiClient
     {
         /// <summary>
-        /// Only BetHistoryType.All has a canned file; other types return an empty response.
+        /// Only BetHistoryType.all has a canned file; other types return an empty response.
         /// fromDate is ignored.
         /// </summary>
-        public async Task<IOperationResult<ShelbyBetsResponse>> GetBets(Int32 numberOfBets = 50, BetHistoryType types = BetHistoryType.All, DateTime? fromDate = null, DateTime? toDate = null)
+        public async Task<IOperationResult<ShelbyBetsResponse>> GetBets(Int32 numberOfBets = 50, BetHistoryType types = BetHistoryType.all, DateTime? fromDate = null, DateTime? toDate = null)
         {
             // Delay grows with the count asked for, 4 ms per bet, so 50 bets wait 200 ms.
             await Task.Delay(4 * numberOfBets);
             String jsonFileName = null;
 
-            if (types == BetHistoryType.All)
+            if (types == BetHistoryType.all)
             {
                 jsonFileName = "BetHistoryAll.json";
             }
