@@ -1,15 +1,21 @@
+using ALVITIA.Casino.Views.ListViewCells;
 using Xamarin.Forms;
 
 namespace ALVITIA.Storybook
 {
 	/// <summary>
-	/// Story page for the Flippable Label story: a plain page that names its component.
+	/// Story page for the Flippable Label story: a flippable label and a button that flips it to
+	/// the next text.
 	/// </summary>
 	public class FlippableLabelPage : ContentPage
 	{
+		private static readonly string[] Texts = { "+150", "-110", "+2500" };
+		private int _shown;
+
 		public FlippableLabelPage()
 		{
 			Title = "Flippable Label";
+			var label = new FlippableLabel { FlippedText = Texts[0], AutomationId = "FlippableLabel" };
 			Content = new StackLayout
 			{
 				Margin = 20,
@@ -17,7 +23,8 @@ namespace ALVITIA.Storybook
 				Children =
 				{
 					new Label { Text = "Flippable Label", AutomationId = "FlippableLabelPageTitle" },
-					new Label { Text = "FlippableLabel" }
+					label,
+					new Button { Text = "Flip", Command = new Command(() => label.FlippedText = Texts[++_shown % Texts.Length]) }
 				}
 			};
 		}

@@ -1,11 +1,13 @@
+using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 
 namespace ALVITIA.Storybook
 {
 	/// <summary>
-	/// Story page for the Modals story: a plain page that names its component.
+	/// Story page for the Modals story: its button opens an Arena modal, whose Close button closes
+	/// it again.
 	/// </summary>
-	public class ModalsPage : ContentPage
+	public class ModalsPage : Xamarin.Forms.ContentPage
 	{
 		public ModalsPage()
 		{
@@ -16,10 +18,23 @@ namespace ALVITIA.Storybook
 				Spacing = 20,
 				Children =
 				{
-					new Label { Text = "Modals", AutomationId = "ModalsPageTitle" },
-					new Label { Text = "Modal" }
+					new Xamarin.Forms.Label { Text = "Modals", AutomationId = "ModalsPageTitle" },
+					new Xamarin.Forms.Button { Text = "Open Modal", AutomationId = "OpenModal", Command = new Command(OpenModal) }
 				}
 			};
+		}
+
+		private static void OpenModal()
+		{
+			var modal = new Modal
+			{
+				Title = "Modal",
+				Body = "A modal with a title, a body and one button.",
+				PrimaryButtonText = "Close",
+				IsDismissable = true
+			};
+			modal.PrimaryCommand = new Command<ALVITIA.Native.Arena.Button>(_ => Modal.CloseModalAsync(modal));
+			Modal.LaunchModalAsync(modal);
 		}
 	}
 }

@@ -91,7 +91,11 @@ namespace ALVITIA.Host
         static Application Create(string name)
         {
             if (name == "storybook")
+            {
+                // The platform hands the brand config (the server domains) in before the app starts.
+                ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig(File.ReadAllText(Environment.GetEnvironmentVariable("ALVITIA_BRAND_CONFIG") ?? Path.Combine(AppContext.BaseDirectory, "gaming", "brandconfig.json")));
                 return New(StorybookApp, null);
+            }
             if (name == "gaming")
                 return New(GamingApp, null);
             // The automation run: the bootstrap prepares the gaming app, which then starts; when

@@ -1,6 +1,7 @@
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native;
 using ALVITIA.Native.ViewModels.Sportsbook;
+using ALVITIA.Native.Views.Sportsbook;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -43,7 +44,7 @@ namespace ALVITIA.Storybook.Components
             ShowBubble(Anchor0, FeatureBubbleOrientation.RIGHT_UP, BubbleStorageKey.BubbleKey0, new Point(64, -8));
         }
 
-        private static void ShowBubble(VisualElement anchor, FeatureBubbleOrientation orientation, IAppStorageSettingKey key, Point? offset = null)
+        private static void ShowBubble(View anchor, FeatureBubbleOrientation orientation, IAppStorageSettingKey key, Point? offset = null)
         {
             var vm = new FeatureBubbleViewModel("This a new feature! Close this bubble with the X button!", orientation, 256, 64, 0, 12, key);
 

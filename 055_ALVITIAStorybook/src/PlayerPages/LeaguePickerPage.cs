@@ -1,7 +1,6 @@
 using ALVITIA.Native;
 using ALVITIA.Native.Api.Scout;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Development;
 using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using ALVITIA.Native.Views.PlayerPages.Navigation;
 using Xamarin.Forms;

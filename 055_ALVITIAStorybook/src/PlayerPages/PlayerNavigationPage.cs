@@ -4,7 +4,6 @@ using ALVITIA.Native;
 using ALVITIA.Native.Api.Scout;
 using ALVITIA.Native.Api.Scout.Contracts.Navigation;
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Development;
 using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using ALVITIA.Native.Views.PlayerPages.Navigation.Components;
 using Xamarin.Forms;
@@ -102,7 +101,7 @@ namespace ALVITIA.Storybook.PlayerPages
             );
         }
 
-        private static Label CreateHeader(string text) => new Label
+        private static ALVITIA.Native.Arena.Label CreateHeader(string text) => new ALVITIA.Native.Arena.Label
         {
             Style = LabelStyles.Get(
                 LabelStyleType.Subtitle,

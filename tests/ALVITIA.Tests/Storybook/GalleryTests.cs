@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using ALVITIA.Native.Storybook;
+using ALVITIA.Native.Utilities;
 using ALVITIA.Storybook;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -9,39 +13,63 @@ namespace ALVITIA.Tests.Storybook
     public class GalleryTests
     {
         [Fact]
-        public void GalleryListsItsChaptersAChapterItsStoriesAndAStoryOpensItsPage()
+        public void EveryChapterListsItsStoriesAndEveryStoryOpensItsPage()
         {
             StubPlatform.Init();
-            // The builder finds stories in the loaded assemblies, so the gallery's own is loaded first.
-            Assert.NotNull(typeof(ComponentLibraryChapter).Assembly);
-            // As App builds it: the page of every story found, on the navigation stories open on.
-            var app = StubPlatform.Invoke(() =>
-            {
-                var navPage = new NavigationPage();
-                navPage.PushAsync(new StorybookPage { BindingContext = new StorybookBuilder(navPage.Navigation).GetAllStories() });
-                return new Application { MainPage = navPage };
-            });
+            // As the host starts it: the platform hands the brand config in first.
+            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
+            var app = StubPlatform.Invoke(() => new App());
             var driver = new PageDriver(app);
+            var failed = new List<string>();
+            var stories = new List<(StorybookViewModel Chapter, StorybookItem Story, string Path)>();
 
-            var chapters = driver.Start();
-            Assert.Contains("item \"Components Library\"", chapters);
-            Assert.Contains("item \"Flash Bet\"", chapters);
-            Assert.Contains("item \"Player Pages\"", chapters);
+            // Each chapter's screen lists its sub-chapters and stories.
+            void Walk(StorybookViewModel chapter, string shown, string path)
+            {
+                foreach (var item in chapter.Items)
+                {
+                    var title = item is ChapterItem c ? c.Title : ((StoryItem)item).Title;
+                    if (!shown.Contains("item \"" + title + "\""))
+                        failed.Add(path + title + ": not listed");
+                    else if (item is ChapterItem sub)
+                    {
+                        Walk(sub.Content, driver.Execute("tap " + title), path + title + " / ");
+                        driver.Execute("back");
+                    }
+                    else
+                        stories.Add((chapter, item, path + title));
+                }
+            }
+            Walk((StorybookViewModel)driver.CurrentPage.BindingContext, driver.Start(), "");
 
-            driver.Tap("Components Library");
-            var stories = driver.Show();
-            Assert.Contains("== Components Library ==", stories);
-            Assert.Contains("item \"Modals\"", stories);
-            Assert.Contains("item \"Navigation Buttons\"", stories);
-
-            driver.Tap("Flippable Label");
-            Assert.IsType<FlippableLabelPage>(driver.CurrentPage);
-
-            driver.Execute("back");
-            driver.Execute("back");
-            driver.Tap("Flash Bet");
-            driver.Tap("Event Page UI");
-            Assert.IsType<FlashBetUIEventPage>(driver.CurrentPage);
+            // Each story opens as a tap on it opens it: its page comes on top and appears, then
+            // goes back. (Some stories' loading animations never settle, so the screen is not
+            // redrawn for each.)
+            foreach (var (chapter, story, path) in stories)
+            {
+                try
+                {
+                    var page = StubPlatform.Invoke(() =>
+                    {
+                        chapter.OpenCommand.Execute(story);
+                        var top = app.MainPage.Navigation.NavigationStack.Last();
+                        top.SendAppearing();
+                        return top;
+                    });
+                    Assert.IsNotType<StorybookPage>(page);
+                    if (page is ContentPage content)
+                        Assert.NotNull(content.Content);
+                    StubPlatform.Invoke(() => { page.SendDisappearing(); return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
+                }
+                catch (Exception e)
+                {
+                    var error = (e as AggregateException)?.InnerException ?? e;
+                    failed.Add(path + ": " + error.GetType().Name + " " + error.Message);
+                    StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Count > 1 && app.MainPage.Navigation.NavigationStack.Last() is not StorybookPage
+                        ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
+                }
+            }
+            Assert.True(stories.Count > 10 && failed.Count == 0, stories.Count + " stories; these fail:\n" + string.Join("\n", failed));
         }
     }
 }
