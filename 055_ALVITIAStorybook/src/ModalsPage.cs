@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace ALVITIA.Storybook
 {
 	/// <summary>
-	/// Story page for the Modals story: its button opens an Arena modal, whose Close button closes
-	/// it again.
+	/// Story page for the Modals story: its button opens an Arena modal, whose Close button (the
+	/// modal's own primary button) closes it again.
 	/// </summary>
 	public class ModalsPage : Xamarin.Forms.ContentPage
 	{
@@ -33,7 +33,6 @@ namespace ALVITIA.Storybook
 				PrimaryButtonText = "Close",
 				IsDismissable = true
 			};
-			modal.PrimaryCommand = new Command<ALVITIA.Native.Arena.Button>(_ => Modal.CloseModalAsync(modal));
 			Modal.LaunchModalAsync(modal);
 		}
 	}
