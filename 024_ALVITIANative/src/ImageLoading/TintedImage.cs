@@ -1,8 +1,8 @@
 namespace ALVITIA.Native.ImageLoading
 {
     /// <summary>
-    /// The app's tinted image: an image drawn in its TintColor, as the tinted image plugin draws
-    /// it.
+    /// The app's tinted image: the plugin's TintedImage, drawn in TintColor, under the image
+    /// loading namespace the views name.
     /// </summary>
     public class TintedImage : Plugin.CrossPlatformTintedImage.Abstractions.TintedImage
     {

@@ -3,7 +3,7 @@ using ALVITIA.Native.Interfaces;
 namespace ALVITIA.Native.ViewModels.QuickParlay
 {
     /// <summary>
-    /// A player prop row with a single button.
+    /// A player prop with a single bet button beside the player.
     /// </summary>
     public interface IOneWayPlayerPropsViewModel : IPlayerPropsViewModel
     {

@@ -3,7 +3,7 @@ using ALVITIA.Native.Interfaces;
 namespace ALVITIA.Native.ViewModels.QuickParlay
 {
     /// <summary>
-    /// An over/under offer row: the event's name with the over and under buttons.
+    /// A quick parlay over/under row of one event: the event's name over the two sides of the line.
     /// </summary>
     public interface IOverUnderOutcomeViewModel
     {

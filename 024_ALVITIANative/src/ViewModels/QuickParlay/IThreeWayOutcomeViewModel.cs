@@ -3,7 +3,7 @@ using ALVITIA.Native.Interfaces;
 namespace ALVITIA.Native.ViewModels.QuickParlay
 {
     /// <summary>
-    /// A three-way offer row: left, center (the draw) and right buttons.
+    /// A quick parlay row with three outcomes (home, draw, away), one bet button each.
     /// </summary>
     public interface IThreeWayOutcomeViewModel
     {

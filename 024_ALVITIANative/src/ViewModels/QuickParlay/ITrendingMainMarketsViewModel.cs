@@ -3,7 +3,8 @@ using ALVITIA.Native.Interfaces;
 namespace ALVITIA.Native.ViewModels.QuickParlay
 {
     /// <summary>
-    /// A trending market row: its labels, ranking and bet count, with one odds button.
+    /// A trending bet of a main market: its two lines of text, its rank in the market, how many
+    /// placed it, and its bet button.
     /// </summary>
     public interface ITrendingMainMarketsViewModel
     {

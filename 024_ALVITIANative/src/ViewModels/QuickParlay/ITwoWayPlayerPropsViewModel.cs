@@ -3,7 +3,7 @@ using ALVITIA.Native.Interfaces;
 namespace ALVITIA.Native.ViewModels.QuickParlay
 {
     /// <summary>
-    /// A player prop row with two buttons, such as over and under.
+    /// A player prop with two bet buttons (such as over and under) beside the player.
     /// </summary>
     public interface ITwoWayPlayerPropsViewModel : IPlayerPropsViewModel
     {
