@@ -30,10 +30,15 @@ using ALVITIA.Gaming.Utilities;
 using ALVITIA.Gaming.Utilities.Features;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Ident.Native.Authentication.Api;
+using ALVITIA.Ident.Location;
+using ALVITIA.Ident.Native.Verification.Flows;
+using ALVITIA.Identity.PlaySpans;
+using ALVITIA.Identity.PlaySpans.Api;
 using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.Native.NetworkMonitor;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.Native.Utilities;
@@ -44,6 +49,7 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Poker;
+using ALVITIA.Social;
 using ALVITIA.SportingEvents;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using FendeFen.EventTracker;
@@ -136,8 +142,17 @@ namespace ALVITIA.Gaming
                 () => { },
                 () => { });
 
-            // The betting and casino modules, PoolsApp, SocialApp, LocationApp, MainPageViewModel
-            // and MainTabbedPage join here once their parts compile; see issue 15.
+            SocialApp.InitializeInstance(dependencyLocator);
+            SocialApp.Register(dependencyLocator);
+            LocationApp.InitializeInstance(dependencyLocator,
+                exception => System.Diagnostics.Debug.WriteLine(exception),
+                () => !NativeApp.Instance.IsAppBackgrounded,
+                () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
+
+            // PoolsApp (part 027 builds on this one) is started by the platform through
+            // configureDependency. The casino (AppCoordinator: its configuration needs the
+            // min-app module), MainPageViewModel and MainTabbedPage join here once they compile;
+            // see issue 15.
             dependencyLocator.AllowOverridingRegistrations = true;
             configureDependency?.Invoke(dependencyLocator);
 
@@ -163,13 +178,16 @@ namespace ALVITIA.Gaming
                 return engine;
             });
             dependencyLocator.RegisterSingle<INetworkEngine>(() => dependencyLocator.Get<IGamingNetworkEngine>());
-            dependencyLocator.RegisterSingle<INavigationContext, NavigationContext>();
+            dependencyLocator.RegisterSingle<GamingNavigationContext>();
+            dependencyLocator.RegisterSingle<IGamingNavigationContext>(() => dependencyLocator.Get<GamingNavigationContext>());
+            dependencyLocator.RegisterSingle<INavigationContext>(() => dependencyLocator.Get<GamingNavigationContext>());
             dependencyLocator.RegisterSingle<IGamingXamarinTracker>(() => new GamingXamarinTracker(new TrackingClient(),
                 FendeFen.EventTracker.Models.Environment.Production, Guid.NewGuid().ToString()));
             dependencyLocator.RegisterSingle<IXamarinTracker>(() => dependencyLocator.Get<IGamingXamarinTracker>());
             dependencyLocator.RegisterSingle<IAnalyticsClient, LocalAnalyticsClient>();
             dependencyLocator.RegisterSingle<IAppInformation, LocalAppInformation>();
             dependencyLocator.RegisterSingle<IDeviceInfoProvider, LocalDeviceInfoProvider>();
+            dependencyLocator.RegisterSingle<INetworkMonitor, LocalNetworkMonitor>();
             dependencyLocator.RegisterSingle<IAppStoreInformation, LocalAppStoreInformation>();
             dependencyLocator.RegisterSingle<IFavoritesLocalStorageService, FavoritesLocalStorageService>();
 
@@ -194,6 +212,15 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IPromotionalOffersApiClient, PromotionalOffersApiClient>();
             dependencyLocator.RegisterSingle<ILoginApiClient, LoginApiClient>();
             dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
+            dependencyLocator.RegisterSingle<ILoginKPIEventTracker, LoginKPIEventTracker>();
+            dependencyLocator.RegisterSingle<IPhoneVerificationModule, PhoneVerificationModule>();
+            dependencyLocator.RegisterSingle<IPermissionKPITracker, PermissionKPITracker>();
+            dependencyLocator.RegisterSingle<IFixPermissionFlow, FixPermissionFlow>();
+            dependencyLocator.RegisterSingle<IPlaySpanApiClient, PlaySpanApiClient>();
+            dependencyLocator.RegisterSingle<IPlaySpanModule, PlaySpanModule>();
+            // The play span replies carry the server's clock.
+            dependencyLocator.RegisterSingle<IServerTimeProvider>(() => dependencyLocator.Get<IPlaySpanModule>());
+            dependencyLocator.RegisterSingle<IUserSessionModule, UserSessionModule>();
             dependencyLocator.RegisterSingle<Utilities.SiteMaintenanceBanner.ISiteMaintenanceBannerModule, Utilities.SiteMaintenanceBanner.SiteMaintenanceBannerModule>();
 
             dependencyLocator.RegisterSingle<ITeamLogoService, TeamLogoService>();

@@ -6,7 +6,13 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using ALVITIA.AccountPlatform.StandIn;
 using ALVITIA.Backend;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Pools;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 
@@ -130,12 +136,33 @@ namespace ALVITIA.Host
             }
         }
 
+        /// <summary>
+        /// What the platform hands the gaming app: the pools part (which builds on the app), the
+        /// device geolocation SDK and the account platform's sign-in. No sign-in screen runs here:
+        /// it signs in with the credentials ALVITIA_LOGIN gives ("user:password", e.g.
+        /// "demo:Passw0rd1"), and is cancelled without them.
+        /// </summary>
+        static void PlatformRegistrations(IDependencyLocator locator)
+        {
+            PoolsApp.InitializeInstance(locator);
+            locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
+            locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
+            {
+                var login = Environment.GetEnvironmentVariable("ALVITIA_LOGIN")?.Split(':', 2);
+                if (login == null || login.Length != 2)
+                    return null;
+                var result = await locator.Get<IAuthenticationModule>().LoginAsync(login[0], login[1]);
+                return result.Response != null && result.Response.ErrorStatus == null;
+            }));
+        }
+
         static Type Find(string typeName)
             => Type.GetType(typeName) ?? throw new TypeLoadException(typeName + " is not in the build yet (its part leaves it out)");
 
         static object[] Defaults(ConstructorInfo constructor, Exception failure)
             => constructor.GetParameters()
                 .Select(p => typeof(Exception).IsAssignableFrom(p.ParameterType) ? failure
+                    : p.ParameterType == typeof(Action<IDependencyLocator>) && constructor.DeclaringType.Assembly.GetName().Name == "ALVITIA.Gaming" ? (Action<IDependencyLocator>)PlatformRegistrations
                     : p.HasDefaultValue ? p.DefaultValue
                     : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)
                 .ToArray();

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using ALVITIA.Gaming.ViewModels.MinimizedBetSlip;
+using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.ViewModels;
 using Xamarin.Forms;
 

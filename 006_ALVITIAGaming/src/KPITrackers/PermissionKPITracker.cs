@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Native.Exceptions;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 
@@ -36,7 +35,7 @@ namespace ALVITIA.Gaming.KPITrackers
         {
             // Tracks only a logged-in user who lacks the casino play permission; a null Identity
             // while logged in is tracked as lacking it.
-            if (!_authenticationModule.IsLoggedIn || _authenticationModule.Identity != null && _authenticationModule.Identity.HasPermission(DKPermissions.AppPermissionPlay(PermissionType.Casino), null))
+            if (!_authenticationModule.IsLoggedIn || _authenticationModule.Identity != null && _authenticationModule.Identity.HasPermission(DKPermissions.AppPermissionPlay(PermissionType.Casino)))
             {
                 return;
             }
@@ -57,7 +56,7 @@ namespace ALVITIA.Gaming.KPITrackers
 
             var eventDataDict = new Dictionary<string, object>();
             eventDataDict.Add(PERMISSION_KPI_EVENT_KEY, PermissionKPIEventKey.DepositAttempt.ToString());
-            eventDataDict.Add("AreDepositsDenied", _authenticationModule.Identity.HasPermission(DKPermissions.DenyDepositPermission, null));
+            eventDataDict.Add("AreDepositsDenied", _authenticationModule.Identity.HasPermission(DKPermissions.DenyDepositPermission));
             _xamarinTracker.TrackEvent(EVENT_NAME, eventDataDict, false);
         }
 

@@ -12,7 +12,6 @@ using Rg.Plugins.Popup.Contracts;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
-using ALVITIA.Gaming.Extensions;
 
 namespace ALVITIA.Gaming.Utilities
 {
@@ -30,10 +29,10 @@ namespace ALVITIA.Gaming.Utilities
             // callback logs and completes, so it never rethrows.
             return await fixPermissionFlow.IsOnPremModalRequiredAndShown(async page =>
             {
-                await App.DependencyLocator.Get<IGamingNavigationContext>().PushPopupPage(page);
+                await App.DependencyLocator.Get<IGamingNavigationContext>().PushPopupPage((PopupPage)page);
             }, async page =>
             {
-                await App.DependencyLocator.Get<IGamingNavigationContext>().RemovePopupPage(page);
+                await App.DependencyLocator.Get<IGamingNavigationContext>().RemovePopupPage((PopupPage)page);
             }, exception =>
             {
                 App.DependencyLocator.Get<IAnalyticsClient>().LogEmptyCatchException(exception);

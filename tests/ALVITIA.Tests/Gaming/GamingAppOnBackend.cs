@@ -1,11 +1,16 @@
 using System;
 using ALVITIA.Backend;
 using ALVITIA.Gaming;
+using ALVITIA.AccountPlatform.StandIn;
+using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Pools;
 using Xamarin.Forms.Platform.Stub;
 
 namespace ALVITIA.Tests.Gaming
@@ -20,6 +25,11 @@ namespace ALVITIA.Tests.Gaming
         public App App { get; }
         public PageDriver Driver { get; }
 
+        /// <summary>
+        /// What the user types into the sign-in screen; null cancels it.
+        /// </summary>
+        public (string User, string Password)? Credentials { get; set; }
+
         public GamingAppOnBackend()
         {
             // The brand config the platform hands in (the first one given wins in the process).
@@ -30,7 +40,20 @@ namespace ALVITIA.Tests.Gaming
 
             StubPlatform.Init();
             App = StubPlatform.Invoke(() => new App(locator =>
-                locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root))));
+            {
+                // What the platform hands in: the pools part, the device geolocation SDK and the
+                // account platform's sign-in (here it signs in with the credentials the test sets).
+                PoolsApp.InitializeInstance(locator);
+                locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
+                locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
+                {
+                    if (Credentials == null)
+                        return null;
+                    var result = await locator.Get<IAuthenticationModule>().LoginAsync(Credentials.Value.User, Credentials.Value.Password);
+                    return result.Response != null && result.Response.ErrorStatus == null;
+                }));
+                locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
+            }));
             Driver = new PageDriver(App);
         }
 

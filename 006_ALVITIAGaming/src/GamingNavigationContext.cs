@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Inf.Native;
+using ALVITIA.Inf.Native.Extensions;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+
+namespace ALVITIA.Gaming
+{
+    /// <summary>
+    /// The gaming app's navigation: pages are pushed into the current bottom tab's navigation
+    /// (the inner navigation) when the main page is the tabbed page, popups go through the popup
+    /// stack, and the app's own deeplinks (scheme://sb/...) switch the bottom and product tabs.
+    /// </summary>
+    public class GamingNavigationContext : NavigationContext, IGamingNavigationContext
+    {
+        /// <summary>
+        /// The product tab last selected through SetMultiProdTab, and the one before it.
+        /// </summary>
+        private MultiProdTab _multiProdTab = MultiProdTab.Sportsbook;
+        private MultiProdTab _previousMultiProdTab = MultiProdTab.Sportsbook;
+
+        /// <summary>
+        /// The product tab the home page shows.
+        /// </summary>
+        public MultiProdTab CurrentMultiProdTab => _multiProdTab;
+
+        private static TabbedPage Tabs => Application.Current?.MainPage as TabbedPage;
+
+        protected override INavigation Navigation => GetInnerNavigation();
+
+        /// <summary>
+        /// The navigation of the selected bottom tab; the main page's while the tabs are not shown.
+        /// </summary>
+        public INavigation GetInnerNavigation() => Tabs?.CurrentPage?.Navigation ?? Application.Current.MainPage.Navigation;
+
+        public Task PopInnerAsync() => PopAsync(true);
+
+        public Task PopInnerAsync(bool animated) => PopAsync(animated);
+
+        public Task PopToInnerRootAsync() => PopToRootAsync(true);
+
+        public Task PopToInnerRootAsync(bool animated) => PopToRootAsync(animated);
+
+        public Task PushInnerAsync(Page page) => PushAsync(page, true);
+
+        public Task PushInnerAsync(Page page, bool animated) => PushAsync(page, animated);
+
+        /// <summary>
+        /// Gives false without pushing when the page is already on the popup stack.
+        /// </summary>
+        public async Task<bool> PushPopupPage(PopupPage page, bool animated = true)
+        {
+            if (PopupNavigation.Instance.PopupStack.Contains(page))
+            {
+                return false;
+            }
+
+            await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PushAsync(page, animated));
+            OnNavigatedToPopup(page);
+            return true;
+        }
+
+        /// <summary>
+        /// Gives false when the popup stack is empty.
+        /// </summary>
+        public async Task<bool> PopPopupPage(bool animated = true)
+        {
+            if (!PopupNavigation.Instance.PopupStack.AnyAndNotNull())
+            {
+                return false;
+            }
+
+            await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PopAsync(animated));
+            return true;
+        }
+
+        public async Task<bool> PopAllPopupPages(bool animated = true)
+        {
+            if (!PopupNavigation.Instance.PopupStack.AnyAndNotNull())
+            {
+                return false;
+            }
+
+            await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PopAllAsync(animated));
+            return true;
+        }
+
+        public async Task<bool> RemovePopupPage(PopupPage page, bool animated = true)
+        {
+            if (page == null || !PopupNavigation.Instance.PopupStack.Contains(page))
+            {
+                return false;
+            }
+
+            await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.RemovePageAsync(page, animated));
+            return true;
+        }
+
+        /// <summary>
+        /// Selects the bottom tab whose index the type gives, when the tabbed page has it.
+        /// </summary>
+        public void SwitchToTab(BottomTabType index, string context = "", bool scrollToTop = false, List<string> pathComponents = null)
+        {
+            var tabs = Tabs;
+            if (tabs != null && (int)index >= 0 && (int)index < tabs.Children.Count)
+            {
+                tabs.CurrentPage = tabs.Children[(int)index];
+            }
+        }
+
+        /// <summary>
+        /// The product tabs stand on the home page, so the home tab is selected with it.
+        /// </summary>
+        public void SetMultiProdTab(MultiProdTab tab, List<string> pathComponents = null)
+        {
+            _previousMultiProdTab = _multiProdTab;
+            _multiProdTab = tab;
+            SwitchToTab(BottomTabType.Home);
+        }
+
+        public Task PopToPreviousMultiProdTab()
+        {
+            SetMultiProdTab(_previousMultiProdTab);
+            return Task.CompletedTask;
+        }
+
+        public Task OpenDeeplinkAsync(string deeplink, string pageTitle)
+        {
+            HandleDeeplink(deeplink, true, pageTitle);
+            return Task.CompletedTask;
+        }
+
+        public override void OpenDeeplink(string deeplink, string pageTitle = "")
+        {
+            HandleDeeplink(deeplink, true, pageTitle);
+        }
+
+        public void OpenDeeplink(string deeplink, bool shouldRedirectTabs = true, bool shouldPopInnerRoot = true, string pageTitle = "", Dictionary<string, object> trackingProps = null)
+        {
+            HandleDeeplink(deeplink, shouldRedirectTabs, pageTitle, false, shouldPopInnerRoot, "", trackingProps);
+        }
+
+        public void OpenUniversalLink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "")
+        {
+            HandleDeeplink(deeplink, shouldRedirectTabs, pageTitle);
+        }
+
+        /// <summary>
+        /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
+        /// casino product (multi_prod/casino). Web links go to the system.
+        /// </summary>
+        public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false, bool shouldPopInnerRoot = true, string context = "", Dictionary<string, object> trackingProps = null)
+        {
+            if (!Uri.TryCreate(deeplink, UriKind.Absolute, out var uri))
+            {
+                return;
+            }
+
+            if (uri.Host != "sb")
+            {
+                if (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
+                {
+                    Device.OpenUri(uri);
+                }
+                return;
+            }
+
+            var path = uri.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var first = path.FirstOrDefault() ?? "home";
+            if (first == "multi_prod")
+            {
+                var product = path.Skip(1).FirstOrDefault();
+                var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : MultiProdTab.Sportsbook;
+                SetMultiProdTab(tab, path.Skip(2).ToList());
+                return;
+            }
+
+            BottomTabType? bottomTab = first switch
+            {
+                "home" => BottomTabType.Home,
+                "live" => BottomTabType.Live,
+                "promos" => BottomTabType.Promotions,
+                "search" => BottomTabType.Sports,
+                _ => null,
+            };
+            if (bottomTab == null || !shouldRedirectTabs)
+            {
+                return;
+            }
+
+            if (shouldPopInnerRoot && Tabs != null)
+            {
+                PopToInnerRootAsync(false);
+            }
+            SwitchToTab(bottomTab.Value, context, false, path);
+        }
+    }
+}
