@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.SportingEvents.Api.RequestParameters;
 using ALVITIA.SportingEvents.Misc;
 using ALVITIA.SportingEvents.Utilities;
 using ALVITIA.SportingEvents.ViewModels;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Native.ExtensionMethods;
-using ALVITIA.Native.Services;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System;
-using ALVITIA.Gaming.Services;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.TemplateSelectors;
 using Xamarin.Forms;

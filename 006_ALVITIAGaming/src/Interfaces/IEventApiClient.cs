@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Api.AbstractClasses;
 using ALVITIA.Gaming.Api.EventApi;
 using Newtonsoft.Json;
 namespace ALVITIA.Gaming.Interfaces

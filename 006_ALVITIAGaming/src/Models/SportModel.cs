@@ -21,7 +21,7 @@ namespace ALVITIA.Gaming.Models
         
         public List<DisplayGroupInfo.EventGroupInfo> EventGroupInfos { get; set; }
         
-        public SportModel(string name, string displayGroupId, string primaryColor, string secondaryColor, string icon, List<DisplayGroupInfo.EventGroupInfo> eventgroupinfos = null)
+        public SportModel(string name, string displayGroupId, string primaryColor = null, string secondaryColor = null, string icon = null, List<DisplayGroupInfo.EventGroupInfo> eventgroupinfos = null)
         {
             Name = name;
             Icon = icon;

@@ -1,6 +1,8 @@
 // Stand-in for the platform network engine (the Android app's DroidGamingNetworkEngine) on a
 // platform without a native cookie store, such as the host here: plain HTTP clients, cookies kept
-// only in the engine.
+// only in the engine (one jar for all its clients, as the device's cookie store is).
+using System.Net;
+using System.Net.Http;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Api.Enterprise;
 
@@ -12,7 +14,9 @@ namespace ALVITIA.Gaming.Networking
         {
         }
 
-        protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new LocalApiClient(configuration, false);
+        private readonly CookieContainer _jar = new CookieContainer();
+
+        protected override ApiClient CreateApiClient(IApiClientConfiguration configuration) => new LocalApiClient(configuration, false, _jar);
 
         protected override NativeCookie NativeCookieValue => null;
 
@@ -28,15 +32,34 @@ namespace ALVITIA.Gaming.Networking
         {
         }
 
-        private class LocalApiClient : ApiClient
+        private class LocalApiClient : ApiClient, IApiCookieManager
         {
-            public LocalApiClient(IApiClientConfiguration configuration, bool exclusive) : base(configuration, exclusive)
+            [System.ThreadStatic] private static CookieContainer _pendingJar;
+            private readonly CookieContainer _jar;
+
+            // The base constructor creates the HttpClient, so the jar is handed over before it runs.
+            public LocalApiClient(IApiClientConfiguration configuration, bool exclusive, CookieContainer jar) : base(configuration, Stash(exclusive, jar))
             {
+                _jar = jar;
             }
 
-            protected override ApiClient CreateExclusiveClient() => new LocalApiClient(_configuration, true);
+            private static bool Stash(bool exclusive, CookieContainer jar)
+            {
+                _pendingJar = jar;
+                return exclusive;
+            }
 
-            protected override IApiCookieManager CreateCookieManager() => new EmptyCookieManager();
+            protected override HttpClient CreateHttpClient() => new HttpClient(new HttpClientHandler
+            {
+                CookieContainer = _pendingJar,
+                AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate
+            });
+
+            protected override ApiClient CreateExclusiveClient() => new LocalApiClient(_configuration, true, _jar);
+
+            protected override IApiCookieManager CreateCookieManager() => this;
+
+            public string this[string name] => _jar.GetCookies(_configuration.ResolveUri("/"))[name]?.Value;
         }
     }
 }

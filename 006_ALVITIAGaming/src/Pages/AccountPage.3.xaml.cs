@@ -1,10 +1,7 @@
-using ALVITIA.Gaming.GameHelpers;
-using ALVITIA.Gaming.Helpers;
 using ALVITIA.Gaming.Utilities;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Native.Accessibility;
-using ALVITIA.Platform.Services.Localization;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using ALVITIA.Inf.Native.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.Views;
-using ALVITIA.Gaming.DataTemplates;
 using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Gaming.Pages

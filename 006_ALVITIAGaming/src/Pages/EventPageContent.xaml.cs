@@ -2,7 +2,6 @@ using ALVITIA.Gaming.BettingWidgets;
 using ALVITIA.Gaming.Models;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native;
-using ALVITIA.Native.Animations;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models;
 using ALVITIA.Native.Utilities.Features;

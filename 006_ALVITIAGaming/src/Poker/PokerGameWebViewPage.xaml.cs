@@ -4,6 +4,7 @@ using System.Reflection;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
 
 namespace ALVITIA.Gaming.Poker
 {

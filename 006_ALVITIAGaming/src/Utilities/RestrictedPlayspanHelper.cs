@@ -1,5 +1,4 @@
 using ALVITIA.Identity.PlaySpans;
-using ALVITIA.Identity.PlaySpans.Models;
 using ALVITIA.Identity.PlaySpans.Tracking;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Arena;

@@ -15,7 +15,6 @@ using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Native.Utilities.StyleResourceDictionary;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Sportsbook.Location.Pages;
 using ALVITIA.Sportsbook.Location.ViewModels;

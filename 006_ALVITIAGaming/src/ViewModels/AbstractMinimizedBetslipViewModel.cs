@@ -1,8 +1,4 @@
 using System.ComponentModel;
-using ALVITIA.Betting.Mappers.Enums;
-using ALVITIA.Betting.Mappers.Models;
-using ALVITIA.Betting.Selection.Enums;
-using ALVITIA.Betting.Selection.Models;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.ViewModels;

@@ -1,6 +1,5 @@
 #nullable enable
 using ALVITIA.Gaming.Api.BonusOffers;
-using ALVITIA.Gaming.Api.FavoritesApi;
 using ALVITIA.Gaming.Coordinators;
 using ALVITIA.Gaming.Formatters;
 using ALVITIA.Gaming.Interfaces;

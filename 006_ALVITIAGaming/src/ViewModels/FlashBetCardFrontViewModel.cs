@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Gaming.ViewModels.FlashBet;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.ViewModels.FlashBet;

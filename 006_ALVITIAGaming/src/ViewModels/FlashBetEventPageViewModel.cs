@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Betting.ViewModels.Casino;
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.Networking.Models.FlashBet;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Gaming.Utilities;
-using ALVITIA.Gaming.ViewModels.FlashBet;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities.Features;
-using ALVITIA.Native.Utilities.IO;
 using ALVITIA.Native.ViewModels.FlashBet;
 using ALVITIA.Native.ViewModels.Sportsbook;
 using Xamarin.Forms;

@@ -10,7 +10,6 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Gaming.Networking;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Helpers;
 using ALVITIA.Gaming.Utilities;
 using ALVITIA.Native.Utilities;
 

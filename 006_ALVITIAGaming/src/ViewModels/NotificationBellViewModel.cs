@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using ALVITIA.Gaming.Api.NotificationsApi;
-using ALVITIA.Gaming.Extensions;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.CommonViews;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Resources;
 using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms;
 

@@ -20,9 +20,7 @@ using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Misc;
 using ContractOutcome = ALVITIA.Native.Api.Bookie.Contracts.Outcome;
 using ALVITIA.Gaming.Interfaces;
-using ALVITIA.Storybook.ViewModels;
 using System.ComponentModel.Design;
-using ALVITIA.Native.ServiceLocationExtensions;
 
 namespace ALVITIA.Gaming.ViewModels
 {

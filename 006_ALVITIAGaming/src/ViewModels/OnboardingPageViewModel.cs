@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Gaming.Interfaces.Odds;
 using ALVITIA.Gaming.Flows;
 
 namespace ALVITIA.Gaming.ViewModels

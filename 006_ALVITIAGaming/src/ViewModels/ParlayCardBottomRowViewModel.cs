@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.SportingEvents.ViewModels;
 
 namespace ALVITIA.Gaming.ViewModels

@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.SportingEvents.ViewModels;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using ALVITIA.Inf.Native.ViewModels;
 using System;
 using ALVITIA.Native.Tabs;
-using ALVITIA.Native.Arena.Search;
 using ALVITIA.Native.ViewModels.EventPage;
 using ALVITIA.Native.Interfaces;
 

@@ -7,7 +7,6 @@ using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.EventPage;
-using ALVITIA.Native.ViewModels.Promotions;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.ViewModels

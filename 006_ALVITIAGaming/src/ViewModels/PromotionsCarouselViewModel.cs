@@ -9,8 +9,6 @@ using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.ViewModels.EventPage;
-using ALVITIA.Native.ViewModels.Promotions;
-using ALVITIA.Native.ViewModels.TopBar;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 

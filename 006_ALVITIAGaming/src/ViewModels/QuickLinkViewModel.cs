@@ -6,6 +6,7 @@ using ALVITIA.Gaming.Models;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Arena.Iconography;
+using QuickLink = ALVITIA.Gaming.Api.QuickLink.QuickLink;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Utilities.Features;

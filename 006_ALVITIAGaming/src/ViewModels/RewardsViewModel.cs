@@ -1,6 +1,5 @@
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Gaming.ViewModels.WebView;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Interfaces;
@@ -9,7 +8,6 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Native.ViewModels.Promotions;
 using System;
 using System.Collections;
 using System.Collections.Generic;

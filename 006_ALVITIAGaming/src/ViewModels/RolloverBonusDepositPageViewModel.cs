@@ -1,8 +1,5 @@
-using ALVITIA.Gaming.Api.Auth;
 using ALVITIA.Gaming.Api.BonusOffers;
 using ALVITIA.Gaming.Api.MissionsApi;
-using ALVITIA.Gaming.ViewModels.Cms;
-using ALVITIA.Inf.Native.ServiceLocator.Attributes;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using System;

@@ -20,7 +20,6 @@ using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Gaming.ViewModels.Favorites;
 using ALVITIA.Gaming.Extensions;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native;

@@ -9,7 +9,6 @@ using ALVITIA.Native.Models.MerchandizingWidget;
 using ALVITIA.Native.ViewModels;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.Api.BetOffers.Contracts;
-using ALVITIA.Gaming.Networking.Api.EventGroupIndex.Contracts;
 
 namespace ALVITIA.Gaming.ViewModels
 {

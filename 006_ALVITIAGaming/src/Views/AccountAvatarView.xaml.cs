@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using ALVITIA.Gaming.Xit;
 using ALVITIA.Gaming.Xit.Models;
 using ALVITIA.Native.Accessibility;
-using ALVITIA.Native.Api.Identification;
 using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,6 @@
 using System;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Gaming.Models;
-using ALVITIA.Gaming.Models.Native;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ALVITIA.Gaming.ViewModels.CasinoCrossSell;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
 

@@ -3,11 +3,7 @@ using ALVITIA.Gaming.BettingWidgets;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Gaming.ViewModels;
 using Xamarin.Forms;
-using ALVITIA.Service;
-using ALVITIA.Service.Container;
-using ALVITIA.Native.Animations;
 using StorybookXamarin;
-using ALVITIA.Native.Font;
 
 namespace ALVITIA.Gaming.Views
 {

@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.Api;
-using ALVITIA.Gaming.Engagement;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Inf.Native.Misc;

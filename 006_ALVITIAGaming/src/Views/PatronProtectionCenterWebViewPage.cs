@@ -4,7 +4,6 @@ using System.Linq;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.WebViewIntegration;
-using ALVITIA.Native.DataContracts;
 using ALVITIA.Native.Interfaces;
 using Newtonsoft.Json;
 using Xamarin.Forms;

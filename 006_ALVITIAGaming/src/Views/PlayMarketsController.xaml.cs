@@ -1,15 +1,11 @@
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Constants;
 using ALVITIA.Native.Enums;
-using ALVITIA.Native.Helpers;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Rectangles;
 using System;
 using System.ComponentModel;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Interfaces;
 using Xamarin.Forms;
-using ALVITIA.Inf.Native.Helpers.AdaptableLabel;
 
 namespace ALVITIA.Gaming.Views
 {

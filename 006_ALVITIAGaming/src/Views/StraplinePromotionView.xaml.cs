@@ -1,8 +1,5 @@
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Constants;
 using ALVITIA.Native.Enums;
-using ALVITIA.Native.Helpers;
-using ALVITIA.Native.Rectangles;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Views

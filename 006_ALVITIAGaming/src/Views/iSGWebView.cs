@@ -1,4 +1,3 @@
-using ALVITIA.Inf.WebViewIntegration.CrossPlatform;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.ViewModels;
 using Newtonsoft.Json;

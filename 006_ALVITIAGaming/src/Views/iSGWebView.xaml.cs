@@ -9,7 +9,6 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ALVITIA.Foundation.Misc;
 using System.DKExtensions;
 
 namespace ALVITIA.Gaming.Views

@@ -5,7 +5,6 @@ using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Native.Utilities.Extensions;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.Extensions.Caching.Memory;
 using System;

@@ -1,10 +1,7 @@
 using System;
 using ALVITIA.Gaming.DataStructures;
-using ALVITIA.Gaming.Sportsbook.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models;
-using ALVITIA.Native.Util;
-using ALVITIA.SportingEvents.Interfaces;
 using ALVITIA.SportingEvents.Models;
 using Microsoft.Extensions.Logging;
 using Xamarin.Forms;

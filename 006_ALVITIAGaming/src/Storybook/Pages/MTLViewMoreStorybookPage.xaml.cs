@@ -1,25 +1,11 @@
 using ALVITIA.Gaming.Views;
-using ALVITIA.Ioc;
-using ALVITIA.Native.Activity;
 
 using ALVITIA.Native.Arena.Loading;
 using ALVITIA.Gaming.Storybook.ViewModels;
-using ALVITIA.Native.Arena.Clock;
-using ALVITIA.Gaming.Views.Flex;
-using ALVITIA.Gaming.Views.Flex.HeaderViews;
-using ALVITIA.Gaming.Views.Flex.PeripheralViews;
-using ALVITIA.Localization;
 using ALVITIA.Gaming.Views.Spaces;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
-using ALVITIA.Native.Arena.Footer;
-using ALVITIA.Platform;
-using ALVITIA.Gaming.Views.Flex.FooterViews;
-using ALVITIA.Gaming.Views.Packages;
 using FendeFen.EventTracker;
-using ALVITIA.Native.Influencer;
-using ALVITIA.Gaming.DataStructures.Extensions;
-using ALVITIA.Gaming.Storybook.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

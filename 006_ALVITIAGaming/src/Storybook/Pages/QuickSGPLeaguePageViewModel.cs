@@ -5,7 +5,6 @@ using ALVITIA.Betting.Api.SameGameParlay.PrePacks;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Misc.SameGameParlayPrePacks;
 using ALVITIA.Betting.Models;
-using ALVITIA.Betting.ViewModels.Clubhouse;
 using ALVITIA.Gaming.Misc;
 using ALVITIA.Gaming.Models.PrePacks;
 using ALVITIA.Gaming.ViewModels;

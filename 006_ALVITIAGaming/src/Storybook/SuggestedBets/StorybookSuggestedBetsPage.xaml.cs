@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.ViewModels.SuggestedBets.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

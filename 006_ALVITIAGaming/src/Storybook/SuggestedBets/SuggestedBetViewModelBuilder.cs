@@ -1,6 +1,3 @@
-using ALVITIA.Gaming.Storybook.Infrastructure;
-using ALVITIA.Gaming.Storybook.SuggestedBets.ViewModels;
-using ALVITIA.Gaming.ViewModels.SuggestedBets;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Storybook.SuggestedBets

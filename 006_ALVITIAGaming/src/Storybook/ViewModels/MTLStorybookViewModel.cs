@@ -6,7 +6,6 @@ using ALVITIA.Gaming.Api.BetOfferApi;
 using ALVITIA.Gaming.Builders;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Models;
-using ALVITIA.Gaming.Storybook.Infrastructure;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;

@@ -9,7 +9,6 @@ using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Models.PrePacks;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.ViewModels.PrePack;
-using ALVITIA.Gaming.ViewModels.SuggestedBets;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.Promotions.Contracts;

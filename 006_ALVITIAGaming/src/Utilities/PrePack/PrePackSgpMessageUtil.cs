@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Api.SameGameParlay.PrePacks;
-using ALVITIA.Betting.Models.OutcomeModel;
+using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Misc.SameGameParlayPrePacks;
 using ALVITIA.Gaming.BettingWidgets;

@@ -8,7 +8,6 @@ using ALVITIA.Betting;
 using ALVITIA.Betting.Api.KambiPlayerApi.Contracts;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
-using ALVITIA.Betting.Models.BetSlip.ProgressiveParlay;
 using ALVITIA.Betting.Pages;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.ViewModels;

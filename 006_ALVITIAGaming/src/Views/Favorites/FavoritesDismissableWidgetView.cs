@@ -1,7 +1,5 @@
-using ALVITIA.Gaming.ViewModels.Favorites;
 using FendeFen.EventTracker.Xamarin;
 using System;
-using ALVITIA.Inf.Native.Kernels;
 using ALVITIA.Native.Effects;
 using Newtonsoft.Json;
 using Xamarin.Forms;

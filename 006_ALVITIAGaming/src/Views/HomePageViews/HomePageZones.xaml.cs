@@ -1,9 +1,6 @@
-using ALVITIA.Gaming.Enums;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Gaming.ViewModels.Sportsbook;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Inf.Native.Utils;
 using ALVITIA.Native.Effects;
 using ALVITIA.Native.Tabs;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.ViewModels.SameGameParlay;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using ALVITIA.Native.Arena;
-using ALVITIA.Gaming.Xit.ViewModels;
 using System;
 using System.Collections.Specialized;
 

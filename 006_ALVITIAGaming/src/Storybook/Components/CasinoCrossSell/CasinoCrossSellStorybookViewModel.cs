@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Input;
 using ALVITIA.Casino.Models.Games;
-using ALVITIA.Gaming.ViewModels.Clubhouse;
-using ALVITIA.Gaming.ViewModels.CasinoCrossSell;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native;
 using Xamarin.Forms;
