@@ -10,7 +10,6 @@ using ALVITIA.AccountPlatform.StandIn;
 using ALVITIA.Backend;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
-using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Pools;
 using Xamarin.Forms;
@@ -151,7 +150,7 @@ namespace ALVITIA.Host
                 var login = Environment.GetEnvironmentVariable("ALVITIA_LOGIN")?.Split(':', 2);
                 if (login == null || login.Length != 2)
                     return null;
-                var result = await locator.Get<IAuthenticationModule>().LoginAsync(login[0], login[1]);
+                var result = await locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync(login[0], login[1]);
                 return result.Response != null && result.Response.ErrorStatus == null;
             }));
         }
