@@ -223,6 +223,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IUserSessionModule, UserSessionModule>();
             dependencyLocator.RegisterSingle<Utilities.SiteMaintenanceBanner.ISiteMaintenanceBannerModule, Utilities.SiteMaintenanceBanner.SiteMaintenanceBannerModule>();
 
+            dependencyLocator.RegisterSingle<ISportsModule, SportsModule>();
             dependencyLocator.RegisterSingle<ITeamLogoService, TeamLogoService>();
             dependencyLocator.RegisterSingle<INetworkErrorAlertKPITracker, NetworkErrorAlertKpiTracker>();
             dependencyLocator.RegisterSingle<IBettingFeatureManagerHelper, BettingFeatureManagerHelper>();
