@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Services;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Api.Bookie;
 using ALVITIA.Betting.Api;

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay;
 using Device = Xamarin.Forms.Device;
-using ALVITIA.Betting.Views.BetSlip.SameGameParlay;
 
 namespace ALVITIA.Betting.Actions
 {

@@ -1,5 +1,4 @@
 using ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay;
-using ALVITIA.Betting.Views.BetSlip.SameGameParlay;
 using Xamarin.Forms;
 
 namespace ALVITIA.Betting.Actions

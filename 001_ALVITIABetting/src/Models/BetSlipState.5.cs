@@ -1,6 +1,5 @@
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Constants;
-using ALVITIA.Betting.Messages;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.ViewModels;
@@ -8,9 +7,7 @@ using ALVITIA.Betting.Views;
 using ALVITIA.Foundation;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native.Models.MerchandizingWidget;
-using ALVITIA.Native.ProcessorModels;
 using ALVITIA.Native.Utilities.Features;
-using ALVITIA.SportingEvents.Model;
 using Microsoft.AppCenter.Analytics;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Betting.Api.ApiModels;
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.ViewModels;

@@ -4,7 +4,6 @@ using System.Linq;
 using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
-using ALVITIA.Betting.ViewModels.Interfaces.BetSlip;
 
 namespace ALVITIA.Betting.Models
 {

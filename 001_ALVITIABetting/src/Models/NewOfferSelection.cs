@@ -2,7 +2,6 @@ using ALVITIA.Betting.Api.SameGameParlay;
 using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.Interfaces;
-using ALVITIA.Betting.ViewModels.Interfaces.BetSlip;
 using System;
 using ALVITIA.Betting.Models;
 

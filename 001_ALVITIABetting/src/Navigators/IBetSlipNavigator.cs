@@ -1,7 +1,6 @@
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
-using ALVITIA.Inf.Modularity;
 using ALVITIA.Inf.Native.ServiceLocator;
 using System.Collections.Generic;
 using System.Threading;

@@ -6,11 +6,9 @@ namespace ALVITIA.Betting.Pages
     using ALVITIA.Betting.Api.Enterprise;
     using ALVITIA.Betting.Api.Wager;
     using ALVITIA.Betting.ViewModels;
-    using ALVITIA.Foundation.Extensions;
     using ALVITIA.Ident.Native.Authentication;
     using ALVITIA.Inf.Native.Interfaces;
     using ALVITIA.Inf.Native.Networking;
-    using ALVITIA.Inf.WebViewIntegration.Api.EpassPopup;
     using FendeFen.EventTracker;
     using ALVITIA.Native.Interfaces;
     using ALVITIA.Native.Views;

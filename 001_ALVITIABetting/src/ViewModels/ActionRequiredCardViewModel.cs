@@ -3,7 +3,6 @@ using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.Models;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native.Extensions;
-using ALVITIA.Native.Resources;
 using ALVITIA.SportingEvents.Utilities;
 using Newtonsoft.Json;
 using System;

@@ -1,4 +1,3 @@
-using ALVITIA.SportingEvents.Interfaces;
 
 namespace ALVITIA.Betting.ViewModels
 {

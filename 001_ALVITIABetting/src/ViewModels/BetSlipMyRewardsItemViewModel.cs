@@ -6,7 +6,6 @@ using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Extensions;
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Native.Constants;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;

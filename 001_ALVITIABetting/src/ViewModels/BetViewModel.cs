@@ -9,10 +9,8 @@ using ALVITIA.Inf.Native.Helpers;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Interfaces.VOs;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using Xamarin.Forms;
-using ALVITIA.Sgb.SportsView.Native.Resources.Strings;
 
 namespace ALVITIA.Betting.ViewModels
 {

@@ -14,7 +14,6 @@ using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Betting.Api.Wager;
-using ALVITIA.Inf.Native.Utilities.TimeProvider;
 using ALVITIA.Ident.Native.Authentication;
 using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using ALVITIA.Inf.Native.Extensions;
@@ -27,6 +26,7 @@ using System.Net;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using ALVITIA.Betting.Api.Enterprise;
 using ALVITIA.Native.Utilities.Features;
+using System.Collections.ObjectModel;
 
 namespace ALVITIA.Betting.ViewModels
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Native.Tabs;
+using System.Collections.ObjectModel;
 
 namespace ALVITIA.Betting.ViewModels
 {

@@ -12,24 +12,14 @@ using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Services;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Networking.HandlerIoc;
-using ALVITIA.Inf.Native.Services;
-using ALVITIA.Inf.Native.Services.Dispatcher;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Location;
 using PlatformUtilities = ALVITIA.Platform.PlatformUtilities;
-using ALVITIA.Inf.Native.Helpers.Infrastructure.GateProviders;
-using ALVITIA.Ident.Native.Ageverification;
 
 using ALVITIA.Inf.Native.Networking;
 
-using ALVITIA.Wallets.WalletSDK.Authentication;
 
-using ALVITIA.Wallets.WalletSDK.Constants;
 
-using ALVITIA.Wallets.WalletSDK.GatesUtil;
 
-using ALVITIA.Wallets.WalletSDK.Gates;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 
 using ALVITIA.Wallets.WalletSDK.Models;
@@ -38,7 +28,6 @@ using ALVITIA.Gaming.ProductConfig;
 
 
 
-using ALVITIA.Inf.Native.Analytics;
 
 
 using Xamarin.Forms;

@@ -3,7 +3,6 @@ using System.Linq;
 using ALVITIA.Betting.Constants;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Utilities;
-using ALVITIA.Native.Api.Offers.OddsCommon;
 
 namespace ALVITIA.Betting.ViewModels
 {

@@ -2,26 +2,19 @@ using System;
 using Xamarin.Forms;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Betting.Models;
-using ALVITIA.Foundation.Api.Profile.Contracts;
 using ALVITIA.Native;
 using ALVITIA.Betting.Misc;
-using ALVITIA.Wallets.WalletSDK.Helpers;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using ALVITIA.Wallets.WalletSDK.ViewModels;
-using ALVITIA.Betting.Api.PromotionalCode;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.Api.Wager.Contracts;
-using ALVITIA.Inf.Services;
 using ALVITIA.Betting.Api.Wager;
-using ALVITIA.Betting.Api.ResponsibleGaming;
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Inf.Native.GeoLocation.Helpers;
-using ALVITIA.Betting.Api.ResponsibleGaming.Contracts;
 using ALVITIA.Inf.Native.Utilities;
 
 namespace ALVITIA.Betting.ViewModels

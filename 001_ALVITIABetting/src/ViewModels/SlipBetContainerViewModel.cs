@@ -1,19 +1,13 @@
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Bookie.Contracts;
 using ALVITIA.Betting.Models;
-using ALVITIA.Betting.ViewModels.Slip.Live;
-using ALVITIA.Betting.ViewModels.Slip.Prematch;
 using ALVITIA.Betting.Utilities;
-using ALVITIA.Betting.Utilities.Telemetry.Enums;
-using ALVITIA.Gaming.Networking.Api.Implementation;
 using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms;
 using ALVITIA.Inf.Native.ViewModels;
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Gaming.Networking.Enums;
 using FendeFen.EventTracker.Xamarin.Constants;
-using ALVITIA.FeatureManagement;
 
 namespace ALVITIA.Betting.ViewModels
 {

@@ -1,8 +1,6 @@
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Services;
-using ALVITIA.Inf.Native.DependencyInjection;
-using ALVITIA.Inf.Native.Localisation;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;

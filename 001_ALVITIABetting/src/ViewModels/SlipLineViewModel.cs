@@ -1,7 +1,6 @@
 using ALVITIA.Betting.Extensions;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Utilities;
-using ALVITIA.Inf.Native.Localisation;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;

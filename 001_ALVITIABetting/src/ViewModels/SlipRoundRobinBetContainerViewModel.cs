@@ -5,7 +5,6 @@ using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.Extensions;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Utilities;
-using ALVITIA.Utilities;
 using Xamarin.Forms;
 
 

@@ -1,8 +1,6 @@
 using ALVITIA.Betting.Analytics;
 using ALVITIA.Betting.Models;
-using ALVITIA.Betting.Repositories;
 using ALVITIA.SportingEvents.Utilities;
-using ALVITIA.Utilities;
 using PropertyChanged;
 using System.Collections.Generic;
 

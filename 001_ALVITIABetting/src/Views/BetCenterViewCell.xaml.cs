@@ -1,6 +1,5 @@
 using System;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Foundation.Logging;
 using ALVITIA.Inf.Native.Utilities;
 
 using Xamarin.Essentials;

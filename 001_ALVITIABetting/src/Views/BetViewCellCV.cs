@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Native.ViewExtensions;
-using ALVITIA.Betting.BetslipBindables;
 namespace ALVITIA.Betting.Views
 {
     /// <summary>

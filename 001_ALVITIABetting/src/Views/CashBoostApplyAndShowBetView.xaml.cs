@@ -5,8 +5,6 @@ using System.Linq;
 using ALVITIA.Betting.Models;
 using ALVITIA.Native;
 using ALVITIA.Betting.Api.Wager.Contracts;
-using ALVITIA.Betting.Api.WagerApi;
-using ALVITIA.Betting.BetslipBindables;
 using System.Collections.Generic;
 using ALVITIA.Native.Arena;
 using Xamarin.CommunityToolkit.UI.Views;

@@ -1,6 +1,5 @@
 using ALVITIA.Betting.Models;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Platform;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,10 +1,6 @@
 using ALVITIA.Betting.Models;
-using ALVITIA.Betting.Native;
-using ALVITIA.Betting.Native.Interfaces;
-using ALVITIA.Gaming.Networking.Models.BetSlip;
 using ALVITIA.Native.Extensions;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Models.BetSlip.DragToSort;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,9 +1,5 @@
-using ALVITIA.Betting.ApiData.Models;
 using ALVITIA.Betting.Models;
-using ALVITIA.Betting.Native;
 using ALVITIA.Foundation;
-using ALVITIA.Gaming.Networking.Models.BetSlip;
-using ALVITIA.Native.MarketingHubs.Interfaces;
 using ALVITIA.Native.Models;
 using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms;

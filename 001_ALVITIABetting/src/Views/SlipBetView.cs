@@ -2,7 +2,6 @@ using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
 using ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay;
 using ALVITIA.Betting.Views.BetSlip.ProgressiveParlay;
-using ALVITIA.Betting.Views.BetSlip.SameGameParlay;
 using ALVITIA.Native.Accessibility;
 using Xamarin.Forms;
 

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.ViewExtensions;
-using ALVITIA.Platform.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

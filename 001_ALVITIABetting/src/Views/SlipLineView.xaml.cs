@@ -1,6 +1,5 @@
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Gaming.ProductConfig.Support;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ALVITIA.Inf.Native.Helpers;

@@ -3,7 +3,6 @@ using ALVITIA.Betting.Api.Bookie.Contracts;
 using static ALVITIA.Betting.Api.PusherClient.CashoutPusherClient;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.Networking.Users;
 using ALVITIA.Ident.Native.Authentication;
 using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 using ALVITIA.Inf.Native.Api;
@@ -20,6 +19,7 @@ using System.Net.Http;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using ALVITIA.Inf.Native.Interfaces;
 
 namespace ALVITIA.Betting.Api.Bookie
 {

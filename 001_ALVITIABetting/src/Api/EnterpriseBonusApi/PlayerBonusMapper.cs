@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ALVITIA.Betting.Api.Bookie;
-using ALVITIA.Betting.Api.Wallet;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Native.Utilities;
 

@@ -1,6 +1,7 @@
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native.Api.Promotions.Contracts;
 using System;
+using ALVITIA.Native.EventPageV2;
 
 namespace ALVITIA.Betting.EventDetails.Promotion
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
+using ALVITIA.Native.EventPageV2;
 
 namespace  ALVITIA.Betting.EventDetails.Promotion
 {

@@ -4,6 +4,7 @@ using ALVITIA.Betting.EventDetails.Model;
 using ALVITIA.Betting.EventDetails.Promotion;
 using ALVITIA.Foundation.Core;
 using Xamarin.Forms;
+using ALVITIA.Native.EventPageV2;
 
 namespace ALVITIA.Betting.EventDetails.ViewModels
 {

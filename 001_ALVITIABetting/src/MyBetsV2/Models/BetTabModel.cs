@@ -19,6 +19,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms.Internals;
+using System.Collections.ObjectModel;
 using IMyBetsService = ALVITIA.Betting.MyBetsV2.Services.IMyBetsService;
 
 namespace ALVITIA.Betting.MyBetsV2.Models

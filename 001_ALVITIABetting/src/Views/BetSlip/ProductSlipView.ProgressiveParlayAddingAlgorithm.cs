@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Betting.Models.BetCalculation;
-using ALVITIA.Betting.Models.BetConfirmation;
-using ALVITIA.Betting.Models.BetSlip.ProgressiveParlay;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Platform.Logging;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -2,7 +2,6 @@ using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Betting.ViewModels.Keyboard;
 using System;
 using System.Collections.Generic;
 using System.Linq;

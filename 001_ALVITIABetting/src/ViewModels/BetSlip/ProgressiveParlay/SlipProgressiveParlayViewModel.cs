@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using ALVITIA.Betting.Api.Core.RachaKit.Widgets;
 using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Utilities;

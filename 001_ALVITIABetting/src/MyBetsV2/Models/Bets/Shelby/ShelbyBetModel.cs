@@ -8,7 +8,6 @@ using ALVITIA.Betting.MyBetsV2.Models.Analytics;
 using ALVITIA.Betting.MyBetsV2.Models.CashOut;
 using ALVITIA.Betting.MyBetsV2.Providers;
 using ALVITIA.Betting.MyBetsV2.Services;
-using ALVITIA.Betting.MyBetsV2.Utilities;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Foundation;
 using ALVITIA.Foundation.Core;
@@ -16,7 +15,6 @@ using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Logger;
 using ALVITIA.Native.Extensions;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
-using ALVITIA.Native.ViewModels.Utilities;
 using Xamarin.Forms.Internals;
 
 namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
