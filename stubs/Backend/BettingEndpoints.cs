@@ -27,17 +27,102 @@ namespace ALVITIA.Backend
 
         private int _nextWagerId = 5000;
 
+        /// <summary>Same game parlay pre-packs offered for each event id.</summary>
+        public Dictionary<string, List<JObject>> PrePacks { get; } = new Dictionary<string, List<JObject>>();
+
         [Routes]
         private void BettingRoutes()
         {
             Map("POST", "/api/wager/v1/placebets", req => PlaceWager(req.JsonObject()));
             Map("POST", "/api/wager/v1/calculatebets", req => CalculateWager(req.JsonObject()));
+            Map("POST", "/api/wager/v1/calculatebets/sgpx", req => CalculateWager(req.JsonObject()));
             Map("GET", "/api/wager/v1/purchases", req =>
             {
                 var ids = (req.Query("ids") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 var found = ids.Where(WagerPurchases.ContainsKey).Select(id => WagerPurchases[id]).ToList();
                 return BackendResponse.Ok(new JObject { ["purchases"] = new JArray(found) });
             });
+            Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
+            Map("GET", "/sportsdata/v2/stream/prepacks", req => PrePackStream(req.Query("eventId"), req.Query("inGameState")));
+        }
+
+        /// <summary>
+        /// The bet history of the placed purchases, newest first, in the shape of the betting
+        /// part's Shelby contracts. Nothing here settles, so every placed bet is open: the open
+        /// filters ("all", "unsettled", "cashout") list them and the settled ones list none.
+        /// </summary>
+        private BackendResponse BetHistory(JObject request)
+        {
+            var status = (string)request.SelectToken("filter.status") ?? "all";
+            var count = (int?)request.SelectToken("pagination.count") ?? 50;
+            var fromDate = (DateTime?)request.SelectToken("pagination.fromDate");
+            var toDate = (DateTime?)request.SelectToken("pagination.toDate");
+            var open = status == "all" || status == "unsettled" || status == "cashout";
+            var bets = WagerPurchases.Values
+                .SelectMany(purchase => purchase["bets"].OfType<JObject>())
+                .Where(bet => open)
+                .Where(bet => (fromDate == null || (DateTime)bet["placementDate"] >= fromDate)
+                              && (toDate == null || (DateTime)bet["placementDate"] < toDate))
+                .OrderByDescending(bet => (DateTime)bet["placementDate"])
+                .ToList();
+            var page = bets.Take(count).ToList();
+            return BackendResponse.Ok(new JObject
+            {
+                ["bets"] = new JArray(page.Select(bet => new JObject
+                {
+                    ["betId"] = bet["betId"],
+                    ["receiptId"] = bet["purchaseId"],
+                    ["type"] = (string)bet["type"] == "Combo" ? "Parlay" : bet["type"],
+                    ["status"] = "Open",
+                    ["settlementStatus"] = "Open",
+                    ["numberOfBets"] = 1,
+                    ["numberOfSelections"] = ((JArray)bet["selections"]).Count,
+                    ["displayOdds"] = bet["displayOdds"],
+                    ["currency"] = "USD",
+                    ["placementDate"] = bet["placementDate"],
+                    ["stake"] = bet["stake"],
+                    ["potentialReturns"] = bet["potentialReturns"],
+                    ["selections"] = new JArray(bet["selections"].OfType<JObject>().Select(s => new JObject
+                    {
+                        ["selectionId"] = s["id"],
+                        ["status"] = "Open",
+                        ["settlementStatus"] = "Open",
+                        ["displayOdds"] = American((decimal)s["trueOdds"]),
+                    })),
+                })),
+                ["events"] = new JObject(),
+                ["nextToDate"] = bets.Count > page.Count ? page.Last()["placementDate"] : null,
+            });
+        }
+
+        /// <summary>
+        /// The pre-pack stream of an event as server-sent events: a snapshot of the event's
+        /// pre-packs (live ones only for "Live", pre-match ones only for "PreLive"), then the stream
+        /// ends.
+        /// </summary>
+        private BackendResponse PrePackStream(string eventId, string inGameState)
+        {
+            var prePacks = (eventId != null && PrePacks.TryGetValue(eventId, out var list) ? list : new List<JObject>())
+                .Where(p => inGameState == "Live" ? (bool?)p["isLive"] == true
+                    : inGameState == "PreLive" ? (bool?)p["isLive"] != true : true);
+            var snapshot = new JObject
+            {
+                ["data"] = new JObject
+                {
+                    ["add"] = new JObject
+                    {
+                        ["events"] = new JArray(new JObject { ["id"] = eventId }),
+                        ["prePacks"] = new JArray(prePacks),
+                    },
+                },
+            };
+            var response = new BackendResponse
+            {
+                Body = ": stream of " + eventId + "\n\nevent: ping\ndata: {}\n\nevent: snapshot\ndata: "
+                    + snapshot.ToString(Newtonsoft.Json.Formatting.None) + "\n\n",
+            };
+            response.Headers["Cache-Control"] = "no-cache";
+            return response;
         }
 
         private static decimal Combined(IEnumerable<decimal> odds) => odds.Aggregate(1m, (a, b) => a * b);
@@ -98,7 +183,7 @@ namespace ALVITIA.Backend
                 {
                     ["purchaseId"] = purchaseId,
                     ["betId"] = (_nextWagerId++).ToString(CultureInfo.InvariantCulture),
-                    ["type"] = (string)bet["type"] ?? (ids.Count > 1 ? "Parlay" : "Single"),
+                    ["type"] = (string)bet["type"] ?? (ids.Count > 1 ? "Combo" : "Single"),
                     ["stake"] = stake,
                     ["trueOdds"] = odds,
                     ["displayOdds"] = American(odds),
@@ -122,39 +207,44 @@ namespace ALVITIA.Backend
             return BackendResponse.Ok(purchase);
         }
 
+        /// <summary>
+        /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
+        /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), and one
+        /// "Combo" over everything once there are two or more legs (picks and groups). A group with
+        /// a closed pick gets no bet, and neither does the combo.
+        /// </summary>
         private BackendResponse CalculateWager(JObject request)
         {
             var ids = (request["selections"] as JArray ?? new JArray()).OfType<JObject>().Select(s => (string)s["id"]).ToList();
-            var open = ids.Where(id => id != null && WagerOffers.ContainsKey(id)).ToList();
-            var bets = new JArray(open.Select(id => new JObject
+            var groups = (request["selectionsForYourBet"] as JArray ?? new JArray()).OfType<JObject>()
+                .GroupBy(s => (long?)s["yourBetGroup"] ?? 0)
+                .Select(g => g.Select(s => (string)s["id"]).ToList())
+                .ToList();
+            bool IsOpen(string id) => id != null && WagerOffers.ContainsKey(id);
+            JObject Priced(string type, List<string> legs) => new JObject
             {
-                ["type"] = "Single",
-                ["trueOdds"] = WagerOffers[id],
-                ["displayOdds"] = American(WagerOffers[id]),
+                ["type"] = type,
+                ["trueOdds"] = Combined(legs.Select(id => WagerOffers[id])),
+                ["displayOdds"] = American(Combined(legs.Select(id => WagerOffers[id]))),
                 ["numberOfBets"] = 1,
-                ["selectionsMapped"] = new JArray(new JObject { ["id"] = id }),
-            }));
-            if (open.Count > 1)
-            {
-                var odds = Combined(open.Select(id => WagerOffers[id]));
-                bets.Add(new JObject
-                {
-                    ["type"] = "Parlay",
-                    ["trueOdds"] = odds,
-                    ["displayOdds"] = American(odds),
-                    ["numberOfBets"] = 1,
-                    ["selectionsMapped"] = new JArray(open.Select(id => new JObject { ["id"] = id })),
-                });
-            }
+                ["selectionsMapped"] = new JArray(legs.Select(id => new JObject { ["id"] = id })),
+            };
+
+            var open = ids.Where(IsOpen).ToList();
+            var bets = new JArray(open.Select(id => Priced("Single", new List<string> { id })));
+            foreach (var group in groups.Where(g => g.All(IsOpen)))
+                bets.Add(Priced("YourBet", group));
+            if (ids.Count + groups.Count > 1 && open.Count == ids.Count && groups.All(g => g.All(IsOpen)))
+                bets.Add(Priced("Combo", ids.Concat(groups.SelectMany(g => g)).ToList()));
             return BackendResponse.Ok(new JObject
             {
                 ["id"] = Guid.NewGuid().ToString("N"),
                 ["bets"] = bets,
-                ["selections"] = new JArray(ids.Select(id => new JObject
+                ["selections"] = new JArray(ids.Concat(groups.SelectMany(g => g)).Select(id => new JObject
                 {
                     ["id"] = id,
-                    ["status"] = id != null && WagerOffers.ContainsKey(id) ? "Open" : "Closed",
-                    ["trueOdds"] = id != null && WagerOffers.ContainsKey(id) ? WagerOffers[id] : (decimal?)null,
+                    ["status"] = IsOpen(id) ? "Open" : "Closed",
+                    ["trueOdds"] = IsOpen(id) ? WagerOffers[id] : (decimal?)null,
                 })),
             });
         }

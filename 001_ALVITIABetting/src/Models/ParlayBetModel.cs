@@ -3,7 +3,6 @@ using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Utilities;
 using System.Collections.Generic;
 using System;
-using static ALVITIA.Betting.Constants.Enums;
 
 namespace ALVITIA.Betting.Models
 {

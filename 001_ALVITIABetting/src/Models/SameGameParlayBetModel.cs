@@ -14,8 +14,6 @@ using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.SportingEvents.Utilities;
-using Accessibility = ALVITIA.Native.Api.Bookie.Contracts.Accessibility;
-using BookieBetLocator = ALVITIA.Native.Api.Bookie.Contracts.BookieBetLocator;
 using ALVITIA.Betting.Api.SameGameParlay;
 using ALVITIA.Betting.Api.Bookie;
 

@@ -59,5 +59,20 @@ namespace ALVITIA.Tests.Betting
 
             Assert.False(bet.IsValidBet);
         }
+
+        [Fact]
+        public async Task SameGameGroupsOfTwoEventsArePricedAsOneComboThroughSgpx()
+        {
+            var bet = await _service.CalculateBet(Array.Empty<ContentCardSelection>(), new[]
+            {
+                new ContentCardSelection { SelectionId = "1001", EventId = "E1", IsSgp = true },
+                new ContentCardSelection { SelectionId = "1002", EventId = "E1", IsSgp = true },
+                new ContentCardSelection { SelectionId = "1003", EventId = "E2", IsSgp = true },
+            });
+
+            Assert.True(bet.IsValidBet);
+            Assert.Equal("+1333", bet.DisplayOdds);
+            Assert.Contains("POST /api/wager/v1/calculatebets/sgpx", _backend.Received);
+        }
     }
 }

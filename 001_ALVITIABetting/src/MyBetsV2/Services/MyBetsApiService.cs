@@ -140,15 +140,15 @@ namespace ALVITIA.Betting.MyBetsV2.Services
                 // so the handler is never subscribed twice.
                 if (_shelbyPushWebSocketApiClient.HasInitializeBetsSubscription())
                 {
-                    var getBetsResult = await _shelbyPushWebSocketApiClient.GetBets(type: type, startTime: startDate);
+                    var getBetsResult = await _shelbyPushWebSocketApiClient.GetBets(types: type, fromDate: startDate);
                     response = getBetsResult;
                 }
                 else
                 {
                     var intializeBetsResult = await _shelbyPushWebSocketApiClient.InitializeBets(BetsUpdates,
                         type: type,
-                        startDate: startDate,
-                        count: count);
+                        fromDate: startDate,
+                        numberOfBets: count);
                     // A successful reply is only accepted when both Bets and Events of the initial
                     // page are present.
                     if (intializeBetsResult.IsSuccess && intializeBetsResult.Result?.Initial?.Bets != null &&

@@ -13,6 +13,13 @@ namespace ALVITIA.Betting.Api.Shelby.Contracts
         PercentOdds,
         PercentNetProfit,
         EarlyWin,
-        QualifyingBet
+        QualifyingBet,
+        // Names that the bet history of other versions uses; added at the end so the values above
+        // keep their numbers.
+        None,
+        Boost,
+        BoostSgp,
+        FixedSgpBoost,
+        FixedNonSgpBoost
     }
 }

@@ -1,0 +1,38 @@
+using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
+
+namespace ALVITIA.Betting.MyBetsV2
+{
+    /// <summary>
+    /// Groups the settlement statuses of bets, legs and combinations: still open (not settled),
+    /// won (in full or in part) and lost (in full or in part).
+    /// </summary>
+    public static class BetStatusExtension
+    {
+        public static bool IsOpen(this BetStatus status)
+        {
+            switch (status)
+            {
+                case BetStatus.Open:
+                case BetStatus.Live:
+                case BetStatus.InProgress:
+                case BetStatus.Placed:
+                case BetStatus.Pending:
+                case BetStatus.WaitingForApproval:
+                case BetStatus.WaitingForApprovalLive:
+                case BetStatus.Winning:
+                case BetStatus.Losing:
+                case BetStatus.PartialCashout:
+                case BetStatus.ProgressiveParlayOpen:
+                case BetStatus.ProgressiveParlayOpenLive:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        public static bool IsWon(this BetStatus status) =>
+            status == BetStatus.Won || status == BetStatus.HalfWon || status == BetStatus.WonDeadHeat || status == BetStatus.DeadHeatReductionWon;
+
+        public static bool IsLost(this BetStatus status) => status == BetStatus.Lost || status == BetStatus.HalfLost;
+    }
+}
