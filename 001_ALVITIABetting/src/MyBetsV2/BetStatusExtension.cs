@@ -4,7 +4,8 @@ namespace ALVITIA.Betting.MyBetsV2
 {
     /// <summary>
     /// Groups the settlement statuses of bets, legs and combinations: still open (not settled),
-    /// won (in full or in part) and lost (in full or in part).
+    /// won (in full or in part), lost (in full or in part), voided, cashed out and
+    /// settled under a dead heat.
     /// </summary>
     public static class BetStatusExtension
     {
@@ -34,5 +35,14 @@ namespace ALVITIA.Betting.MyBetsV2
             status == BetStatus.Won || status == BetStatus.HalfWon || status == BetStatus.WonDeadHeat || status == BetStatus.DeadHeatReductionWon;
 
         public static bool IsLost(this BetStatus status) => status == BetStatus.Lost || status == BetStatus.HalfLost;
+
+        public static bool IsVoided(this BetStatus status) =>
+            status == BetStatus.Void || status == BetStatus.Voided || status == BetStatus.Cancelled || status == BetStatus.NonRunner;
+
+        public static bool IsCashedOut(this BetStatus status) =>
+            status == BetStatus.CashOut || status == BetStatus.CashedOut || status == BetStatus.CashedOff;
+
+        public static bool IsDeadHeat(this BetStatus status) =>
+            status == BetStatus.DeadHeatReduction || status == BetStatus.WonDeadHeat || status == BetStatus.PlacedDeadHeat || status == BetStatus.DeadHeatReductionWon;
     }
 }

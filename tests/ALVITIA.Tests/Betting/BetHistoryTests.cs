@@ -3,7 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
-using ALVITIA.Betting.Api.Bookie;
+using BetHistoryType = ALVITIA.Betting.Api.Bookie.BetHistoryType;
 using ALVITIA.Betting.Api.Shelby;
 using ALVITIA.Betting.Api.Wager;
 using ALVITIA.Betting.Api.Wager.Contracts;
