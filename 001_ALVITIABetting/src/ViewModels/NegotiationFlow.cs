@@ -13,7 +13,6 @@ using ALVITIA.Betting.Services;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Native.ViewModels;
-using PlatformUtilities = ALVITIA.Platform.PlatformUtilities;
 
 using ALVITIA.Inf.Native.Networking;
 

@@ -1,7 +1,6 @@
 using ALVITIA.Betting.Analytics;
 using ALVITIA.Betting.Models;
 using ALVITIA.SportingEvents.Utilities;
-using PropertyChanged;
 using System.Collections.Generic;
 
 namespace ALVITIA.Betting.ViewModels

@@ -20,6 +20,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Interfaces;
+using HttpRequestOptions = ALVITIA.Inf.Native.Networking.HttpRequestOptions;
 
 namespace ALVITIA.Betting.Api.Bookie
 {
