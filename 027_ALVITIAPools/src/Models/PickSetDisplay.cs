@@ -13,6 +13,8 @@ namespace ALVITIA.Pools.Models
         public int PickSetId { get; set; }
         [DataMember(Name = "pickSetTypeId")]
         public int PickSetTypeId { get; set; }
+        [DataMember(Name = "pickSetRenderingStyle")]
+        public int PickSetRenderingStyle { get; set; }
         [DataMember(Name = "matchOutcomePickItems")]
         public List<MatchOutcomePickItem> MatchOutcomePickItems { get; set; }
         [DataMember(Name = "pickItemGroupings")]

@@ -41,6 +41,8 @@ namespace ALVITIA.Pools.Models
         public int PickSetId { get; set; }
         [DataMember(Name = "pickSetTypeId")]
         public int PickSetTypeId { get; set; }
+        [DataMember(Name = "pickSetRenderingStyle")]
+        public int PickSetRenderingStyle { get; set; }
         [DataMember(Name = "entryFee")]
         public double EntryFee { get; set; }
         [DataMember(Name = "entryOpenTime")]

@@ -117,7 +117,7 @@ namespace ALVITIA.Pools.TestPages
 
             // The literal 5 and the null arguments are passed straight into
             // EntryOverviewViewModel; what they mean is set by that constructor.
-            this.EntryOverViewModel = new EntryOverviewViewModel(null, _pickSetRendering, renderingStyle, 5, null, null, pickSetDisplay);
+            this.EntryOverViewModel = new EntryOverviewViewModel(null, _pickSetRendering, renderingStyle, 5, null, null, pickSetDisplay, 0);
 
             this.OpenDetailsPage = new Command(async () =>
             {

@@ -42,7 +42,7 @@ namespace ALVITIA.Pools.ViewModels
         {
         }
 
-        public CustomButtonViewModel(Command tapped, Color backgroundColor, Color borderColor, Color textColor, double borderWidth, double borderRadius, double fontSize, string text, Thickness? padding = null, double heightRequest = -1, double widthRequest = -1, double opacity = 1.0)
+        public CustomButtonViewModel(Command tapped, Color backgroundColor, Color borderColor, Color textColor, double borderWidth, double borderRadius, double fontSize, string text, Thickness? padding = null, double layoutHeight = -1, double layoutWidth = -1, double opacity = 1.0)
         {
             // The caller's command is wrapped so taps are ignored while IsEnabled is false; a null
             // command makes the tap do nothing.
@@ -56,8 +56,8 @@ namespace ALVITIA.Pools.ViewModels
             _text = text;
             // A null padding becomes zero on every side.
             _padding = padding ?? new Thickness(0);
-            _heightRequest = heightRequest;
-            _widthRequest = widthRequest;
+            _heightRequest = layoutHeight;
+            _widthRequest = layoutWidth;
             _opacity = opacity;
             // Set through the property so the enabled state raises a change notice; the
             // parameterless constructor leaves it false, so its taps are ignored.

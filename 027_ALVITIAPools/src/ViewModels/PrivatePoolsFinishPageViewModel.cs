@@ -17,8 +17,6 @@ using ALVITIA.Pools.Formatters;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Pages;
-using Brand = ALVITIA.Gaming.Api.BonusOffers.Brand;
-using Category = ALVITIA.Gaming.Api.BonusOffers.Category;
 using ALVITIA.Ident.Native.Authentication;
 
 namespace ALVITIA.Pools.ViewModels

@@ -27,7 +27,6 @@ using ALVITIA.Pools.Utilities;
 using ALVITIA.Pools.Views;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
-using Barcode = ALVITIA.Pools.Models.Barcode;
 
 namespace ALVITIA.Pools.ViewModels
 {

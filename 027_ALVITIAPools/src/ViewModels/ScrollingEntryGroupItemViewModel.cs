@@ -284,9 +284,9 @@ namespace ALVITIA.Pools.ViewModels
                         }
 
                         allEntries.Add(new IndividualEventGridViewModel(
-                            pickItem: textBasedPickItem,
+                            textBasedPickItem: textBasedPickItem,
                             eventStatus: eventStatus,
-                            boxingEnabled: boxingEnabled));
+                            canBox: boxingEnabled, isEdit: false));
                     }
                 });
             }

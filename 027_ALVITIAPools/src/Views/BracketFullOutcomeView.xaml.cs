@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Pools.Views
 {
-	[XamlFilePath("Views/BracketFullOutcomeView.xaml")]
 	public partial class BracketFullOutcomeView : Grid
 	{
 		public BracketOutcomeViewModel ViewModel;

@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 
-namespace ALVITIA.Pools.Views
+namespace ALVITIA.Pools.Views.Cells
 {
     public partial class PrivatePoolsStepsConfirmView : ContentView
     {

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System;
 
-namespace ALVITIA.Pools.Views
+namespace ALVITIA.Pools.Views.Cells
 {
     public partial class ReferAFriendPromoView : StackLayout
     {

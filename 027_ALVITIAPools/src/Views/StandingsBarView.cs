@@ -1,16 +1,12 @@
 using ALVITIA.Native.Arena;
 using ALVITIA.Pools.Models;
 using ALVITIA.SportingEvents;
-using static ALVITIA.Resources.LocalizedResources.LocalizedResources;
 using Newtonsoft.Json.Linq;
-using S = ALVITIA.Platform.PlatformUtilities;
-using LC = ALVITIA.Resources.LocalizedResources.LocalizationConstants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 
-using static ALVITIA.Pools.Views.PoolsViewHelper;
 
 namespace ALVITIA.Pools.Views
 {
