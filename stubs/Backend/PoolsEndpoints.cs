@@ -1,5 +1,5 @@
 // Stand-in for the pools servers the pools part calls (lobby, pool details, entries, picks,
-// private pools, standings), in the shapes of the pools part's own contracts (ALVITIA.Pools.Api
+// private pools, standings, live results and importable entries), in the shapes of the pools part's own contracts (ALVITIA.Pools.Api
 // responses over ALVITIA.Pools.Models). It keeps its own pools with their pick sets, the current
 // user's entries, private pool joins, the results of settled pick items and a pools balance that
 // paid entries are taken from, and answers from them.
@@ -237,6 +237,43 @@ namespace ALVITIA.Backend
                 return BackendResponse.Ok(new JObject { ["success"] = true, ["poolDetails"] = PoolDetails(pool), ["pickItemDetails"] = picks });
             });
 
+            Map("GET", "/api/pools/v1/results/live\\.json", req => BackendResponse.Ok(new JObject
+            {
+                ["success"] = true,
+                ["poolResults"] = new JArray(Pools.Keys
+                    .Where(k => PoolsEntryGroups.Values.Any(g => g.PoolKey == k) && PoolItems(k).Any(PoolsResults.ContainsKey))
+                    .Select(k => new JObject
+                    {
+                        ["poolDetails"] = PoolDetails(Pools[k]),
+                        ["poolResultsSummary"] = PoolResultsSummary(k),
+                        ["entryResultsForCurrentUser"] = new JObject
+                        {
+                            ["totalNumberOfEntries"] = PoolsEntryGroups.Values.Where(g => g.PoolKey == k).Sum(g => g.NumberOfEntries),
+                            ["totalEntryCost"] = PoolsEntryGroups.Values.Where(g => g.PoolKey == k).Sum(g => g.Cost),
+                            ["entryResults"] = EntryRankings(k),
+                        },
+                    })),
+            }));
+
+            Map("GET", "/api/pools/v1/(?<pool>[^/]+)/results/entryrankings\\.json", req =>
+                !Pools.TryGetValue(req["pool"], out var pool) ? PoolsRefused(404, "PoolNotFound", "No such pool")
+                    : BackendResponse.Ok(new JObject
+                    {
+                        ["success"] = true,
+                        ["poolDetails"] = PoolDetails(pool),
+                        ["poolResultsSummary"] = PoolResultsSummary(req["pool"]),
+                        ["entryRankings"] = EntryRankings(req["pool"]),
+                        ["liveUpdatesChannelName"] = "pools-pool-" + req["pool"],
+                    }));
+
+            Map("GET", "/api/pools/v1/poolentries/picksets/(?<pickSet>\\d+)/pools/(?<pool>[^/]+)/importableset\\.json", req => BackendResponse.Ok(new JObject
+            {
+                ["success"] = true,
+                ["entryGroups"] = new JArray(PoolsEntryGroups.Values
+                    .Where(g => g.PoolKey != req["pool"] && (string)Pools[g.PoolKey].PickSet["pickSetId"] == req["pickSet"])
+                    .Select(EntryGroup)),
+            }));
+
             Map("GET", "/api/pools/v1/(?<pool>[^/]+)\\.json", req =>
             {
                 if (!Pools.TryGetValue(req["pool"], out var pool))
@@ -395,19 +432,8 @@ namespace ALVITIA.Backend
         /// </summary>
         private JObject ScoreDistribution(string poolKey, bool fillInScoresWithNoEntries)
         {
-            var items = Pools[poolKey].PickSet["matchOutcomePickItems"].Select(i => (long)i["pickItemId"]).ToList();
-            var resulted = items.Count(PoolsResults.ContainsKey);
-            var scores = new List<int>();
-            foreach (var group in PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey))
-            {
-                IEnumerable<int> combos = new[] { 0 };
-                foreach (var item in items)
-                {
-                    var picked = group.Picks[item];
-                    combos = combos.SelectMany(score => picked.Select(o => score + (PoolsResults.TryGetValue(item, out var won) && won == o ? 1 : 0))).ToList();
-                }
-                scores.AddRange(combos);
-            }
+            var resulted = PoolItems(poolKey).Count(PoolsResults.ContainsKey);
+            var scores = PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey).SelectMany(EntryScores).ToList();
             var rows = scores.GroupBy(s => s).ToDictionary(g => g.Key, g => g.Count());
             if (fillInScoresWithNoEntries)
                 for (var s = 0; s <= resulted; s++)
@@ -415,7 +441,7 @@ namespace ALVITIA.Backend
             return new JObject
             {
                 ["success"] = true,
-                ["poolResultsSummary"] = new JObject { ["hasScoringNotYetStarted"] = resulted == 0, ["resultedPickItemCount"] = resulted },
+                ["poolResultsSummary"] = PoolResultsSummary(poolKey),
                 ["scoreDistribution"] = new JArray(rows.OrderByDescending(r => r.Key).Select(r => new JObject
                 {
                     ["score"] = r.Key,
@@ -423,6 +449,47 @@ namespace ALVITIA.Backend
                     ["currentUserNumberOfEntries"] = r.Value,
                 })),
             };
+        }
+
+        private List<long> PoolItems(string poolKey) => Pools[poolKey].PickSet["matchOutcomePickItems"].Select(i => (long)i["pickItemId"]).ToList();
+
+        private JObject PoolResultsSummary(string poolKey)
+        {
+            var resulted = PoolItems(poolKey).Count(PoolsResults.ContainsKey);
+            return new JObject { ["hasScoringNotYetStarted"] = resulted == 0, ["resultedPickItemCount"] = resulted };
+        }
+
+        /// <summary>The score of each entry of a group, one per combination of its boxed picks.</summary>
+        private IEnumerable<int> EntryScores(PoolsEntryGroup group)
+        {
+            IEnumerable<int> combos = new[] { 0 };
+            foreach (var item in PoolItems(group.PoolKey))
+            {
+                var picked = group.Picks[item];
+                combos = combos.SelectMany(score => picked.Select(o => score + (PoolsResults.TryGetValue(item, out var won) && won == o ? 1 : 0))).ToList();
+            }
+            return combos;
+        }
+
+        /// <summary>
+        /// Every entry of the pool, best score first; entries with the same score share a rank. The
+        /// entry key is the group key and the entry's place in the group.
+        /// </summary>
+        private JArray EntryRankings(string poolKey)
+        {
+            var resulted = PoolItems(poolKey).Count(PoolsResults.ContainsKey);
+            var entries = PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey)
+                .SelectMany(g => EntryScores(g).Select((score, i) => (Group: g, Key: g.Key + "-" + (i + 1), Score: score)))
+                .OrderByDescending(e => e.Score).ToList();
+            return new JArray(entries.Select(e => new JObject
+            {
+                ["entryKey"] = e.Key,
+                ["entryGroupKey"] = e.Group.Key,
+                ["score"] = e.Score,
+                ["numberOfCorrectPicks"] = e.Score,
+                ["numberOfIncorrectPicks"] = resulted - e.Score,
+                ["rank"] = 1 + entries.Count(other => other.Score > e.Score),
+            }));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ALVITIA.Pools.Utilities
         /// <summary>
         /// A null property set is replaced by an empty one, so the service never receives null.
         /// </summary>
-        public static void LogBrazeEvent(string eventName, Dictionary<string, object> eventProperties)
+        public static void LogBrazeEvent(string eventName, Dictionary<string, object> eventProperties = null)
         {
             if (eventProperties == null)
                 eventProperties = new Dictionary<string, object>();

@@ -1391,12 +1391,12 @@ namespace ALVITIA.Pools.ViewModels
                         {
                             entryResult.NumberOfCorrectPicks = incomingEntry.NumberOfCorrectPicks;
                             entryResult.NumberOfIncorrectPicks = incomingEntry.NumberOfIncorrectPicks;
-                            entryResult.Winnings = incomingEntry.Winnings;
+                            entryResult.Winnings = (double)incomingEntry.Winnings;
                             entryResult.Rank = incomingEntry.Rank;
                             entryResult.Score = incomingEntry.Score;
                             entryResult.PossiblePointsRemaining = incomingEntry.PossiblePointsRemaining;
                             entryResult.PossiblePicksRemaining = incomingEntry.PossiblePicksRemaining;
-                            entryResult.RankPercentile = incomingEntry.RankPercentile;
+                            entryResult.RankPercentile = (double)incomingEntry.RankPercentile;
                         }
                     });
                 });

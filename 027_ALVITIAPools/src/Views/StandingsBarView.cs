@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
+using Label = Xamarin.Forms.Label;
 
 
 namespace ALVITIA.Pools.Views

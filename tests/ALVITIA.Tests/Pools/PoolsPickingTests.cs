@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using ALVITIA.Backend;
+using ALVITIA.Pools;
+using ALVITIA.Pools.Api;
+using ALVITIA.Pools.Interfaces;
+using ALVITIA.Pools.Models;
+using ALVITIA.Pools.ViewModels;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Pools
+{
+    /// <summary>
+    /// Quick picks, import picks and live entry tracking, through the clients, renderer and pick
+    /// view models PoolsApp registers and the pick list builds, on the backend replacement.
+    /// </summary>
+    public class PoolsPickingTests : IDisposable
+    {
+        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly ILobbyApiClient _lobby;
+        private readonly IEntryGroupApiClient _entries;
+
+        public PoolsPickingTests()
+        {
+            StubPlatform.Init();
+            PoolsApp.InitializeInstance(PoolsPusherTests.HostLocator(_backend.BaseUri));
+            _lobby = PoolsApp.Instance.DependencyLocator.Get<ILobbyApiClient>();
+            _entries = PoolsApp.Instance.DependencyLocator.Get<IEntryGroupApiClient>();
+        }
+
+        public void Dispose() => _backend.Dispose();
+
+        /// <summary>One pick row per match of the pick set, as the pick list makes them.</summary>
+        private static List<OutcomeTeamPickViewModel> PickRows(PoolDetailsResponse pool)
+        {
+            var style = PoolsApp.Instance.DependencyLocator.Get<IPickSetRendering>().RendererForPickSetDisplay(pool.PickSetDisplayDetails);
+            var selector = DispatchProxy.Create<IOutcomeSelector, PoolsPusherTests.Quiet>();
+            return StubPlatform.Invoke(() => pool.PickSetDisplayDetails.MatchOutcomePickItems
+                .Select(item => new OutcomeTeamPickViewModel(null, PoolsApp.Instance.DependencyLocator.Get<ISportCustomizer>(), item, style, selector, new Random(1), pool.PoolDetails, false, pool.PickSetDisplayDetails))
+                .ToList());
+        }
+
+        private static List<PoolPick> Picks(IEnumerable<OutcomeTeamPickViewModel> rows) =>
+            rows.Select(row => new PoolPick { PickItemId = row.MatchPickItem.PickItemId, PickItemOutcomeIds = row.GetSelectedOutcomeIds() }).ToList();
+
+        [Fact]
+        public async Task QuickPicksFillOnlyTheOpenMatchesAndMakeAnEntry()
+        {
+            var pool = await _lobby.GetPoolDetails("nba-free-night");
+            var rows = PickRows(pool);
+            var items = pool.PickSetDisplayDetails.MatchOutcomePickItems;
+            StubPlatform.Invoke(() =>
+            {
+                rows[0].SelectOutcomes(new List<MatchOutcomePickItemOutcome> { items[0].Outcomes[0] });
+                rows.ForEach(row => row.SelectOutcome(QuickPicksViewModel.QuickPickType.HomeTeam, false));
+            });
+
+            Assert.Equal(new[] { items[0].Outcomes[0].pickItemOutcomeId, items[1].Outcomes[1].pickItemOutcomeId, items[2].Outcomes[1].pickItemOutcomeId },
+                rows.Select(row => Assert.Single(row.GetSelectedOutcomeIds())));
+            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nba-free-night", Picks = Picks(rows) }, true)).Success);
+        }
+
+        [Fact]
+        public async Task PicksOfAnEntryOnTheSamePickSetAreImportedIntoANewPool()
+        {
+            var pool = await _lobby.GetPoolDetails("nfl-week-1");
+            var made = PickRows(pool);
+            StubPlatform.Invoke(() => made.ForEach(row => row.SelectOutcome(QuickPicksViewModel.QuickPickType.AwayTeam, true)));
+            var entry = await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(made) }, false);
+            var created = await _lobby.CreatePrivatePool(new PrivatePoolCreate { Name = "Office pool", PickSetId = pool.PoolDetails.PickSetId, EntryFee = 0 });
+
+            var importable = await _entries.GetImportableEntries((int)pool.PoolDetails.PickSetId, created.PoolKey);
+            var group = Assert.Single(importable.EntryGroups);
+            Assert.Equal(entry.EntryGroupKey, group.PoolEntryGroupKey);
+            Assert.Empty((await _entries.GetImportableEntries((int)pool.PoolDetails.PickSetId, "nfl-week-1")).EntryGroups);
+
+            var privatePool = await _lobby.GetPoolDetails(created.PoolKey);
+            var rows = PickRows(privatePool);
+            StubPlatform.Invoke(() => rows.ForEach(row => row.SelectOutcomes(group.PickItemDetails.MatchOutcomePickItems
+                .Single(item => item.PickItemId == row.MatchPickItem.PickItemId).Outcomes.Where(o => o.isSelected == true).ToList())));
+            Assert.Equal(Picks(made).Select(p => p.PickItemOutcomeIds.Single()), Picks(rows).Select(p => p.PickItemOutcomeIds.Single()));
+        }
+
+        [Fact]
+        public async Task LiveEntriesAndRankingsFollowTheSettledResults()
+        {
+            var pool = await _lobby.GetPoolDetails("nfl-week-1");
+            var items = pool.PickSetDisplayDetails.MatchOutcomePickItems;
+            var away = PickRows(pool);
+            var home = PickRows(pool);
+            StubPlatform.Invoke(() =>
+            {
+                away.ForEach(row => row.SelectOutcome(QuickPicksViewModel.QuickPickType.AwayTeam, true));
+                home.ForEach(row => row.SelectOutcome(QuickPicksViewModel.QuickPickType.HomeTeam, true));
+            });
+            var awayEntry = await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(away) }, false);
+            await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(home) }, false);
+            Assert.Empty((await _entries.GetMyLiveEntries()).PoolResults);
+
+            _backend.PoolsResults[items[0].PickItemId] = items[0].Outcomes[0].pickItemOutcomeId;
+
+            var live = Assert.Single((await _entries.GetMyLiveEntries()).PoolResults);
+            Assert.Equal(1, live.PoolResultsSummary.ResultedPickItemCount);
+            Assert.Equal(2, live.EntryResultsForCurrentUser.TotalNumberOfEntries);
+            var rankings = await _entries.GetLiveEntryRankings("nfl-week-1");
+            Assert.Equal(new[] { (awayEntry.EntryGroupKey, 1L, 1L), (rankings.EntryRankings[1].EntryGroupKey, 0L, 2L) },
+                rankings.EntryRankings.Select(e => (e.EntryGroupKey, e.Score ?? -1, e.Rank ?? -1)));
+        }
+    }
+}
