@@ -1,8 +1,8 @@
 // Stand-in for the pools servers the pools part calls (lobby, pool details, entries, picks,
-// private pools, standings, live results and importable entries), in the shapes of the pools part's own contracts (ALVITIA.Pools.Api
-// responses over ALVITIA.Pools.Models). It keeps its own pools with their pick sets, the current
-// user's entries, private pool joins, the results of settled pick items and a pools balance that
-// paid entries are taken from, and answers from them.
+// private pools, standings, live results, entry rankings and importable entries), in the shapes of
+// the pools part's own contracts (ALVITIA.Pools.Api responses over ALVITIA.Pools.Models). It keeps
+// its own pools with their pick sets, the current user's entries, private pool joins, the results
+// of settled pick items and a pools balance that paid entries are taken from, and answers from them.
 using System;
 using System.Collections.Generic;
 using System.Linq;

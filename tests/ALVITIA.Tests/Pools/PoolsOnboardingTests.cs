@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming;
-using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms;

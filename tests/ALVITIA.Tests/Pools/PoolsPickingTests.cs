@@ -27,6 +27,14 @@ namespace ALVITIA.Tests.Pools
         public PoolsPickingTests()
         {
             StubPlatform.Init();
+            // The theme colours the app's resources hold (AppResources of 006 is not built yet).
+            StubPlatform.Invoke(() =>
+            {
+                var app = new Xamarin.Forms.Application();
+                foreach (var key in new[] { "FB_MONEY_TEXT", "FB_PRIMARY_BG", "FB_PRIMARY_BG_OPPOSITE", "FB_PRIMARY_TEXT", "FB_PRIMARY_TEXT_OPPOSITE", "GRAY_4", "POOL_SURVIVOR_ALREADY_PICKED" })
+                    app.Resources[key] = Xamarin.Forms.Color.Gray;
+                Xamarin.Forms.Application.Current = app;
+            });
             PoolsApp.InitializeInstance(PoolsPusherTests.HostLocator(_backend.BaseUri));
             _lobby = PoolsApp.Instance.DependencyLocator.Get<ILobbyApiClient>();
             _entries = PoolsApp.Instance.DependencyLocator.Get<IEntryGroupApiClient>();
