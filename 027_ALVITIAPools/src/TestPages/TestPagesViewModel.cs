@@ -159,7 +159,7 @@ namespace ALVITIA.Pools.TestPages
 
             var viewModels = pools.Select(pol =>
             {
-                return new PoolSummaryCellViewModel(navigationContext, null, sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Lobby, pol);
+                return new PoolSummaryCellViewModel(navigationContext, null, sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Lobby, pol, null, null, null, null);
             }).ToList();
 
             this.PoolSummaries = new ObservableCollection<PoolSummaryCellViewModel>(viewModels);

@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native;
 using ALVITIA.Inf.Native.Interfaces;
@@ -20,6 +21,9 @@ using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc;
 using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Utilities;
+using ALVITIA.Pools.ViewModels;
+using ALVITIA.Native.Utilities.Features;
+using Xamarin.Forms;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -27,7 +31,8 @@ using Xunit;
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// The pools pusher client that PoolsApp registers, on the backend replacement's push channels.
+    /// The pools pusher client that PoolsApp registers, on the backend replacement's push channels,
+    /// and the lobby's pool card that listens to it.
     /// </summary>
     public class PoolsPusherTests : IDisposable
     {
@@ -73,29 +78,34 @@ namespace ALVITIA.Tests.Pools
         }
 
         [Fact]
-        public async Task LobbyUpdatesFromThePoolsChannelReachTheLobbyListeners()
+        public async Task LobbyUpdatesFromThePoolsChannelReachTheLobbysPoolCard()
         {
             var locator = HostLocator(_backend.BaseUri);
             PoolsApp.InitializeInstance(locator);
             var client = PoolsApp.Instance.DependencyLocator.Get<IPoolsPusherClient>();
-            var received = new List<LobbyPusherMessage>();
-            SafeMessagingCenter.Subscribe<PoolsPusherClient, List<LobbyPusherMessage>>(this, DKPoolsMessagingCenterKeys.LobbyMessage.ToString(), (sender, messages) => { lock (received) received.AddRange(messages); });
+            // The app's product config (currency of the prize texts) and the lobby pusher flag.
+            ProductConfigurationModule.ProductConfigApiEndpoint = _backend.BaseUri + "productconfig/productconfigs.json";
+            ProductConfigurationModule.DefaultSiteExperience = "US-NJ-SB";
+            Assert.True(await ProductConfigurationModule.GetProductConfigsAsync(locator.Get<IGamingNetworkEngine>(), "pools"));
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "PoolsLobbyPusher_Enabled", State = 1 } };
+            var pool = (await locator.Get<ILobbyApiClient>().GetLobbyInfo()).PoolList.Single(p => p.PoolKey == "nfl-week-1");
+            var card = StubPlatform.Invoke(() => new PoolSummaryCellViewModel(null, null, locator.Get<ISportCustomizer>(), locator.Get<IPickSetRendering>(),
+                PoolSummaryCellViewModel.PoolState.Lobby, pool, new Command(() => { }), null, null, null));
             try
             {
                 Assert.True(await Eventually.True(() => _backend.SubscribedChannels.Contains("prod-pools-lobby")));
 
-                var data = "[{\"poolKey\":\"pool-7\",\"entryCount\":12,\"prizePool\":250.5}]";
+                var data = "[{\"poolKey\":\"pool-7\",\"entryCount\":3,\"prizePool\":9},{\"poolKey\":\"nfl-week-1\",\"entryCount\":12,\"prizePool\":250.5}]";
                 var body = $"{{\"name\":\"pools-updated\",\"channel\":\"prod-pools-lobby\",\"data\":{Newtonsoft.Json.JsonConvert.SerializeObject(data)}}}";
                 (await _http.PostAsync(new Uri(_backend.BaseUri, "apps/1/events"), new StringContent(body, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
 
-                Assert.True(await Eventually.True(() => { lock (received) return received.Count == 1; }));
-                Assert.Equal("pool-7", received[0].PoolKey);
-                Assert.Equal(12, received[0].EntryCount);
-                Assert.Equal(250.5, received[0].PrizePool);
+                Assert.True(await Eventually.True(() => card.CurrentEntryCount == 12));
+                Assert.Equal(250.5, card.CurrentPrizePool);
             }
             finally
             {
-                SafeMessagingCenter.Unsubscribe<PoolsPusherClient, List<LobbyPusherMessage>>(this, DKPoolsMessagingCenterKeys.LobbyMessage.ToString());
+                FeatureSwitchManager.FeatureFlagLookupDict = null;
+                SafeMessagingCenter.Unsubscribe<PoolsPusherClient, List<LobbyPusherMessage>>(card, DKPoolsMessagingCenterKeys.LobbyMessage.ToString());
                 client.UnsubscribeToPoolsLobby();
             }
         }
