@@ -235,7 +235,7 @@ namespace ALVITIA.Gaming.ViewModels
             };
             // The "go home" button only closes the modal. The fallback to Sportsbook is made by
             // the caller.
-            Command cmd = new Command<ALVITIA.Native.Arena.Button>(button =>
+            var cmd = new Command<ALVITIA.Native.Arena.Button>(button =>
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {

@@ -1,5 +1,6 @@
 using System;
 using ALVITIA.Inf.Native.Utilities;
+using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms;
@@ -9,6 +10,17 @@ namespace ALVITIA.Gaming.ViewModels
     public class SubcategoryNameViewModel : TabViewModel
     {
         private string _tabId;
+
+        public SubcategoryNameViewModel(string name, Color? color, string tabId, ITabController tabController, bool isNotLast,
+            IGamingNavigationContext gamingNavigationContext = null, bool isNew = false, Action tabSelectedAction = null)
+            : base(name, color ?? Color.Transparent, tabId, tabController, gamingNavigationContext: gamingNavigationContext, isNew: isNew, tabSelectedAction: tabSelectedAction)
+        {
+            Name = name;
+            _tabId = tabId;
+            IsNotLast = isNotLast;
+            TapCommand = new Command(() => tabController.SelectTab(tabId));
+            tabController.TabSelected += TabController_TabSelected;
+        }
 
         /// <summary>
         /// Resubscribing on every selection keeps exactly one "ColorChange" handler, and drops it

@@ -103,8 +103,8 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         public TabViewModel(string name, Color color, string tabId, ITabController tabController,
             Color? selectedTextColor = null, Color? unselectedTextColor = null, 
-            IGamingNavigationContext gamingNavigationContext = null, bool isNew = false, Action onNewSelected = null,
-            bool isEnabled = true, ColorModes colorMode = ColorModes.Static, string eventSpaceKey = null)
+            IGamingNavigationContext gamingNavigationContext = null, bool isNew = false, Action tabSelectedAction = null,
+            bool isEnabled = true, ColorModes colorMode = ColorModes.Static, string eventSpaceKey = null, bool showDivider = false)
         {
            
             _colorMode = colorMode;
@@ -126,7 +126,8 @@ namespace ALVITIA.Gaming.ViewModels
             }
 
             IsNew = isNew;
-            OnNewSelectedAction = onNewSelected;
+            OnNewSelectedAction = tabSelectedAction;
+            ShowDivider = showDivider;
             _tabController = tabController;
             IsEnabled = isEnabled;
             EventSpaceKey = eventSpaceKey;
@@ -394,6 +395,7 @@ namespace ALVITIA.Gaming.ViewModels
         public string TabId { get; private set; }
         public bool IsNew { get; private set; } = false;
         public bool IsEventSpace { get; private set; } = false;
+        public bool ShowDivider { get; private set; }
         public string EventSpaceKey { get; private set; }
 
         public Action OnNewSelectedAction { get; private set; } = null;

@@ -15,6 +15,6 @@ namespace ALVITIA.Native.Arena
 
         Color FontIconColor { get; }
 
-        ICommand GridTapCommand { get; }
+        ICommand GridTapCommand { get; set; }
     }
 }

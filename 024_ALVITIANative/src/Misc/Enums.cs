@@ -101,7 +101,8 @@ namespace ALVITIA.Native.Misc
         Full,
         ViewOnly,
         Restricted,
-        PlayStoreBlocked
+        PlayStoreBlocked,
+        NotLoggedInWarning
     }
 
     public enum ScrollDirectionEnum

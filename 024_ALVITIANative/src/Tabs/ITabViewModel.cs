@@ -5,7 +5,7 @@ namespace ALVITIA.Native.Tabs
     /// <summary>
     /// One tab of a tab bar, as the scrolling tabs draw and compare it.
     /// </summary>
-    public interface ITabViewModel
+    public interface ITabViewModel : System.IDisposable
     {
         string Name { get; }
 

@@ -59,13 +59,13 @@ namespace ALVITIA.Pools.ViewModels
 			var primaryColor = (Xamarin.Forms.Color)Xamarin.Forms.Application.Current.Resources["FB_MONEY_TEXT"];
 
 			LobbyTab = new TabViewModel("Lobby", primaryColor, LOBBY_TAB_ID, _tabController,
-										useSportColor: true, colorMode: TabViewModel.ColorModes.Dark);
+										colorMode: TabViewModel.ColorModes.DynamicDark);
 			LiveTab = new TabViewModel("Live", primaryColor, LIVE_TAB_ID, _tabController,
-										useSportColor: true, colorMode: TabViewModel.ColorModes.Dark);
+										colorMode: TabViewModel.ColorModes.DynamicDark);
 			UpcomingTab = new TabViewModel("Upcoming", primaryColor, UPCOMING_TAB_ID, _tabController,
-										useSportColor: true, colorMode: TabViewModel.ColorModes.Dark);
+										colorMode: TabViewModel.ColorModes.DynamicDark);
 			RecentTab = new TabViewModel("Recent", primaryColor, RECENT_TAB_ID, _tabController,
-										useSportColor: true, colorMode: TabViewModel.ColorModes.Dark);
+										colorMode: TabViewModel.ColorModes.DynamicDark);
 			// Colours are applied once now, then reapplied on every theme change through the
 			// handler.
 			UpdateColors();

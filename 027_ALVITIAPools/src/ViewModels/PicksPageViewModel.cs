@@ -10,6 +10,7 @@ using ALVITIA.Pools.Models;
 using ALVITIA.Pools.Api;
 using Xamarin.Forms;
 using ALVITIA.Native.Interfaces;
+using ALVITIA.Gaming.Networking;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Native.Arena;

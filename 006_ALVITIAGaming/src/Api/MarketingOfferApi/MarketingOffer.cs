@@ -33,6 +33,9 @@ namespace ALVITIA.Gaming.Api.MarketingOfferApi
             MultiprodCasinoPage = -993,
             SportsbookNFLLeagueStrap = -992,
             SportsbookNFLNoVigLeagueStrap = -991,
+            Top = -990,
+            PrivatePoolHomePromo = -989,
+            Feature3 = -988,
         }
 
         #region endpoints

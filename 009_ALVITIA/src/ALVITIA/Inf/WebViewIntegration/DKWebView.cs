@@ -11,5 +11,7 @@ namespace ALVITIA.Inf.WebViewIntegration
         public DKWebView(IConfigureBaseWebView configuration) :base(configuration, false)
         {
         }
+
+        public bool OverrideUserAgentPlatform { get; set; }
     }
 }

@@ -16,9 +16,9 @@ namespace ALVITIA.Inf.WebViewIntegration
         /// Without a source the view keeps whatever default Source it has; otherwise the given
         /// source is set on creation.
         /// </summary>
-        public DKWebView CreateInstance(WebViewSource source = null)
+        public DKWebView CreateInstance(WebViewSource source = null, bool override_user_agent_platform = false)
         {
-            return source == null ? new DKWebView(_configurator) : new DKWebView(_configurator){Source = source};
+            return source == null ? new DKWebView(_configurator){OverrideUserAgentPlatform = override_user_agent_platform} : new DKWebView(_configurator){Source = source, OverrideUserAgentPlatform = override_user_agent_platform};
         }
     }
 }
