@@ -27,7 +27,7 @@ namespace ALVITIA.Pools.Models
         /// </summary>
         private ColorThemeHelper _colorThemeHelper = new ColorThemeHelper();
 
-        public LiveInGamePageGroup(bool needsHeader, string headerText, string lockText, BaseViewModel fourColumnViewModel, BaseViewModel fiveColumnViewModel, bool containsItems, Color? headerTextColor = null)
+        public LiveInGamePageGroup(bool needsHeader, string headerText, string lockText = null, BaseViewModel fourColumnViewModel = null, BaseViewModel fiveColumnViewModel = null, bool containsItems = false, Color? headerTextColor = null)
         {
 
             NeedsHeader = needsHeader;

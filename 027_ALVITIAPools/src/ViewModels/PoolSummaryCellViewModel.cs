@@ -48,7 +48,12 @@ namespace ALVITIA.Pools.ViewModels
             Incomplete,
             Live,
             Recent,
-            Picks
+            Picks,
+            RecentlyCompleted,
+            LiveInGame,
+            LiveWeek,
+            YourPool,
+            MyPool
         }
 
         public enum PresentationMode

@@ -242,7 +242,7 @@ namespace ALVITIA.Pools.ViewModels
         /// Replaces the group and rebuilds every row from scratch; rows created earlier keep their
         /// TrackClick handlers but are no longer shown.
         /// </summary>
-        public void UpdateEntryGroup(EntryGroup entryGroup, bool pickDistributionFlag)
+        public void UpdateEntryGroup(EntryGroup entryGroup, bool pickDistributionFlag = false)
         {
             _entryGroup = entryGroup;
 

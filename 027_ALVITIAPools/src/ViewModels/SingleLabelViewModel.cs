@@ -74,7 +74,7 @@ namespace ALVITIA.Pools.ViewModels
         /// Centered, bold, 12-point text with 15 padding on the primary background; the text color
         /// falls back to the app's primary text resource.
         /// </summary>
-        public SingleLabelViewModel(string label, Color? textColor)
+        public SingleLabelViewModel(string label, Color? textColor = null)
         {
             LabelText = label;
             Padding = new Thickness(15);
