@@ -266,13 +266,22 @@ namespace ALVITIA.Pools.ViewModels
             var currentSport = DKPoolsSportingEventType.FromPool(ActivePool);
             var tieBreakers = pickSetDisplay.TieBreakerPickItems ?? new List<TieBreakerPickItem>();
 
+            // Bracket cells alternate their row between 2 and 0, and the championship is the
+            // round the bracket's rounds mark as such, as the live entry screen builds them.
+            var rounds = BracketUtility.GetBracketRoundsFromPickItemsDetails(pickSetDisplay);
+            var selectedRow = 2;
             if (_rendererStyle.PickSetTypeId == PoolsPickSetTypes.Brackets)
             {
                 ListViewVisible = false;
-                _bracketOutcomes = (pickSetDisplay.MatchBracketPickItems ?? pickSetDisplay.MatchOutcomePickItems ?? new List<MatchOutcomePickItem>())
-                    .Select(item => new BracketOutcomeViewModel(_navigationContext, _sportCustomizer, this, currentSport, item, 0, _random, null, null,
-                        tieBreakers.Any() && item == (pickSetDisplay.MatchBracketPickItems ?? pickSetDisplay.MatchOutcomePickItems).Last(), ActivePool, tieBreakers, false, true, item.GroupingName))
-                    .ToList();
+                _bracketOutcomes = new List<BracketOutcomeViewModel>();
+                foreach (var item in pickSetDisplay.MatchBracketPickItems ?? new List<MatchOutcomePickItem>())
+                {
+                    var round = BracketUtility.GetBracketRound(rounds, item.RoundNumber);
+                    _bracketOutcomes.Add(new BracketOutcomeViewModel(_navigationContext, _sportCustomizer, this, currentSport, item, selectedRow, _random, null, null,
+                        BracketUtility.IsChampionshipRound(round), ActivePool, tieBreakers, false, true, round?.RoundName));
+                    selectedRow = selectedRow == 2 ? 0 : 2;
+                }
+
                 BracketFullViewModel = new BracketFullViewModel(_navigationContext, _sportCustomizer, _bracketOutcomes, currentSport, new List<BaseViewModel>(), false, pickSetDisplay.BracketCurrentRound);
                 return items;
             }
@@ -280,10 +289,15 @@ namespace ALVITIA.Pools.ViewModels
             if (_rendererStyle.PickSetTypeId == PoolsPickSetTypes.GenericBrackets)
             {
                 ListViewVisible = false;
-                _genericBracketOutcomes = (pickSetDisplay.GenericBracketPickItems ?? new List<GenericBracketPickItem>())
-                    .Select(item => new GenericBracketOutcomeViewModel(_navigationContext, _sportCustomizer, this, currentSport, item, 0, _random, null, null,
-                        false, ActivePool, tieBreakers, false, true, "Round " + item.RoundNumber))
-                    .ToList();
+                _genericBracketOutcomes = new List<GenericBracketOutcomeViewModel>();
+                foreach (var item in pickSetDisplay.GenericBracketPickItems ?? new List<GenericBracketPickItem>())
+                {
+                    var round = BracketUtility.GetBracketRound(rounds, item.RoundNumber);
+                    _genericBracketOutcomes.Add(new GenericBracketOutcomeViewModel(_navigationContext, _sportCustomizer, this, currentSport, item, selectedRow, _random, null, null,
+                        BracketUtility.IsChampionshipRound(round) || round == rounds.LastOrDefault(), ActivePool, tieBreakers, false, true, round?.RoundName));
+                    selectedRow = selectedRow == 2 ? 0 : 2;
+                }
+
                 GenericBracketFullViewModel = new GenericBracketFullViewModel(_navigationContext, _sportCustomizer, _genericBracketOutcomes, currentSport, new List<BaseViewModel>(), false, pickSetDisplay.BracketCurrentRound);
                 return items;
             }

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Gaming.ProductConfig.ProductConfigurations.Models;
 using ALVITIA.Pools;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.ViewModels;
@@ -30,6 +33,9 @@ namespace ALVITIA.Tests.Pools
                 Application.Current = app;
             });
             PoolsApp.InitializeInstance(PoolsPusherTests.HostLocator(_backend.BaseUri));
+            // The currency the product configuration would make active; the picks header shows the prize in it.
+            if (ProductConfigurationModule.ActiveCurrencyCode.Value == null)
+                ProductConfigurationModule.ActiveCurrencyCode = new KeyValuePair<string, CurrencyConfiguration>("USD", new CurrencyConfiguration { DisplayCurrencyTemplate = "${0}" });
         }
 
         public void Dispose() => _backend.Dispose();
