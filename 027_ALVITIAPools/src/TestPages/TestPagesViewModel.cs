@@ -117,7 +117,7 @@ namespace ALVITIA.Pools.TestPages
 
             // The literal 5 and the null arguments are passed straight into
             // EntryOverviewViewModel; what they mean is set by that constructor.
-            this.EntryOverViewModel = new EntryOverviewViewModel(null, _pickSetRendering, renderingStyle, 5, null, null, pickSetDisplay);
+            this.EntryOverViewModel = new EntryOverviewViewModel(null, _pickSetRendering, renderingStyle, 5, null, null, pickSetDisplay, 0);
 
             this.OpenDetailsPage = new Command(async () =>
             {
@@ -159,7 +159,7 @@ namespace ALVITIA.Pools.TestPages
 
             var viewModels = pools.Select(pol =>
             {
-                return new PoolSummaryCellViewModel(navigationContext, null, sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Lobby, pol);
+                return new PoolSummaryCellViewModel(navigationContext, null, sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Lobby, pol, null, null, null, null);
             }).ToList();
 
             this.PoolSummaries = new ObservableCollection<PoolSummaryCellViewModel>(viewModels);

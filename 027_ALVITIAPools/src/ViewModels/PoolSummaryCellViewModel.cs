@@ -48,7 +48,12 @@ namespace ALVITIA.Pools.ViewModels
             Incomplete,
             Live,
             Recent,
-            Picks
+            Picks,
+            RecentlyCompleted,
+            LiveInGame,
+            LiveWeek,
+            YourPool,
+            MyPool
         }
 
         public enum PresentationMode
@@ -1391,12 +1396,12 @@ namespace ALVITIA.Pools.ViewModels
                         {
                             entryResult.NumberOfCorrectPicks = incomingEntry.NumberOfCorrectPicks;
                             entryResult.NumberOfIncorrectPicks = incomingEntry.NumberOfIncorrectPicks;
-                            entryResult.Winnings = incomingEntry.Winnings;
+                            entryResult.Winnings = (double)incomingEntry.Winnings;
                             entryResult.Rank = incomingEntry.Rank;
                             entryResult.Score = incomingEntry.Score;
                             entryResult.PossiblePointsRemaining = incomingEntry.PossiblePointsRemaining;
                             entryResult.PossiblePicksRemaining = incomingEntry.PossiblePicksRemaining;
-                            entryResult.RankPercentile = incomingEntry.RankPercentile;
+                            entryResult.RankPercentile = (double)incomingEntry.RankPercentile;
                         }
                     });
                 });
