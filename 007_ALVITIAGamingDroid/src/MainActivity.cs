@@ -54,6 +54,15 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<INativeLogManager>(logManager);
             locator.RegisterSingle<IGameHost>(() => new AndroidGameHost());
             locator.RegisterSingle<IEnterpriseJsonClientFactory>(() => new DroidEnterpriseJsonClientFactory());
+            locator.RegisterSingle<IGamingNetworkEngine>(() =>
+            {
+                var engine = new DroidGamingNetworkEngine(locator.Get<IEnterpriseJsonClientFactory>());
+                var storage = locator.Get<IAppStorage>();
+                if (storage.ContainsSetting(ALVITIA.Native.Misc.AppStorageSettingKey.NetworkConfiguration))
+                    engine.Configure(new GamingNetworkEngineConfiguration(storage.GetSetting<ALVITIA.Inf.Native.Networking.NetworkEngineConfiguration>(ALVITIA.Native.Misc.AppStorageSettingKey.NetworkConfiguration)));
+                return engine;
+            });
+            locator.RegisterSingle<IBrazeService>(() => new DroidBrazeService(this));
             locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
             locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
             Xamarin.Forms.DependencyService.Register<ITextMeter, ALVITIA.Native.Android.Utilities.AndroidTextMeter>();

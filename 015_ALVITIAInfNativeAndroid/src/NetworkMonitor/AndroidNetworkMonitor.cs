@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Android.Content;
 using Android.Net;
 using Android.OS;
-using Plugin.CurrentActivity;
 using TelephonyNetworkType = Android.Telephony.NetworkType;
 
 namespace ALVITIA.Inf.Native.Android.NetworkMonitor

@@ -48,7 +48,7 @@ namespace Android.Net
 
 	public partial class NetworkInfo : Java.Lang.Object
 	{
-		public virtual string Subtype => throw new JniUnavailableException ("NetworkInfo.Subtype");
+		public virtual ConnectivityType Subtype => throw new JniUnavailableException ("NetworkInfo.Subtype");
 	}
 }
 
@@ -65,6 +65,25 @@ namespace Android.Telephony
 	public enum NetworkType
 	{
 		Unknown = 0,
+		Gprs = 1,
+		Edge = 2,
+		Umts = 3,
+		Cdma = 4,
+		Evdo0 = 5,
+		EvdoA = 6,
+		OneXrtt = 7,
+		Hsdpa = 8,
+		Hsupa = 9,
+		Hspa = 10,
+		Iden = 11,
+		EvdoB = 12,
+		Lte = 13,
+		Ehrpd = 14,
+		Hspap = 15,
+		Gsm = 16,
+		TdScdma = 17,
+		Iwlan = 18,
+		Nr = 20,
 	}
 
 	public partial class TelephonyManager : Java.Lang.Object

@@ -31,6 +31,7 @@ namespace Android.Content.PM
 	[Flags]
 	public enum PackageInfoFlags
 	{
+		MetaData = 128,
 	}
 
 	public partial class PackageInfo : Java.Lang.Object
@@ -70,7 +71,7 @@ namespace Android.OS
 		Tiramisu = 33,
 	}
 
-	public static class Build
+	public static partial class Build
 	{
 		public static class VERSION
 		{
@@ -81,7 +82,7 @@ namespace Android.OS
 
 namespace Android.Provider
 {
-	public static class Settings
+	public static partial class Settings
 	{
 		public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
 		public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
