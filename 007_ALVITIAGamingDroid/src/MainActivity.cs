@@ -38,6 +38,7 @@ namespace ALVITIA.Gaming.Droid
         {
             Instance = this;
             base.OnCreate(savedInstanceState);
+            Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Xamarin.Forms.Forms.Init(this, savedInstanceState);
             LoadApplication();
         }

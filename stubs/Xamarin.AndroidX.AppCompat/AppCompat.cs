@@ -25,3 +25,11 @@ namespace AndroidX.AppCompat.Widget
 		public Toolbar (global::Android.Content.Context context) : base (context) { }
 	}
 }
+
+namespace AndroidX.AppCompat.Widget
+{
+	public partial class Toolbar
+	{
+		public virtual string NavigationContentDescription { get; set; }
+	}
+}

@@ -8,17 +8,26 @@ namespace Xamarin.Essentials
 {
 	public static partial class Platform
 	{
-		static Android.Content.Context appContext;
-		static Android.App.Activity currentActivity;
+		static global::Android.Content.Context appContext;
+		static global::Android.App.Activity currentActivity;
 
-		public static void Init (Android.App.Activity activity, Android.OS.Bundle bundle)
+		public static void Init (global::Android.App.Activity activity, global::Android.OS.Bundle bundle)
 		{
 			currentActivity = activity;
 			appContext = activity;
 		}
 
-		public static Android.Content.Context AppContext => appContext ?? throw new JniUnavailableException ("Platform.AppContext");
+		public static global::Android.Content.Context AppContext => appContext ?? throw new JniUnavailableException ("Platform.AppContext");
 
-		public static Android.App.Activity CurrentActivity => currentActivity ?? throw new JniUnavailableException ("Platform.CurrentActivity");
+		public static global::Android.App.Activity CurrentActivity => currentActivity ?? throw new JniUnavailableException ("Platform.CurrentActivity");
+	}
+}
+
+namespace Xamarin.Essentials
+{
+	// The activity that receives the web authenticator's callback; the app names its own subclass
+	// in the manifest. Nothing calls it here, as no browser returns to the app.
+	public abstract partial class WebAuthenticatorCallbackActivity : global::Android.App.Activity
+	{
 	}
 }

@@ -35,6 +35,9 @@ namespace Xamarin.Forms.Platform.Android
 		static global::Android.Views.View designerContext;
 
 		static void SetDesignerContext (global::Android.Views.View view) => designerContext = view;
+
+		// The display density comes from the device's metrics, which need the Android runtime.
+		public static float ToPixels (this Context self, double dp) => throw new JniUnavailableException ("DisplayMetrics.Density");
 	}
 
 	public class PowerSaveModeBroadcastReceiver : BroadcastReceiver

@@ -40,7 +40,7 @@ namespace Xamarin.Forms.Platform.Android
         public TElement NewElement { get; }
     }
 
-    public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup where TElement : VisualElement
+    public abstract partial class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup where TElement : VisualElement
     {
         protected VisualElementRenderer(Context context) : base(context)
         {
@@ -53,7 +53,10 @@ namespace Xamarin.Forms.Platform.Android
             var old = Element;
             Element = element;
             OnElementChanged(new ElementChangedEventArgs<TElement>(old, element));
+            OnElementSet(old, element);
         }
+
+        partial void OnElementSet(TElement oldElement, TElement newElement);
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
         {

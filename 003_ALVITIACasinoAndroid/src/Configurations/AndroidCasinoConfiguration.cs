@@ -1,5 +1,6 @@
 using ALVITIA.Casino.Configurations;
 using ALVITIA.Casino.Services;
+using IGeolocationService = ALVITIA.Casino.Services.IGeolocationService;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Identity.PlaySpans;
 using ALVITIA.Ident.Native.Authentication;

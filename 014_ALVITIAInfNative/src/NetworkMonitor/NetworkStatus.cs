@@ -7,6 +7,6 @@ namespace ALVITIA.Inf.Native.NetworkMonitor
 	{
 		None,
 		Metered,
-		NonMetered
+		NonMetered, Cellular, WiFi
 	}
 }

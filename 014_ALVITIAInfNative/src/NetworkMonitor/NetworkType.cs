@@ -10,6 +10,6 @@ namespace ALVITIA.Inf.Native.NetworkMonitor
 		Mobile2G,
 		Mobile3G,
 		Mobile4G,
-		Mobile5G
+		Mobile5G, Slow, Normal, High, Highspeed, Unknown
 	}
 }

@@ -6,7 +6,7 @@ using Java.Interop;
 
 namespace Android.Graphics
 {
-	public struct Color
+	public partial struct Color
 	{
 		public Color (int argb) { ToArgb = argb; }
 		public int ToArgb { get; }
@@ -19,14 +19,18 @@ namespace Android.Views
 {
 	public partial class View
 	{
-		protected View (Android.Content.Context context) { }
+		protected View (Android.Content.Context context) { Context = context; }
 		public virtual void SetBackgroundColor (Android.Graphics.Color color) => throw new JniUnavailableException ("View.SetBackgroundColor");
 	}
 
 	public abstract partial class ViewGroup
 	{
 		protected ViewGroup (Android.Content.Context context) : base (context) { }
-		public virtual void RemoveView (View view) => throw new JniUnavailableException ("ViewGroup.RemoveView");
+		public virtual void RemoveView (View view)
+		{
+			if (children.Remove (view))
+				view.Parent = null;
+		}
 	}
 }
 
