@@ -67,6 +67,11 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
             locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
             Xamarin.Forms.DependencyService.Register<ITextMeter, ALVITIA.Native.Android.Utilities.AndroidTextMeter>();
+            ALVITIA.Inf.Native.Android.Services.AndroidAlertService.Init(this);
+            Xamarin.Forms.DependencyService.Register<IAlertService, ALVITIA.Inf.Native.Android.Services.AndroidAlertService>();
+            Xamarin.Forms.DependencyService.Register<IWindowService, ALVITIA.Native.Android.Utilities.AndroidWindowService>();
+            locator.RegisterSingle<ALVITIA.Inf.Native.NetworkMonitor.INetworkMonitor>(() => new ALVITIA.Inf.Native.Android.NetworkMonitor.AndroidNetworkMonitor(this));
+            locator.RegisterSingle<ALVITIA.Gaming.Xit.IXitSettings>(() => new XitAndroidSettings());
             locator.RegisterSingle<IGoToSettingsHelper>(() => new AndroidGoToSettingsHelper());
             locator.RegisterSingle<INotificationPermissionHelper>(() => new AndroidNotificationPermissionHelper());
             locator.RegisterSingle<IDeviceInfoProvider>(() => new DroidDeviceInfoProvider());

@@ -28,6 +28,19 @@ namespace Xamarin.Forms.Platform.Android
 			public static int FallbackToolbarDoNotUse = 0x7f0c0036;
 			public static int FallbackTabbarDoNotUse = 0x7f0c0035;
 		}
+
+		public partial class Attribute
+		{
+			// The theme's action bar height; the app sets its id at start, as for the toolbar.
+			public static int actionBarSize = 0;
+		}
+
+		public partial class Id
+		{
+			// The toolbar of the Forms activity's layout; the app sets its id at start
+			// (ResourceIdManager.UpdateIdValues), as for every library resource.
+			public static int toolbar = 0;
+		}
 	}
 
 	public static class ContextExtensions
@@ -38,6 +51,8 @@ namespace Xamarin.Forms.Platform.Android
 
 		// The display density comes from the device's metrics, which need the Android runtime.
 		public static float ToPixels (this Context self, double dp) => throw new JniUnavailableException ("DisplayMetrics.Density");
+		public static global::Android.Graphics.Typeface ToTypeface (this Font self) => throw new JniUnavailableException ("Typeface.Create");
+		public static double FromPixels (this Context self, double pixels) => throw new JniUnavailableException ("DisplayMetrics.Density");
 	}
 
 	public class PowerSaveModeBroadcastReceiver : BroadcastReceiver

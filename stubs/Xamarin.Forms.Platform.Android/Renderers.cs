@@ -72,7 +72,14 @@ namespace Xamarin.Forms.Platform.Android
 
         public TNativeView Control { get; private set; }
 
-        protected void SetNativeControl(TNativeView control) => Control = control;
+        protected void SetNativeControl(TNativeView control)
+        {
+            if (Control != null)
+                RemoveView(Control);
+            Control = control;
+            if (control != null)
+                AddView(control);
+        }
     }
 
     public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>

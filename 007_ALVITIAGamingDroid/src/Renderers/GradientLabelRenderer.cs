@@ -3,6 +3,7 @@ using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.FastRenderers;
+using Label = Xamarin.Forms.Label;
 using Color = Android.Graphics.Color;
 
 namespace ALVITIA.Gaming.Droid.Renderers

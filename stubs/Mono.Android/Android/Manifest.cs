@@ -38,11 +38,6 @@ namespace Android.App
 
 namespace Android.Content
 {
-	public partial class ContextWrapper
-	{
-		public ContextWrapper (Context @base) { }
-	}
-
 	public partial class Intent
 	{
 		public const string CategoryDefault = "android.intent.category.DEFAULT";

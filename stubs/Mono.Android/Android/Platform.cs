@@ -94,6 +94,7 @@ namespace Android.Content
 	[Flags]
 	public enum ActivityFlags
 	{
+		GrantReadUriPermission = 0x00000001,
 		NewTask = 0x10000000,
 	}
 

@@ -182,7 +182,7 @@ namespace Android.Widget
 		public virtual bool LinksClickable { get; set; }
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 		public virtual Android.Text.TextPaint Paint { get; } = new Android.Text.TextPaint ();
-		public virtual float TextSize => throw new JniUnavailableException ("TextView.TextSize");
+		public virtual float TextSize { get; set; }
 		public virtual int TotalPaddingLeft => throw new JniUnavailableException ("TextView.TotalPaddingLeft");
 		public virtual int TotalPaddingTop => throw new JniUnavailableException ("TextView.TotalPaddingTop");
 		public Android.Text.Layout Layout => throw new JniUnavailableException ("TextView.Layout");

@@ -18,6 +18,8 @@ namespace Java.Lang
 	{
 		readonly int value;
 		public Integer (int value) { this.value = value; }
+		public static Integer ValueOf (int i) => new Integer (i);
+		public int IntValue () => value;
 		public Integer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public override bool Equals (object obj) => obj is Integer o && o.value == value;
 		public override int GetHashCode () => value;
@@ -40,6 +42,8 @@ namespace Java.Lang
 	{
 		readonly float value;
 		public Float (float value) { this.value = value; }
+		public static Float ValueOf (float f) => new Float (f);
+		public float FloatValue () => value;
 		public Float (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public override bool Equals (object obj) => obj is Float o && o.value.Equals (value);
 		public override int GetHashCode () => value.GetHashCode ();
@@ -51,6 +55,8 @@ namespace Java.Lang
 	{
 		readonly double value;
 		public Double (double value) { this.value = value; }
+		public static Double ValueOf (double d) => new Double (d);
+		public double DoubleValue () => value;
 		public Double (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public override bool Equals (object obj) => obj is Double o && o.value.Equals (value);
 		public override int GetHashCode () => value.GetHashCode ();
@@ -62,6 +68,7 @@ namespace Java.Lang
 	{
 		readonly bool value;
 		public Boolean (bool value) { this.value = value; }
+		public static Boolean ValueOf (bool b) => new Boolean (b);
 		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public bool BooleanValue () => value;
 		public override bool Equals (object obj) => obj is Boolean o && o.value == value;
