@@ -23,6 +23,7 @@ namespace Android.Views
 	public abstract partial class Window : Java.Lang.Object
 	{
 		public abstract View DecorView { get; }
+		public virtual void SetNavigationBarColor (Android.Graphics.Color color) => throw new JniUnavailableException ("Window.SetNavigationBarColor");
 	}
 }
 

@@ -1,8 +1,12 @@
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Droid;
+using ALVITIA.Gaming.Droid.Networking;
+using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Interfaces;
 using Dorvitro.Hosting;
 using Dorvitro.Hosting.Android;
+using FendeFen.EventTracker.DependencyServices;
+using FendeFen.EventTracker.Droid.DependencyServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -29,6 +33,8 @@ namespace ALVITIA.Tests.Android
             Assert.Same(activity, MainActivity.Instance);
             Assert.Same(activity, Forms.Context);
             Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
+            Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
+            Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
         }
