@@ -23,6 +23,8 @@ namespace ALVITIA.Tests.Android
         [Fact]
         public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
         {
+            // The brand config the platform hands in (the first one given wins in the process).
+            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
             StubPlatform.Init();
             StubPlatform.Invoke(() => Application.Current = null);
             var activity = new LaunchedActivity();
