@@ -38,6 +38,7 @@ namespace ALVITIA.Gaming.Droid
         {
             Instance = this;
             base.OnCreate(savedInstanceState);
+            Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Xamarin.Forms.Forms.Init(this, savedInstanceState);
             LoadApplication();
         }
@@ -54,9 +55,23 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<INativeLogManager>(logManager);
             locator.RegisterSingle<IGameHost>(() => new AndroidGameHost());
             locator.RegisterSingle<IEnterpriseJsonClientFactory>(() => new DroidEnterpriseJsonClientFactory());
+            locator.RegisterSingle<IGamingNetworkEngine>(() =>
+            {
+                var engine = new DroidGamingNetworkEngine(locator.Get<IEnterpriseJsonClientFactory>());
+                var storage = locator.Get<IAppStorage>();
+                if (storage.ContainsSetting(ALVITIA.Native.Misc.AppStorageSettingKey.NetworkConfiguration))
+                    engine.Configure(new GamingNetworkEngineConfiguration(storage.GetSetting<ALVITIA.Inf.Native.Networking.NetworkEngineConfiguration>(ALVITIA.Native.Misc.AppStorageSettingKey.NetworkConfiguration)));
+                return engine;
+            });
+            locator.RegisterSingle<IBrazeService>(() => new DroidBrazeService(this));
             locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
             locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
             Xamarin.Forms.DependencyService.Register<ITextMeter, ALVITIA.Native.Android.Utilities.AndroidTextMeter>();
+            ALVITIA.Inf.Native.Android.Services.AndroidAlertService.Init(this);
+            Xamarin.Forms.DependencyService.Register<IAlertService, ALVITIA.Inf.Native.Android.Services.AndroidAlertService>();
+            Xamarin.Forms.DependencyService.Register<IWindowService, ALVITIA.Native.Android.Utilities.AndroidWindowService>();
+            locator.RegisterSingle<ALVITIA.Inf.Native.NetworkMonitor.INetworkMonitor>(() => new ALVITIA.Inf.Native.Android.NetworkMonitor.AndroidNetworkMonitor(this));
+            locator.RegisterSingle<ALVITIA.Gaming.Xit.IXitSettings>(() => new XitAndroidSettings());
             locator.RegisterSingle<IGoToSettingsHelper>(() => new AndroidGoToSettingsHelper());
             locator.RegisterSingle<INotificationPermissionHelper>(() => new AndroidNotificationPermissionHelper());
             locator.RegisterSingle<IDeviceInfoProvider>(() => new DroidDeviceInfoProvider());

@@ -1,8 +1,12 @@
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Droid;
+using ALVITIA.Gaming.Droid.Networking;
+using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Interfaces;
 using Dorvitro.Hosting;
 using Dorvitro.Hosting.Android;
+using FendeFen.EventTracker.DependencyServices;
+using FendeFen.EventTracker.Droid.DependencyServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -19,6 +23,8 @@ namespace ALVITIA.Tests.Android
         [Fact]
         public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
         {
+            // The brand config the platform hands in (the first one given wins in the process).
+            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
             StubPlatform.Init();
             StubPlatform.Invoke(() => Application.Current = null);
             var activity = new LaunchedActivity();
@@ -29,6 +35,8 @@ namespace ALVITIA.Tests.Android
             Assert.Same(activity, MainActivity.Instance);
             Assert.Same(activity, Forms.Context);
             Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
+            Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
+            Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
         }
