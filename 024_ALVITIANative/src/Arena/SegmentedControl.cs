@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Native.Abstractions;
 using ALVITIA.Native.Accessibility;
-using ALVITIA.Native.Helpers;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Localization;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities;
 using Xamarin.Forms;

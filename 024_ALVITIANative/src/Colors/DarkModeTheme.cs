@@ -4,7 +4,6 @@ using ALVITIA.Native.Utilities;
 
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
-using ALVITIA.Native.Extentions;
 
 namespace ALVITIA.Native.Colors {
 	/// <summary>

@@ -113,7 +113,8 @@ namespace ALVITIA.Native.Misc
     public enum ServiceStatusNotificationType
     {
         Casino,
-        Poker
+        Poker,
+        AppCompatibility
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Arena;
-using ALVITIA.Platform;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

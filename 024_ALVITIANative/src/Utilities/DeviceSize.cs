@@ -18,6 +18,8 @@ namespace ALVITIA.Native.Utilities
         Tablet,
         iPhone_5,
         iPhone_8,
-        iPhone_X
+        iPhone_X,
+        Nexus_7,
+        ExtraLarge
     }
 }

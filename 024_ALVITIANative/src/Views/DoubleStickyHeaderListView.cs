@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Logger;
-using ALVITIA.Inf.Native.Logger.Interfaces;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;

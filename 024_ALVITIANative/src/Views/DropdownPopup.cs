@@ -4,7 +4,6 @@ using Rg.Plugins.Popup.Interfaces.Animations;
 using Rg.Plugins.Popup.Pages;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Renderers;
 using System.Collections.Generic;
 using Color = Xamarin.Forms.Color;
 using Frame = Xamarin.Forms.Frame;
@@ -13,7 +12,6 @@ using ScrollView = Xamarin.Forms.ScrollView;
 using StackLayout = Xamarin.Forms.StackLayout;
 using Xamarin.Forms;
 using Point = Xamarin.Forms.Point;
-using ALVITIA.Native.DependencyServices;
 
 namespace ALVITIA.Native.Views
 {

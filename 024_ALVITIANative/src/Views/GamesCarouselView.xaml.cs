@@ -1,4 +1,3 @@
-using ALVITIA.Native.Behaviors;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.Utilities;
 

@@ -2,7 +2,6 @@ using ALVITIA.Foundation.Core;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.MyBetsV2.ViewModels;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
-using ALVITIA.Native.Notifications;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using BetInfoView = ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;

@@ -1,4 +1,3 @@
-using ALVITIA.Native.Casino;
 using ALVITIA.Native.ViewModels.Casino;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Extensions;
-using ALVITIA.Inf.Native.LiveVideoStream;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.EventPage;

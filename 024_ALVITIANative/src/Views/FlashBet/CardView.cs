@@ -1,8 +1,6 @@
 using System;
 using Xamarin.Forms;
 using ALVITIA.Inf.Native;
-using ALVITIA.Platform.Native.Gestures;
-using ALVITIA.Platform.Native.Messages;
 using ALVITIA.Native.Interfaces;
 using ProgressRingControl.Forms.Plugin;
 

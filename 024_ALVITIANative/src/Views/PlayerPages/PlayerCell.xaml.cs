@@ -1,7 +1,6 @@
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.ViewModels.BetComponents;
-using ALVITIA.Native.ViewModels.Misc;
 using ALVITIA.Native.ViewModels.Sportsbook;
 using Xamarin.Forms;
 

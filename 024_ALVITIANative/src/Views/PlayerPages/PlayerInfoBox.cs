@@ -1,7 +1,6 @@
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Arena;
 using Label = ALVITIA.Native.Arena.Label;
-using ALVITIA.Native.Ext;
 using ALVITIA.Native.Effects;
 using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms;

@@ -1,10 +1,7 @@
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Formatters;
 using ALVITIA.Native.Views.Sportsbook;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using ALVITIA.Native.Views.FortressView;
-using ALVITIA.Native.Libraries;
 using Label = Xamarin.Forms.Label;
 
 namespace ALVITIA.Native.Views.QuickParlay

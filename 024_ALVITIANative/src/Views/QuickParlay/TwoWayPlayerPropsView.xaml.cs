@@ -1,5 +1,4 @@
 using ALVITIA.Native.ViewModels.QuickParlay;
-using ALVITIA.Native.ViewModels.QuickBet;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ALVITIA.Native.Utilities;

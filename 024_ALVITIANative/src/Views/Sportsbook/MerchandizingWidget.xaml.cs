@@ -3,12 +3,9 @@ using System.Collections.Specialized;
 using System.Linq;
 using Xamarin.Forms;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Native.Views.Other;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using ALVITIA.Native.Extensions;
-using ALVITIA.Native.Views.MerchandizingWidgetCards;
-using ALVITIA.Native.Views.MerchandizingWidgetCards.Canvas;
 
 namespace ALVITIA.Native.Views.Sportsbook
 {

@@ -3,8 +3,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ALVITIA.Native.MyBets;
-using ALVITIA.Native.MyBets.Storybook;
 using ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories;
 using ALVITIA.Native.MyBetsV2.Storybook.DynamicMyBetsStories.Pagination;
 using ALVITIA.Native.MyBetsV2.Storybook.DynamicMyBetsStories.Workflows;

@@ -1,5 +1,4 @@
 using ALVITIA.Native.Arena;
-using ALVITIA.Native.Resx;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

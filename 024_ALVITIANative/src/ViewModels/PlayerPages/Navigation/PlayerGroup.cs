@@ -25,7 +25,7 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
         /// Gives numGroups unranked groups. hasRanked adds one more at index 0, and that ranked
         /// group always uses the Default card size.
         /// </summary>
-        public static List<PlayerGroup> LoadingPlayerGroups(int numGroups, int perGroup, PlayerCardSize size, bool hasRanked = false)
+        public static List<PlayerGroup> LoadingPlayerGroups(int numGroups, int perGroup, PlayerCardSize size = PlayerCardSize.Default, bool hasRanked = false)
         {
             List<PlayerGroup> loadingPlayerGroups = new();
 

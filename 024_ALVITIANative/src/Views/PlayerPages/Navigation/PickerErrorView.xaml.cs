@@ -2,7 +2,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Arena;
 using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.ViewModels.PlayerNavigation;
+using ALVITIA.Native.Misc;
 using Xamarin.Forms;
 using Button = ALVITIA.Native.Arena.Button;
 
@@ -40,9 +40,9 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation
             get => (Command)GetValue(HelpCommandProperty);
         }
 
-        public PickerLoadingState State
+        public PageLoadingState State
         {
-            get => (PickerLoadingState) GetValue(StateProperty);
+            get => (PageLoadingState) GetValue(StateProperty);
             set => SetValue(StateProperty, value);
         }
 
@@ -69,8 +69,8 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation
         /// error or empty state.
         /// </summary>
         public static readonly BindableProperty StateProperty =
-            BindableProperty.Create(nameof(State), typeof(PickerLoadingState), typeof(PickerErrorView),
-                PickerLoadingState.PageLoading, BindingMode.OneWay, null, (bindable, _, _) =>
+            BindableProperty.Create(nameof(State), typeof(PageLoadingState), typeof(PickerErrorView),
+                PageLoadingState.PageLoading, BindingMode.OneWay, null, (bindable, _, _) =>
                 {
                     (bindable as PickerErrorView)?.UpdateState();
                 });
@@ -190,13 +190,13 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation
             switch (state)
             {
                 // Wait for load to resolve before updating the UI
-                case PickerLoadingState.PageLoading:
-                case PickerLoadingState.TabLoading:
-                case PickerLoadingState.Loaded:
+                case PageLoadingState.PageLoading:
+                case PageLoadingState.TabLoading:
+                case PageLoadingState.Loaded:
                 default:
                     return;
-                case PickerLoadingState.PageError:
-                case PickerLoadingState.TabError:
+                case PageLoadingState.PageError:
+                case PageLoadingState.TabError:
                     _button.Text = Strings.PlayerNavPickerErrorRefresh;
                     _header.Text = Strings.PlayerNavPickerErrorTitle;
                     // Text and FormattedText are set in opposite order in each branch so the label
@@ -204,7 +204,7 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation
                     _content.Text = null;
                     _content.FormattedText = _contentString;
                     break;
-                case PickerLoadingState.Empty:
+                case PageLoadingState.Empty:
                     _button.Text = Strings.PlayerNavPickerErrorHome;
                     _header.Text = Strings.PlayerNavPickerErrorEmptyTitle;
                     _content.FormattedText = null;

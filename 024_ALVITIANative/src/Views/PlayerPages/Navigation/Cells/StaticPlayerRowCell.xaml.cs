@@ -1,5 +1,5 @@
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Native.ViewModels.PlayerNavigation;
+using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using Xamarin.Forms;
 
 namespace ALVITIA.Native.Views.PlayerPages.Navigation.Cells

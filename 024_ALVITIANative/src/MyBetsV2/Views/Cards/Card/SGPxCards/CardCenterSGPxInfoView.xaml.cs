@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using ALVITIA.Native.MyBetsV2.Resources;
-using ALVITIA.Native.MyBetsV2.Views.Cards.Card.Interfaces;
 using ALVITIA.Native.MyBetsV2.Views.Common;
 using ALVITIA.Native.ViewExtensions;
 using Xamarin.Forms;
