@@ -191,7 +191,7 @@ namespace ALVITIA.Native.Arena
                 Opacity = 0.22
             };
 
-            var stringToUpperConverter = new StringToUpperConverter();
+            var stringToUpperConverter = new ALVITIA.Native.Converters.ToUpperStringConverter();
 
             _tabButtonDataTemplate = new DataTemplate(() =>
             {

@@ -6,6 +6,7 @@ using Label = ALVITIA.Native.Arena.Label;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.Views.Sportsbook;
 using ALVITIA.Native.Views.MerchandizingWidget;
+using ContentCard = ALVITIA.Native.Views.MerchandizingWidget.ContentCard;
 using Xamarin.Forms;
 
 namespace ALVITIA.Native.Views

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Native.Views.Casino
 {
-    [XamlFilePath("Views/Casino/BoundGameTile.xaml")]
     public partial class BoundGameTile : GameTile
     {
         public BoundGameTile()

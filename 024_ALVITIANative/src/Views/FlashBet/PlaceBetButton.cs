@@ -3,6 +3,7 @@ using ALVITIA.Native.Accessibility;
 using System.ComponentModel;
 using System.Linq;
 using Xamarin.Forms;
+using PropertyChangingEventArgs = Xamarin.Forms.PropertyChangingEventArgs;
 
 namespace ALVITIA.Native.Views.FlashBet
 {

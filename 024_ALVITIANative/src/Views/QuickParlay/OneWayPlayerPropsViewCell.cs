@@ -5,9 +5,9 @@ using Xamarin.Forms;
 namespace ALVITIA.Native.Views.QuickParlay
 {
     /// <summary>
-    /// Derives from PlayerViewCell, unlike the other cells, which extend ViewCell.
+    /// Derives from PlayerCell, unlike the other cells, which extend ViewCell.
     /// </summary>
-    public class OneWayPlayerPropsViewCell : PlayerViewCell
+    public class OneWayPlayerPropsViewCell : PlayerCell
     {
         public OneWayPlayerPropsViewCell()
         {

@@ -1,4 +1,5 @@
 using ALVITIA.Native.Arena;
+using ALVITIA.Native.Formatters;
 using ALVITIA.Native.Views.Sportsbook;
 using Xamarin.Essentials;
 using Xamarin.Forms;

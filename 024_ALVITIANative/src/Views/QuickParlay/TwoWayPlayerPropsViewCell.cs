@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace ALVITIA.Native.Views.QuickParlay
 {
-	public class TwoWayPlayerPropsViewCell : PlayerViewCell
+	public class TwoWayPlayerPropsViewCell : PlayerCell
 	{
 		public TwoWayPlayerPropsViewCell()
 		{

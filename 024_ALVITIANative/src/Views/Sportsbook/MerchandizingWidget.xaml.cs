@@ -6,6 +6,7 @@ using ALVITIA.Native.ViewModels;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using ALVITIA.Native.Extensions;
+using MerchandizingWidgetCardViewModel = ALVITIA.Native.ViewModels.ContentCardViewModel;
 
 namespace ALVITIA.Native.Views.Sportsbook
 {

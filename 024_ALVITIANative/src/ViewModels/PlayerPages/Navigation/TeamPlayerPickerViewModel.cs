@@ -197,11 +197,11 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
 
                 if (featuredCards.Any())
                 {
-                    sections.Add(new PlayerGroup(featuredCards, header: Strings.PlayerNavTeamDrawerFeaturedPlayers));
+                    sections.Add(new PlayerGroup(featuredCards, name: Strings.PlayerNavTeamDrawerFeaturedPlayers));
                 }
 
                 // The all-players section is added even when it has no cards.
-                sections.Add(new PlayerGroup(allCards, header: Strings.PlayerNavTeamDrawerAllPlayers));
+                sections.Add(new PlayerGroup(allCards, name: Strings.PlayerNavTeamDrawerAllPlayers));
             }
             else
             {
@@ -211,7 +211,7 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
 
                 if (featuredCards.Any())
                 {
-                    sections.Add(new PlayerGroup(featuredCards, header: Strings.PlayerNavTeamDrawerFeaturedPlayers));
+                    sections.Add(new PlayerGroup(featuredCards, name: Strings.PlayerNavTeamDrawerFeaturedPlayers));
                 }
             }
 

@@ -1,6 +1,7 @@
 using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ContentPage = Xamarin.Forms.ContentPage;
 
 namespace ALVITIA.Native.Views.EventPage.LiveEventLoading.Storybook
 {

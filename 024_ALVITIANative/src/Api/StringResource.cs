@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace ALVITIA.Gaming.Api
+namespace ALVITIA.Native.Api
 {
     /// <summary>
     /// Maps a JSON object that has a "key" member and a "default" member.
