@@ -24,7 +24,7 @@ namespace ALVITIA.Native.Pages
 	    private static object DismissCommandDefaultValueCreator(BindableObject bindable)
 	    {
 		    // Each page gets its own default command, bound to its own Dismiss.
-		    return new Command(() => (((DrawerPage)bindable).Dismiss()));
+		    return new Command(() => ((DrawerPage)bindable).Dismiss());
 	    }
 
 	    public DrawerPage(INavigationContext navigationContext)

@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.Windows.Input;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
