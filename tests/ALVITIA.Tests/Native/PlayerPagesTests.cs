@@ -87,5 +87,19 @@ namespace ALVITIA.Tests.Native
             Assert.True(news[0].IsFirst);
             Assert.Null(await new BasePlayerNewsViewModel(null).RefreshNews("P-404"));
         }
+
+        [Fact]
+        public async Task TeamPickerPutsTheChosenTeamFirstAndShowsItsFeaturedPlayers()
+        {
+            var picker = new TeamPlayerPickerViewModel(11, "1", "88808");
+
+            Assert.True(await Eventually.True(() => picker.State == PageLoadingState.Loaded));
+            Assert.Equal(new[] { "BUF Bills", "KC Chiefs" }, picker.TabsItemsSource.Select(tab => tab.Name));
+            Assert.Equal(new[] { "Josh Allen" }, picker.Players.First().Select(card => card.PlayerName));
+
+            picker.SelectTabCommand.Execute("10");
+            Assert.True(await Eventually.True(() => picker.State == PageLoadingState.Loaded && picker.Players.First().Any(card => card.PlayerName == "Patrick Mahomes")));
+            Assert.DoesNotContain(picker.Players.First(), card => card.PlayerName == "Travis Kelce");
+        }
     }
 }
