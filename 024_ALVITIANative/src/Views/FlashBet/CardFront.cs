@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
 using Label = ALVITIA.Native.Arena.Label;
+using Button = Xamarin.Forms.Button;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities.Features;
