@@ -7,7 +7,7 @@ namespace ALVITIA.Native.ViewModels.FlashBet
     /// <summary>
     /// One interval column of a scorecard.
     /// </summary>
-    public class FlashBetScorecardIntervalViewModel : BaseViewModel
+    public class FlashBetScorecardIntervalViewModel : BaseViewModel, EventPage.IScorecardIntervalViewModel
     {
         private Scorecard _columnModel;
         public Scorecard ColumnModel
