@@ -1,11 +1,9 @@
-using ALVITIA.Native.Casino;
 using ALVITIA.Native.ViewModels.Casino;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Native.Views.Casino
 {
-    [XamlFilePath("Views/Casino/BoundGameTile.xaml")]
     public partial class BoundGameTile : GameTile
     {
         public BoundGameTile()
