@@ -174,7 +174,8 @@ namespace ALVITIA.Native.Arena
         Small = Auto,
         Broad = Full,
         Fixed = Auto,
-        FitContent = Auto
+        FitContent = Auto,
+        Fit = Auto
     }
 
     /// <summary>

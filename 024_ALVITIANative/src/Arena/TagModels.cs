@@ -141,6 +141,22 @@ namespace ALVITIA.Native.Arena
         };
 
         /// <summary>
+        /// The merchandizing tags have no glyphs in this tree (missing art): each is a blank badge
+        /// in the Special colours, read out by its name.
+        /// </summary>
+        private static TagModel Merchandizing(TagModelEnum tag, string a11yText) => new TagModel
+        {
+            Tag = tag,
+            Foreground = string.Empty,
+            Background = string.Empty,
+            ForegroundLight = _special.ForegroundLight,
+            BackgroundLight = _special.BackgroundLight,
+            ForegroundDark = _special.ForegroundDark,
+            BackgroundDark = _special.BackgroundDark,
+            A11yText = a11yText
+        };
+
+        /// <summary>
         /// Static fields initialize in textual order, so this map must stay below the badge fields
         /// it reads; placed above them, every value would be null. The indexer-style initializer
         /// lets a repeated key silently replace the earlier entry instead of throwing, and an enum
@@ -157,7 +173,14 @@ namespace ALVITIA.Native.Arena
             [TagModelEnum.Parlay] = _parlay,
             [TagModelEnum.Special] = _special,
             [TagModelEnum.OddsBoost] = _oddsBoost,
-            [TagModelEnum.QuickSGP] = _quickSGP
+            [TagModelEnum.QuickSGP] = _quickSGP,
+            [TagModelEnum.TopParlay] = Merchandizing(TagModelEnum.TopParlay, "Top Parlay"),
+            [TagModelEnum.OnlyAvailableIn] = Merchandizing(TagModelEnum.OnlyAvailableIn, "Only Available In"),
+            [TagModelEnum.New] = Merchandizing(TagModelEnum.New, "New"),
+            [TagModelEnum.Boost] = Merchandizing(TagModelEnum.Boost, "Boost"),
+            [TagModelEnum.Exclusive] = Merchandizing(TagModelEnum.Exclusive, "Exclusive"),
+            [TagModelEnum.Popular] = Merchandizing(TagModelEnum.Popular, "Popular"),
+            [TagModelEnum.Featured] = Merchandizing(TagModelEnum.Featured, "Featured")
         };
     }
 }
