@@ -138,7 +138,8 @@ namespace ALVITIA.Native.Arena
         SMALL = S,
         SmallText = XS,
         KYCFull = L,
-        FullWidth = L
+        FullWidth = L,
+        Large = L
     }
 
     /// <summary>
