@@ -4,33 +4,19 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Reflection;
 using ALVITIA.Casino.Coordinators;
-using ALVITIA.Casino.Models;
-using ALVITIA.Casino.Models.Games;
-using ALVITIA.Casino.Services;
-using ALVITIA.Casino.ViewModels.SliderGames;
-using ALVITIA.Casino.Views.SliderGames;
-using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Gaming.ProductConfig.ProductConfigurations.Models;
-using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Inf.WebViewIntegration;
-using ALVITIA.Native;
-using ALVITIA.Tests.Poker;
 using ALVITIA.Casino.SliderGames.ViewModels;
 using CocosSharp;
 using Dorvitro.Games.Blackjack.Game;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Casino
 {
     /// <summary>
-    /// The slider game as the casino opens it: the slider popup page turns the launched game into
-    /// launch parameters for 004's view model over the casino's slider game host, which builds the
-    /// embedded blackjack game; the game starts with the token once the view is visible and sized,
-    /// and talks to the game server named by hostURL.
+    /// The slider game as the casino opens it: the launch parameters go to 004's view model over the
+    /// casino's slider game host, which builds the embedded blackjack game; the game starts with the
+    /// token once the view is visible and sized, and talks to the game server named by hostURL.
     /// The blackjack game is a single instance, so this runs alone, after the parallel tests.
     /// </summary>
     [Collection("Blackjack")]
@@ -50,23 +36,21 @@ namespace ALVITIA.Tests.Casino
                 server.StartBalance = 250f;
                 server.Start();
                 var balanceReports = 0;
-                StubPlatform.Init();
-                var locator = new DependencyLocator();
-                locator.RegisterSingle(new DKWebViewFactory(DispatchProxy.Create<IConfigureBaseWebView, CasinoStartTests.HostService>()));
-                NativeApp.InitializeInstance(locator, () => null);
-                ProductConfigurationModule.ActiveProductConfig = ProductConfigurationModule.ActiveProductConfig ?? new ProductConfiguration();
-                ProductConfigurationModule.ActiveProductConfig.GeoCodeEmbeddedResourceId ??= "US-NJ";
-                var game = new Game("Blackjack") { Uri = new Uri(server.HostURL), GameLaunchConfig = new GameLaunchConfig("american-blackjack-slider", "en", "USD", null, null, "slider-token", "real") };
+                var launchConfig = new Dictionary<string, string>
+                {
+                    { "game", "american-blackjack-slider" },
+                    { "language", "en" },
+                    { "ccy", "USD" },
+                    { "token", "slider-token" },
+                    { "mode", "real" },
+                    { "hostURL", server.HostURL },
+                };
                 var host = new SliderGameHost();
-                var page = new SliderGamePopupPage(host, DispatchProxy.Create<ISessionService, Player>(), PokerBackendEngine.Create(new Uri(server.HostURL)),
-                    new CasinoSliderGamesConfig { Blackjack = new CasinoSliderGameConfig() }, null, game, _ => { }, () => balanceReports++, false);
-                page.BindingContext = new SliderGamePopupPageViewModel(game);
+                var viewModel = new SliderGameViewModel(launchConfig, host, _ => { }, () => balanceReports++);
 
-                page.SendAppearing();
-                var sliderView = (View)page.FindByName<ContentView>("PageContentView").Content;
-                sliderView.Layout(new Rectangle(0, 0, 750, 824));
+                viewModel.OnAppearing();
+                viewModel.OnSizeAllocated(750, 824);
 
-                var viewModel = (SliderGameViewModel)sliderView.BindingContext;
                 var cocosView = Assert.IsType<CocosSharpView>(viewModel.GameContent);
                 cocosView.Paused = true;
                 new ContentView { Content = cocosView };
@@ -77,19 +61,15 @@ namespace ALVITIA.Tests.Casino
                     cocosView.GameView.Step(1f / 30f);
                 }
 
+                // The token goes to Startup only; the server knows the player by it.
+                Assert.False(launchConfig.ContainsKey("token"));
                 Assert.Equal(250f, BlackjackGame.Instance.ShownBalance);
                 Assert.True(balanceReports > 0);
 
-                page.SendDisappearing();
+                viewModel.OnDisappearing();
                 Assert.Null(viewModel.GameContent);
                 host.ClearGameCache();
             }
-        }
-
-        /// <summary>The signed-in player.</summary>
-        public class Player : DispatchProxy
-        {
-            protected override object Invoke(MethodInfo targetMethod, object[] args) => new Session { UserKey = "player-1" };
         }
 
         private static int FreePort()
