@@ -33,7 +33,10 @@ namespace ALVITIA.Native.Misc
         BettingGroupSelected,
         SocialNeedsRefresh,
         CloseModal,
-        SocialInterWebviewCommunicate
+        SocialInterWebviewCommunicate,
+        SocialFeedDismissed,
+        MyBetsRequestRefreshSocial,
+        BetViewRefreshStarted
     }
 
     /// <summary>

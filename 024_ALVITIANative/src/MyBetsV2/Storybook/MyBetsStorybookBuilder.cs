@@ -156,6 +156,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
             return new StorybookTeamInfoViewModel
             {
                 IsServe = isServe,
+                Score = score,
                 IconUrl = $"https://picsum.photos/200?random={new Random().Next(50)}",
                 Name = name
             };

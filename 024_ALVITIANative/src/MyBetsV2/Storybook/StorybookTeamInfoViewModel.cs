@@ -52,6 +52,8 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
             }
         }
 
+        public string Score { get; set; }
+
         #endregion    
     }
 }

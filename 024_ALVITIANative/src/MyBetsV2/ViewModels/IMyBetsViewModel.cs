@@ -26,7 +26,11 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels
         None,
         NotLoggedIn,
         NoBets,
-        Error
+        Error,
+        // The chosen tab holds no bets.
+        NoDataFound,
+        Login = NotLoggedIn,
+        Empty = NoBets
     }
 
     /// <summary>

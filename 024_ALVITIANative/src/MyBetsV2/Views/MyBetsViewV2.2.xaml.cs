@@ -1,5 +1,3 @@
-using ALVITIA.Foundation.Observable;
-
 namespace ALVITIA.Native.MyBetsV2.Views
 {
 using System;
@@ -17,7 +15,6 @@ using Native.MyBetsV2.ViewModels;
 using Native.MyBetsV2.ViewModels.Bets;
 using Native.MyBetsV2.ViewModels.Bets.BetsWrapper;
 using Native.Tabs;
-using Native.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
@@ -152,7 +149,7 @@ using Xamarin.Forms.Xaml;
         {
             // Scrolls only when there are rows, and is posted to the main thread because it
             // touches the list view.
-            if ((e.PropertyName == nameof(TabControllerViewModel.SelectedTabId)) && _bets != null && _bets.Any())
+            if ((e.PropertyName == nameof(TabController.SelectedTabId)) && _bets != null && _bets.Any())
                 Device.BeginInvokeOnMainThread(ScrollToTop);
         }
 

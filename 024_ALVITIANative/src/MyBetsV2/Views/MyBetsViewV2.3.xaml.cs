@@ -2,11 +2,8 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ALVITIA.Native.MyBetsV2.ViewModels;
-using ALVITIA.Native.SlideMenu;
 using ALVITIA.Native.ViewModels;
-using ALVITIA.Native.Itf;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using ALVITIA.Native.ViewModels.BaseViewModel;
 using System.Runtime.CompilerServices;
 
 namespace ALVITIA.Native.MyBetsV2.Views

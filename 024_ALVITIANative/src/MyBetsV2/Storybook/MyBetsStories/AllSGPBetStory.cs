@@ -3,7 +3,7 @@ using ALVITIA.Native.MyBetsV2.Views;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using static ALVITIA.Native.MyBetsV2.Storybook.MyBetsStorybookBuilder;
-using static ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo;
+using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo;
 
 namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
 {

@@ -1,5 +1,6 @@
 using System.Collections;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
+using ALVITIA.Native.MyBetsV2.Views.Converters;
 using Xamarin.Forms;
 
 namespace ALVITIA.Native.MyBetsV2.Views.Cards

@@ -62,7 +62,18 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
         EarlyWinNotActive,
         EarlyWinStroke,
         QualifyingBetActive,
-        QualifyingBetNotActive
+        QualifyingBetNotActive,
+        // The types the bet history models give: boosts by kind, and what became of a boost,
+        // early win or qualifying bet once the bet was cashed out or settled.
+        PercentageBoost,
+        FixedBoost,
+        EarlyWin,
+        DidNotReceiveEarlyWin,
+        QualifyingBet,
+        CachedOutTraditional,
+        CachedOutEarlyWin,
+        CachedOutQualifyingBet,
+        BetBoostNotInBoost
     }
 
     public interface IBetBoostViewModel

@@ -68,6 +68,13 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
         NotSettled,
         Lost,
         WonPrimary,
-        WonSecondary
+        WonSecondary,
+        // While the bet runs: the row it is winning on now, a lower row also reached, rows still
+        // in reach, and the state when no row can be reached.
+        WinningPrimary,
+        WinningSecondary,
+        PotentialPrimary,
+        PotentialSecondary,
+        Losing
     }
 }

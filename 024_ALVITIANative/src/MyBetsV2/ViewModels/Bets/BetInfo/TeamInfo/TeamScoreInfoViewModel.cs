@@ -12,6 +12,10 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo
         None = 0,
         Live = 1,
         Watch = 2,
+        Final = 4,
+        // The event is live and its score animates; the event has a live stream.
+        Animate = 8,
+        Video = 16,
     }
 
     public interface ITeamInfoViewModel
@@ -19,6 +23,7 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.TeamInfo
         string IconUrl { get; }
         string Name { get; }
         bool IsServe { get; }
+        string Score { get; }
     }
 
     public interface IScoreInfoViewModel

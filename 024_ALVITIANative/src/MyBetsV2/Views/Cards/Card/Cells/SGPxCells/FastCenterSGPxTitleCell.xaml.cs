@@ -7,7 +7,7 @@ using Xamarin.Forms.Xaml;
 namespace ALVITIA.Native.MyBetsV2.Views.Cards.Card.Cells.SGPxCells
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class FastCenterSGPxTitleCell : BetFastCell
+    public partial class FastCenterSGPxTitleCell : ALVITIA.Native.Utilities.BetFastCell
     {
         /// <summary>
         /// Leaves construction empty; component loading is deferred to InitializeCell.
