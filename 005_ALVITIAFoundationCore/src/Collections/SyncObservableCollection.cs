@@ -13,7 +13,7 @@ namespace ALVITIA.Foundation.Collections
     /// there is one, so a list view bound to it sees every change on its own thread.
     /// Range changes raise one Reset instead of one event per item.
     /// </summary>
-    public class SyncObservableCollection<T> : ObservableCollection<T>
+    public partial class SyncObservableCollection<T> : ObservableCollection<T>
     {
         private readonly SynchronizationContext _context;
 

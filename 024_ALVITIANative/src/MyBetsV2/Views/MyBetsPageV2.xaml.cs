@@ -26,6 +26,8 @@ namespace ALVITIA.Native.MyBetsV2.Views
         /// </summary>
         private IMyBetsViewModel _myBetsViewModel => (IMyBetsViewModel) BindingContext;
 
+        public MyBetsPageV2() : this(null) { }
+
         public MyBetsPageV2(ISocialViewFactory socialViewFactory)
         {
             _socialViewFactory = socialViewFactory;

@@ -39,7 +39,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
             var scoreBarRelativeStart = viewModel.ScoreBarStart - viewModel.ProgressBarStart;
             var scoreBarStartTranslationX = scoreBarRelativeStart * progressBarWidthUnit;
             var progressBarIndicatorTranslationX = (viewModel.ProgressBarLabelPosition - viewModel.ProgressBarStart) * progressBarWidthUnit;
-            var scoreBarEndLabelValue = (int)viewModel.ScoreBarLabelPosition == (int)ViewModelLegPosition.Start
+            var scoreBarEndLabelValue = (int)viewModel.ScoreBarLabelPosition == (int)LabelPosition.Start
                 ? viewModel.ScoreBarStart
                 : viewModel.ScoreBarEnd;
             // Clamped to the range width so the end marker never passes the right edge.

@@ -10,7 +10,7 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
     /// </summary>
     public interface IBetInfoViewModel
     {
-        string LocalId { get; }
+        string LocalId { get; set; }
         string Title { get; }
         string ObsoleteTitle { get; }
         string TopDescription { get; }
