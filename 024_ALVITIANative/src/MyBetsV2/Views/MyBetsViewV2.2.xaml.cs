@@ -164,7 +164,7 @@ using Xamarin.Forms.Xaml;
                     LoadingContainer.IsVisible = true;
                 }
 
-                list?.ScrollListToTop();
+                list?.ScrollToTop();
 
                 if (Device.RuntimePlatform == Device.iOS)
                 {

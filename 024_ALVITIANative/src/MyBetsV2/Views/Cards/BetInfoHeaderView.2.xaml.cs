@@ -28,11 +28,6 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
         private Span WagerInfoSpan;
         private BetInfoContentView BetInfoContentView;
 
-        public BetInfoHeaderView()
-        {
-            InitializeComponent();
-        }
-
         private void InitializeComponent()
         {
             var notNullToBoolConverter = new NotNullToBoolConverter();

@@ -1,4 +1,5 @@
 using ALVITIA.Native.MyBetsV2.Managers.DisplayPropertyProviders;
+using ALVITIA.Native.Converters;
 using ALVITIA.Native.MyBetsV2.ViewModels;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 using Xamarin.CommunityToolkit.Converters;

@@ -6,7 +6,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class CombinationView : Frame
     {
         public CombinationView()

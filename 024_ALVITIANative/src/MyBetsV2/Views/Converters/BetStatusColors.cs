@@ -71,5 +71,11 @@ namespace ALVITIA.Native.MyBetsV2.Views.Converters
                     return ArenaColors.Get(ColorName.Grey, 700);
             }
         }
+
+        /// <summary>
+        /// Status text takes its group's colour; open bets read white.
+        /// </summary>
+        internal static Color GetTextColor(BetStatus status) =>
+            GetGroup(status) == Group.Open ? ArenaColors.Get(ColorName.White) : GetColor(status);
     }
 }
