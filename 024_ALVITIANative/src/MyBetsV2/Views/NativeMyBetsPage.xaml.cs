@@ -133,7 +133,7 @@ namespace ALVITIA.Native.MyBetsV2.Views
                     FeatureManager.IsSocialDeeplinkToMybetsEnabled();
 
                 SocialView = _socialViewFactory.GetSocialView(SocialViewLocation, OnLoginEvent,
-                    linkDelayEnabled: linkDelayEnabled);
+                    null, linkDelayEnabled, null);
                 SocialContent.Content = SocialView.View;
             }
         }

@@ -24,6 +24,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Converters
             switch (status)
             {
                 case BetStatus.Won:
+                case BetStatus.Win:
                 case BetStatus.Winning:
                 case BetStatus.HalfWon:
                 case BetStatus.WonDeadHeat:

@@ -46,7 +46,8 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo
         Rejected,
         CashedOff,
         DeadHeatReductionWon,
-        ErrorLoading
+        ErrorLoading,
+        Win
     }
 
     /// <summary>
