@@ -19,7 +19,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
         {
             InitializeComponent();
 
-            if (App.IsRTL)
+            if (Device.FlowDirection == FlowDirection.RightToLeft)
             {
                 Root.FlowDirection = FlowDirection.RightToLeft;
             }
