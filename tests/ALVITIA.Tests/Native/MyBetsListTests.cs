@@ -30,7 +30,7 @@ namespace ALVITIA.Tests.Native
             StubPlatform.Invoke(() =>
             {
                 var app = Application.Current ?? new Application();
-                foreach (var key in new[] { "Saira-Display-Medium2", "Body-Medium" })
+                foreach (var key in new[] { "Saira-Display-Medium2", "Body-Medium", "Saira-Body" })
                     if (!app.Resources.ContainsKey(key))
                         app.Resources.Add(key, new Style(typeof(Label)));
                 if (!app.Resources.ContainsKey("InverseBooleanConverter"))
