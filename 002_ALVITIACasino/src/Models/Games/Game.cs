@@ -42,6 +42,8 @@ namespace ALVITIA.Casino.Models.Games
             Attributes = game.Attributes?.Select(a => new Attribute(a.Name, a.Value)).ToList() ?? new List<Attribute>();
             if (game.FreeCreditAccount != null)
                 FreeCreditAccount = new FreeCreditAccount(game.FreeCreditAccount);
+            if (game.UnrestrictedFreeCreditAccount != null)
+                UnrestrictedFreeCreditAccount = new FreeCreditAccount(game.UnrestrictedFreeCreditAccount);
             if (game.RestrictedFreeCredits != null)
                 RestrictedFreeCredits = new FreeCredits(game.RestrictedFreeCredits);
             if (game.UnrestrictedFreeCreditBalance != null)
@@ -69,6 +71,7 @@ namespace ALVITIA.Casino.Models.Games
         public MiriLorJackpot MiriLorJackpot { get; set; }
         public ALVITIA.Identity.PlaySpans.Api.PlaySpan PlaySpan { get; set; }
         public FreeCreditAccount FreeCreditAccount { get; set; }
+        public FreeCreditAccount UnrestrictedFreeCreditAccount { get; set; }
         public FreeCredits RestrictedFreeCredits { get; set; }
         public FreeCredits UnrestrictedFreeCredits { get; set; }
 

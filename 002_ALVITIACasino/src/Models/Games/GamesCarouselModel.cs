@@ -5,20 +5,6 @@ using ALVITIA.Foundation.Core;
 
 namespace ALVITIA.Casino.Models.Games
 {
-    /// <summary>
-    /// Common shape of a titled games carousel whose list is published through an observable State.
-    /// </summary>
-    public interface IGamesCarouselModel
-    {
-        string Title { get; }
-        
-        State<List<Game>> Games { get; }
-        
-        bool HasGames { get; }
-        
-        Task Fetch();
-    }
-
     public abstract class GamesCarouselModel<TService> : IGamesCarouselModel
     {
         public abstract string Title { get; }

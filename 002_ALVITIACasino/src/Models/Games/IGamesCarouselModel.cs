@@ -4,7 +4,7 @@ using ALVITIA.Foundation.Core;
 namespace ALVITIA.Casino.Models.Games
 {
     /// <summary>
-    /// Carousel contract with a title and observable game state.
+    /// Common shape of a titled games carousel whose list is published through an observable State.
     /// </summary>
     public interface IGamesCarouselModel
     {
