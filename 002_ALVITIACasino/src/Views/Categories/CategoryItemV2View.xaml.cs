@@ -27,7 +27,7 @@ namespace ALVITIA.Casino.Views.Categories
             LowerChild(BackgroundView);
             // Binds IsActive to the view model so its changes reach HandleIsActivePropertyChanged,
             // separate from the IsSelected binding in XAML.
-            SetBinding(IsActiveProperty, nameof(ViewModels.Categories.CategoryItemV2ViewModel.IsActive));
+            this.SetBinding(IsActiveProperty, nameof(ViewModels.Categories.CategoryItemV2ViewModel.IsActive));
 
             // Tablets get a 52-high tile with icon and label side by side, replacing the stacked
             // 68-high layout set in XAML.
