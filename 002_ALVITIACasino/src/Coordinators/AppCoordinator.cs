@@ -55,6 +55,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IGameAdvisorModel, GameAdvisorModel>();
             locator.RegisterSingle<IPpwApiClient, PpwApiClient>();
             locator.RegisterSingle<IPpwDataStore, PpwDataStore>();
+            locator.RegisterSingle<IDailyRewardsCoordinator, DailyRewardsCoordinator>();
             locator.RegisterSingle<IPpwCoordinator, PpwCoordinator>();
             locator.RegisterSingle<IGameLaunchPrepService, GameLaunchPrepService>();
             locator.RegisterSingle<IUserWalletService, UserWalletService>();

@@ -11,18 +11,23 @@ namespace ALVITIA.Casino.Coordinators
 
     /// <summary>
     /// Builds the PPW widget's view model from the player's PPW cards and keeps it: a later build
-    /// or a Pusher notification refreshes the cached view model's cards in place.
+    /// or a Pusher notification refreshes the cached view model's cards in place. The daily rewards
+    /// card's taps go to the daily rewards coordinator.
     /// </summary>
     public class PpwCoordinator : IPpwCoordinator
     {
         private readonly IPpwDataStore _ppwDataStore;
         private readonly IGamingNetworkEngine _gamingNetworkEngine;
+        private readonly IDailyRewardsCoordinator _dailyRewardsCoordinator;
 
-        public PpwCoordinator(IPpwDataStore ppwDataStore, IGamingNetworkEngine gamingNetworkEngine)
+        public PpwCoordinator(IPpwDataStore ppwDataStore, IGamingNetworkEngine gamingNetworkEngine, IDailyRewardsCoordinator dailyRewardsCoordinator)
         {
             _ppwDataStore = ppwDataStore ?? throw new ArgumentNullException(nameof(ppwDataStore));
             _gamingNetworkEngine = gamingNetworkEngine ?? throw new ArgumentNullException(nameof(gamingNetworkEngine));
+            _dailyRewardsCoordinator = dailyRewardsCoordinator ?? throw new ArgumentNullException(nameof(dailyRewardsCoordinator));
         }
+
+        private const string PpwLaunchContext = "PPW";
 
         public PpwViewModel CachedPpwViewModel { get; set; }
 
@@ -30,7 +35,11 @@ namespace ALVITIA.Casino.Coordinators
         {
             var cards = cardModels ?? await _ppwDataStore.FetchPpwDataAsync();
             if (CachedPpwViewModel == null)
+            {
                 CachedPpwViewModel = new PpwViewModel(_gamingNetworkEngine, cards);
+                CachedPpwViewModel.DailyRewardsInfoButtonTapped += async (sender, e) => await _dailyRewardsCoordinator.HandleDailyRewardsReadyToRedeemInfoButtonTappedAsync(sender);
+                CachedPpwViewModel.DailyRewardsCtaButtonTapped += async (sender, promotionId) => await _dailyRewardsCoordinator.HandleDailyRewardsCtaButtonTappedAsync(promotionId, PpwLaunchContext);
+            }
             else
                 CachedPpwViewModel.UpdateCards(cards);
 
