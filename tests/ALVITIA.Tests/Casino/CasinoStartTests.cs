@@ -132,13 +132,50 @@ namespace ALVITIA.Tests.Casino
             }
         }
 
+        [Fact]
+        public async Task TheGameInformationModalOfALobbyGamePlaysItForCashFromItsPlayButton()
+        {
+            var locator = StartCasino();
+            var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
+            var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
+
+            // The host app holds the casino's colours, which the modal's buttons take.
+            var app = Application.Current;
+            Application.Current = new Application();
+            Application.Current.Resources.MergedDictionaries.Add(new ALVITIA.Casino.Resources.Styles.Colors());
+            try
+            {
+                await locator.Get<ICasinoGameDetailsCoordinator>().PresentGameInformationModalAsync(game, "Lobby");
+                var modal = (GameInformationModalViewModel)Assert.Single(_modals).BindingContext;
+                modal.PlayCommand.Execute(null);
+                for (var i = 0; i < 500 && !(_modals.LastOrDefault()?.BindingContext is GameWebViewModel); i++)
+                    await Task.Delay(20);
+            }
+            finally
+            {
+                Application.Current = app;
+            }
+
+            var webGame = (GameWebViewModel)Assert.Single(_modals).BindingContext;
+            var token = webGame.Source.Split("token=")[1].Split('&')[0];
+            Assert.Equal((game.Guid, "real"), _backend.CasinoLaunchTokens[token]);
+        }
+
         /// <summary>The host's casino settings for a signed-in player whose location is verified.</summary>
         public class SignedInPlayer : CasinoLobbyTests.TestCasinoConfiguration
         {
             protected override object Invoke(MethodInfo targetMethod, object[] args) =>
                 targetMethod.Name == "CheckLocationAsync" ? Task.FromResult(true)
+                : targetMethod.Name == "PerformGatedAction" ? Run((Action)args[0])
                 : targetMethod.Name == "get_UserKey" ? "player-1"
                 : base.Invoke(targetMethod, args);
+
+            /// <summary>The player passes every gate, so the gated action runs at once.</summary>
+            private static Task Run(Action action)
+            {
+                action();
+                return Task.CompletedTask;
+            }
         }
 
         /// <summary>The host's services the casino calls but this job doesn't reach.</summary>
@@ -177,6 +214,8 @@ namespace ALVITIA.Tests.Casino
                     return true;
                 if (targetMethod.Name == "get_Playspan")
                     return new ALVITIA.Identity.PlaySpans.Api.PlaySpan { ClientKey = "client-key" };
+                if (targetMethod.Name == "get_ModalStack")
+                    return Modals;
                 if (targetMethod.Name == "PushModalAsync")
                     Modals.Add((Page)args[0]);
                 if (targetMethod.Name == "PopModalAsync")
