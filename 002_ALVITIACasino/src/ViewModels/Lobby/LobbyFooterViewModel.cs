@@ -7,7 +7,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby
     /// <summary>
     /// Wraps the lobby footer web page and passes its navigation through to whoever owns the page.
     /// </summary>
-    public class LobbyFooterViewModel : BaseViewModel
+    public class LobbyFooterViewModel : BaseViewModel, ALVITIA.Native.ViewModels.ILobbyFooterViewModel
     {
         public event EventHandler<WebNavigatingEventArgs> LobbyFooterWebViewNavigating;
 
