@@ -55,6 +55,17 @@ namespace ALVITIA.Storybook
             SelectionsChanged?.Invoke(this, Tuple.Create(Selections, SgpSelections));
         }
 
+        public void RemoveSelections(ContentCardSelection[] selections, ContentCardSelection[] sgpSelections)
+        {
+            // Each same game pick takes out its event's parlay; the plain picks go by id.
+            foreach (var sgpSelection in sgpSelections)
+            {
+                RemoveSgp(sgpSelection.EventId);
+            }
+            Selections.RemoveAll(id => selections.Any(selection => selection.SelectionId == id));
+            SelectionsChanged?.Invoke(this, Tuple.Create(Selections, SgpSelections));
+        }
+
         public EventHandler<Tuple<List<string>, List<SgpSelection>>> SelectionsChanged { get; set; }
         public EventHandler<BetCalculation> BetSlipCalculated { get; set; }
     }

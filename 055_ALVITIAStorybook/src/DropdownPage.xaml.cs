@@ -3,7 +3,6 @@ using System.Linq;
 using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ALVITIA.Native.Arena.Constants;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.Arena.Filters;
 

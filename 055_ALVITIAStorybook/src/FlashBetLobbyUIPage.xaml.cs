@@ -15,7 +15,7 @@ using static ALVITIA.Native.Views.FlashBet.InformationBubbleView;
 namespace ALVITIA.Storybook
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	public partial class FlashBetLobbyUIPage : ContentPage
+	public partial class FlashBetLobbyUIPage : Xamarin.Forms.ContentPage
 	{
 		public Command UpdateTeamComponentCommand { get; }
 		public Command ShuffleTeamComponentsCommand { get; }

@@ -13,7 +13,7 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
-    public partial class MerchandizingWidgetPage : ContentPage
+    public partial class MerchandizingWidgetPage : Xamarin.Forms.ContentPage
     {
         private MerchandizingWidgetViewModel _viewModel;
         private ICalculateBetService _calculateBetService;
@@ -352,6 +352,10 @@ namespace ALVITIA.Storybook
             {
                 
             }
+            public void OpenBetSlipFromCard(int numSelections)
+            {
+                
+            }
             public List<string> Selections { get; }
             public List<SgpSelection> SgpSelections { get; }
             public void RemoveSgp(string providerEventId)
@@ -381,10 +385,20 @@ namespace ALVITIA.Storybook
             /// Only the plain selections are recorded, as ids. The sgpSelections argument and
             /// contentCardKey are not stored. Duplicates are kept.
             /// </summary>
-            public void AddSelections(ContentCardSelection[] selections, ContentCardSelection[] sgpSelections, string contentCardKey)
+            public void AddSelections(ContentCardSelection[] selections, ContentCardSelection[] sgpSelections, string contentCardKey, string widgetKey, string zoneKey, string widgetPage)
             {
                 Selections.AddRange(selections.Select(selection => selection.SelectionId));
 
+                SelectionsChanged?.Invoke(this, Tuple.Create(Selections, SgpSelections));
+            }
+
+            public void RemoveSelections(ContentCardSelection[] selections, ContentCardSelection[] sgpSelections)
+            {
+                foreach (var sgpSelection in sgpSelections)
+                {
+                    RemoveSgp(sgpSelection.EventId);
+                }
+                Selections.RemoveAll(id => selections.Any(selection => selection.SelectionId == id));
                 SelectionsChanged?.Invoke(this, Tuple.Create(Selections, SgpSelections));
             }
 

@@ -308,8 +308,8 @@ namespace ALVITIA.Storybook.Betting
 		/// </summary>
 		public static TestSelectedOutcomeModel GetSGPOutcome(string selectionIdOne = "sgp1", string marketIdOne = "m1", string selectionIdTwo = "sgp2", string marketIdTwo = "m1",
 				string eventId = "3", string providerEventId = "1907", string prePackId = "prePackId", string filterName = "filterName", bool isSuspended = false,
-				PrePackDisplayOdds displayOdds = null, PrePackOriginPage originPage = PrePackOriginPage.EventDetail,
-				PrePackFeedIdEnum prePackFeedId = PrePackFeedIdEnum.Undefined)
+				PrePackDisplayOdds displayOdds = null, PrePackOriginPage originPage = PrePackOriginPage.EventPage,
+				PrePackFeedIdEnum prePackFeedId = PrePackFeedIdEnum.SportcastOdds)
 		{
 			int points = -1;
 
@@ -338,8 +338,8 @@ namespace ALVITIA.Storybook.Betting
 					},
 				}, true, true, true, providerEventId, eventId);
 
-			// prePackFeedId is passed as its enum name, e.g. PrePackFeedIdEnum.Undefined becomes
-			// "Undefined".
+			// prePackFeedId is passed as its enum name, e.g. PrePackFeedIdEnum.SportcastOdds becomes
+			// "SportcastOdds".
 			SameGameParlayPrePackInfo sameGameParlayPrePackInfo = new SameGameParlayPrePackInfo(prePackId, filterName, displayOdds, originPage, prePackFeedId.ToString(), isSuspended);
 
 			return new TestSelectedOutcomeModel(model, sameGameParlayPrePackInfo);
