@@ -44,6 +44,10 @@ namespace ALVITIA.Tests.Storybook
                 }
             }
             Walk((StorybookViewModel)driver.CurrentPage.BindingContext, driver.Start(), "");
+            // The stories whose pages rest on the dropdown filter, the pre-pack skeleton, the
+            // carousel and the widgets' bet slip are among them.
+            foreach (var title in new[] { "Dropdown", "Loading Animations", "Styles", "Merchandising Widget", "Merchandizing Widget" })
+                Assert.Contains(stories, story => story.Path == "Components Library / " + title);
 
             // Each story opens as a tap on it opens it: its page comes on top and appears, then
             // goes back. (Some stories' loading animations never settle, so the screen is not
