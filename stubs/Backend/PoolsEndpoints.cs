@@ -19,6 +19,8 @@ namespace ALVITIA.Backend
             public JObject PickSet;
             public JObject PrizePackage;
             public bool Private;
+            /// <summary>The survivor series the pool is a week of; null for other pools.</summary>
+            public string SurvivorSeries;
         }
 
         /// <summary>One entry group of the current user: the picks of one or more entries.</summary>
@@ -56,8 +58,11 @@ namespace ALVITIA.Backend
             AddPool("nba-free-night", "NBA Free Night", 0m, true, 1, new[] { ("Knicks", "Celtics"), ("Lakers", "Suns"), ("Bulls", "Heat") }, 2000);
         }
 
-        /// <summary>Adds a GameWinners pool whose pick items are the given matches (away, home).</summary>
-        public PoolsPool AddPool(string key, string name, decimal entryFee, bool freeToPlay, int maxEntriesPerUser, IEnumerable<(string Away, string Home)> matches, long firstPickItemId, bool isPrivate = false)
+        /// <summary>
+        /// Adds a pool whose pick items are the given matches (away, home): a GameWinners pool, or
+        /// with a survivor series a week of that survivor pool (pick set type 6, one team a week).
+        /// </summary>
+        public PoolsPool AddPool(string key, string name, decimal entryFee, bool freeToPlay, int maxEntriesPerUser, IEnumerable<(string Away, string Home)> matches, long firstPickItemId, bool isPrivate = false, string survivorSeries = null)
         {
             var items = new JArray();
             var id = firstPickItemId;
@@ -80,6 +85,7 @@ namespace ALVITIA.Backend
             var pool = new PoolsPool
             {
                 Private = isPrivate,
+                SurvivorSeries = survivorSeries,
                 Details = new JObject
                 {
                     ["poolKey"] = key,
@@ -90,7 +96,7 @@ namespace ALVITIA.Backend
                     ["eventCategoryId"] = 1,
                     ["eventCategoryName"] = "Football",
                     ["pickSetId"] = pickSetId,
-                    ["pickSetTypeId"] = 1,
+                    ["pickSetTypeId"] = survivorSeries == null ? 1 : 6,
                     ["entryFee"] = entryFee,
                     ["maxTotalEntries"] = 1000,
                     ["currentEntryCount"] = 0,
@@ -103,7 +109,7 @@ namespace ALVITIA.Backend
                 PickSet = new JObject
                 {
                     ["pickSetId"] = pickSetId,
-                    ["pickSetTypeId"] = 1,
+                    ["pickSetTypeId"] = survivorSeries == null ? 1 : 6,
                     ["matchOutcomePickItems"] = items,
                     ["maxTotalPicks"] = items.Count,
                 },
@@ -283,7 +289,7 @@ namespace ALVITIA.Backend
                     ["success"] = true,
                     ["poolDetails"] = PoolDetails(pool),
                     ["poolPrizePackage"] = pool.PrizePackage,
-                    ["pickSetDisplayDetails"] = pool.PickSet,
+                    ["pickSetDisplayDetails"] = SurvivorPickSet(pool),
                 });
             });
         }
@@ -361,10 +367,40 @@ namespace ALVITIA.Backend
                 if (outcomeIds.Count > 0)
                     picks[itemId] = outcomeIds;
             }
+            if (pool.SurvivorSeries != null)
+            {
+                var chosen = picks.Values.SelectMany(p => p).ToList();
+                if (chosen.Count != 1)
+                    return (null, 0, PoolsRefused(400, "OneSurvivorPick", "A survivor entry picks one team"));
+                if (SurvivorTeamsUsed(pool).Contains(TeamOf(pool, chosen[0])))
+                    return (null, 0, PoolsRefused(400, "TeamAlreadyUsed", "This team was picked in an earlier week"));
+                return (picks, 1, null);
+            }
             var missing = outcomesByItem.Keys.Count(k => !picks.ContainsKey(k));
             if (missing > 0)
                 return (null, 0, PoolsRefused(400, "IncompletePicks", missing + " of " + outcomesByItem.Count + " picks are missing"));
             return (picks, picks.Values.Aggregate(1, (n, p) => n * p.Count), null);
+        }
+
+        private static string TeamOf(PoolsPool pool, long outcomeId) => pool.PickSet["matchOutcomePickItems"]
+            .SelectMany(item => item["matchOutcomePickItemOutcomes"])
+            .Where(o => (long)o["pickItemOutcomeId"] == outcomeId).Select(o => (string)o["teamCode"]).FirstOrDefault();
+
+        /// <summary>The teams the user picked in the other weeks of the pool's survivor series.</summary>
+        private HashSet<string> SurvivorTeamsUsed(PoolsPool pool) => new HashSet<string>(PoolsEntryGroups.Values
+            .Where(g => pool.SurvivorSeries != null && Pools[g.PoolKey] != pool && Pools[g.PoolKey].SurvivorSeries == pool.SurvivorSeries)
+            .SelectMany(g => g.Picks.Values.SelectMany(ids => ids).Select(id => TeamOf(Pools[g.PoolKey], id))));
+
+        /// <summary>The pool's pick set, a survivor week's teams used in earlier weeks marked previously selected.</summary>
+        private JObject SurvivorPickSet(PoolsPool pool)
+        {
+            var used = SurvivorTeamsUsed(pool);
+            if (used.Count == 0)
+                return pool.PickSet;
+            var picks = (JObject)pool.PickSet.DeepClone();
+            foreach (var outcome in picks["matchOutcomePickItems"].SelectMany(item => item["matchOutcomePickItemOutcomes"]))
+                outcome["previouslySelected"] = used.Contains((string)outcome["teamCode"]);
+            return picks;
         }
 
         private BackendResponse EnterPool(JObject request, bool freeToPlay)
@@ -465,7 +501,9 @@ namespace ALVITIA.Backend
             IEnumerable<int> combos = new[] { 0 };
             foreach (var item in PoolItems(group.PoolKey))
             {
-                var picked = group.Picks[item];
+                // A survivor week's entry picks one of the matches; the others score nothing.
+                if (!group.Picks.TryGetValue(item, out var picked))
+                    continue;
                 combos = combos.SelectMany(score => picked.Select(o => score + (PoolsResults.TryGetValue(item, out var won) && won == o ? 1 : 0))).ToList();
             }
             return combos;

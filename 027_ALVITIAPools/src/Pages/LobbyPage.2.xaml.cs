@@ -2,6 +2,7 @@ using System;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Inf.Native.Pages;
 using ALVITIA.Native.Arena;
+using ALVITIA.Pools.Actions;
 using ALVITIA.Pools.TemplateSelectors;
 using ALVITIA.Pools.Views;
 using Xamarin.Forms;
@@ -344,7 +345,7 @@ namespace ALVITIA.Pools.Pages
             listHeader.Children.Add(emptyPools);
 
             lobbyList.Header = listHeader;
-            lobbyList.ItemTemplate = new DataTemplate(CreatePoolItemView);
+            lobbyList.ItemTemplate = CreatePoolSummaryItemTemplate();
             refreshView.Content = lobbyList;
             content.Children.Add(refreshView);
             thisGrid.Children.Add(content);

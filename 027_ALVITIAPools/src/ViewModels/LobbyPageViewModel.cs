@@ -30,6 +30,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
+using AppStorageSettingKey = ALVITIA.Pools.Misc.AppStorageSettingKey;
 
 namespace ALVITIA.Pools.ViewModels
 {

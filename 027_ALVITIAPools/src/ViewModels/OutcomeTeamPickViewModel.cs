@@ -262,6 +262,11 @@ namespace ALVITIA.Pools.ViewModels
 
             // This brings the flag in line with any selection the new sides already carry.
             IsBothSelected = LeftOutcomeViewModel.IsSelected && RightOutcomeViewModel.IsSelected;
+
+            // The teams the server marks as picked in earlier weeks of a survivor pool.
+            var previouslySelected = MatchPickItem.Outcomes.Where(o => o.PreviouslySelected == true).ToList();
+            if (previouslySelected.Count > 0)
+                PreviouslySelectOutcomes(previouslySelected);
         }
 
         private void SetBothColors()

@@ -82,7 +82,7 @@ namespace ALVITIA.Pools.ViewModels
             this.TappedCommand = new Command(() => {
                 // The cast unboxes the resource; if TOP_BAR is missing the indexer throws, and a
                 // null Application.Current makes the cast fail.
-                CloseOptionNavigationPage modal = new CloseOptionNavigationPage(new RecentDatesModal() { Title = "Recent Contests", BindingContext= this }, _navigationContext, color: (Color)Application.Current?.Resources["TOP_BAR"]);
+                CloseOptionNavigationPage modal = new CloseOptionNavigationPage(new RecentDatesModal() { Title = "Recent Contests", BindingContext= this }, _navigationContext, navigationBarColor: (Color)Application.Current?.Resources["TOP_BAR"]);
                 modal.BarTextColor = Color.White;
                 _navigationContext.PushModalAsync(modal);
             });

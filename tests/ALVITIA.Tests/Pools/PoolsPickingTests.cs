@@ -118,5 +118,26 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal(new[] { (awayEntry.EntryGroupKey, 1L, 1L), (rankings.EntryRankings[1].EntryGroupKey, 0L, 2L) },
                 rankings.EntryRankings.Select(e => (e.EntryGroupKey, e.Score ?? -1, e.Rank ?? -1)));
         }
+
+        [Fact]
+        public async Task ASurvivorTeamPickedInAnEarlierWeekCannotBePickedAgain()
+        {
+            _backend.AddPool("survivor-w1", "Survivor Week 1", 0m, true, 1, new[] { ("Jets", "Bills"), ("Giants", "Eagles") }, 3000, survivorSeries: "nfl-survivor");
+            _backend.AddPool("survivor-w2", "Survivor Week 2", 0m, true, 1, new[] { ("Bills", "Giants"), ("Eagles", "Jets") }, 4000, survivorSeries: "nfl-survivor");
+            var week1 = PickRows(await _lobby.GetPoolDetails("survivor-w1"));
+            StubPlatform.Invoke(() => week1[0].LeftOutcomeViewModel.ViewClicked.Execute(null));
+            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w1", Picks = Picks(week1).Where(p => p.PickItemOutcomeIds.Count > 0).ToList() }, true)).Success);
+
+            var week2 = PickRows(await _lobby.GetPoolDetails("survivor-w2"));
+            var jets = week2[1].RightOutcomeViewModel;
+            StubPlatform.Invoke(() => jets.ViewClicked.Execute(null));
+            Assert.True(jets.IsPreviouslySelected);
+            Assert.Empty(week2[1].GetSelectedOutcomeIds());
+
+            StubPlatform.Invoke(() => week2[0].LeftOutcomeViewModel.ViewClicked.Execute(null));
+            var bills = Picks(week2).Where(p => p.PickItemOutcomeIds.Count > 0).ToList();
+            Assert.Equal(week2[0].LeftOutcomeViewModel.Outcome.pickItemOutcomeId, Assert.Single(bills).PickItemOutcomeIds.Single());
+            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w2", Picks = bills }, true)).Success);
+        }
     }
 }

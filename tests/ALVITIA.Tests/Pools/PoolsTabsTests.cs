@@ -7,7 +7,7 @@ using Xunit;
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// The lobby's top tabs, as their tab view models and the shared
+    /// The lobby's top tabs and a bracket's round tabs, as their tab view models and the shared
     /// tab controller join them.
     /// </summary>
     public class PoolsTabsTests
@@ -40,6 +40,24 @@ namespace ALVITIA.Tests.Pools
             });
             Assert.Equal(LobbyNavigationViewModel.UPCOMING_TAB_ID, shown[0]);
             Assert.Equal(LobbyNavigationViewModel.LIVE_TAB_ID, shown[^1]);
+        }
+
+        [Fact]
+        public void BracketRoundTabsShowTheirPointsAndFollowTheSelectedRound()
+        {
+            StubPlatform.Invoke(() =>
+            {
+                var rounds = new BracketRoundSelectorViewModel(new List<string> { "Round 1", "Sweet 16", "Final" }, new List<long> { 1, 2, 8 }, Color.Green);
+                var tabs = rounds.BracketTabsItemsSource;
+                Assert.Equal(new[] { "1 PT", "2 PTS", "8 PTS" }, tabs.ConvertAll(tab => tab.Points));
+                Assert.True(tabs[0].IsSelected);
+
+                tabs[2].OnClickCommand.Execute(null);
+
+                Assert.Equal("2", rounds.TabController.SelectedTabId);
+                Assert.True(tabs[2].IsSelected);
+                Assert.False(tabs[0].IsSelected);
+            });
         }
     }
 }
