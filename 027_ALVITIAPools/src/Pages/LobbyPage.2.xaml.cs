@@ -6,6 +6,8 @@ using ALVITIA.Pools.Actions;
 using ALVITIA.Pools.TemplateSelectors;
 using ALVITIA.Pools.Views;
 using Xamarin.Forms;
+using Button = Xamarin.Forms.Button;
+using Label = Xamarin.Forms.Label;
 
 namespace ALVITIA.Pools.Pages
 {

@@ -31,6 +31,7 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using ALVITIA.Native.Arena;
 using AppStorageSettingKey = ALVITIA.Pools.Misc.AppStorageSettingKey;
+using PromotionViewModel = ALVITIA.Native.ViewModels.Promotions.PromotionViewModel;
 
 namespace ALVITIA.Pools.ViewModels
 {
@@ -879,16 +880,16 @@ namespace ALVITIA.Pools.ViewModels
             switch (CurrentlySelected)
             {
                 case SelectedTab.Lobby:
-                    return StraplineZoneEnum.PoolsLobby;
+                    return StraplineZoneEnum.NativePoolsLobbyScreenZone;
                 case SelectedTab.Upcoming:
-                    return StraplineZoneEnum.PoolsUpcoming;
+                    return StraplineZoneEnum.NativePoolsUpcomingScreenZone;
                 case SelectedTab.Live:
-                    return StraplineZoneEnum.PoolsLive;
+                    return StraplineZoneEnum.NativePoolsLiveScreenZone;
                 case SelectedTab.Recent:
-                    return StraplineZoneEnum.PoolsRecent;
+                    return StraplineZoneEnum.NativePoolsRecentScreenZone;
             }
 
-            return StraplineZoneEnum.PoolsLobby;
+            return StraplineZoneEnum.NativePoolsLobbyScreenZone;
         }
 
         /// <summary>
@@ -1633,7 +1634,7 @@ namespace ALVITIA.Pools.ViewModels
         {
             _gatedActionUtility.PerformGatedAction(async () =>
             {
-                PoolDetails poolDetails = poolResults.PoolDetails;
+                Pool poolDetails = poolResults.PoolDetails;
                 StandingsPage page = new StandingsPage
                 {
                     BindingContext = new StandingsPageViewModel(_navigationContext, _gamingNetworkEngine, _userProfileModule, _entryGroupApiClient, _sportCustomizer, _pickSetRendering, _appStorage, poolDetails.PoolKey, poolDetails.PickSetTypeId, poolResults, _currentEntryType == EntryType.Live, "", _networkMonitor)

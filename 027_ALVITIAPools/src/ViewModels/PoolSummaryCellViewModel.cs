@@ -674,9 +674,9 @@ namespace ALVITIA.Pools.ViewModels
             PoolState poolState,
             Pool pool,
             Command poolCellTapped,
-            Command editEntry,
-            Command addEntry,
-            Command share,
+            Command editEntry = null,
+            Command addEntry = null,
+            Command share = null,
             Command makePicks = null,
             Command delete = null)
         {
