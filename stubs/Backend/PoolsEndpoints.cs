@@ -122,6 +122,8 @@ namespace ALVITIA.Backend
                     ["positions"] = new JArray(new JObject { ["positionDescription"] = "1st", ["payoutPercent"] = 100 }),
                 },
             };
+            if (survivorSeries != null)
+                pool.Details["LeaderboardCurrentPickLabel"] = "Current pick";
             Pools[key] = pool;
             return pool;
         }
@@ -492,8 +494,15 @@ namespace ALVITIA.Backend
         private JObject PoolResultsSummary(string poolKey)
         {
             var resulted = PoolItems(poolKey).Count(PoolsResults.ContainsKey);
-            return new JObject { ["hasScoringNotYetStarted"] = resulted == 0, ["resultedPickItemCount"] = resulted };
+            var summary = new JObject { ["hasScoringNotYetStarted"] = resulted == 0, ["resultedPickItemCount"] = resulted };
+            if (Pools[poolKey].SurvivorSeries != null)
+                summary["aliveEntriesRemaining"] = PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey && !SurvivorEliminated(g)).Sum(g => g.NumberOfEntries);
+            return summary;
         }
+
+        /// <summary>Whether a survivor week's entry is out: the team it picked lost.</summary>
+        private bool SurvivorEliminated(PoolsEntryGroup group) =>
+            group.Picks.Any(p => PoolsResults.TryGetValue(p.Key, out var won) && !p.Value.Contains(won));
 
         /// <summary>The score of each entry of a group, one per combination of its boxed picks.</summary>
         private IEnumerable<int> EntryScores(PoolsEntryGroup group)
@@ -519,14 +528,26 @@ namespace ALVITIA.Backend
             var entries = PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey)
                 .SelectMany(g => EntryScores(g).Select((score, i) => (Group: g, Key: g.Key + "-" + (i + 1), Score: score)))
                 .OrderByDescending(e => e.Score).ToList();
-            return new JArray(entries.Select(e => new JObject
+            return new JArray(entries.Select(e =>
             {
-                ["entryKey"] = e.Key,
-                ["entryGroupKey"] = e.Group.Key,
-                ["score"] = e.Score,
-                ["numberOfCorrectPicks"] = e.Score,
-                ["numberOfIncorrectPicks"] = resulted - e.Score,
-                ["rank"] = 1 + entries.Count(other => other.Score > e.Score),
+                var row = new JObject
+                {
+                    ["entryKey"] = e.Key,
+                    ["entryGroupKey"] = e.Group.Key,
+                    ["score"] = e.Score,
+                    ["numberOfCorrectPicks"] = e.Score,
+                    ["numberOfIncorrectPicks"] = resulted - e.Score,
+                    ["rank"] = 1 + entries.Count(other => other.Score > e.Score),
+                };
+                if (Pools[poolKey].SurvivorSeries != null && e.Group.Picks.Count == 1)
+                {
+                    // A survivor entry shows the team it picked this week, and is out once that team lost.
+                    var picked = e.Group.Picks.Values.Single()[0];
+                    row["currentPickItemOutcome"] = Pools[poolKey].PickSet["matchOutcomePickItems"]
+                        .SelectMany(i => i["matchOutcomePickItemOutcomes"]).First(o => (long)o["pickItemOutcomeId"] == picked).DeepClone();
+                    row["eliminated"] = SurvivorEliminated(e.Group);
+                }
+                return row;
             }));
         }
     }

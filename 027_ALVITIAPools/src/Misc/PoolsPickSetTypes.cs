@@ -2,17 +2,19 @@ namespace ALVITIA.Pools.Misc
 {
     /// <summary>
     /// The pick set type id of a pool or pick set display (pickSetTypeId in the JSON;
-    /// PickSetTypeIdType converts it). Props is 5, the type whose details show the allowed picks.
+    /// PickSetTypeIdType converts it). SuperPools is 5 (rounds of match picks up to a total
+    /// allowed) and Survivor 6 (one team a week, never the same twice), as EditPicksPageViewModel,
+    /// OutcomeViewModel and the match outcome renderer read the raw ids.
     /// </summary>
     public enum PoolsPickSetTypes
     {
         UNKNOWN = 0,
         GameWinners = 1,
         Spreads = 2,
-        Survivor = 3,
+        Props = 3,
         Brackets = 4,
-        Props = 5,
-        SuperPools = 6,
+        SuperPools = 5,
+        Survivor = 6,
         GenericBrackets = 7,
         GenericSurvivor = 8,
         BetContest = 9,

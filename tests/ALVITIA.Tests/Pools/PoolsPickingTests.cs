@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Gaming.ProductConfig.ProductConfigurations.Models;
 using ALVITIA.Pools;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Interfaces;
@@ -31,11 +33,14 @@ namespace ALVITIA.Tests.Pools
             StubPlatform.Invoke(() =>
             {
                 var app = new Xamarin.Forms.Application();
-                foreach (var key in new[] { "FB_MONEY_TEXT", "FB_PRIMARY_BG", "FB_PRIMARY_BG_OPPOSITE", "FB_PRIMARY_TEXT", "FB_PRIMARY_TEXT_OPPOSITE", "GRAY_4", "POOL_SURVIVOR_ALREADY_PICKED" })
+                foreach (var key in new[] { "FB_MONEY_TEXT", "FB_PRIMARY_BG", "FB_PRIMARY_BG_OPPOSITE", "FB_PRIMARY_TEXT", "FB_PRIMARY_TEXT_OPPOSITE", "GRAY_4", "POOL_SURVIVOR_ALREADY_PICKED", "FB_WON_TEXT", "FB_LOST_TEXT" })
                     app.Resources[key] = Xamarin.Forms.Color.Gray;
                 Xamarin.Forms.Application.Current = app;
             });
             PoolsApp.InitializeInstance(PoolsPusherTests.HostLocator(_backend.BaseUri));
+            // The currency the product configuration would make active; standings rows show winnings in it.
+            if (ProductConfigurationModule.ActiveCurrencyCode.Value == null)
+                ProductConfigurationModule.ActiveCurrencyCode = new KeyValuePair<string, CurrencyConfiguration>("USD", new CurrencyConfiguration { DisplayCurrencyTemplate = "${0}" });
             _lobby = PoolsApp.Instance.DependencyLocator.Get<ILobbyApiClient>();
             _entries = PoolsApp.Instance.DependencyLocator.Get<IEntryGroupApiClient>();
         }
@@ -138,6 +143,20 @@ namespace ALVITIA.Tests.Pools
             var bills = Picks(week2).Where(p => p.PickItemOutcomeIds.Count > 0).ToList();
             Assert.Equal(week2[0].LeftOutcomeViewModel.Outcome.pickItemOutcomeId, Assert.Single(bills).PickItemOutcomeIds.Single());
             Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w2", Picks = bills }, true)).Success);
+        }
+
+        [Fact]
+        public async Task ASurvivorStandingShowsTheTeamPickedAndIsOutOnceItLoses()
+        {
+            _backend.AddPool("survivor-w1", "Survivor Week 1", 0m, true, 1, new[] { ("Jets", "Bills") }, 3000, survivorSeries: "nfl-survivor");
+            var week1 = PickRows(await _lobby.GetPoolDetails("survivor-w1"));
+            StubPlatform.Invoke(() => week1[0].LeftOutcomeViewModel.ViewClicked.Execute(null));
+            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w1", Picks = Picks(week1) }, true)).Success);
+            _backend.PoolsResults[3000] = week1[0].RightOutcomeViewModel.Outcome.pickItemOutcomeId;
+
+            var rankings = await _entries.GetLiveEntryRankings("survivor-w1");
+            var row = StubPlatform.Invoke(() => new EntryRankingsViewModel(null, null, null, null, null, null, null, null, rankings.EntryRankings.Single(), rankings.PoolDetails, null, false, null));
+            Assert.Equal(("JETS", "Out"), (row.Record, row.PR));
         }
     }
 }
