@@ -19,6 +19,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 
 namespace ALVITIA.Gaming.Builders
 {
@@ -236,7 +237,7 @@ namespace ALVITIA.Gaming.Builders
             sportsList.Add(createSportListMember(winOffer, topFiveOffer, topTenOffer, headerColumnWidth));
 
             // Odds default to American unless the user has stored a preference.
-            OddsType oddsType = OddsType.American;
+            OddsType oddsType = OddsType.AmericanOdds;
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 oddsType = appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);

@@ -151,7 +151,7 @@ namespace ALVITIA.Gaming.Builders
             outputListInitial.Add(SportListMemberFactory.CreateBetComponentViewModel(columnLabels));
             outputListAll.Add(SportListMemberFactory.CreateBetComponentViewModel(columnLabels));
 
-            var selectedOddsType = OddsType.American;
+            var selectedOddsType = OddsType.AmericanOdds;
 
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {

@@ -13,6 +13,7 @@ using ALVITIA.SportingEvents.ViewModels;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Utilities;
 using ALVITIA.Gaming.ViewModels;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 
 namespace ALVITIA.Gaming.Builders
 {
@@ -104,7 +105,7 @@ namespace ALVITIA.Gaming.Builders
             var appStorage = App.DependencyLocator?.Get<IAppStorage>();
             // American odds are the default when app storage is missing or holds no odds type
             // setting.
-            var selectedOddsType = OddsType.American;
+            var selectedOddsType = OddsType.AmericanOdds;
 
             if (appStorage != null && appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {

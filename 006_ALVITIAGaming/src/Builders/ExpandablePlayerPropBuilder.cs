@@ -348,7 +348,7 @@ namespace ALVITIA.Gaming.Builders
             }
 
             // American odds are the default when the user has no stored odds-format setting.
-            OddsType oddsFormat = OddsType.American;
+            OddsType oddsFormat = OddsType.AmericanOdds;
             if (_appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 oddsFormat = _appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
@@ -573,7 +573,7 @@ namespace ALVITIA.Gaming.Builders
                 return;
             }
 
-            OddsType oddsFormat = OddsType.American;
+            OddsType oddsFormat = OddsType.AmericanOdds;
             if (_appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 oddsFormat = _appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
@@ -637,7 +637,7 @@ namespace ALVITIA.Gaming.Builders
                 return;
             }
 
-            OddsType oddsFormat = OddsType.American;
+            OddsType oddsFormat = OddsType.AmericanOdds;
             if (_appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 oddsFormat = _appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);

@@ -29,7 +29,7 @@ namespace ALVITIA.Gaming.Builders
             }
 
             // Decimal odds are the default until a stored odds setting says otherwise.
-            var currentOddsType = OddsType.Decimal;
+            var currentOddsType = OddsType.DecimalOdds;
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 currentOddsType = appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);

@@ -349,7 +349,7 @@ namespace ALVITIA.Gaming.Builders
                     break;
             }
 
-            OddsType oddsType = OddsType.American;
+            OddsType oddsType = OddsType.AmericanOdds;
             // American odds apply unless the user has stored an odds setting.
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
@@ -415,7 +415,7 @@ namespace ALVITIA.Gaming.Builders
 
             if (!shouldUpdate) return;
 
-            OddsType oddsType = OddsType.American;
+            OddsType oddsType = OddsType.AmericanOdds;
             if (_appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 oddsType = _appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);

@@ -8,6 +8,7 @@ using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 
 namespace ALVITIA.Gaming.TestPages
 {

@@ -7,6 +7,7 @@ using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 
 namespace ALVITIA.Gaming.TestPages
 {

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models;
-using ALVITIA.Native.ViewModels.WebViews;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using Xamarin.Forms;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net.Http.Headers;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Gaming.DataStructures;
+using System.Collections.ObjectModel;
 
 namespace ALVITIA.Gaming.Utilities
 {

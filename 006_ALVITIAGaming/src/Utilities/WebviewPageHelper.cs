@@ -214,7 +214,7 @@ namespace ALVITIA.Gaming.Utilities
                             await App.DependencyLocator.Get<IGamingNavigationContext>().PushPopupPage(locationInProgressPage);
                             // Shows a progress popup around the forced check, then reassigns the
                             // source so the page loads again with the new location.
-                            await _geolocationModule.ForceRefreshGeoLocationAsync(Misc.GeolocationCheckContext.WebViewForceGeolocationCheck);
+                            await _geolocationModule.ForceRefreshGeoLocationAsync(Ident.Location.Misc.GeolocationCheckContext.WebViewForceGeolocationCheck);
                             await App.DependencyLocator.Get<IGamingNavigationContext>().RemovePopupPage(locationInProgressPage);
                             _viewModel.Source = _source;
                         }

@@ -23,6 +23,7 @@ using ALVITIA.Native.Repositories;
 using ALVITIA.Native.Tabs;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.BetComponents;
+using System.Collections.ObjectModel;
 
 namespace ALVITIA.Gaming.ViewModels
 {

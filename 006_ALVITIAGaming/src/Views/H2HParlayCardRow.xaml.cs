@@ -17,11 +17,11 @@ namespace ALVITIA.Gaming.Views
             {
                 if (isTopRow)
                 {
-                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription() { Description = "Row 1 of 2", ReadoutOrder = ReadoutOrder.Inline });
+                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription() { Description = "Row 1 of 2", ReadoutOrder = ReadoutOrder.After });
                 }
                 else
                 {
-                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription() { Description = "Row 2 of 2", ReadoutOrder = ReadoutOrder.Inline });
+                    A11yGrid.SetReadoutDescription(this, new ReadoutDescription() { Description = "Row 2 of 2", ReadoutOrder = ReadoutOrder.After });
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Repositories;
+using ALVITIA.Native.Utilities;
 using ALVITIA.SportingEvents.Factories;
 using ALVITIA.SportingEvents.Misc;
 using ALVITIA.SportingEvents.Models;
@@ -17,6 +18,7 @@ namespace ALVITIA.SportingEvents.ViewModels
     public class EventViewModel : PusherViewModel, IDisposable
     {
         private const string LiveState = "STARTED";
+        private const string NotStartedState = "NOT_STARTED";
 
         private readonly INavigationContext _navigationContext;
         private readonly ITeamLogosRepository _teamLogosRepository;
@@ -79,6 +81,23 @@ namespace ALVITIA.SportingEvents.ViewModels
         public string BaseballBaseDiamonds => _eventModel?.EventScorecard?.MainScorecard?.LiveScoreData?.BaseballBase;
 
         public ILiveUpdateModel LiveUpdateModel => _liveUpdateModel;
+
+        public bool IsNotStarted => _eventModel?.EventStatus?.State == NotStartedState;
+
+        /// <summary>
+        /// An event without two teams (an outright, a race) shows its name alone.
+        /// </summary>
+        public bool IsNameView => string.IsNullOrEmpty(TeamName1) && string.IsNullOrEmpty(TeamName2);
+
+        public bool HasIntervalNames => _eventModel?.EventScorecard?.Scorecards?.Exists(scorecard => !string.IsNullOrEmpty(scorecard?.IntervalName)) == true;
+
+        public string SearchableString => EventName ?? string.Empty;
+
+        /// <summary>
+        /// Opens the event page through the app's deeplink, as the offer cards do.
+        /// </summary>
+        public Command NavigateToEventPage => new Command(() =>
+            _navigationContext?.OpenDeeplink($"{BrandConfigUtility.GetDeeplinkFormat()}://sb/event/{ProviderEventId}", EventName));
 
         /// <summary>
         /// Live events show the period and clock, the others their start time.

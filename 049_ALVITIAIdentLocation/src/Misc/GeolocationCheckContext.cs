@@ -13,5 +13,7 @@ namespace ALVITIA.Ident.Location.Misc
         public static string GCHTaskSchedulerRefresh = "GCHTaskSchedulerRefresh";
 
         public static string RestrictedLocForceGeoCheck = "RestrictedLocForceGeoCheck";
+
+        public static string WebViewForceGeolocationCheck = "WebViewForceGeolocationCheck";
     }
 }

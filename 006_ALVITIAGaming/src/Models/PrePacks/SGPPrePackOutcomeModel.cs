@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using ALVITIA.Gaming.DataStructures;
+using ALVITIA.Gaming.Models.Interfaces;
 using ALVITIA.Inf.Native.Interfaces;
 
 namespace ALVITIA.Gaming.Models.PrePacks

@@ -15,6 +15,7 @@ using ALVITIA.Native.Interfaces;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Event = ALVITIA.Native.Api.SportingEvents.Contracts.Event;
+using System.Collections.ObjectModel;
 
 namespace ALVITIA.Gaming.Storybook.ViewModels
 {

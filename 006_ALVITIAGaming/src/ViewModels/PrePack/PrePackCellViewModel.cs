@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ALVITIA.Gaming.DataStructures;
+using ALVITIA.Gaming.Models.Interfaces;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 
