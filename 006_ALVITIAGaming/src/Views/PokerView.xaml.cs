@@ -26,6 +26,7 @@ using ALVITIA.Poker.Tracking;
 using Plugin.StoreReview;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using AppStorageSettingKey = ALVITIA.Native.Misc.AppStorageSettingKey;
 
 namespace ALVITIA.Gaming.Views
 {
@@ -334,11 +335,11 @@ namespace ALVITIA.Gaming.Views
 
                         if (e.Result == WebNavigationResult.Success)
                         {
-                            _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.Success, null, "");
+                            _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.POKER_LAUNCH_SUCCESS, null, "");
                         }
                         else
                         {
-                            _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.Failed, null, $"{e.Result}_{e.Url}");
+                            _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.POKER_LAUNCH_FAILURE, null, $"{e.Result}_{e.Url}");
                         }
                     });
                 };
@@ -382,11 +383,11 @@ namespace ALVITIA.Gaming.Views
 	                gamingXamarinTracker.IncrementRootPageScreenCount(GamingXamarinTracker.RootPage.home_poker);
                 }
 
-				_pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.LoadWebView, null, "Finished-PokerView_LoadWebView");
+				_pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.POKER_LAUNCH_INFO, null, "Finished-PokerView_LoadWebView");
             }
             catch(Exception e)
             {
-                _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.Failed, e, "");
+                _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.POKER_LAUNCH_FAILURE, e, "");
             }
         }
 
