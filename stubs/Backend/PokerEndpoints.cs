@@ -50,7 +50,7 @@ namespace ALVITIA.Backend
                     ["blackjackGameGuid"] = se.Value.BlackjackGameGuid,
                 }))).ToString()));
 
-            Map("GET", "/static/pkr-notification-v2.json", req => BackendResponse.Ok(
+            Map("GET", "/(static|crisis)/pkr-notification-v2.json", req => BackendResponse.Ok(
                 new JArray(PokerNotifications.Select(n => new JObject
                 {
                     ["siteExperiences"] = new JArray(n.SiteExperiences),

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Casino.EventArgs;
 using ALVITIA.Casino.Models;
-using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.StaticResource;
 using ALVITIA.Native.Misc;
@@ -50,15 +49,15 @@ namespace ALVITIA.Gaming.ViewModels
 
         /// <summary>
         /// Shows the enabled poker notice with an app message: the first one for every site
-        /// experience, else the last one for the active site experience. No notice (or a failed
-        /// fetch) hides the banner.
+        /// experience, else the last one for the active poker site experience (such as "NJ-POK").
+        /// No notice (or a failed fetch) hides the banner.
         /// </summary>
         public async Task SetServiceNotificationAsync()
         {
             var responses = await _staticResourceApiClient.GetServiceStatusNotificationAsync(ServiceStatusNotificationType.Poker);
             var shown = responses?.Where(notice => notice.IsEnabled && !string.IsNullOrWhiteSpace(notice.AppMessage) && notice.SiteExperiences != null).ToList();
             var response = shown?.FirstOrDefault(notice => notice.SiteExperiences.Contains(UniversalSiteExperience))
-                ?? shown?.LastOrDefault(notice => notice.SiteExperiences.Contains(ProductConfigurationModule.ActiveSiteExperience));
+                ?? shown?.LastOrDefault(notice => notice.SiteExperiences.Contains(PokerSiteExperienceConfigurationService.ActivePokerSiteExperience));
 
             if (response == null)
             {
