@@ -4,10 +4,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Gaming.Styles;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.StaticResource;
+using ALVITIA.Native.Interfaces;
 using ALVITIA.Poker.Services;
 using ALVITIA.Poker.ViewModels;
 using ALVITIA.Tests.Gaming;
@@ -32,6 +34,8 @@ namespace ALVITIA.Tests.Poker
             for (var i = 0; i < 100 && ProductConfigurationModule.ActiveProductConfig?.GeoCodeEmbeddedResourceId != "NJ"; i++)
                 Thread.Sleep(50);
             app.Backend.PokerNotifications.Add(new ALVITIA.Backend.BackendServer.PokerNotification { Mode = "error", Message = "Pennsylvania only", SiteExperiences = { "PA-POK" } });
+            // The app's colours, which its AppResources merge (AppResources waits on a converter).
+            StubPlatform.Invoke(() => app.App.Resources.MergedDictionaries.Add(new GamingColors()));
             var tracker = DispatchProxy.Create<IXamarinTracker, RecordingTracker>();
             var viewModel = new PokerViewModel(new StaticResourceApiClient(app.Get<IGamingNetworkEngine>(), app.Get<INavigationContext>()), new PokerEventTrackingService(tracker));
             var dismissed = 0;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Gaming.ProductConfig;
