@@ -331,6 +331,22 @@ namespace ALVITIA.Gaming.ViewModels
         }
 
         /// <summary>
+        /// Takes a market's availability (the pusher's "availability-offer-" message, or a row
+        /// that forwards it): a closed market, or one that no longer lists this outcome, closes
+        /// the button; a suspended one suspends it.
+        /// </summary>
+        public void OnOfferAvailabilityReceived(object sender, OfferAvailabilityModel availability)
+        {
+            if (availability == null || IsBetButtonEmpty)
+            {
+                return;
+            }
+
+            IsOfferSuspended = availability.IsSuspended;
+            IsOfferClosed = availability.IsClosed || availability.IsDroppedFromOffer(_outcomeModel?.providerOutcomeId);
+        }
+
+        /// <summary>
         /// Takes an analytics page name from the top page of the inner navigation stack; any
         /// failure leaves PageIdentifier null.
         /// </summary>

@@ -24,7 +24,7 @@ namespace ALVITIA.Gaming.ViewModels
 
             // When the user changes odds format, the model reloads so the card shows odds in the
             // new format.
-            SafeMessagingCenter.Subscribe<object, Betting.Misc.OddsType>(this, ((Betting.Misc.DKBettingMessagingCenterKeys)Enums.SportsbookMessagingCenterKeys.OddsTypeUpdated).ToString(), (sender, oddsType) =>
+            SafeMessagingCenter.Subscribe<object, Betting.Misc.OddsType>(this, Betting.Misc.DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged.ToString(), (sender, oddsType) =>
             {
                 OnOddsTypeUpdated();
             });

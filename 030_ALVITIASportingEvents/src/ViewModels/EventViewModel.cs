@@ -25,7 +25,7 @@ namespace ALVITIA.SportingEvents.ViewModels
         private Event _eventModel;
         private ILiveUpdateModel _liveUpdateModel;
 
-        public EventViewModel(Event eventModel, EventViewMode viewMode, INavigationContext navigationContext, ITeamLogosRepository teamLogosRepository, bool isInOfferCard)
+        public EventViewModel(Event eventModel, EventViewMode viewMode, INavigationContext navigationContext = null, ITeamLogosRepository teamLogosRepository = null, bool isInOfferCard = false)
         {
             ViewMode = viewMode;
             IsInOfferCard = isInOfferCard;
