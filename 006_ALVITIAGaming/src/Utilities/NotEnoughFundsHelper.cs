@@ -165,7 +165,7 @@ namespace ALVITIA.Gaming.Utilities
 
         public async void ShowFinancialCenterWebView(INavigationContext navigationContext)
         {
-            var webviewPageHelper = new WebviewPageHelper((_gamingNetworkEngine.MyAccountApi.BaseUri)?.ToString() + "balances", Strings.FinancialCenterWebviewHeader, navigationContext: navigationContext);
+            var webviewPageHelper = new WebviewPageHelper((_gamingNetworkEngine.MyAccountApi.BaseUri)?.ToString() + "balances", Strings.FinancialCenterWebviewHeader, false, navigationContext: navigationContext);
             await webviewPageHelper.Show(true);
         }
     }
