@@ -68,9 +68,9 @@ namespace ALVITIA.SportingEvents.ViewModels
 
         public string MiddleTerm => _teamLogosRepository?.GetMiddleTerm(_eventModel?.EventGroupId);
 
-        public string Score1 => _eventModel?.EventStatus?.FirstTeamScore;
+        public string FirstTeamScore => _eventModel?.EventStatus?.FirstTeamScore;
 
-        public string Score2 => _eventModel?.EventStatus?.SecondTeamScore;
+        public string SecondTeamScore => _eventModel?.EventStatus?.SecondTeamScore;
 
         public bool IsLive => _eventModel?.EventStatus?.State == LiveState;
 
@@ -113,6 +113,20 @@ namespace ALVITIA.SportingEvents.ViewModels
                 }
 
                 return status.IsClockDisabled ? status.Period : $"{status.Period} {status.Minute}:{status.Second:00}".Trim();
+            }
+        }
+
+        /// <summary>
+        /// The time display on two lines (period over clock, or day over time), for the stacked
+        /// scoreboards.
+        /// </summary>
+        public string VerticalTimeDisplay
+        {
+            get
+            {
+                var time = TimeDisplay;
+                var space = time?.IndexOf(' ') ?? -1;
+                return space < 0 ? time : time.Substring(0, space) + "\n" + time.Substring(space + 1);
             }
         }
 

@@ -52,8 +52,8 @@ namespace ALVITIA.Tests.Sports
                 + "\"teamName1\":\"KC Chiefs\",\"teamName2\":\"BUF Bills\",\"eventStatus\":{\"state\":\"STARTED\",\"homeTeamScore\":\"7\",\"awayTeamScore\":\"3\"}}]}]";
             Assert.Equal(1, await _backend.PublishAsync(BetOffersPusherClient.LiveChannel, "event-updated", update));
 
-            Assert.True(await Eventually.True(() => viewModel.Score1 == "7"));
-            Assert.Equal("3", viewModel.Score2);
+            Assert.True(await Eventually.True(() => viewModel.FirstTeamScore == "7"));
+            Assert.Equal("3", viewModel.SecondTeamScore);
             Assert.True(viewModel.IsLive);
             Assert.Same(viewModel, factory.GetViewModelByEventId("5501"));
             eventPusher.UnsubscribeAll("live-page");
