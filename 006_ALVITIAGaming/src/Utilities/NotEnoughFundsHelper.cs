@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models;
-using ALVITIA.Native.ViewModels.WebViews;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using Xamarin.Forms;
 
@@ -166,7 +165,7 @@ namespace ALVITIA.Gaming.Utilities
 
         public async void ShowFinancialCenterWebView(INavigationContext navigationContext)
         {
-            var webviewPageHelper = new WebviewPageHelper((_gamingNetworkEngine.MyAccountApi.BaseUri)?.ToString() + "balances", Strings.FinancialCenterWebviewHeader, navigationContext: navigationContext);
+            var webviewPageHelper = new WebviewPageHelper((_gamingNetworkEngine.MyAccountApi.BaseUri)?.ToString() + "balances", Strings.FinancialCenterWebviewHeader, false, navigationContext: navigationContext);
             await webviewPageHelper.Show(true);
         }
     }

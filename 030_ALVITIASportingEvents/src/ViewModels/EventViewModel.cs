@@ -2,6 +2,7 @@ using System;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Repositories;
+using ALVITIA.Native.Utilities;
 using ALVITIA.SportingEvents.Factories;
 using ALVITIA.SportingEvents.Misc;
 using ALVITIA.SportingEvents.Models;
@@ -17,13 +18,14 @@ namespace ALVITIA.SportingEvents.ViewModels
     public class EventViewModel : PusherViewModel, IDisposable
     {
         private const string LiveState = "STARTED";
+        private const string NotStartedState = "NOT_STARTED";
 
         private readonly INavigationContext _navigationContext;
         private readonly ITeamLogosRepository _teamLogosRepository;
         private Event _eventModel;
         private ILiveUpdateModel _liveUpdateModel;
 
-        public EventViewModel(Event eventModel, EventViewMode viewMode, INavigationContext navigationContext, ITeamLogosRepository teamLogosRepository, bool isInOfferCard)
+        public EventViewModel(Event eventModel, EventViewMode viewMode, INavigationContext navigationContext = null, ITeamLogosRepository teamLogosRepository = null, bool isInOfferCard = false)
         {
             ViewMode = viewMode;
             IsInOfferCard = isInOfferCard;
@@ -66,9 +68,9 @@ namespace ALVITIA.SportingEvents.ViewModels
 
         public string MiddleTerm => _teamLogosRepository?.GetMiddleTerm(_eventModel?.EventGroupId);
 
-        public string Score1 => _eventModel?.EventStatus?.FirstTeamScore;
+        public string FirstTeamScore => _eventModel?.EventStatus?.FirstTeamScore;
 
-        public string Score2 => _eventModel?.EventStatus?.SecondTeamScore;
+        public string SecondTeamScore => _eventModel?.EventStatus?.SecondTeamScore;
 
         public bool IsLive => _eventModel?.EventStatus?.State == LiveState;
 
@@ -79,6 +81,23 @@ namespace ALVITIA.SportingEvents.ViewModels
         public string BaseballBaseDiamonds => _eventModel?.EventScorecard?.MainScorecard?.LiveScoreData?.BaseballBase;
 
         public ILiveUpdateModel LiveUpdateModel => _liveUpdateModel;
+
+        public bool IsNotStarted => _eventModel?.EventStatus?.State == NotStartedState;
+
+        /// <summary>
+        /// An event without two teams (an outright, a race) shows its name alone.
+        /// </summary>
+        public bool IsNameView => string.IsNullOrEmpty(TeamName1) && string.IsNullOrEmpty(TeamName2);
+
+        public bool HasIntervalNames => _eventModel?.EventScorecard?.Scorecards?.Exists(scorecard => !string.IsNullOrEmpty(scorecard?.IntervalName)) == true;
+
+        public string SearchableString => EventName ?? string.Empty;
+
+        /// <summary>
+        /// Opens the event page through the app's deeplink, as the offer cards do.
+        /// </summary>
+        public Command NavigateToEventPage => new Command(() =>
+            _navigationContext?.OpenDeeplink($"{BrandConfigUtility.GetDeeplinkFormat()}://sb/event/{ProviderEventId}", EventName));
 
         /// <summary>
         /// Live events show the period and clock, the others their start time.
@@ -94,6 +113,20 @@ namespace ALVITIA.SportingEvents.ViewModels
                 }
 
                 return status.IsClockDisabled ? status.Period : $"{status.Period} {status.Minute}:{status.Second:00}".Trim();
+            }
+        }
+
+        /// <summary>
+        /// The time display on two lines (period over clock, or day over time), for the stacked
+        /// scoreboards.
+        /// </summary>
+        public string VerticalTimeDisplay
+        {
+            get
+            {
+                var time = TimeDisplay;
+                var space = time?.IndexOf(' ') ?? -1;
+                return space < 0 ? time : time.Substring(0, space) + "\n" + time.Substring(space + 1);
             }
         }
 
