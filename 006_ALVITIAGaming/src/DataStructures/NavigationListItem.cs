@@ -4,9 +4,7 @@ using System.Net;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.ViewModels;
 using FendeFen.EventTracker.Xamarin;
-using ALVITIA.Native.Services;
 using ALVITIA.SportingEvents.ViewModels;
-using ALVITIA.Wallets.WalletSDK.ExtensionMethods;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.DataStructures

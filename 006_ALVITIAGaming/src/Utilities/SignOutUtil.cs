@@ -30,7 +30,7 @@ namespace ALVITIA.Gaming.Utilities
 
                 // Logout runs after popping to root and before the session task is cancelled, so
                 // no page of the signed-in session stays on screen.
-                await authenticationModule.LogoutAsync("SignOutUtil", new Dictionary<string, object>() { {"SOUContext", context } }, silentLogout: false, LogoutReasonEnum.USER);
+                await authenticationModule.LogoutAsync("SignOutUtil", new Dictionary<string, object>() { {"SOUContext", context } }, silentLogout: false, LogoutReasonEnum.SignOut);
 
                 userSessionModule.CancelCurrentUserSessionTask();
 

@@ -25,6 +25,7 @@ using Xamarin.Forms;
 using BaseViewModel = ALVITIA.Inf.Native.ViewModels.BaseViewModel;
 using BalanceCurrency = ALVITIA.Gaming.Formatters.BalanceCurrency;
 using IAnalyticsClient = ALVITIA.Native.Interfaces.IAnalyticsClient;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 
 namespace ALVITIA.Gaming.ViewModels
 {

@@ -69,13 +69,13 @@ namespace ALVITIA.Gaming.ViewModels
         {
             var items = new ObservableCollection<NavigationListItem>();
 
-            items.Add(new NavigationListItem(Strings.HC_SportRules, new Command(GoToSportRules), AccessibilityIdentifier: "HouseRulesSportRulesItem"));
-            items.Add(new NavigationListItem(Strings.HC_GeneralBettingRules, new Command(GoToBettingRules), AccessibilityIdentifier: "HouseRulesGeneralBettingRulesItem"));
+            items.Add(new NavigationListItem(Strings.HC_SportRules, new Command(GoToSportRules), automationId: "HouseRulesSportRulesItem"));
+            items.Add(new NavigationListItem(Strings.HC_GeneralBettingRules, new Command(GoToBettingRules), automationId: "HouseRulesGeneralBettingRulesItem"));
             // A missing active product config is treated as pools disabled, leaving only the two
             // rule entries.
             if (ProductConfigurationModule.ActiveProductConfig != null && ProductConfigurationModule.ActiveProductConfig.IsPoolsEnabled)
             {
-                items.Add(new NavigationListItem(Strings.HC_PoolsConditions, new Command(GoToPoolsConditiions), AccessibilityIdentifier: "HouseRulesPoolsConditionsItem"));
+                items.Add(new NavigationListItem(Strings.HC_PoolsConditions, new Command(GoToPoolsConditiions), automationId: "HouseRulesPoolsConditionsItem"));
             }
 
             return items;

@@ -1,6 +1,6 @@
 using ALVITIA.Inf.Native.ViewModels;
 
-namespace ALVITIA.Native.Services
+namespace ALVITIA.Gaming.ViewModels
 {
     /// <summary>
     /// The badge beside the In-Game row of the all-sports list: the number of live events as its
