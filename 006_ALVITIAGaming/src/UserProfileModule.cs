@@ -155,7 +155,7 @@ namespace ALVITIA.Gaming
                     // telemetry.
                     if (userInfoResponse.Equals (new UserInfoResponse ()))
                     {
-                        _xamarinTracker.TrackEvent ( name: "UserProfileRetrievalIssue", properties: new Dictionary<string, object> { { "Action", "DefaultValues" } }, forceAppCenter: true );
+                        _xamarinTracker.TrackEvent("UserProfileRetrievalIssue", properties: new Dictionary<string, object> { { "Action", "DefaultValues" } });
                     }
 
                     userInfo = new UserProfileModel (userInfoResponse, UserProfileStatus.Loaded);
@@ -187,7 +187,7 @@ namespace ALVITIA.Gaming
                     // get a status.
                     userInfo = new UserProfileModel(null, UserProfileStatus.Failed);
 
-                    _xamarinTracker.TrackEvent(name: "UserProfileRetrievalIssue", properties: new Dictionary<string, object> { { "Action", "ApiError" } }, forceAppCenter: true);
+                    _xamarinTracker.TrackEvent("UserProfileRetrievalIssue", properties: new Dictionary<string, object> { { "Action", "ApiError" } });
                 }
 
                 UserProfile = userInfo;

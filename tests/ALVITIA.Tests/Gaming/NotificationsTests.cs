@@ -3,6 +3,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Api.NotificationsApi;
 using ALVITIA.Gaming.Api.RewardsApi;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Native.Interfaces;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -29,6 +34,37 @@ namespace ALVITIA.Tests.Gaming
 
             Assert.False(await notifications.AcknowledgeNotification("uk-1001", "n-404"));
             Assert.Equal(0, (await notifications.GetNotificationCount("")).UnacknowledgedNotificationCount);
+        }
+
+        /// <summary>
+        /// The bell opens the notifications page: the signed-in user's unread notifications under
+        /// "New"; opening one marks it read on the server and moves it under "Read".
+        /// </summary>
+        [Fact]
+        public async Task TheBellOpensTheUsersNotificationsAndOpeningOneMovesItToRead()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
+            var bell = StubPlatform.Invoke(() => new NotificationBellViewModel(app.Get<IUserProfileModule>(),
+                app.Get<IGamingNavigationContext>(), app.Get<INotificationsApiClient>(), app.Get<IAuthenticationModule>()));
+
+            StubPlatform.Invoke(() => bell.NotificationBellCommand.Execute(null));
+            StubPlatform.WaitIdle();
+            var page = (NotificationsPageViewModel)StubPlatform.Invoke(() =>
+                ((NavigationPage)app.App.MainPage.Navigation.ModalStack.Last()).CurrentPage.BindingContext);
+            await page.LoadAsync();
+            var unread = page.ItemsSource.Single();
+            Assert.Equal("New", unread.Label);
+            Assert.Equal(new[] { "n-1", "n-2" }, unread.Select(n => n.NotificationId).OrderBy(id => id));
+
+            await StubPlatform.Invoke(() => { unread.Single(n => n.NotificationId == "n-1").ActionCommand.Execute(null); return Task.Delay(300); });
+            await page.LoadAsync();
+
+            Assert.Contains("PUT /notifications/v2/users/uk-1001/n-1", app.Backend.Received);
+            Assert.Equal(new[] { "New", "Read" }, page.ItemsSource.Select(s => s.Label));
+            Assert.Equal("n-1", page.ItemsSource[1].Single().NotificationId);
+            Assert.False(page.ShowEmptyState);
         }
 
         [Fact]

@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.ProductConfig;
+
+namespace ALVITIA.Gaming
+{
+    /// <summary>
+    /// Sets the gaming app up for the site experience (market) the network engine is on: the
+    /// product config of that site experience becomes the active one. When it was not among the
+    /// loaded configs they are fetched again.
+    /// </summary>
+    public class GamingModule
+    {
+        private readonly IGamingNetworkEngine _gamingNetworkEngine;
+
+        public GamingModule(IGamingNetworkEngine gamingNetworkEngine)
+        {
+            _gamingNetworkEngine = gamingNetworkEngine;
+        }
+
+        public async void SetForSiteExperience()
+        {
+            await SetForSiteExperienceAsync();
+        }
+
+        public async Task<bool> SetForSiteExperienceAsync()
+        {
+            var siteExperience = _gamingNetworkEngine.SiteExperience;
+            if (!string.IsNullOrEmpty(siteExperience))
+            {
+                ProductConfigurationModule.DefaultSiteExperience = siteExperience;
+            }
+
+            if (ProductConfigurationModule.SiteExperienceToProductConfiguration.TryGetValue(ProductConfigurationModule.ActiveSiteExperience ?? "", out var productConfiguration))
+            {
+                ProductConfigurationModule.ActiveProductConfig = productConfiguration;
+                return true;
+            }
+
+            return await ProductConfigurationModule.GetProductConfigsAsync(_gamingNetworkEngine, "SiteExperienceChanged");
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Utilities.FrameRateTrackingDelegates;
+using ALVITIA.Gaming.Views;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Views;
+using Xamarin.Forms;
+
+namespace ALVITIA.Gaming.Pages
+{
+    /// <summary>
+    /// The root page of the In-Game tab: it hosts the minimized bet slip and the slider games
+    /// button over its content, and measures the dropped frames while it is on screen where the
+    /// platform provides a frame rate tracker.
+    /// </summary>
+    public abstract class BaseInGamePage : MinimizedBetSlipPage
+    {
+        private AbstractFrameRateTracker _frameRateTracker;
+
+        public SliderGamesButtonViewV2 SliderGamesButton { get; private set; }
+
+        protected void SetButtons(MinimizedBetSlipView minimizedBetSlip, SliderGamesButtonViewV2 sliderGamesButton)
+        {
+            SetMinimizedBetSlip(minimizedBetSlip);
+            SliderGamesButton = sliderGamesButton;
+        }
+
+        protected void StartTrackingFrames(string pageName, IXamarinTracker tracker)
+        {
+            _frameRateTracker = DependencyService.Get<AbstractFrameRateTracker>();
+            _frameRateTracker?.StartTrackingFrames(FrameRateTrackingMode.RealFPS, 0, new PercentDroppedFRTDelegate(pageName, tracker));
+        }
+
+        protected void StopTrackingFrames()
+        {
+            _frameRateTracker?.StopTrackingFrames();
+            _frameRateTracker = null;
+        }
+    }
+}
