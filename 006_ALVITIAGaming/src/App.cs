@@ -221,6 +221,9 @@ namespace ALVITIA.Gaming
             // The play span replies carry the server's clock.
             dependencyLocator.RegisterSingle<IServerTimeProvider>(() => dependencyLocator.Get<IPlaySpanModule>());
             dependencyLocator.RegisterSingle<IUserSessionModule, UserSessionModule>();
+            dependencyLocator.RegisterSingle<IRewardsStatusModule, RewardsStatusModule>();
+            dependencyLocator.RegisterSingle<Flows.IOnboardingManager, Flows.OnboardingManager>();
+            dependencyLocator.RegisterSingle<GamingModule>();
             dependencyLocator.RegisterSingle<Utilities.SiteMaintenanceBanner.ISiteMaintenanceBannerModule, Utilities.SiteMaintenanceBanner.SiteMaintenanceBannerModule>();
 
             dependencyLocator.RegisterSingle<ISportsModule, SportsModule>();

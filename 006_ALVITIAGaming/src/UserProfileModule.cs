@@ -32,6 +32,16 @@ namespace ALVITIA.Gaming
 
         IXamarinTracker _xamarinTracker;
 
+        // The last profile read, kept in the app storage (the native keys hold no such entry).
+        static readonly IAppStorageSettingKey LastUserProfileKey = new ProfileSettingKey("LastUserProfile");
+
+        class ProfileSettingKey : IAppStorageSettingKey
+        {
+            public ProfileSettingKey(string key) => Key = key;
+
+            public string Key { get; }
+        }
+
         /// <summary>
         /// Polling interval in milliseconds (30 seconds).
         /// </summary>
@@ -158,7 +168,7 @@ namespace ALVITIA.Gaming
                         _xamarinTracker.TrackEvent("UserProfileRetrievalIssue", properties: new Dictionary<string, object> { { "Action", "DefaultValues" } });
                     }
 
-                    userInfo = new UserProfileModel (userInfoResponse, UserProfileStatus.Loaded);
+                    userInfo = new UserProfileModel (userInfoResponse, UserProfileStatus.LoggedInSuccess);
 
                     if (!string.IsNullOrWhiteSpace ( userInfo.Username ))
                     {
@@ -166,7 +176,7 @@ namespace ALVITIA.Gaming
                         // stored profile holds no other response data.
                         _ = Task.Run ( () =>
                         {
-                            var cachedUserProfileModel = new UserProfileModel ( new UserInfoResponse (), UserProfileStatus.Loaded );
+                            var cachedUserProfileModel = new UserProfileModel ( new UserInfoResponse (), UserProfileStatus.LoggedInSuccess );
                             cachedUserProfileModel.UserId = userInfo.UserId;
                             cachedUserProfileModel.Username = userInfo.Username;
                             cachedUserProfileModel.EmailAddress = userInfo.EmailAddress;
@@ -176,7 +186,7 @@ namespace ALVITIA.Gaming
                             // A zero UserId means no usable identity, so nothing is cached.
                             if ( cachedUserProfileModel.UserId != 0 )
                             {
-                                _appStorage.SetSetting ( Native.Misc.AppStorageSettingKey.LastUserProfile, cachedUserProfileModel );
+                                _appStorage.SetSetting ( LastUserProfileKey, cachedUserProfileModel );
                             }
                         } );
                     }
@@ -185,7 +195,7 @@ namespace ALVITIA.Gaming
                 {
                     // A null response yields a Failed model instead of null so listeners always
                     // get a status.
-                    userInfo = new UserProfileModel(null, UserProfileStatus.Failed);
+                    userInfo = new UserProfileModel(null, UserProfileStatus.LoggedInWithErrors);
 
                     _xamarinTracker.TrackEvent("UserProfileRetrievalIssue", properties: new Dictionary<string, object> { { "Action", "ApiError" } });
                 }

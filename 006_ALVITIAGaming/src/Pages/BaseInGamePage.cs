@@ -2,7 +2,6 @@ using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.Utilities.FrameRateTrackingDelegates;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Views;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Pages
@@ -16,9 +15,9 @@ namespace ALVITIA.Gaming.Pages
     {
         private AbstractFrameRateTracker _frameRateTracker;
 
-        public SliderGamesButtonViewV2 SliderGamesButton { get; private set; }
+        public View SliderGamesButton { get; private set; }
 
-        protected void SetButtons(MinimizedBetSlipView minimizedBetSlip, SliderGamesButtonViewV2 sliderGamesButton)
+        protected void SetButtons(MinimizedBetSlipView minimizedBetSlip, View sliderGamesButton)
         {
             SetMinimizedBetSlip(minimizedBetSlip);
             SliderGamesButton = sliderGamesButton;

@@ -1,28 +1,25 @@
 using ALVITIA.Gaming.Views;
 using ALVITIA.Gaming.Xit.Views;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Views;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Pages
 {
     /// <summary>
     /// The In-Game tab's root when the migrated (native) in-game screen is on: the native in-game
-    /// view with the slider games button and the minimized bet slip over it.
+    /// view with the minimized bet slip over it.
     /// </summary>
     public class NativeInGamePage : BaseInGamePage
     {
         public NativeInGamePage()
         {
             var grid = new Grid();
-            var sliderGamesButton = new SliderGamesButtonViewV2();
             var betSlipView = new MinimizedBetSlipView();
 
             grid.Children.Add(new NativeInGameView());
-            grid.Children.Add(sliderGamesButton);
             grid.Children.Add(betSlipView);
 
-            SetButtons(betSlipView, sliderGamesButton);
+            SetButtons(betSlipView, null);
             Content = grid;
         }
 

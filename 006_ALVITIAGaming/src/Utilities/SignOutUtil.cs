@@ -48,7 +48,7 @@ namespace ALVITIA.Gaming.Utilities
                 }
 
                 //  Preload the non restricted UserSession
-                userSessionModule.VerifyUserSession((App)Application.Current, "SO1", isPreload: true).DKHandleExceptionDefault();
+                userSessionModule.VerifyUserSession((App)Application.Current, "SO1", runAsDaemon: true).DKHandleExceptionDefault();
 
                 if (goToLoginPageAfterLogout)
                 {

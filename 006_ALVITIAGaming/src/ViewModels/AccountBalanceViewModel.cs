@@ -244,7 +244,7 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         private void _userProfileModule_UserInfoRefreshed(object sender, Native.Models.UserProfileModel e)
         {
-            if (e.UserProfileStatus == Native.Models.UserProfileStatus.LoggedIn)
+            if (e.UserProfileStatus == Native.Models.UserProfileStatus.LoggedInSuccess)
             {
                 // A missing total balance is shown as 0.
                 var userTotalBalance = e.TotalBalanceOptional ?? 0;
@@ -439,7 +439,7 @@ namespace ALVITIA.Gaming.ViewModels
                 else
                 {
                     AccountBalanceMode = AccountBalanceMode.Login;
-                    LoginButtonText = Native.Resources.Strings.LoginButton;
+                    LoginButtonText = Strings.LoginButton;
                 }
             });
         }

@@ -16,6 +16,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models;
+using FendeFen.EventTracker.DependencyServices;
 using Xamarin.Forms;
 using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 
@@ -174,7 +175,7 @@ namespace ALVITIA.Gaming.ViewModels
         public async Task ReloadAllDataAsync()
         {
             var profile = IsLoggedIn ? await _userProfileModule.UpdateAndGetUserInfoAsync() : null;
-            if (profile != null && profile.UserProfileStatus == UserProfileStatus.LoggedIn)
+            if (profile != null && profile.UserProfileStatus == UserProfileStatus.LoggedInSuccess)
             {
                 TotalBalance = CurrencyFormatter.FormatToolbarAccountBalance(profile.TotalBalanceOptional ?? 0);
                 Username = profile.DisplayName ?? profile.Username ?? "";

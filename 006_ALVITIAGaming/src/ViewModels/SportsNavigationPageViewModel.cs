@@ -378,7 +378,7 @@ namespace ALVITIA.Gaming.ViewModels
 			// runs.
 			if (!FeaturedPlayers.AnyAndNotNull())
 			{
-				FeaturedPlayers = PlayerGroup.LoadingPlayerGroups(columns: 10).FirstOrDefault();
+				FeaturedPlayers = PlayerGroup.LoadingPlayerGroups(1, 10).FirstOrDefault();
 				var response = await client.GetFeaturedPlayers();
 				// A missing or empty response hides the row, including the placeholder.
 				if (!(response?.FeaturedPlayersAllLeagues?.AnyAndNotNull() ?? false))

@@ -28,7 +28,7 @@ namespace ALVITIA.Gaming.Views
         public DynastyView()
         {
             InitializeComponent();
-            _gamingNetworkEngine = App.DependencyLocator.Get<IGamingNetworkEngine>();
+            _gamingNetworkEngine = ALVITIA.Native.App.DependencyLocator.Get<IGamingNetworkEngine>();
         }
 
         #endregion
