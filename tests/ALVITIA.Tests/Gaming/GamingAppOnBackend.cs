@@ -30,7 +30,8 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public (string User, string Password)? Credentials { get; set; }
 
-        public GamingAppOnBackend()
+        /// <param name="configure">Runs after the platform's registrations.</param>
+        public GamingAppOnBackend(Action<ALVITIA.Inf.Native.ServiceLocator.IDependencyLocator> configure = null)
         {
             // The brand config the platform hands in (the first one given wins in the process).
             BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
@@ -53,6 +54,7 @@ namespace ALVITIA.Tests.Gaming
                     return result.Response != null && result.Response.ErrorStatus == null;
                 }));
                 locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
+                configure?.Invoke(locator);
             }));
             Driver = new PageDriver(App);
         }

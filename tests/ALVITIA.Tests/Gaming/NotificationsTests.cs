@@ -1,10 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Gaming;
+using ALVITIA.Gaming.Api.Encore;
 using ALVITIA.Gaming.Api.NotificationsApi;
 using ALVITIA.Gaming.Api.RewardsApi;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Api.Dashes;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -17,6 +21,11 @@ namespace ALVITIA.Tests.Gaming
     /// </summary>
     public class NotificationsTests
     {
+        private class NoDashes : IUserApiClient
+        {
+            public Task<UserInfoResponse> GetUserInfo() => Task.FromResult<UserInfoResponse>(null);
+        }
+
         [Fact]
         public async Task AcknowledgingAndDeletingNotificationsChangesTheUsersCountsAndList()
         {
@@ -43,7 +52,9 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheBellOpensTheUsersNotificationsAndOpeningOneMovesItToRead()
         {
-            using var app = new GamingAppOnBackend();
+            // The profile module the bell reads its count from; its dashes client is not in this build.
+            using var app = new GamingAppOnBackend(locator => locator.RegisterSingle<IUserProfileModule>(() => new UserProfileModule(
+                locator.Get<IAuthenticationModule>(), new NoDashes(), locator.Get<IAppStorage>(), locator.Get<INotificationsApiClient>(), locator.Get<IEncoreApiClient>())));
             app.Driver.Start();
             await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
             var bell = StubPlatform.Invoke(() => new NotificationBellViewModel(app.Get<IUserProfileModule>(),
@@ -53,13 +64,17 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.WaitIdle();
             var page = (NotificationsPageViewModel)StubPlatform.Invoke(() =>
                 ((NavigationPage)app.App.MainPage.Navigation.ModalStack.Last()).CurrentPage.BindingContext);
-            await page.LoadAsync();
+            for (var i = 0; i < 200 && page.IsInitialLoad; i++)
+                await Task.Delay(20);
             var unread = page.ItemsSource.Single();
             Assert.Equal("New", unread.Label);
             Assert.Equal(new[] { "n-1", "n-2" }, unread.Select(n => n.NotificationId).OrderBy(id => id));
 
-            await StubPlatform.Invoke(() => { unread.Single(n => n.NotificationId == "n-1").ActionCommand.Execute(null); return Task.Delay(300); });
-            await page.LoadAsync();
+            var first = unread.Single(n => n.NotificationId == "n-1");
+            StubPlatform.Invoke(() => first.ActionCommand.Execute(null));
+            for (var i = 0; i < 200 && !first.IsRead; i++)
+                await Task.Delay(20);
+            await StubPlatform.Invoke(() => page.LoadAsync());
 
             Assert.Contains("PUT /notifications/v2/users/uk-1001/n-1", app.Backend.Received);
             Assert.Equal(new[] { "New", "Read" }, page.ItemsSource.Select(s => s.Label));

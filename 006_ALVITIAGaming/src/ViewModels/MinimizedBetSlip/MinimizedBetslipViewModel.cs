@@ -26,7 +26,7 @@ using ALVITIA.Native.Utilities.Features;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using AppStorageSettingKey = ALVITIA.Betting.Misc.AppStorageSettingKey;
-using Strings = ALVITIA.Gaming.Resources.Strings;
+using Strings = ALVITIA.Gaming.Strings;
 
 namespace ALVITIA.Gaming.ViewModels.MinimizedBetSlip
 {
