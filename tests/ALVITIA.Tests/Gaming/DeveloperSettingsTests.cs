@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Misc;
@@ -29,7 +28,8 @@ namespace ALVITIA.Tests.Gaming
             {
                 using var app = new GamingAppOnBackend();
                 app.Driver.Start();
-                var list = (FeatureSettingsViewModel)StubPlatform.Invoke(() => new FeatureSettingsPage()).BindingContext;
+                // The list as the feature settings page builds it (the page itself needs the app's styles).
+                var list = new FeatureSettingsViewModel(app.Get<IAppStorage>());
 
                 list.SearchText = "casino_";
                 list.SearchFeatureSettingsCommand.Execute(null);

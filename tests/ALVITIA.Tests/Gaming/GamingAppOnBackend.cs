@@ -53,8 +53,8 @@ namespace ALVITIA.Tests.Gaming
                     var result = await locator.Get<IAuthenticationModule>().LoginAsync(Credentials.Value.User, Credentials.Value.Password);
                     return result.Response != null && result.Response.ErrorStatus == null;
                 }));
-                locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
                 configure?.Invoke(locator);
+                locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
             }));
             Driver = new PageDriver(App);
         }

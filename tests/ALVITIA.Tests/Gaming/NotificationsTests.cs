@@ -10,7 +10,6 @@ using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.Dashes;
 using ALVITIA.Native.Interfaces;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -46,24 +45,20 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
-        /// The bell opens the notifications page: the signed-in user's unread notifications under
-        /// "New"; opening one marks it read on the server and moves it under "Read".
+        /// The notifications page lists the signed-in user's unread notifications under "New";
+        /// opening one marks it read on the server and moves it under "Read".
         /// </summary>
         [Fact]
-        public async Task TheBellOpensTheUsersNotificationsAndOpeningOneMovesItToRead()
+        public async Task TheNotificationsPageListsTheUsersNotificationsAndOpeningOneMovesItToRead()
         {
             // The profile module the bell reads its count from; its dashes client is not in this build.
             using var app = new GamingAppOnBackend(locator => locator.RegisterSingle<IUserProfileModule>(() => new UserProfileModule(
                 locator.Get<IAuthenticationModule>(), new NoDashes(), locator.Get<IAppStorage>(), locator.Get<INotificationsApiClient>(), locator.Get<IEncoreApiClient>())));
             app.Driver.Start();
             await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
-            var bell = StubPlatform.Invoke(() => new NotificationBellViewModel(app.Get<IUserProfileModule>(),
-                app.Get<IGamingNavigationContext>(), app.Get<INotificationsApiClient>(), app.Get<IAuthenticationModule>()));
-
-            StubPlatform.Invoke(() => bell.NotificationBellCommand.Execute(null));
-            StubPlatform.WaitIdle();
-            var page = (NotificationsPageViewModel)StubPlatform.Invoke(() =>
-                ((NavigationPage)app.App.MainPage.Navigation.ModalStack.Last()).CurrentPage.BindingContext);
+            // The page's view model as the bell builds it (the page itself needs the app's styles).
+            var page = StubPlatform.Invoke(() => new NotificationsPageViewModel(app.Get<INotificationsApiClient>(),
+                app.Get<IAuthenticationModule>(), app.Get<IUserProfileModule>()));
             for (var i = 0; i < 200 && page.IsInitialLoad; i++)
                 await Task.Delay(20);
             var unread = page.ItemsSource.Single();
