@@ -27,6 +27,7 @@ using ALVITIA.Betting;
 using FendeFen.EventTracker.DependencyServices;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Gaming.Xit.ObnoLia;
+using ContentPage = Xamarin.Forms.ContentPage;
 
 namespace ALVITIA.Gaming.Pages
 {
