@@ -25,6 +25,7 @@ using Xamarin.Forms;
 using BaseViewModel = ALVITIA.Inf.Native.ViewModels.BaseViewModel;
 using BalanceCurrency = ALVITIA.Gaming.Formatters.BalanceCurrency;
 using IAnalyticsClient = ALVITIA.Native.Interfaces.IAnalyticsClient;
+using IAuthenticationModule = ALVITIA.Ident.Native.Authentication.IAuthenticationModule;
 
 namespace ALVITIA.Gaming.ViewModels
 {
@@ -243,7 +244,7 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         private void _userProfileModule_UserInfoRefreshed(object sender, Native.Models.UserProfileModel e)
         {
-            if (e.UserProfileStatus == Native.Models.UserProfileStatus.LoggedIn)
+            if (e.UserProfileStatus == Native.Models.UserProfileStatus.LoggedInSuccess)
             {
                 // A missing total balance is shown as 0.
                 var userTotalBalance = e.TotalBalanceOptional ?? 0;
@@ -438,7 +439,7 @@ namespace ALVITIA.Gaming.ViewModels
                 else
                 {
                     AccountBalanceMode = AccountBalanceMode.Login;
-                    LoginButtonText = Native.Resources.Strings.LoginButton;
+                    LoginButtonText = Strings.LoginButton;
                 }
             });
         }

@@ -30,7 +30,8 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public (string User, string Password)? Credentials { get; set; }
 
-        public GamingAppOnBackend()
+        /// <param name="configure">Runs after the platform's registrations.</param>
+        public GamingAppOnBackend(Action<ALVITIA.Inf.Native.ServiceLocator.IDependencyLocator> configure = null)
         {
             // The brand config the platform hands in (the first one given wins in the process).
             BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
@@ -52,6 +53,7 @@ namespace ALVITIA.Tests.Gaming
                     var result = await locator.Get<IAuthenticationModule>().LoginAsync(Credentials.Value.User, Credentials.Value.Password);
                     return result.Response != null && result.Response.ErrorStatus == null;
                 }));
+                configure?.Invoke(locator);
                 locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
             }));
             Driver = new PageDriver(App);
