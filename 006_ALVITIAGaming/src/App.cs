@@ -233,6 +233,16 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IStoreReviewHelper, StoreReviewHelper>();
             dependencyLocator.RegisterSingle<IGatedActionUtility, GatedActionUtility>();
             dependencyLocator.RegisterSingle<IWalletEventTracker, WalletEventTracker>();
+            dependencyLocator.RegisterSingle<Native.Api.Dashes.IUserApiClient, Native.Api.Dashes.UserApiClient>();
+            dependencyLocator.RegisterSingle<IUserProfileModule, UserProfileModule>();
+            dependencyLocator.RegisterSingle<ISecureDepositHelper, SecureDepositHelper>();
+            dependencyLocator.RegisterSingle<IGamingPusherClient, Native.Utilities.GamingPusherClient>();
+            dependencyLocator.RegisterSingle<BetOffersPusherClient>();
+            dependencyLocator.RegisterSingle<IBetOffersPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
+            dependencyLocator.RegisterSingle<SportingEvents.Utilities.IEventPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
+            dependencyLocator.RegisterSingle<Native.Api.StaticResource.IStaticResourceApiClient, Native.Api.StaticResource.StaticResourceApiClient>();
+            dependencyLocator.RegisterSingle<ALVITIA.Poker.Services.IPokerEventTrackingService, ALVITIA.Poker.Services.PokerEventTrackingService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Poker.Coordinators.IPokerGameCoordinator, Poker.PokerGameCoordinator>();
             SportingEventsApp.Register(dependencyLocator);
         }
 

@@ -184,15 +184,15 @@ namespace ALVITIA.Gaming.ViewModels
 
             result.Add(new NavigationListItem(Strings.ReferAFriendViaEmailTitle,
                                               new Command(() => EmailUtility.SendEmail(subject, shareMessage)),
-                                              "email.png", groupListHeader: "Choose Option"));
+                                              "email.png", pickerTitle: "Choose Option"));
 
             result.Add(new NavigationListItem(Strings.ReferAFriendViaMessageTitle,
                                               new Command(() => MessageUtility.SendMessage(shareMessage)),
-                                              "message.png", groupListHeader: "Choose Option"));
+                                              "message.png", pickerTitle: "Choose Option"));
 
             result.Add(new NavigationListItem(Strings.ReferAFriendViaPersonalLinkTitle,
                                               new Command(() => DependencyService.Get<IShare>().Share(subject, shareMessage)),
-                                              "personal_link.png", groupListHeader: "Choose Option"));
+                                              "personal_link.png", pickerTitle: "Choose Option"));
 
             return result;
         }

@@ -2,7 +2,6 @@ using ALVITIA.Gaming.TwinTechs.Controls;
 
 using Newtonsoft.Json.Linq;
 
-using Storybook;
 
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;

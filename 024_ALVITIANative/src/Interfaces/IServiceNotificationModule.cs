@@ -1,3 +1,4 @@
+using ALVITIA.Casino.Models;
 using ALVITIA.Native.Misc;
 using System.Threading.Tasks;
 

@@ -226,11 +226,14 @@ namespace ALVITIA.Native.Utilities
             CasinoSubdomain,
             FreeCreditInfoUrlSuffix,
             // Keys of the brand config's Urls that other versions read: the domain with its
-            // top-level domain, the casino lobby host, the API host and the gaming domain.
+            // top-level domain, the casino lobby host, the API host, the gaming domain, and the
+            // scheme prefix and www host of the shared links.
             DomainWithTLD,
             lobby,
             api,
-            GamingDomain
+            GamingDomain,
+            ProtoScheme,
+            Www
         }
 
         public static string GetUrlsKey(UrlDomains domain)

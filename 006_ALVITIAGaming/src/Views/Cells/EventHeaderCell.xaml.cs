@@ -5,7 +5,6 @@ using ALVITIA.Gaming.TwinTechs.Controls;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Accessibility;
 using System.IO;
-using System.Web.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
