@@ -16,3 +16,18 @@ namespace Square.OkHttp3
 		protected OkHttpClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
+
+// The client's response cache (okhttp3.Cache), for the app's image cache invalidation: reading
+// the cached URLs needs the Java side.
+namespace Square.OkHttp3
+{
+	public partial class OkHttpClient
+	{
+		public virtual Cache Cache () => throw new JniUnavailableException ("OkHttpClient.Cache");
+	}
+
+	public sealed partial class Cache : Java.Lang.Object
+	{
+		public Java.Util.IIterator Urls () => throw new JniUnavailableException ("Cache.Urls");
+	}
+}

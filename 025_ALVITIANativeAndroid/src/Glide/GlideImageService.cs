@@ -93,6 +93,32 @@ public class GlideImageService : ALVITIA.Native.ImageLoading.ImageService
         }
     }
 
+    /// <summary>
+    /// A load waits while requests are paused or when its source asks for a delay.
+    /// </summary>
+    public bool NeedsToWait(int? loadingDelay) => IsPaused || loadingDelay > 0;
+
+    /// <summary>
+    /// Waits out the remaining delay and then any pause. False when the wait is cancelled, or the
+    /// element or the source moved on to another image meanwhile, so that URL is not loaded.
+    /// </summary>
+    public async System.Threading.Tasks.Task<bool> WaitUntilReady(Func<Uri?> getUri, int? loadingDelay, Xamarin.Forms.ImageSource source, Xamarin.Forms.IImageElement? element, Func<bool> isCancelled)
+    {
+        var uri = getUri();
+        bool MovedOn() => isCancelled() || (element is not null && element.Source != source) || getUri() != uri;
+        if (loadingDelay > 0)
+        {
+            await System.Threading.Tasks.Task.Delay(loadingDelay.Value);
+        }
+        while (IsPaused && !MovedOn())
+        {
+            await System.Threading.Tasks.Task.Delay(PausePollMilliseconds);
+        }
+        return !MovedOn();
+    }
+
+    private const int PausePollMilliseconds = 50;
+
     public int GetSignatureVersion(Uri uri)
     {
         if (_signatureLog.TryGetValue(uri.AbsoluteUri, out var version))
