@@ -15,5 +15,10 @@ namespace Microsoft.AppCenter.Crashes
             var details = properties == null ? "" : string.Join(", ", properties.Select(p => $"{p.Key}={p.Value}"));
             Debug.WriteLine($"AppCenter error {exception} {details}");
         }
+
+        // No crash reports are kept between sessions here, so the last session never crashed.
+        public static System.Threading.Tasks.Task<bool> HasCrashedInLastSessionAsync() => System.Threading.Tasks.Task.FromResult(false);
+
+        public static System.Threading.Tasks.Task<ErrorReport> GetLastSessionCrashReportAsync() => System.Threading.Tasks.Task.FromResult<ErrorReport>(null);
     }
 }

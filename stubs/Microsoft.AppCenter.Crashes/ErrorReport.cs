@@ -6,6 +6,7 @@ namespace Microsoft.AppCenter.Crashes
     public class ErrorReport
     {
         public AndroidErrorDetails AndroidDetails { get; set; }
+        public System.DateTimeOffset AppErrorTime { get; set; }
     }
 
     public class AndroidErrorDetails
