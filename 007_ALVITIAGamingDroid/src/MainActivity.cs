@@ -40,6 +40,8 @@ namespace ALVITIA.Gaming.Droid
             base.OnCreate(savedInstanceState);
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Xamarin.Forms.Forms.Init(this, savedInstanceState);
+            ALVITIA.Native.ImageLoading.ImageService.Instance = new ALVITIA.Native.Android.Glide.GlideImageService(this);
+            ALVITIA.Native.Android.Glide.FFImageLoadingCleanup.Run();
             LoadApplication();
         }
 

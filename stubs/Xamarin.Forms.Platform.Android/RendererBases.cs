@@ -156,6 +156,11 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
         protected ViewRenderer(Context context) : base(context)
         {
         }
+
+        [Obsolete("This constructor is obsolete as of version 2.5. Please use ViewRenderer(Context) instead.")]
+        protected ViewRenderer() : base(Forms.Context)
+        {
+        }
     }
 
     public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>

@@ -70,6 +70,11 @@ namespace Xamarin.Forms.Platform.Android
         {
         }
 
+        [Obsolete("This constructor is obsolete as of version 2.5. Please use ViewRenderer(Context) instead.")]
+        protected ViewRenderer() : base(Forms.Context)
+        {
+        }
+
         public TNativeView Control { get; private set; }
 
         protected void SetNativeControl(TNativeView control)

@@ -54,3 +54,22 @@ namespace Java.Util
 		void Remove ();
 	}
 }
+
+// A date as milliseconds since 1970 (java.util.Date, java.sql.Date): it holds the value it was
+// made with.
+namespace Java.Util
+{
+	public partial class Date
+	{
+		public Date (long date) { Time = date; }
+		public virtual long Time { get; set; }
+	}
+}
+
+namespace Java.Sql
+{
+	public partial class Date : Java.Util.Date
+	{
+		public Date (long date) : base (date) { }
+	}
+}

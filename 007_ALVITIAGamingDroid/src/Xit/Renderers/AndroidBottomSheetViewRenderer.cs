@@ -7,7 +7,6 @@ using ALVITIA.Gaming.Xit.Views;
 using Kotlin.Jvm.Functions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
-using ALVITIA.DeepLinking;
 
 [assembly: ExportRenderer(typeof(NativeBottomSheetView), typeof(AndroidBottomSheetViewRenderer))]
 namespace ALVITIA.Gaming.Droid.Xit.Renderers

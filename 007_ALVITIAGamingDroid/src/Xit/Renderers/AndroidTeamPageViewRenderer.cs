@@ -5,8 +5,7 @@ using ALVITIA.Gaming.Xit.Views;
 using Kotlin.Jvm.Functions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
-using FunctionImpl = ALVITIA.Gaming.Droid.Xit.Renderers.FunctionImpl<Java.Lang.String>;
-using ALVITIA.DeepLinking;
+using FunctionImpl = ALVITIA.Gaming.Droid.Xit.FunctionImpl<Java.Lang.String>;
 
 [assembly: ExportRenderer(typeof(NativeTeamPageView), typeof(AndroidTeamPageViewRenderer))]
 namespace ALVITIA.Gaming.Droid.Xit.Renderers
