@@ -77,6 +77,8 @@ namespace Xamarin.Forms.Platform.Android
 
         public TNativeView Control { get; private set; }
 
+        protected virtual TNativeView CreateNativeControl() => default;
+
         protected void SetNativeControl(TNativeView control)
         {
             if (Control != null)

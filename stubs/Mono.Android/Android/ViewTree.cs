@@ -1,7 +1,8 @@
 // Stand-in for the Mono.Android view-tree members that the app's renderers call: view ids,
 // parents and children, accessibility traversal order and finding a view in an activity. The
-// tree is kept on the managed side (a child added to a group has that group as its parent), so a
-// renderer's own walk over it runs; finding a view by resource id needs the Android runtime.
+// tree is kept on the managed side (a child added to a group has that group as its parent and is
+// announced to its ChildViewAdded handlers), so a renderer's own walk over it runs; finding a
+// view by resource id needs the Android runtime.
 using System.Collections.Generic;
 using Java.Interop;
 
@@ -33,6 +34,7 @@ namespace Android.Views
 		{
 			children.Add (child);
 			child.Parent = this;
+			ChildViewAdded?.Invoke (this, new ChildViewAddedEventArgs (this, child));
 		}
 	}
 }
