@@ -90,6 +90,21 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICurrencyFormatProvider>(() => new XitCurrencyFormatProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.ISiteExperienceProvider>(() =>
                 new ALVITIA.Casino.Android.Xit.XitSiteExperienceProvider(locator.Get<IGamingNetworkEngine>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IWebViewLauncher>(() =>
+                new ALVITIA.Casino.Android.Xit.XitWebViewLauncher(locator.Get<IGamingNetworkEngine>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IPPWDailyRewardsProvider>(() =>
+                new ALVITIA.Casino.Android.Xit.XitDailyRewardsProvider(locator.Get<IGamingNavigationContext>(), locator.Get<IGamingNetworkEngine>(), locator.Get<INavigationContext>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IPPWRefreshEventProvider>(() => new ALVITIA.Casino.Android.Xit.XitPPWRefreshEventProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IRolloverBonusNavigationProvider>(() =>
+                new ALVITIA.Casino.Android.Xit.XitRolloverBonusNavigationProvider(locator.Get<IGamingNavigationContext>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IUserProvider>(() => new ALVITIA.Casino.Android.Xit.XitUserProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.IAuthenticationProvider>(() =>
+                new XitAuthenticationProvider(locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICampaignProvider>(() => new XitCampaignProvider(locator.Get<IBrazeService>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IEnterpriseJwtProvider>(() => new XitEnterpriseJwtProvider(locator.Get<IEnterpriseJWTProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Longshot.ILongshotClientCallbacks>(() => new LongshotCallbacks(locator.Get<IEnterpriseJWTProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Tracking.IEventTrackingBridge>(() =>
+                new XitEventTrackingBridge(locator.Get<IXamarinTracker>(), locator.Get<INavigationContext>()));
         }
     }
 }
