@@ -42,7 +42,7 @@ namespace ALVITIA.Tests.Android
             Assert.Equal(3, adapter.GetItemViewType(0));
             Assert.Equal(4, adapter.GetItemViewType(1));
             Assert.Equal(3, adapter.GetItemViewType(2));
-            list.ItemTemplate = new DataTemplate(typeof(TextCell));
+            native.Element = new Xamarin.Forms.ListView { ItemTemplate = new DataTemplate(typeof(TextCell)) };
             var plain = new Rows();
             native.Adapter = plain;
             Assert.Same(plain, native.Adapter);
