@@ -87,6 +87,15 @@ namespace Com.Mirilor.Xit.Gaming.Casino.Model {
 		protected RestrictedFreeCredits (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
+	[Register ("com/mirilor/xit/gaming/casino/model/CasinoCredits", DoNotGenerateAcw=true)]
+	public partial class CasinoCredits : Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mirilor/xit/gaming/casino/model/CasinoCredits", typeof (CasinoCredits));
+		public override JniPeerMembers JniPeerMembers => _members;
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected override Type ThresholdType => _members.ManagedPeerType;
+		protected CasinoCredits (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
 	[Register ("com/mirilor/xit/gaming/casino/model/Credit", DoNotGenerateAcw=true)]
 	public partial class Credit : Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mirilor/xit/gaming/casino/model/Credit", typeof (Credit));
