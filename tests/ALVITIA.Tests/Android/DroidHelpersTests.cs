@@ -53,7 +53,9 @@ namespace ALVITIA.Tests.Android
                 receiver.OnReceive(null, new Intent("android.intent.action.UNRELATED"));
                 for (var i = 0; i < 3; i++)
                     receiver.OnReceive(null, new Intent(ConnectivityChangeBroadcastReceiver.ConnectivityAction));
-                Thread.Sleep(1000);
+                // The change comes 500 ms after the last broadcast; a loaded machine may take longer.
+                SpinWait.SpinUntil(() => Volatile.Read(ref changes) > 0, 5000);
+                Thread.Sleep(700);
             }
             finally
             {
