@@ -29,6 +29,9 @@ namespace ALVITIA.Betting
             set => _betSlipApiClient = value;
         }
 
+        private OutcomesModule _outcomesModule;
+        public OutcomesModule OutcomesModule { get => Resolve(ref _outcomesModule); set => _outcomesModule = value; }
+
         private UserSettingsModule _userSettingsModule;
         public UserSettingsModule UserSettingsModule { get => Resolve(ref _userSettingsModule); set => _userSettingsModule = value; }
     }

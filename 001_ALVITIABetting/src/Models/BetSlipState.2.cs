@@ -30,11 +30,8 @@ namespace ALVITIA.Betting.Models
     using Api.Bookie;
     using Api.SameGameParlay;
     using Api.Wager.Contracts;
-    using Implementation.Modals.Absolute;
-    using Inf.Native.AppModel;
     using Misc;
     using Native.Api.Bookie;
-    using Native.Api.Bookie.Marketing;
     using Navigators;
     using Services;
     using Xamarin.Forms;
@@ -429,7 +426,7 @@ namespace ALVITIA.Betting.Models
         }
 
         public EventHandler<Tuple<List<string>, List<SgpSelection>>> SelectionsChanged { get; set; }
-        public EventHandler<BetCalculation> BetSlipCalculated { get; set; }
+        public EventHandler<CalculatedBet> BetSlipCalculated { get; set; }
         public void AddSocialLookupAndOrigin(Dictionary<string, string> socialShareIdsLookup = null, string shareOrigin = null)
         {
             SocialShareIdsLookup = socialShareIdsLookup;

@@ -8,10 +8,6 @@ using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
-using BetSlipFooterBetProduct = ALVITIA.Native.MyBetsV2.ViewModels.NewBetSlip.BetSlipFooterBetProduct;
-using BetState = ALVITIA.Native.MyBetsV2.Services.BetState;
-using IBetSlipService = ALVITIA.Native.MyBetsV2.Services.IBetSlipService;
-using PopupNavigation = ALVITIA.Betting.Native.PopupNavigation;
 
 namespace ALVITIA.Betting.Models
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using Bet = ALVITIA.Betting.Api.Wager.Contracts.Bet;
 using ALVITIA.Betting.ViewModels;
 
 namespace ALVITIA.Betting.Models

@@ -5,6 +5,7 @@ using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Bookie.Contracts;
 using ALVITIA.Betting.Api.Shelby.Contracts;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using Selection = ALVITIA.Betting.Api.Wager.Contracts.Selection;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Models.ProgressiveParlay;

@@ -11,7 +11,6 @@ using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.SportingEvents.Models;
 using ALVITIA.SportingEvents.Utilities;
-using Version = ALVITIA.Gaming.Networking.Models.Version;
 
 namespace ALVITIA.Betting.ViewModels
 {

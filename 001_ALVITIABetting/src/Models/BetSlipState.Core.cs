@@ -1,0 +1,560 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using ALVITIA.Betting.Api;
+using ALVITIA.Betting.Api.Bookie;
+using ALVITIA.Betting.Api.Wager;
+using ALVITIA.Betting.Constants;
+using ALVITIA.Betting.Misc;
+using ALVITIA.Betting.Modals.SameGameParlay;
+using ALVITIA.Betting.Models.ProgressiveParlay;
+using ALVITIA.Betting.Navigators;
+using ALVITIA.Betting.Services;
+using ALVITIA.Betting.Utilities;
+using ALVITIA.Betting.ViewModels;
+using ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Models.MerchandizingWidget;
+using ALVITIA.SportingEvents.Utilities;
+
+namespace ALVITIA.Betting.Models
+{
+    /// <summary>
+    /// The bet slip: the picks the user selected (SelectedOutcomes), the bets built from them
+    /// (BetSlipBindingContext: a single per pick or same game parlay, the parlay of the combinable
+    /// picks with its round robins, the progressive parlay), the stake keyboard (BetSlipViewModel)
+    /// and the place bet button. Every change of the picks rebuilds the bets and asks the wager
+    /// service to price them again.
+    /// </summary>
+    public partial class BetSlipState : ISelectedOutcomesRepository, IBetSlipService, IBetSlipSelectionsService, IBetSlipBetButtonActions
+    {
+        /// <summary>
+        /// The most picks the slip takes at once.
+        /// </summary>
+        public const int OBVORIO_MAX_SELECTED_OUTCOMES = 25;
+
+        private readonly IBetSlipNavigator _betSlipNavigator;
+        private readonly BetslipTrackingHelper _betslipTrackingHelper;
+        private readonly OutcomesModule _outcomesModule;
+        private readonly IBettingFeatureManagerHelper _featureManagerHelper;
+        private readonly IAppStorage _appStorage;
+        private readonly IXamarinTracker _xamarinTracker;
+        private readonly INavigationContext _navigationContext;
+        private readonly IBookieApiClient _bookieApiClient;
+        private readonly BetSlipApiClient _apiClient;
+        private readonly IBettingPermissionsModule _bettingPermissionsModule;
+        private readonly IAuthenticationModule _authenticationModule;
+        private readonly IEventPusherClient _pusherClient;
+        private readonly ISameGameParlayDataProcessingService _sameGameParlayDataProcessingService;
+        private readonly ISameGameParlayReplaceSgpModal _sameGameParlayReplaceSgpModal;
+        private readonly BetSlipStateHandlers _betSlipStateHandlers;
+        private readonly SemaphoreSlim _proposeSemaphore = new SemaphoreSlim(1, 1);
+        private readonly SemaphoreSlim _goToBetSlipSemaphore = new SemaphoreSlim(1, 1);
+        private readonly CalculateBetsTask _calculateBetsTask;
+        private CancellationTokenSource _openBetSlipCancellation;
+        private bool _isPlacingBet;
+
+        public BetSlipState(IBetSlipNavigator betSlipNavigator, BetslipTrackingHelper betslipTrackingHelper, OutcomesModule outcomesModule,
+            IBettingFeatureManagerHelper featureManagerHelper, IAppStorage appStorage, IXamarinTracker xamarinTracker,
+            INavigationContext navigationContext, IBookieApiClient bookieApiClient, BetSlipApiClient apiClient,
+            IBettingPermissionsModule bettingPermissionsModule, IAuthenticationModule authenticationModule,
+            IEventPusherClient pusherClient, BetSlipStateHandlers betSlipStateHandlers,
+            ISameGameParlayDataProcessingService sameGameParlayDataProcessingService = null,
+            ISameGameParlayReplaceSgpModal sameGameParlayReplaceSgpModal = null)
+        {
+            _betSlipNavigator = betSlipNavigator;
+            _betslipTrackingHelper = betslipTrackingHelper;
+            _outcomesModule = outcomesModule;
+            _featureManagerHelper = featureManagerHelper;
+            _appStorage = appStorage;
+            _xamarinTracker = xamarinTracker;
+            _navigationContext = navigationContext;
+            _bookieApiClient = bookieApiClient;
+            _apiClient = apiClient;
+            _bettingPermissionsModule = bettingPermissionsModule;
+            _authenticationModule = authenticationModule;
+            _pusherClient = pusherClient;
+            _betSlipStateHandlers = betSlipStateHandlers;
+            _sameGameParlayDataProcessingService = sameGameParlayDataProcessingService;
+            _sameGameParlayReplaceSgpModal = sameGameParlayReplaceSgpModal;
+
+            BetSlipBindingContext = new BetSlipBindingContext
+            {
+                SingleBets = new List<SlipSingleBetContainerViewModel>(),
+            };
+            BetSlipBindingContext.PlaceBetButton = new SlipButtonViewModel(RemoveAllClosedAndSuspendedPicks, AcceptAllOddsChanges,
+                PlaceBetsAction, LeaveInBetSlip, UpdatePlaceBetButtonState, AcceptAllLineChanges, false);
+            BetSlipViewModel = new BetSlipViewModel(BetSlipBindingContext);
+            _calculateBetsTask = new CalculateBetsTask(ValidateBets);
+        }
+
+        #region Picks
+
+        public List<BaseSelectedOutcomeModel> SelectedOutcomes { get; } = new List<BaseSelectedOutcomeModel>();
+
+        public IReadOnlyCollection<BaseSelectedOutcomeModel> ReadOnlySelectedOutcomes => SelectedOutcomes.AsReadOnly();
+
+        public IReadOnlyCollection<SlipSingleBetContainerViewModel> ReadonlySgpSingleBetsViewModels =>
+            (BetSlipBindingContext.SGPSingleBets ?? new List<SlipSingleBetContainerViewModel>()).AsReadOnly();
+
+        public BetSlipBindingContext BetSlipBindingContext { get; }
+
+        public BetSlipViewModel BetSlipViewModel { get; }
+
+        private List<SlipSingleBetContainerViewModel> _singleBets => BetSlipBindingContext.SingleBets;
+
+        private SlipParlayBetContainerViewModel _parlayBet => BetSlipBindingContext.ParlayBet;
+
+        private ActionRequiredViewModel _actionRequiredCards => BetSlipBindingContext.ActionRequired;
+
+        /// <summary>
+        /// Quick parlay mode adds picks without opening the slip.
+        /// </summary>
+        public bool IsQuickParlayMode { get; set; }
+
+        public string VisitorId { get; private set; }
+
+        public void SetVisitorId(string visitorId) => VisitorId = visitorId;
+
+        public Dictionary<string, string> SocialShareIdsLookup { get; private set; }
+
+        public string ShareOrigin { get; private set; }
+
+        public bool IsSocial { get; private set; }
+
+        public bool ShareWithBettingGroups { get; private set; }
+
+        /// <summary>
+        /// Raised with the pick a quick bet should leave on the slip when the quick bet closes.
+        /// </summary>
+        public EventHandler<BaseSelectedOutcomeModel> QuickBetShouldAddToBetSlip { get; set; }
+
+        public bool IsOutcomeSelected(string outcomeId, string ProviderEventId) =>
+            SelectedOutcomes.Any(outcome => outcome.OutcomeId == outcomeId
+                                            || (outcome.IsProgressiveParlay && (outcome as ProgressiveParlayOutcomeModel)?.SelectedOutcomeModels.Any(pick => pick.OutcomeId == outcomeId) == true));
+
+        public bool IsPrePackSelected(string prePackId, List<string> prePackSelectionIds) =>
+            SelectedOutcomes.Any(outcome => outcome.SGPModel?.SelectionsToAdd != null
+                                            && outcome.SGPModel.SelectionsToAdd.All(selection => selection.PrePackId == prePackId)
+                                            && outcome.SGPModel.SelectionsToAdd.Select(selection => selection.Id).OrderBy(id => id)
+                                                .SequenceEqual((prePackSelectionIds ?? new List<string>()).OrderBy(id => id)));
+
+        public int GetUniqueSelectionsCount() => GetUniqueSelectionsCountForSelectedSelections(SelectedOutcomes);
+
+        /// <summary>
+        /// A same game parlay counts each of its selections, a progressive parlay each of its
+        /// picks; the same selection counts once.
+        /// </summary>
+        public int GetUniqueSelectionsCountForSelectedSelections(IReadOnlyCollection<BaseSelectedOutcomeModel> selectedOutcomeModels)
+        {
+            var ids = new HashSet<string>();
+            foreach (var outcome in selectedOutcomeModels ?? Array.Empty<BaseSelectedOutcomeModel>())
+            {
+                if (outcome.SGPModel?.SelectionsToAdd != null)
+                {
+                    outcome.SGPModel.SelectionsToAdd.ForEach(selection => ids.Add(selection.Id));
+                }
+                else if (outcome is ProgressiveParlayOutcomeModel progressiveParlay)
+                {
+                    progressiveParlay.SelectedOutcomeModels.ForEach(pick => ids.Add(pick.OutcomeId));
+                }
+                else if (outcome.OutcomeId != null)
+                {
+                    ids.Add(outcome.OutcomeId);
+                }
+            }
+
+            return ids.Count;
+        }
+
+        /// <summary>
+        /// Picks that can still be bet on: not closed or suspended.
+        /// </summary>
+        public int NumberOfValidOutcomes() =>
+            BetSlipBindingContext.GetAllBets()?.Count(bet => bet.SlipBetViewModel?.SlipOdds?.IsClosed != true
+                                                             && bet.SlipBetViewModel?.SlipOdds?.IsSuspended != true
+                                                             && !(bet is SlipParlayBetContainerViewModel)) ?? 0;
+
+        public List<string> GetSelectedMarketIds() =>
+            SelectedOutcomes.Where(outcome => outcome.SGPModel == null && outcome.ProviderOfferId != null)
+                .Select(outcome => outcome.ProviderOfferId).Distinct().ToList();
+
+        /// <summary>
+        /// Adds a pick; a pick from a market already on the slip takes the place of the old one.
+        /// </summary>
+        public void ProposeAddition(BaseSelectedOutcomeModel model, bool forcePreemptive = false)
+        {
+            if (model == null || IsOutcomeSelected(model.OutcomeId, model.EventId))
+            {
+                return;
+            }
+
+            if (GetUniqueSelectionsCount() + 1 > OBVORIO_MAX_SELECTED_OUTCOMES)
+            {
+                _betSlipStateHandlers?.MaxSelectedOutcomesReached?.Invoke(this, new PropertyChangedEventArgs(OBVORIO_MAX_SELECTED_OUTCOMES.ToString()));
+                return;
+            }
+
+            var sameMarket = SelectedOutcomes.Where(outcome => outcome.SGPModel == null && !outcome.IsProgressiveParlay
+                                                                && outcome.ProviderOfferId != null
+                                                                && outcome.ProviderOfferId == model.ProviderOfferId).ToList();
+            AddOrReplacePick(model, sameMarket);
+        }
+
+        /// <summary>
+        /// Puts the pick on the slip in place of the given ones and rebuilds the bets.
+        /// </summary>
+        public void AddOrReplacePick(BaseSelectedOutcomeModel selectionToAdd, IList<BaseSelectedOutcomeModel> selectionsToRemove)
+        {
+            foreach (var selection in selectionsToRemove ?? Array.Empty<BaseSelectedOutcomeModel>())
+            {
+                SelectedOutcomes.Remove(selection);
+            }
+
+            SelectedOutcomes.Add(selectionToAdd);
+            UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, true, RemoveAllPicksStrategy.FromClearAllButton);
+        }
+
+        public void ProposeRemoval(string outcomeId)
+        {
+            var model = SelectedOutcomes.FirstOrDefault(outcome => outcome.OutcomeId == outcomeId);
+            if (model != null)
+            {
+                ProposeRemoval(model);
+            }
+        }
+
+        public void ProposeRemoval(BaseSelectedOutcomeModel model, bool forcePreemptive = false)
+        {
+            if (model == null || !SelectedOutcomes.Remove(model))
+            {
+                return;
+            }
+
+            if (model.SGPModel != null)
+            {
+                _sameGameParlayDataProcessingService?.TryRemoveFromCache(model.SGPModel);
+            }
+
+            UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_ProposeRemoval, true, RemoveAllPicksStrategy.FromClearAllButton);
+        }
+
+        public bool ProposeAdditionNewSGP(BaseSelectedOutcomeModel sgpOutcomeModel, bool isFromEventPageQuickSgp) =>
+            ProposeAdditionNewSGP(sgpOutcomeModel, isFromEventPageQuickSgp, true, null, null);
+
+        /// <summary>
+        /// Adds a same game parlay; one for the same event, or the one it replaces, leaves the slip.
+        /// </summary>
+        public bool ProposeAdditionNewSGP(BaseSelectedOutcomeModel sgpOutcomeModel, bool isFromEventPageQuickSgp = false,
+            bool shouldRecallCalculateBets = true, Action sameGameParlayWebViewCallback = null,
+            BaseSelectedOutcomeModel oldOutcomeModelToBeReplaced = null)
+        {
+            if (sgpOutcomeModel?.SGPModel == null)
+            {
+                return false;
+            }
+
+            if (oldOutcomeModelToBeReplaced != null)
+            {
+                SelectedOutcomes.Remove(oldOutcomeModelToBeReplaced);
+            }
+
+            SelectedOutcomes.RemoveAll(outcome => outcome.SGPModel != null && outcome.SGPModel.Id == sgpOutcomeModel.SGPModel.Id);
+            SelectedOutcomes.Add(sgpOutcomeModel);
+            _sameGameParlayDataProcessingService?.TryAddToCache(sgpOutcomeModel.SGPModel);
+            if (shouldRecallCalculateBets)
+            {
+                UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_ProposeAdditionNewSGP, true, RemoveAllPicksStrategy.FromClearAllButton);
+            }
+
+            sameGameParlayWebViewCallback?.Invoke();
+            return true;
+        }
+
+        /// <summary>
+        /// Takes off the slip the same game parlay with the given id on the event, or every one on
+        /// the event when the id is null.
+        /// </summary>
+        public void ProposeSGPReplacement(string sgpId, string providerEventId, bool shouldRecallCalculateBets = true)
+        {
+            var removed = SelectedOutcomes.RemoveAll(outcome => outcome.SGPModel != null
+                                                                && outcome.SGPModel.ProviderEventId == providerEventId
+                                                                && (sgpId == null || outcome.SGPModel.Id == sgpId));
+            if (removed > 0 && shouldRecallCalculateBets)
+            {
+                UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_ProposeSGPReplacement, true, RemoveAllPicksStrategy.FromClearAllButton);
+            }
+        }
+
+        public void RemoveSGPByOutcomeModel(BaseSelectedOutcomeModel model)
+        {
+            if (model != null && SelectedOutcomes.Remove(model))
+            {
+                _sameGameParlayDataProcessingService?.TryRemoveFromCache(model.SGPModel);
+                UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_ProposeRemoval, true, RemoveAllPicksStrategy.FromClearAllButton);
+            }
+        }
+
+        public void ProposeUpdateProgressiveParlay(BaseSelectedOutcomeModel selectedOutcomeModel)
+        {
+            if (selectedOutcomeModel == null)
+            {
+                return;
+            }
+
+            AddMultipleProgressiveParlayPicksAtOnce(new List<BaseSelectedOutcomeModel> { selectedOutcomeModel });
+        }
+
+        private void UpdateSelectedOutcomes(List<BaseSelectedOutcomeModel> selectedOutcomeModels)
+        {
+            SelectedOutcomes.Clear();
+            SelectedOutcomes.AddRange(selectedOutcomeModels ?? new List<BaseSelectedOutcomeModel>());
+            UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_UpdateSelectedOutcomesAfterReplacement, true, RemoveAllPicksStrategy.FromClearAllButton);
+        }
+
+        /// <summary>
+        /// Rebuilds the bets from the picks: a single per pick (kept when it already stands, so
+        /// its stake stays), the parlay of the combinable picks, and drops the bets of picks that
+        /// left. Then the slip is priced again, and listeners are told.
+        /// </summary>
+        private void UpdateSelectedOutcomes(CalculateBetsCaller caller, bool shouldValidate, RemoveAllPicksStrategy removeAllPicksStrategy)
+        {
+            var singles = BetSlipBindingContext.SingleBets;
+            foreach (var single in singles.ToList())
+            {
+                var slipSingle = single.GetSlipSingle();
+                if (!SelectedOutcomes.Contains(slipSingle.SelectedOutcomeModel))
+                {
+                    singles.Remove(single);
+                    slipSingle.Dispose();
+                    _betSlipNavigator?.RemoveFromBetSlipStack(slipSingle.SingleInStackId);
+                }
+            }
+
+            foreach (var outcome in SelectedOutcomes.Where(outcome => !outcome.IsProgressiveParlay))
+            {
+                if (singles.Any(single => single.GetSlipSingle().SelectedOutcomeModel == outcome))
+                {
+                    continue;
+                }
+
+                var container = new SlipSingleBetContainerViewModel(CreateSlipSingle(outcome));
+                singles.Add(container);
+                _betSlipNavigator?.AddToBetSlipStack(container);
+            }
+
+            if (SelectedOutcomes.Count == 0)
+            {
+                _sameGameParlayDataProcessingService?.TryRemoveAllData(removeAllPicksStrategy);
+            }
+
+            UpdateParlay();
+            BetSlipBindingContext.OnPropertyChanged(nameof(BetSlipBindingContext.SingleBets));
+            BettingApp.Instance?.SelectedOutcomesChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedOutcomes)));
+            SelectionsChanged?.Invoke(this, Tuple.Create(Selections, SgpSelections));
+            _outcomesModule?.SaveOutcomesForNextSession(SelectedOutcomes.Where(outcome => outcome.SGPModel == null && !outcome.IsProgressiveParlay).ToList());
+            UpdatePlaceBetButtonState();
+
+            if (shouldValidate)
+            {
+                RequestValidateBets(caller);
+            }
+        }
+
+        private SlipSingleViewModel CreateSlipSingle(BaseSelectedOutcomeModel outcome)
+        {
+            var inputStake = new InputStakeViewModel(UpdatePlaceBetButtonState, new List<BaseSelectedOutcomeModel> { outcome });
+            var slipOdds = new SlipOddsViewModel(outcome, inputStake, UpdatePlaceBetButtonState, _featureManagerHelper);
+            var slipLine = new SlipLineViewModel(outcome.OutcomeLabel, outcome.OutcomeLabel, outcome.OutcomeModel?.line,
+                UpdatePlaceBetButtonState, outcome.OutcomeModel?.participant);
+            if (outcome.SGPModel != null)
+            {
+                return new SlipSameGameParlayViewModel(outcome, outcome.SGPModel, slipOdds, inputStake, _pusherClient, _featureManagerHelper, slipLine);
+            }
+
+            return new SlipSingleViewModel(outcome, slipOdds, inputStake, _pusherClient, _featureManagerHelper, slipLine);
+        }
+
+        /// <summary>
+        /// Two or more combinable picks make a parlay; with fewer it leaves the slip.
+        /// </summary>
+        private void UpdateParlay()
+        {
+            var combinable = BetSlipBindingContext.SingleBetsForCombo ?? new List<SlipSingleBetContainerViewModel>();
+            var outcomes = combinable.Select(single => single.GetSlipSingle().SelectedOutcomeModel).ToList();
+            if (outcomes.Count < 2)
+            {
+                BetSlipBindingContext.ParlayBet?.SlipParlayViewModel?.UnsubscribeFromOfferChannels();
+                BetSlipBindingContext.ParlayBet = null;
+                return;
+            }
+
+            var singlesInParlay = combinable.Select(single => new SingleInParlay(single.GetSlipSingle(), single.GetSlipSingle().SlipOdds)).ToList();
+            if (BetSlipBindingContext.ParlayBet == null)
+            {
+                BetSlipBindingContext.ParlayBet = new SlipParlayBetContainerViewModel(outcomes, UpdatePlaceBetButtonState, null,
+                    singlesInParlay, _pusherClient, _featureManagerHelper, _appStorage, true);
+            }
+            else
+            {
+                BetSlipBindingContext.ParlayBet.UpdateParlayWithNewData(outcomes, singlesInParlay,
+                    BetSlipBindingContext.ParlayBet.SlipParlayViewModel.AreRoundRobinsAvailable);
+            }
+        }
+
+        #endregion
+
+        #region Pricing and the place bet button
+
+        public bool IsPlacingBet() => _isPlacingBet;
+
+        /// <summary>
+        /// Prices the slip, at most as often as the rate limit lets.
+        /// </summary>
+        public void RequestValidateBets(CalculateBetsCaller caller, CancellationToken cancellationToken = default)
+        {
+            _calculateBetsTask.Run(caller, cancellationToken).DKHandleExceptionDefault();
+        }
+
+        /// <summary>
+        /// Asks the wager service to price the bets on the slip and applies the answer to them:
+        /// odds, limits, which picks combine, round robins and teasers.
+        /// </summary>
+        public async Task ValidateBets(CalculateBetsCaller caller, CancellationToken cancellationToken) =>
+            await ValidateBets(caller, false, cancellationToken);
+
+        public async Task<BetValidationModels> ValidateBets(CalculateBetsCaller caller, bool isRecall, CancellationToken cancellationToken = default)
+        {
+            if (SelectedOutcomes.Count == 0 || _apiClient == null)
+            {
+                return null;
+            }
+
+            var request = BetSlipStateUtil.GenerateValidateBetRequestModel(BetSlipBindingContext);
+            var validation = await _apiClient.ValidateBets(request, BetSlipBindingContext, _authenticationModule?.IsLoggedIn == true, caller, isRecall);
+            if (cancellationToken.IsCancellationRequested || validation == null)
+            {
+                return validation;
+            }
+
+            UpdatePlaceBetButtonState();
+            return validation;
+        }
+
+        public void UpdatePlaceBetButtonState()
+        {
+            var button = BetSlipBindingContext?.PlaceBetButton;
+            if (button == null)
+            {
+                return;
+            }
+
+            BetSlipStateUtil.UpdateSlipButton(button, BetSlipBindingContext.SingleBets, BetSlipBindingContext.ParlayBet,
+                BetSlipBindingContext.ParlayBet?.SlipParlayViewModel?.RoundRobinViewModels, BetSlipBindingContext.ProgressiveParlayBet,
+                _authenticationModule?.IsLoggedIn == true, BettingApp.Instance?.UserSettingsModule?.GetOddsChangeAction());
+        }
+
+        private void LeaveInBetSlip()
+        {
+            IsQuickParlayMode = false;
+        }
+
+        /// <summary>
+        /// The pick a quick bet leaves on the slip: the only pick, when there is one.
+        /// </summary>
+        public BaseSelectedOutcomeModel GetOutcomeToAddFromQuickBet(bool shouldLeaveInBetSlip = false) =>
+            SelectedOutcomes.Count == 1 ? SelectedOutcomes[0] : null;
+
+        #endregion
+
+        #region Placing
+
+        /// <summary>
+        /// The place bet button's action: places the bets it holds, one placement at a time.
+        /// </summary>
+        public async void PlaceBetsAction(PlaceBetRequestModel betsToPlace, SlipButtonViewModel slipButtonViewModel)
+        {
+            if (_isPlacingBet || betsToPlace == null)
+            {
+                return;
+            }
+
+            _isPlacingBet = true;
+            BettingApp.Instance.IsPlacingBet = true;
+            try
+            {
+                await PerformPlaceBets(betsToPlace, slipButtonViewModel);
+            }
+            catch (Exception e)
+            {
+                e.Track();
+            }
+            finally
+            {
+                _isPlacingBet = false;
+                BettingApp.Instance.IsPlacingBet = false;
+            }
+        }
+
+        private void UpdateSelectedOutcomesPlaceBetStatus(OutcomePlaceBetStatus status)
+        {
+            BetSlipBindingContext.GetAllBets()?.ForEach(bet => bet.SlipBetViewModel?.UpdateStatusOfSelectedOutcomes(status));
+        }
+
+        /// <summary>
+        /// A parlay being placed takes no new picks until the placement ends.
+        /// </summary>
+        private void SetLockedStateForTheParlay(PlaceBetRequestModel betsToPlace, bool isLocked)
+        {
+            var parlay = BetSlipBindingContext.ParlayBet?.SlipParlayViewModel;
+            if (parlay != null && betsToPlace?.SlipBetContainers?.Contains(BetSlipBindingContext.ParlayBet) == true)
+            {
+                parlay.IsLockedToUpdates = isLocked;
+            }
+        }
+
+        private static Task HandleNavigationTaskOnDevice(Task navigationTask) => navigationTask ?? Task.CompletedTask;
+
+        public async Task LaunchReceipt(int successfulBetsCount, int selectedPicksBetCount, List<object> receiptItems,
+            List<BaseSelectedOutcomeModel> successfulOutcomes, bool isFlashBet, SocialReceiptModel socialReceiptModel,
+            BetSlipRAFOfferViewModel rafOffer)
+        {
+            if (successfulBetsCount == 0 || receiptItems == null || receiptItems.Count == 0)
+            {
+                return;
+            }
+
+            var receipt = new ReceiptPageViewModel(successfulBetsCount, selectedPicksBetCount, receiptItems, successfulOutcomes, isFlashBet);
+            await _betSlipNavigator.OpenReceipt(receipt, GetRAFOfferForBet, socialReceiptModel);
+        }
+
+        public async Task LaunchActionRequiredCards(ObservableCollection<ActionRequiredCardViewModel> actionRequiredCards)
+        {
+            BetSlipBindingContext.ActionRequired = new ActionRequiredViewModel(actionRequiredCards, _appStorage);
+            await _betSlipNavigator.OpenActionRequiredCards(this);
+        }
+
+        #endregion
+
+        #region Opening the slip
+
+        public async void TryOpenBetSlip()
+        {
+            await _betSlipNavigator.OpenBetSlip(this, SelectedOutcomes.Count == 1);
+        }
+
+        private void CancelOpenBetSlip()
+        {
+            _openBetSlipCancellation?.Cancel();
+            _openBetSlipCancellation = new CancellationTokenSource();
+        }
+
+        #endregion
+    }
+}
