@@ -176,6 +176,10 @@ namespace ALVITIA.Betting
         public static string ProgressiveParlay_ReturnWager => ResourceManager.GetString("ProgressiveParlay_ReturnWager", Culture);
         public static string ProgressiveParlay_Title => ResourceManager.GetString("ProgressiveParlay_Title", Culture);
         public static string ProgressiveParlay_UpTo => ResourceManager.GetString("ProgressiveParlay_UpTo", Culture);
+        public static string ProgressiveParlay_Toast_NonCombinableSameGame => ResourceManager.GetString("ProgressiveParlay_Toast_NonCombinableSameGame", Culture);
+        public static string ProgressiveParlay_Toast_NonCombinable => ResourceManager.GetString("ProgressiveParlay_Toast_NonCombinable", Culture);
+        public static string ProgressiveParlay_Toast_MaxPPSelections => ResourceManager.GetString("ProgressiveParlay_Toast_MaxPPSelections", Culture);
+        public static string ProgressiveParlay_Toast_MaxSelectionsFullBetslip => ResourceManager.GetString("ProgressiveParlay_Toast_MaxSelectionsFullBetslip", Culture);
         public static string ProgressiveParlay_XPicksWin => ResourceManager.GetString("ProgressiveParlay_XPicksWin", Culture);
         public static string RRBVM_RoundRobinLabel => ResourceManager.GetString("RRBVM_RoundRobinLabel", Culture);
         public static string RRBVM_SettledCombinationsLabel => ResourceManager.GetString("RRBVM_SettledCombinationsLabel", Culture);

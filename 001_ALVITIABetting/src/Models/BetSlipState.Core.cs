@@ -162,7 +162,10 @@ namespace ALVITIA.Betting.Models
                 }
                 else if (outcome is ProgressiveParlayOutcomeModel progressiveParlay)
                 {
-                    progressiveParlay.SelectedOutcomeModels.ForEach(pick => ids.Add(pick.OutcomeId));
+                    foreach (var pick in progressiveParlay.SelectedOutcomeModels)
+                    {
+                        ids.Add(pick.OutcomeId);
+                    }
                 }
                 else if (outcome.OutcomeId != null)
                 {
@@ -538,6 +541,68 @@ namespace ALVITIA.Betting.Models
         {
             BetSlipBindingContext.ActionRequired = new ActionRequiredViewModel(actionRequiredCards, _appStorage);
             await _betSlipNavigator.OpenActionRequiredCards(this);
+        }
+
+        #endregion
+
+        #region Blurbs and toasts
+
+        /// <summary>
+        /// Each pick gets the blurb its market has, if any.
+        /// </summary>
+        private async Task UpdateBlurbsAsync(IReadOnlyCollection<BaseSelectedOutcomeModel> picks)
+        {
+            var marketIds = picks?.Where(pick => pick.SGPModel == null && pick.ProviderOfferId != null)
+                .Select(pick => pick.ProviderOfferId).Distinct().ToList();
+            if (marketIds == null || marketIds.Count == 0 || _apiClient == null)
+            {
+                return;
+            }
+
+            var blurbs = await _apiClient.GetBlurbs(marketIds) ?? new List<Api.Wager.Contracts.BlurbResponse>();
+            foreach (var pick in picks)
+            {
+                var blurb = blurbs.FirstOrDefault(it => !it.IsRemoved && it.MarketId == pick.ProviderOfferId);
+                if (blurb != null)
+                {
+                    pick.BlurbId = blurb.Id;
+                }
+            }
+        }
+
+        private async Task UpdateSgpBlurbsAsync(SameGameParlayModel sameGameParlayModel)
+        {
+            if (sameGameParlayModel?.SelectionsToAdd == null || _apiClient == null)
+            {
+                return;
+            }
+
+            var blurbs = await _apiClient.GetBlurbsForSgp(sameGameParlayModel) ?? new List<Api.Wager.Contracts.BlurbResponse>();
+            foreach (var selection in sameGameParlayModel.SelectionsToAdd)
+            {
+                var blurb = blurbs.FirstOrDefault(it => !it.IsRemoved && it.MarketId == selection.MarketId);
+                if (blurb != null)
+                {
+                    selection.BlurbId = blurb.Id;
+                    selection.BlurbText = blurb.Text;
+                }
+            }
+        }
+
+        private static void DisplayProgressiveParlayToast(ProgressiveParlayToastReason toastReason)
+        {
+            var message = toastReason switch
+            {
+                ProgressiveParlayToastReason.NonCombinableSameGame => Strings.ProgressiveParlay_Toast_NonCombinableSameGame,
+                ProgressiveParlayToastReason.NonCombinable => Strings.ProgressiveParlay_Toast_NonCombinable,
+                ProgressiveParlayToastReason.MaxPPSelections => Strings.ProgressiveParlay_Toast_MaxPPSelections,
+                ProgressiveParlayToastReason.MaxSelectionsFullBetslip => Strings.ProgressiveParlay_Toast_MaxSelectionsFullBetslip,
+                _ => null,
+            };
+            if (message != null)
+            {
+                ALVITIA.Native.Utilities.ToastMessageUtil.ShortToast(message);
+            }
         }
 
         #endregion

@@ -37,7 +37,7 @@ namespace ALVITIA.Betting.ViewModels
         void AcceptOddsChange();
         void DisposeOdds();
         void SetOddsValidity(bool areValidOdds);
-        void UpdateAvailability(bool isOfferOpen, bool? isOfferSuspended);
+        void UpdateAvailability(bool isOfferOpen, bool? isOfferSuspended = null);
         void UpdateEnterpriseOdds(string displayOdds, decimal? trueOddsOptional);
         void UpdateButtonAction(Action updatePlaceBetButtonState);
         void UpdateWithSelectedOutcomes(List<BaseSelectedOutcomeModel> outcomes, List<SingleInParlay> singleInParlays);

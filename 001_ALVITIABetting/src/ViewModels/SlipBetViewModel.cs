@@ -125,7 +125,7 @@ namespace ALVITIA.Betting.ViewModels
         /// </summary>
         public void MoveRewardToTopIfNecessary()
         {
-            var applied = AvailableRewards?.FirstOrDefault(reward => reward.Id == AppliedReward?.Reward?.Id);
+            var applied = AvailableRewards?.FirstOrDefault(reward => reward.BookieReward?.Id == AppliedReward?.Reward?.BookieReward?.Id);
             if (applied == null || AvailableRewards.IndexOf(applied) == 0)
             {
                 return;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Utilities;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Arena;
@@ -36,6 +37,11 @@ namespace ALVITIA.Betting.ViewModels
         }
 
         public bool IsProgressiveParlay { get; set; }
+
+        /// <summary>
+        /// The pick these odds are for (null for a parlay's odds).
+        /// </summary>
+        public BaseSelectedOutcomeModel Outcome => _selectedOutcome;
 
         public decimal TrueOdds { get; protected set; }
         public string DisplayOdds { get; protected set; }
@@ -85,6 +91,82 @@ namespace ALVITIA.Betting.ViewModels
             NormalSelectionOdds = DisplayOdds;
             UnboostedOdds = selectedOutcome.UnboostedOutcome == null ? null : OddsConverter.GetOddsLabel(selectedOutcome.UnboostedOutcome);
             UpdateState();
+        }
+
+        /// <summary>
+        /// The pick's odds as the bookie now quotes them; a move is kept as a change to accept.
+        /// </summary>
+        public void UpdateOutcomeFromApiResponse(BaseSelectedOutcomeModel outcome)
+        {
+            if (outcome == null)
+            {
+                return;
+            }
+
+            UpdateEnterpriseOdds(outcome.Odds, outcome.DecimalOdds);
+        }
+
+        public void UpdateOutcomeFromApiResponse(OutcomeModel outcome)
+        {
+            if (outcome == null)
+            {
+                return;
+            }
+
+            UpdateEnterpriseOdds(OddsConverter.GetOddsLabel(outcome), (decimal?)outcome.oddsDecimal);
+        }
+
+        /// <summary>
+        /// A boost shows the boosted price, the regular one struck through beside it.
+        /// </summary>
+        public void ApplyOddsBoost(decimal boostedTrueOdds, string boostedDisplayOdds)
+        {
+            UnboostedOdds = NormalOdds;
+            NormalOdds = boostedDisplayOdds;
+            DisplayOdds = boostedDisplayOdds;
+            TrueOdds = boostedTrueOdds;
+            _inputStake?.SetNewOfferDecimalOdds(boostedTrueOdds);
+            UpdateState();
+        }
+
+        public void RemoveOddsOrProfitBoost()
+        {
+            if (UnboostedOdds == null)
+            {
+                return;
+            }
+
+            NormalOdds = UnboostedOdds;
+            DisplayOdds = UnboostedOdds;
+            UnboostedOdds = null;
+            UpdateState();
+        }
+
+        public void UpdateLoadingState(bool isLoading)
+        {
+            IsStateLoading = isLoading;
+            UpdateState();
+        }
+
+        /// <summary>
+        /// A same game parlay cut down to one selection is priced as that selection alone, so any
+        /// boost of the combination no longer applies.
+        /// </summary>
+        public void SGPReducedToOneSelection()
+        {
+            RemoveOddsOrProfitBoost();
+        }
+
+        /// <summary>
+        /// Stops listening for the odds of the selections the filters name as removed.
+        /// </summary>
+        public void UnsubscribeFromRemovedSelections(Func<string, bool> isOutcomeRemoved, Func<string, bool> isMarketRemoved)
+        {
+            foreach (var key in OutcomeMessageKeys.Where(key => isOutcomeRemoved(key) || isMarketRemoved(key)).ToList())
+            {
+                SafeMessagingCenter.Unsubscribe<object, OutcomeModel>(this, key);
+                OutcomeMessageKeys.Remove(key);
+            }
         }
 
         public void AcceptOddsChange()

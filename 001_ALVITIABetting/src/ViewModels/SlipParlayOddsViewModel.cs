@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Utilities;
 
 namespace ALVITIA.Betting.ViewModels
 {

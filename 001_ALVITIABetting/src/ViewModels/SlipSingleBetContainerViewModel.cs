@@ -11,6 +11,29 @@ namespace ALVITIA.Betting.ViewModels
             ShouldShowBetshare = true;
         }
 
+        /// <summary>
+        /// A flash bet is a live quick bet on a fast market, placed from its own card.
+        /// </summary>
+        public bool IsFlashBet { get; set; }
+
+        /// <summary>
+        /// An alt line placed as shown: the shadowed main line is let go, so the pick on the slip
+        /// is the one placed.
+        /// </summary>
+        public void SwitchToPostBetMainLineOutcomeReplacement()
+        {
+            GetSlipSingle().MainLineSelectedOutcome = null;
+        }
+
+        public void AcceptLineChange()
+        {
+            SlipBetViewModel.SlipLine?.AcceptLineChange();
+            if (NewOffer?.SelectionsDictionary != null)
+            {
+                NewOffer.AcceptLineChanges();
+            }
+        }
+
         public SlipSingleViewModel GetSlipSingle()
         {
             return (SlipSingleViewModel)SlipBetViewModel;

@@ -29,6 +29,10 @@ namespace ALVITIA.Wallets.WalletSDK.Interfaces
         DepositedFunds = 1,
         NotEnoughFunds = 2,
         Cancelled = 3,
-        WhatsInBalance = 4
+        WhatsInBalance = 4,
+        NotLoggedIn = 5,
+        AddedCashAtDepositOverlay = 6,
+        AbandonedFlow = 7,
+        DepositSuccessGoBack = 8
     }
 }
