@@ -13,7 +13,7 @@ namespace ALVITIA.Betting
         /// <summary>
         /// retryCount starts at 0 for the first try.
         /// </summary>
-        Task<GetRewardsResponse> GetRewards(bool shouldGetFullResponse, int retryCount = 0);
+        Task<GetRewardsResponse> GetRewards(bool shouldGetFullResponse = false, int retryCount = 0);
 
         Task<PlayerRewardsBetBoostResponse> GetBetBoostInfo(string playerBonusID);
 

@@ -81,8 +81,8 @@ namespace ALVITIA.Betting
         public OddsChangeBehaviorEnum GetOddsChangeAction()
         {
             var oddChangeAction = ProductConfigurationModule.ActiveProductConfig?.IsDefaultOddsChangeBehaviorAlwaysAsk == true
-                ? OddsChangeBehaviorEnum.AskUser
-                : OddsChangeBehaviorEnum.AcceptOddChange;
+                ? OddsChangeBehaviorEnum.AskForApproval
+                : OddsChangeBehaviorEnum.AcceptAllOddsChanges;
 
             if (_appStorage?.ContainsSetting(AppStorageSettingKey.DefaultOddsChangeBehavior) == true)
             {

@@ -3,6 +3,7 @@ using ALVITIA.Betting.Api.Bookie.Contracts;
 using ALVITIA.Betting.Api.Enterprise;
 using ALVITIA.Betting.Api.Wager;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using BetslipAnalytics = ALVITIA.Betting.Misc.BetslipAnalytics;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels;
@@ -52,9 +53,9 @@ namespace ALVITIA.Betting.Api
 
             if (wagerResponse == null)
             {
-                return new PlacedBetModel(placeBetResponse: null, slipBetContainerViewModel: slipBetContainerViewModel, waitingFirstModelId: betWaitingId);
+                return new PlacedBetModel(wagerPlaceBetResponse: null, slipBetContainerViewModel: slipBetContainerViewModel, waitingBetId: betWaitingId);
             }
-            return new PlacedBetModel(placeBetResponse: wagerResponse, slipBetContainerViewModel: slipBetContainerViewModel, waitingFirstModelId: betWaitingId);
+            return new PlacedBetModel(wagerPlaceBetResponse: wagerResponse, slipBetContainerViewModel: slipBetContainerViewModel, waitingBetId: betWaitingId);
 
         }
 

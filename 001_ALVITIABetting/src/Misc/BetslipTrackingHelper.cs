@@ -1149,12 +1149,12 @@ namespace ALVITIA.Betting.Misc
 
         public void TrackTapShareBet(IEnumerable<string> betIds)
         {
-            AnalyticTracker.HandleEvent(new BetslipAnalytics.ShareBetEvent(betIds));
+            AnalyticTracker.HandleEvent(new BetslipAnalytics.ShareBetEvent(betIds, TelemetryContext));
         }
 
         public void TrackAttemptedAddMoreThanMaxSelection()
         {
-            AnalyticTracker.HandleEvent(new BetslipAnalytics.AttemptedAddMoreThanMaxSelectionEvent());
+            AnalyticTracker.HandleEvent(new BetslipAnalytics.AttemptedAddMoreThanMaxSelectionEvent(TelemetryContext));
         }
 
         public void StartTrace(AnalyticEvent analyticEvent, string traceId = null)

@@ -111,6 +111,21 @@ namespace ALVITIA.Betting.Models
         public virtual bool IsProgressiveParlay => false;
         public virtual bool IsValidProgressiveParlay => false;
 
+        public string SocialShareId { get; set; }
+        public string SocialShareOrigin { get; set; }
+        public bool IsFastMarket { get; set; }
+        public ExistingSGP ExistingSGP { get; set; }
+
+        /// <summary>
+        /// The pick moved to another line of its market: its labels follow the new line.
+        /// </summary>
+        public void UpdateBaseSelectedOutcomeModel(Api.Wager.Contracts.SportsDataSelection selection, OutcomeModel outcomeModel)
+        {
+            OutcomeModel = outcomeModel;
+            OutcomeLabel = CreateOutcomeLabel(outcomeModel?.label, outcomeModel?.participant, selection?.Title);
+            BetButtonLabel = OutcomeLabel;
+        }
+
         public void UpdateOdds(decimal updatedDecimalOdds, string updatedAmericanOdds, string updatedFractionalOdds) =>
             OutcomeModel?.UpdateOdds(updatedDecimalOdds, updatedAmericanOdds, updatedFractionalOdds);
 

@@ -10,5 +10,7 @@ namespace ALVITIA.Betting.Models
 	{
 		public SSBBookie BookieReward { get; set; }
 		public EnterpriseBetPlacementRewardModel? EnterpriseBetPlacementRewardModel { get; set; }
+
+		public string Id => BookieReward?.Id;
 	}
 }

@@ -344,7 +344,7 @@ namespace ALVITIA.Betting.Models
             {
                 await UpdateSgpBlurbsAsync(sgpSelectedOutcomeModel.SGPModel);
 
-                ProposeAdditionNewSGP(sgpSelectedOutcomeModel, newAddition: false);
+                ProposeAdditionNewSGP(sgpSelectedOutcomeModel, false);
             });
         }
 

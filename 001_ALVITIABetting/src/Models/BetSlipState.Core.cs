@@ -96,7 +96,7 @@ namespace ALVITIA.Betting.Models
 
         #region Picks
 
-        public List<BaseSelectedOutcomeModel> SelectedOutcomes { get; } = new List<BaseSelectedOutcomeModel>();
+        public List<BaseSelectedOutcomeModel> SelectedOutcomes { get; private set; } = new List<BaseSelectedOutcomeModel>();
 
         public IReadOnlyCollection<BaseSelectedOutcomeModel> ReadOnlySelectedOutcomes => SelectedOutcomes.AsReadOnly();
 
@@ -128,7 +128,15 @@ namespace ALVITIA.Betting.Models
 
         public bool IsSocial { get; private set; }
 
-        public bool ShareWithBettingGroups { get; private set; }
+        public bool ShareBetWithBettingGroups { get; private set; }
+
+        /// <summary>
+        /// A bonus a deep link asks to apply, and the picks it came with, kept until their bets
+        /// are priced.
+        /// </summary>
+        public string BonusIdToAdd { get; private set; }
+
+        public List<string> OutcomeIdsToAddBonus { get; private set; }
 
         /// <summary>
         /// Raised with the pick a quick bet should leave on the slip when the quick bet closes.
@@ -326,7 +334,7 @@ namespace ALVITIA.Betting.Models
         /// its stake stays), the parlay of the combinable picks, and drops the bets of picks that
         /// left. Then the slip is priced again, and listeners are told.
         /// </summary>
-        private void UpdateSelectedOutcomes(CalculateBetsCaller caller, bool shouldValidate, RemoveAllPicksStrategy removeAllPicksStrategy)
+        private void UpdateSelectedOutcomes(CalculateBetsCaller caller, bool clearErrors, RemoveAllPicksStrategy removeAllState)
         {
             var singles = BetSlipBindingContext.SingleBets;
             foreach (var single in singles.ToList())
@@ -354,7 +362,7 @@ namespace ALVITIA.Betting.Models
 
             if (SelectedOutcomes.Count == 0)
             {
-                _sameGameParlayDataProcessingService?.TryRemoveAllData(removeAllPicksStrategy);
+                _sameGameParlayDataProcessingService?.TryRemoveAllData(removeAllState);
             }
 
             UpdateParlay();
@@ -364,9 +372,75 @@ namespace ALVITIA.Betting.Models
             _outcomesModule?.SaveOutcomesForNextSession(SelectedOutcomes.Where(outcome => outcome.SGPModel == null && !outcome.IsProgressiveParlay).ToList());
             UpdatePlaceBetButtonState();
 
-            if (shouldValidate)
+            if (clearErrors)
             {
-                RequestValidateBets(caller);
+                BetSlipBindingContext.TempActionRequiredStore?.Clear();
+            }
+
+            RequestValidateBets(caller);
+        }
+
+        /// <summary>
+        /// A single pick goes through ProposeAddition; true means the caller should not open the
+        /// slip (the pick was not added).
+        /// </summary>
+        private bool ProposeAdditionPrivate(BaseSelectedOutcomeModel model)
+        {
+            var countBefore = SelectedOutcomes.Count;
+            ProposeAddition(model);
+            return SelectedOutcomes.Count == countBefore;
+        }
+
+        /// <summary>
+        /// Several picks at once, priced together once they are all on the slip.
+        /// </summary>
+        private void AddMultiplePicksAtOnce(List<BaseSelectedOutcomeModel> picks)
+        {
+            foreach (var pick in picks ?? new List<BaseSelectedOutcomeModel>())
+            {
+                if (pick != null && !IsOutcomeSelected(pick.OutcomeId, pick.EventId)
+                    && GetUniqueSelectionsCount() < OBVORIO_MAX_SELECTED_OUTCOMES)
+                {
+                    SelectedOutcomes.Add(pick);
+                }
+            }
+
+            UpdateSelectedOutcomes(CalculateBetsCaller.BetSlipState_AddMultiplePicksAtOnce, true, RemoveAllPicksStrategy.FromClearAllButton);
+        }
+
+        /// <summary>
+        /// A same game parlay changed its selections: the slip is saved and priced again.
+        /// </summary>
+        private void UpdateOutcomesOnSgpChange(CalculateBetsCaller caller, bool shouldSaveSgps)
+        {
+            if (shouldSaveSgps)
+            {
+                UpdateSGPSavedState();
+            }
+
+            UpdateSelectedOutcomes(caller, false, RemoveAllPicksStrategy.FromClearAllButton);
+        }
+
+        private void DisposeProgressiveParlayBet()
+        {
+            var progressiveParlay = BetSlipBindingContext.ProgressiveParlayBet;
+            if (progressiveParlay == null)
+            {
+                return;
+            }
+
+            progressiveParlay.SlipBetViewModel?.UnsubscribeFromOfferChannels();
+            BetSlipBindingContext.ProgressiveParlayBet = null;
+        }
+
+        /// <summary>
+        /// With the last pick gone there is nothing left to show, so the slip closes.
+        /// </summary>
+        private async Task CloseBetslipOnLastSelectionRemoved()
+        {
+            if (SelectedOutcomes.Count == 0)
+            {
+                await _betSlipNavigator.CloseBetSlip();
             }
         }
 
@@ -417,12 +491,23 @@ namespace ALVITIA.Betting.Models
 
         public bool IsPlacingBet() => _isPlacingBet;
 
+        private CancellationTokenSource _validateCancellation = new CancellationTokenSource();
+
+        /// <summary>
+        /// Drops the answer of a pricing still under way; the next request prices afresh.
+        /// </summary>
+        private void CancelValidate()
+        {
+            _validateCancellation.Cancel();
+            _validateCancellation = new CancellationTokenSource();
+        }
+
         /// <summary>
         /// Prices the slip, at most as often as the rate limit lets.
         /// </summary>
         public void RequestValidateBets(CalculateBetsCaller caller, CancellationToken cancellationToken = default)
         {
-            _calculateBetsTask.Run(caller, cancellationToken).DKHandleExceptionDefault();
+            _calculateBetsTask.Run(caller, cancellationToken == default ? _validateCancellation.Token : cancellationToken).DKHandleExceptionDefault();
         }
 
         /// <summary>
@@ -522,11 +607,79 @@ namespace ALVITIA.Betting.Models
             }
         }
 
+        /// <summary>
+        /// False when the placement stopped before any bet reached the wager service (not signed
+        /// in, no permission, a deposit left open).
+        /// </summary>
+        private static bool WasBetPlacementAttempted(MultiplePlaceBetResponses betsResponse) =>
+            betsResponse != null && (betsResponse.SuccessfulBets != null || betsResponse.FailedBets != null
+                                     || betsResponse.FailedPlacedBets != null || betsResponse.DelayedBets != null);
+
+        /// <summary>
+        /// The card for a bet the wager service turned down, built from the error it gave.
+        /// </summary>
+        private ActionRequiredCardViewModel CreateActionRequiredCard(ResponseBetModel failedBet)
+        {
+            if (failedBet?.SlipBetContainerViewModel == null)
+            {
+                return null;
+            }
+
+            var tracking = new FailedBetTrackingModel
+            {
+                BetId = failedBet.BetId,
+                ErrorString = failedBet.ErrorString,
+                DeclineReasonName = failedBet.DeclineReasonName,
+                DeclineReasonDescription = failedBet.DeclineReasonDescription,
+                WaitingBetId = failedBet.WaitingBetId,
+            };
+            return BetSlipStateUtil.GetActionRequiredCard(failedBet.Error ?? BetErrorStatusModels.UnknownError, failedBet.SlipBetContainerViewModel,
+                tracking, _sameGameParlayDataProcessingService, BettingApp.Instance.NotEnoughFundsHelper, new ActionRequiredCardService(_authenticationModule));
+        }
+
+        private ActionRequiredCardViewModel CreateActionRequiredCard(PlacedBetModel failedBet, bool isAfterDelay)
+        {
+            if (failedBet?.SlipBetContainerViewModel == null)
+            {
+                return null;
+            }
+
+            var tracking = new FailedBetTrackingModel
+            {
+                BetId = failedBet.BetId,
+                StatusString = failedBet.StatusString,
+                DeclineReasonName = failedBet.DeclineReasonName,
+                DeclineReasonDescription = failedBet.DeclineReasonDescription,
+                WaitingBetId = failedBet.WaitingBetId,
+            };
+            return BetSlipStateUtil.GetActionRequiredCard(failedBet.ErrorStatus ?? BetErrorStatusModels.UnknownError, failedBet.SlipBetContainerViewModel,
+                tracking, _sameGameParlayDataProcessingService, BettingApp.Instance.NotEnoughFundsHelper, new ActionRequiredCardService(_authenticationModule),
+                failedBet.PlacedBet?.BetBoost, isAfterDelay);
+        }
+
+        /// <summary>
+        /// Cards whose bets went through this time leave the list.
+        /// </summary>
+        private static void RemoveSucessfulBetsFromActionRequiredCard(List<PlacedBetModel> successfulBets,
+            ObservableCollection<ActionRequiredCardViewModel> actionRequiredCards)
+        {
+            if (successfulBets == null || actionRequiredCards == null)
+            {
+                return;
+            }
+
+            foreach (var card in actionRequiredCards.Where(card => successfulBets.Any(bet => bet.SlipBetContainerViewModel == card.SlipBetContainer)).ToList())
+            {
+                card.CardStatus = ActionRequiredCardViewModel.Status.Completed;
+                actionRequiredCards.Remove(card);
+            }
+        }
+
         private static Task HandleNavigationTaskOnDevice(Task navigationTask) => navigationTask ?? Task.CompletedTask;
 
         public async Task LaunchReceipt(int successfulBetsCount, int selectedPicksBetCount, List<object> receiptItems,
             List<BaseSelectedOutcomeModel> successfulOutcomes, bool isFlashBet, SocialReceiptModel socialReceiptModel,
-            BetSlipRAFOfferViewModel rafOffer)
+            RAFOfferResponse rafOffer)
         {
             if (successfulBetsCount == 0 || receiptItems == null || receiptItems.Count == 0)
             {

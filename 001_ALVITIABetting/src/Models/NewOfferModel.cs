@@ -55,6 +55,7 @@ namespace ALVITIA.Betting.Models
             NewOfferCount = previousNewOffer == null ? 1 : previousNewOffer.NewOfferCount + 1;
             
             SelectionsDictionary = GetSelectionsDictionary(requestedBet, placedBetResponse?.Selections, previousNewOffer?.SelectionsDictionary, placedBetResponse);
+            PendingBet = new PendingBetModel { SelectionIds = placedBetResponse.Selections?.Select(selection => selection.Id).ToList() };
 
             // The offer expires DelayPeriod seconds after the status update, e.g. an update at
             // 12:00:00 with a delay of 30 expires at 12:00:30 UTC.
@@ -130,6 +131,14 @@ namespace ALVITIA.Betting.Models
         }
 
         public bool WasAccepted { get; set; }
+
+        /// <summary>The bet the offer is for, by its selections.</summary>
+        public PendingBetModel PendingBet { get; }
+
+        public class PendingBetModel
+        {
+            public List<string> SelectionIds { get; set; }
+        }
         public Dictionary<string, NewOfferSelection> SelectionsDictionary { get; }
         public string BetWaitingId { get; }
         public string NewOfferId { get; }

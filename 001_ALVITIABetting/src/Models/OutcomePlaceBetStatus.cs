@@ -10,5 +10,7 @@ namespace ALVITIA.Betting.Models
         PlacingBet,
         InTraderDelay,
         ProcessingPlaceBetsResponse,
+        NotSet,
+        ValidatingBets,
     }
 }

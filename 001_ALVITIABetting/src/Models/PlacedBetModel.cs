@@ -133,6 +133,12 @@ namespace ALVITIA.Betting.Models
 
         public bool IsReoffer { get; set; }
 
+        /// <summary>Held for a trader's approval (pre-game or live delay).</summary>
+        public bool IsPendingApproval => Status == BetStatusModels.AwaitingApproval || Status == BetStatusModels.AwaitingApprovalLive;
+
+        /// <summary>Accepted and open, waiting for the game's result.</summary>
+        public bool IsWaitingScoreChange => Status == BetStatusModels.Open;
+
         public bool IsLineChange { get; set; }
 
         public bool IsOddsChange { get; set; }

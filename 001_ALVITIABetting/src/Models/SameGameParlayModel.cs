@@ -87,6 +87,18 @@ namespace ALVITIA.Betting.Models
         public bool IsSameGameParlayEditable() => PrePackInfo == null;
 
         /// <summary>
+        /// Priceable: at least two selections on an open, unsuspended offer.
+        /// </summary>
+        public bool IsValidSGP => SelectionsToAdd?.Count > 1 && IsOfferOpen && !IsOfferSuspended;
+
+        /// <summary>
+        /// In a smart bet slip, a same game parlay sharing its event with another item of the slip
+        /// can't be combined with it.
+        /// </summary>
+        public bool IsSmartBetSlipSameGameParlay(List<BaseSelectedOutcomeModel> smartBetSlipItems) =>
+            smartBetSlipItems?.Count(item => item?.EventId == EventId) > 1;
+
+        /// <summary>
         /// Takes the given picks out of the parlay.
         /// </summary>
         public void UpdateSelections(IEnumerable<string> selectionIdsToRemove)

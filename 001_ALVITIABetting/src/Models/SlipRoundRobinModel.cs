@@ -21,6 +21,8 @@ namespace ALVITIA.Betting.Models
 		public Func<decimal, decimal, decimal> CalculateToPayAmount { get; }
 		public Bet EnterpriseBet { get; }
 
+		public string EnterpriseBetType => EnterpriseBet?.Type;
+
 		public int ParlaySize { get; }
 
 		public int NumTotalPicks { get; }

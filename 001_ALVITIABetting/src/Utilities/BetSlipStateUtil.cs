@@ -6,6 +6,8 @@ using ALVITIA.Betting.Api.Bookie.Contracts;
 using ALVITIA.Betting.Api.Shelby.Contracts;
 using ALVITIA.Betting.Api.Wager.Contracts;
 using Selection = ALVITIA.Betting.Api.Wager.Contracts.Selection;
+using Bet = ALVITIA.Betting.Api.Wager.Contracts.Bet;
+using TeaserOption = ALVITIA.Betting.Api.Wager.Contracts.TeaserOption;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Models.ProgressiveParlay;
@@ -1618,7 +1620,7 @@ namespace ALVITIA.Betting.Utilities
 
                 customSlipButtonTapAction = () =>
                 {
-                    notEnoughFundsHelper.OpenDepositPageSportsbookAsync(failedBetContainerViewModel.SlipBetViewModel.InputStake.StakeAmount);
+                    notEnoughFundsHelper.OpenDepositPageSportsbookAsync(failedBetContainerViewModel.SlipBetViewModel.InputStake.StakeAmount, null);
                 };
             }
 

@@ -19,13 +19,13 @@ namespace ALVITIA.Betting.ViewModels
         private readonly ISameGameParlayDataProcessingService _sameGameParlayDataProcessingService;
         private readonly SlipButtonViewModel.ActionType? _customBetSlipButtonActionType;
         private readonly Action<SlipButtonViewModel> _customBetSlipButtonUpdateAction;
-        private readonly Action _onCardClosed;
+        private readonly Action<bool> _onCardClosed;
 
         /// <summary>
         /// A retryable bet: the slip button places it again.
         /// </summary>
         public ActionRequiredButtonRowViewModel(bool canRetryImmediately, SlipBetContainerViewModel failedBetContainer,
-            ISameGameParlayDataProcessingService sameGameParlayDataProcessingService, Action onCardClosed = null,
+            ISameGameParlayDataProcessingService sameGameParlayDataProcessingService, Action<bool> onCardClosed = null,
             BetBoost updatedBetBoost = null, bool isFullWidthSlipBtn = false)
         {
             _failedBetContainer = failedBetContainer;
@@ -75,7 +75,9 @@ namespace ALVITIA.Betting.ViewModels
         /// <summary>
         /// Runs once the card has left the screen.
         /// </summary>
-        public Action<bool> OnCardClosed => isLeavingInBetSlip => _onCardClosed?.Invoke();
+        public Action<bool> OnCardClosed => isLeavingInBetSlip => _onCardClosed?.Invoke(isLeavingInBetSlip);
+
+        public void UpdatePlaceBetButtonState() => SlipButton?.UpdateButton?.Invoke();
 
         private void CloseCard(bool leaveInBetSlip)
         {

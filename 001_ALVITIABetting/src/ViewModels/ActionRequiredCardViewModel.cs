@@ -233,6 +233,18 @@ namespace ALVITIA.Betting.ViewModels
 
         public ActionRequiredButtonRowViewModel ButtonRow { get; }
 
+        public enum Status
+        {
+            Active,
+            Completed,
+        }
+
+        /// <summary>Completed once the card's bet went through.</summary>
+        public Status CardStatus { get; set; }
+
+        /// <summary>The outcome id of the card's single pick (null for other bets).</summary>
+        public string SelectionId => (SlipBetContainer as SlipSingleBetContainerViewModel)?.GetSlipSingle()?.SelectedOutcomeModel?.OutcomeId;
+
         public SlipBetContainerViewModel SlipBetContainer { get; }
 
         public List<object> PickInfos { get; }

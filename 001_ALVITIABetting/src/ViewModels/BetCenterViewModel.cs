@@ -28,7 +28,7 @@ namespace ALVITIA.Betting.ViewModels
         public bool IsConnectorVisible { get; }
         public bool ShouldShowEventInfo { get; protected set; }
 
-        [Marketing.EventTracker.Xamarin.TrackProperty("Label")]
+        [FendeFen.EventTracker.Xamarin.TrackProperty("Label")]
         public string BetTicketId { get; }
 
         /// <summary>

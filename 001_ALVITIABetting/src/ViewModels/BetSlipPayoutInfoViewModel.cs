@@ -34,14 +34,14 @@ namespace ALVITIA.Betting.ViewModels
         /// <summary>
         /// Payout of the part of the stake within the limit.
         /// </summary>
-        public decimal ToPayAmount => IsMaxWagerLimitExceeded
+        public decimal? ToPayAmount => IsMaxWagerLimitExceeded
             ? _inputStake.DecimalOdds * _inputStake.MaxStake.GetValueOrDefault()
             : _inputStake.ToPayAmount;
 
         /// <summary>
         /// Payout of the part of the stake above the limit, at the same odds.
         /// </summary>
-        public decimal RegularToPayAmount => IsMaxWagerLimitExceeded
+        public decimal? RegularToPayAmount => IsMaxWagerLimitExceeded
             ? _inputStake.DecimalOdds * (_inputStake.StakeAmount - _inputStake.MaxStake.GetValueOrDefault())
             : 0m;
 

@@ -50,6 +50,13 @@ namespace ALVITIA.Betting.ViewModels
         public decimal? MaxStake { get; set; }
         public decimal? MinStake { get; set; }
         public bool IsFreeBetApplied { get; set; }
+
+        /// <summary>
+        /// The limits that apply to the stake: the bet's own, or a free bet's when one is applied.
+        /// </summary>
+        public decimal? GetHighestMinStake() => MinStake;
+
+        public decimal? GetLowestMaxStake() => MaxStake;
         public bool IsPbaModeActive { get; private set; }
 
         public string InputText

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
@@ -125,7 +127,7 @@ namespace ALVITIA.Betting.ViewModels
         /// </summary>
         public void MoveRewardToTopIfNecessary()
         {
-            var applied = AvailableRewards?.FirstOrDefault(reward => reward.BookieReward?.Id == AppliedReward?.Reward?.BookieReward?.Id);
+            var applied = AvailableRewards?.FirstOrDefault(reward => reward.Id == AppliedReward?.Reward?.Id);
             if (applied == null || AvailableRewards.IndexOf(applied) == 0)
             {
                 return;
@@ -133,6 +135,17 @@ namespace ALVITIA.Betting.ViewModels
 
             AvailableRewards.Remove(applied);
             AvailableRewards.Insert(0, applied);
+        }
+
+        /// <summary>
+        /// The rewards the priced bet can take, offered on its stake box.
+        /// </summary>
+        protected Task LoadRewards(BetValidationModel validation, int combinationSize)
+        {
+            var rewards = validation == null ? new List<BetPlacementRewardModel>() : new ValidateBetRewardsUtil().ValidateBet(validation) ?? new List<BetPlacementRewardModel>();
+            AvailableRewards = rewards;
+            IsRewardAvailable = rewards.Count > 0;
+            return Task.CompletedTask;
         }
 
         public virtual void UpdateSlipOdds(ISlipOdds slipOdds)

@@ -32,6 +32,7 @@ namespace ALVITIA.Betting.ViewModels
 			PlaceAllBets,
 			LeaveInBetSlip,
 			GoToPlayerLimits,
+			InsufficientFundsDepositNow,
 		}
 
 		public Action<int> ProcessingAnimation { get; set; }

@@ -57,7 +57,7 @@ namespace ALVITIA.Betting.ViewModels
         public bool IsStateParlayOutcomeNormal { get; private set; }
         public bool IsSuspended { get; private set; }
         public bool HasBeenSuspended { get; private set; }
-        public bool IsClosed { get; private set; }
+        public bool IsClosed { get; set; }
         public DataStateEnum OddsChangeState { get; private set; }
         public Action UpdateButton { get; private set; }
         public List<string> OutcomeMessageKeys { get; }
@@ -211,7 +211,7 @@ namespace ALVITIA.Betting.ViewModels
             UpdateState();
         }
 
-        public void UpdateAvailability(bool isOfferOpen, bool? isOfferSuspended)
+        public void UpdateAvailability(bool isOfferOpen, bool? isOfferSuspended = null)
         {
             IsSuspended = isOfferSuspended ?? IsSuspended;
             if (IsSuspended)

@@ -316,6 +316,9 @@ namespace ALVITIA.Betting.ViewModels
 
         public Xamarin.Forms.Command OpenTeaserInfoCommand { get; }
 
+        /// <summary>The enterprise bet type this container places: teaser when teasers are selected, else parlay.</summary>
+        public Api.Wager.Contracts.Bet BetType => new Api.Wager.Contracts.Bet { Type = AreTeasersSelected ? BetTypeModels.Teaser.EnterpriseKey : BetTypeModels.Parlay.EnterpriseKey };
+
         private void OpenTeaserInfo()
         {
             _navigator.OpenInfoPage(Strings.TeaserHelpTitle, Strings.TeaserHelpText);

@@ -55,6 +55,20 @@ namespace ALVITIA.Betting.ViewModels
             UpdateEnterpriseOdds(OddsConverter.GetOddsLabel(trueOdds), trueOdds);
         }
 
+        /// <summary>
+        /// Reprices from the legs' outcomes as the bookie now quotes them.
+        /// </summary>
+        public void Update(List<OutcomeModel> outcomes)
+        {
+            if (outcomes == null || outcomes.Count == 0)
+            {
+                return;
+            }
+
+            var trueOdds = outcomes.Aggregate(1m, (odds, outcome) => odds * (decimal)outcome.oddsDecimal);
+            UpdateEnterpriseOdds(OddsConverter.GetOddsLabel(trueOdds), trueOdds);
+        }
+
         public override void UpdateWithSelectedOutcomes(List<BaseSelectedOutcomeModel> outcomes, List<SingleInParlay> singleInParlays)
         {
             _singlesInParlay = singleInParlays;

@@ -82,6 +82,8 @@ namespace ALVITIA.Betting.ViewModels
 
         public bool IsLockedToUpdates { get; set; }
 
+        public bool IsParlayVisible { get; set; } = true;
+
         public bool IsSGPX { get; set; }
 
         public SlipParlayState SlipParlayState
@@ -103,6 +105,8 @@ namespace ALVITIA.Betting.ViewModels
         }
 
         public List<SlipRoundRobinBetContainerViewModel> RoundRobinViewModels { get; set; }
+
+        public void UpdateEnterpriseOdds(string displayOdds, decimal? trueOdds) => SlipOdds?.UpdateEnterpriseOdds(displayOdds, trueOdds);
 
         public void SetParlayInvalidMessage(bool isInvalid)
         {

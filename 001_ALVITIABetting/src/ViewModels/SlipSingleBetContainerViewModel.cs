@@ -25,6 +25,20 @@ namespace ALVITIA.Betting.ViewModels
             GetSlipSingle().MainLineSelectedOutcome = null;
         }
 
+        /// <summary>
+        /// Set by the slip's view: takes this bet's card off the slip.
+        /// </summary>
+        public System.Action RemoveViewAction { get; set; }
+
+        /// <summary>
+        /// The placement didn't happen: an alt line shown in place of its main line goes back to
+        /// it being shadowed, as before the attempt.
+        /// </summary>
+        public void ReturnToPreBetMainLineOutcomeReplacement()
+        {
+            OnPropertyChanged(nameof(SlipBetViewModel));
+        }
+
         public void AcceptLineChange()
         {
             SlipBetViewModel.SlipLine?.AcceptLineChange();

@@ -218,6 +218,18 @@ namespace ALVITIA.Betting.ViewModels
         public bool IsSGPEligible { get; set; }
 
         /// <summary>
+        /// The pick priced again by the wager service; with acceptChange the new price is taken at once.
+        /// </summary>
+        public void UpdateOddsFromEnterpriseOdds(Api.Wager.Contracts.Bet bet, bool acceptChange)
+        {
+            SlipOdds?.UpdateEnterpriseOdds(bet?.DisplayOdds, bet?.TrueOdds);
+            if (acceptChange)
+            {
+                SlipOdds?.AcceptOddsChange();
+            }
+        }
+
+        /// <summary>
         /// Old odds are disposed before the odds object switches to the new outcome, then stake,
         /// outcome list and line follow; SelectedOutcomeModel changes last.
         /// </summary>

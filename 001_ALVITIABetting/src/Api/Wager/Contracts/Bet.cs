@@ -16,6 +16,9 @@ namespace ALVITIA.Betting.Api.Wager.Contracts
         [DataMember(Name = "selectionsMapped")]
         public Selection[] SelectionsMapped { get; set; }
 
+        /// <summary>The ids of the bet's selections joined with commas.</summary>
+        public string OutcomeIds => SelectionsMapped == null ? null : string.Join(",", System.Linq.Enumerable.Select(SelectionsMapped, selection => selection.Id));
+
         /// <summary>
         /// Not-mapped selections are of a separate type but are matched by Id along with mapped
         /// ones when marking selections open.

@@ -84,7 +84,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay
             
             // Fire-and-forget: the result is discarded, so this command never sees whether the
             // removal was accepted or failed.
-            _ = betSlipState.ProposeRemoveOutcomeFromProgressiveParlayAsync(this, true);
+            betSlipState.ProposeRemoveOutcomeFromProgressiveParlayAsync(this, true);
         }
 
         public bool PickXButtonEnabled

@@ -183,7 +183,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay
             {
                 int closedOffers = 0;
                 int suspendedOffers = 0;
-                if (ProgressiveParlayOutcome.PlaceBetStatus != PlaceBetStatus.ValidatingBets)
+                if (ProgressiveParlayOutcome.PlaceBetStatus != OutcomePlaceBetStatus.ValidatingBets)
                 {
                     return;
                 }

@@ -775,7 +775,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
             return modal;
         }
 
-        public async Task RemoveSelectionAsync(IList<SGPPickInfoViewModel> selections, bool shouldValidateSelections)
+        public async Task RemoveSelectionAsync(IList<SGPPickInfoViewModel> selections, bool shouldValidateSelections = true)
         {
             if (selections == null || selections.Count == 0)
             {
