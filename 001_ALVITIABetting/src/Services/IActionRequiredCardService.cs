@@ -45,12 +45,12 @@ namespace ALVITIA.Betting.Services
             // the same statuses fall through to the no-op action.
             if (betErrorStatusModel == BetErrorStatusModels.TokenNotValid && betErrorStatusModel.IsNewBetPlacementMessagingEnabled())
             {
-                return GetLogOutAction(Gaming.ProductConfig.Utilities.LogoutReasonEnum.TokenNotValid);
+                return GetLogOutAction(Gaming.ProductConfig.Utilities.LogoutReasonEnum.BetErrorTokenNotValid);
             }
 
             if (betErrorStatusModel == BetErrorStatusModels.CustomerNotLoggedIn && betErrorStatusModel.IsNewBetPlacementMessagingEnabled())
             {
-                return GetLogOutAction(Gaming.ProductConfig.Utilities.LogoutReasonEnum.CustomerNotLoggedIn);
+                return GetLogOutAction(Gaming.ProductConfig.Utilities.LogoutReasonEnum.BetErrorCustomerNotLoggedIn);
             }
 
             // An empty action rather than null, so callers can always invoke the result without a

@@ -111,7 +111,7 @@ namespace ALVITIA.Betting.Views
                     // A row is the boost row when its percentage equals the applied boost exactly.
                     // If several rows share that percentage, each of them is marked.
                     var isBoostRow = combinationPercentage.Percentage == _boostedPercentage;
-                    var parlayBoostLadderRowViewModel = new ParlayBoostLadderRowViewModel(combinationPercentage, isBoostRow);
+                    var parlayBoostLadderRowViewModel = new ParlayBoostLadderRowViewModel(combinationPercentage, isBoostRow, false);
 
                     // The boost was downgraded: the row at the original percentage is shown as
                     // ineligible and switches the body to the downgraded message. A row matching
