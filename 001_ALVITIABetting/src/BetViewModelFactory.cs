@@ -10,7 +10,7 @@ using ALVITIA.Wallets.WalletSDK.Interfaces;
 
 namespace ALVITIA.Betting
 {
-    public static class BetViewModelFactory
+    public static partial class BetViewModelFactory
     {
         public static BetViewModel Create(PlacedBetModel betModel, CashOutInformation cashOutInformation, System.EventHandler<string> expandBet, OddsType currentOddsType,
             IBookieApiClient bookieApiClient, IWagerApiClient wagerApiClient, IBettingPermissionsModule bettingPermissionsModule, IXamarinTracker xamarinTracker, INotEnoughFundsHelper notEnoughFundsHelper)
@@ -86,31 +86,6 @@ namespace ALVITIA.Betting
                 }
 
             }
-        }
-
-        public static BetModel CreateModel(PlacedBetModel placedBet)
-        {
-            if (placedBet?.Type != null)
-            {
-                switch (placedBet.Type.KambiKey)
-                {
-                    case "single":
-                        return new SingleBetModel(placedBet);
-
-                    case "parlay":
-                        return new ParlayBetModel(placedBet);
-
-                    case "roundRobin":
-                        return new RoundRobinBetModel(placedBet);
-                }
-
-                if (placedBet.Type.EnterpriseKey == "YourBet")
-                {
-                    return new ParlayBetModel(placedBet);
-                }
-            }
-
-            return new SingleBetModel(placedBet);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ALVITIA.Betting.ViewModels
 
 
         public TeaserPickInfoViewModel(TeaserPickModel teaserPick, BaseSelectedOutcomeModel selectedOutcomeModel, BetOutcomeModel betOutcomeModel, BetModel betModel, bool isFirstPick, bool isLastPick, bool isPartOfParlay)
-            : base(selectedOutcomeModel, betOutcomeModel, betModel, isFirstPick, isLastPick, isPartOfParlay, isPartOfRoundRobin:false, isRoundRobinEditable: null)
+            : base(selectedOutcomeModel, betOutcomeModel, betModel, isFirstPick, isLastPick, isPartOfParlay, isPartOfRoundRobin:false)
         {
             SelectedOutcomeModel = selectedOutcomeModel;
             // Wrapped in parentheses with spaces so it can sit inline between the outcome label
