@@ -15,6 +15,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Api.Bookie.Contracts;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
