@@ -35,6 +35,12 @@ namespace ALVITIA.Tests.Betting
                 var type = targetMethod.ReturnType;
                 if (type == typeof(Task))
                     return Task.CompletedTask;
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
+                {
+                    var result = type.GetGenericArguments()[0];
+                    return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result)
+                        .Invoke(null, new[] { result.IsValueType ? Activator.CreateInstance(result) : null });
+                }
                 return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
             }
         }
@@ -69,10 +75,10 @@ namespace ALVITIA.Tests.Betting
         }
 
         /// <summary>A slip priced by the given client; without one nothing is priced.</summary>
-        private void NewSlip(BetSlipApiClient pricing)
+        private void NewSlip(BetSlipApiClient pricing, IBettingPermissionsModule permissions = null)
         {
             _slip = new BetSlipState(Proxy<IBetSlipNavigator>(), _app.BetslipTrackingHelper, new OutcomesModule(_app.AppStorage),
-                _app.FeatureManagerHelper, _app.AppStorage, null, null, null, pricing, null, null, Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(),
+                _app.FeatureManagerHelper, _app.AppStorage, null, null, null, pricing, permissions, null, Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(),
                 new BetSlipStateHandlers(() => null));
             _app.BetSlipState = _slip;
         }
@@ -142,6 +148,30 @@ namespace ALVITIA.Tests.Betting
 
             Assert.NotNull(validation);
             Assert.Equal(7.5m, _slip.BetSlipBindingContext.ParlayBet.SlipParlayViewModel.SlipOdds.TrueOdds);
+        }
+
+        [Fact]
+        public async Task ASingleAndAParlayArePlacedAndTheWagerServiceTakesTheirStakes()
+        {
+            var locator = new ALVITIA.Inf.Native.ServiceLocator.DependencyLocator();
+            locator.RegisterSingle(Proxy<ALVITIA.Native.Interfaces.IPermissionKPITracker>());
+            _app.DependencyLocator = locator;
+            _app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>();
+            NewSlip(_app.BetSlipApiClient, Proxy<IBettingPermissionsModule>());
+            _slip.ProposeAddition(Pick("1002", 2.50m));
+            _slip.ProposeAddition(Pick("1003", 3.00m));
+            var single = _slip.BetSlipBindingContext.SingleBets[0];
+            var parlay = _slip.BetSlipBindingContext.ParlayBet;
+            single.SlipBetViewModel.InputStake.SetInputText("10");
+            parlay.SlipParlayViewModel.InputStake.SetInputText("5");
+
+            var bets = BetSlipStateUtil.GeneratePlaceBetRequests(new List<ALVITIA.Betting.ViewModels.SlipSingleBetContainerViewModel> { single },
+                parlay, null, null, OddsChangeBehaviorEnum.AcceptAllOddsChanges);
+            _slip.PlaceBetsAction(bets, _slip.BetSlipBindingContext.PlaceBetButton);
+
+            for (var waited = 0; _backend.WagerBalance != 85m && waited < 100; waited++)
+                await Task.Delay(50);
+            Assert.Equal(85m, _backend.WagerBalance);
         }
     }
 }
