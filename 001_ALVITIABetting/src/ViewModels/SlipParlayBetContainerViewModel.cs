@@ -11,7 +11,6 @@ using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.SportingEvents.Models;
 using ALVITIA.SportingEvents.Utilities;
-using Version = ALVITIA.Gaming.Networking.Models.Version;
 
 namespace ALVITIA.Betting.ViewModels
 {
@@ -316,6 +315,9 @@ namespace ALVITIA.Betting.ViewModels
         }
 
         public Xamarin.Forms.Command OpenTeaserInfoCommand { get; }
+
+        /// <summary>The enterprise bet type this container places: teaser when teasers are selected, else parlay.</summary>
+        public Api.Wager.Contracts.Bet BetType => new Api.Wager.Contracts.Bet { Type = AreTeasersSelected ? BetTypeModels.Teaser.EnterpriseKey : BetTypeModels.Parlay.EnterpriseKey };
 
         private void OpenTeaserInfo()
         {
