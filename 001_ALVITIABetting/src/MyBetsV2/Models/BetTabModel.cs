@@ -105,7 +105,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
             {
                 BetTab.All => BetHistoryType.all,
                 BetTab.Lost => BetHistoryType.lost,
-                BetTab.Unsettled => BetHistoryType.unsettled,
+                BetTab.Open => BetHistoryType.unsettled,
                 BetTab.Settled => BetHistoryType.settled,
                 BetTab.Won => BetHistoryType.won,
                 _ => BetHistoryType.all

@@ -23,7 +23,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         private readonly MyBetsAnalyticContext _analyticAnalyticContext;
 
         private readonly State<bool> _isLoggedIn = new State<bool>(false, $"{nameof(_isLoggedIn)}");
-        private readonly State<MainTab> _mainTab = new State<MainTab>(Native.MyBetsV2.ViewModels.MainTab.Bets, $"{nameof(_mainTab)}");
+        private readonly State<MainTab> _mainTab = new State<MainTab>(Native.MyBetsV2.ViewModels.MainTab.MyBets, $"{nameof(_mainTab)}");
         /// <summary>
         /// True until the first OnAppear, so OnResume and OnSleep before the page is shown do
         /// nothing.
@@ -217,7 +217,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         {
             Log.Info("Show BettingGroup");
 
-            _mainTab.Value = Native.MyBetsV2.ViewModels.MainTab.Social;
+            _mainTab.Value = Native.MyBetsV2.ViewModels.MainTab.BettingGroups;
         }
 
         protected override void OnDispose(bool disposing)
