@@ -44,7 +44,7 @@ namespace ALVITIA.Tests.Native
         public async Task SwitchingChangesTheEnginesEnvironmentKeepsItAndClosesTheApp()
         {
             StubPlatform.Init();
-            TestBrand.Ensure();
+            var brand = TestBrand.Ensure();
             var engine = new TestGamingNetworkEngine();
             engine.Configure(new GamingNetworkEngineConfiguration(GamingNetworkEngineConfiguration.Production));
             var navigation = DispatchProxy.Create<INavigationContext, Navigation>();
@@ -74,7 +74,7 @@ namespace ALVITIA.Tests.Native
             answers.Accept = true;
             await switcher.ChangeEnvironmentAsync(SportsbookEnvironment.Preprod);
             Assert.Equal(SportsbookEnvironment.Preprod, switcher.ActiveEnvironment);
-            Assert.Equal(new Uri("https://sportsbook.example-preprod.com/"), engine.SportsbookBase.BaseUri);
+            Assert.Equal(new Uri($"https://{brand.Urls["LegacySubdomain"]}example-preprod.com/"), engine.SportsbookBase.BaseUri);
             Assert.Equal(new Uri("https://api.example-preprod.com/"), engine.ScoutApi.BaseUri);
             Assert.Equal(GamingNetworkEngine.PreprodEnvironment, engine.CurrentEnvironmentString);
             Assert.Equal("https://api.example-preprod.com/", storage.GetSetting<NetworkEngineConfiguration>(AppStorageSettingKey.NetworkConfiguration).ApiUri.ToString());

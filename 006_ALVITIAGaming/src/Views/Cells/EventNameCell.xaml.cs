@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.DataStructures;
-using ALVITIA.Gaming.Models.DataModels;
 using ALVITIA.Gaming.TwinTechs.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
