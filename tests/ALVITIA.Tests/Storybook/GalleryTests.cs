@@ -51,7 +51,8 @@ namespace ALVITIA.Tests.Storybook
 
             // Each story opens as a tap on it opens it: its page comes on top and appears, then
             // goes back. (Some stories' loading animations never settle, so the screen is not
-            // redrawn for each.)
+            // redrawn for each, and a page's content is dropped when it goes: its loading boxes
+            // would pulse on and keep later tests' screens from settling.)
             foreach (var (chapter, story, path) in stories)
             {
                 try
@@ -66,7 +67,7 @@ namespace ALVITIA.Tests.Storybook
                     Assert.IsNotType<StorybookPage>(page);
                     if (page is ContentPage content)
                         Assert.NotNull(content.Content);
-                    StubPlatform.Invoke(() => { page.SendDisappearing(); return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
+                    StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage shown) shown.Content = null; return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
                 }
                 catch (Exception e)
                 {
