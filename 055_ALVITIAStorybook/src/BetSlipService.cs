@@ -67,6 +67,6 @@ namespace ALVITIA.Storybook
         }
 
         public EventHandler<Tuple<List<string>, List<SgpSelection>>> SelectionsChanged { get; set; }
-        public EventHandler<BetCalculation> BetSlipCalculated { get; set; }
+        public EventHandler<CalculatedBet> BetSlipCalculated { get; set; }
     }
 }

@@ -30,8 +30,7 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public (string User, string Password)? Credentials { get; set; }
 
-        /// <param name="configure">Runs after the platform's registrations.</param>
-        public GamingAppOnBackend(Action<ALVITIA.Inf.Native.ServiceLocator.IDependencyLocator> configure = null)
+        public GamingAppOnBackend()
         {
             // The brand config the platform hands in (the first one given wins in the process).
             BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
@@ -53,7 +52,6 @@ namespace ALVITIA.Tests.Gaming
                     var result = await locator.Get<IAuthenticationModule>().LoginAsync(Credentials.Value.User, Credentials.Value.Password);
                     return result.Response != null && result.Response.ErrorStatus == null;
                 }));
-                configure?.Invoke(locator);
                 locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
             }));
             Driver = new PageDriver(App);

@@ -20,11 +20,6 @@ namespace ALVITIA.Tests.Gaming
     /// </summary>
     public class NotificationsTests
     {
-        private class NoDashes : IUserApiClient
-        {
-            public Task<UserInfoResponse> GetUserInfo() => Task.FromResult<UserInfoResponse>(null);
-        }
-
         [Fact]
         public async Task AcknowledgingAndDeletingNotificationsChangesTheUsersCountsAndList()
         {
@@ -51,9 +46,7 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheNotificationsPageListsTheUsersNotificationsAndOpeningOneMovesItToRead()
         {
-            // The profile module the bell reads its count from; its dashes client is not in this build.
-            using var app = new GamingAppOnBackend(locator => locator.RegisterSingle<IUserProfileModule>(() => new UserProfileModule(
-                locator.Get<IAuthenticationModule>(), new NoDashes(), locator.Get<IAppStorage>(), locator.Get<INotificationsApiClient>(), locator.Get<IEncoreApiClient>())));
+            using var app = new GamingAppOnBackend();
             app.Driver.Start();
             await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
             // The page's view model as the bell builds it (the page itself needs the app's styles).
