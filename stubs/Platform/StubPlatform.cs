@@ -40,6 +40,7 @@ namespace Xamarin.Forms.Platform.Stub
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, StubSystemResourcesProvider>();
             StubDialogs.Subscribe();
+            StubConnectivity.Start();
         }
 
         /// <summary>

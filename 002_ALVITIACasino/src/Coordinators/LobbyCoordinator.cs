@@ -55,7 +55,7 @@ namespace ALVITIA.Casino.Coordinators
             _pusherService = pusherService ?? throw new ArgumentNullException(nameof(pusherService));
             _navigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
 
-            _gameCoordinator.GameLaunchFailed += (sender, e) => GameLaunchFailed?.Invoke(this, e);
+            // The module hears the game coordinator's launch failures itself; the lobby passes on its dismissals.
             _gameCoordinator.GameDismissed += (sender, e) => GameDismissed?.Invoke(this, e);
         }
 
@@ -175,14 +175,18 @@ namespace ALVITIA.Casino.Coordinators
 
             FreeCreditGamesUpdated?.Invoke(this, games.Games);
             var locator = NativeApp.Instance.DependencyLocator;
-            return new FreeCreditsRewardViewModel(games, IsActive, _casinoConfiguration,
+            var viewModel = new FreeCreditsRewardViewModel(games, IsActive, _casinoConfiguration,
                 locator.Get<ISuggestedGamesService>(),
                 locator.Get<RecentlyPlayedGamesModel>(),
                 locator.Get<IGameAdvisorModel>(),
                 FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled());
+            // The reward widget and the hub launch their games' play and demo taps here.
+            viewModel.PlayButtonTapped += async (sender, e) => await _gameCoordinator.LaunchFreeCreditGameAsync(e.Game, e.Context, e.Properties);
+            viewModel.DemoButtonTapped += async (sender, e) => await _gameCoordinator.LaunchDemoGameAsync(e.Game, e.Context, e.Properties);
+            return viewModel;
         }
 
-        /// <summary>The free credit hub: its play and demo buttons launch through the game coordinator.</summary>
+        /// <summary>The free credit hub page over the reward view model; its back button leaves it.</summary>
         public async Task ShowFreeCreditHubAsync()
         {
             var viewModel = await GetFreeCreditsRewardViewModelAsync();
@@ -190,8 +194,6 @@ namespace ALVITIA.Casino.Coordinators
                 return;
 
             var page = new FreeCreditsHubPage { BindingContext = viewModel };
-            viewModel.PlayButtonTapped += async (sender, e) => await _gameCoordinator.LaunchFreeCreditGameAsync(e.Game, e.Context, e.Properties);
-            viewModel.DemoButtonTapped += async (sender, e) => await _gameCoordinator.LaunchDemoGameAsync(e.Game, e.Context, e.Properties);
             viewModel.BackButtonTapped += async (sender, e) => await _navigationService.PopPageAsync();
             await _navigationService.PushPageAsync(page);
         }

@@ -30,9 +30,8 @@ namespace ALVITIA.Tests.Casino
     /// The casino as the host starts it: its registrations go into the host's locator (made as the
     /// host makes it) beside the host's services: the lobby comes from the backend, and a game of
     /// it launched for cash plays in a web page from its launch URL until it is closed, and then
-    /// shows in the recently played carousel. The module itself can't be made here: it listens to
-    /// Xamarin.Essentials' connectivity, which has no implementation off a device. The tests set
-    /// the app's locator and feature flags, so they run alone.
+    /// shows in the recently played carousel. The lobby comes through the casino module, the entry
+    /// the gaming app calls. The tests set the app's locator and feature flags, so they run alone.
     /// </summary>
     [Collection("Blackjack")]
     public class CasinoStartTests : IDisposable
@@ -43,16 +42,22 @@ namespace ALVITIA.Tests.Casino
 
         private readonly List<Page> _modals = new List<Page>();
 
-        /// <summary>Starts the casino in a locator made as the host makes it, with the host's services.</summary>
-        private IDependencyLocator StartCasino()
+        private IDependencyLocator StartCasino() => Start(_backend, _modals);
+
+        /// <summary>
+        /// Starts the casino in a locator made as the host makes it, with the host's services; the
+        /// host's navigation keeps the pages it shows in <paramref name="pages"/>; the host's own
+        /// registrations (<paramref name="configure"/>) come last.
+        /// </summary>
+        internal static IDependencyLocator Start(BackendServer backend, List<Page> pages, Action<IDependencyLocator> configure = null)
         {
             StubPlatform.Init();
             var locator = new DependencyLocator(false, true, NullLogger.Instance) { AllowOverridingRegistrations = true };
             NativeApp.InitializeInstance(locator, () => null);
             var engine = DispatchProxy.Create<IGamingNetworkEngine, HostEngine>();
-            ((HostEngine)(object)engine).Inner = PokerBackendEngine.Create(_backend.BaseUri);
-            var navigation = DispatchProxy.Create<INavigationContext, HostService>();
-            ((HostService)(object)navigation).Modals = _modals;
+            ((HostEngine)(object)engine).Inner = PokerBackendEngine.Create(backend.BaseUri);
+            var navigation = DispatchProxy.Create<ALVITIA.Native.Interfaces.IGamingNavigationContext, HostService>();
+            ((HostService)(object)navigation).Modals = pages;
 
             new App(locator, host =>
             {
@@ -60,12 +65,16 @@ namespace ALVITIA.Tests.Casino
                 host.RegisterSingle<ALVITIA.Inf.Native.Networking.INetworkEngine>(engine);
                 host.RegisterSingle<ICasinoConfiguration>(DispatchProxy.Create<ICasinoConfiguration, SignedInPlayer>());
                 host.RegisterSingle(navigation);
+                host.RegisterSingle<INavigationContext>(navigation);
+                // The platform's slider game host (the Android app registers its own).
+                host.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new SliderGameHost());
                 // The casino keeps its app data in the device's preferences, which Xamarin.Essentials
                 // doesn't implement off a device: the host's store stands in.
                 host.RegisterSingle(DispatchProxy.Create<IAppDataStore, HostService>());
                 foreach (var service in HostServices)
                     typeof(IDependencyLocator).GetMethods().Single(m => m.Name == "RegisterSingle" && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsGenericParameter)
                         .MakeGenericMethod(service).Invoke(host, new[] { DispatchProxy.Create(service, typeof(HostService)) });
+                configure?.Invoke(host);
             });
             return locator;
         }
@@ -75,7 +84,7 @@ namespace ALVITIA.Tests.Casino
         {
             var locator = StartCasino();
 
-            var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
+            var view = await locator.Get<ICasinoModule>().GetLobbyContentViewAsync();
 
             var strip = ((StackLayout)view.Content).Children.OfType<ScrollingCategoriesV2View>().Single();
             Assert.Equal(new[] { "Slots", "Table Games" }, ((StackLayout)strip.Content).Children.Cast<Button>().Select(c => c.Text));
@@ -190,6 +199,9 @@ namespace ALVITIA.Tests.Casino
             typeof(ALVITIA.Identity.PlaySpans.IPlaySpanModule),
             typeof(ALVITIA.Ident.Native.Authentication.IAuthenticationModule),
             typeof(ALVITIA.Ident.Location.Interfaces.IGeoLocationModule),
+            typeof(ALVITIA.Native.Interfaces.IUserProfileModule),
+            typeof(ALVITIA.Native.Interfaces.ISecureDepositHelper),
+            typeof(ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper),
         };
 
         /// <summary>The host's network engine on the backend; the iOS cookie log is empty here.</summary>
@@ -202,7 +214,7 @@ namespace ALVITIA.Tests.Casino
 
         /// <summary>
         /// A host service the job calls only to be told of things: it answers nothing, except that
-        /// the player is signed in with a play span, and as the navigation it keeps the modal pages it shows.
+        /// the player is signed in with a play span, and as the navigation it keeps the pages it shows.
         /// </summary>
         public class HostService : DispatchProxy
         {
@@ -216,9 +228,9 @@ namespace ALVITIA.Tests.Casino
                     return new ALVITIA.Identity.PlaySpans.Api.PlaySpan { ClientKey = "client-key" };
                 if (targetMethod.Name == "get_ModalStack")
                     return Modals;
-                if (targetMethod.Name == "PushModalAsync")
+                if (targetMethod.Name == "PushModalAsync" || targetMethod.Name == "PushAsync")
                     Modals.Add((Page)args[0]);
-                if (targetMethod.Name == "PopModalAsync")
+                if (targetMethod.Name == "PopModalAsync" || targetMethod.Name == "PopAsync")
                 {
                     var page = Modals[Modals.Count - 1];
                     Modals.Remove(page);

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Backend;
+using ALVITIA.Casino;
+using ALVITIA.Casino.Coordinators;
+using ALVITIA.Casino.ViewModels;
+using ALVITIA.Casino.ViewModels.FreeCredits.Hub;
+using ALVITIA.Casino.Views.FreeCredits.Hub;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Tests.Native;
+using Xamarin.Forms;
+using Xunit;
+
+namespace ALVITIA.Tests.Casino
+{
+    /// <summary>
+    /// The player's free credit games from the backend: the reward widget the module hands the
+    /// gaming app's rewards list plays them with their credits, and the free credit hub page shows
+    /// them until its back button leaves it.
+    /// </summary>
+    [Collection("Blackjack")]
+    public class FreeCreditsTests : IDisposable
+    {
+        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly List<Page> _pages = new List<Page>();
+
+        public FreeCreditsTests()
+        {
+            // The host loads the product configs (the currency templates of the credit amounts) at start.
+            TestBrand.Ensure();
+            ProductConfigurationModule.ProductConfigApiEndpoint = _backend.BaseUri + "productconfig/productconfigs.json";
+            ProductConfigurationModule.DefaultSiteExperience = "US-NJ-SB";
+            ProductConfigurationModule.GetProductConfigsAsync(TestGamingNetworkEngine.At(_backend.BaseUri), "casino").Wait();
+        }
+
+        public void Dispose() => _backend.Dispose();
+
+        [Fact]
+        public async Task TheRewardWidgetListsTheFreeCreditGamesAndPlaysOneWithItsCredits()
+        {
+            var locator = CasinoStartTests.Start(_backend, _pages);
+
+            var widget = await locator.Get<ICasinoModule>().GetFreeCreditsRewardViewModelAsync();
+            var tile = (LiveUpdatableGameViewModel)widget.ListViewModels.Last();
+            tile.PlayCashGameCommand.Execute(null);
+            for (var i = 0; i < 250 && _pages.Count == 0; i++)
+                await Task.Delay(20);
+
+            Assert.IsType<ActiveOffersViewCellModel>(widget.ListViewModels.First());
+            Assert.Equal("Gold Rush", tile.Game.Name);
+            var source = ((GameWebViewModel)Assert.Single(_pages).BindingContext).Source;
+            Assert.Equal("freecredit", _backend.CasinoLaunchTokens[source.Split("token=")[1].Split('&')[0]].Mode);
+        }
+
+        [Fact]
+        public async Task TheFreeCreditHubPageShowsTheGamesAndItsBackButtonLeavesIt()
+        {
+            var locator = CasinoStartTests.Start(_backend, _pages);
+
+            await locator.Get<IFreeCreditCoordinator>().ShowFreeCreditHubAsync();
+            var hub = (FreeCreditsHubPage)Assert.Single(_pages);
+            var games = ((FreeCreditHubViewModel)hub.BindingContext).ListViewModels.OfType<LiveUpdatableGameViewModel>().Select(g => g.Game.Name).ToList();
+            hub.SendBackButtonPressed();
+
+            Assert.Equal(new[] { "Gold Rush" }, games);
+            Assert.Empty(_pages);
+        }
+    }
+}
