@@ -1,7 +1,7 @@
 // Casino endpoints of the backend stand-in: the game catalogue service (menus, categories and their
 // games, a game by guid or deeplink alias, free-credit games, recently played), game launch (cash,
-// demo, jackpot and free-credit launch URLs) and jackpot opt in/out, answered from a seeded store in
-// the shapes of 002's Wiseau and Trove contracts. A launch of a cash or free-credit game goes into
+// demo, jackpot and free-credit launch URLs), jackpot opt in/out and the rollover bonus progress of
+// the PPW widget, answered from a seeded store in the shapes of 002's Wiseau, Trove and PPW contracts. A launch of a cash or free-credit game goes into
 // the recently played history; a free-credit launch needs credits on that game.
 using System;
 using System.Collections.Generic;
@@ -60,6 +60,18 @@ namespace ALVITIA.Backend
 
         /// <summary>Jackpot games the player has opted in to.</summary>
         public HashSet<Guid> CasinoJackpotOptIns { get; } = new HashSet<Guid>();
+
+        public sealed class CasinoRolloverOffer
+        {
+            public int Id;
+            public string OfferCopy;
+            public int Wagered;
+            public int Needed;
+            public DateTime Expires = DateTime.UtcNow.AddDays(3);
+        }
+
+        /// <summary>Per user key: the rollover bonus offers the player is wagering towards.</summary>
+        public Dictionary<string, List<CasinoRolloverOffer>> CasinoRolloverOffers { get; } = new Dictionary<string, List<CasinoRolloverOffer>>();
 
         /// <summary>Every launch token handed out, with the game and mode it is for.</summary>
         public Dictionary<string, (Guid Game, string Mode)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string)>();
@@ -212,6 +224,19 @@ namespace ALVITIA.Backend
 
             Map("POST", "/api/v1/freecredits/gamelaunch", req =>
                 CasinoLaunch(req, (Guid?)req.JsonObject()["gameGuid"] ?? Guid.Empty, "freecredit"));
+
+            Map("GET", "/bonusoffers/v3/users/(?<user>[^/]+)/bonusoffers/cumulativetriggerprogress", req => BackendResponse.Ok(
+                CasinoRolloverOffers.TryGetValue(req["user"], out var offers) && offers.Count > 0
+                    ? new
+                    {
+                        progressMadeTowardsBonusOffers = offers.ToDictionary(o => o.Id.ToString(), o => new
+                        {
+                            offerCopy = o.OfferCopy,
+                            userExpiresDate = o.Expires,
+                            progressMadeTowardsBonusOffer = new[] { new { actionName = "Wager", triggerName = "Casino wager", numerator = o.Wagered, denominator = o.Needed, currency = "USD" } },
+                        }),
+                    }
+                    : (object)new { }));
 
             Map("POST", "/api/jackpot/v1/(?<op>optin|optout)", req =>
             {

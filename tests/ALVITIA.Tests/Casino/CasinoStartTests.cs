@@ -177,7 +177,15 @@ namespace ALVITIA.Tests.Casino
                 targetMethod.Name == "CheckLocationAsync" ? Task.FromResult(true)
                 : targetMethod.Name == "PerformGatedAction" ? Run((Action)args[0])
                 : targetMethod.Name == "get_UserKey" ? "player-1"
+                : targetMethod.Name == "add_AlreadyLoggedIn" ? SignedIn((EventHandler)args[0])
                 : base.Invoke(targetMethod, args);
+
+            /// <summary>The player signed in before the casino started: a new listener hears so at once.</summary>
+            private static object SignedIn(EventHandler handler)
+            {
+                handler(null, System.EventArgs.Empty);
+                return null;
+            }
 
             /// <summary>The player passes every gate, so the gated action runs at once.</summary>
             private static Task Run(Action action)
@@ -204,12 +212,15 @@ namespace ALVITIA.Tests.Casino
             typeof(ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper),
         };
 
-        /// <summary>The host's network engine on the backend; the iOS cookie log is empty here.</summary>
+        /// <summary>The host's network engine on the backend (promotions on its API root); the iOS cookie log is empty here.</summary>
         public class HostEngine : DispatchProxy
         {
             public IGamingNetworkEngine Inner;
             protected override object Invoke(MethodInfo targetMethod, object[] args) =>
-                targetMethod.Name == "GetNativeCookiesForIOSLogging" ? "" : targetMethod.Invoke(Inner, args);
+                targetMethod.Name == "GetNativeCookiesForIOSLogging" ? ""
+                : targetMethod.Name == "get_PromotionOptInsApi" ? ((ALVITIA.Inf.Native.Networking.INetworkEngine)Inner).Api
+                : targetMethod.Name == "get_SiteExperience" ? "US-NJ-SB"
+                : targetMethod.Invoke(Inner, args);
         }
 
         /// <summary>

@@ -26,13 +26,15 @@ namespace ALVITIA.Tests.Casino
         private readonly BackendServer _backend = new BackendServer().Start();
         private readonly List<Page> _pages = new List<Page>();
 
-        public FreeCreditsTests()
+        public FreeCreditsTests() => LoadProductConfigs(_backend);
+
+        /// <summary>What the host loads at start: the product configs, with the currency templates of the amounts.</summary>
+        internal static void LoadProductConfigs(BackendServer backend)
         {
-            // The host loads the product configs (the currency templates of the credit amounts) at start.
             TestBrand.Ensure();
-            ProductConfigurationModule.ProductConfigApiEndpoint = _backend.BaseUri + "productconfig/productconfigs.json";
+            ProductConfigurationModule.ProductConfigApiEndpoint = backend.BaseUri + "productconfig/productconfigs.json";
             ProductConfigurationModule.DefaultSiteExperience = "US-NJ-SB";
-            ProductConfigurationModule.GetProductConfigsAsync(TestGamingNetworkEngine.At(_backend.BaseUri), "casino").Wait();
+            ProductConfigurationModule.GetProductConfigsAsync(TestGamingNetworkEngine.At(backend.BaseUri), "casino").Wait();
         }
 
         public void Dispose() => _backend.Dispose();
