@@ -34,6 +34,8 @@ namespace ALVITIA.Backend
             public string Id;
             public string Title;
             public decimal Pot;
+            public decimal PlayerContributionPct;
+            public decimal ContributionValue;
         }
 
         /// <summary>The jackpots the lobby's categories carry; each covers the seeded jackpot games.</summary>
@@ -186,6 +188,8 @@ namespace ALVITIA.Backend
                         title = j.Title,
                         gameCodes = CasinoGames.Where(g => g.HasJackpot).Select(g => g.Guid).ToList(),
                         pots = new[] { new { id = "grand", name = "Grand", amount = j.Pot } },
+                        playerContributionPct = j.PlayerContributionPct,
+                        contributionValue = j.ContributionValue,
                         isUserOptedIn = CasinoGames.Any(g => g.HasJackpot && CasinoJackpotOptIns.Contains(g.Guid)),
                     }).ToList(),
                 });
