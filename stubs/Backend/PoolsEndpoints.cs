@@ -111,7 +111,7 @@ namespace ALVITIA.Backend
                     ["pickSetId"] = pickSetId,
                     ["pickSetTypeId"] = survivorSeries == null ? 1 : 6,
                     ["matchOutcomePickItems"] = items,
-                    ["maxTotalPicks"] = items.Count,
+                    ["maxTotalPicks"] = survivorSeries == null ? items.Count : 1,
                 },
                 PrizePackage = new JObject
                 {
@@ -197,6 +197,31 @@ namespace ALVITIA.Backend
                     ? BackendResponse.Ok(new JObject { ["success"] = true })
                     : PoolsRefused(404, "NotJoined", "This pool was not joined");
             });
+
+            // What a private pool can be made on: the pick sets of the public pools, their prize
+            // packages and the entry fees offered.
+            Map("GET", "/api/pools/v1/private/configurationoptions\\.json", req => BackendResponse.Ok(new JObject
+            {
+                ["success"] = true,
+                ["configurationOptions"] = new JObject
+                {
+                    ["pickSets"] = new JArray(Pools.Values.Where(p => !p.Private).Select(p => new JObject
+                    {
+                        ["pickSetId"] = p.PickSet["pickSetId"],
+                        ["pickSetTypeId"] = p.PickSet["pickSetTypeId"],
+                        ["eventCategoryId"] = p.Details["eventCategoryId"],
+                        ["eventCategoryName"] = p.Details["eventCategoryName"],
+                        ["eventGroupId"] = p.PickSet["pickSetId"],
+                        ["eventGroupDescription"] = p.Details["name"],
+                        ["eventCount"] = p.PickSet["matchOutcomePickItems"].Count(),
+                        ["eventCountDescription"] = p.PickSet["matchOutcomePickItems"].Count() + " games",
+                        ["gameTypeId"] = p.Details["gameTypeId"],
+                        ["gameTypeName"] = p.Details["gameTypeName"],
+                    })),
+                    ["prizePackages"] = new JArray(Pools.Values.Select(p => p.PrizePackage).GroupBy(p => (long)p["prizePackageId"]).Select(g => g.First())),
+                    ["entryFees"] = new JArray(0, 5, 10),
+                },
+            }));
 
             Map("POST", "/api/pools/v1/private\\.json", req =>
             {
@@ -363,6 +388,8 @@ namespace ALVITIA.Backend
             foreach (var pick in (picksToken as JArray ?? new JArray()).OfType<JObject>())
             {
                 var itemId = (long?)pick["pickItemId"] ?? 0;
+                if (picks.ContainsKey(itemId))
+                    return (null, 0, PoolsRefused(400, "DuplicatePick", "Pick " + itemId + " is sent twice"));
                 var outcomeIds = (pick["pickItemOutcomeIds"] as JArray ?? new JArray()).Select(o => (long)o).Distinct().ToList();
                 if (!outcomesByItem.TryGetValue(itemId, out var allowed) || outcomeIds.Any(o => !allowed.Contains(o)))
                     return (null, 0, PoolsRefused(400, "InvalidPick", "Pick " + itemId + " is not in this pool"));

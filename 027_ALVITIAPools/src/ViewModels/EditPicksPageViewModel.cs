@@ -328,7 +328,7 @@ namespace ALVITIA.Pools.ViewModels
                 });
             }
 
-            OutcomeTeamPicks.ForEach(outcomeTeamPick =>
+            OutcomeTeamPicks.Except(OutcomeTeamPicksSurvivor).ToList().ForEach(outcomeTeamPick =>
             {
                 var pick = new PoolPick
                 {

@@ -70,6 +70,9 @@ namespace ALVITIA.Pools.ViewModels
             _appStorage = appStorage;
             _sportCustomizer = sportCustomizer;
             _pickSetRendering = pickSetRendering;
+            // The edit screen builds its entry overview before the entry's pick set loads, so the
+            // pool's pick set type gives the first renderer; the loaded pick set replaces it.
+            _rendererStyle = pool == null ? null : pickSetRendering?.RendererForPickSetDisplay(new PickSetDisplay { PickSetTypeId = pool.PickSetTypeId });
             _isEdit = isEdit;
             _whereToGoWhenDone = whereToGoWhenDone;
             _entryGroupApiClient = PoolsApp.Instance.DependencyLocator.Get<IEntryGroupApiClient>();
@@ -455,7 +458,8 @@ namespace ALVITIA.Pools.ViewModels
                 if (pick is MatchOutcomePickItem matchPickItem)
                 {
                     var selected = matchPickItem.Outcomes.Where(outcome => outcome.isSelected == true).ToList();
-                    OutcomeTeamPicks.FirstOrDefault(row => row.MatchPickItem.PickItemId == matchPickItem.PickItemId)?.SelectOutcomes(selected);
+                    if (selected.Count > 0)
+                        OutcomeTeamPicks.FirstOrDefault(row => row.MatchPickItem.PickItemId == matchPickItem.PickItemId)?.SelectOutcomes(selected);
                 }
                 else if (pick is TextBasedPickItem textPickItem)
                 {

@@ -41,10 +41,12 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.Init();
             App = StubPlatform.Invoke(() => new App(locator =>
             {
-                // What the platform hands in: the pools part, the device geolocation SDK and the
+                // What the platform hands in: the pools part, the device geolocation SDK, the marketing
+                // events service (one that sends nothing) and the
                 // account platform's sign-in (here it signs in with the credentials the test sets).
                 PoolsApp.InitializeInstance(locator);
                 locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
+                locator.RegisterSingle<FendeFen.EventTracker.DependencyServices.IBrazeService>(() => new ALVITIA.Storybook.Dependencies.StorybookBrazeService());
                 locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
                 {
                     if (Credentials == null)

@@ -1,0 +1,50 @@
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Api.MarketingOfferApi;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.NetworkMonitor;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Pools.Interfaces;
+using ALVITIA.Pools.ViewModels;
+using ALVITIA.Tests.Gaming;
+using ALVITIA.Tests.Native;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Pools
+{
+    /// <summary>
+    /// The pools lobby of the gaming app on the backend replacement: its filter modal lists the
+    /// sports of the lobby's pools, and applying one leaves only that sport's pools.
+    /// </summary>
+    public class PoolsLobbyFilterTests
+    {
+        [Fact]
+        public async Task ASportFilterLeavesOnlyThatSportsPools()
+        {
+            using var app = await PoolsOnApp.Start();
+            app.Backend.Pools["nba-free-night"].Details["eventCategoryId"] = 2;
+            app.Backend.Pools["nba-free-night"].Details["eventCategoryName"] = "Basketball";
+
+            var lobby = StubPlatform.Invoke(() => new LobbyPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IMarketingOfferApiClient>(), app.Get<IGamingNetworkEngine>(),
+                app.Get<IAppStorage>(), app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), false, false, app.Get<INetworkMonitor>()));
+            Assert.True(await Eventually.True(() => lobby.ItemsSourceSummary?.Count == 2));
+
+            StubPlatform.Invoke(() => lobby.FilterTapped.Execute(null));
+            var options = lobby.PoolsFilterOptionsViewModel;
+            var sports = options.GroupSource.Single(group => group.GroupName == "Sport").Cast<PoolsFilterOptionCellViewModel>().ToList();
+            Assert.Equal(new[] { "Football", "Basketball" }, sports.Select(cell => cell.DisplayText));
+            StubPlatform.Invoke(() =>
+            {
+                sports[1].FilterTapped.Execute(null);
+                options.TwoButtonViewModel.RightCustomButton.Tapped.Execute(null);
+            });
+
+            Assert.True(await Eventually.True(() => lobby.ItemsSourceSummary?.Count == 1));
+            Assert.Equal("nba-free-night", lobby.ItemsSourceSummary.Single().Pool.PoolKey);
+            Assert.Equal("Filter (1)", lobby.FilterButtonText);
+        }
+    }
+}
