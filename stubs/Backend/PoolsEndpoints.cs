@@ -128,6 +128,49 @@ namespace ALVITIA.Backend
             return pool;
         }
 
+        /// <summary>
+        /// Adds a free bracket pool (pick set type 4): the first round's matches (top team, bottom
+        /// team), the winners of each two neighbouring matches meeting in the next round, up to the
+        /// championship. A team's outcome id is its first-round one in every round.
+        /// </summary>
+        public PoolsPool AddBracketPool(string key, string name, IList<(string Top, string Bottom)> firstRound, long firstPickItemId)
+        {
+            var pool = AddPool(key, name, 0m, true, 1, new (string, string)[0], firstPickItemId);
+            pool.Details["pickSetTypeId"] = 4;
+            var id = firstPickItemId;
+            JObject Item(int round, params JObject[] outcomes) => new JObject
+            {
+                ["pickItemId"] = id++, ["roundNumber"] = round, ["matchStatus"] = "Upcoming", ["matchStatusText"] = "Upcoming",
+                ["matchStartTime"] = DateTime.UtcNow.AddDays(round), ["lockTime"] = DateTime.UtcNow.AddDays(1), ["matchOutcomePickItemOutcomes"] = new JArray(outcomes),
+            };
+            JObject Team(string team, bool top, long seed) => new JObject
+            {
+                ["pickItemOutcomeId"] = id * 10 + (top ? 1 : 2), ["teamId"] = id * 10 + (top ? 1 : 2), ["teamName"] = team, ["teamMarket"] = team,
+                ["teamCode"] = team.ToUpperInvariant(), ["seed"] = seed, ["isTopBracketItem"] = top,
+            };
+            var items = new JArray();
+            var rounds = new JObject();
+            var current = firstRound.Select((match, i) => Item(1, Team(match.Top, true, 2 * i + 1), Team(match.Bottom, false, 2 * i + 2))).ToList();
+            for (var round = 1; current.Count > 0; round++)
+            {
+                rounds[round.ToString()] = new JObject { ["name"] = current.Count == 1 ? "Championship" : "Round " + round, ["points"] = round };
+                current.ForEach(items.Add);
+                var next = new List<JObject>();
+                for (var i = 0; i + 1 < current.Count; i += 2)
+                {
+                    next.Add(Item(round + 1));
+                    current[i]["childPickItemId"] = current[i + 1]["childPickItemId"] = next[^1]["pickItemId"];
+                }
+                current = next;
+            }
+            pool.PickSet["pickSetTypeId"] = 4;
+            pool.PickSet["matchBracketPickItems"] = items;
+            pool.PickSet["bracketRoundInfo"] = rounds;
+            pool.PickSet["bracketCurrentRound"] = 1;
+            pool.PickSet["maxTotalPicks"] = items.Count;
+            return pool;
+        }
+
         [Routes]
         private void PoolsRoutes()
         {
@@ -384,6 +427,10 @@ namespace ALVITIA.Backend
             var outcomesByItem = pool.PickSet["matchOutcomePickItems"].ToDictionary(
                 item => (long)item["pickItemId"],
                 item => item["matchOutcomePickItemOutcomes"].Select(o => (long)o["pickItemOutcomeId"]).ToList());
+            // A bracket's item in any round is picked with a team's first-round outcome id.
+            var bracketTeams = (pool.PickSet["matchBracketPickItems"] ?? new JArray()).SelectMany(item => item["matchOutcomePickItemOutcomes"]).Select(o => (long)o["pickItemOutcomeId"]).ToList();
+            foreach (var item in pool.PickSet["matchBracketPickItems"] ?? new JArray())
+                outcomesByItem[(long)item["pickItemId"]] = bracketTeams;
             var picks = new Dictionary<long, List<long>>();
             foreach (var pick in (picksToken as JArray ?? new JArray()).OfType<JObject>())
             {

@@ -357,7 +357,7 @@ namespace ALVITIA.Pools.ViewModels
             foreach (var bracket in BracketOutcomePicks.Where(b => b.IsPickable))
             {
                 open++;
-                if (bracket.GetSelectedOutcomeIds(_bracketFullViewModel.TeamPickOutcomeIdLookup).Count > 0)
+                if (bracket.IsPicked)
                 {
                     picked++;
                 }
@@ -366,7 +366,7 @@ namespace ALVITIA.Pools.ViewModels
             foreach (var bracket in GenericBracketOutcomePicks.Where(b => b.IsPickable))
             {
                 open++;
-                if (bracket.GetSelectedOutcomeIds(_genericBracketFullViewModel.TeamPickOutcomeIdLookup).Count > 0)
+                if (bracket.IsPicked)
                 {
                     picked++;
                 }
