@@ -7,9 +7,7 @@ using ALVITIA.Inf.Native.NetworkMonitor;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 

@@ -6,7 +6,6 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
