@@ -15,5 +15,15 @@ namespace ALVITIA.Native.Android
         {
             public static int transparentColor = 0;
         }
+
+        public partial class Drawable
+        {
+            public static int CustomCursor = 0;
+        }
+
+        public partial class Id
+        {
+            public static int toolbar = 0;
+        }
     }
 }

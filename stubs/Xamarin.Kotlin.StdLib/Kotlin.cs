@@ -39,6 +39,12 @@ namespace Kotlin.Jvm.Functions
 	{
 		Java.Lang.Object Invoke (Java.Lang.Object p0);
 	}
+
+	[Register ("kotlin/jvm/functions/Function2", DoNotGenerateAcw = true)]
+	public partial interface IFunction2 : IJavaObject
+	{
+		Java.Lang.Object Invoke (Java.Lang.Object p0, Java.Lang.Object p1);
+	}
 }
 
 namespace Kotlin.Jvm.Internal

@@ -11,5 +11,6 @@ namespace ALVITIA.Casino.Misc
         ReloadCasinoLobbyContent,
         ReloadNativeCasinoLobby,
         ODRResourceDownloadProgress,
+        BalanceRestrictionTopupCompleted,
     }
 }

@@ -6,7 +6,7 @@ using ALVITIA.Casino.Coordinators;
 using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.DataStores.AppDataStore;
 using ALVITIA.Casino.Models;
-using ALVITIA.Casino.Models.Games.MiriLorJackpot;
+using static ALVITIA.Casino.Models.Games.MiriLorJackpot;
 using ALVITIA.Casino.Utilities;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Ident.Native.Authentication;

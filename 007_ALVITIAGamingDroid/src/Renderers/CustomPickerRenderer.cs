@@ -8,7 +8,6 @@ using ALVITIA.Gaming.Views;
 using Android.Widget;
 using Android.Webkit;
 using ALVITIA.Native.Views;
-using static ALVITIA.Native.Views.CloseFullScreenView;
 using ALVITIA.Inf.Native.Experiment;
 using ALVITIA.Inf.Native.Networking;
 using static Xamarin.Forms.PancakeView.PancakeView;

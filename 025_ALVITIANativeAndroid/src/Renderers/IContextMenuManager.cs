@@ -8,7 +8,7 @@ namespace ALVITIA.Native.Android.Renderers
     /// </summary>
     public interface IContextMenuManager
     {
-        void UpdateContextMenuItems(IEnumerable<Views.IContextItem> contextMenuItems);
+        void UpdateContextMenuItems(IEnumerable<global::ALVITIA.Native.Views.IContextItem> contextMenuItems);
 
         void AddContextMenuProvider(IContextMenuProvider contextMenuProvider);
 

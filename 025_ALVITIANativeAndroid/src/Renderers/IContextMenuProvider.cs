@@ -5,6 +5,6 @@ namespace ALVITIA.Native.Android.Renderers
     /// </summary>
     public interface IContextMenuProvider
     {
-        void SelectedContextMenu(Views.IContextItem contextMenuItem);
+        void SelectedContextMenu(global::ALVITIA.Native.Views.IContextItem contextMenuItem);
     }
 }

@@ -34,4 +34,11 @@ namespace Com.Mirilor.Casino.Views {
 		public CasinoLobbyView (Context context, global::Com.Mirilor.Xit.Gaming.Casino.Model.GamesModel recentlyPlayedModel) : base (context) { }
 		public void UpdateRecentlyPlayedGames () => throw new JniUnavailableException ("CasinoLobbyView.updateRecentlyPlayedGames");
 	}
+
+	[Register ("com/mirilor/casino/views/PPWView", DoNotGenerateAcw=true)]
+	public partial class PPWView : global::Android.Views.ViewGroup {
+		public PPWView (Context context, global::Kotlin.Jvm.Functions.IFunction2 onSizeChanged) : base (context) { }
+		public void SyncVisibility (bool isVisible) => throw new JniUnavailableException ("PPWView.syncVisibility");
+		public void TrackSizeChangedEvent (bool isNative, string eventId, bool isVisible) => throw new JniUnavailableException ("PPWView.trackSizeChangedEvent");
+	}
 }

@@ -76,6 +76,33 @@ namespace Com.Mirilor.Xit.Gaming.Casino.Model {
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected PCJPOptStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register ("Unknown")]
+		public static global::Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus Unknown {
+			get {
+				const string __id = "Unknown.Lcom/mirilor/xit/gaming/casino/model/PCJPOptStatus;";
+				var __rm = _members.StaticFields.GetObjectValue (__id);
+				return global::Java.Lang.Object.GetObject<global::Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			}
+		}
+
+		[Register ("OptedIn")]
+		public static global::Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus OptedIn {
+			get {
+				const string __id = "OptedIn.Lcom/mirilor/xit/gaming/casino/model/PCJPOptStatus;";
+				var __rm = _members.StaticFields.GetObjectValue (__id);
+				return global::Java.Lang.Object.GetObject<global::Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			}
+		}
+
+		[Register ("NotOptedIn")]
+		public static global::Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus NotOptedIn {
+			get {
+				const string __id = "NotOptedIn.Lcom/mirilor/xit/gaming/casino/model/PCJPOptStatus;";
+				var __rm = _members.StaticFields.GetObjectValue (__id);
+				return global::Java.Lang.Object.GetObject<global::Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			}
+		}
 	}
 
 	[Register ("com/mirilor/xit/gaming/casino/model/RestrictedFreeCredits", DoNotGenerateAcw=true)]

@@ -12,6 +12,7 @@ namespace Android.Text
 		Null = 0,
 		ClassText = 1,
 		ClassNumber = 2,
+		TextFlagNoSuggestions = 524288,
 	}
 
 	public partial class AfterTextChangedEventArgs : EventArgs

@@ -19,6 +19,8 @@ namespace ALVITIA.Casino.Models.Games
             Unknown = 0,
             OptedIn = 1,
             NotOptedIn = 2,
+            Null = Unknown,
+            OptedOut = NotOptedIn,
         }
 
         public string Id { get; set; }

@@ -7,13 +7,15 @@ using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using ALVITIA.Native.Android.Resource;
+using Resource = ALVITIA.Native.Android.Resource;
 using ALVITIA.Native.Arena;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using Color = Xamarin.Forms.Color;
+using View = Android.Views.View;
 
 namespace ALVITIA.Native.Droid.Renderers
 {

@@ -1,0 +1,28 @@
+// Stand-in for Mono.Android's Java.Util.HashSet: the set is held on the managed side (made from a
+// collection, with its count and a membership test), as there is no Java heap here.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Java.Util
+{
+	public partial class HashSet : Java.Lang.Object, IEnumerable
+	{
+		readonly System.Collections.Generic.HashSet<object> items = new System.Collections.Generic.HashSet<object> ();
+
+		public HashSet () { }
+
+		public HashSet (ICollection c)
+		{
+			foreach (var item in c)
+				items.Add (item);
+		}
+
+		public virtual int Size () => items.Count;
+
+		public virtual bool Contains (Java.Lang.Object o) => items.Contains (o);
+
+		public bool Contains (object o) => items.Contains (o);
+
+		public IEnumerator GetEnumerator () => items.GetEnumerator ();
+	}
+}
