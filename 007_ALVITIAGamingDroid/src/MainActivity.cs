@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using ALVITIA.Gaming.Droid.Logger;
 using ALVITIA.Gaming.Droid.Networking;
 using ALVITIA.Gaming.Droid.Xit;
@@ -10,13 +12,16 @@ using ALVITIA.Inf.Native.Logger;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native.Android;
+using ALVITIA.Native.Android.Renderers;
 using ALVITIA.Native.Api.Enterprise;
 using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Views;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.WebViewIntegration;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Android.Views;
 using Dorvitro.Hosting;
 using Dorvitro.Hosting.Android;
 using FendeFen.EventTracker.DependencyServices;
@@ -30,9 +35,12 @@ namespace ALVITIA.Gaming.Droid
     /// </summary>
     [Activity(Label = "ALVITIA", MainLauncher = true, LaunchMode = LaunchMode.SingleTop,
         ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize)]
-    public class MainActivity : ReusableFormsAppCompatActivity
+    public class MainActivity : ReusableFormsAppCompatActivity, IContextMenuManager
     {
         public static MainActivity Instance { get; private set; }
+
+        private IList<IContextItem> _contextMenuItems = new List<IContextItem>();
+        private readonly List<IContextMenuProvider> _contextMenuProviders = new List<IContextMenuProvider>();
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -43,6 +51,41 @@ namespace ALVITIA.Gaming.Droid
             ALVITIA.Native.ImageLoading.ImageService.Instance = new ALVITIA.Native.Android.Glide.GlideImageService(this);
             ALVITIA.Native.Android.Glide.FFImageLoadingCleanup.Run();
             LoadApplication();
+        }
+
+        /// <summary>
+        /// The items of the context button tapped last; the menu lists them in order, each with its
+        /// index as its id.
+        /// </summary>
+        public void UpdateContextMenuItems(IEnumerable<IContextItem> contextMenuItems) =>
+            _contextMenuItems = contextMenuItems?.ToList() ?? new List<IContextItem>();
+
+        /// <summary>
+        /// The provider added last is the button that pushed the current items, so it gets the pick.
+        /// </summary>
+        public void AddContextMenuProvider(IContextMenuProvider contextMenuProvider)
+        {
+            _contextMenuProviders.Remove(contextMenuProvider);
+            _contextMenuProviders.Add(contextMenuProvider);
+        }
+
+        public void RemoveContextMenuProvider(IContextMenuProvider contextMenuProvider) => _contextMenuProviders.Remove(contextMenuProvider);
+
+        public override void OnCreateContextMenu(IContextMenu menu, View v, IContextMenuContextMenuInfo menuInfo)
+        {
+            base.OnCreateContextMenu(menu, v, menuInfo);
+            for (var i = 0; i < _contextMenuItems.Count; i++)
+                menu.Add(0, i, i, _contextMenuItems[i].Title);
+        }
+
+        public override bool OnContextItemSelected(IMenuItem item)
+        {
+            var provider = _contextMenuProviders.LastOrDefault();
+            if (provider == null || item.ItemId < 0 || item.ItemId >= _contextMenuItems.Count)
+                return base.OnContextItemSelected(item);
+
+            provider.SelectedContextMenu(_contextMenuItems[item.ItemId]);
+            return true;
         }
 
         protected override Xamarin.Forms.Application CreateApplication() => new App(RegisterPlatformServices);
@@ -97,6 +140,9 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IPPWRefreshEventProvider>(() => new ALVITIA.Casino.Android.Xit.XitPPWRefreshEventProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IRolloverBonusNavigationProvider>(() =>
                 new ALVITIA.Casino.Android.Xit.XitRolloverBonusNavigationProvider(locator.Get<IGamingNavigationContext>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>(() => new ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IJackpotActionsProvider>(() => new ALVITIA.Casino.Android.Xit.XitJackpotActionsProvider(
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<ALVITIA.Casino.DataStores.JackpotDataStore.IJackpotDataStore>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IUserProvider>(() => new ALVITIA.Casino.Android.Xit.XitUserProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.IAuthenticationProvider>(() =>
                 new XitAuthenticationProvider(locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));

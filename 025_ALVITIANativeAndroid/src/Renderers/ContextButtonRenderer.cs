@@ -6,6 +6,8 @@ using ALVITIA.Native.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ContextButton), typeof(ALVITIA.Native.Android.Renderers.ContextButtonRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     /// <summary>

@@ -54,6 +54,7 @@ namespace Android.App
 {
 	public partial class Activity
 	{
-		public virtual void RegisterForContextMenu (Android.Views.View view) => throw new JniUnavailableException ("Activity.RegisterForContextMenu");
+		// Registering only marks the view as one whose long press opens this activity's menu.
+		public virtual void RegisterForContextMenu (Android.Views.View view) { }
 	}
 }
