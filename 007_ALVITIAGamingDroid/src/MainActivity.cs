@@ -146,6 +146,8 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IUserProvider>(() => new ALVITIA.Casino.Android.Xit.XitUserProvider());
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.IAuthenticationProvider>(() =>
                 new XitAuthenticationProvider(locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IPromotionsProvider>(() =>
+                new XitPromotionsProvider(locator.Get<ALVITIA.Gaming.Repositories.IPromotionsStateRepository>(), locator.Get<INavigationContext>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICampaignProvider>(() => new XitCampaignProvider(locator.Get<IBrazeService>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IEnterpriseJwtProvider>(() => new XitEnterpriseJwtProvider(locator.Get<IEnterpriseJWTProvider>()));
             locator.RegisterSingle<Com.Mirilor.Longshot.ILongshotClientCallbacks>(() => new LongshotCallbacks(locator.Get<IEnterpriseJWTProvider>()));

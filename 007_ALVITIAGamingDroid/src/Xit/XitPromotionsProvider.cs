@@ -86,7 +86,7 @@ namespace ALVITIA.Gaming.Droid.Xit
             try
             {
                 Promotions = new UserPromotionsDetailsResponse(
-                    userPromotions: userPromotions.Select(
+                    userPromotionDetails: userPromotions.Select(
                         userPromotion =>
                         {
                             PromotionV2 promotion = 

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Java.Util.HashSet: the set is held on the managed side (made from a
-// collection, with its count and a membership test), as there is no Java heap here.
+// collection and read back in turn), as there is no Java heap here.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -16,12 +16,6 @@ namespace Java.Util
 			foreach (var item in c)
 				items.Add (item);
 		}
-
-		public virtual int Size () => items.Count;
-
-		public virtual bool Contains (Java.Lang.Object o) => items.Contains (o);
-
-		public bool Contains (object o) => items.Contains (o);
 
 		public IEnumerator GetEnumerator () => items.GetEnumerator ();
 	}
