@@ -148,6 +148,11 @@ namespace ALVITIA.Gaming.Droid
                 new XitAuthenticationProvider(locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IPromotionsProvider>(() =>
                 new XitPromotionsProvider(locator.Get<ALVITIA.Gaming.Repositories.IPromotionsStateRepository>(), locator.Get<INavigationContext>()));
+            locator.RegisterSingle<ALVITIA.Gaming.Xit.IXitAppContextProvider, ALVITIA.Gaming.Xit.XitAppContextProvider>();
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Pubsub.IXamarinPusherClient>(() =>
+                new XitPusherClient(locator.Get<IGamingPusherClient>(), locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Pubsub.IXamarinPusherClient>(() =>
+                new XitCasinoPusherClient(locator.Get<IGamingPusherClient>(), locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICampaignProvider>(() => new XitCampaignProvider(locator.Get<IBrazeService>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IEnterpriseJwtProvider>(() => new XitEnterpriseJwtProvider(locator.Get<IEnterpriseJWTProvider>()));
             locator.RegisterSingle<Com.Mirilor.Longshot.ILongshotClientCallbacks>(() => new LongshotCallbacks(locator.Get<IEnterpriseJWTProvider>()));
