@@ -1,7 +1,7 @@
 using System;
 using Android.OS;
 using Com.Mirilor.Xit.Gaming.Sportsbook.Init;
-using ALVITIA.Gaming.ProductConfig.Sportsbook;
+using ALVITIA.Gaming.ProductConfig.ProductConfigurations.Models;
 using ALVITIA.Gaming.Xit;
 using Java.Lang;
 
