@@ -155,6 +155,7 @@ namespace ALVITIA.Gaming.Droid
                 new XitCasinoPusherClient(locator.Get<IGamingPusherClient>(), locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IProgressiveParlayConfigProvider>(() =>
                 new XitProgressiveParlayConfigProvider(locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IXamarinWebSocketProvider>(() => new XitWebSocketClient(locator.Get<IRealTimeUpdatesRegistrar>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICampaignProvider>(() => new XitCampaignProvider(locator.Get<IBrazeService>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IEnterpriseJwtProvider>(() => new XitEnterpriseJwtProvider(locator.Get<IEnterpriseJWTProvider>()));
             locator.RegisterSingle<Com.Mirilor.Longshot.ILongshotClientCallbacks>(() => new LongshotCallbacks(locator.Get<IEnterpriseJWTProvider>()));

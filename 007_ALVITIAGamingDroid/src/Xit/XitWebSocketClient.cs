@@ -33,12 +33,13 @@ namespace ALVITIA.Gaming.Droid.Xit
                 "prepacks" => RealTimeUpdatesEntityType.Prepack,
                 _ => RealTimeUpdatesEntityType.Selection
             }, 
-                updatedChannelKey: channelConfiguration.ChannelKey,
+                channelKey: channelConfiguration.ChannelKey,
                 queryString: channelConfiguration.QueryString,
                 includeMarkets: channelConfiguration.IncludeMarkets,
+                channelPath: null,
                 initialData: channelConfiguration.InitialData,
                 leagueId: channelConfiguration.LeagueId,
-                onChannelDataReceived: (data) =>
+                customDataHandler: (data) =>
                 {
                     action?.Invoke(data);
                 });

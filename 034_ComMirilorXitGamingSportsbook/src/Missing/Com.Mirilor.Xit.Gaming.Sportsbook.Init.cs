@@ -39,5 +39,10 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Init {
 		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected XitChannelConfiguration (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public string ChannelKey => throw new JniUnavailableException ("XitChannelConfiguration.getChannelKey");
+		public string QueryString => throw new JniUnavailableException ("XitChannelConfiguration.getQueryString");
+		public string IncludeMarkets => throw new JniUnavailableException ("XitChannelConfiguration.getIncludeMarkets");
+		public bool InitialData => throw new JniUnavailableException ("XitChannelConfiguration.getInitialData");
+		public string LeagueId => throw new JniUnavailableException ("XitChannelConfiguration.getLeagueId");
 	}
 }
