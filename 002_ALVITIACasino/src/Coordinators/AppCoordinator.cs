@@ -11,6 +11,7 @@ using ALVITIA.Casino.DataStores.PpwDataStore;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.Services;
 using ALVITIA.Casino.Services.Pusher;
+using ALVITIA.Casino.Utilities;
 using ALVITIA.Inf.Native.ServiceLocator;
 
 namespace ALVITIA.Casino.Coordinators
@@ -59,6 +60,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IPpwCoordinator, PpwCoordinator>();
             locator.RegisterSingle<IGameLaunchPrepService, GameLaunchPrepService>();
             locator.RegisterSingle<IUserWalletService, UserWalletService>();
+            locator.RegisterSingle<GameWebViewFactory>();
 
             locator.RegisterSingle<IGameCoordinator, GameCoordinator>();
             locator.RegisterSingle<ILobbyCoordinator, LobbyCoordinator>();

@@ -5,9 +5,10 @@ namespace ALVITIA.Casino.Coordinators
     using ALVITIA.Casino.Models.Games;
     using ALVITIA.Casino.Services;
     using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
-    using ALVITIA.Casino.ViewModels;
+    using ALVITIA.Casino.Utilities;
     using ALVITIA.Casino.ViewModels.EventArgs;
-    using ALVITIA.Casino.Views;
+    using ALVITIA.Casino.ViewModels.GameWebViewPage;
+    using ALVITIA.Casino.Views.GameWebViewPage;
     using ALVITIA.Native.Utilities.Features;
     using System;
     using System.Collections.Generic;
@@ -15,8 +16,9 @@ namespace ALVITIA.Casino.Coordinators
 
     /// <summary>
     /// Launches cash, free credit and demo games: the launch prep service gets the playable game
-    /// (location and permission gate, launch URL), and the game is shown in a modal web page until
-    /// the player closes it or the session is suspended.
+    /// (location and permission gate, launch URL), and the game is shown in a modal game web view
+    /// page until the player closes it or the session is suspended; its deposit taps go to the
+    /// wallet service's deposit flow.
     /// </summary>
     public class GameCoordinator : IGameCoordinator
     {
@@ -28,8 +30,11 @@ namespace ALVITIA.Casino.Coordinators
         private readonly IEventTrackingService _eventTrackingService;
         private readonly ISessionService _sessionService;
         private readonly ICasinoConfiguration _casinoConfiguration;
+        private readonly IUserWalletService _userWalletService;
+        private readonly GameWebViewFactory _gameWebViewFactory;
 
-        private GameWebViewModel _gameWebViewModel;
+        private GameWebViewPage _gameWebViewPage;
+        private GameWebViewPageViewModel _gameWebViewPageViewModel;
         private string _launchContext;
         private bool _isSuspended;
 
@@ -44,7 +49,9 @@ namespace ALVITIA.Casino.Coordinators
             INavigationService navigationService,
             IEventTrackingService eventTrackingService,
             ISessionService sessionService,
-            ICasinoConfiguration casinoConfiguration)
+            ICasinoConfiguration casinoConfiguration,
+            IUserWalletService userWalletService,
+            GameWebViewFactory gameWebViewFactory)
         {
             _gameLaunchPrepService = gameLaunchPrepService ?? throw new ArgumentNullException(nameof(gameLaunchPrepService));
             _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
@@ -52,6 +59,8 @@ namespace ALVITIA.Casino.Coordinators
             _eventTrackingService = eventTrackingService ?? throw new ArgumentNullException(nameof(eventTrackingService));
             _sessionService = sessionService ?? throw new ArgumentNullException(nameof(sessionService));
             _casinoConfiguration = casinoConfiguration ?? throw new ArgumentNullException(nameof(casinoConfiguration));
+            _userWalletService = userWalletService ?? throw new ArgumentNullException(nameof(userWalletService));
+            _gameWebViewFactory = gameWebViewFactory ?? throw new ArgumentNullException(nameof(gameWebViewFactory));
 
             _gameLaunchPrepService.GameLaunchFailed += OnGameLaunchFailed;
         }
@@ -68,12 +77,12 @@ namespace ALVITIA.Casino.Coordinators
         /// </summary>
         public void ResumeSession()
         {
-            if (!_isSuspended || _gameWebViewModel == null)
+            if (!_isSuspended || _gameWebViewPage == null)
                 return;
 
             _isSuspended = false;
             IsGameWebViewVisible = true;
-            _ = _navigationService.PresentModalPageAsync(new WebPage { BindingContext = _gameWebViewModel });
+            _ = _navigationService.PresentModalPageAsync(_gameWebViewPage);
         }
 
         public void SuspendSession()
@@ -133,7 +142,7 @@ namespace ALVITIA.Casino.Coordinators
                     return false;
                 }
 
-                await ShowGameAsync(playableGame, context);
+                await ShowGameAsync(playableGame, launchType, context);
                 return true;
             }
             catch (Exception ex)
@@ -147,13 +156,20 @@ namespace ALVITIA.Casino.Coordinators
             }
         }
 
-        private async Task ShowGameAsync(Game game, string context)
+        private async Task ShowGameAsync(Game game, GameLaunchType launchType, string context)
         {
             SelectedGame = game;
-            _gameWebViewModel = new GameWebViewModel(game);
-            _gameWebViewModel.CloseButtonTapped += OnCloseButtonTapped;
+            _gameWebViewPageViewModel = new GameWebViewPageViewModel(game, launchType,
+                _casinoConfiguration.DoLaunchODRGames && FeatureManager.IsCasinoDebugEnabled(), _casinoConfiguration.OdrLoadingScreenRegulation);
+            _gameWebViewPageViewModel.CloseButtonTapped += OnCloseButtonTapped;
+            _gameWebViewPageViewModel.DepositButtonTapped += OnDepositButtonTapped;
 
-            await _navigationService.PresentModalPageAsync(new WebPage { BindingContext = _gameWebViewModel });
+            var gameWebView = _gameWebViewFactory.CreateInstance(_casinoConfiguration.DeeplinkScheme, OnGameReturnedBackToLobby);
+            gameWebView.Source = game.Uri;
+            _gameWebViewPage = new GameWebViewPage("CloseIcon") { BindingContext = _gameWebViewPageViewModel };
+            _gameWebViewPage.SetWebViewContent(gameWebView);
+
+            await _navigationService.PresentModalPageAsync(_gameWebViewPage);
             IsGameWebViewVisible = true;
 
             _eventTrackingService.TrackCasinoGameLaunchSuccess(context, false, LobbyLayout);
@@ -165,11 +181,20 @@ namespace ALVITIA.Casino.Coordinators
             await DismissGameAsync();
         }
 
+        private async void OnGameReturnedBackToLobby(object sender, System.EventArgs e) => await DismissGameAsync();
+
+        private async void OnDepositButtonTapped(object sender, GameSelectedEventArgs e) =>
+            await _userWalletService.OnDepositButtonTapped(sender, e, _launchContext, _eventTrackingService);
+
         private async Task DismissGameAsync()
         {
-            if (_gameWebViewModel != null)
-                _gameWebViewModel.CloseButtonTapped -= OnCloseButtonTapped;
-            _gameWebViewModel = null;
+            if (_gameWebViewPageViewModel != null)
+            {
+                _gameWebViewPageViewModel.CloseButtonTapped -= OnCloseButtonTapped;
+                _gameWebViewPageViewModel.DepositButtonTapped -= OnDepositButtonTapped;
+            }
+            _gameWebViewPageViewModel = null;
+            _gameWebViewPage = null;
             _isSuspended = false;
 
             if (IsGameWebViewVisible)

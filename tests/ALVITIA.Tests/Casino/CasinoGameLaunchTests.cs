@@ -11,6 +11,9 @@ using ALVITIA.Casino.ViewModels.Lobby;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Ident.Location.Models;
 using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Native.Api.Dashes;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Models;
 using Xamarin.Forms;
 using Xunit;
 
@@ -19,7 +22,8 @@ namespace ALVITIA.Tests.Casino
     /// <summary>
     /// The lobby's play and demo buttons as the casino module serves them: a demo game and a game
     /// with free credits on it get launch URLs of their kind, and a player outside the allowed
-    /// location gets no game and the module reports why, once.
+    /// location gets no game and the module reports why, once. The deposit button of a game
+    /// launched for cash takes a player who may deposit into the app's deposit flow.
     /// </summary>
     [Collection("Blackjack")]
     public class CasinoGameLaunchTests : IDisposable
@@ -34,11 +38,9 @@ namespace ALVITIA.Tests.Casino
 
         private async Task<string> LaunchedMode()
         {
-            for (var i = 0; i < 250 && !(_pages.LastOrDefault()?.BindingContext is GameWebViewModel); i++)
-                await Task.Delay(20);
-            var source = ((GameWebViewModel)_pages.Last().BindingContext).Source;
-            ((GameWebViewModel)_pages.Last().BindingContext).CloseCommand.Execute(null);
-            return _backend.CasinoLaunchTokens[source.Split("token=")[1].Split('&')[0]].Mode;
+            var (game, token) = await CasinoStartTests.ShownGame(_pages);
+            game.OnBackButtonPressed();
+            return _backend.CasinoLaunchTokens[token].Mode;
         }
 
         [Fact]
@@ -75,6 +77,37 @@ namespace ALVITIA.Tests.Casino
             Assert.Empty(_pages);
             Assert.Equal("Location is restricted", Assert.Single(failures).Context);
             Assert.Empty(_backend.CasinoLaunchTokens);
+        }
+
+        [Fact]
+        public async Task TheDepositButtonOfALaunchedGameOpensTheAppsDepositForAPlayerWhoMayDeposit()
+        {
+            var deposit = DispatchProxy.Create<ISecureDepositHelper, Depositor>();
+            var lobby = await OpenLobby(CasinoStartTests.Start(_backend, _pages, host =>
+            {
+                host.RegisterSingle(deposit);
+                host.RegisterSingle(DispatchProxy.Create<IUserProfileModule, Depositor>());
+            }));
+
+            lobby.PlayCommand.Execute(lobby.Games.Single(g => g.Name == "Fruit Party"));
+            var (game, token) = await CasinoStartTests.ShownGame(_pages);
+            game.CashAndDemoToolbarViewModel.DepositButtonViewModel.DepositCommand.Execute(null);
+            for (var i = 0; i < 250 && ((Depositor)(object)deposit).Deposits == 0; i++)
+                await Task.Delay(20);
+
+            Assert.Equal("real", _backend.CasinoLaunchTokens[token].Mode);
+            Assert.Equal(1, ((Depositor)(object)deposit).Deposits);
+        }
+
+        /// <summary>The host's profile of a signed-in player who may deposit, and its deposit flow, which counts the deposits opened.</summary>
+        public class Depositor : CasinoStartTests.HostService
+        {
+            public int Deposits;
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+                targetMethod.Name == "GoToDeposit" ? Task.FromResult(++Deposits > 0)
+                : targetMethod.Name == "UpdateAndGetUserInfoAsync" ? Task.FromResult(new UserProfileModel(new UserInfoResponse { CanDeposit = true }, UserProfileStatus.LoggedInSuccess))
+                : base.Invoke(targetMethod, args);
         }
 
         /// <summary>The host's settings and location module for a player whose location check fails.</summary>

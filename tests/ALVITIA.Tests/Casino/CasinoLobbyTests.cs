@@ -58,7 +58,8 @@ namespace ALVITIA.Tests.Casino
             var locator = new DependencyLocator();
             locator.RegisterSingle<IEventTrackingService>(tracking);
             NativeApp.InitializeInstance(locator, () => null);
-            var games = new GameCoordinator(Unused<IGameLaunchPrepService>(), _store, Unused<INavigationService>(), tracking, new SessionService(_configuration), _configuration);
+            var games = new GameCoordinator(Unused<IGameLaunchPrepService>(), _store, Unused<INavigationService>(), tracking, new SessionService(_configuration), _configuration,
+                Unused<IUserWalletService>(), new ALVITIA.Casino.Utilities.GameWebViewFactory(null));
             var lobby = new LobbyCoordinator(_store, games, _configuration, tracking, _pusher, Unused<INavigationService>());
 
             var view = await lobby.GetLobbyContentViewAsync();
@@ -136,6 +137,8 @@ namespace ALVITIA.Tests.Casino
                     case "get_PlaySpanClientKey": return "client-key";
                     case "get_CasinoUserPusherChannel": return "casino-user";
                     case "get_LobbyMenuId": return new LobbyMenuId(null, null, null);
+                    case "get_DeeplinkScheme": return "casino://";
+                    case "get_OdrLoadingScreenRegulation": return null;
                     case "get_DoLaunchODRGames":
                     case "get_DoNativeGamesFiltering": return false;
                     case "ShouldContinueExecutionAsync": return Task.FromResult(true);

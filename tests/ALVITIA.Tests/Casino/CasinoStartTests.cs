@@ -12,6 +12,8 @@ using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.ViewModels.Lobby.RecentlyPlayed;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Casino.ViewModels;
+using ALVITIA.Casino.ViewModels.GameWebViewPage;
+using ALVITIA.Casino.Views.GameWebViewPage;
 using ALVITIA.Casino.ViewModels.Lobby;
 using ALVITIA.Casino.Views;
 using ALVITIA.Inf.Native.Interfaces;
@@ -52,6 +54,10 @@ namespace ALVITIA.Tests.Casino
         internal static IDependencyLocator Start(BackendServer backend, List<Page> pages, Action<IDependencyLocator> configure = null)
         {
             StubPlatform.Init();
+            // The host app holds the app's and the casino's colours and label styles (as its resources merge them), which the casino's pages take.
+            Application.Current = new Application();
+            foreach (var resources in new ResourceDictionary[] { new ALVITIA.Casino.Resources.Styles.Colors(), new ALVITIA.Native.Arena.ArenaColors(), new ALVITIA.Native.Arena.LabelStyles() })
+                Application.Current.Resources.MergedDictionaries.Add(resources);
             var locator = new DependencyLocator(false, true, NullLogger.Instance) { AllowOverridingRegistrations = true };
             NativeApp.InitializeInstance(locator, () => null);
             var engine = DispatchProxy.Create<IGamingNetworkEngine, HostEngine>();
@@ -99,10 +105,10 @@ namespace ALVITIA.Tests.Casino
             var games = locator.Get<IGameCoordinator>();
 
             await games.LaunchCashGameAsync(game, "Lobby");
-            var webGame = (GameWebViewModel)Assert.Single(_modals).BindingContext;
-            var token = webGame.Source.Split("token=")[1].Split('&')[0];
+            Assert.Single(_modals);
+            var (webGame, token) = await ShownGame(_modals);
             var visible = games.IsGameWebViewVisible;
-            webGame.CloseCommand.Execute(null);
+            webGame.OnBackButtonPressed();
 
             Assert.True(visible);
             Assert.Equal((game.Guid, "real"), _backend.CasinoLaunchTokens[token]);
@@ -148,26 +154,22 @@ namespace ALVITIA.Tests.Casino
             var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
             var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
 
-            // The host app holds the casino's colours, which the modal's buttons take.
-            var app = Application.Current;
-            Application.Current = new Application();
-            Application.Current.Resources.MergedDictionaries.Add(new ALVITIA.Casino.Resources.Styles.Colors());
-            try
-            {
-                await locator.Get<ICasinoGameDetailsCoordinator>().PresentGameInformationModalAsync(game, "Lobby");
-                var modal = (GameInformationModalViewModel)Assert.Single(_modals).BindingContext;
-                modal.PlayCommand.Execute(null);
-                for (var i = 0; i < 500 && !(_modals.LastOrDefault()?.BindingContext is GameWebViewModel); i++)
-                    await Task.Delay(20);
-            }
-            finally
-            {
-                Application.Current = app;
-            }
+            await locator.Get<ICasinoGameDetailsCoordinator>().PresentGameInformationModalAsync(game, "Lobby");
+            var modal = (GameInformationModalViewModel)Assert.Single(_modals).BindingContext;
+            modal.PlayCommand.Execute(null);
 
-            var webGame = (GameWebViewModel)Assert.Single(_modals).BindingContext;
-            var token = webGame.Source.Split("token=")[1].Split('&')[0];
+            var (_, token) = await ShownGame(_modals);
+            Assert.Single(_modals);
             Assert.Equal((game.Guid, "real"), _backend.CasinoLaunchTokens[token]);
+        }
+
+        /// <summary>The game page on top of <paramref name="pages"/>, once shown, and the launch token of the URL it plays.</summary>
+        internal static async Task<(GameWebViewPageViewModel Game, string Token)> ShownGame(List<Page> pages)
+        {
+            for (var i = 0; i < 500 && !(pages.LastOrDefault() is GameWebViewPage); i++)
+                await Task.Delay(20);
+            var page = (GameWebViewPage)pages.Last();
+            return ((GameWebViewPageViewModel)page.BindingContext, ((UrlWebViewSource)page.WebView.Source).Url.Split("token=")[1].Split('&')[0]);
         }
 
         /// <summary>The host's casino settings for a signed-in player whose location is verified.</summary>

@@ -47,13 +47,12 @@ namespace ALVITIA.Tests.Casino
             var widget = await locator.Get<ICasinoModule>().GetFreeCreditsRewardViewModelAsync();
             var tile = (LiveUpdatableGameViewModel)widget.ListViewModels.Last();
             tile.PlayCashGameCommand.Execute(null);
-            for (var i = 0; i < 250 && _pages.Count == 0; i++)
-                await Task.Delay(20);
+            var (_, token) = await CasinoStartTests.ShownGame(_pages);
 
             Assert.IsType<ActiveOffersViewCellModel>(widget.ListViewModels.First());
             Assert.Equal("Gold Rush", tile.Game.Name);
-            var source = ((GameWebViewModel)Assert.Single(_pages).BindingContext).Source;
-            Assert.Equal("freecredit", _backend.CasinoLaunchTokens[source.Split("token=")[1].Split('&')[0]].Mode);
+            Assert.Single(_pages);
+            Assert.Equal("freecredit", _backend.CasinoLaunchTokens[token].Mode);
         }
 
         [Fact]

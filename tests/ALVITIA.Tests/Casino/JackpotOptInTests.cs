@@ -38,7 +38,6 @@ namespace ALVITIA.Tests.Casino
         public async Task OptInAndPlayOpensTheJackpotGameAndOptOutTakesThePlayerOut()
         {
             var flags = FeatureSwitchManager.FeatureFlagLookupDict;
-            var app = Application.Current;
             FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "CasinoPlayerContributionJackpots_Enabled", State = 1 } };
             try
             {
@@ -46,32 +45,28 @@ namespace ALVITIA.Tests.Casino
                 _backend.CasinoJackpots[0].PlayerContributionPct = 1m;
                 _backend.CasinoJackpots[0].ContributionValue = 0.1m;
                 var locator = CasinoStartTests.Start(_backend, _pages);
-                // The host app holds the casino's colours, which the modal's buttons take.
-                Application.Current = new Application();
-                Application.Current.Resources.MergedDictionaries.Add(new ALVITIA.Casino.Resources.Styles.Colors());
                 var lobby = (LobbyViewModel)(await locator.Get<ICasinoModule>().GetLobbyContentViewAsync()).BindingContext;
                 var gold = lobby.Games.Single(g => g.Name == "Gold Rush");
                 var details = locator.Get<ICasinoGameDetailsCoordinator>();
 
                 await details.PresentGameInformationModalAsync(gold, "Lobby");
                 (await Top<GameInformationModalViewModel>()).PlayerContributionOptInAndPlayCommand.Execute(null);
-                var game = await Top<GameWebViewModel>();
+                var (game, token) = await CasinoStartTests.ShownGame(_pages);
                 var optedIn = _backend.CasinoJackpotOptIns.Contains(gold.Guid);
-                game.CloseCommand.Execute(null);
+                game.OnBackButtonPressed();
                 await details.PresentGameInformationModalAsync(gold, "Lobby");
                 (await Top<GameInformationModalViewModel>()).PlayerContributionOptOutCommand.Execute(null);
                 for (var i = 0; i < 250 && gold.MiriLorJackpot.UserOptIn != OptIn.NotOptedIn; i++)
                     await Task.Delay(20);
 
                 Assert.True(optedIn);
-                Assert.Equal((gold.Guid, "real"), _backend.CasinoLaunchTokens[game.Source.Split("token=")[1].Split('&')[0]]);
+                Assert.Equal((gold.Guid, "real"), _backend.CasinoLaunchTokens[token]);
                 Assert.Empty(_backend.CasinoJackpotOptIns);
                 Assert.Equal(OptIn.NotOptedIn, gold.MiriLorJackpot.UserOptIn);
             }
             finally
             {
                 FeatureSwitchManager.FeatureFlagLookupDict = flags;
-                Application.Current = app;
             }
         }
     }
