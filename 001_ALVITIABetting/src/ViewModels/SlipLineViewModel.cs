@@ -21,7 +21,7 @@ namespace ALVITIA.Betting.ViewModels
 		private string _participant;
 		private string _outcomeLabelWithoutLine;
 
-		public SlipLineViewModel(string outcomeLabelWithLine, string outcomeLabelWithoutLine, decimal? line, Action updateButton, string participant)
+		public SlipLineViewModel(string outcomeLabelWithLine, string outcomeLabelWithoutLine, decimal? line, Action updateButton, string participant = null)
 		{
 			_updateButton = updateButton;
 			// A null line is stored as 0, so a later line of 0 does not count as a change.

@@ -44,7 +44,7 @@ namespace ALVITIA.Betting.ViewModels
         public BaseSelectedOutcomeModel Outcome => _selectedOutcome;
 
         public decimal TrueOdds { get; protected set; }
-        public string DisplayOdds { get; protected set; }
+        public string DisplayOdds { get; set; }
         public string NormalOdds { get; protected set; }
         public string ChangedOdds { get; protected set; }
         public string UnboostedOdds { get; protected set; }

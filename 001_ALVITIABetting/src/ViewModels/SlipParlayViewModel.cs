@@ -53,7 +53,10 @@ namespace ALVITIA.Betting.ViewModels
         {
             _areOutcomesRelatedChanged = areOutcomesRelatedChanged;
             IsLockedToUpdates = isInActionRequiredCard;
+            IsInActionRequiredCard = isInActionRequiredCard;
         }
+
+        public bool IsInActionRequiredCard { get; }
 
         public virtual string ParlayLabelText
         {

@@ -121,7 +121,7 @@ namespace ALVITIA.Betting.Views
             // after the slide ends.
             await SelectedBar.TranslateTo(0, 0, TabSelectionAnimationDuration, TabSelectionAnimationEasing);
 
-            _xamarinTracker.TrackCustomTapEvent(sender as View);
+            _xamarinTracker.TrackCustomTapEvent(sender as View, null);
         }
 
         private async void TeasersTab_Clicked(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace ALVITIA.Betting.Views
             ParlayTab.FadeTo(DeselectedOpacity, TabSelectionAnimationDuration, TabSelectionAnimationEasing);
             await SelectedBar.TranslateTo(_halfScreenWidth, 0, TabSelectionAnimationDuration, TabSelectionAnimationEasing);
 
-            _xamarinTracker.TrackCustomTapEvent(sender as View);
+            _xamarinTracker.TrackCustomTapEvent(sender as View, null);
         }
 
         private void UpdateParentHeights(bool isChangingFromTeasers = false)

@@ -30,7 +30,8 @@ namespace ALVITIA.Tests.Betting
 
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
-                if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.BetPlacementApi))
+                if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.BetPlacementApi)
+                    || targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.EnterpriseSafeHarborApi))
                     return Engine.Api;
                 var type = targetMethod.ReturnType;
                 if (type == typeof(Task))
@@ -54,6 +55,7 @@ namespace ALVITIA.Tests.Betting
 
         private readonly BackendServer _backend = new BackendServer().Start();
         private readonly BettingApp _app;
+        private readonly IGamingNetworkEngine _engine;
         private BetSlipState _slip;
 
         public BetSlipTests()
@@ -65,7 +67,7 @@ namespace ALVITIA.Tests.Betting
             OddsConverter.Init();
             var root = _backend.BaseUri.ToString();
             var engine = new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root));
-            var wager = new WagerApiClient(Proxy<IGamingNetworkEngine>(engine), null);
+            var wager = new WagerApiClient(_engine = Proxy<IGamingNetworkEngine>(engine), null);
             app.FeatureManagerHelper = Proxy<IBettingFeatureManagerHelper>();
             app.UserSettingsModule = new UserSettingsModule(null, storage);
             app.BetslipTrackingHelper = new BetslipTrackingHelper();
@@ -151,7 +153,7 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
-        public async Task ASingleAndAParlayArePlacedAndTheWagerServiceTakesTheirStakes()
+        public async Task ASingleAndAParlayArePlacedAndListedInTheBetHistory()
         {
             var locator = new ALVITIA.Inf.Native.ServiceLocator.DependencyLocator();
             locator.RegisterSingle(Proxy<ALVITIA.Native.Interfaces.IPermissionKPITracker>());
@@ -172,6 +174,8 @@ namespace ALVITIA.Tests.Betting
             for (var waited = 0; _backend.WagerBalance != 85m && waited < 100; waited++)
                 await Task.Delay(50);
             Assert.Equal(85m, _backend.WagerBalance);
+            var open = await new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, _engine, null).GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled);
+            Assert.Equal(new[] { 5m, 10m }, open.Result.Bets.Select(bet => bet.Stake).OrderBy(stake => stake));
         }
     }
 }
