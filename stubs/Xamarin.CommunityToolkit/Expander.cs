@@ -23,7 +23,7 @@ namespace Xamarin.CommunityToolkit.UI.Views
 
     /// <summary>
     /// Lays out Header and Content in a StackLayout (Content before Header for Up and Left).
-    /// A tap on the header flips IsExpanded and raises Tapped; Content is shown only while
+    /// A tap on the header (or on TouchCaptureView when set) flips IsExpanded and raises Tapped; Content is shown only while
     /// expanded, and State follows IsExpanded.
     /// </summary>
     [ContentProperty(nameof(Content))]
@@ -51,7 +51,12 @@ namespace Xamarin.CommunityToolkit.UI.Views
         public static readonly BindableProperty StateProperty =
             BindableProperty.Create(nameof(State), typeof(ExpandState), typeof(Expander), ExpandState.Collapsed, BindingMode.OneWayToSource);
 
+        public static readonly BindableProperty TouchCaptureViewProperty =
+            BindableProperty.Create(nameof(TouchCaptureView), typeof(View), typeof(Expander),
+                propertyChanged: (b, o, n) => ((Expander)b).Arrange());
+
         readonly StackLayout _layout = new StackLayout { Spacing = 0 };
+        View _tapTarget;
         readonly TapGestureRecognizer _headerTap = new TapGestureRecognizer();
 
         public event EventHandler Tapped;
@@ -60,6 +65,13 @@ namespace Xamarin.CommunityToolkit.UI.Views
         {
             _headerTap.Tapped += OnHeaderTapped;
             base.Content = _layout;
+        }
+
+        /// <summary>The view whose taps expand and collapse; the header when none is set.</summary>
+        public View TouchCaptureView
+        {
+            get => (View)GetValue(TouchCaptureViewProperty);
+            set => SetValue(TouchCaptureViewProperty, value);
         }
 
         public View Header
@@ -122,15 +134,14 @@ namespace Xamarin.CommunityToolkit.UI.Views
 
         void Arrange()
         {
-            foreach (var child in _layout.Children)
-                child.GestureRecognizers.Remove(_headerTap);
+            _tapTarget?.GestureRecognizers.Remove(_headerTap);
             _layout.Children.Clear();
             _layout.Orientation = Direction == ExpandDirection.Left || Direction == ExpandDirection.Right
                 ? StackOrientation.Horizontal
                 : StackOrientation.Vertical;
             var contentFirst = Direction == ExpandDirection.Up || Direction == ExpandDirection.Left;
-            if (Header != null)
-                Header.GestureRecognizers.Add(_headerTap);
+            _tapTarget = TouchCaptureView ?? Header;
+            _tapTarget?.GestureRecognizers.Add(_headerTap);
             if (Content != null)
                 Content.IsVisible = IsExpanded;
             foreach (var view in contentFirst ? new[] { Content, Header } : new[] { Header, Content })

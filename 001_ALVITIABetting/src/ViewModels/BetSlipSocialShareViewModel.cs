@@ -127,7 +127,7 @@ namespace ALVITIA.Betting.ViewModels
                 // A new page and view model are built on every tap, so the dialog never carries
                 // state over from an earlier share.
                 var modalPage = new SocialModalPage();
-                modalPage.BindingContext = new SocialModalPageViewModel(gamingNetworkEngine, isTeaser ? SocialModalPageViewModel.InitialDataType.Teaser : SocialModalPageViewModel.InitialDataType.Receipt, initialData);
+                modalPage.BindingContext = new SocialModalPageViewModel(gamingNetworkEngine, isTeaser ? SocialModalPageViewModel.InitialDataType.ReceiptTeaser : SocialModalPageViewModel.InitialDataType.Receipt, initialData);
                 await modalPage.Show();
             });
             

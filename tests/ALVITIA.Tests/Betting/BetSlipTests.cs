@@ -117,6 +117,11 @@ namespace ALVITIA.Tests.Betting
             _slip.ProposeRemoval("1003");
             Assert.Single(_slip.BetSlipBindingContext.SingleBets);
             Assert.Null(_slip.BetSlipBindingContext.ParlayBet);
+
+            _slip.ProposeAddition(Pick("1003", 3.00m));
+            _slip.RemoveAllPicks(ALVITIA.Betting.Constants.RemoveAllPicksStrategy.FromClearAllButton).Wait();
+            Assert.Empty(_slip.SelectedOutcomes);
+            Assert.Empty(_slip.BetSlipBindingContext.SingleBets);
         }
 
         [Fact]
@@ -175,7 +180,7 @@ namespace ALVITIA.Tests.Betting
                 await Task.Delay(50);
             Assert.Equal(85m, _backend.WagerBalance);
             var open = await new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, _engine, null).GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled);
-            Assert.Equal(new[] { 5m, 10m }, open.Result.Bets.Select(bet => bet.Stake).OrderBy(stake => stake));
+            Assert.Equal(new decimal?[] { 5m, 10m }, open.Result.Bets.Select(bet => bet.Stake).OrderBy(stake => stake));
         }
     }
 }

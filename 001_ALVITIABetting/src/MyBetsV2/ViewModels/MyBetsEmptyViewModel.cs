@@ -24,8 +24,8 @@ namespace ALVITIA.Betting.MyBetsV2.ViewModels
 
             switch (contentType)
             {
-                // Hidden leaves every field null so the view shows nothing.
-                case Hidden:
+                // None leaves every field null so the view shows nothing.
+                case None:
                     Command = null;
                     Title = null;
                     Description = null;
