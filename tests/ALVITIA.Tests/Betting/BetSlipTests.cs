@@ -23,33 +23,35 @@ namespace ALVITIA.Tests.Betting
 {
     public class BetSlipTests : IDisposable
     {
-        /// <summary>The host's parts the slip only calls into: each call does nothing and answers the default.</summary>
+        /// <summary>The host's parts the slip only calls into: each call does nothing and answers the default, or Answer where its type fits.</summary>
         public class Host : DispatchProxy
         {
             public INetworkEngine Engine;
+            public object Answer;
+            public object[] LastArgs;
 
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
                 if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.BetPlacementApi)
                     || targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.EnterpriseSafeHarborApi))
                     return Engine.Api;
+                LastArgs = args;
                 var type = targetMethod.ReturnType;
                 if (type == typeof(Task))
                     return Task.CompletedTask;
-                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
-                {
-                    var result = type.GetGenericArguments()[0];
-                    return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result)
-                        .Invoke(null, new[] { result.IsValueType ? Activator.CreateInstance(result) : null });
-                }
-                return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                var isTask = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>);
+                var result = isTask ? type.GetGenericArguments()[0] : type;
+                var value = Answer != null && result.IsInstanceOfType(Answer) ? Answer
+                    : result.IsValueType && result != typeof(void) ? Activator.CreateInstance(result) : null;
+                return isTask ? typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result).Invoke(null, new[] { value }) : value;
             }
         }
 
-        private static T Proxy<T>(INetworkEngine engine = null)
+        private static T Proxy<T>(INetworkEngine engine = null, object answer = null)
         {
             var proxy = DispatchProxy.Create<T, Host>();
             ((Host)(object)proxy).Engine = engine;
+            ((Host)(object)proxy).Answer = answer;
             return proxy;
         }
 
@@ -157,14 +159,38 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(7.5m, _slip.BetSlipBindingContext.ParlayBet.SlipParlayViewModel.SlipOdds.TrueOdds);
         }
 
-        [Fact]
-        public async Task ASingleAndAParlayArePlacedAndListedInTheBetHistory()
+        private void PreparePlacement(object fundsAnswer = null)
         {
             var locator = new ALVITIA.Inf.Native.ServiceLocator.DependencyLocator();
             locator.RegisterSingle(Proxy<ALVITIA.Native.Interfaces.IPermissionKPITracker>());
             _app.DependencyLocator = locator;
-            _app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>();
+            _app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>(answer: fundsAnswer);
             NewSlip(_app.BetSlipApiClient, Proxy<IBettingPermissionsModule>());
+        }
+
+        [Fact]
+        public async Task APlacementStopsAtTheGeolocationGateAndWhenTheDepositIsAbandoned()
+        {
+            PreparePlacement(ALVITIA.Wallets.WalletSDK.Interfaces.NotEnoughFundsResult.AbandonedFlow);
+            _slip.ProposeAddition(Pick("1002", 2.50m));
+            var single = _slip.BetSlipBindingContext.SingleBets[0];
+            single.SlipBetViewModel.InputStake.SetInputText("15");
+            var bets = BetSlipStateUtil.GeneratePlaceBetRequests(new List<ALVITIA.Betting.ViewModels.SlipSingleBetContainerViewModel> { single },
+                null, null, null, OddsChangeBehaviorEnum.AcceptAllOddsChanges);
+            var placement = new BetPlacementModule(_app.BetSlipApiClient);
+
+            Assert.Null(await placement.PlaceBets(bets, Proxy<IBettingPermissionsModule>(answer: BetPlacementRestriction.FailedGeolocation)));
+            var abandoned = await placement.PlaceBets(bets, Proxy<IBettingPermissionsModule>());
+
+            Assert.True(abandoned.ShouldLeaveBetSlipOpen);
+            Assert.Equal(1500m, ((Host)(object)_app.NotEnoughFundsHelper).LastArgs[0]);
+            Assert.Equal(100m, _backend.WagerBalance);
+        }
+
+        [Fact]
+        public async Task ASingleAndAParlayArePlacedAndListedInTheBetHistory()
+        {
+            PreparePlacement();
             _slip.ProposeAddition(Pick("1002", 2.50m));
             _slip.ProposeAddition(Pick("1003", 3.00m));
             var single = _slip.BetSlipBindingContext.SingleBets[0];
