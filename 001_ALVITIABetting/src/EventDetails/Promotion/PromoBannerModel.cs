@@ -21,7 +21,7 @@ namespace ALVITIA.Betting.EventDetails.Promotion
             PromoId = new Selector<long>(reader => reader.Read(_promoState).PromotionId);
             Title = new Selector<string>(reader => reader.Read<PromotionalOffer>(_promoState).PromoHeadline);
             Expiration = new Selector<string>(reader => reader.Read<PromotionalOffer>(_promoState).Expiration);
-            OptInState = new Selector<Promotion.OptInState>(reader => reader.Read(_promoState).OptedIn ? Promotion.OptInState.OptedIn : Promotion.OptInState.Default);
+            OptInState = new Selector<ALVITIA.Native.EventPageV2.OptInState>(reader => reader.Read(_promoState).OptedIn ? ALVITIA.Native.EventPageV2.OptInState.OptedIn : ALVITIA.Native.EventPageV2.OptInState.Default);
 
             // Subscribes by promotion id, so Dispose must run to remove the handler keyed on the
             // same id.
@@ -34,7 +34,7 @@ namespace ALVITIA.Betting.EventDetails.Promotion
 
         public Selector<string> Expiration { get; }
 
-        public Selector<OptInState> OptInState { get; }
+        public Selector<ALVITIA.Native.EventPageV2.OptInState> OptInState { get; }
 
 
         public void OptIn()
@@ -51,7 +51,7 @@ namespace ALVITIA.Betting.EventDetails.Promotion
         {
             // Mutates only when the incoming status differs from the shown one, avoiding a
             // redundant state change.
-            if ((this.OptInState.Value == Promotion.OptInState.OptedIn) != isOptedIn)
+            if ((this.OptInState.Value == ALVITIA.Native.EventPageV2.OptInState.OptedIn) != isOptedIn)
             {
                 _promoState.Mutate(offer => offer.OptedIn = isOptedIn);
             }
@@ -78,9 +78,9 @@ namespace ALVITIA.Betting.EventDetails.Promotion
 
         public override string Title => Read(_promoBannerModel.Title);
 
-        public override OptInState OptInState => Read(_promoBannerModel.OptInState);
+        public override ALVITIA.Native.EventPageV2.OptInState OptInState => Read(_promoBannerModel.OptInState);
 
-        public override string OptInTitle => Read(() => _promoBannerModel.OptInState.Value == Promotion.OptInState.OptedIn ?  "" : "");
+        public override string OptInTitle => Read(() => _promoBannerModel.OptInState.Value == ALVITIA.Native.EventPageV2.OptInState.OptedIn ?  "" : "");
 
         public override string Expiration => FormatExpirationString(Read(_promoBannerModel.Expiration));
 

@@ -391,7 +391,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 
             if (_shelbyBet.ContainsEarlyWin())
             {
-                int? tokenAmount = _shelbyBet.PlayerBonus.EarlyWinToken;
+                decimal? tokenAmount = _shelbyBet.PlayerBonus.EarlyWinToken;
                 // The token value is passed as an argument in both cases, so the label without
                 // points must simply not use it.
                 return string.Format(tokenAmount is not null

@@ -251,7 +251,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
                 var seconds = liveGameState.ClockDirection == ClockDirection.Timer ? liveGameState.GameTime * -1 : liveGameState.GameTime;
                 // A zero time is shown only for a running countdown. Otherwise the previous
                 // _eventTime is kept.
-                if (seconds != 0 || (liveGameState.ClockRunning && liveGameState.ClockDirection == ClockDirection.Countdown))
+                if (seconds != 0 || (liveGameState.ClockRunning && liveGameState.ClockDirection == ClockDirection.Timer))
                 {
                     _eventTime.Value = TimeSpan.FromSeconds(seconds);
                 }
