@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using System.Linq;
+using ALVITIA.Gaming.Flows;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Gaming.Views;
+using ALVITIA.Gaming.Views.HomePageViews;
+using ALVITIA.Gaming.Views.MultiProductBarViews;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Identity.PlaySpans;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Arena;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities;
+using FendeFen.EventTracker.DependencyServices;
+using Xamarin.Forms;
+
+namespace ALVITIA.Gaming.Pages
+{
+    /// <summary>
+    /// The sportsbook's home page: the product bar, and under it the sportsbook feed (zones, quick
+    /// links, widgets) or the casino, as the bar selects. When it first appears the onboarding runs
+    /// and the home-page-shown event goes out once per install.
+    /// </summary>
+    public class SportsbookHomePage : HomePage
+    {
+        private readonly IAppStorage _appStorage;
+        private readonly IAuthenticationModule _authenticationModule;
+        private readonly IBrazeService _brazeService;
+        private readonly IOnboardingManager _onboardingManager;
+        private readonly IXamarinTracker _tracker;
+        private readonly ContentView _contentHost;
+        private readonly HomePageZones _zones;
+        private MultiProdCasinoView _casinoView;
+        private HomePageViewModel _viewModel;
+
+        public SportsbookHomePage(IAppStorage appStorage, INavigationContext navigationContext, IGamingNetworkEngine networkEngine,
+            IGeoLocationModule geoLocationModule, IBrazeService brazeService, IAuthenticationModule authenticationModule,
+            IPlaySpanModule playSpanModule, IOnboardingManager onboardingManager, IXamarinTracker tracker)
+        {
+            _appStorage = appStorage;
+            _authenticationModule = authenticationModule;
+            _brazeService = brazeService;
+            _onboardingManager = onboardingManager;
+            _tracker = tracker;
+
+            var productBar = new PrimaryScrollingTabs { AutomationId = "HomePageProductBar" };
+            productBar.SetBinding(ScrollingTabs.TabsItemsSourceProperty, $"{nameof(HomePageViewModel.NetworkBarViewModel)}.{nameof(ScrollingTabsViewModel.TabsItemsSource)}");
+            productBar.SetBinding(ScrollingTabs.TabControllerProperty, $"{nameof(HomePageViewModel.NetworkBarViewModel)}.{nameof(ScrollingTabsViewModel.TabController)}");
+
+            _zones = new HomePageZones();
+            _contentHost = new ContentView { Content = _zones };
+            HomepageContent = _zones;
+
+            var betSlipView = new MinimizedBetSlipView { VerticalOptions = LayoutOptions.End };
+            var grid = new Grid { RowSpacing = 0 };
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
+            grid.Children.Add(productBar, 0, 0);
+            grid.Children.Add(_contentHost, 0, 1);
+            grid.Children.Add(betSlipView, 0, 1);
+            SetMinimizedBetSlip(betSlipView);
+            Content = grid;
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+
+            if (_viewModel != null)
+            {
+                _viewModel.NetworkBarViewModel.TabController.TabSelected -= OnProductSelected;
+            }
+            _viewModel = BindingContext as HomePageViewModel;
+            if (_viewModel != null)
+            {
+                _viewModel.NetworkBarViewModel.TabController.TabSelected += OnProductSelected;
+            }
+        }
+
+        /// <summary>
+        /// The product bar's casino tab shows the casino in place of the feed; any other tab the feed.
+        /// </summary>
+        private void OnProductSelected(object sender, string tabId)
+        {
+            if (tabId == MultiProdTab.Casino.TabId)
+            {
+                _casinoView ??= new MultiProdCasinoView();
+                HomepageContent = _casinoView;
+            }
+            else
+            {
+                HomepageContent = _zones;
+            }
+            _contentHost.Content = HomepageContent;
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            _zones.OnAppearing();
+            PageLoadTimeTracker.StopTrackingLoadTime(GetType().Name);
+            _onboardingManager?.Start();
+            LogHomePageShown();
+        }
+
+        public void ScrollToTop()
+        {
+            if (HomepageContent is HomePageZones zones)
+            {
+                zones.ScrollToTop();
+            }
+        }
+
+        /// <summary>
+        /// Sends the home-page-shown event once per install, with the promo code and campaign the
+        /// user came in with; the deposit event clears those once this one has been sent.
+        /// </summary>
+        private void LogHomePageShown()
+        {
+            if (_appStorage == null || _appStorage.ContainsSetting(AppStorageSettingKey.HomePageShownBrazeEventSent))
+            {
+                return;
+            }
+
+            var properties = new Dictionary<string, object>
+            {
+                ["username"] = _authenticationModule?.Identity?.Username ?? ""
+            };
+            if (_appStorage.ContainsSetting(Ident.Native.Authentication.Misc.AppStorageSettingKey.PromoCode))
+            {
+                properties["promoCode"] = _appStorage.GetSetting<string>(Ident.Native.Authentication.Misc.AppStorageSettingKey.PromoCode);
+            }
+            if (_appStorage.ContainsSetting(AppStorageSettingKey.GatewayId))
+            {
+                properties["campaignId"] = _appStorage.GetSetting<string>(AppStorageSettingKey.GatewayId);
+            }
+
+            _brazeService?.LogCustomEvent("HomePageShown", properties);
+            _appStorage.SetSetting(AppStorageSettingKey.HomePageShownBrazeEventSent, true);
+        }
+    }
+}

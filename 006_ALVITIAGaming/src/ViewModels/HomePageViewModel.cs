@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Casino;
+using ALVITIA.Gaming.BettingWidgets;
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.Utilities.SiteMaintenanceBanner;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Tabs;
+using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Native.Models.MerchandizingWidget;
+using ALVITIA.Native.Repositories;
+using Xamarin.Forms;
+
+namespace ALVITIA.Gaming.ViewModels
+{
+    /// <summary>
+    /// The home tab's view model: the product bar over the page (sportsbook, and casino where the
+    /// casino is on), the quick links, the favorites widget, the zone tabs and the list of widgets,
+    /// and the footer. The loading starts when it is built; WaitForLoading awaits it.
+    /// </summary>
+    public class HomePageViewModel : PusherViewModel
+    {
+        private readonly IGamingNavigationContext _navigationContext;
+        private readonly IXamarinTracker _xamarinTracker;
+        private readonly ISiteMaintenanceBannerModule _siteMaintenanceBannerModule;
+        private readonly Task _loading;
+        private List<ITabViewModel> _zoneTabs = new List<ITabViewModel>();
+        private string _selectedTabId;
+        private bool _isRefreshing;
+        private bool _areInitialWidgetsLoaded;
+        private bool _isSiteMaintenanceBannerVisible;
+        private string _siteMaintenanceMessage;
+        private double _headerHeight;
+
+        /// <summary>
+        /// Set by the main page from the feature flags when it loads.
+        /// </summary>
+        public static bool IsStraplineFeatureEnabled { get; set; }
+
+        public HomePageViewModel(
+            ICarouselCardApiClient offerCardApiClient,
+            ISportsModule sportsModule,
+            IGamingNavigationContext navigationContext,
+            IAppStorage appStorage,
+            IGamingNetworkEngine networkEngine,
+            IXamarinTracker xamarinTracker,
+            IBetOffersPusherClient betOffersPusherClient,
+            ICasinoModule casinoModule,
+            ISiteMaintenanceBannerModule siteMaintenanceBannerModule,
+            ITeamLogosRepository teamLogosRepository,
+            BetComponentWidgetModelBuilder betComponentWidgetModelBuilder,
+            IRealTimeUpdatesRegistrar rtuRegistrar,
+            IBetSlipService betSlipService)
+        {
+            _navigationContext = navigationContext;
+            _xamarinTracker = xamarinTracker;
+            _siteMaintenanceBannerModule = siteMaintenanceBannerModule;
+
+            var products = new List<MultiProdTab> { MultiProdTab.Sportsbook };
+            if (FeatureManager.IsCasinoEnabled() && !FeatureManager.IsCasinoInBottomNavEnabled())
+            {
+                products.Add(MultiProdTab.Casino);
+            }
+            NetworkBarViewModel = new ScrollingTabsViewModel(products);
+
+            ScrollingQuickLinksViewModel = new ScrollingQuickLinksViewModel(navigationContext);
+            FavoritesWidgetViewModel = new FavoritesDismissableWidgetViewModel(
+                App.DependencyLocator.Get<IAuthenticationModule>(),
+                App.DependencyLocator.Get<IFavoritesLocalStorageService>(),
+                true);
+            ZoneTabController = new TabController();
+            ZoneTabController.TabSelected += (_, tabId) => SelectedTabId = tabId;
+            RefreshCommand = new Command(async () =>
+            {
+                IsRefreshing = true;
+                try
+                {
+                    await LoadAsync();
+                }
+                finally
+                {
+                    IsRefreshing = false;
+                }
+            });
+
+            if (_siteMaintenanceBannerModule != null)
+            {
+                _siteMaintenanceBannerModule.EnableSiteMaintenanceBanner += (_, banner) =>
+                {
+                    SiteMaintenanceMessage = banner?.NativeMessage ?? banner?.Message;
+                    IsSiteMaintenanceBannerVisible = true;
+                };
+                _siteMaintenanceBannerModule.DisableSiteMaintenanceBanner += (_, _) => IsSiteMaintenanceBannerVisible = false;
+            }
+
+            _loading = LoadAsync();
+        }
+
+        public ScrollingTabsViewModel NetworkBarViewModel { get; }
+
+        public ScrollingQuickLinksViewModel ScrollingQuickLinksViewModel { get; }
+
+        public FavoritesDismissableWidgetViewModel FavoritesWidgetViewModel { get; }
+
+        public TabController ZoneTabController { get; }
+
+        /// <summary>
+        /// One tab per zone of the home page's widgets.
+        /// </summary>
+        public List<ITabViewModel> ZoneTabs
+        {
+            get => _zoneTabs;
+            private set => SetProperty(ref _zoneTabs, value);
+        }
+
+        public string SelectedTabId
+        {
+            get => _selectedTabId;
+            set => SetProperty(ref _selectedTabId, value);
+        }
+
+        /// <summary>
+        /// The rows of the home feed, in the order they are shown.
+        /// </summary>
+        public ObservableCollection<object> ListOfWidgets { get; } = new ObservableCollection<object>();
+
+        /// <summary>
+        /// The index of the row last in the middle of the screen, reported by Scrolled.
+        /// </summary>
+        public int LastCenterItemIndex { get; private set; }
+
+        /// <summary>
+        /// When a header tap last asked the feed to scroll to the selected zone.
+        /// </summary>
+        public DateTime ScrollToItemTimestamp { get; set; }
+
+        public Command RefreshCommand { get; }
+
+        public bool IsRefreshing
+        {
+            get => _isRefreshing;
+            set => SetProperty(ref _isRefreshing, value);
+        }
+
+        public bool AreInitialWidgetsLoaded
+        {
+            get => _areInitialWidgetsLoaded;
+            private set => SetProperty(ref _areInitialWidgetsLoaded, value);
+        }
+
+        public bool AreQuickLinksVisible => ScrollingQuickLinksViewModel.AreQuickLinksVisible;
+
+        public bool IsSiteMaintenanceBannerVisible
+        {
+            get => _isSiteMaintenanceBannerVisible;
+            private set => SetProperty(ref _isSiteMaintenanceBannerVisible, value);
+        }
+
+        public string SiteMaintenanceMessage
+        {
+            get => _siteMaintenanceMessage;
+            private set => SetProperty(ref _siteMaintenanceMessage, value);
+        }
+
+        public double HeaderHeight
+        {
+            get => _headerHeight;
+            set => SetProperty(ref _headerHeight, value);
+        }
+
+        /// <summary>
+        /// The page at the foot of the feed; the product config names none for the sportsbook, so
+        /// the footer stays hidden.
+        /// </summary>
+        public string FooterUrl { get; private set; }
+
+        public bool IsFooterVisible => !string.IsNullOrEmpty(FooterUrl);
+
+        public Task WaitForLoading() => _loading;
+
+        /// <summary>
+        /// The feed reports the row in the middle of the screen; the zone holding it becomes the
+        /// selected zone tab while the user scrolls.
+        /// </summary>
+        public void Scrolled(int centerItemIndex, bool isUserScroll)
+        {
+            LastCenterItemIndex = centerItemIndex;
+            if (isUserScroll && ListOfWidgets.ElementAtOrDefault(centerItemIndex) is ITabViewModel zone)
+            {
+                SelectedTabId = zone.TabId;
+            }
+        }
+
+        public void TabClicked(string tabId)
+        {
+            ScrollToItemTimestamp = DateTime.UtcNow;
+            SelectedTabId = tabId;
+            _xamarinTracker?.TrackEvent("Tap", new Dictionary<string, object>
+            {
+                { "Component", "HomePageZoneTab" },
+                { "TabId", tabId ?? "" }
+            });
+        }
+
+        private async Task LoadAsync()
+        {
+            await ScrollingQuickLinksViewModel.SetQuickLinks();
+            OnPropertyChanged(nameof(AreQuickLinksVisible));
+            if (_siteMaintenanceBannerModule != null)
+            {
+                await _siteMaintenanceBannerModule.EnsureBannerShownIfNeeded();
+            }
+            AreInitialWidgetsLoaded = true;
+        }
+    }
+}
