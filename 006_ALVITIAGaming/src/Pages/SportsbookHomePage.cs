@@ -54,14 +54,11 @@ namespace ALVITIA.Gaming.Pages
             _contentHost = new ContentView { Content = _zones };
             HomepageContent = _zones;
 
-            var betSlipView = new MinimizedBetSlipView { VerticalOptions = LayoutOptions.End };
             var grid = new Grid { RowSpacing = 0 };
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             grid.Children.Add(productBar, 0, 0);
             grid.Children.Add(_contentHost, 0, 1);
-            grid.Children.Add(betSlipView, 0, 1);
-            SetMinimizedBetSlip(betSlipView);
             Content = grid;
         }
 

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming;
+using ALVITIA.Gaming.BettingWidgets;
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.Utilities.SiteMaintenanceBanner;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities.Features;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    /// <summary>
+    /// The home tab's view model, built as the main page's view model builds it, against the
+    /// backend replacement.
+    /// </summary>
+    public class HomePageTests
+    {
+        [Fact]
+        public async Task TheHomeFeedLoadsItsQuickLinksFromTheBackend()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            var rows = new List<List<(string Name, string Deeplink)>>
+            {
+                new List<(string, string)> { ("Seeded League", "sb/league/1") },
+                new List<(string, string)> { ("Seeded Sport", "sb/sport/2") },
+            };
+            app.Backend.QuickLinks["sbandroidquicklinks"] = rows;
+            app.Backend.QuickLinks["sbiosquicklinks"] = rows;
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "SB_HomePageQuickLinks_Enabled", State = 1 } };
+            try
+            {
+                var viewModel = StubPlatform.Invoke(() => new HomePageViewModel(null, app.Get<ISportsModule>(), app.Get<IGamingNavigationContext>(),
+                    app.Get<IAppStorage>(), app.Get<IGamingNetworkEngine>(), app.Get<IXamarinTracker>(), app.Get<IBetOffersPusherClient>(), null,
+                    app.Get<ISiteMaintenanceBannerModule>(), null, new BetComponentWidgetModelBuilder(), null, null));
+                await viewModel.WaitForLoading();
+
+                Assert.True(viewModel.AreInitialWidgetsLoaded);
+                Assert.True(viewModel.AreQuickLinksVisible);
+                var links = viewModel.ScrollingQuickLinksViewModel;
+                Assert.Equal(new[] { "Seeded League" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
+                Assert.Equal(new[] { "Seeded Sport" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
+                Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
+            }
+            finally
+            {
+                FeatureSwitchManager.FeatureFlagLookupDict = null;
+            }
+        }
+    }
+}
