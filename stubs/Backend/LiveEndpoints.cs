@@ -1,0 +1,63 @@
+// The sportsbook's featured live endpoint in the backend replacement: the In-Game tab's display
+// groups (FeaturedBetOffersApiClient, api/v4/featured/live), each sport's featured subcategories
+// with their events and each event's state, in the shapes of 006's LiveDisplayGroupsResponse, from
+// the store below. A test or the host may add or start events.
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ALVITIA.Backend
+{
+    public partial class BackendServer
+    {
+        /// <summary>An event of the featured list: its sport, subcategory, league and state.</summary>
+        public class FeaturedEvent
+        {
+            public string EventId;
+            public string Name;
+            public string DisplayGroupId;
+            public string EventGroupId;
+            public string SubcategoryName = "Game Lines";
+            public int SubcategoryId = 1;
+            /// <summary>NOT_STARTED before the game, STARTED while it is played.</summary>
+            public string State = "NOT_STARTED";
+        }
+
+        public List<FeaturedEvent> FeaturedEvents { get; } = new List<FeaturedEvent>
+        {
+            new FeaturedEvent { EventId = "180001", Name = "BUF Bills @ NY Jets", DisplayGroupId = "88670561", EventGroupId = "88808", State = "STARTED" },
+            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483" },
+        };
+
+        [Routes]
+        void LiveRoutes()
+        {
+            Map("GET", "/api/v4/featured/live", req =>
+            {
+                var groups = FeaturedEvents.GroupBy(e => e.DisplayGroupId).Select(sport => new JObject
+                {
+                    ["displayGroupId"] = sport.Key,
+                    ["name"] = DisplayGroups.FirstOrDefault(g => g.Id == sport.Key)?.Name,
+                    ["featuredSubcategories"] = new JArray(sport.GroupBy(e => (e.SubcategoryId, e.SubcategoryName)).Select(sub => new JObject
+                    {
+                        ["subcategoryId"] = sub.Key.SubcategoryId,
+                        ["subcategoryName"] = sub.Key.SubcategoryName,
+                        ["events"] = new JArray(sub.Select(e => new JObject
+                        {
+                            ["eventId"] = e.EventId,
+                            ["eventGroupId"] = e.EventGroupId,
+                            ["displayGroupId"] = e.DisplayGroupId,
+                            ["name"] = e.Name,
+                            ["eventStatus"] = new JObject { ["state"] = e.State },
+                        })),
+                    })),
+                });
+                return BackendResponse.Ok(new JObject
+                {
+                    ["featuredDisplayGroups"] = new JArray(groups),
+                    ["totalLiveEvents"] = FeaturedEvents.Count(e => e.State == "STARTED"),
+                }.ToString());
+            });
+        }
+    }
+}
