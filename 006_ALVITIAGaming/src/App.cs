@@ -240,6 +240,8 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<BetOffersPusherClient>();
             dependencyLocator.RegisterSingle<IBetOffersPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
             dependencyLocator.RegisterSingle<SportingEvents.Utilities.IEventPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
+            dependencyLocator.RegisterSingle<IRealTimeUpdatesRegistrar, RealTimeUpdates.RealTimeUpdatesRegistrar>();
+            dependencyLocator.RegisterSingle<Coordinators.ICrownsCoordinator, Coordinators.CrownsCoordinator>();
             dependencyLocator.RegisterSingle<Native.Api.StaticResource.IStaticResourceApiClient, Native.Api.StaticResource.StaticResourceApiClient>();
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Services.IPokerEventTrackingService, ALVITIA.Poker.Services.PokerEventTrackingService>();
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Coordinators.IPokerGameCoordinator, Poker.PokerGameCoordinator>();

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace ALVITIA.Tests.Gaming
 {
+    [Collection("GamingFeatureFlags")]
     public class DeveloperSettingsTests
     {
         /// <summary>

@@ -20,6 +20,7 @@ namespace ALVITIA.Tests.Gaming
     /// The home tab's view model, built as the main page's view model builds it, against the
     /// backend replacement.
     /// </summary>
+    [Collection("GamingFeatureFlags")]
     public class HomePageTests
     {
         [Fact]
@@ -54,5 +55,13 @@ namespace ALVITIA.Tests.Gaming
                 FeatureSwitchManager.FeatureFlagLookupDict = null;
             }
         }
+    }
+
+    /// <summary>
+    /// The tests that switch the process-wide feature flags run one at a time.
+    /// </summary>
+    [CollectionDefinition("GamingFeatureFlags", DisableParallelization = true)]
+    public class GamingFeatureFlagsCollection
+    {
     }
 }

@@ -11,6 +11,7 @@ namespace ALVITIA.Tests.Gaming
     /// The home feed's quick links, through the client the app registers: links into a product
     /// whose feature is off are dropped.
     /// </summary>
+    [Collection("GamingFeatureFlags")]
     public class QuickLinksTests
     {
         [Fact]
