@@ -27,6 +27,7 @@ using ALVITIA.Betting;
 using FendeFen.EventTracker.DependencyServices;
 using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Gaming.Xit.ObnoLia;
+using ALVITIA.Native.MyBetsV2.ViewModels;
 using ContentPage = Xamarin.Forms.ContentPage;
 
 namespace ALVITIA.Gaming.Pages
@@ -798,7 +799,7 @@ namespace ALVITIA.Gaming.Pages
                     return true;
                 }
 
-                if (navPage.CurrentPage == navPage.RootPage && navPage.CurrentPage is not HomePage)
+                if (navPage.CurrentPage == navPage.RootPage && navPage.CurrentPage is not Pages.HomePage)
                 {
                     SwitchToTab(BottomTabType.Home);
                     return true;

@@ -30,6 +30,7 @@ using ALVITIA.Inf.Native.Logger;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Inf.Native.ViewModels;
 using FendeFen.EventTracker.DependencyServices;
+using FendeFen.EventTracker.Xamarin;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Models;
@@ -190,10 +191,10 @@ namespace ALVITIA.Gaming.ViewModels
 			IGamingNetworkEngine gamingNetworkEngine = networkEngine;
 			// These are static flags, so setting them here affects every instance of each page
 			// view model type, not just the ones created by this object.
-			HomePageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.Homepage);
-			FeaturedViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.LiveInPlayTab);
-			EventDetailPageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.EventDetail);
-			LeaguePageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.LeagueDetail);
+			HomePageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.NativeHomeScreenZone);
+			FeaturedViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.NativeLiveInGameZone);
+			EventDetailPageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.NativeEventPageZone);
+			LeaguePageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.NativeLeaguePageZone);
 
 			// Starts with no top inset; ON_PAGE_PADDING adds 50 units at the top.
 			PagePadding = OFF_PAGE_PADDING;
@@ -443,7 +444,7 @@ namespace ALVITIA.Gaming.ViewModels
 				events["balance"] = userData?.TotalBalanceOptional?.ToString() ?? "0";
 
 				var _permissionState = App.DependencyLocator.Get<IPermissionStateHelper>();
-				var canPlaySportsbook = _permissionState.GetState(PermissionType.Sportsbook) == PermissionState.Granted;
+				var canPlaySportsbook = _permissionState.GetState(PermissionType.Sportsbook) == PermissionState.Full;
 				events["canPlaySportsbook"] = canPlaySportsbook.ToString();
 				events["currentPage"] = _gamingNavigationContext.GetCurrentPageType();
 				if (_appStorage.ContainsSetting(ALVITIA.Ident.Native.Authentication.Misc.AppStorageSettingKey.PromoCode))
