@@ -907,7 +907,7 @@ namespace ALVITIA.Gaming.ViewModels.MinimizedBetSlip
                 NumberofBets = App.SelectedOutcomesRepository.GetUniqueSelectionsCount().ToString();
                 // American is the default when no odds type is stored. The Decimal format "F"
                 // gives two places, so 3 becomes "3.00".
-                OddsType oddsType = OddsType.American;
+                OddsType oddsType = OddsType.AmericanOdds;
                 if (_appStorage.ContainsSetting(ALVITIA.Native.Misc.AppStorageSettingKey.OddsType))
                 {
                     oddsType = _appStorage.GetSetting<OddsType>(ALVITIA.Native.Misc.AppStorageSettingKey.OddsType);
@@ -920,13 +920,13 @@ namespace ALVITIA.Gaming.ViewModels.MinimizedBetSlip
 
                     switch (oddsType)
                     {
-                        case OddsType.American:
+                        case OddsType.AmericanOdds:
                             odd = OddsConverter.ToAmerican(odds);
                             break;
-                        case OddsType.Decimal:
+                        case OddsType.DecimalOdds:
                             odd = odds.ToString("F");
                             break;
-                        case OddsType.Fractional:
+                        case OddsType.FractionalOdds:
                             odd = OddsConverter.ToFractional(odds);
                             break;
                     }
@@ -997,7 +997,7 @@ namespace ALVITIA.Gaming.ViewModels.MinimizedBetSlip
                 // one built from the pushed prices.
                 if (outcomeIndex != -1 && !foundOutcome)
                 {
-                    var outcome = new Outcome
+                    var outcome = new Api.Betslip.Outcome
                     {
                         AmericanOdds = updatedOutcomeModel.oddsAmerican.ToString(),
                         DecimalOdds = updatedOutcomeModel.oddsDecimal.ToString(),
