@@ -8,6 +8,7 @@ using ALVITIA.Betting.Api.Wager;
 using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels;
+using Utilities = ALVITIA.Betting.Utilities;
 
 namespace ALVITIA.Mocks.Betting.Wagers
 {
@@ -169,7 +170,7 @@ namespace ALVITIA.Mocks.Betting.Wagers
         private async Task SelectOutcomeAndEnterWager(string[] selectionIds)
         {
             await Task.Delay(2000);
-            await _betSlipState.RemoveAllPicks(Constants.RemoveAllPicksStrategy.Site);
+            await _betSlipState.RemoveAllPicks(ALVITIA.Betting.Constants.RemoveAllPicksStrategy.FromClearAllButton);
             await Task.Delay(2000);
             await _betSlipState.AddOutcomesFromDeepLink(selectionIds.ToList());
             await Task.Delay(1000);
