@@ -113,11 +113,13 @@ namespace ALVITIA.Storybook
             dependencyLocator.RegisterSingle<INotEnoughFundsHelper, StorybookNotEnoughFundsHelper>();
             dependencyLocator.RegisterSingle<IPlaceBetModule, MockPlaceBetModule>();
             dependencyLocator.RegisterSingle<ISocialService, StorybookSocialService>();
+            dependencyLocator.RegisterSingle<ISocialViewFactory, ALVITIA.Social.Utilities.SocialViewFactory>();
 
             // The region supplier always returns the same fixed value.
             NativeApp.InitializeInstance(
                 dependencyLocator,
                 () => "US-MA");
+            ALVITIA.Social.SocialApp.InitializeInstance(dependencyLocator);
 
             // Runs after every default registration and after NativeApp is initialized; a null
             // callback is skipped.

@@ -226,14 +226,14 @@ namespace ALVITIA.Storybook.PlayerPages
         }
 
         /// <summary>
-        /// Simulates a 4 second load: State goes Loading then Listing before any data is assigned,
-        /// so bindings briefly see Listing with null properties.
+        /// Simulates a 4 second load: State goes PageLoading then Loaded before any data is assigned,
+        /// so bindings briefly see Loaded with null properties.
         /// </summary>
         public async void InitializeDataAsync()
         {
-            State = PageLoadingState.Loading;
+            State = PageLoadingState.PageLoading;
             await Task.Delay(4_000);
-            State = PageLoadingState.Listing;
+            State = PageLoadingState.Loaded;
 
             IsH2HVisible = false;
             H2HCategoryName = "";
@@ -302,11 +302,11 @@ namespace ALVITIA.Storybook.PlayerPages
         /// </summary>
         private async void RefreshDataAsync()
         {
-            State = PageLoadingState.Refreshing;
+            State = PageLoadingState.TabLoading;
             IsListRefreshing = true;
             await Task.Delay(4_000);
             IsListRefreshing = false;
-            State = PageLoadingState.Listing;
+            State = PageLoadingState.Loaded;
         }
 
         private static void ShowModal(string title, string body)

@@ -68,7 +68,7 @@ namespace ALVITIA.Storybook.PlayerPages
 
             var loadingRankedRow = new RankedPlayerRow
             {
-                ItemsSource = PlayerCardViewModel.LoadingPlayerCards(10)
+                ItemsSource = PlayerCardViewModel.LoadingPlayerCards(10, PlayerCardSize.Default, true)
             };
 
             var rankedRow = new RankedPlayerRow
@@ -104,11 +104,11 @@ namespace ALVITIA.Storybook.PlayerPages
         private static ALVITIA.Native.Arena.Label CreateHeader(string text) => new ALVITIA.Native.Arena.Label
         {
             Style = LabelStyles.Get(
-                LabelStyleType.Subtitle,
-                LabelStyleSize.Size18px,
+                LabelStyleType.Header,
+                LabelStyleSize.Medium,
                 false,
                 true,
-                LabelFont.Layijim,
+                LabelFont.Saira,
                 false),
             TextColor = ArenaColors.Get(ColorName.Floodlight),
             Text = text,
