@@ -114,6 +114,8 @@ namespace ALVITIA.Storybook
             dependencyLocator.RegisterSingle<IPlaceBetModule, MockPlaceBetModule>();
             dependencyLocator.RegisterSingle<ISocialService, StorybookSocialService>();
             dependencyLocator.RegisterSingle<ISocialViewFactory, ALVITIA.Social.Utilities.SocialViewFactory>();
+            dependencyLocator.RegisterSingle<ALVITIA.Social.Interfaces.ISocialDeeplinkContext, ALVITIA.Social.Utilities.SocialDeeplinkContext>();
+            dependencyLocator.RegisterSingle<ALVITIA.Inf.WebViewIntegration.IConfigureBaseWebView, EmptyWebViewConfigurator>();
 
             // The region supplier always returns the same fixed value.
             NativeApp.InitializeInstance(

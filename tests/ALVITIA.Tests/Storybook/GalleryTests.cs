@@ -65,8 +65,9 @@ namespace ALVITIA.Tests.Storybook
                         return top;
                     });
                     Assert.IsNotType<StorybookPage>(page);
+                    // A page that loads its data first (player navigation) shows its content once it comes.
                     if (page is ContentPage content)
-                        Assert.NotNull(content.Content);
+                        Assert.True(System.Threading.SpinWait.SpinUntil(() => StubPlatform.Invoke(() => content.Content) != null, TimeSpan.FromSeconds(10)), "no content");
                     StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage shown) shown.Content = null; return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
                 }
                 catch (Exception e)
