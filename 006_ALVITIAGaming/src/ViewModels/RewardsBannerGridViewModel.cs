@@ -334,7 +334,7 @@ namespace ALVITIA.Gaming.ViewModels
             bool dismissOnLogout = false,
             string closeWebViewActionName = null)
         {
-            var helper = new WebviewPageHelper(uri, title, true, _navigationContext, _geoLocationModule, dismissOnLogout, false, closeWebviewHandler, false, titleOverride: closeWebViewActionName);
+            var helper = new WebviewPageHelper(uri, title, true, _navigationContext, _geoLocationModule, dismissOnLogout, false, closeWebviewHandler, false, closeWebViewActionName: closeWebViewActionName);
             return helper.Show(false);
         }
     }
