@@ -17,7 +17,15 @@ namespace ALVITIA.Gaming
         /// Then the view model handles the obvious abstractions, like column widths, styles, etc.
         /// </summary>
         /// <param name="searchableString">A string that populates x:Name. This is used by deeplinking for discovering the listview item control for scrolling to it.</param>
-        public static BetComponentViewModel CreateBetComponentViewModel(List<string> columnNames, System.Tuple<string, string> eventGroupIdAndName = null, int? offerSubcategoryId = -1, string tabName = "", EventViewModel eventViewModel = null, string searchableString = null, bool isFirstEvent = false, int columnWidth = -1)
+        public static BetComponentViewModel CreateBetComponentViewModel(List<string> columnNames = null, System.Tuple<string, string> eventGroupIdAndName = null, int? offerSubcategoryId = -1, string tabName = "", EventViewModel eventVM = null, System.Action<object> offerChildItemSelectedAction = null, bool isFirstTileForEventFirstEventSubcategory = false, int columnWidth = -1, bool topPadding = false, int height = -1)
+        {
+            var viewModel = Create(columnNames, eventGroupIdAndName, offerSubcategoryId, tabName, eventVM, null, isFirstTileForEventFirstEventSubcategory, columnWidth);
+            viewModel.TopPadding = topPadding;
+            viewModel.RowHeight = height;
+            return viewModel;
+        }
+
+        private static BetComponentViewModel Create(List<string> columnNames, System.Tuple<string, string> eventGroupIdAndName, int? offerSubcategoryId, string tabName, EventViewModel eventViewModel, string searchableString, bool isFirstEvent, int columnWidth)
         {
             // special event cases
             if (eventViewModel != null)

@@ -82,7 +82,7 @@ namespace ALVITIA.Gaming.BettingWidgets
             }
             BetComponent = _betComponentBuilder.BuildBetComponent(eventGroup, subcategory, 
                 navigationContext, appStorage, xamarinTracker,
-                BetButtonHostPage.Home, trackingData, true);
+                BetButtonHostPage.HomePage, trackingData, true);
             _betComponentForNewOffers = new BetComponentForNewOffers(eventGroup.events, subcategory.Offers, BetComponent, 
                 subcategory.ComponentId.GetValueOrDefault(), subcategory.SubcategoryId, subcategory.Name,
                 eventGroup.eventGroupId, _betComponentBuilder, isEventWidget, 

@@ -1,4 +1,3 @@
-using ALVITIA.Betting.Components;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Api.BetOfferApi;

@@ -258,7 +258,7 @@ namespace ALVITIA.Gaming.Builders
                     // in pairs with the pair members adjacent.
                     var mtlCarouselItems = CreateCarouselItems(offerOutcomes);
                     var defaultIndex = mtlCarouselItems.IndexOf(item => item.ProviderOutcomeID == mainLineID);
-                    MTLCarouselViewModel mtlCarouselVM = new MTLCarouselViewModel(mtlCarouselItems, mtlOddsButtonRow, offer: offer, startIndex: defaultIndex, isWidget: false);
+                    MTLCarouselViewModel mtlCarouselVM = new MTLCarouselViewModel(mtlCarouselItems, mtlOddsButtonRow, offer: offer, startingIndex: defaultIndex);
 
                     collapsedListForSingleOffer.Add(mtlCarouselVM);
                     completeListForSingleOffer.Add(mtlCarouselVM);
@@ -579,7 +579,7 @@ namespace ALVITIA.Gaming.Builders
         {
             // Lists shorter than a pair report an empty string. Example: lines 7.5 and -7.5 with
             // odds -110 and -110 give "7.5,-110, -7.5,-110".
-            if (mainLines.IsNullOrEmpty() || mainLines.Count < 2)
+            if (mainLines == null || mainLines.Count < 2)
             {
                 return "";
             }

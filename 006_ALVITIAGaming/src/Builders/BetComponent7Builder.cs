@@ -143,10 +143,10 @@ namespace ALVITIA.Gaming.Builders
             var columnHeaderHeight = shouldAddPlayerLogos ? 59 : 74;
             // Column titles come from the first three outcomes, so an offer with fewer than three
             // outcomes throws here.
-            initialDisplayMemberList.Add(SportListMemberFactory.CreateBetComponentViewModel(new List<string> { "", offer.Outcomes[0].CriterionName, offer.Outcomes[1].CriterionName, offer.Outcomes[2].CriterionName }, null, -1, "", null, offerEvent.Name, false, columnHeaderHeight));
-            allSportMemberList.Add(SportListMemberFactory.CreateBetComponentViewModel(new List<string> { "", offer.Outcomes[0].CriterionName, offer.Outcomes[1].CriterionName, offer.Outcomes[2].CriterionName }, null, -1, "", null, offerEvent.Name, false, columnHeaderHeight));
+            initialDisplayMemberList.Add(SportListMemberFactory.CreateBetComponentViewModel(new List<string> { "", offer.Outcomes[0].CriterionName, offer.Outcomes[1].CriterionName, offer.Outcomes[2].CriterionName }, null, -1, "", null, null, false, height: columnHeaderHeight));
+            allSportMemberList.Add(SportListMemberFactory.CreateBetComponentViewModel(new List<string> { "", offer.Outcomes[0].CriterionName, offer.Outcomes[1].CriterionName, offer.Outcomes[2].CriterionName }, null, -1, "", null, null, false, height: columnHeaderHeight));
 
-            var currentOddsType = OddsType.Unknown;
+            var currentOddsType = OddsType.AmericanOdds;
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
                 currentOddsType = appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);

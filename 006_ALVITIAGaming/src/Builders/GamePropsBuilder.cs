@@ -35,6 +35,7 @@ namespace ALVITIA.Gaming.Builders
         internal GamePropsBuilderMode _mode;
         private OddsBoostedMode _oddsBoostedMode;
         private bool _isShowingEventHeader;
+        private bool _showParticipantLabelOnBetButton;
         private Event _previousEvent;
         private bool _isFastMarketsSupported;
         /// <summary>
@@ -55,8 +56,9 @@ namespace ALVITIA.Gaming.Builders
 
         public GamePropsBuilder (GamePropsBuilderMode mode, OfferHeaderMode offerHeaderMode, bool isShowingEventHeader = true,
             OddsBoostedMode oddsBoostedMode = OddsBoostedMode.Unknown, bool shouldSkipMainOutcome = false,
-            bool isFastMarketsSupported = false)
+            bool isFastMarketsSupported = false, bool showParticipantLabelOnBetButton = false, bool shouldShowOddsRelativeChange = false)
         {
+            _showParticipantLabelOnBetButton = showParticipantLabelOnBetButton;
             _mode = mode;
             _offerHeaderMode = offerHeaderMode;
             _isShowingEventHeader = isShowingEventHeader;
@@ -384,6 +386,11 @@ namespace ALVITIA.Gaming.Builders
             Outcome outcome, OutcomeModel model, OddsType currentOddsType, BetButtonHostPage hostPage,
             IGamingNavigationContext navigationContext, int offerIndex, OutcomeModel.LabelType labelType = OutcomeModel.LabelType.None)
         {
+            // Buttons built without a label kind show the participant's name where the layout asks for it.
+            if (labelType == OutcomeModel.LabelType.None && _showParticipantLabelOnBetButton)
+            {
+                labelType = OutcomeModel.LabelType.Participant;
+            }
             return new BetButtonViewModel(offerEvent, offer, outcome, model, currentOddsType, hostPage, navigationContext, offerIndex, _trackingData, labelType, _isFastMarketsSupported);
         }
 

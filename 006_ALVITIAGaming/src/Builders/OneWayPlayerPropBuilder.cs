@@ -296,7 +296,7 @@ namespace ALVITIA.Gaming.Builders
             }
 
             // Falls back to European odds when the user has no stored odds setting.
-            var currentOddsType = OddsType.EUROPEAN;
+            var currentOddsType = OddsType.DecimalOdds;
 
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {

@@ -67,7 +67,7 @@ namespace ALVITIA.Gaming.Builders
                 return new QuickParlayComponent[0];
             }
 
-            var currentOddsType = OddsType.EUROPEAN;
+            var currentOddsType = OddsType.DecimalOdds;
 
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {

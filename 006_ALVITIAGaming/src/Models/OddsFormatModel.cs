@@ -8,9 +8,9 @@ namespace ALVITIA.Gaming.Models
         /// <summary>
         /// Fixed picker entries, one for each odds type, paired with its display name.
         /// </summary>
-        public static OddsFormatModel American = new OddsFormatModel(OddsType.American, "American");
-        public static OddsFormatModel Decimal = new OddsFormatModel(OddsType.Decimal, "Decimal");
-        public static OddsFormatModel Fractional = new OddsFormatModel(OddsType.Fractional, "Fractional");
+        public static OddsFormatModel American = new OddsFormatModel(OddsType.AmericanOdds, "American");
+        public static OddsFormatModel Decimal = new OddsFormatModel(OddsType.DecimalOdds, "Decimal");
+        public static OddsFormatModel Fractional = new OddsFormatModel(OddsType.FractionalOdds, "Fractional");
 
         public OddsType OddsType { get; private set; }
         public string Description { get; private set; }

@@ -42,9 +42,9 @@ namespace ALVITIA.Gaming.ViewModels
 
         public List<string> Columns { get; }
         public string EventGroupId { get; }
-        public string EventGroupName { get; }
+        public string EventGroupName { get; set; }
         public int? OfferSubcategoryId { get; }
-        public string TabName { get; }
+        public string TabName { get; set; }
         public EventViewModel EventViewModel { get; }
         public bool ShouldCenterColumnHeaders { get; }
         public bool IsFirstEvent { get; }
@@ -82,7 +82,17 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         public Command NavigateToLeaguePage { get; set; }
 
-        public virtual double ListMemberHeight => 48;
+        /// <summary>
+        /// Set on the header that stands above a component's first row.
+        /// </summary>
+        public bool TopPadding { get; set; }
+
+        /// <summary>
+        /// The row's height where its builder gives one (player image rows); -1 keeps the default.
+        /// </summary>
+        public int RowHeight { get; set; } = -1;
+
+        public virtual double ListMemberHeight => RowHeight > 0 ? RowHeight : 48;
 
         public string SearchableString { get; set; }
 

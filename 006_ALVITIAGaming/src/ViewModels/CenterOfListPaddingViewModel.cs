@@ -6,7 +6,7 @@ namespace ALVITIA.Gaming.ViewModels
     /// </summary>
     public class CenterOfListPaddingViewModel : EndOfListPaddingViewModel
     {
-        public CenterOfListPaddingViewModel(string searchString = null, bool isEventDivider = false) : base(searchString, isEventDivider)
+        public CenterOfListPaddingViewModel(string eventName = null, bool isDividerVisible = false, bool isLastListItem = false) : base(eventName, isDividerVisible, isLastListItem: isLastListItem)
         {
         }
         

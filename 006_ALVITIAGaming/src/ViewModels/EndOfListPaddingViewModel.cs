@@ -11,10 +11,12 @@ namespace ALVITIA.Gaming.ViewModels
     {
         public const string EndPaddingSearchString = "endoflistpadding";
 
-        public EndOfListPaddingViewModel(string searchString = null, bool isEventDivider = false)
+        public EndOfListPaddingViewModel(string eventName = null, bool isDividerVisible = false, bool topPadding = false, bool isLastListItem = false)
         {
-            SearchableString = searchString ?? EndPaddingSearchString;
-            IsEventDivider = isEventDivider;
+            SearchableString = eventName ?? EndPaddingSearchString;
+            IsDividerVisible = isDividerVisible;
+            TopPadding = topPadding;
+            IsLastListItem = isLastListItem;
         }
 
         /// <summary>
@@ -23,9 +25,19 @@ namespace ALVITIA.Gaming.ViewModels
         public virtual double ListMemberHeight => 8;
 
         /// <summary>
-        /// Set where the padding separates one event's rows from the next.
+        /// Set where the padding separates one event's rows from the next (the cell shows its divider).
         /// </summary>
-        public bool IsEventDivider { get; }
+        public bool IsDividerVisible { get; set; }
+
+        /// <summary>
+        /// Set where the padding stands above a component's rows rather than after them.
+        /// </summary>
+        public bool TopPadding { get; }
+
+        /// <summary>
+        /// Set on the padding that closes the whole list.
+        /// </summary>
+        public bool IsLastListItem { get; }
 
         public string SearchableString { get; set; }
 

@@ -15,7 +15,7 @@ namespace ALVITIA.Gaming.ViewModels
     /// </summary>
     public class MoveTheLineBetButtonViewModel : BetButtonViewModel, IMoveTheLineBetButtonViewModel
     {
-        public MoveTheLineBetButtonViewModel(Event offerEvent, Offer offer, Outcome outcome, OutcomeModel model, OddsType currentOddsType, BetButtonHostPage hostPage, IGamingNavigationContext navigationContext, int offerIndex, AdditionalBetslipTrackingData trackingData, OutcomeModel.LabelType labelType = OutcomeModel.LabelType.Odds, bool isFastMarket = false, IXamarinTracker xamarinTracker = null, bool isHead2Head = false, Action<OutcomeModel, bool> trackSelection = null) : base(offerEvent, offer, outcome, model, currentOddsType, hostPage, navigationContext, offerIndex, trackingData, labelType, isFastMarket, false, xamarinTracker, isHead2Head, trackSelection) { }
+        public MoveTheLineBetButtonViewModel(Event eventWithOffers, Offer offer, Outcome outcome, OutcomeModel outcomeModel, OddsType currentOddsType, BetButtonHostPage hostPage, IGamingNavigationContext navigationContext, int offerIndex, AdditionalBetslipTrackingData trackingData, OutcomeModel.LabelType labelType = OutcomeModel.LabelType.Odds, bool isFastMarket = false, IXamarinTracker xamarinTracker = null, bool isHead2Head = false, Action<OutcomeModel, bool> onTracking = null) : base(eventWithOffers, offer, outcome, outcomeModel, currentOddsType, hostPage, navigationContext, offerIndex, trackingData, labelType, isFastMarket, false, xamarinTracker, isHead2Head, onTracking) { }
 
         public override bool IsHidden => false;
         public bool IsUpdatedFromSwipe { get; set; } 

@@ -164,11 +164,11 @@ namespace ALVITIA.Gaming.ViewModels
 		{
 			switch (oddsType)
 			{
-				case OddsType.Decimal:
+				case OddsType.DecimalOdds:
 					return decimalOdds;
-				case OddsType.Fractional:
+				case OddsType.FractionalOdds:
 					return fractionalOdds;
-				case OddsType.American:
+				case OddsType.AmericanOdds:
 				default:
 					return americanOdds;
 			}
@@ -187,6 +187,6 @@ namespace ALVITIA.Gaming.ViewModels
 		}
 
 		bool IsOutcomeSelected()
-			=> App.SelectedOutcomesRepository?.IsOutcomeSelected(_outcomeId) == true;
+			=> App.SelectedOutcomesRepository?.IsOutcomeSelected(_outcomeId, null) == true;
 	}
 }

@@ -15,6 +15,7 @@ using ALVITIA.Native.Interfaces;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Event = ALVITIA.Native.Api.SportingEvents.Contracts.Event;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 using System.Collections.ObjectModel;
 
 namespace ALVITIA.Gaming.Storybook.ViewModels
@@ -95,7 +96,7 @@ namespace ALVITIA.Gaming.Storybook.ViewModels
                             Offers = new List<List<Offer>> { _offers }
                         },
                         _navigationContext, _appStorage, _xamarinTracker,
-                        BetButtonHostPage.EventGroup, new AdditionalBetslipTrackingData(), true);
+                        BetButtonHostPage.LeaguePage, new AdditionalBetslipTrackingData(), true);
                 // The sample view model replaces whatever the builder assigned, so the expansion
                 // flags are set on it afterwards.
                 component.SetViewModel(viewModel);
