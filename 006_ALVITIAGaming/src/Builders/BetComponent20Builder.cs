@@ -156,7 +156,7 @@ namespace ALVITIA.Gaming.Builders
 
         public override BetComponentViewModel GetEventGroupHeader(OfferSubcategory offerSubcategory,
             string eventDateString, Tuple<string, string> eventGroupIdAndName = null, Event offerEvent = null,
-            BetButtonHostPage hostPage = BetButtonHostPage.GamingHub)
+            BetButtonHostPage hostPage = BetButtonHostPage.Default)
         {
             // Only the date string becomes a header. offerEvent and hostPage are not used here.
             return SportListMemberFactory.CreateBetComponentViewModel(new List<string> {eventDateString},

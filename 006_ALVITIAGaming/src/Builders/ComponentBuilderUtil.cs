@@ -53,5 +53,49 @@ namespace ALVITIA.Gaming.Builders
         /// Pads each digit run to 10 characters so labels sort numerically as strings.
         /// </summary>
         public static string RegexPadTo10Digits(this string label) => BetComponentBuilderUtil.RegexPadTo10Digits(label);
+
+        /// <summary>
+        /// The index of the event's header row (a bet component row carrying the event) in a
+        /// component's rows; null when the event is not listed.
+        /// </summary>
+        public static int? FindIndexOfEventInList(IList<IListMember> members, string eventId)
+        {
+            for (var i = 0; eventId != null && members != null && i < members.Count; i++)
+            {
+                if ((members[i] as ViewModels.BetComponentViewModel)?.EventViewModel?.ProviderEventId == eventId)
+                {
+                    return i;
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Where a new offer's rows go: before the padding that closes the event's rows, or at the
+        /// end when the event's rows run to the end of the list.
+        /// </summary>
+        public static int FindInsertionIndexForNewOffer(IList<IListMember> members, int? eventStartIndex)
+        {
+            var index = (eventStartIndex ?? members.Count) + 1;
+            while (index < members.Count && !(members[index] is ViewModels.EndOfListPaddingViewModel))
+            {
+                index++;
+            }
+
+            return System.Math.Min(index, members.Count);
+        }
+
+        public static EventGroup ConstructSingleEventEventGroup(Event anEvent)
+            => new EventGroup { events = new List<Event> { anEvent } };
+
+        public static OfferSubcategory ConstructSingleOfferOfferSubcategory(string offerName, int componentId, int subcategoryId, Offer offer)
+            => new OfferSubcategory
+            {
+                Name = offerName,
+                ComponentId = componentId,
+                SubcategoryId = subcategoryId,
+                Offers = new List<List<Offer>> { new List<Offer> { offer } }
+            };
     }
 }

@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
+using static ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.SportingEvents.ViewModels;
 using ALVITIA.SportingEvents.Models;
 using MagicGradients;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
+using static ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.SportingEvents.ViewModels;
 using ALVITIA.SportingEvents.Models;
 using MagicGradients;

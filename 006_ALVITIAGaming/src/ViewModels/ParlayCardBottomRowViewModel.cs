@@ -1,4 +1,4 @@
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
+using static ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.SportingEvents.ViewModels;
 
 namespace ALVITIA.Gaming.ViewModels

@@ -1,4 +1,4 @@
-using ALVITIA.Gaming.Builders.BetComponent10Builder;
+using static ALVITIA.Gaming.Builders.BetComponent10Builder;
 using ALVITIA.SportingEvents.ViewModels;
 using System;
 using System.Collections.Generic;
