@@ -24,7 +24,7 @@ namespace ALVITIA.Gaming.TemplateSelectors
         public bool IsEventPage { get; set; }
         public bool IsEventSpace { get; set; }
 
-        public int TemplateCount => 32;
+        public int TemplateCount => 31;
 
         private readonly DataTemplate _emptyCell = new DataTemplate(typeof(EmptyCell));
         private readonly DataTemplate _startOfListPadding = new DataTemplate(typeof(StartOfListPadding));
@@ -37,7 +37,7 @@ namespace ALVITIA.Gaming.TemplateSelectors
         private readonly DataTemplate _timeStatus = new DataTemplate(typeof(EventTimeStatusCell));
         private readonly DataTemplate _offerHeader = new DataTemplate(typeof(OfferHeaderCell));
         private readonly DataTemplate _twoLineOfferHeader = new DataTemplate(typeof(TwoLineOfferHeaderCell));
-        private readonly DataTemplate _text = new DataTemplate(typeof(TextCell));
+        private readonly DataTemplate _text = new DataTemplate(typeof(Views.TextCell));
         private readonly DataTemplate _eventPageParlayCardTopRow = new DataTemplate(typeof(EventPageParlayCardTopRow));
         private readonly DataTemplate _eventPageParlayCardBottomRow = new DataTemplate(typeof(EventPageParlayCardBottomRow));
         private readonly DataTemplate _islandParlayCardTopRow = new DataTemplate(typeof(IslandEventWidgetParlayCardTopRow));
@@ -51,7 +51,6 @@ namespace ALVITIA.Gaming.TemplateSelectors
         private readonly DataTemplate _oneButtonSplitRowWithLabelExpandable = new DataTemplate(typeof(OneButtonSplitRowWithLabelExpandable));
         private readonly DataTemplate _twoButtonSplitRowWithLabelExpandable = new DataTemplate(typeof(TwoButtonSplitRowWithLabelExpandable));
         private readonly DataTemplate _oneWayPlayerProps = new DataTemplate(typeof(OneWayPlayerPropsView));
-        private readonly DataTemplate _moveTheLineCarousel = new DataTemplate(typeof(MTLCarouselView));
         private readonly DataTemplate _viewMore = new DataTemplate(typeof(ViewMoreCell));
         private readonly DataTemplate _unsupportedComponent = new DataTemplate(typeof(UnsupportedComponentMessageCell));
         private readonly DataTemplate _merchandisingWidget = new DataTemplate(typeof(MerchandisingWidgetCell));
@@ -119,8 +118,6 @@ namespace ALVITIA.Gaming.TemplateSelectors
                     return _twoButtonSplitRowWithLabelExpandable;
                 case OneWayPlayerPropsViewModel _:
                     return _oneWayPlayerProps;
-                case MTLCarouselViewModel _:
-                    return _moveTheLineCarousel;
                 case ViewMoreBetComponentViewModel _:
                     return _viewMore;
                 case MerchandizingWidgetViewModel _:

@@ -28,7 +28,7 @@ namespace ALVITIA.Gaming.ViewModels
             bool shouldCenterColumnHeaders = false, string searchableString = null, bool isFirstEvent = false,
             int columnWidth = -1)
         {
-            Columns = columnNames ?? new List<string>();
+            Columns = new Misc.ColumnCollection(columnNames, columnWidth);
             EventGroupId = eventGroupIdAndName?.Item1;
             EventGroupName = eventGroupIdAndName?.Item2;
             OfferSubcategoryId = offerSubcategoryId;
@@ -40,7 +40,7 @@ namespace ALVITIA.Gaming.ViewModels
             ColumnWidth = columnWidth;
         }
 
-        public List<string> Columns { get; }
+        public Misc.ColumnCollection Columns { get; }
         public string EventGroupId { get; }
         public string EventGroupName { get; set; }
         public int? OfferSubcategoryId { get; }
