@@ -1,0 +1,121 @@
+// Sportsbook bet offer endpoints of the backend replacement: a league's event group with its
+// events and its offers, grouped into categories and subcategories (each subcategory naming the
+// component that lays it out; its offers come as one list for each event), as the gaming app's
+// BetOfferApiClient reads them. Tests change the store's prices to stand for a later state.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ALVITIA.Backend
+{
+    public partial class BackendServer
+    {
+        public class SportsEvent
+        {
+            public string EventId { get; set; }
+            public string Away { get; set; }
+            public string Home { get; set; }
+            public DateTime StartDate { get; set; }
+            /// <summary>Spread, total and moneyline: (label, line, away/over odds, home/under odds).</summary>
+            public List<(string Label, decimal? Line, string FirstOdds, string SecondOdds)> GameLines { get; } =
+                new List<(string, decimal?, string, string)>();
+        }
+
+        /// <summary>Each league's events, by event group id.</summary>
+        public Dictionary<string, List<SportsEvent>> LeagueEvents { get; } = new Dictionary<string, List<SportsEvent>>
+        {
+            ["88808"] = new List<SportsEvent>
+            {
+                new SportsEvent { EventId = "e-101", Away = "NY Jets", Home = "BUF Bills", StartDate = new DateTime(2030, 9, 8, 17, 0, 0, DateTimeKind.Utc),
+                    GameLines = { ("Spread", 3.5m, "-110", "-110"), ("Total", 44.5m, "-105", "-115"), ("Moneyline", null, "+150", "-175") } },
+                new SportsEvent { EventId = "e-102", Away = "DAL Cowboys", Home = "PHI Eagles", StartDate = new DateTime(2030, 9, 8, 20, 25, 0, DateTimeKind.Utc),
+                    GameLines = { ("Spread", 2.5m, "-108", "-112"), ("Total", 47.5m, "-110", "-110"), ("Moneyline", null, "+120", "-140") } },
+            },
+        };
+
+        [Routes]
+        void SportsRoutes()
+        {
+            Map("POST", "/api/v5/eventgroup/(?<id>[^/]+)/full", req =>
+            {
+                var id = req["id"];
+                if (!LeagueEvents.TryGetValue(id, out var events))
+                    return BackendResponse.Error(404, "no such event group");
+                var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == id).Name;
+                return BackendResponse.Ok(new JObject { ["eventGroup"] = EventGroupJson(id, name, events) });
+            });
+        }
+
+        static JObject EventGroupJson(string id, string name, List<SportsEvent> events)
+        {
+            JObject Outcome(SportsEvent e, string offerId, int index, string label, decimal? line, string odds) => new JObject
+            {
+                ["providerOutcomeId"] = $"{offerId}-{index}",
+                ["providerOfferId"] = offerId,
+                ["providerId"] = 1,
+                ["eventId"] = e.EventId,
+                ["label"] = label,
+                ["line"] = line == null ? null : (JToken)(label == "Over" || label == "Under" || index == 0 ? line : -line),
+                ["oddsAmerican"] = odds,
+                ["oddsDecimal"] = OddsDecimal(odds),
+            };
+            JObject Offer(SportsEvent e, (string Label, decimal? Line, string FirstOdds, string SecondOdds) gameLine)
+            {
+                var offerId = $"{e.EventId}-{gameLine.Label.ToLowerInvariant()}";
+                var total = gameLine.Label == "Total";
+                return new JObject
+                {
+                    ["providerOfferId"] = offerId,
+                    ["eventId"] = e.EventId,
+                    ["eventGroupId"] = id,
+                    ["label"] = gameLine.Label,
+                    ["isOpen"] = true,
+                    ["isSuspended"] = false,
+                    ["outcomes"] = new JArray(
+                        Outcome(e, offerId, 0, total ? "Over" : e.Away, gameLine.Line, gameLine.FirstOdds),
+                        Outcome(e, offerId, 1, total ? "Under" : e.Home, gameLine.Line, gameLine.SecondOdds)),
+                };
+            }
+
+            return new JObject
+            {
+                ["eventGroupId"] = id,
+                ["name"] = name,
+                ["events"] = new JArray(events.Select(e => new JObject
+                {
+                    ["eventId"] = e.EventId,
+                    ["eventGroupId"] = id,
+                    ["providerId"] = 1,
+                    ["name"] = $"{e.Away} @ {e.Home}",
+                    ["teamName1"] = e.Away,
+                    ["teamName2"] = e.Home,
+                    ["startDate"] = e.StartDate,
+                })),
+                ["offerCategories"] = new JArray(new JObject
+                {
+                    ["offerCategoryId"] = 492,
+                    ["name"] = "Game Lines",
+                    ["offerSubcategoryDescriptors"] = new JArray(new JObject
+                    {
+                        ["name"] = "Game",
+                        ["subcategoryId"] = 4518,
+                        ["offerSubcategory"] = new JObject
+                        {
+                            ["name"] = "Game",
+                            ["subcategoryId"] = 4518,
+                            ["componentId"] = 10,
+                            ["offers"] = new JArray(events.Select(e => new JArray(e.GameLines.Select(l => Offer(e, l))))),
+                        },
+                    }),
+                }),
+            };
+        }
+
+        static decimal OddsDecimal(string american)
+        {
+            var value = decimal.Parse(american.TrimStart('+'));
+            return Math.Round(value > 0 ? 1 + value / 100 : 1 + 100 / -value, 2);
+        }
+    }
+}
