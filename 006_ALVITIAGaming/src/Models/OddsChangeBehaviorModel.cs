@@ -8,8 +8,8 @@ namespace ALVITIA.Gaming.Models
         /// <summary>
         /// Fixed picker entries for odds change behaviour; only these three instances can exist.
         /// </summary>
-        public static OddsChangeBehaviorModel AcceptAllOddsChanges = new OddsChangeBehaviorModel(OddsChangeBehaviorEnum.AcceptAll, "Accept all odds changes");
-        public static OddsChangeBehaviorModel AcceptHigherOdds = new OddsChangeBehaviorModel(OddsChangeBehaviorEnum.AcceptHigher, "Accept higher odds");
+        public static OddsChangeBehaviorModel AcceptAllOddsChanges = new OddsChangeBehaviorModel(OddsChangeBehaviorEnum.AcceptAllOddsChanges, "Accept all odds changes");
+        public static OddsChangeBehaviorModel AcceptHigherOdds = new OddsChangeBehaviorModel(OddsChangeBehaviorEnum.AcceptHigherOdds, "Accept higher odds");
         public static OddsChangeBehaviorModel AskForApproval = new OddsChangeBehaviorModel(OddsChangeBehaviorEnum.AskForApproval, "Ask for approval");
 
         public OddsChangeBehaviorEnum OddsChangeBehaviorEnum { get; private set; }

@@ -93,11 +93,11 @@ namespace ALVITIA.Gaming.Utilities
             _alertCurrentlyBeingShown = true;
             
             Device.BeginInvokeOnMainThread(async () => 
-                await Modal.LaunchModalAsync(modal, onDismissed: () =>
+                await Modal.LaunchModalAsync(modal, onDismiss: () =>
                 {
                     _alertCurrentlyBeingShown = false;
                     OnAlertDismissed?.Invoke(this, null);
-                    // TrySetResult tolerates onDismissed firing more than once.
+                    // TrySetResult tolerates onDismiss firing more than once.
                     tcs.TrySetResult(true);
                 }));
 

@@ -19,8 +19,8 @@ namespace ALVITIA.Gaming.Views
 			// shows "Play Roulette"; braces inside Strings.Play would break the format.
 			var itemTextFormat = $"{Strings.Play} {{0}}";
 			// Bound in code because the format comes from a localized string.
-			LeftLabel.SetBinding(Label.TextProperty, new Binding("LeftGame.Name", stringFormat: itemTextFormat));
-			RightLabel.SetBinding(Label.TextProperty, new Binding("RightGame.Name", stringFormat: itemTextFormat));
+			LeftLabel.SetBinding(Xamarin.Forms.Label.TextProperty, new Binding("LeftGame.Name", stringFormat: itemTextFormat));
+			RightLabel.SetBinding(Xamarin.Forms.Label.TextProperty, new Binding("RightGame.Name", stringFormat: itemTextFormat));
 		}
 	}
 }

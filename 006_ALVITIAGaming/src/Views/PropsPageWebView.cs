@@ -27,7 +27,7 @@ namespace ALVITIA.Gaming.Views
         private IXamarinTracker _xamarinTracker;
         private bool _useQuickBet;
 
-        public PropsPageWebView(IConfigureBaseWebView configuration, IXamarinTracker xamarinTracker, bool useQuickBet) : base(configuration, withNavigationBar: false)
+        public PropsPageWebView(IConfigureBaseWebView configuration, IXamarinTracker xamarinTracker, bool useQuickBet) : base(configuration)
         {
             _xamarinTracker = xamarinTracker;
             _useQuickBet = useQuickBet;
