@@ -9,7 +9,6 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using System.DKExtensions;
 
 namespace ALVITIA.Gaming.Views
 {
@@ -109,7 +108,7 @@ namespace ALVITIA.Gaming.Views
                 }
 
                 // remove outcomes that are no longer selected
-                foreach (var selectedOutcome in _outcomesSelectedInWebView.Where(outcomeId => !App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeId)).ToList())
+                foreach (var selectedOutcome in _outcomesSelectedInWebView.Where(outcomeId => !App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeId, null)).ToList())
                 {
                     DeactivateOutcomeInWebView(selectedOutcome);
                 }
@@ -148,7 +147,7 @@ namespace ALVITIA.Gaming.Views
         {
             // Only ids the repository already holds are removed and tracked; unknown ids are
             // ignored.
-            if (App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeIdString))
+            if (App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeIdString, null))
             {
                 App.SelectedOutcomesRepository.ProposeRemoval(outcomeIdString);
                 try
@@ -176,9 +175,9 @@ namespace ALVITIA.Gaming.Views
             var outcomeModel = (await ALVITIA.Betting.BettingApp.Instance.OutcomesModule.GetSelectedOutcomeModels(new List<string> { outcomeIdString },false, false)).FirstOrDefault();
             if (outcomeModel != null)
             {
-                outcomeModel.HostPage = ALVITIA.Betting.Misc.BetButtonHostPage.IntroductorySelectionGameWebView;
+                outcomeModel.HostPage = ALVITIA.Betting.Misc.BetButtonHostPage.iSGPage;
                 // Checked after the await, so a pick added meanwhile is not proposed twice.
-                if (!App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeIdString))
+                if (!App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeIdString, null))
                 {
                     App.SelectedOutcomesRepository.ProposeAddition(outcomeModel);
                 }
