@@ -61,7 +61,7 @@ namespace ALVITIA.Gaming.Api.DeepLinkApi
             {
                 // Foreign hosts, plus betslip, standalone and how-to-bet pages, are opened as
                 // plain web links and never validated.
-                if (!url.Host.Contains(BrandConfigUtility.GetUrlsKey(BrandConfigUtility.UrlDomains.Sportsbook)) ||
+                if (!url.Host.Contains(BrandConfigUtility.GetUrlsKey(BrandConfigUtility.UrlDomains.SportsbookSubdomain)) ||
                     url.AbsolutePath.Contains("betslip") || url.AbsolutePath.Contains("standalone")
                     || url.AbsolutePath.Contains("help/how-to-bet"))
                 {
