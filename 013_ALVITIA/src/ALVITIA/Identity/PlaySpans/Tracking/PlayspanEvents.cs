@@ -13,6 +13,7 @@ namespace ALVITIA.Identity.PlaySpans.Tracking
         /// Values name tracking events, one per play span outcome.
         /// </summary>
         NoGCH,
-        Restricted
+        Restricted,
+        PlayTimeLimitAlertShown
     }
 }
