@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Api.BetOfferApi;
-using ALVITIA.Gaming.Api.BetOfferApi.Contracts;
 using ALVITIA.Gaming.Builders;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Interfaces;
