@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Api.BetOfferApi;
-using ALVITIA.Gaming.Api.BetOfferApi.Contracts;
 using ALVITIA.Gaming.Builders;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Interfaces;
@@ -82,7 +81,7 @@ namespace ALVITIA.Gaming.BettingWidgets
             }
             BetComponent = _betComponentBuilder.BuildBetComponent(eventGroup, subcategory, 
                 navigationContext, appStorage, xamarinTracker,
-                BetButtonHostPage.Home, trackingData, true);
+                BetButtonHostPage.HomePage, trackingData, true);
             _betComponentForNewOffers = new BetComponentForNewOffers(eventGroup.events, subcategory.Offers, BetComponent, 
                 subcategory.ComponentId.GetValueOrDefault(), subcategory.SubcategoryId, subcategory.Name,
                 eventGroup.eventGroupId, _betComponentBuilder, isEventWidget, 
