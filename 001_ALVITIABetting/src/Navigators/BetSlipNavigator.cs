@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Pages;
+using ALVITIA.Betting.ViewModels;
+using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
+using ALVITIA.Inf.Native.Interfaces;
+
+namespace ALVITIA.Betting.Navigators
+{
+    /// <summary>
+    /// The app's bet slip navigator: the bet slip page and the action required cards are modal
+    /// pages on the app's navigation context. The receipt, rewards list, PBA info, teasers list,
+    /// info, settings and my rewards overlays have no page in this part, so opening one only
+    /// records what is open and closing it clears that.
+    /// </summary>
+    public class BetSlipNavigator : IBetSlipNavigator
+    {
+        private readonly INavigationContext _navigationContext;
+        private BetSlipPage _betSlipPage;
+        private ActionRequiredPage _actionRequiredPage;
+
+        public BetSlipNavigator(INavigationContext navigationContext)
+        {
+            _navigationContext = navigationContext;
+        }
+
+        public bool IsActionRequired { get; private set; }
+
+        public bool IsReceiptOpen { get; private set; }
+
+        private bool IsBetSlipOpen => _betSlipPage != null && _navigationContext.ModalStack.Contains(_betSlipPage);
+
+        /// <summary>
+        /// Shows the slip's bets as they stand. An open slip is brought up to date instead of
+        /// being pushed twice. A quick bet opens the full slip too, as there is no quick bet page.
+        /// </summary>
+        public async Task OpenBetSlip(BetSlipState betSlipState, bool isQuickBet = false, CancellationToken cancellationToken = default)
+        {
+            if (cancellationToken.IsCancellationRequested || betSlipState == null)
+            {
+                return;
+            }
+
+            if (IsBetSlipOpen)
+            {
+                _betSlipPage.BindingContext = null;
+                _betSlipPage.BindingContext = betSlipState.BetSlipBindingContext;
+                return;
+            }
+
+            _betSlipPage = new BetSlipPage { BindingContext = betSlipState.BetSlipBindingContext };
+            await _navigationContext.PushModalAsync(_betSlipPage);
+        }
+
+        /// <summary>
+        /// Pops the slip and whatever was opened over it.
+        /// </summary>
+        public async Task CloseBetSlip()
+        {
+            var page = _betSlipPage;
+            _betSlipPage = null;
+            while (page != null && _navigationContext.ModalStack.Contains(page))
+            {
+                if (await _navigationContext.PopModalAsync() == null)
+                {
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the cards of the slip's ActionRequired model; open cards are rebound to it.
+        /// </summary>
+        public async Task OpenActionRequiredCards(BetSlipState betSlipState)
+        {
+            var actionRequired = betSlipState?.BetSlipBindingContext?.ActionRequired;
+            if (actionRequired == null)
+            {
+                return;
+            }
+
+            IsActionRequired = true;
+            if (_actionRequiredPage != null && !_actionRequiredPage.IsDismissed)
+            {
+                _actionRequiredPage.BindingContext = actionRequired;
+                return;
+            }
+
+            _actionRequiredPage = new ActionRequiredPage { BindingContext = actionRequired };
+            await _actionRequiredPage.Show();
+        }
+
+        public Task CloseActionRequiredCards() => _actionRequiredPage?.Dismiss() ?? Task.CompletedTask;
+
+        /// <summary>
+        /// The cards page tells this once it is dismissed.
+        /// </summary>
+        public void OnCloseActionRequiredCards()
+        {
+            IsActionRequired = false;
+            _actionRequiredPage = null;
+        }
+
+        public Task OpenReceipt(ReceiptPageViewModel receiptPageViewModel,
+            Func<List<object>, Task<BetSlipRAFOfferViewModel>> getRAFOffer,
+            SocialReceiptModel socialReceipt)
+        {
+            IsReceiptOpen = receiptPageViewModel != null;
+            return Task.CompletedTask;
+        }
+
+        public Task CloseReceipt(bool requestStoreReview = true)
+        {
+            IsReceiptOpen = false;
+            return Task.CompletedTask;
+        }
+
+        public Task OpenRewardsList(RewardsListPageViewModel rewardsListPageViewModel) => Task.CompletedTask;
+
+        public Task CloseRewardsList() => Task.CompletedTask;
+
+        public Task OpenPbaInfo(PbaInfoPageViewModel pbaInfoPageViewModel) => Task.CompletedTask;
+
+        public Task ClosePbaInfo() => Task.CompletedTask;
+
+        public Task OpenTeasersList(TeasersListPageViewModel teasersListPageViewModel) => Task.CompletedTask;
+
+        public Task CloseTeasersList() => Task.CompletedTask;
+
+        public Task OpenInfoPage(string title, string body) => Task.CompletedTask;
+
+        public Task OpenInfoPage(string title, string body, string link, string linkText) => Task.CompletedTask;
+
+        public Task CloseInfoPage() => Task.CompletedTask;
+
+        public Task OpenBetSlipSettingsPage() => Task.CompletedTask;
+
+        public Task CloseBetSlipSettingsPage() => Task.CompletedTask;
+
+        public Task OpenBetSlipMyRewardsPage() => Task.CompletedTask;
+
+        public Task CloseBetSlipMyRewardsPage() => Task.CompletedTask;
+
+        /// <summary>
+        /// The receipt header only moves on a receipt page.
+        /// </summary>
+        public void TranslateReceiptPageHeader()
+        {
+        }
+
+        /// <summary>
+        /// The slip's view lists the bets its binding context holds, so a change to the stack
+        /// rebinds the open slip.
+        /// </summary>
+        public void AddToBetSlipStack(SlipSingleBetContainerViewModel view) => RefreshBetSlip();
+
+        public void AddToBetSlipStack(SlipProgressiveParlayContainerViewModel view) => RefreshBetSlip();
+
+        public void RemoveFromBetSlipStack(string outcomeId, BetSlipItemsStackType stackType) => RefreshBetSlip();
+
+        public void RemoveFromBetSlipStack(string outcomeId) => RefreshBetSlip();
+
+        public void ReplaceSingleInStack(string oldOutcomeId, string newOutcomeId) => RefreshBetSlip();
+
+        public void RemoveProgressiveParlayFromBetSlipStack() => RefreshBetSlip();
+
+        /// <summary>
+        /// The slip's view has no section headers.
+        /// </summary>
+        public void RemoveBetslipSectionHeaderViews()
+        {
+        }
+
+        public void RemoveHeaderViews()
+        {
+        }
+
+        private void RefreshBetSlip()
+        {
+            if (!IsBetSlipOpen)
+            {
+                return;
+            }
+
+            var bindingContext = _betSlipPage.BindingContext;
+            _betSlipPage.BindingContext = null;
+            _betSlipPage.BindingContext = bindingContext;
+        }
+    }
+}
