@@ -127,6 +127,27 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
+        public async Task OpeningTheSlipShowsItsPicksAndClearingAllClosesIt()
+        {
+            var driver = new PageDriver(StubPlatform.Invoke(() => new Xamarin.Forms.Application { MainPage = new Xamarin.Forms.ContentPage() }));
+            _slip = new BetSlipState(new BetSlipNavigator(new ALVITIA.Inf.Native.NavigationContext()), _app.BetslipTrackingHelper,
+                new OutcomesModule(_app.AppStorage), _app.FeatureManagerHelper, _app.AppStorage, null, null, null, null, null, null,
+                Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(), new BetSlipStateHandlers(() => null));
+            _app.BetSlipState = _slip;
+            _slip.ProposeAddition(Pick("1002", 2.50m));
+            _slip.ProposeAddition(Pick("1003", 3.00m));
+
+            StubPlatform.Invoke(_slip.TryOpenBetSlip);
+            var shown = driver.Show();
+            Assert.IsType<ALVITIA.Betting.Pages.BetSlipPage>(driver.CurrentPage);
+            Assert.Equal(2, shown.Split("label \"Home\"").Length - 1);
+
+            await StubPlatform.Invoke(() => _slip.RemoveAllPicks(ALVITIA.Betting.Constants.RemoveAllPicksStrategy.FromClearAllButton));
+            StubPlatform.WaitIdle();
+            Assert.IsNotType<ALVITIA.Betting.Pages.BetSlipPage>(driver.CurrentPage);
+        }
+
+        [Fact]
         public void StakeOutsideTheLimitsIsFlaggedAndTheLimitCanBeTaken()
         {
             _slip.ProposeAddition(Pick("1002", 2.50m));
