@@ -14,5 +14,12 @@ namespace ALVITIA.Casino.Models
         IconUnlabeled = 6,
         CategoryIconV2Active = 7,
         CategoryIconV2Inactive = 8,
+        Large = 9,
+        Background = 10,
+        Card = 11,
+        GameDetailBackground = 12,
+        PopularGames = 13,
+        FavoriteRow = 14,
+        LobbyBanner = 15,
     }
 }

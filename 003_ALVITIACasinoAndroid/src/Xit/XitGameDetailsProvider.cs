@@ -12,6 +12,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Native.Pages;
 using ALVITIA.Native.ViewModels;
+using ALVITIA.Casino.Android.Views;
 using Rg.Plugins.Popup.Services;
 using UserOptInStatus = ALVITIA.Casino.Models.Games.MiriLorJackpot.UserOptInStatus;
 using PCJPOptStatus = Com.Mirilor.Xit.Gaming.Casino.Model.PCJPOptStatus;

@@ -60,7 +60,7 @@ namespace ALVITIA.Casino.Android.Xit
                 {
                     _gameCoordinator.OnGameLaunchFailed(this, new Casino.EventArgs.GameLaunchFailedEventArgs(game, e));
                 }
-            }, GameFlow.Regular.ToString());
+            }, GameFlow.CasinoPlayCashGameFlow.ToString());
         }
 
         /// <summary>
@@ -86,9 +86,9 @@ namespace ALVITIA.Casino.Android.Xit
             LaunchBehavior launchBehavior = LaunchBehavior.Direct;
             if (nativeGame.LaunchBehavior != null) 
             {
-                // Any value other than "direct", compared case-insensitively, maps to Modal; a
+                // Any value other than "direct", compared case-insensitively, maps to Interstitial; a
                 // null value keeps the Direct default.
-                launchBehavior = nativeGame.LaunchBehavior.ToLower() == "direct" ? LaunchBehavior.Direct : LaunchBehavior.Modal;
+                launchBehavior = nativeGame.LaunchBehavior.ToLower() == "direct" ? LaunchBehavior.Direct : LaunchBehavior.Interstitial;
             }
 
             // A game with free credits returns early, so its provider jackpot is never copied into
@@ -145,7 +145,7 @@ namespace ALVITIA.Casino.Android.Xit
                 {
                     _gameCoordinator.OnGameLaunchFailed(this, new Casino.EventArgs.GameLaunchFailedEventArgs(game, e));
                 }
-            }, GameFlow.Regular.ToString());
+            }, GameFlow.CasinoPlayCashGameFlow.ToString());
         }
 
         async public void LaunchCasinoCreditsGame(Com.Mirilor.Xit.Gaming.Casino.Model.Game nativeGame, string launchContext, IDictionary<string, Java.Lang.Object> analyticProperties)
@@ -170,7 +170,7 @@ namespace ALVITIA.Casino.Android.Xit
                 {
                     _gameCoordinator.OnGameLaunchFailed(this, new Casino.EventArgs.GameLaunchFailedEventArgs(game, e));
                 }
-            }, GameFlow.Regular.ToString());
+            }, GameFlow.CasinoPlayCashGameFlow.ToString());
         }
 
         async public void LaunchDemoGame(string guid, string launchContext, IDictionary<string, Java.Lang.Object> analyticProperties)
@@ -190,7 +190,7 @@ namespace ALVITIA.Casino.Android.Xit
                 {
                     _gameCoordinator.OnGameLaunchFailed(this, new Casino.EventArgs.GameLaunchFailedEventArgs(game, e));
                 }
-            }, GameFlow.DemoPlay.ToString());
+            }, GameFlow.CasinoPlayDemoGameFlow.ToString());
         }
 
         async public void LaunchCashGameOptIn(string guid, string launchContext, IDictionary<string, Java.Lang.Object> analyticProperties)
@@ -210,7 +210,7 @@ namespace ALVITIA.Casino.Android.Xit
                 {
                     _gameCoordinator.OnGameLaunchFailed(this, new Casino.EventArgs.GameLaunchFailedEventArgs(game, e));
                 }
-            }, GameFlow.Regular.ToString());
+            }, GameFlow.CasinoPlayCashGameFlow.ToString());
         }
 
         private Game GetCachedGame(string guid)

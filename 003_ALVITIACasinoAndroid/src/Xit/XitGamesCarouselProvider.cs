@@ -83,7 +83,7 @@ namespace ALVITIA.Casino.Android.Xit
                             dkGame.Image.GetUri(ImageType.Featured).ToString(),
                             dkGame.Image.GetUri(ImageType.FeaturedBackground).ToString(),
                             dkGame.Image.GetUri(ImageType.FeaturedGameV2).ToString(),
-                            dkGame.Image.GetUri(ImageType.Round).ToString(),
+                            dkGame.Image.GetUri(ImageType.Circle).ToString(),
                             dkGame.Image.GetUri(ImageType.Background).ToString()
                         )
                         : null,

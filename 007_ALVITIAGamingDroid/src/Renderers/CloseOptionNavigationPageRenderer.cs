@@ -5,6 +5,8 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(ALVITIA.Inf.Native.CommonViews.CloseOptionNavigationPage), typeof(ALVITIA.Gaming.Droid.Renderers.CloseOptionNavigationPageRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CloseOptionNavigationPageRenderer : FullScreenNavigationPageRenderer

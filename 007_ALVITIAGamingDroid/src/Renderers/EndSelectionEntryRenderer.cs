@@ -11,6 +11,8 @@ using ALVITIA.Native.Accessibility;
 using ALVITIA.Inf.Native.Experiment;
 using ALVITIA.Inf.Native.Networking;
 
+[assembly: ExportRenderer(typeof(ALVITIA.Gaming.Views.EndSelectionEntry), typeof(ALVITIA.Gaming.Droid.Renderers.EndSelectionEntryRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class EndSelectionEntryRenderer : EntryRenderer

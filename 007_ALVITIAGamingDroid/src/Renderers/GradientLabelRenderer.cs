@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android.FastRenderers;
 using Label = Xamarin.Forms.Label;
 using Color = Android.Graphics.Color;
 
+[assembly: ExportRenderer(typeof(ALVITIA.Native.Arena.GradientLabel), typeof(ALVITIA.Gaming.Droid.Renderers.GradientLabelRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class GradientLabelRenderer : Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer

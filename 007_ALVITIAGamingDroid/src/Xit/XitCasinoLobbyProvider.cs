@@ -152,12 +152,12 @@ namespace ALVITIA.Gaming.Droid.Xit
 
             LaunchBehavior launchBehavior = LaunchBehavior.Direct;
             // Launch behaviour is Direct when the native value is null; any value other than
-            // "direct" (case-insensitive) becomes Modal.
+            // "direct" (case-insensitive) becomes Interstitial.
             if (nativeGame.LaunchBehavior != null)
             {
                 launchBehavior = nativeGame.LaunchBehavior.ToLower() == "direct"
                     ? LaunchBehavior.Direct
-                    : LaunchBehavior.Modal;
+                    : LaunchBehavior.Interstitial;
             }
 
             // Throws when the Guid string is null or not in a Guid format.

@@ -6,6 +6,8 @@ using Android.Runtime;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.ImageLoading.TintedImage), typeof(ALVITIA.Native.Android.Glide.TintedImageRenderer))]
+
 namespace ALVITIA.Native.Android.Glide;
 
 /// <summary>

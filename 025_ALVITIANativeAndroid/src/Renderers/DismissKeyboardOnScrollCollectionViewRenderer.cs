@@ -4,6 +4,8 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.DismissKeyboardOnScrollCollectionView), typeof(ALVITIA.Native.Android.Renderers.DismissKeyboardOnScrollCollectionViewRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     public class DismissKeyboardOnScrollCollectionViewRenderer : CollectionViewRenderer

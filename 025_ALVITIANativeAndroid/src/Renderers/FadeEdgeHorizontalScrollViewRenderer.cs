@@ -2,6 +2,8 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.MyBetsV2.Views.Common.FadeEdgeHorizontalScrollView), typeof(ALVITIA.Native.Android.Renderers.FadeEdgeHorizontalScrollViewRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     public class FadeEdgeHorizontalScrollViewRenderer : ScrollViewRenderer

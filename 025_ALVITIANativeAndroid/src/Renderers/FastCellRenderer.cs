@@ -3,6 +3,8 @@ using Android.Views;
 using ALVITIA.Native.Views;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportCell(typeof(ALVITIA.Native.Views.FastCell), typeof(ALVITIA.Native.Android.Renderers.FastCellRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     public class FastCellRenderer : ViewCellRenderer

@@ -2,6 +2,8 @@ using Android.Content;
 using Android.Views;
 using ALVITIA.Inf.WebViewIntegration.Droid;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.ImgEventCenter.GolfWidgetWebView), typeof(ALVITIA.Native.Android.Renderers.GolfWidgetWebViewRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     public class GolfWidgetWebViewRenderer : BaseWebViewRenderer

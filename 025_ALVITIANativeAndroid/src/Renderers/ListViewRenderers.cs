@@ -14,6 +14,9 @@ using ALVITIA.Native.Misc;
 using ALVITIA.Native.Views;
 using Math = System.Math;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.CustomListView), typeof(ALVITIA.Native.Android.Renderers.CustomListViewRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.NonSelectableListView), typeof(ALVITIA.Native.Android.Renderers.NonSelectableListViewRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     /// <summary>

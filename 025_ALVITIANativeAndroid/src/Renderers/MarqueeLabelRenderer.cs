@@ -3,6 +3,8 @@ using Android.Text;
 using ALVITIA.Inf.Native.Helpers;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.MarqueeLabel), typeof(ALVITIA.Native.Android.Renderers.MarqueeLabelRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     public class MarqueeLabelRenderer : LabelRenderer

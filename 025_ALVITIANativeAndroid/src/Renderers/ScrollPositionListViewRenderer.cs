@@ -15,6 +15,8 @@ using AndroidViewGroup = Android.Views.ViewGroup;
 using Android.Widget;
 using Android.Views;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.ScrollPositionListView), typeof(ALVITIA.Native.Android.Renderers.ScrollPositionListViewRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     internal class ScrollPositionListViewRenderer : AndroidListViewRenderer

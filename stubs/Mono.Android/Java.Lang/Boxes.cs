@@ -56,6 +56,7 @@ namespace Java.Lang
 		readonly double value;
 		public Double (double value) { this.value = value; }
 		public static Double ValueOf (double d) => new Double (d);
+		public static Double ValueOf (string s) => new Double (double.Parse (s, CultureInfo.InvariantCulture));
 		public double DoubleValue () => value;
 		public Double (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public override bool Equals (object obj) => obj is Double o && o.value.Equals (value);
@@ -79,6 +80,7 @@ namespace Java.Lang
 	public partial class Object
 	{
 		public static implicit operator Object (bool value) => new Boolean (value);
+		public static explicit operator bool (Object value) => ((Boolean) value).BooleanValue ();
 		public static implicit operator Object (int value) => new Integer (value);
 		public static implicit operator Object (long value) => new Long (value);
 		public static implicit operator Object (double value) => new Double (value);

@@ -14,6 +14,7 @@ namespace ALVITIA.Casino.Models.Games
     public class Game
     {
         private readonly IDictionary<string, string> _metadata = new Dictionary<string, string>();
+        private readonly bool _hasProviderGameAssets;
 
         public Game(string name)
         {
@@ -53,6 +54,52 @@ namespace ALVITIA.Casino.Models.Games
                     _metadata[item.Key] = item.Value;
         }
 
+        /// <summary>
+        /// Builds the game from values the native lobby hands over; the arguments the Android callers
+        /// pass as null are taken in the order of the properties they fill.
+        /// </summary>
+        public Game(Guid guid, string name, string type, string provider, string providerGameId, Image image,
+            string contentProvider, string path, LaunchBehavior launchBehavior, IList<Attribute> attributes,
+            bool isDemoable, bool isActive, bool hasProviderGameAssets, string currencyCode, GameState state,
+            Uri mediaAssetsUrl, MiriLorJackpot miriLorJackpot, FreeCreditAccount freeCreditAccount,
+            FreeCredits restrictedFreeCredits, FreeCreditAccount unrestrictedFreeCreditAccount,
+            FreeCredits unrestrictedFreeCredits, ALVITIA.Identity.PlaySpans.Api.PlaySpan playSpan, Uri uri,
+            GameLaunchConfig gameLaunchConfig, ProviderJackpot providerJackpot, string pusherChannel,
+            IDictionary<string, string> metadata, string assetVersion, bool? isBusy)
+        {
+            Guid = guid;
+            Name = name;
+            Type = type;
+            Provider = provider;
+            ProviderGameId = providerGameId;
+            Image = image;
+            ContentProvider = contentProvider;
+            Path = path;
+            LaunchBehavior = launchBehavior;
+            Attributes = attributes ?? new List<Attribute>();
+            IsDemoable = isDemoable;
+            IsActive = isActive;
+            _hasProviderGameAssets = hasProviderGameAssets;
+            CurrencyCode = currencyCode;
+            State = state;
+            MediaAssetsUrl = mediaAssetsUrl;
+            MiriLorJackpot = miriLorJackpot;
+            FreeCreditAccount = freeCreditAccount;
+            RestrictedFreeCredits = restrictedFreeCredits;
+            UnrestrictedFreeCreditAccount = unrestrictedFreeCreditAccount;
+            UnrestrictedFreeCredits = unrestrictedFreeCredits;
+            PlaySpan = playSpan;
+            Uri = uri;
+            GameLaunchConfig = gameLaunchConfig;
+            ProviderJackpot = providerJackpot;
+            PusherChannel = pusherChannel;
+            foreach (var item in metadata ?? new Dictionary<string, string>())
+                _metadata[item.Key] = item.Value;
+            if (assetVersion != null)
+                _metadata["AssetVersion"] = assetVersion;
+            IsBusy = isBusy ?? false;
+        }
+
         public Guid Guid { get; set; }
         public string Name { get; set; }
         public string Type { get; set; }
@@ -87,8 +134,8 @@ namespace ALVITIA.Casino.Models.Games
 
         public bool HasOnlyUnrestrictedFreeCredits => !HasFreeCredits && UnrestrictedFreeCredits != null && UnrestrictedFreeCredits.Amount > 0;
 
-        /// <summary>Games whose catalogue entry names an asset version have packaged provider assets.</summary>
-        public bool HasProviderGameAssets => !string.IsNullOrEmpty(GetMetadata("AssetVersion"));
+        /// <summary>Games whose catalogue entry names an asset version, or that the native lobby reports so, have packaged provider assets.</summary>
+        public bool HasProviderGameAssets => _hasProviderGameAssets || !string.IsNullOrEmpty(GetMetadata("AssetVersion"));
 
         public bool? AllowsInlineMediaPlayback => GetBoolMetadata(nameof(AllowsInlineMediaPlayback));
 

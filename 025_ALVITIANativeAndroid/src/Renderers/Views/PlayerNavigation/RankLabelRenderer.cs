@@ -6,6 +6,8 @@ using ALVITIA.Native.Views.PlayerPages.Navigation.Components;
 using Xamarin.Forms.Platform.Android;
 using GraphicsColor = Android.Graphics.Color;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.PlayerPages.Navigation.Components.RankLabel), typeof(ALVITIA.Native.Android.Renderers.Views.PlayerNavigation.RankLabelRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers.Views.PlayerNavigation
 {
     public class RankLabelRenderer : LabelRenderer
