@@ -161,6 +161,19 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<Com.Mirilor.Longshot.ILongshotClientCallbacks>(() => new LongshotCallbacks(locator.Get<IEnterpriseJWTProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Tracking.IEventTrackingBridge>(() =>
                 new XitEventTrackingBridge(locator.Get<IXamarinTracker>(), locator.Get<INavigationContext>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IGameLaunchProvider>(() => new ALVITIA.Casino.Android.Xit.XitGameLaunchProvider(
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<ALVITIA.Casino.Coordinators.IGameCoordinator>(),
+                locator.Get<ALVITIA.Casino.ICasinoConfiguration>(), locator.Get<IXamarinTracker>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IGamesProvider>(() => new ALVITIA.Casino.Android.Xit.XitGamesCarouselProvider(
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<ALVITIA.Casino.Coordinators.ICasinoGameDetailsCoordinator>(),
+                locator.Get<ALVITIA.Casino.Coordinators.ILobbyCoordinator>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoCreditsProvider>(() => new ALVITIA.Casino.Android.Xit.XitCasinoCreditsProvider(
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<ALVITIA.Casino.Coordinators.ICasinoGameDetailsCoordinator>(),
+                locator.Get<IGamingNavigationContext>(), locator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.IGameLaunchProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IGameDetailsProvider>(() => new ALVITIA.Casino.Android.Xit.XitGameDetailsProvider(
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<IGamingNetworkEngine>(),
+                locator.Get<ALVITIA.Casino.Coordinators.ICasinoGameDetailsCoordinator>(), locator.Get<ALVITIA.Casino.DataStores.AppDataStore.IAppDataStore>(),
+                locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
         }
     }
 }
