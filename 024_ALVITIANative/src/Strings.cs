@@ -75,5 +75,9 @@ namespace ALVITIA.Native
         public static string ViewOlderBetsDescription => "Bets settled more than 90 days ago are in your bet history.";
 
         public static string ViewOlderBetsTitle => "View Older Bets";
+
+        public static string WagerSplitLearnMoreTitle => "Wager Split";
+
+        public static string WagerSplitLearnMoreDescription => "Your wager is above the maximum for this boost, so it is split: the boosted odds apply up to the maximum and the rest is placed as a regular bet at the unboosted odds.";
     }
 }

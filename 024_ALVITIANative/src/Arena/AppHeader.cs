@@ -15,13 +15,18 @@ namespace ALVITIA.Native.Arena
 
     /// <summary>
     /// A page header: the title at the left (tapping it runs TapCommand; it wraps only when
-    /// CanWrapText is set) and the header items at the right.
+    /// CanWrapText is set) with the subtitle, when one is set, below it, and the header items at
+    /// the right.
     /// </summary>
     public class AppHeader : Grid
     {
         public static readonly BindableProperty TitleProperty = BindableProperty.Create(
             nameof(Title), typeof(string), typeof(AppHeader), null,
             propertyChanged: (bindable, oldValue, newValue) => ((AppHeader)bindable)._titleLabel.Text = (string)newValue);
+
+        public static readonly BindableProperty SubtitleProperty = BindableProperty.Create(
+            nameof(Subtitle), typeof(string), typeof(AppHeader), null,
+            propertyChanged: (bindable, oldValue, newValue) => ((AppHeader)bindable).ShowSubtitle((string)newValue));
 
         public static readonly BindableProperty CanWrapTextProperty = BindableProperty.Create(
             nameof(CanWrapText), typeof(bool), typeof(AppHeader), false,
@@ -37,12 +42,15 @@ namespace ALVITIA.Native.Arena
 
         private readonly Label _titleLabel;
         private readonly StackLayout _itemsLayout;
+        private readonly Label _subtitleLabel;
 
         public AppHeader()
         {
             ColumnSpacing = 8;
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+            RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
+            RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 
             _titleLabel = new Label
             {
@@ -70,8 +78,24 @@ namespace ALVITIA.Native.Arena
                 VerticalOptions = LayoutOptions.Center
             };
 
+            _subtitleLabel = new Label
+            {
+                FontSize = 12,
+                TextColor = ArenaColors.Get(ColorName.Grey, 300),
+                LineBreakMode = LineBreakMode.TailTruncation,
+                IsVisible = false
+            };
+
             Children.Add(_titleLabel, 0, 0);
             Children.Add(_itemsLayout, 1, 0);
+            SetRowSpan(_itemsLayout, 2);
+            Children.Add(_subtitleLabel, 0, 1);
+        }
+
+        public string Subtitle
+        {
+            get => (string)GetValue(SubtitleProperty);
+            set => SetValue(SubtitleProperty, value);
         }
 
         public string Title
@@ -96,6 +120,12 @@ namespace ALVITIA.Native.Arena
         {
             get => (AppHeaderItems)GetValue(ItemsProperty);
             set => SetValue(ItemsProperty, value);
+        }
+
+        private void ShowSubtitle(string subtitle)
+        {
+            _subtitleLabel.Text = subtitle;
+            _subtitleLabel.IsVisible = !string.IsNullOrEmpty(subtitle);
         }
 
         private void ShowItems(AppHeaderItems items)

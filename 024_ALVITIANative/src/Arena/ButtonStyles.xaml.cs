@@ -37,6 +37,8 @@ namespace ALVITIA.Native.Arena
             AddStyle(ButtonStyleEnum.Dark, ArenaColors.Get(ColorName.Grey, 700), ArenaColors.Get(ColorName.Grey, 800), ArenaColors.Get(ColorName.White));
             AddStyle(ButtonStyleEnum.Green, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
             AddStyle(ButtonStyleEnum.Submit, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
+            AddStyle(ButtonStyleEnum.PrimaryGreen, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
+            AddStyle(ButtonStyleEnum.PrimaryLargePadding, ArenaColors.Get(ColorName.Green, 400), ArenaColors.Get(ColorName.Pressed_Green), ArenaColors.Get(ColorName.Black));
         }
 
         private void AddStyle(ButtonStyleEnum style, Color starting, Color pressed, Color text, bool borderOnly = false, bool underlined = false)

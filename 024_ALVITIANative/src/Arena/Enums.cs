@@ -165,6 +165,8 @@ namespace ALVITIA.Native.Arena
         Dark,
         Green,
         Submit,
+        PrimaryGreen,
+        PrimaryLargePadding,
         primary = Primary, secondary = Secondary, ghost = Ghost
     }
 
@@ -172,6 +174,7 @@ namespace ALVITIA.Native.Arena
     {
         Full,
         Auto,
+        Half,
         Small = Auto,
         Broad = Full,
         Fixed = Auto,

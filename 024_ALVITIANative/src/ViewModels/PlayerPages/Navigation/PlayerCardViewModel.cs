@@ -148,7 +148,7 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
         /// <summary>
         /// Placeholder cards with no player. When ranked, they are numbered 1 to numCards.
         /// </summary>
-        public static List<PlayerCardViewModel> LoadingPlayerCards(int numCards, PlayerCardSize size, bool isRanked = false)
+        public static List<PlayerCardViewModel> LoadingPlayerCards(int numCards, PlayerCardSize size = PlayerCardSize.Default, bool isRanked = false)
         {
             List<PlayerCardViewModel> loadingPlayerCards = new();
 

@@ -38,6 +38,15 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
 
         private bool ShowAllPlayers { get; }
 
+        private string _currentlySelectedMatchup;
+
+        /// <summary>The matchup the picker was opened from, as a display line (date and teams).</summary>
+        public string CurrentlySelectedMatchup
+        {
+            get => _currentlySelectedMatchup;
+            set => SetProperty(ref _currentlySelectedMatchup, value);
+        }
+
         public TeamPlayerPickerViewModel(
             int initialTeamId,
             string sportId,
