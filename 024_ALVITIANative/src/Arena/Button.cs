@@ -9,7 +9,8 @@ namespace ALVITIA.Native.Arena
     /// "dk_button_" + the style name (lower case) in its ColorTheme, or, without one, in the
     /// application's resources; the theme may also be taken by name from the resources
     /// (DynamicColorThemeName). The pressed and released trigger actions fade the colour returned by
-    /// GetColorChangingViewsAndProperty between GetStartingColor and GetPressedColor.
+    /// GetColorChangingViewsAndProperty between GetStartingColor and GetPressedColor. While
+    /// IsLoading is set the button keeps its text but hides it and takes no taps.
     /// </summary>
     public class Button : Xamarin.Forms.Button
     {
@@ -36,7 +37,11 @@ namespace ALVITIA.Native.Arena
         public static readonly BindableProperty DynamicColorThemeNameProperty =
             BindableProperty.Create(nameof(DynamicColorThemeName), typeof(string), typeof(Button), null, propertyChanged: HandleDynamicColorThemeNamePropertyChanged);
 
+        public static readonly BindableProperty IsLoadingProperty =
+            BindableProperty.Create(nameof(IsLoading), typeof(bool), typeof(Button), false, propertyChanged: (b, o, n) => ((Button)b).UpdateLoading((bool)n));
+
         private ButtonStyleModel _styleModel;
+        private Color _textColorBeforeLoading;
 
         public Button()
         {
@@ -65,6 +70,12 @@ namespace ALVITIA.Native.Arena
         {
             get => (bool)GetValue(IsDisabledProperty);
             set => SetValue(IsDisabledProperty, value);
+        }
+
+        public bool IsLoading
+        {
+            get => (bool)GetValue(IsLoadingProperty);
+            set => SetValue(IsLoadingProperty, value);
         }
 
         public double SidePadding
@@ -137,6 +148,20 @@ namespace ALVITIA.Native.Arena
             }
         }
 
+        private void UpdateLoading(bool isLoading)
+        {
+            InputTransparent = isLoading;
+            if (isLoading)
+            {
+                _textColorBeforeLoading = TextColor;
+                TextColor = Color.Transparent;
+            }
+            else
+            {
+                TextColor = _styleModel?.TextColor ?? _textColorBeforeLoading;
+            }
+        }
+
         private static ButtonStyleModel FromStyle(Style style)
         {
             var model = new ButtonStyleModel();
@@ -181,7 +206,7 @@ namespace ALVITIA.Native.Arena
                 BackgroundColor = _styleModel.StartingColor;
             }
 
-            TextColor = _styleModel.TextColor;
+            TextColor = IsLoading ? Color.Transparent : _styleModel.TextColor;
             Opacity = _styleModel.Opacity;
         }
     }

@@ -120,13 +120,15 @@ namespace ALVITIA.Native.Arena
         /// </summary>
         public static Style Get(LabelStyleType type, LabelStyleSize? size = null, bool isHeavy = false, bool isSingleLine = true, LabelFont font = LabelFont.System, bool isSpan = false,
             bool isBold = false, bool bold = false, bool isItalic = false, bool isSecondaryColor = false, bool isHeader = false, bool height = true,
-            LabelFont? labelFont = null, LabelFont? fontFamily = null, bool installed = true, bool isStatic = true, bool useColor = false)
+            LabelFont? labelFont = null, LabelFont? fontFamily = null, bool installed = true, bool isStatic = true, bool useColor = false,
+            bool? withAdjustedLineHeight = null)
         {
             // Other versions of this call name the same choices differently: isBold and bold mean
-            // heavy, labelFont and fontFamily the font. A style without a size is heavy only
+            // heavy, labelFont and fontFamily the font, withAdjustedLineHeight the line height (height). A style without a size is heavy only
             // through its own type, so the weight falls back to Medium there.
             isHeavy = isHeavy || isBold || bold;
             font = labelFont ?? fontFamily ?? font;
+            height = height && withAdjustedLineHeight != false;
             if (isHeavy && size == null)
             {
                 size = LabelStyleSize.Medium;

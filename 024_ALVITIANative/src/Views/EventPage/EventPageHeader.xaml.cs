@@ -24,8 +24,8 @@ namespace ALVITIA.Native.Views.EventPage
             // The BindingContext binding resolves against the inherited context. The next binding
             // resolves against the resulting Event, so ShouldShowScorecard and all child view
             // bindings are read from the event object.
-            SetBinding(BindingContextProperty, "Event");
-            SetBinding(ShouldShowScorecardProperty, "ShouldShowScorecard");
+            this.SetBinding(BindingContextProperty, "Event");
+            this.SetBinding(ShouldShowScorecardProperty, "ShouldShowScorecard");
         }
 
         private static void HandleShouldShowScorecardPropertyChanged(BindableObject bindable, object oldValue,

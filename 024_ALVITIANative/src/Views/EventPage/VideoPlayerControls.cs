@@ -5,7 +5,8 @@ using ALVITIA.Native.Arena;
 using MediaManager;
 using MediaManager.Library;
 using Sharpnado.MaterialFrame;
-using Strings = ALVITIA.Native.Resources.Style.Strings;
+using Strings = ALVITIA.Native.Strings;
+using Button = Xamarin.Forms.Button;
 
 using Xamarin.Forms;
 
