@@ -19,7 +19,8 @@ namespace ALVITIA.Native.Arena
         Body,
         OVERLINE,
         Caption,
-        TAGS
+        TAGS,
+        BetComponentListItemTitle
     }
 
     /// <summary>

@@ -41,12 +41,13 @@ namespace ALVITIA.Native.Arena
             { LabelStyleType.OVERLINE, new double[] { 12, 10, 10, 9, 8 } },
             { LabelStyleType.Caption, new double[] { 14, 12, 12, 11, 10 } },
             { LabelStyleType.TAGS, new double[] { 12, 10, 10, 9, 8 } },
+            { LabelStyleType.BetComponentListItemTitle, new double[] { 16, 14, 14, 13, 12 } },
         };
 
         /// <summary>
         /// The styles the keys of Get name, for each font, type, size, weight and for spans: the
-        /// XAML holds none of them, so they are built here. Display and header type is bold, the
-        /// rest regular unless heavy.
+        /// XAML holds none of them, so they are built here. Display, header and list item title
+        /// type is bold, the rest regular unless heavy.
         /// </summary>
         private void AddDesignSystemStyles()
         {
@@ -71,7 +72,7 @@ namespace ALVITIA.Native.Arena
                                 }
 
                                 var fontSize = type.Value[(int)(size ?? LabelStyleSize.Medium)];
-                                var bold = heavy || type.Key == LabelStyleType.Display || type.Key == LabelStyleType.Header;
+                                var bold = heavy || type.Key == LabelStyleType.Display || type.Key == LabelStyleType.Header || type.Key == LabelStyleType.BetComponentListItemTitle;
                                 Add(key, span ? SpanStyle(fontSize, bold, font) : LabelStyle(fontSize, bold, font, type.Key));
                             }
                         }

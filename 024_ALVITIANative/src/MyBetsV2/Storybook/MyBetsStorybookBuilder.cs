@@ -129,7 +129,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
         /// null.
         /// </summary>
         public static TeamInfo.ITeamScoreInfoViewModel CreateTeamScore(
-            TeamInfo.BetScoreInfoStatus status = TeamInfo.BetScoreInfoStatus.None,
+            TeamInfo.BetScoreInfoStatus tags = TeamInfo.BetScoreInfoStatus.None,
             string description = "2:16 Q3, 1st & 10 ATL 75",
             TeamInfo.ITeamInfoViewModel team1 = null,
             TeamInfo.ITeamInfoViewModel team2 = null
@@ -137,7 +137,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
         {
             return new StorybookTeamScoreViewModel
             {
-                Tags = status,
+                Tags = tags,
                 Description = description,
                 // Make sure team1 and team2 aren't passed as prameters or both are passed as parameters
                 Team1 = team1 == null && team2 == null ? CreateTeamInfo(isServe: true, score: "40") : team1,
