@@ -53,7 +53,7 @@ namespace ALVITIA.Backend
                     EventgroupId = group.Key,
                     MiddleTerm = _middleTerms.TryGetValue(group.Key, out var middleTerm) ? middleTerm : null,
                     Teams = new Dictionary<string, string>(group.Value),
-                    EnablePlayerImages = false,
+                    EnablePlayerImages = _playerImageGroups.Contains(group.Key),
                 }).ToList(),
             }));
         }
