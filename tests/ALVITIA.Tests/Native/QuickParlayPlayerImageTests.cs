@@ -49,7 +49,7 @@ namespace ALVITIA.Tests.Native
         {
             StubPlatform.Init();
             TestBrand.Ensure();
-            if (Application.Current == null) Application.Current = new Application();
+            StubPlatform.Invoke(() => new App()); // the gallery app, whose resources the row's XAML reads
             var flags = FeatureSwitchManager.FeatureFlagLookupDict;
             FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "PlayerImages_Enabled", State = 1 } };
             try
