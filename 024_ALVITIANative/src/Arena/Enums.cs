@@ -19,7 +19,8 @@ namespace ALVITIA.Native.Arena
         Body,
         OVERLINE,
         Caption,
-        TAGS
+        TAGS,
+        BetComponentListItemTitle
     }
 
     /// <summary>
@@ -165,6 +166,8 @@ namespace ALVITIA.Native.Arena
         Dark,
         Green,
         Submit,
+        PrimaryGreen,
+        PrimaryLargePadding,
         primary = Primary, secondary = Secondary, ghost = Ghost
     }
 
@@ -172,6 +175,7 @@ namespace ALVITIA.Native.Arena
     {
         Full,
         Auto,
+        Half,
         Small = Auto,
         Broad = Full,
         Fixed = Auto,

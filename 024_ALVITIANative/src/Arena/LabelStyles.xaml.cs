@@ -41,12 +41,13 @@ namespace ALVITIA.Native.Arena
             { LabelStyleType.OVERLINE, new double[] { 12, 10, 10, 9, 8 } },
             { LabelStyleType.Caption, new double[] { 14, 12, 12, 11, 10 } },
             { LabelStyleType.TAGS, new double[] { 12, 10, 10, 9, 8 } },
+            { LabelStyleType.BetComponentListItemTitle, new double[] { 16, 14, 14, 13, 12 } },
         };
 
         /// <summary>
         /// The styles the keys of Get name, for each font, type, size, weight and for spans: the
-        /// XAML holds none of them, so they are built here. Display and header type is bold, the
-        /// rest regular unless heavy.
+        /// XAML holds none of them, so they are built here. Display, header and list item title
+        /// type is bold, the rest regular unless heavy.
         /// </summary>
         private void AddDesignSystemStyles()
         {
@@ -71,7 +72,7 @@ namespace ALVITIA.Native.Arena
                                 }
 
                                 var fontSize = type.Value[(int)(size ?? LabelStyleSize.Medium)];
-                                var bold = heavy || type.Key == LabelStyleType.Display || type.Key == LabelStyleType.Header;
+                                var bold = heavy || type.Key == LabelStyleType.Display || type.Key == LabelStyleType.Header || type.Key == LabelStyleType.BetComponentListItemTitle;
                                 Add(key, span ? SpanStyle(fontSize, bold, font) : LabelStyle(fontSize, bold, font, type.Key));
                             }
                         }
@@ -120,13 +121,15 @@ namespace ALVITIA.Native.Arena
         /// </summary>
         public static Style Get(LabelStyleType type, LabelStyleSize? size = null, bool isHeavy = false, bool isSingleLine = true, LabelFont font = LabelFont.System, bool isSpan = false,
             bool isBold = false, bool bold = false, bool isItalic = false, bool isSecondaryColor = false, bool isHeader = false, bool height = true,
-            LabelFont? labelFont = null, LabelFont? fontFamily = null, bool installed = true, bool isStatic = true, bool useColor = false)
+            LabelFont? labelFont = null, LabelFont? fontFamily = null, bool installed = true, bool isStatic = true, bool useColor = false,
+            bool? withAdjustedLineHeight = null)
         {
             // Other versions of this call name the same choices differently: isBold and bold mean
-            // heavy, labelFont and fontFamily the font. A style without a size is heavy only
+            // heavy, labelFont and fontFamily the font, withAdjustedLineHeight the line height (height). A style without a size is heavy only
             // through its own type, so the weight falls back to Medium there.
             isHeavy = isHeavy || isBold || bold;
             font = labelFont ?? fontFamily ?? font;
+            height = height && withAdjustedLineHeight != false;
             if (isHeavy && size == null)
             {
                 size = LabelStyleSize.Medium;
