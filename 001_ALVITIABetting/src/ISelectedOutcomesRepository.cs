@@ -9,7 +9,7 @@ namespace ALVITIA.Betting
         /// <summary>
         /// An outcome is matched by both its id and its provider event id.
         /// </summary>
-        bool IsOutcomeSelected(string outcomeId, string ProviderEventId);
+        bool IsOutcomeSelected(string outcomeId, string ProviderEventId = null);
         /// <summary>
         /// A prepack is matched by its id together with its selection ids.
         /// </summary>

@@ -242,6 +242,13 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<SportingEvents.Utilities.IEventPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
             dependencyLocator.RegisterSingle<IRealTimeUpdatesRegistrar, RealTimeUpdates.RealTimeUpdatesRegistrar>();
             dependencyLocator.RegisterSingle<Coordinators.ICrownsCoordinator, Coordinators.CrownsCoordinator>();
+            dependencyLocator.RegisterSingle<ICarouselCardApiClient, CarouselCardApiClient>();
+            dependencyLocator.RegisterSingle<Sportsbook.Location.IRestrictedLocationFlow, Sportsbook.Location.RestrictedLocationFlow>();
+            dependencyLocator.RegisterSingle<ViewModels.SliderGamesButtonViewModel>();
+            dependencyLocator.RegisterSingle<ISliderGamesButtonViewModel>(() => dependencyLocator.Get<ViewModels.SliderGamesButtonViewModel>());
+            dependencyLocator.RegisterSingle<ISliderGamesButtonV2ViewModel, ViewModels.SliderGamesButtonV2ViewModel>();
+            dependencyLocator.RegisterSingle<Native.MyBetsV2.ViewModels.ISliderGamesButtonMyBetsViewModel, ViewModels.SliderGamesButtonMyBetsViewModel>();
+            dependencyLocator.RegisterSingle<Models.SliderGamesButtonModel>();
             dependencyLocator.RegisterSingle<Native.Api.StaticResource.IStaticResourceApiClient, Native.Api.StaticResource.StaticResourceApiClient>();
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Services.IPokerEventTrackingService, ALVITIA.Poker.Services.PokerEventTrackingService>();
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Coordinators.IPokerGameCoordinator, Poker.PokerGameCoordinator>();

@@ -20,6 +20,7 @@ namespace ALVITIA.Betting.Misc
         public static AppStorageSettingKey HasKambiBets = new AppStorageSettingKey("HasKambiBets");
         public static AppStorageSettingKey HasSeenPbaInfo = new AppStorageSettingKey("HasSeenPbaInfo");
         public static AppStorageSettingKey OddsType = new AppStorageSettingKey("OddsType");
+        public static AppStorageSettingKey PayoutInMinimizedBetSlipEnabled = new AppStorageSettingKey("PayoutInMinimizedBetSlipEnabled");
         public static AppStorageSettingKey QuickBetEnabled = new AppStorageSettingKey("QuickBetEnabled");
         public static AppStorageSettingKey SgpxModalDisabled = new AppStorageSettingKey("SgpxModalDisabled");
         public static AppStorageSettingKey WebSocketTrackingEnabled = new AppStorageSettingKey("WebSocketTrackingEnabled");

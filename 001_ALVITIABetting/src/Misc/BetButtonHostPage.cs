@@ -28,6 +28,21 @@ namespace ALVITIA.Betting.Misc
         SearchPage = 19,
         XitTeamPage = 20,
         SameGameParlayPage = 21,
-        XitLeaguePage = 22
+        XitLeaguePage = 22,
+        InGame = 23,
+        NonTeamSheet = 24,
+        GamingHub = 25,
+        QuickParlayHub = 26,
+        EventGroup = 27,
+        SGP_PRE_PACK = 28,
+        Unknown = 29,
+        Home = 30,
+        Event = 31,
+        Betslip = 32,
+        Search = 33,
+        TeamPage = 34,
+        OfferCardWidget = 35,
+        IntroductorySelectionGameWebView = 36,
+        ISGPropsPage = iSGPropsPage
     }
 }

@@ -215,7 +215,7 @@ namespace ALVITIA.Betting.Models
         /// Restores the picks saved from the last session. Order matters because the slip shows
         /// them in the order they are added.
         /// </summary>
-        private async Task LoadPreviousSession()
+        public async Task LoadPreviousSession()
         {
             var outcomeIds = await _outcomesModule.GetOutcomesFromLastSession(AppStorageSettingKey.BetSlipOutcomeIds);
             var sgps = await LoadPreviousSGPs();

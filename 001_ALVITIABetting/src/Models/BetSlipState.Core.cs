@@ -143,7 +143,7 @@ namespace ALVITIA.Betting.Models
         /// </summary>
         public EventHandler<BaseSelectedOutcomeModel> QuickBetShouldAddToBetSlip { get; set; }
 
-        public bool IsOutcomeSelected(string outcomeId, string ProviderEventId) =>
+        public bool IsOutcomeSelected(string outcomeId, string ProviderEventId = null) =>
             SelectedOutcomes.Any(outcome => outcome.OutcomeId == outcomeId
                                             || (outcome.IsProgressiveParlay && (outcome as ProgressiveParlayOutcomeModel)?.SelectedOutcomeModels.Any(pick => pick.OutcomeId == outcomeId) == true));
 

@@ -13,6 +13,11 @@ namespace ALVITIA.Gaming.Pages
     {
         public MinimizedBetSlipView MinimizedBetSlip { get; private set; }
 
+        /// <summary>
+        /// True while the page shows no minimized bet slip bar.
+        /// </summary>
+        public bool IsMinimizedBetSlipHidden => MinimizedBetSlip?.IsVisible != true;
+
         protected void SetMinimizedBetSlip(MinimizedBetSlipView minimizedBetSlip)
         {
             MinimizedBetSlip = minimizedBetSlip;

@@ -30,7 +30,7 @@ namespace ALVITIA.Gaming.Utilities
             });
         }
 
-        public static void ShouldShowOrHide(Page page, INavigationContext navigationContext)
+        public static void ShouldShowOrHide(this Page page, INavigationContext navigationContext)
         {
             if (page == null) return;
 
@@ -77,7 +77,7 @@ namespace ALVITIA.Gaming.Utilities
             _isShowSliderEventSent = true;
         }
 
-        public static void ShouldDismiss(Page page)
+        public static void ShouldDismiss(this Page page)
         {
             // Nothing to hide unless a show was sent.
             if (!_isShowSliderEventSent) { return; }

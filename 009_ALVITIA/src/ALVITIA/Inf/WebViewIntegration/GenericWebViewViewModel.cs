@@ -28,11 +28,21 @@ namespace ALVITIA.Inf.WebViewIntegration
 
         public ICommand BackButtonCommand { get; }
 
-        public GenericWebViewViewModel(WebViewSource source, string title, bool didKickOffFromFTUE = false)
+        /// <summary>
+        /// Whether the web view keeps the platform's default user agent, and whether a load error
+        /// is shown to the user in an alert; both true unless the caller says otherwise.
+        /// </summary>
+        public bool UseDefaultUserAgent { get; }
+        public bool ShowErrorAlert { get; }
+
+        public GenericWebViewViewModel(WebViewSource source, string title, bool didKickOffFromFTUE = false,
+            bool useDefaultUserAgent = true, bool showErrorAlert = true)
         {
             Source = source;
             Title = title;
             DidKickOffFromFTUE = didKickOffFromFTUE;
+            UseDefaultUserAgent = useDefaultUserAgent;
+            ShowErrorAlert = showErrorAlert;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
