@@ -252,6 +252,8 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Native.Api.StaticResource.IStaticResourceApiClient, Native.Api.StaticResource.StaticResourceApiClient>();
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Services.IPokerEventTrackingService, ALVITIA.Poker.Services.PokerEventTrackingService>();
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Coordinators.IPokerGameCoordinator, Poker.PokerGameCoordinator>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Navigators.IBetSlipNavigator, ALVITIA.Betting.Navigators.BetSlipNavigator>();
+            dependencyLocator.RegisterSingle<INotEnoughFundsHelper, Utilities.NotEnoughFundsHelper>();
             SportingEventsApp.Register(dependencyLocator);
         }
 
