@@ -1,6 +1,5 @@
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Inf.Native.Logging;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Groups.Contracts;

@@ -1,5 +1,4 @@
 using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.SportingEvents.ViewModels.EventInfoViewModel;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.Native.Extensions;

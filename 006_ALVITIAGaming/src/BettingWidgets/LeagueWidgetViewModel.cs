@@ -14,7 +14,6 @@ using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native.Api.Widgets;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.ViewModels.SgpTab;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.BettingWidgets

@@ -22,7 +22,6 @@ using ALVITIA.Native.ViewModels.PlayerPages;
 using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using ALVITIA.Native.Views;
 using ALVITIA.SportingEvents;
-using ALVITIA.Storybook;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.DataStructures
