@@ -2,6 +2,8 @@
 // events and its offers, grouped into categories and subcategories (each subcategory naming the
 // component that lays it out; its offers come as one list for each event), as the gaming app's
 // BetOfferApiClient reads them. Tests change the store's prices to stand for a later state.
+// The home page's bet offer widgets (in the widget configuration) and their market data (each
+// widget's league, events and game lines, by widget key) come from the same store.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,9 +36,56 @@ namespace ALVITIA.Backend
             },
         };
 
+        /// <summary>
+        /// Bet offer widgets of the home page's configuration: a league's ("League") or one of its
+        /// events' ("IslandEvent", with the event id) game lines.
+        /// </summary>
+        public List<(string Type, string Key, string Zone, string Title, int Rank, string EventGroupId, string EventId)> HomeBetOffersWidgets { get; } =
+            new List<(string, string, string, string, int, string, string)>();
+
+        JArray BetOffersWidgetsJson(string page, string type) => new JArray(HomeBetOffersWidgets.Where(w => page == "home" && w.Type == type).Select(w => new JObject
+        {
+            ["widgetKey"] = w.Key, ["zoneKey"] = w.Zone, ["title"] = w.Title, ["rank"] = w.Rank, ["widgetType"] = w.Type,
+            ["isEnabled"] = true, ["startDate"] = DateTime.UtcNow.AddDays(-1), ["endDate"] = DateTime.UtcNow.AddDays(30),
+            ["eventGroupId"] = w.EventGroupId, ["displayGroupId"] = DisplayGroupOf(w.EventGroupId)?.Id, ["eventId"] = w.EventId,
+            ["subcategoryIds"] = new JArray(), ["isEventSectionEnabled"] = w.EventId != null, ["isGamelinesSectionEnabled"] = true,
+        }));
+
+        (string Id, string Name)? DisplayGroupOf(string eventGroupId) =>
+            DisplayGroups.Where(g => g.EventGroups.Any(e => e.Id == eventGroupId)).Select(g => ((string, string)?)(g.Id, g.Name)).FirstOrDefault();
+
         [Routes]
         void SportsRoutes()
         {
+            Map("POST", "/api/v1/widgets/marketdata", req =>
+            {
+                var data = new JArray();
+                var failed = new JArray();
+                foreach (var widget in req.JsonObject()["widgets"] ?? new JArray())
+                {
+                    var id = (string)widget["eventGroupId"];
+                    if (id == null || !LeagueEvents.TryGetValue(id, out var events))
+                    {
+                        failed.Add((string)widget["widgetKey"]);
+                        continue;
+                    }
+                    var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == id).Name;
+                    var eventId = (string)widget["eventId"];
+                    var group = EventGroupJson(id, name, events.Where(e => eventId == null || e.EventId == eventId).ToList());
+                    var gameLines = group["offerCategories"][0]["offerSubcategoryDescriptors"][0];
+                    var asked = widget["subcategoryIds"]?.Values<int>().ToList() ?? new List<int>();
+                    var wanted = (bool?)widget["isGamelinesDisabled"] == true ? asked.Contains((int)gameLines["subcategoryId"]) : true;
+                    data.Add(new JObject
+                    {
+                        ["widgetKey"] = widget["widgetKey"],
+                        ["league"] = new JObject { ["displayGroupId"] = DisplayGroupOf(id)?.Id, ["name"] = name },
+                        ["offerSubcategories"] = wanted ? new JArray(gameLines) : new JArray(),
+                        ["events"] = group["events"],
+                        ["event"] = eventId == null ? null : group["events"].FirstOrDefault(),
+                    });
+                }
+                return BackendResponse.Ok(new JObject { ["widgetData"] = data, ["failedWidgets"] = failed });
+            });
             Map("POST", "/api/v5/eventgroup/(?<id>[^/]+)/full", req =>
             {
                 var id = req["id"];

@@ -130,7 +130,7 @@ namespace ALVITIA.Backend
                 return null;
             return new
             {
-                widgets = new JObject { ["merchandisingWidgetsV1"] = new JArray(widgets.Select(WidgetJson)) },
+                widgets = new JObject { ["merchandisingWidgetsV1"] = new JArray(widgets.Select(WidgetJson)), ["leagueWidgetsV1"] = BetOffersWidgetsJson(page, "League"), ["islandEventWidgetsV1"] = BetOffersWidgetsJson(page, "IslandEvent") },
                 zones = HomeZones.Select((zone, i) => new { zoneKey = zone, siteExperience = site, title = zone, rank = i + 1 }),
             };
         }

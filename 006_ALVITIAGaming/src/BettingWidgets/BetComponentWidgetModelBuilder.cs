@@ -10,6 +10,7 @@ using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.Native.Interfaces;
 using EventGroup = ALVITIA.Gaming.Api.BetOfferApi.EventGroup;
 using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
+using OfferSubcategoryDescriptor = ALVITIA.Native.Api.BetOffers.Contracts.OfferSubcategoryDescriptor;
 
 namespace ALVITIA.Gaming.BettingWidgets
 {

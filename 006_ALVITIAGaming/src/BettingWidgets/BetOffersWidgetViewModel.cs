@@ -2,7 +2,6 @@ using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.BetOffers.Contracts;
-using ALVITIA.Native.Api.Groups.Contracts;
 using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.Native.Interfaces;
 using System.Collections.Generic;

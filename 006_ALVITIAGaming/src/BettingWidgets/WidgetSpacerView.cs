@@ -9,7 +9,7 @@ namespace ALVITIA.Gaming.BettingWidgets
     {
         public WidgetSpacerView()
         {
-            SetBinding(HeightRequestProperty, nameof(WidgetSpacerViewModel.ListMemberHeight));
+            this.SetBinding(HeightRequestProperty, nameof(WidgetSpacerViewModel.ListMemberHeight));
         }
     }
 }
