@@ -65,6 +65,23 @@ namespace ALVITIA.Foundation.Collections
             });
         }
 
+        /// <summary>
+        /// Removes each of the items (a run that need not stand together), with one Reset.
+        /// </summary>
+        public void RemoveRange(IEnumerable<T> items)
+        {
+            var list = items?.ToList() ?? throw new ArgumentNullException(nameof(items));
+            SyncAction(() =>
+            {
+                foreach (var item in list)
+                {
+                    Items.Remove(item);
+                }
+
+                RaiseReset();
+            });
+        }
+
         private void RaiseCountChanged()
         {
             OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Count)));
