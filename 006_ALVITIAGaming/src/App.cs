@@ -254,6 +254,13 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Coordinators.IPokerGameCoordinator, Poker.PokerGameCoordinator>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Navigators.IBetSlipNavigator, ALVITIA.Betting.Navigators.BetSlipNavigator>();
             dependencyLocator.RegisterSingle<INotEnoughFundsHelper, Utilities.NotEnoughFundsHelper>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Wager.IWagerApiClient, ALVITIA.Betting.Api.Wager.WagerApiClient>();
+            dependencyLocator.RegisterSingle<Native.Models.MerchandizingWidget.ICalculateBetService, ALVITIA.Betting.Api.Widgets.CalculateBetService>();
+            dependencyLocator.RegisterSingle<Native.Api.Widgets.IWidgetsApiClient, Native.Api.Widgets.WidgetsApiClient>();
+            dependencyLocator.RegisterSingle<Native.Api.Widgets.IWidgetMarketDataApiClient, Native.Api.Widgets.WidgetMarketDataApiClient>();
+            dependencyLocator.RegisterSingle<Native.Interfaces.IWidgetsViewModelFactory, Utilities.WidgetsViewModelFactory>();
+            dependencyLocator.RegisterSingle<Native.Api.TrendingBets.ITrendingBetsApiClient, Native.Api.TrendingBets.TrendingBetsApiClient>();
+            dependencyLocator.RegisterSingle<Native.Api.Widgets.WidgetsModule>();
             SportingEventsApp.Register(dependencyLocator);
         }
 

@@ -23,7 +23,7 @@ namespace ALVITIA.Tests.Wallet
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var helper = StubPlatform.Invoke(() => new NotEnoughFundsHelper(app.Get<IUserProfileModule>(), app.Get<IGamingNetworkEngine>()));
+            var helper = app.Get<INotEnoughFundsHelper>();
 
             // 20.00 wagered with nothing playable: the user is asked; accepting goes to deposit,
             // which first asks a signed-out user to sign in (here cancelled).
