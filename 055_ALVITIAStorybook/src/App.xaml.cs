@@ -122,6 +122,7 @@ namespace ALVITIA.Storybook
                 dependencyLocator,
                 () => "US-MA");
             ALVITIA.Social.SocialApp.InitializeInstance(dependencyLocator);
+            ALVITIA.Betting.BettingApp.InitializeInstance(dependencyLocator);
 
             // Runs after every default registration and after NativeApp is initialized; a null
             // callback is skipped.
