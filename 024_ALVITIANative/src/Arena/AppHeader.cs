@@ -40,6 +40,9 @@ namespace ALVITIA.Native.Arena
             nameof(Items), typeof(AppHeaderItems), typeof(AppHeader), null,
             propertyChanged: (bindable, oldValue, newValue) => ((AppHeader)bindable).ShowItems((AppHeaderItems)newValue));
 
+        public static readonly BindableProperty IsRootPageProperty = BindableProperty.Create(
+            nameof(IsRootPage), typeof(bool), typeof(AppHeader), false);
+
         private readonly Label _titleLabel;
         private readonly StackLayout _itemsLayout;
         private readonly Label _subtitleLabel;
@@ -114,6 +117,15 @@ namespace ALVITIA.Native.Arena
         {
             get => (ICommand)GetValue(TapCommandProperty);
             set => SetValue(TapCommandProperty, value);
+        }
+
+        /// <summary>
+        /// Set on the header of a tab's root page.
+        /// </summary>
+        public bool IsRootPage
+        {
+            get => (bool)GetValue(IsRootPageProperty);
+            set => SetValue(IsRootPageProperty, value);
         }
 
         public AppHeaderItems Items

@@ -126,5 +126,7 @@ namespace ALVITIA.Native.Arena
             var nearest = shades.Keys.OrderBy(candidate => Math.Abs(candidate - (shade ?? 400))).First();
             return Color.FromHex(shades[nearest]).MultiplyAlpha(opacity ?? 1f);
         }
+
+        public static Color Get(ColorName colorName, int shadeLevel) => Get(colorName, (int?)shadeLevel);
     }
 }

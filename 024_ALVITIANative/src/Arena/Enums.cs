@@ -140,7 +140,8 @@ namespace ALVITIA.Native.Arena
         SmallText = XS,
         KYCFull = L,
         FullWidth = L,
-        Large = L
+        Large = L,
+        XSmall = XS
     }
 
     /// <summary>
@@ -180,7 +181,8 @@ namespace ALVITIA.Native.Arena
         Broad = Full,
         Fixed = Auto,
         FitContent = Auto,
-        Fit = Auto
+        Fit = Auto,
+        Wide = Full
     }
 
     /// <summary>

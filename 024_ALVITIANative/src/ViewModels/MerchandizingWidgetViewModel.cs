@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Api.Widgets;
 using Xamarin.Forms;
@@ -15,7 +16,7 @@ namespace ALVITIA.Native.ViewModels
     /// out when it ends. The widget's height follows its cards: the default height with cards, a
     /// given height while a card's picks are expanded, none without cards.
     /// </summary>
-    public class MerchandizingWidgetViewModel : BaseViewModel, IDisposable
+    public class MerchandizingWidgetViewModel : BaseViewModel, IListMember
     {
         public const double DefaultHeight = 296;
 
@@ -53,6 +54,12 @@ namespace ALVITIA.Native.ViewModels
         }
 
         public HeightStatusEnum HeightStatus { get; private set; } = HeightStatusEnum.Zero;
+
+        public double ListMemberHeight => Height;
+
+        public string SearchableString { get; set; }
+
+        public bool IsAddedViaUpdate { get; set; }
 
         /// <summary>
         /// Prices every card at once and shows those that are active and priced, replacing the
