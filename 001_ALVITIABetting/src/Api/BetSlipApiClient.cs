@@ -425,7 +425,10 @@ namespace ALVITIA.Betting.Api
             else if (includeWagerRequests)
             {
                 CalculateBetsResponse calculatedBets = await _wagerApiClient.CalculateBets(request.WagerCalculateBetsRequest, caller, isRecall);
-                return new BetValidationModels(calculatedBets, betSlipBindingContext, isLoggedIn);
+                var validationModels = new BetValidationModels(calculatedBets, betSlipBindingContext, isLoggedIn);
+                if (betSlipBindingContext != null)
+                    betSlipBindingContext.PostValidateCalculateBetsResponse = calculatedBets;
+                return validationModels;
             }
 
             return null;

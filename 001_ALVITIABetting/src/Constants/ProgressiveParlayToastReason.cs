@@ -10,5 +10,6 @@ namespace ALVITIA.Betting.Constants
         MaxPPSelections,
         MaxSelectionsFullBetslip,
         None,
+        RemovedByUser,
     }
 }

@@ -74,6 +74,21 @@ namespace ALVITIA.Betting.Misc
         /// <summary>
         /// Message from <see cref="ALVITIA.Betting.RewardsV2.ViewModels.MinimizedBetSlipPayoutTabViewModel"/> to refresh associated <see cref="ALVITIA.Betting.ViewModels.BetSlip.BetSlipConstants.HeaderKeys.RewardsTag"/> view.
         /// </summary>
-        PayoutInMinimizedBetslip
+        PayoutInMinimizedBetslip,
+
+        /// <summary>
+        /// Message to the minimized bet slip that new odds arrived for a pick, so it recalculates.
+        /// </summary>
+        ReceivedNewOdds,
+
+        /// <summary>
+        /// Message to the minimized bet slip whether the payout is shown (bool).
+        /// </summary>
+        OnUpdatePayoutEnabledSettings,
+
+        /// <summary>
+        /// Message that the bet slip changed, with the odds type.
+        /// </summary>
+        BetslipChange
     }
 }

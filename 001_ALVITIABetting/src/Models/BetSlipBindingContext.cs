@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using ALVITIA.Betting.Api.Wager.Contracts;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
 using ALVITIA.Inf.Native.ViewModels;
@@ -53,6 +54,16 @@ namespace ALVITIA.Betting.Models
 				bets.Add(ProgressiveParlayBet);
 
 			return bets;
+		}
+
+		private CalculateBetsResponse _postValidateCalculateBetsResponse;
+		/// <summary>
+		/// The calculation the last validation of the slip returned; setting it tells listeners by its name.
+		/// </summary>
+		public CalculateBetsResponse PostValidateCalculateBetsResponse
+		{
+			get => _postValidateCalculateBetsResponse;
+			set => SetProperty(ref _postValidateCalculateBetsResponse, value);
 		}
 
 		public ObservableCollection<ActionRequiredCardViewModel> TempActionRequiredStore { get; set; } = new ObservableCollection<ActionRequiredCardViewModel>();

@@ -24,6 +24,11 @@ namespace ALVITIA.Betting.ViewModels
         public KeyboardContainerViewModel Keyboard { get; }
 
         /// <summary>
+        /// One single bet stands on the slip for each selected outcome.
+        /// </summary>
+        public int NumberOfOutcomes => _bindingContext?.SingleBets?.Count ?? 0;
+
+        /// <summary>
         /// The quick bet kind in use ("single" or "parlay"), or null on the full slip.
         /// </summary>
         public string QuickBetType

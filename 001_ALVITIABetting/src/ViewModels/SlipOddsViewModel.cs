@@ -67,6 +67,14 @@ namespace ALVITIA.Betting.ViewModels
 
         public bool CanShowRegularOdds => !IsStateBoosted && !IsStateLoading;
 
+        private decimal _unboostedTrueOdds;
+
+        /// <summary>
+        /// How much a boost raises the winnings, in whole percent (0 when no boost is applied).
+        /// </summary>
+        public int BetBoostPercentage => UnboostedOdds == null || _unboostedTrueOdds <= 1 ? 0
+            : (int)Math.Round((TrueOdds - 1) / (_unboostedTrueOdds - 1) * 100 - 100);
+
         /// <summary>
         /// Switches these odds to another outcome (an alt line or a replaced pick).
         /// </summary>
@@ -122,6 +130,7 @@ namespace ALVITIA.Betting.ViewModels
         public void ApplyOddsBoost(decimal boostedTrueOdds, string boostedDisplayOdds)
         {
             UnboostedOdds = NormalOdds;
+            _unboostedTrueOdds = TrueOdds;
             NormalOdds = boostedDisplayOdds;
             DisplayOdds = boostedDisplayOdds;
             TrueOdds = boostedTrueOdds;
