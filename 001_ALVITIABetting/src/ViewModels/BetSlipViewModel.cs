@@ -26,7 +26,7 @@ namespace ALVITIA.Betting.ViewModels
         /// <summary>
         /// One single bet stands on the slip for each selected outcome.
         /// </summary>
-        public int NumberOfOutcomes => _bindingContext?.SingleBets?.Count ?? 0;
+        public string NumberOfOutcomes => (_bindingContext?.SingleBets?.Count ?? 0).ToString();
 
         /// <summary>
         /// The quick bet kind in use ("single" or "parlay"), or null on the full slip.

@@ -229,5 +229,15 @@ namespace ALVITIA.Tests.Betting
             var open = await new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, _engine, null).GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled);
             Assert.Equal(new decimal?[] { 5m, 10m }, open.Result.Bets.Select(bet => bet.Stake).OrderBy(stake => stake));
         }
+
+        [Fact]
+        public void ABoostShowsHowMuchItRaisesTheWinnings()
+        {
+            _slip.ProposeAddition(Pick("1002", 2.50m));
+            var odds = (ALVITIA.Betting.ViewModels.SlipOddsViewModel)_slip.BetSlipBindingContext.SingleBets[0].GetSlipSingle().SlipOdds;
+            Assert.Equal(0, odds.BetBoostPercentage);
+            odds.ApplyOddsBoost(2.65m, "+165");
+            Assert.Equal(10, odds.BetBoostPercentage);
+        }
     }
 }
