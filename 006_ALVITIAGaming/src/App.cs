@@ -260,6 +260,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Native.Api.Widgets.IWidgetMarketDataApiClient, Native.Api.Widgets.WidgetMarketDataApiClient>();
             dependencyLocator.RegisterSingle<Native.Interfaces.IWidgetsViewModelFactory, Utilities.WidgetsViewModelFactory>();
             dependencyLocator.RegisterSingle<Native.Api.TrendingBets.ITrendingBetsApiClient, Native.Api.TrendingBets.TrendingBetsApiClient>();
+            dependencyLocator.RegisterSingle<Native.Api.Scout.IScoutApiClient, Native.Api.Scout.ScoutApiClient>();
             dependencyLocator.RegisterSingle<Native.Api.Widgets.WidgetsModule>();
             SportingEventsApp.Register(dependencyLocator);
         }

@@ -5,11 +5,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Casino;
 using ALVITIA.Gaming.BettingWidgets;
+using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Utilities.SiteMaintenanceBanner;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Api.Widgets;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Tabs;
@@ -31,6 +33,9 @@ namespace ALVITIA.Gaming.ViewModels
         private readonly IXamarinTracker _xamarinTracker;
         private readonly ISiteMaintenanceBannerModule _siteMaintenanceBannerModule;
         private readonly Task _loading;
+        private readonly IGamingNetworkEngine _networkEngine;
+        private readonly BetComponentWidgetModelBuilder _betComponentWidgetModelBuilder;
+        private readonly IBetSlipService _betSlipService;
         private List<ITabViewModel> _zoneTabs = new List<ITabViewModel>();
         private string _selectedTabId;
         private bool _isRefreshing;
@@ -62,6 +67,9 @@ namespace ALVITIA.Gaming.ViewModels
             _navigationContext = navigationContext;
             _xamarinTracker = xamarinTracker;
             _siteMaintenanceBannerModule = siteMaintenanceBannerModule;
+            _networkEngine = networkEngine;
+            _betComponentWidgetModelBuilder = betComponentWidgetModelBuilder;
+            _betSlipService = betSlipService;
 
             var products = new List<MultiProdTab> { MultiProdTab.Sportsbook };
             if (FeatureManager.IsCasinoEnabled() && !FeatureManager.IsCasinoInBottomNavEnabled())
@@ -217,6 +225,14 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 await _siteMaintenanceBannerModule.EnsureBannerShownIfNeeded();
             }
+            var widgetsModule = App.DependencyLocator.Get<WidgetsModule>();
+            await widgetsModule.FinishInitialLoad();
+            var adapter = new WidgetListAdapter(widgetsModule.GetHomePageZones(), _betComponentWidgetModelBuilder,
+                await widgetsModule.GetMerchandizingWidgetsForPageAsync(WidgetPage.Home, _betSlipService), _navigationContext, _networkEngine,
+                App.DependencyLocator.Get<IAuthenticationModule>());
+            ListOfWidgets.Clear();
+            adapter.FlattenedList?.ToList().ForEach(ListOfWidgets.Add);
+            ZoneTabs = adapter.ZoneTabs?.Cast<ITabViewModel>().ToList() ?? new List<ITabViewModel>();
             AreInitialWidgetsLoaded = true;
         }
     }

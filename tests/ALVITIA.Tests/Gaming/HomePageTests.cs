@@ -35,7 +35,9 @@ namespace ALVITIA.Tests.Gaming
             };
             app.Backend.QuickLinks["sbandroidquicklinks"] = rows;
             app.Backend.QuickLinks["sbiosquicklinks"] = rows;
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "SB_HomePageQuickLinks_Enabled", State = 1 } };
+            app.Backend.HomeBetOffersWidgets.Add(("IslandEvent", "W-game", "featured", "Jets at Bills", 1, "88808", "e-101"));
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "SB_HomePageQuickLinks_Enabled", "HomePageWidgets_Enabled", "HomePageMerchandisingWidget_Enabled" }
+                .Select(name => new FeatureFlag { Feature = name, State = 1 }));
             try
             {
                 var viewModel = StubPlatform.Invoke(() => new HomePageViewModel(null, app.Get<ISportsModule>(), app.Get<IGamingNavigationContext>(),
@@ -49,6 +51,12 @@ namespace ALVITIA.Tests.Gaming
                 Assert.Equal(new[] { "Seeded League" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
                 Assert.Equal(new[] { "Seeded Sport" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
                 Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
+
+                // The feed lists the backend's home widgets under their zone tabs: the seeded
+                // event's header and game lines among them.
+                Assert.Contains("featured", viewModel.ZoneTabs.Select(tab => tab.TabId));
+                Assert.Contains("Jets at Bills", viewModel.ListOfWidgets.OfType<WidgetHeaderViewModel>().Select(header => header.Headline));
+                Assert.Equal("e-101", viewModel.ListOfWidgets.OfType<ParlayCardTopRowViewModel>().Single().EventId);
             }
             finally
             {
