@@ -41,6 +41,13 @@ namespace ALVITIA.Tests.Android
             Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
+
+            // The activity registers Android's alert and window services process-wide; later tests
+            // run on the host's platform, so they are taken out again.
+            var registered = (System.Collections.IDictionary)typeof(DependencyService)
+                .GetField("DependencyImplementations", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            registered.Remove(typeof(ALVITIA.Inf.Native.Interfaces.IAlertService));
+            registered.Remove(typeof(ALVITIA.Native.Interfaces.IWindowService));
         }
     }
 }
