@@ -44,10 +44,14 @@ namespace ALVITIA.Tests.Android
 
             // The activity registers Android's alert and window services process-wide; later tests
             // run on the host's platform, so they are taken out again.
-            var registered = (System.Collections.IDictionary)typeof(DependencyService)
-                .GetField("DependencyImplementations", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            registered.Remove(typeof(ALVITIA.Inf.Native.Interfaces.IAlertService));
-            registered.Remove(typeof(ALVITIA.Native.Interfaces.IWindowService));
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
+            var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);
+            foreach (var service in new[] { typeof(ALVITIA.Inf.Native.Interfaces.IAlertService), typeof(ALVITIA.Native.Interfaces.IWindowService) })
+            {
+                implementations.Remove(service);
+                types.Remove(service);
+            }
         }
     }
 }

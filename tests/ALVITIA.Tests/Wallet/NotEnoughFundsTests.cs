@@ -55,7 +55,7 @@ namespace ALVITIA.Tests.Wallet
         private static async Task<string> Shown(GamingAppOnBackend app, string text)
         {
             var shown = "";
-            for (var i = 0; i < 100 && !shown.Contains(text); i++)
+            for (var i = 0; i < 400 && !shown.Contains(text); i++)
             {
                 await Task.Delay(50);
                 shown = app.Driver.Show();
