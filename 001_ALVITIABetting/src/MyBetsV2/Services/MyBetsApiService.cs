@@ -240,7 +240,7 @@ namespace ALVITIA.Betting.MyBetsV2.Services
                     var cacheValue =
                         JsonConvert.DeserializeObject<HasKambiBetsCache>(_appStorage.GetSetting<string>(storageKey));
                     if (cacheValue != null && cacheValue.IsValid(_authenticationService.Identity.VisitorId,
-                        _authenticationService.SiteExperience))
+                        ALVITIA.Gaming.ProductConfig.ProductConfigurationModule.ActiveSiteExperience))
                     {
                         return cacheValue.HasKambiBets;
                     }
@@ -260,7 +260,7 @@ namespace ALVITIA.Betting.MyBetsV2.Services
                 // expire it.
                 var cacheSerialized =
                     JsonConvert.SerializeObject(new HasKambiBetsCache(DateTimeOffset.Now, response.IsExist,
-                        _authenticationService.Identity.VisitorId, _authenticationService.SiteExperience));
+                        _authenticationService.Identity.VisitorId, ALVITIA.Gaming.ProductConfig.ProductConfigurationModule.ActiveSiteExperience));
                 await _appStorage.SetSetting(storageKey, cacheSerialized);
 
                 return response.IsExist;
@@ -430,8 +430,8 @@ namespace ALVITIA.Betting.MyBetsV2.Services
         /// </summary>
         public bool IsTrackingEnabled()
         {
-            return _appStorage.ContainsSetting(ALVITIA.Native.Misc.AppStorageSettingKey.WebSocketTrackingEnabled) &&
-                   _appStorage.GetSetting<bool>(ALVITIA.Native.Misc.AppStorageSettingKey.WebSocketTrackingEnabled);
+            return _appStorage.ContainsSetting(AppStorageSettingKey.WebSocketTrackingEnabled) &&
+                   _appStorage.GetSetting<bool>(AppStorageSettingKey.WebSocketTrackingEnabled);
         }
     }
 }

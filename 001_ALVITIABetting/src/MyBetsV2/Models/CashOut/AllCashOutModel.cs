@@ -44,18 +44,16 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
                     bool? isQualifying = !isXLBoost ? (bool?)null : shelbyBet.Bonus.Type == Api.Shelby.Contracts.PlayerBonusType.QualifyingBet;
                     
                     _cashOutModels[betId] = new CashOutModel(betId: betId,
-                        receiptId: null,
-                        currency: shelbyBet?.Currency,
-                        uniqueBetId: shelbyBet?.ReceiptId,
+                        combinations: null,
+                        currencyCode: shelbyBet?.Currency,
+                        purchaseId: shelbyBet?.ReceiptId,
                         sportId: sportId,
-                        isBoost: isPlayerBoost || isXLBoost,
+                        containsBoost: isPlayerBoost || isXLBoost,
                         cashOutUpdatesService: _cashOutUpdatesService,
                         cashOutService: _cashOutService,
                         localisation: _localisation,
-                        guidCreator: null,
-                        stopwatch: null,
-                        isEarlyWin: isEarlyWin,
-                        isQualifying: isQualifying);
+                        isEarlyWinBoost: isEarlyWin,
+                        isQualifyingBonus: isQualifying);
                 }
                 return _cashOutModels[betId];                
             }
