@@ -100,6 +100,16 @@ namespace ALVITIA.Betting.Models
         public long ProviderId { get; }
 
         /// <summary>
+        ///     The values of <see cref="ProviderId"/>: bets granted by the sportsbook's own engine,
+        ///     and bets placed through the third-party wager API (set for every wager placement).
+        /// </summary>
+        public enum ProviderID : long
+        {
+            UnityAmelco = 1,
+            ThirdPartyWager = 2
+        }
+
+        /// <summary>
         ///     The id issued to the customer when the bet is placed. Not to be confused with the <see cref="DisplayBetId" />.
         /// </summary>
         public string PurchaseId { get; }

@@ -11,6 +11,7 @@ namespace ALVITIA.Betting.Pages
     using ALVITIA.Inf.Native.Networking;
     using FendeFen.EventTracker;
     using ALVITIA.Native.Interfaces;
+    using ALVITIA.Native.MyBetsV2.ViewModels;
     using ALVITIA.Native.Views;
     using ALVITIA.SportingEvents.Utilities;
     using ALVITIA.Wallets.WalletSDK.Interfaces;

@@ -37,7 +37,7 @@ namespace ALVITIA.Betting.ViewModels
         /// </summary>
         public bool ShouldShowNavigationIcon => EventViewModel.EventModel.EventId != "0" &&
                                                 BetOutcomeViewModel.IsNavigationIconVisible &&
-                                                !EventViewModel.IsScoreCardAvailable;
+                                                !EventViewModel.ShouldShowScorecard;
 
         /// <summary>
         /// The round-robin link appears once, on the last section only.
@@ -117,7 +117,7 @@ namespace ALVITIA.Betting.ViewModels
 
             Page roundRobinPage = new Pages.RoundRobinPage() { BindingContext = roundRobinPageViewModel };
             // Requires a TOP_BAR color resource in the application; a missing key throws here.
-            Inf.Native.CommonViews.CloseOptionNavigationPage roundRobinNavigationPage = new Inf.Native.CommonViews.CloseOptionNavigationPage(roundRobinPage, navigationContext, themeColor: (Color)Application.Current.Resources["TOP_BAR"]);
+            Inf.Native.CommonViews.CloseOptionNavigationPage roundRobinNavigationPage = new Inf.Native.CommonViews.CloseOptionNavigationPage(roundRobinPage, navigationContext, navigationBarColor: (Color)Application.Current.Resources["TOP_BAR"]);
 
             // Fire-and-forget; the push is not awaited.
             navigationContext.PushModalAsync(roundRobinNavigationPage);

@@ -250,7 +250,7 @@ namespace ALVITIA.Betting.ViewModels
             // Stake is 0 the requested amount is shown as the stake itself, in the branch below.
             if (BetModel.RequestedStake != null && BetModel.Stake != 0)
             {
-                CenterStrikethroughTopDescriptionLabel = CurrencyFormatter.Format(number: BetModel.RequestedStake ?? 0, currencyCode: BetModel.CurrencyCode, twoDPLimit: false);
+                CenterStrikethroughTopDescriptionLabel = CurrencyFormatter.Format(BetModel.RequestedStake ?? 0, BetModel.CurrencyCode);
             }
 
             // A bonus bet shows the bonus label instead of any amount.
@@ -260,11 +260,11 @@ namespace ALVITIA.Betting.ViewModels
             }
             else if (BetModel.RequestedStake != null && BetModel.Stake == 0)
             {
-                RightTopDescriptionLabel = CurrencyFormatter.Format(number: (decimal)BetModel.RequestedStake, currencyCode: BetModel.CurrencyCode, twoDPLimit: false);
+                RightTopDescriptionLabel = CurrencyFormatter.Format((decimal)BetModel.RequestedStake, BetModel.CurrencyCode);
             }
             else
             {
-                RightTopDescriptionLabel = CurrencyFormatter.Format(number: BetModel.Stake, currencyCode: BetModel.CurrencyCode, twoDPLimit: false);
+                RightTopDescriptionLabel = CurrencyFormatter.Format(BetModel.Stake, BetModel.CurrencyCode);
             }
         }
 
@@ -309,10 +309,10 @@ namespace ALVITIA.Betting.ViewModels
             {
 
                 //Set sub-view theme and other view text
-                BetBoostPercentageIncreaseViewModel = new BetBoostPercentageIncreaseViewModel(screenTheme: BetBoostPercentageIncreaseViewThemeEnum.DARK,
-                    playerBonusId: BetModel.PlacedBet?.Reward.BookieReward.PlayerBonusId,
+                BetBoostPercentageIncreaseViewModel = new BetBoostPercentageIncreaseViewModel(theme: BetBoostPercentageIncreaseViewThemeEnum.DARK,
+                    playerBonusID: BetModel.PlacedBet?.Reward.BookieReward.PlayerBonusId,
                     originalBoostPercentage: originalBoostPercentage,
-                    boostPercentage: BetModel.PlacedBet?.Reward?.BookieReward?.BoostPercentage);
+                    currentBoostPercentage: BetModel.PlacedBet?.Reward?.BookieReward?.BoostPercentage);
 
                 //Handle state for SGP and Parlay bets
                 if (BetModel is ParlayBetModel parlayBetModel)
@@ -381,8 +381,7 @@ namespace ALVITIA.Betting.ViewModels
             // disclaimer label shows.
             var ineligibleOutcomes = BetModel.BetOutcomes.Where(o => o.IsInBetBoost && o.Status.Name.ToUpper() != Strings.BetStatus_Canceled && o.Status.Name.ToUpper() != Strings.BetStatus_Void);
 
-            BetBoostIneligiblePicksDisclaimerViewModel = new BetBoostIneligiblePicksDisclaimerViewModel(openDeeplinkCommand: new Command(OpenBetBoostDeeplinkMoreInfo),
-                addEmptyLabelView: true);
+            BetBoostIneligiblePicksDisclaimerViewModel = new BetBoostIneligiblePicksDisclaimerViewModel(learnMoreCommand: new Command(OpenBetBoostDeeplinkMoreInfo));
 
             BetBoostIneligiblePicksDisclaimerViewModel.SetIneligiblePicksLabelTextAndMakeViewVisible(ineligibleOutcomes.Count());
         }
@@ -399,10 +398,10 @@ namespace ALVITIA.Betting.ViewModels
             BetBoostPercentageIncreaseViewThemeEnum theme;
             theme = (boostPercentage == 0 || cashedOut) ? BetBoostPercentageIncreaseViewThemeEnum.DOWNGRADE : BetBoostPercentageIncreaseViewThemeEnum.DARK;
 
-            BetBoostPercentageIncreaseViewModel = new BetBoostPercentageIncreaseViewModel(screenTheme: theme,
-                playerBonusId: playerBonusId,
+            BetBoostPercentageIncreaseViewModel = new BetBoostPercentageIncreaseViewModel(theme: theme,
+                playerBonusID: playerBonusId,
                 originalBoostPercentage: originalBoostPercentage, 
-                boostPercentage: boostPercentage);
+                currentBoostPercentage: boostPercentage);
 
             BetBoostPercentageIncreaseViewModel.ShowViewAndSetText(boostPercentage);
 
@@ -429,7 +428,7 @@ namespace ALVITIA.Betting.ViewModels
 
         private void OpenBetBoostDeeplinkMoreInfo()
         {
-            _gamingNavigationContext.OpenDeeplink(deeplink: "dksb://sb/promos", shouldMakeWebViewModal: true, adaptHeightAndroidFlag: true, deeplinkParamsString: "", deeplinkParams: null);
+            _gamingNavigationContext.OpenDeeplink(deeplink: "dksb://sb/promos", shouldRedirectTabs: true);
         }
 
         protected virtual void SetBottomDescriptionLabel()
@@ -465,12 +464,12 @@ namespace ALVITIA.Betting.ViewModels
                 var boostIncrease = payoutAmount - baseToWin;
                
                 RightBottomDescriptionLabel = string.Format(format: Strings.BVM_BoostedPayoutLabel,
-                    arg0: CurrencyFormatter.Format(number: payoutAmount, currencyCode: BetModel.CurrencyCode, twoDPLimit: false),
-                    arg1: CurrencyFormatter.Format(number: boostIncrease, currencyCode: BetModel.CurrencyCode, twoDPLimit: false));
+                    arg0: CurrencyFormatter.Format(payoutAmount, BetModel.CurrencyCode),
+                    arg1: CurrencyFormatter.Format(boostIncrease, BetModel.CurrencyCode));
             }
             else
             {
-                RightBottomDescriptionLabel = CurrencyFormatter.Format(number: payoutAmount, currencyCode: BetModel.CurrencyCode, twoDPLimit: false);
+                RightBottomDescriptionLabel = CurrencyFormatter.Format(payoutAmount, BetModel.CurrencyCode);
             }
         }
 
@@ -495,10 +494,10 @@ namespace ALVITIA.Betting.ViewModels
 
                         CashoutViewModel = 
                             new CashoutViewModel(
-                                cashoutAvailable: true, 
-                                fullReturn: value, 
-                                betModel: BetModel.PlacedBet,
-                                isCashoutSuspended: isSuspended, 
+                                isCashoutAvailable: true, 
+                                initialCashoutAmount: value, 
+                                placedBet: BetModel.PlacedBet,
+                                isSuspended: isSuspended, 
                                 bookieApiClient: bookieApiClient, 
                                 wagerApiClient: wagerApiClient,
                                 bettingPermissionsModule: bettingPermissionsModule,
@@ -512,10 +511,10 @@ namespace ALVITIA.Betting.ViewModels
 
                 CashoutViewModel = 
                     new CashoutViewModel(
-                        cashoutAvailable: true, 
-                        fullReturn: CashOutInformation.FullReturn.Value, 
-                        betModel: BetModel.PlacedBet, 
-                        isCashoutSuspended: !CashOutInformation.CashOutEnabled, 
+                        isCashoutAvailable: true, 
+                        initialCashoutAmount: CashOutInformation.FullReturn.Value, 
+                        placedBet: BetModel.PlacedBet, 
+                        isSuspended: !CashOutInformation.CashOutEnabled, 
                         bookieApiClient: bookieApiClient, 
                         wagerApiClient: wagerApiClient,
                         bettingPermissionsModule: bettingPermissionsModule,

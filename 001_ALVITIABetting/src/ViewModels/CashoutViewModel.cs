@@ -996,7 +996,7 @@ namespace ALVITIA.Betting.ViewModels
 			{
 				if (response.BetId.HasValue)
 				{
-					PlacedBet bet = await _bookieApiClient.GetBet(response.BetId.Value.ToString(), limit: 0);
+					var bet = await _bookieApiClient.GetBet(response.BetId.Value.ToString());
 					StartDeterminateProcess = false;
 
 					trackingProperties["Action"] = "DelayedSuccess";
@@ -1041,7 +1041,7 @@ namespace ALVITIA.Betting.ViewModels
 				await Task.Delay(response.DelayBeforeAcceptingCashout.Value * 500);
 				if (response.BetId.HasValue)
 				{
-					PlacedBet bet = await _bookieApiClient.GetBet(response.BetId.Value.ToString(), limit: 0);
+					var bet = await _bookieApiClient.GetBet(response.BetId.Value.ToString());
 					// ProcessBetCall can lead back here while the bet stays pending, so polling
 					// repeats with no upper limit on attempts.
 					await ProcessBetCall(response, new PlacedBetModel(bet), trackingProperties);

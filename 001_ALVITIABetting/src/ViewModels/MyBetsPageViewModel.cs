@@ -510,10 +510,10 @@ namespace ALVITIA.Betting.ViewModels
             var startDateToCheck = ListOfBets.LastOrDefault()?.BetViewModel.BetModel.PlacedBet.PlacedDate;
             BetHistoryResponse response = await Task.Run(async () =>
             {
-                return await _apiClient.GetBetHistory(currentPage: 50,
-                    betHistoryType: selectedTab.BetHistoryType,
-                    fromDate: _nextBetHistoryCallStartDate ?? startDateToCheck,
-                    onlyKambiBets: _onlyKambiBets);
+                return await _apiClient.GetBetHistory(numberOfBets: 50,
+                    types: selectedTab.BetHistoryType,
+                    startDate: _nextBetHistoryCallStartDate ?? startDateToCheck,
+                    kambiOnlyMode: _onlyKambiBets);
             });
             // The cursor is kept when the response has no NextToDate, so a failed page does not
             // reset paging.
@@ -622,10 +622,10 @@ namespace ALVITIA.Betting.ViewModels
             {
                 // The first page asks for 13 bets and later pages ask for 50. fromDate is null so
                 // that the newest bets are returned.
-                return await _apiClient.GetBetHistory(currentPage: 13,
-                                                    betHistoryType: selectedTab.BetHistoryType,
-                                                    fromDate: null,
-                                                    onlyKambiBets: _onlyKambiBets);
+                return await _apiClient.GetBetHistory(numberOfBets: 13,
+                                                    types: selectedTab.BetHistoryType,
+                                                    startDate: null,
+                                                    kambiOnlyMode: _onlyKambiBets);
             });
             _nextBetHistoryCallStartDate = response?.NextToDate;
             UpdateBetIdsHashSetForWagerCashout(response);
