@@ -39,7 +39,7 @@ namespace ALVITIA.Betting.ViewModels
             {
                 IsLoading = true;
 
-                _getRewardsTask = Task.Run(() => BettingApp.Instance.RewardsModule.GetRewards(markAsViewed: true));
+                _getRewardsTask = Task.Run(() => BettingApp.Instance.RewardsModule.GetRewards(true));
 
                 var cachedResponse = BettingApp.Instance.RewardsModule.GetCachedRewards();
                 if (IsResponseValid(cachedResponse))
@@ -391,7 +391,7 @@ namespace ALVITIA.Betting.ViewModels
         private void OnLoggedIn(object sender, EventArgs e)
         {
             // This is how we mark rewards as viewed.  We must mark them as viewed when user views myRewards page, and not when betSlip is closed, because user can go another page before closing lightbox.
-            _getRewardsTask = Task.Run(() => BettingApp.Instance.RewardsModule.GetRewards(markAsViewed: true));
+            _getRewardsTask = Task.Run(() => BettingApp.Instance.RewardsModule.GetRewards(true));
 
             Device.BeginInvokeOnMainThread(() =>
             {

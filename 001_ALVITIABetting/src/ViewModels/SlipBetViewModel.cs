@@ -78,6 +78,15 @@ namespace ALVITIA.Betting.ViewModels
 
         public int NumberOfValidRewards => AvailableRewards?.Count ?? 0;
 
+        /// <summary>
+        /// The bet's available rewards as the rewards lists show them: one first group with a row
+        /// for each reward; null until the bet was priced.
+        /// </summary>
+        public List<RewardsListGroup> RewardsList => AvailableRewards == null ? null : new List<RewardsListGroup>
+        {
+            AvailableRewards.Aggregate(new RewardsListGroup(null, isFirstGroup: true), (group, reward) => { group.Add(new RewardListItemViewModel(reward, this)); return group; })
+        };
+
         public bool IsRewardAvailable
         {
             get => _isRewardAvailable;

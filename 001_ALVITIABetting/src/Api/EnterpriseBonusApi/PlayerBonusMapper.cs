@@ -149,7 +149,7 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi
         /// <summary>
         /// Merges every condition into one reward. The live flag is only ever set to true and never
         /// cleared. Selection ids are appended across conditions, while event, league and sport
-        /// lists are replaced, so the last matching condition wins. Only the oneOf operator is
+        /// lists are replaced, so the last matching condition wins. Only the in operator is
         /// honoured, and a null array throws.
         /// </summary>
         private static void ParseUseConditions(this BonusUseCondition[] conditions, Reward reward)
@@ -163,7 +163,7 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi
 
                 if (condition.SelectionIds?.Values != null)
                 {
-                    if (condition.SelectionIds.Op == BonusUseConditionOperator.oneOf)
+                    if (condition.SelectionIds.Op == BonusConditionType.@in)
                     {
                         foreach (var value in condition.SelectionIds.Values)
                         {
@@ -175,17 +175,17 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi
                     }
                 }
 
-                if (condition.EventIds?.Values != null && condition.EventIds.Op == BonusUseConditionOperator.oneOf)
+                if (condition.EventIds?.Values != null && condition.EventIds.Op == BonusConditionType.@in)
                 {
                     reward.EventIds = new System.Collections.Generic.List<string>(condition.EventIds.Values);
                 }
 
-                if (condition.LeagueIds?.Values != null && condition.LeagueIds.Op == BonusUseConditionOperator.oneOf)
+                if (condition.LeagueIds?.Values != null && condition.LeagueIds.Op == BonusConditionType.@in)
                 {
                     reward.EventGroupIds = new System.Collections.Generic.List<string>(condition.LeagueIds.Values);
                 }
 
-                if (condition.SportIds?.Values != null && condition.SportIds.Op == BonusUseConditionOperator.oneOf)
+                if (condition.SportIds?.Values != null && condition.SportIds.Op == BonusConditionType.@in)
                 {
                     reward.DisplayGroupIds = new System.Collections.Generic.List<string>(condition.SportIds.Values);
                 }
