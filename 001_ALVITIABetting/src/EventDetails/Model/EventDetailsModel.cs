@@ -66,7 +66,7 @@ namespace ALVITIA.Betting.EventDetails.Model
             LiveStream = new LiveStreamModel(livestreamService, id);
             Scoreboard = new ScoreboardModel(teamLogoService);
             GameAnnouncementModel = new GameAnnouncementModel(teamLogoService);
-            Promotion = new PromotionModel(_promotionService, StraplineZoneEnum.EVENT_DETAILS, id);
+            Promotion = new PromotionModel(_promotionService, StraplineZoneEnum.NativeEventPageZone, id);
 
             StartInitialFlowAsync();
         }

@@ -74,7 +74,7 @@ namespace ALVITIA.Betting.EventDetails.Promotion
 
             // Visible only when a strapline exists and the feature is enabled for this zone. Both
             // are evaluated when the selector runs.
-            IsStraplineVisible = new Selector<bool>(r => r.Read(Strapline) != null && _promotionService.IsStraplineFeatureEnabled(_straplineZone), name: nameof(SetupStrapline));
+            IsStraplineVisible = new Selector<bool>(r => r.Read(Strapline) != null && _promotionService.IsStraplineFeatureEnabled(_straplineZone));
         }
 
         private void SetupBanners(string eventId)
@@ -91,7 +91,7 @@ namespace ALVITIA.Betting.EventDetails.Promotion
 
             // Reading Banners through r registers the dependency. An empty list counts as not
             // visible.
-            IsBannersVisible = new Selector<bool>(r =>  r.Read(Banners) != null && Banners.Value?.Any() == true, name: nameof(SetupBanners));
+            IsBannersVisible = new Selector<bool>(r =>  r.Read(Banners) != null && Banners.Value?.Any() == true);
         }
     }
 }
