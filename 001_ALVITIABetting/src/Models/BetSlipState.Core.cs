@@ -192,9 +192,9 @@ namespace ALVITIA.Betting.Models
                                                              && bet.SlipBetViewModel?.SlipOdds?.IsSuspended != true
                                                              && !(bet is SlipParlayBetContainerViewModel)) ?? 0;
 
-        public List<string> GetSelectedMarketIds() =>
+        public HashSet<string> GetSelectedMarketIds() =>
             SelectedOutcomes.Where(outcome => outcome.SGPModel == null && outcome.ProviderOfferId != null)
-                .Select(outcome => outcome.ProviderOfferId).Distinct().ToList();
+                .Select(outcome => outcome.ProviderOfferId).ToHashSet();
 
         /// <summary>
         /// Adds a pick; a pick from a market already on the slip takes the place of the old one.

@@ -5,6 +5,7 @@ using System.Net;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Betting.Api.Bookie.Contracts;
+using ALVITIA.Betting.Api.Wager.MockJSON;
 using Newtonsoft.Json;
 
 namespace ALVITIA.Betting.Api.Bookie.MockJSON

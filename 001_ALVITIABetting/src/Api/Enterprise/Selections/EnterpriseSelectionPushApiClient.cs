@@ -130,7 +130,7 @@ namespace ALVITIA.Betting.Api.Enterprise.Selections
         {
             // If the engine's API is not an EnterpriseJsonClient, the base part becomes null and
             // concatenates as empty, leaving only the relative path.
-            return ((_networkEngine.EnterpriseApi as EnterpriseJsonClient)?.BaseHttpSportsApi)?.ToString() +
+            return ((_networkEngine.EnterpriseSafeHarborApi as EnterpriseJsonClient)?.BaseHttpSportsApi)?.ToString() +
                    GetPath();
         }
 
