@@ -27,6 +27,9 @@ namespace ALVITIA.Backend
 
         private int _nextWagerId = 5000;
 
+        /// <summary>Results of settled bets by bet id ("won" or "lost"); a bet not listed is open.</summary>
+        public Dictionary<string, string> WagerResults { get; } = new Dictionary<string, string>();
+
         /// <summary>Same game parlay pre-packs offered for each event id.</summary>
         public Dictionary<string, List<JObject>> PrePacks { get; } = new Dictionary<string, List<JObject>>();
 
@@ -43,6 +46,7 @@ namespace ALVITIA.Backend
                 return BackendResponse.Ok(new JObject { ["purchases"] = new JArray(found) });
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
+            Map("GET", "/api/betting/v1/bets/?", req => LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
             Map("GET", "/sportsdata/v2/stream/prepacks", req => PrePackStream(req.Query("eventId"), req.Query("inGameState")));
         }
 
@@ -92,6 +96,80 @@ namespace ALVITIA.Backend
                 })),
                 ["events"] = new JObject(),
                 ["nextToDate"] = bets.Count > page.Count ? page.Last()["placementDate"] : null,
+            });
+        }
+
+        /// <summary>
+        /// The bet history in the shape of the betting part's bookie contracts, newest first. An
+        /// open bet is offered a cash out of its stake times the placed odds over the current odds
+        /// of its picks (a closed pick suspends it); a settled bet pays its potential returns when
+        /// won and nothing when lost.
+        /// </summary>
+        private BackendResponse LegacyBetHistory(string types, int size)
+        {
+            var bets = WagerPurchases.Values
+                .SelectMany(purchase => purchase["bets"].OfType<JObject>())
+                .Select(bet => (bet, result: WagerResults.TryGetValue((string)bet["betId"], out var r) ? r : null))
+                .Where(b => types == "all" || (b.result == null ? types == "unsettled" || types == "cashout" : types == "settled" || types == b.result))
+                .OrderByDescending(b => (DateTime)b.bet["placementDate"])
+                .Take(size)
+                .ToList();
+            return BackendResponse.Ok(new JObject
+            {
+                ["bets"] = new JArray(bets.Select(b =>
+                {
+                    var legs = b.bet["selections"].OfType<JObject>().ToList();
+                    var stake = (decimal)b.bet["stake"];
+                    var open = legs.All(l => WagerOffers.ContainsKey((string)l["id"]));
+                    var current = open ? Combined(legs.Select(l => WagerOffers[(string)l["id"]])) : 0m;
+                    var status = b.result ?? "open";
+                    return new JObject
+                    {
+                        ["betId"] = long.Parse((string)b.bet["betId"], CultureInfo.InvariantCulture),
+                        ["receiptId"] = long.Parse((string)b.bet["purchaseId"], CultureInfo.InvariantCulture),
+                        ["placedDate"] = b.bet["placementDate"],
+                        ["status"] = status,
+                        ["type"] = legs.Count > 1 ? "parlay" : "single",
+                        ["stake"] = stake,
+                        ["potentialPayout"] = b.result == null ? b.bet["potentialReturns"] : 0m,
+                        ["payout"] = b.result == "won" ? b.bet["potentialReturns"] : (JToken)0m,
+                        ["totalOddsDecimal"] = b.bet["trueOdds"],
+                        ["totalOddsAmerican"] = b.bet["displayOdds"],
+                        ["numberOfBets"] = 1,
+                        ["currencyCode"] = "USD",
+                        ["combinations"] = new JArray(new JObject
+                        {
+                            ["combinationId"] = b.bet["betId"],
+                            ["stake"] = stake,
+                            ["potentialPayout"] = b.bet["potentialReturns"],
+                            ["status"] = status,
+                            ["cashOutStatus"] = b.result != null ? "disabled" : open ? "enabled" : "suspended",
+                            ["cashOutValue"] = b.result == null && open ? Math.Round(stake * (decimal)b.bet["trueOdds"] / current, 2) : 0m,
+                            ["totalCurrentOddsDecimal"] = b.bet["trueOdds"],
+                            ["totalCurrentOddsAmerican"] = b.bet["displayOdds"],
+                        }),
+                        ["events"] = new JArray(legs.Select(l => new JObject
+                        {
+                            ["eventId"] = "ev" + (string)l["id"],
+                            ["eventGroupId"] = "nfl",
+                            ["name"] = "Event " + (string)l["id"],
+                            ["startDate"] = b.bet["placementDate"],
+                        })),
+                        ["combinationOutcomes"] = new JArray(legs.Select(l => new JObject
+                        {
+                            ["providerOutcomeId"] = l["id"],
+                            ["providerOfferId"] = "m" + (string)l["id"],
+                            ["eventId"] = "ev" + (string)l["id"],
+                            ["providerId"] = 2,
+                            ["status"] = status,
+                            ["outcomeLabel"] = "Selection " + (string)l["id"],
+                            ["playedOddsDecimal"] = l["trueOdds"],
+                            ["playedOddsAmerican"] = American((decimal)l["trueOdds"]),
+                            ["enterpriseDisplayOdds"] = American((decimal)l["trueOdds"]),
+                        })),
+                    };
+                })),
+                ["nextToDate"] = null,
             });
         }
 
