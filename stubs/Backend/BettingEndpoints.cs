@@ -30,6 +30,9 @@ namespace ALVITIA.Backend
         /// <summary>Results of settled bets by bet id ("won" or "lost"); a bet not listed is open.</summary>
         public Dictionary<string, string> WagerResults { get; } = new Dictionary<string, string>();
 
+        /// <summary>The live stream address of each event id that is streamed.</summary>
+        public Dictionary<string, string> LiveStreams { get; } = new Dictionary<string, string>();
+
         /// <summary>Same game parlay pre-packs offered for each event id.</summary>
         public Dictionary<string, List<JObject>> PrePacks { get; } = new Dictionary<string, List<JObject>>();
 
@@ -47,6 +50,9 @@ namespace ALVITIA.Backend
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
             Map("GET", "/api/betting/v1/bets/?", req => LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
+            Map("GET", "/livestream/[^/]*/(?<id>[^/]+)", req => LiveStreams.TryGetValue(req["id"], out var url)
+                ? BackendResponse.Ok(new JObject { ["url"] = url })
+                : new BackendResponse { Status = 404 });
             Map("GET", "/sportsdata/v2/stream/prepacks", req => PrePackStream(req.Query("eventId"), req.Query("inGameState")));
         }
 
