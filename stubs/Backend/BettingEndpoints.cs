@@ -33,6 +33,9 @@ namespace ALVITIA.Backend
         /// <summary>The live stream address of each event id that is streamed.</summary>
         public Dictionary<string, string> LiveStreams { get; } = new Dictionary<string, string>();
 
+        /// <summary>The player's bonuses (free bets, boosts) in the rewards service's shape.</summary>
+        public List<JObject> PlayerRewards { get; } = new List<JObject>();
+
         /// <summary>Same game parlay pre-packs offered for each event id.</summary>
         public Dictionary<string, List<JObject>> PrePacks { get; } = new Dictionary<string, List<JObject>>();
 
@@ -50,6 +53,11 @@ namespace ALVITIA.Backend
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
             Map("GET", "/api/betting/v1/bets/?", req => LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
+            // The current rewards are those not yet closed, expired or cancelled; the history holds the rest.
+            Map("GET", "/api/bonus/v1/playerRewards(?<history>History)?", req => BackendResponse.Ok(new JObject
+            {
+                ["playerRewards"] = new JArray(PlayerRewards.Where(r => new[] { "closed", "expired", "cancelled" }.Contains((string)r["status"]) == (req["history"] != "")))
+            }));
             Map("GET", "/livestream/[^/]*/(?<id>[^/]+)", req => LiveStreams.TryGetValue(req["id"], out var url)
                 ? BackendResponse.Ok(new JObject { ["url"] = url })
                 : new BackendResponse { Status = 404 });
