@@ -5,6 +5,12 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.WebSockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 
 namespace ALVITIA.Backend
@@ -52,6 +58,7 @@ namespace ALVITIA.Backend
                 return BackendResponse.Ok(new JObject { ["purchases"] = new JArray(found) });
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
+            MapWebSocket("/shelby/api/v1/websocket", ServeBetHistorySocketAsync);
             Map("GET", "/api/betting/v1/bets/?", req => LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
             // The current rewards are those not yet closed, expired or cancelled; the history holds the rest.
             Map("GET", "/api/bonus/v1/playerRewards(?<history>History)?", req => BackendResponse.Ok(new JObject
@@ -69,7 +76,50 @@ namespace ALVITIA.Backend
         /// part's Shelby contracts. Nothing here settles, so every placed bet is open: the open
         /// filters ("all", "unsettled", "cashout") list them and the settled ones list none.
         /// </summary>
-        private BackendResponse BetHistory(JObject request)
+        private BackendResponse BetHistory(JObject request) => BackendResponse.Ok(ShelbyBets(request));
+
+        /// <summary>
+        /// The bet history's push channel (JSON-RPC over a web socket): each { id, method, data }
+        /// is answered with { id, data }; "InitializeBetsPageRequest" answers with the first page
+        /// of its "betsRequest" as "initial", "BetsRequest" with the page itself; anything else
+        /// gets an error.
+        /// </summary>
+        private async Task ServeBetHistorySocketAsync(HttpListenerContext context, Match path)
+        {
+            var socket = (await context.AcceptWebSocketAsync(null)).WebSocket;
+            var buffer = new byte[8192];
+            var text = new StringBuilder();
+            try
+            {
+                while (socket.State == WebSocketState.Open)
+                {
+                    var result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                    if (result.MessageType == WebSocketMessageType.Close)
+                        break;
+                    text.Append(Encoding.UTF8.GetString(buffer, 0, result.Count));
+                    if (!result.EndOfMessage)
+                        continue;
+                    var message = JObject.Parse(text.ToString());
+                    text.Clear();
+                    var method = (string)message["method"];
+                    var data = message["data"] as JObject ?? new JObject();
+                    var answer = new JObject { ["id"] = message["id"] };
+                    if (method == "InitializeBetsPageRequest")
+                        answer["data"] = new JObject { ["initial"] = ShelbyBets(data["betsRequest"] as JObject ?? new JObject()) };
+                    else if (method == "BetsRequest")
+                        answer["data"] = ShelbyBets(data);
+                    else
+                        answer["error"] = new JObject { ["message"] = "Unknown method " + method };
+                    var bytes = Encoding.UTF8.GetBytes(answer.ToString(Newtonsoft.Json.Formatting.None));
+                    await socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None);
+                }
+            }
+            catch (WebSocketException)
+            {
+            }
+        }
+
+        private JObject ShelbyBets(JObject request)
         {
             var status = (string)request.SelectToken("filter.status") ?? "all";
             var count = (int?)request.SelectToken("pagination.count") ?? 50;
@@ -84,7 +134,7 @@ namespace ALVITIA.Backend
                 .OrderByDescending(bet => (DateTime)bet["placementDate"])
                 .ToList();
             var page = bets.Take(count).ToList();
-            return BackendResponse.Ok(new JObject
+            return new JObject
             {
                 ["bets"] = new JArray(page.Select(bet => new JObject
                 {
@@ -103,14 +153,18 @@ namespace ALVITIA.Backend
                     ["selections"] = new JArray(bet["selections"].OfType<JObject>().Select(s => new JObject
                     {
                         ["selectionId"] = s["id"],
+                        ["eventId"] = "ev" + (string)s["id"],
+                        ["marketId"] = "m" + (string)s["id"],
+                        ["selectionDisplayName"] = "Selection " + (string)s["id"],
                         ["status"] = "Open",
                         ["settlementStatus"] = "Open",
                         ["displayOdds"] = American((decimal)s["trueOdds"]),
                     })),
                 })),
-                ["events"] = new JObject(),
+                ["events"] = new JObject(page.SelectMany(bet => bet["selections"].OfType<JObject>()).Select(s => "ev" + (string)s["id"]).Distinct()
+                    .Select(id => new JProperty(id, new JObject { ["eventId"] = id, ["sportId"] = 1, ["eventDisplayName"] = "Event " + id.Substring(2), ["status"] = "NotStarted" }))),
                 ["nextToDate"] = bets.Count > page.Count ? page.Last()["placementDate"] : null,
-            });
+            };
         }
 
         /// <summary>

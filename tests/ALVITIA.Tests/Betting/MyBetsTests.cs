@@ -36,6 +36,8 @@ namespace ALVITIA.Tests.Betting
             {
                 if (targetMethod.Name == "get_" + nameof(IAuthenticationModule.IsLoggedIn))
                     return true;
+                foreach (var parameter in targetMethod.GetParameters().Where(p => p.IsOut && p.ParameterType.GetElementType().IsValueType))
+                    args[parameter.Position] = Activator.CreateInstance(parameter.ParameterType.GetElementType());
                 var type = targetMethod.ReturnType;
                 if (type == typeof(Task))
                     return Task.CompletedTask;
