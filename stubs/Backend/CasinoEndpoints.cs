@@ -186,6 +186,7 @@ namespace ALVITIA.Backend
                     {
                         id = j.Id,
                         title = j.Title,
+                        jackpotFbPath = "jackpots/" + j.Id,
                         gameCodes = CasinoGames.Where(g => g.HasJackpot).Select(g => g.Guid).ToList(),
                         pots = new[] { new { id = "grand", name = "Grand", amount = j.Pot } },
                         playerContributionPct = j.PlayerContributionPct,

@@ -69,6 +69,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IEmbeddedGameCoordinator, EmbeddedGameCoordinator>();
             locator.RegisterSingle<ISliderGameCoordinator, SliderGameCoordinator>();
             locator.RegisterSingle<IIntegrationCoordinator, IntegrationCoordinator>();
+            locator.RegisterSingle<IFirebaseJackpotCoordinatorV2, FirebaseJackpotCoordinatorV2>();
 
             locator.RegisterSingle<CasinoModule>();
             locator.RegisterSingle<ICasinoModule>(() => locator.Get<CasinoModule>());

@@ -66,6 +66,17 @@ namespace ALVITIA.Casino.Coordinators
             });
         }
 
+        public async Task AddListeners(string lobbyMatchedGamesFbPath)
+        {
+            await _taskQueue.EnqueueAndTryExecuteTaskAsync(() =>
+            {
+                _gameDataStore.LobbyMatchedGamesFbPath = lobbyMatchedGamesFbPath ?? _gameDataStore.LobbyMatchedGamesFbPath;
+                _gameDataStore.LinkJackpotToGame();
+                _gameDataStore.SetUpObservers(_firebaseJackpotModule.EventTrackingId);
+                return Task.CompletedTask;
+            });
+        }
+
         async Task ReinitializeAndAuthenticateAsync(string flowId)
         {
             Log.Info($"ReinitializeAndAuthenticateAsync");

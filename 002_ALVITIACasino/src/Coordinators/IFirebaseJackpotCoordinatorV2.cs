@@ -13,6 +13,12 @@ namespace ALVITIA.Casino.Coordinators
         /// </summary>
         Task StartsFirebaseFlow(string context, bool isCalledFromNative = false);
 
+        /// <summary>
+        /// Listens for the jackpots' live values once the caller has signed the module in; the
+        /// path is the lobby's matched games path.
+        /// </summary>
+        Task AddListeners(string lobbyMatchedGamesFbPath);
+
         void Reset();
     }
 }
