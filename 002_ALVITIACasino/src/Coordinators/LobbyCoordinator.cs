@@ -9,7 +9,9 @@ namespace ALVITIA.Casino.Coordinators
     using ALVITIA.Casino.ViewModels.EventArgs;
     using ALVITIA.Casino.ViewModels.FreeCredits;
     using ALVITIA.Casino.ViewModels.Lobby;
+    using ALVITIA.Casino.ViewModels.Search;
     using ALVITIA.Casino.Views;
+    using ALVITIA.Casino.Views.Search;
     using ALVITIA.Casino.Views.FreeCredits.Hub;
     using ALVITIA.Native;
     using ALVITIA.Native.Utilities.Features;
@@ -116,11 +118,13 @@ namespace ALVITIA.Casino.Coordinators
             {
                 _lobbyViewModel.PlayButtonTapped -= OnPlayButtonTapped;
                 _lobbyViewModel.DemoButtonTapped -= OnDemoButtonTapped;
+                _lobbyViewModel.SearchButtonTapped -= OnSearchButtonTapped;
             }
 
             _lobbyViewModel = new LobbyViewModel(categories);
             _lobbyViewModel.PlayButtonTapped += OnPlayButtonTapped;
             _lobbyViewModel.DemoButtonTapped += OnDemoButtonTapped;
+            _lobbyViewModel.SearchButtonTapped += OnSearchButtonTapped;
             if (categoryId.HasValue)
                 _lobbyViewModel.SelectedCategory = categories.FirstOrDefault(c => c.Id == categoryId.Value) ?? _lobbyViewModel.SelectedCategory;
 
@@ -154,12 +158,24 @@ namespace ALVITIA.Casino.Coordinators
             }));
             games.SetBinding(BindableLayout.ItemsSourceProperty, nameof(LobbyViewModel.Games));
 
-            return new StackLayout { Children = { strip, title, new ScrollView { Content = games } } };
+            var search = new Button { Text = "Search", AutomationId = "LobbySearchButton", Command = viewModel.SearchCommand };
+
+            return new StackLayout { Children = { search, strip, title, new ScrollView { Content = games } } };
         }
 
         private async void OnPlayButtonTapped(object sender, GameSelectedEventArgs e) => await PlayAsync(e.Game, e.Context, e.Properties);
 
         private async void OnDemoButtonTapped(object sender, GameSelectedEventArgs e) => await _gameCoordinator.LaunchDemoGameAsync(e.Game, e.Context, e.Properties);
+
+        /// <summary>The game search page over the lobby's games: its rows launch as the lobby's do, its cancel button leaves it.</summary>
+        private async void OnSearchButtonTapped(object sender, System.EventArgs e)
+        {
+            var viewModel = new GameSearchViewModel(((LobbyViewModel)sender).AllGames);
+            viewModel.PlayButtonTapped += OnPlayButtonTapped;
+            viewModel.DemoButtonTapped += OnDemoButtonTapped;
+            viewModel.CancelButtonTapped += async (s, args) => await _navigationService.PopPageAsync();
+            await _navigationService.PushPageAsync(new ContentPage { Content = new GameSearchView { BindingContext = viewModel } });
+        }
 
         /// <summary>A game with free credits on it is played with them; any other for cash.</summary>
         private Task PlayAsync(Game game, string context, Dictionary<string, object> properties) =>

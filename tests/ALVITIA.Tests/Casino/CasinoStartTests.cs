@@ -54,9 +54,9 @@ namespace ALVITIA.Tests.Casino
         internal static IDependencyLocator Start(BackendServer backend, List<Page> pages, Action<IDependencyLocator> configure = null)
         {
             StubPlatform.Init();
-            // The host app holds the app's and the casino's colours and label styles (as its resources merge them), which the casino's pages take.
+            // The host app holds the app's and the casino's colours, fonts and label styles (as its resources merge them), which the casino's pages take.
             Application.Current = new Application();
-            foreach (var resources in new ResourceDictionary[] { new ALVITIA.Casino.Resources.Styles.Colors(), new ALVITIA.Native.Arena.ArenaColors(), new ALVITIA.Native.Arena.LabelStyles() })
+            foreach (var resources in new ResourceDictionary[] { new ALVITIA.Casino.Resources.Styles.Colors(), new ALVITIA.Casino.Resources.Styles.Fonts(), new ALVITIA.Native.Arena.ArenaColors(), new ALVITIA.Native.Arena.LabelStyles() })
                 Application.Current.Resources.MergedDictionaries.Add(resources);
             var locator = new DependencyLocator(false, true, NullLogger.Instance) { AllowOverridingRegistrations = true };
             NativeApp.InitializeInstance(locator, () => null);

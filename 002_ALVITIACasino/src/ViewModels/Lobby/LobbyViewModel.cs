@@ -14,7 +14,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby
     /// <summary>
     /// The lobby's view model: the category strip (ScrollingCategoriesV2ViewModel) over the games
     /// of the selected category, each with a play and a demo action that the lobby coordinator
-    /// launches. OnAppearing takes the lobby view when it is shown (as BaseLobbyView calls it).
+    /// launches, and a search over all of them. OnAppearing takes the lobby view when it is shown (as BaseLobbyView calls it).
     /// </summary>
     public class LobbyViewModel : BaseViewModel
     {
@@ -28,6 +28,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby
 
             PlayCommand = new Command<Game>(game => PlayButtonTapped?.Invoke(this, new GameSelectedEventArgs(game, "Lobby")));
             DemoCommand = new Command<Game>(game => DemoButtonTapped?.Invoke(this, new GameSelectedEventArgs(game, "Lobby")));
+            SearchCommand = new Command(() => SearchButtonTapped?.Invoke(this, System.EventArgs.Empty));
 
             SelectedCategory = ScrollingCategoriesViewModel.SelectedCategoryItem?.Category ?? categories.FirstOrDefault();
         }
@@ -35,6 +36,7 @@ namespace ALVITIA.Casino.ViewModels.Lobby
         public event EventHandler<GameSelectedEventArgs> PlayButtonTapped;
         public event EventHandler<GameSelectedEventArgs> DemoButtonTapped;
         public event EventHandler Appeared;
+        public event EventHandler SearchButtonTapped;
 
         public IList<Category> Categories { get; }
 
@@ -60,6 +62,11 @@ namespace ALVITIA.Casino.ViewModels.Lobby
         public ICommand PlayCommand { get; }
 
         public ICommand DemoCommand { get; }
+
+        /// <summary>Opens the game search over the active games of every category.</summary>
+        public ICommand SearchCommand { get; }
+
+        public IEnumerable<Game> AllGames => Categories.SelectMany(c => c.Games).Where(g => g.IsActive);
 
         public void OnAppearing(ContentView view) => Appeared?.Invoke(this, System.EventArgs.Empty);
     }
