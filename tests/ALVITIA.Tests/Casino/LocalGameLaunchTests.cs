@@ -19,7 +19,8 @@ namespace ALVITIA.Tests.Casino
     /// <summary>
     /// A game launched from its package: the local game manager unpacks the game's zip and points
     /// the launch at the local game web server, which serves the packaged files and fetches the rest
-    /// from the provider's remote host, with the remote address in the game's config turned to itself.
+    /// from the provider's remote host, with the remote address in the game's config turned to itself;
+    /// the game's calls to its game server (/rgs/game) pass through it to the remote host.
     /// </summary>
     public class LocalGameLaunchTests : IDisposable
     {
@@ -52,12 +53,16 @@ namespace ALVITIA.Tests.Casino
             {
                 var page = await client.GetStringAsync(launch);
                 var config = await client.GetStringAsync(new Uri(server, "games/gold-rush/assets/json/config.json"));
+                var round = await client.PostAsync(new Uri(server, "rgs/game"), new StringContent("{\"game\":\"gold-rush\",\"token\":\"t1\",\"bet\":2}"));
+                var played = await round.Content.ReadAsStringAsync();
                 manager.CleanUp(Path.Combine(_folder, "out"));
 
                 Assert.Equal(new Uri(server, "games/gold-rush/?game=gold-rush&token=t1"), launch);
                 Assert.Equal("<html>Gold Rush</html>", page);
                 Assert.Contains("\"gameServer\":\"" + server + "rgs/game\"", config);
                 Assert.DoesNotContain(_backend.BaseUri.ToString(), config);
+                Assert.Equal("{\"balance\":98,\"assetRoot\":\"" + server + "games/gold-rush/\"}", played);
+                Assert.Equal(98, _backend.CasinoRgsBalances["t1"]);
                 await Assert.ThrowsAnyAsync<HttpRequestException>(() => client.GetStringAsync(launch));
             }
         }
