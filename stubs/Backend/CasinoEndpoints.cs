@@ -151,6 +151,7 @@ namespace ALVITIA.Backend
                 Url = BaseUri + "games/" + game.Slug + "/?token=" + token + "&mode=" + mode,
                 ProviderApiURL = BaseUri,
                 Attributes = new { game = game.Slug, language = "en", ccy = game.CurrencyCode, token, mode },
+                NotificationSubscriptionChannel = mode == "freecredit" ? "freecredits-" + token : null,
             });
         }
 

@@ -4,6 +4,8 @@ namespace ALVITIA.Casino.Coordinators
     using ALVITIA.Casino.EventArgs;
     using ALVITIA.Casino.Models.Games;
     using ALVITIA.Casino.Services;
+    using ALVITIA.Casino.Services.Pusher;
+    using ALVITIA.Casino.Services.Pusher.Contracts.FreeCreditEvents;
     using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
     using ALVITIA.Casino.Utilities;
     using ALVITIA.Casino.ViewModels.EventArgs;
@@ -18,7 +20,8 @@ namespace ALVITIA.Casino.Coordinators
     /// Launches cash, free credit and demo games: the launch prep service gets the playable game
     /// (location and permission gate, launch URL), and the game is shown in a modal game web view
     /// page until the player closes it or the session is suspended; its deposit taps go to the
-    /// wallet service's deposit flow.
+    /// wallet service's deposit flow. A free credit game's own Pusher channel is heard while it is
+    /// shown, and its free credit messages reach the page's free credit toolbar.
     /// </summary>
     public class GameCoordinator : IGameCoordinator
     {
@@ -32,6 +35,7 @@ namespace ALVITIA.Casino.Coordinators
         private readonly ICasinoConfiguration _casinoConfiguration;
         private readonly IUserWalletService _userWalletService;
         private readonly GameWebViewFactory _gameWebViewFactory;
+        private readonly IPusherService _pusherService;
 
         private GameWebViewPage _gameWebViewPage;
         private GameWebViewPageViewModel _gameWebViewPageViewModel;
@@ -51,7 +55,8 @@ namespace ALVITIA.Casino.Coordinators
             ISessionService sessionService,
             ICasinoConfiguration casinoConfiguration,
             IUserWalletService userWalletService,
-            GameWebViewFactory gameWebViewFactory)
+            GameWebViewFactory gameWebViewFactory,
+            IPusherService pusherService)
         {
             _gameLaunchPrepService = gameLaunchPrepService ?? throw new ArgumentNullException(nameof(gameLaunchPrepService));
             _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
@@ -62,7 +67,10 @@ namespace ALVITIA.Casino.Coordinators
             _userWalletService = userWalletService ?? throw new ArgumentNullException(nameof(userWalletService));
             _gameWebViewFactory = gameWebViewFactory ?? throw new ArgumentNullException(nameof(gameWebViewFactory));
 
+            _pusherService = pusherService ?? throw new ArgumentNullException(nameof(pusherService));
+
             _gameLaunchPrepService.GameLaunchFailed += OnGameLaunchFailed;
+            _pusherService.PusherMessageReceived += OnPusherMessageReceived;
         }
 
         public Game SelectedGame { get; set; }
@@ -169,6 +177,8 @@ namespace ALVITIA.Casino.Coordinators
             _gameWebViewPage = new GameWebViewPage("CloseIcon") { BindingContext = _gameWebViewPageViewModel };
             _gameWebViewPage.SetWebViewContent(gameWebView);
 
+            if (!string.IsNullOrEmpty(game.PusherChannel))
+                _pusherService.Subscribe(game.PusherChannel);
             await _navigationService.PresentModalPageAsync(_gameWebViewPage);
             IsGameWebViewVisible = true;
 
@@ -182,6 +192,12 @@ namespace ALVITIA.Casino.Coordinators
         }
 
         private async void OnGameReturnedBackToLobby(object sender, System.EventArgs e) => await DismissGameAsync();
+
+        private void OnPusherMessageReceived(object sender, PusherMessageReceivedEventArgs e)
+        {
+            if (e.ChannelName == SelectedGame?.PusherChannel && FreeCreditEvent.TryGetFreeCreditEvent(e, out var freeCreditEvent) && freeCreditEvent != null)
+                _gameWebViewPageViewModel?.FreeCreditsToolbarViewModel?.Notify(freeCreditEvent);
+        }
 
         private async void OnDepositButtonTapped(object sender, GameSelectedEventArgs e) =>
             await _userWalletService.OnDepositButtonTapped(sender, e, _launchContext, _eventTrackingService);
@@ -203,6 +219,8 @@ namespace ALVITIA.Casino.Coordinators
                 await _navigationService.DismissModalPageAsync();
             }
 
+            if (!string.IsNullOrEmpty(SelectedGame?.PusherChannel))
+                _pusherService.Unsubscribe(SelectedGame.PusherChannel);
             SelectedGame = null;
             GameDismissed?.Invoke(this, System.EventArgs.Empty);
             RefreshPage?.Invoke(this, System.EventArgs.Empty);

@@ -59,7 +59,7 @@ namespace ALVITIA.Tests.Casino
             locator.RegisterSingle<IEventTrackingService>(tracking);
             NativeApp.InitializeInstance(locator, () => null);
             var games = new GameCoordinator(Unused<IGameLaunchPrepService>(), _store, Unused<INavigationService>(), tracking, new SessionService(_configuration), _configuration,
-                Unused<IUserWalletService>(), new ALVITIA.Casino.Utilities.GameWebViewFactory(null));
+                Unused<IUserWalletService>(), new ALVITIA.Casino.Utilities.GameWebViewFactory(null), _pusher);
             var lobby = new LobbyCoordinator(_store, games, _configuration, tracking, _pusher, Unused<INavigationService>());
 
             var view = await lobby.GetLobbyContentViewAsync();
@@ -159,7 +159,7 @@ namespace ALVITIA.Tests.Casino
             public void Subscribe(string channelName, bool isCasinoLobby = false) => Channels.Add(channelName);
             public void Unsubscribe(string channelName, bool isCasinoLobby = false) => Channels.Remove(channelName);
             public void UnsubscribeFromAllChannels() => Channels.Clear();
-            public void Send(string eventName, string body) => PusherMessageReceived?.Invoke(this, new PusherMessageReceivedEventArgs("casino-user", eventName, body));
+            public void Send(string eventName, string body, string channel = "casino-user") => PusherMessageReceived?.Invoke(this, new PusherMessageReceivedEventArgs(channel, eventName, body));
         }
     }
 }

@@ -5,6 +5,8 @@ using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Casino;
 using ALVITIA.Casino.Coordinators;
+using ALVITIA.Casino.Services.Pusher;
+using ALVITIA.Casino.Utilities;
 using ALVITIA.Casino.ViewModels;
 using ALVITIA.Casino.ViewModels.FreeCredits.Hub;
 using ALVITIA.Casino.Views.FreeCredits.Hub;
@@ -18,7 +20,7 @@ namespace ALVITIA.Tests.Casino
     /// <summary>
     /// The player's free credit games from the backend: the reward widget the module hands the
     /// gaming app's rewards list plays them with their credits, and the free credit hub page shows
-    /// them until its back button leaves it.
+    /// them until its back button leaves it. A free credit game hears its own channel while shown.
     /// </summary>
     [Collection("Blackjack")]
     public class FreeCreditsTests : IDisposable
@@ -53,6 +55,28 @@ namespace ALVITIA.Tests.Casino
             Assert.Equal("Gold Rush", tile.Game.Name);
             Assert.Single(_pages);
             Assert.Equal("freecredit", _backend.CasinoLaunchTokens[token].Mode);
+        }
+
+        [Fact]
+        public async Task AFreeCreditGameHearsItsOwnChannelWhileShownAndItsToolbarAddsUpItsWins()
+        {
+            var pusher = new CasinoLobbyTests.TestPusher();
+            var locator = CasinoStartTests.Start(_backend, _pages, host => host.RegisterSingle<IPusherService>(pusher));
+            var tile = (LiveUpdatableGameViewModel)(await locator.Get<ICasinoModule>().GetFreeCreditsRewardViewModelAsync()).ListViewModels.Last();
+
+            tile.PlayCashGameCommand.Execute(null);
+            var (game, token) = await CasinoStartTests.ShownGame(_pages);
+            var joined = pusher.IsSubscribed("freecredits-" + token);
+            pusher.Send("FreeCreditTransaction", "{\"WinAmount\":1.5}", "freecredits-" + token);
+            pusher.Send("FreeCreditTransaction", "{\"WinAmount\":2.25}");
+            var total = game.FreeCreditsToolbarViewModel.TotalWinningsAmount;
+            game.OnBackButtonPressed();
+            for (var i = 0; i < 250 && _pages.Count > 0; i++)
+                await Task.Delay(20);
+
+            Assert.True(joined);
+            Assert.Equal(CurrencyFormatter.FormatTruncatedNumberMulticurrencyWrapper(1.5m, tile.Game.CurrencyCode), total);
+            Assert.False(pusher.IsSubscribed("freecredits-" + token));
         }
 
         [Fact]
