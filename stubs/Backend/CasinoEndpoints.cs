@@ -26,6 +26,8 @@ namespace ALVITIA.Backend
             public DateTimeOffset FreeCreditsExpire = DateTimeOffset.UtcNow.AddDays(7);
             /// <summary>Jackpot game: the player may opt in or out of its jackpot.</summary>
             public bool HasJackpot;
+            /// <summary>A live dealer table's state (open, seats taken of its seats), else null.</summary>
+            public object Table;
         }
 
         /// <summary>A progressive jackpot over jackpot games, with one pot.</summary>
@@ -85,6 +87,7 @@ namespace ALVITIA.Backend
             var gold = new CasinoGame { Name = "Gold Rush", Slug = "gold-rush", FreeCredits = 10m, HasJackpot = true };
             var fruit = new CasinoGame { Name = "Fruit Party", Slug = "fruit-party" };
             var closed = new CasinoGame { Name = "Old Reels", Slug = "old-reels", IsActive = false };
+            var liveRoulette = new CasinoGame { Name = "Live Roulette", Slug = "live-roulette", GameType = "Live", Table = new { IsOpen = true, MaxSeats = 7, SeatsTaken = new[] { 1, 4 }, OperatingHoursType = "FullTime" } };
             return new List<CasinoMenu>
             {
                 new CasinoMenu
@@ -96,7 +99,7 @@ namespace ALVITIA.Backend
                         new CasinoCategory { Id = 11, Name = "Table Games", Games = { blackjack, roulette } },
                     },
                 },
-                new CasinoMenu { Id = 2, Name = "Live Dealer", Categories = { new CasinoCategory { Id = 20, Name = "Live Blackjack", Games = { blackjack } } } },
+                new CasinoMenu { Id = 2, Name = "Live Dealer", Categories = { new CasinoCategory { Id = 20, Name = "Live Blackjack", Games = { blackjack, liveRoulette } } } },
             };
         }
 
@@ -116,6 +119,7 @@ namespace ALVITIA.Backend
             game.IsActive,
             Attributes = new object[0],
             Images = new Dictionary<string, string> { ["square"] = "https://casino.example/images/" + game.Slug + ".png" },
+            GameState = game.Table,
             RestrictedFreeCredits = game.FreeCredits > 0 ? new { Amount = game.FreeCredits, ExpirationDate = game.FreeCreditsExpire } : null,
             FreeCreditAccount = game.FreeCredits > 0 ? new { Balance = game.FreeCredits, Expiration = game.FreeCreditsExpire, PublicAccountId = game.FreeCreditAccountId } : null,
         };
