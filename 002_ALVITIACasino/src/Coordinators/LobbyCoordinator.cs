@@ -174,7 +174,11 @@ namespace ALVITIA.Casino.Coordinators
             viewModel.PlayButtonTapped += OnPlayButtonTapped;
             viewModel.DemoButtonTapped += OnDemoButtonTapped;
             viewModel.CancelButtonTapped += async (s, args) => await _navigationService.PopPageAsync();
-            await _navigationService.PushPageAsync(new ContentPage { Content = new GameSearchView { BindingContext = viewModel } });
+            var view = new GameSearchView { BindingContext = viewModel };
+            viewModel.FocusSearchField += (s, args) => view.FocusSearch();
+            viewModel.UnfocusSearchField += (s, args) => view.UnfocusSearch();
+            await _navigationService.PushPageAsync(new ContentPage { Content = view });
+            viewModel.FocusSearch();
         }
 
         /// <summary>A game with free credits on it is played with them; any other for cash.</summary>
