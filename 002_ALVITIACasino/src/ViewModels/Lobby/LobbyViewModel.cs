@@ -14,7 +14,8 @@ namespace ALVITIA.Casino.ViewModels.Lobby
     /// <summary>
     /// The lobby's view model: the category strip (ScrollingCategoriesV2ViewModel) over the games
     /// of the selected category, each with a play and a demo action that the lobby coordinator
-    /// launches, and a search over all of them. OnAppearing takes the lobby view when it is shown (as BaseLobbyView calls it).
+    /// launches, and a search over all of them. OnAppearing takes the lobby view when it is shown
+    /// (as BaseLobbyView calls it).
     /// </summary>
     public class LobbyViewModel : BaseViewModel
     {
