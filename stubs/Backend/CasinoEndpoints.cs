@@ -1,7 +1,7 @@
 // Casino endpoints of the backend stand-in: the game catalogue service (menus, categories and their
 // games, a game by guid or deeplink alias, free-credit games, recently played), game launch (cash,
 // demo, jackpot and free-credit launch URLs), jackpot opt in/out and the rollover bonus progress of
-// the PPW widget, answered from a seeded store in the shapes of 002's Wiseau, Trove and PPW contracts. A launch of a cash or free-credit game goes into
+// the PPW widget and the service-status notices of the lobby's banner, answered from a seeded store in the shapes of 002's Wiseau, Trove and PPW contracts. A launch of a cash or free-credit game goes into
 // the recently played history; a free-credit launch needs credits on that game.
 using System;
 using System.Collections.Generic;
@@ -76,6 +76,9 @@ namespace ALVITIA.Backend
 
         /// <summary>Per user key: the rollover bonus offers the player is wagering towards.</summary>
         public Dictionary<string, List<CasinoRolloverOffer>> CasinoRolloverOffers { get; } = new Dictionary<string, List<CasinoRolloverOffer>>();
+
+        /// <summary>The service-status notices the casino lobby reads (the app-compatibility file), none at first.</summary>
+        public List<PokerNotification> CasinoNotifications { get; } = new List<PokerNotification>();
 
         /// <summary>Every launch token handed out, with the game and mode it is for.</summary>
         public Dictionary<string, (Guid Game, string Mode)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string)>();
@@ -247,6 +250,15 @@ namespace ALVITIA.Backend
                         }),
                     }
                     : (object)new { }));
+
+            Map("GET", "/crisis/appcompatibility-notification-v2.json", req => BackendResponse.Ok(CasinoNotifications.Select(n => new
+            {
+                siteExperiences = n.SiteExperiences,
+                enabled = n.Enabled,
+                mode = n.Mode,
+                message = n.Message,
+                nativeMessage = n.Message,
+            }).ToList()));
 
             Map("POST", "/api/jackpot/v1/(?<op>optin|optout)", req =>
             {

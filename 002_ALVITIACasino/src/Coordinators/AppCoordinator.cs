@@ -1,5 +1,6 @@
 using System;
 using ALVITIA.Casino.Api.Clients.CasinoGames;
+using ALVITIA.Casino.Api.Clients.Mvc;
 using ALVITIA.Casino.Api.Clients.Ppw;
 using ALVITIA.Casino.Api.Clients.Trove;
 using ALVITIA.Casino.Api.Clients.Wiseau;
@@ -39,6 +40,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IWiseauApiClient, WiseauApiClient>();
             locator.RegisterSingle<ITroveApiClient, TroveApiClient>();
             locator.RegisterSingle<ICasinoGamesApiClient, CasinoGamesApiClient>();
+            locator.RegisterSingle<IMvcApiClient, MvcApiClient>();
 
             locator.RegisterSingle<ILogService, DebugLogService>();
             locator.RegisterSingle<IEventTrackingService, EventTrackingService>();
@@ -48,6 +50,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IAppDataStore, AppDataStore>();
             locator.RegisterSingle<IGameDataStore, GameDataStore>();
             locator.RegisterSingle<IJackpotDataStore, JackpotDataStore>();
+            locator.RegisterSingle<IMvcDataStore, MvcDataStore>();
             locator.RegisterSingle<IRecentlyPlayedGamesService, RecentlyPlayedGamesService>();
             locator.RegisterSingle<ISuggestedGamesService, SuggestedGamesService>();
             locator.RegisterSingle<RecentlyPlayedGamesModel>();

@@ -1,16 +1,19 @@
 namespace ALVITIA.Casino.Coordinators
 {
     using ALVITIA.Casino.DataStores;
+    using ALVITIA.Casino.DataStores.AppDataStore;
     using ALVITIA.Casino.EventArgs;
     using ALVITIA.Casino.Models.Categories;
     using ALVITIA.Casino.Models.Games;
     using ALVITIA.Casino.Services;
     using ALVITIA.Casino.Services.Pusher;
+    using ALVITIA.Casino.ViewModels;
     using ALVITIA.Casino.ViewModels.EventArgs;
     using ALVITIA.Casino.ViewModels.FreeCredits;
     using ALVITIA.Casino.ViewModels.Lobby;
     using ALVITIA.Casino.ViewModels.Search;
     using ALVITIA.Casino.Views;
+    using ALVITIA.Casino.Views.ListViewCells;
     using ALVITIA.Casino.Views.Search;
     using ALVITIA.Casino.Views.FreeCredits.Hub;
     using ALVITIA.Native;
@@ -24,7 +27,8 @@ namespace ALVITIA.Casino.Coordinators
     /// <summary>
     /// The casino lobby: loads the lobby menu's categories and games from the game data store,
     /// builds the lobby view (category strip over the selected category's games) and launches
-    /// what the player picks there or in the free credit hub through the game coordinator.
+    /// what the player picks there or in the free credit hub through the game coordinator. The
+    /// service-status notice shows over the lobby until closed; a closed notice stays closed.
     /// </summary>
     public class LobbyCoordinator : ILobbyCoordinator
     {
@@ -34,6 +38,8 @@ namespace ALVITIA.Casino.Coordinators
         private readonly IEventTrackingService _eventTrackingService;
         private readonly IPusherService _pusherService;
         private readonly INavigationService _navigationService;
+        private readonly IMvcDataStore _mvcDataStore;
+        private readonly IAppDataStore _appDataStore;
 
         private ContentView _lobbyView;
         private LobbyViewModel _lobbyViewModel;
@@ -48,7 +54,9 @@ namespace ALVITIA.Casino.Coordinators
             ICasinoConfiguration casinoConfiguration,
             IEventTrackingService eventTrackingService,
             IPusherService pusherService,
-            INavigationService navigationService)
+            INavigationService navigationService,
+            IMvcDataStore mvcDataStore,
+            IAppDataStore appDataStore)
         {
             _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
             _gameCoordinator = gameCoordinator ?? throw new ArgumentNullException(nameof(gameCoordinator));
@@ -56,6 +64,8 @@ namespace ALVITIA.Casino.Coordinators
             _eventTrackingService = eventTrackingService ?? throw new ArgumentNullException(nameof(eventTrackingService));
             _pusherService = pusherService ?? throw new ArgumentNullException(nameof(pusherService));
             _navigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
+            _mvcDataStore = mvcDataStore ?? throw new ArgumentNullException(nameof(mvcDataStore));
+            _appDataStore = appDataStore ?? throw new ArgumentNullException(nameof(appDataStore));
 
             // The module hears the game coordinator's launch failures itself; the lobby passes on its dismissals.
             _gameCoordinator.GameDismissed += (sender, e) => GameDismissed?.Invoke(this, e);
@@ -119,12 +129,17 @@ namespace ALVITIA.Casino.Coordinators
                 _lobbyViewModel.PlayButtonTapped -= OnPlayButtonTapped;
                 _lobbyViewModel.DemoButtonTapped -= OnDemoButtonTapped;
                 _lobbyViewModel.SearchButtonTapped -= OnSearchButtonTapped;
+                _lobbyViewModel.NotificationCloseButtonSelected -= OnNotificationCloseButtonSelected;
             }
 
             _lobbyViewModel = new LobbyViewModel(categories);
             _lobbyViewModel.PlayButtonTapped += OnPlayButtonTapped;
             _lobbyViewModel.DemoButtonTapped += OnDemoButtonTapped;
             _lobbyViewModel.SearchButtonTapped += OnSearchButtonTapped;
+            _lobbyViewModel.NotificationCloseButtonSelected += OnNotificationCloseButtonSelected;
+            var notice = await _mvcDataStore.GetServiceNotificationAsync();
+            if (notice != null && notice.Message != _appDataStore.GetValue(AppDataStoreKey.ServiceStatusNotification))
+                _lobbyViewModel.TryInsertNotification(notice);
             if (categoryId.HasValue)
                 _lobbyViewModel.SelectedCategory = categories.FirstOrDefault(c => c.Id == categoryId.Value) ?? _lobbyViewModel.SelectedCategory;
 
@@ -160,7 +175,18 @@ namespace ALVITIA.Casino.Coordinators
 
             var search = new Button { Text = "Search", AutomationId = "LobbySearchButton", Command = viewModel.SearchCommand };
 
-            return new StackLayout { Children = { search, strip, title, new ScrollView { Content = games } } };
+            var notices = new StackLayout();
+            BindableLayout.SetItemTemplate(notices, new DataTemplate(() => new ServiceStatusNotificationView()));
+            BindableLayout.SetItemsSource(notices, viewModel.Notifications);
+
+            return new StackLayout { Children = { notices, search, strip, title, new ScrollView { Content = games } } };
+        }
+
+        /// <summary>The closed notice leaves the lobby and is remembered, so it is not shown again.</summary>
+        private void OnNotificationCloseButtonSelected(object sender, ServiceStatusNotificationEventArgs e)
+        {
+            _appDataStore.SetValue(e.Message, AppDataStoreKey.ServiceStatusNotification);
+            _lobbyViewModel.TryRemoveNotification(_lobbyViewModel.Notifications.IndexOf((ServiceStatusNotificationViewModel)sender));
         }
 
         private async void OnPlayButtonTapped(object sender, GameSelectedEventArgs e) => await PlayAsync(e.Game, e.Context, e.Properties);

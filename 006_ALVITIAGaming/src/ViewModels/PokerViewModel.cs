@@ -8,7 +8,7 @@ using ALVITIA.Native.Api.StaticResource;
 using ALVITIA.Native.Misc;
 using ALVITIA.Poker.Services;
 using ALVITIA.Poker.Tracking;
-using ALVITIA.Poker.ViewModels;
+using ALVITIA.Casino.ViewModels;
 
 namespace ALVITIA.Gaming.ViewModels
 {

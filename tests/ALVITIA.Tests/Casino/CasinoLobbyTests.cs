@@ -60,7 +60,8 @@ namespace ALVITIA.Tests.Casino
             NativeApp.InitializeInstance(locator, () => null);
             var games = new GameCoordinator(Unused<IGameLaunchPrepService>(), _store, Unused<INavigationService>(), tracking, new SessionService(_configuration), _configuration,
                 Unused<IUserWalletService>(), new ALVITIA.Casino.Utilities.GameWebViewFactory(null), _pusher);
-            var lobby = new LobbyCoordinator(_store, games, _configuration, tracking, _pusher, Unused<INavigationService>());
+            var lobby = new LobbyCoordinator(_store, games, _configuration, tracking, _pusher, Unused<INavigationService>(),
+                DispatchProxy.Create<IMvcDataStore, CasinoStartTests.HostService>(), DispatchProxy.Create<ALVITIA.Casino.DataStores.AppDataStore.IAppDataStore, CasinoStartTests.HostService>());
 
             var view = await lobby.GetLobbyContentViewAsync();
             var viewModel = (LobbyViewModel)view.BindingContext;

@@ -70,6 +70,7 @@ namespace ALVITIA.Tests.Casino
                 host.RegisterSingle<IGamingNetworkEngine>(engine);
                 host.RegisterSingle<ALVITIA.Inf.Native.Networking.INetworkEngine>(engine);
                 host.RegisterSingle<ICasinoConfiguration>(DispatchProxy.Create<ICasinoConfiguration, SignedInPlayer>());
+                host.RegisterSingle<ALVITIA.Native.Api.StaticResource.IStaticResourceApiClient, ALVITIA.Native.Api.StaticResource.StaticResourceApiClient>();
                 host.RegisterSingle(navigation);
                 host.RegisterSingle<INavigationContext>(navigation);
                 // The platform's slider game host (the Android app registers its own).
@@ -214,7 +215,7 @@ namespace ALVITIA.Tests.Casino
             typeof(ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper),
         };
 
-        /// <summary>The host's network engine on the backend (promotions on its API root); the iOS cookie log is empty here.</summary>
+        /// <summary>The host's network engine on the backend (promotions on its API root, the brand's static files on its legacy root); the iOS cookie log is empty here.</summary>
         public class HostEngine : DispatchProxy
         {
             public IGamingNetworkEngine Inner;
@@ -222,6 +223,7 @@ namespace ALVITIA.Tests.Casino
                 targetMethod.Name == "GetNativeCookiesForIOSLogging" ? ""
                 : targetMethod.Name == "get_PromotionOptInsApi" ? ((ALVITIA.Inf.Native.Networking.INetworkEngine)Inner).Api
                 : targetMethod.Name == "get_SiteExperience" ? "US-NJ-SB"
+                : targetMethod.Name == "get_BrandBase" ? Inner.SportsbookBase
                 : targetMethod.Invoke(Inner, args);
         }
 

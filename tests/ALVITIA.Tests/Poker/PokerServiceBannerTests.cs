@@ -11,7 +11,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.StaticResource;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Poker.Services;
-using ALVITIA.Poker.ViewModels;
+using ALVITIA.Casino.ViewModels;
 using ALVITIA.Tests.Gaming;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
+using ALVITIA.Casino.EventArgs;
+using ALVITIA.Casino.Models;
 using ALVITIA.Casino.Models.Categories;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
@@ -15,9 +18,9 @@ namespace ALVITIA.Casino.ViewModels.Lobby
     /// The lobby's view model: the category strip (ScrollingCategoriesV2ViewModel) over the games
     /// of the selected category, each with a play and a demo action that the lobby coordinator
     /// launches, and a search over all of them. OnAppearing takes the lobby view when it is shown
-    /// (as BaseLobbyView calls it).
+    /// (as BaseLobbyView calls it). Service-status notices show as banners over the lobby.
     /// </summary>
-    public class LobbyViewModel : BaseViewModel
+    public class LobbyViewModel : BaseViewModel, IServiceStatusNotifiable
     {
         private Category _selectedCategory;
 
@@ -38,6 +41,10 @@ namespace ALVITIA.Casino.ViewModels.Lobby
         public event EventHandler<GameSelectedEventArgs> DemoButtonTapped;
         public event EventHandler Appeared;
         public event EventHandler SearchButtonTapped;
+        public event EventHandler<ServiceStatusNotificationEventArgs> NotificationCloseButtonSelected;
+
+        /// <summary>The service-status banners over the lobby, top first.</summary>
+        public ObservableCollection<ServiceStatusNotificationViewModel> Notifications { get; } = new ObservableCollection<ServiceStatusNotificationViewModel>();
 
         public IList<Category> Categories { get; }
 
@@ -70,5 +77,26 @@ namespace ALVITIA.Casino.ViewModels.Lobby
         public IEnumerable<Game> AllGames => Categories.SelectMany(c => c.Games).Where(g => g.IsActive);
 
         public void OnAppearing(ContentView view) => Appeared?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>A banner's close tap is passed on with the banner as sender.</summary>
+        public bool TryInsertNotification(ServiceStatusNotification serviceNotification, int index = 0)
+        {
+            if (index < 0 || index > Notifications.Count)
+                return false;
+
+            var notification = new ServiceStatusNotificationViewModel(serviceNotification);
+            notification.CloseButtonSelected += (sender, e) => NotificationCloseButtonSelected?.Invoke(sender, e);
+            Notifications.Insert(index, notification);
+            return true;
+        }
+
+        public bool TryRemoveNotification(int index = 0)
+        {
+            if (index < 0 || index >= Notifications.Count)
+                return false;
+
+            Notifications.RemoveAt(index);
+            return true;
+        }
     }
 }

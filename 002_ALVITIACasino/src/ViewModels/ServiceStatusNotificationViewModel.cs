@@ -7,7 +7,7 @@ using ALVITIA.Casino.Models;
 using ALVITIA.Casino.EventArgs;
 using Xamarin.Forms;
 
-namespace ALVITIA.Poker.ViewModels
+namespace ALVITIA.Casino.ViewModels
 {
     /// <summary>
     /// Backs a service-status banner. Colours, icons and close-icon tint follow the parsed level.
@@ -139,7 +139,7 @@ namespace ALVITIA.Poker.ViewModels
         #region Command(s)
         private void OpenLink()
         {
-            LinkSelected?.Invoke(this, EventArgs.Empty);
+            LinkSelected?.Invoke(this, System.EventArgs.Empty);
         }
 
         private void CloseNotification()
