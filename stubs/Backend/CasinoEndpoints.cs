@@ -1,7 +1,7 @@
 // Casino endpoints of the backend stand-in: the game catalogue service (menus, categories and their
 // games, a game by guid or deeplink alias, free-credit games, recently played), game launch (cash,
 // demo, jackpot and free-credit launch URLs), jackpot opt in/out and the rollover bonus progress of
-// the PPW widget, answered from a seeded store in the shapes of 002's Wiseau, Trove and PPW contracts. A launch of a cash or free-credit game goes into
+// the PPW widget and the service-status notices of the lobby's banner, answered from a seeded store in the shapes of 002's Wiseau, Trove and PPW contracts. A launch of a cash or free-credit game goes into
 // the recently played history; a free-credit launch needs credits on that game.
 using System;
 using System.Collections.Generic;
@@ -26,6 +26,8 @@ namespace ALVITIA.Backend
             public DateTimeOffset FreeCreditsExpire = DateTimeOffset.UtcNow.AddDays(7);
             /// <summary>Jackpot game: the player may opt in or out of its jackpot.</summary>
             public bool HasJackpot;
+            /// <summary>A live dealer table's state (open, seats taken of its seats), else null.</summary>
+            public object Table;
         }
 
         /// <summary>A progressive jackpot over jackpot games, with one pot.</summary>
@@ -75,6 +77,9 @@ namespace ALVITIA.Backend
         /// <summary>Per user key: the rollover bonus offers the player is wagering towards.</summary>
         public Dictionary<string, List<CasinoRolloverOffer>> CasinoRolloverOffers { get; } = new Dictionary<string, List<CasinoRolloverOffer>>();
 
+        /// <summary>The service-status notices the casino lobby reads (the app-compatibility file), none at first.</summary>
+        public List<PokerNotification> CasinoNotifications { get; } = new List<PokerNotification>();
+
         /// <summary>Every launch token handed out, with the game and mode it is for.</summary>
         public Dictionary<string, (Guid Game, string Mode)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string)>();
 
@@ -85,6 +90,7 @@ namespace ALVITIA.Backend
             var gold = new CasinoGame { Name = "Gold Rush", Slug = "gold-rush", FreeCredits = 10m, HasJackpot = true };
             var fruit = new CasinoGame { Name = "Fruit Party", Slug = "fruit-party" };
             var closed = new CasinoGame { Name = "Old Reels", Slug = "old-reels", IsActive = false };
+            var liveRoulette = new CasinoGame { Name = "Live Roulette", Slug = "live-roulette", GameType = "Live", Table = new { IsOpen = true, MaxSeats = 7, SeatsTaken = new[] { 1, 4 }, OperatingHoursType = "FullTime" } };
             return new List<CasinoMenu>
             {
                 new CasinoMenu
@@ -96,7 +102,7 @@ namespace ALVITIA.Backend
                         new CasinoCategory { Id = 11, Name = "Table Games", Games = { blackjack, roulette } },
                     },
                 },
-                new CasinoMenu { Id = 2, Name = "Live Dealer", Categories = { new CasinoCategory { Id = 20, Name = "Live Blackjack", Games = { blackjack } } } },
+                new CasinoMenu { Id = 2, Name = "Live Dealer", Categories = { new CasinoCategory { Id = 20, Name = "Live Blackjack", Games = { blackjack, liveRoulette } } } },
             };
         }
 
@@ -116,6 +122,7 @@ namespace ALVITIA.Backend
             game.IsActive,
             Attributes = new object[0],
             Images = new Dictionary<string, string> { ["square"] = "https://casino.example/images/" + game.Slug + ".png" },
+            GameState = game.Table,
             RestrictedFreeCredits = game.FreeCredits > 0 ? new { Amount = game.FreeCredits, ExpirationDate = game.FreeCreditsExpire } : null,
             FreeCreditAccount = game.FreeCredits > 0 ? new { Balance = game.FreeCredits, Expiration = game.FreeCreditsExpire, PublicAccountId = game.FreeCreditAccountId } : null,
         };
@@ -151,6 +158,7 @@ namespace ALVITIA.Backend
                 Url = BaseUri + "games/" + game.Slug + "/?token=" + token + "&mode=" + mode,
                 ProviderApiURL = BaseUri,
                 Attributes = new { game = game.Slug, language = "en", ccy = game.CurrencyCode, token, mode },
+                NotificationSubscriptionChannel = mode == "freecredit" ? "freecredits-" + token : null,
             });
         }
 
@@ -186,6 +194,7 @@ namespace ALVITIA.Backend
                     {
                         id = j.Id,
                         title = j.Title,
+                        jackpotFbPath = "jackpots/" + j.Id,
                         gameCodes = CasinoGames.Where(g => g.HasJackpot).Select(g => g.Guid).ToList(),
                         pots = new[] { new { id = "grand", name = "Grand", amount = j.Pot } },
                         playerContributionPct = j.PlayerContributionPct,
@@ -241,6 +250,15 @@ namespace ALVITIA.Backend
                         }),
                     }
                     : (object)new { }));
+
+            Map("GET", "/crisis/appcompatibility-notification-v2.json", req => BackendResponse.Ok(CasinoNotifications.Select(n => new
+            {
+                siteExperiences = n.SiteExperiences,
+                enabled = n.Enabled,
+                mode = n.Mode,
+                message = n.Message,
+                nativeMessage = n.Message,
+            }).ToList()));
 
             Map("POST", "/api/jackpot/v1/(?<op>optin|optout)", req =>
             {
