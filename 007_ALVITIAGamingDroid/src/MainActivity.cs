@@ -19,6 +19,7 @@ using ALVITIA.Native.Views;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.WebViewIntegration;
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
@@ -41,6 +42,7 @@ namespace ALVITIA.Gaming.Droid
 
         private IList<IContextItem> _contextMenuItems = new List<IContextItem>();
         private readonly List<IContextMenuProvider> _contextMenuProviders = new List<IContextMenuProvider>();
+        private RequestCameraOnFileChooserActivity _cameraOnFileChooser;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -51,6 +53,17 @@ namespace ALVITIA.Gaming.Droid
             ALVITIA.Native.ImageLoading.ImageService.Instance = new ALVITIA.Native.Android.Glide.GlideImageService(this);
             ALVITIA.Native.Android.Glide.FFImageLoadingCleanup.Run();
             LoadApplication();
+            _cameraOnFileChooser = new RequestCameraOnFileChooserActivity(App.DependencyLocator.Get<IXamarinTracker>());
+        }
+
+        /// <summary>
+        /// A result of another app's screen goes to the one that started it (the camera of a web
+        /// page's file chooser).
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            if (!ThirdPartyActivityWithResult.HandleResult(requestCode, resultCode, data))
+                base.OnActivityResult(requestCode, resultCode, data);
         }
 
         /// <summary>

@@ -14,7 +14,8 @@ namespace Plugin.Permissions.Abstractions
     public enum Permission
     {
         Unknown,
-        LocationWhenInUse
+        LocationWhenInUse,
+        Storage
     }
 
     public enum PermissionStatus

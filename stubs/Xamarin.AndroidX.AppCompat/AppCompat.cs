@@ -33,3 +33,13 @@ namespace AndroidX.AppCompat.Widget
 		public virtual string NavigationContentDescription { get; set; }
 	}
 }
+
+namespace AndroidX.AppCompat.View.Menu
+{
+	// androidx.appcompat.view.menu.MenuItemImpl: a menu item with its title, as the bottom
+	// navigation's item views hold it.
+	public partial class MenuItemImpl : Java.Lang.Object
+	{
+		public virtual string Title { get; set; }
+	}
+}

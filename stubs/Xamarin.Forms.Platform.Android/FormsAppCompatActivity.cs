@@ -49,10 +49,11 @@ namespace Xamarin.Forms.Platform.Android
 
 		static void SetDesignerContext (global::Android.Views.View view) => designerContext = view;
 
-		// The display density comes from the device's metrics, which need the Android runtime.
+		// The display density comes from the context's metrics, which need the Android runtime unless
+		// the context supplies them.
 		public static float ToPixels (this Context self, double dp) => throw new JniUnavailableException ("DisplayMetrics.Density");
 		public static global::Android.Graphics.Typeface ToTypeface (this Font self) => throw new JniUnavailableException ("Typeface.Create");
-		public static double FromPixels (this Context self, double pixels) => throw new JniUnavailableException ("DisplayMetrics.Density");
+		public static double FromPixels (this Context self, double pixels) => pixels / self.Resources.DisplayMetrics.Density;
 	}
 
 	public class PowerSaveModeBroadcastReceiver : BroadcastReceiver

@@ -51,3 +51,15 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
         }
     }
 }
+
+namespace Xamarin.Forms.Platform.Android.AppCompat
+{
+    // The tabbed page renderer: it keeps its element like the other renderers; making the tabs and
+    // their bottom navigation view needs the Android runtime.
+    public class TabbedPageRenderer : VisualElementRenderer<TabbedPage>
+    {
+        public TabbedPageRenderer(Context context) : base(context)
+        {
+        }
+    }
+}

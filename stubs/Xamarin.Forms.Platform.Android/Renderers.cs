@@ -48,6 +48,8 @@ namespace Xamarin.Forms.Platform.Android
 
         public TElement Element { get; private set; }
 
+        public global::Android.Views.ViewGroup ViewGroup => this;
+
         public void SetElement(TElement element)
         {
             var old = Element;

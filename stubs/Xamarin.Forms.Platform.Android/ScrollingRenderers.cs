@@ -79,3 +79,15 @@ namespace Xamarin.Forms.Platform.Android
             throw new JniUnavailableException("ViewCellRenderer.GetCellCore");
     }
 }
+
+namespace Xamarin.Forms.Platform.Android
+{
+    // The native horizontal scroll view that the scroll view renderer puts inside itself for a
+    // horizontal ScrollView.
+    public class AHorizontalScrollView : global::Android.Widget.HorizontalScrollView
+    {
+        public AHorizontalScrollView(Context context, ScrollViewRenderer renderer) : base(context)
+        {
+        }
+    }
+}

@@ -6,6 +6,8 @@ using ALVITIA.Native.Utilities.Features;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Gaming.Views.PromotionsScrollView), typeof(ALVITIA.Gaming.Droid.Renderers.PromotionsScrollViewRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class ScrollViewRenderer : Xamarin.Forms.Platform.Android.ScrollViewRenderer

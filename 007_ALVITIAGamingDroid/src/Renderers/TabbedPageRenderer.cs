@@ -9,6 +9,8 @@ using ALVITIA.Gaming.Pages;
 using ALVITIA.Native.Android.Renderers;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Gaming.Pages.MainTabbedPage), typeof(ALVITIA.Gaming.Droid.Renderers.TabbedPageRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     /// <summary>

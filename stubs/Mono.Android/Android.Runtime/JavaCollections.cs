@@ -69,9 +69,20 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle (ICollection<T> items) => JavaHandles.To (items, "JavaSet<" + typeof (T).Name + ">");
 	}
 
-	public sealed class JavaArray<T> : Java.Lang.Object
+	// A Java array made from managed items (as Java.Lang.Object's conversion from an array makes
+	// it) holds them on the managed side.
+	public sealed class JavaArray<T> : Java.Lang.Object, IReadOnlyList<T>
 	{
+		readonly IList<T> items = Array.Empty<T> ();
+
 		public JavaArray (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		internal JavaArray (IList<T> items) { this.items = items; }
+
+		public int Count => items.Count;
+		public T this [int index] => items [index];
+		public IEnumerator<T> GetEnumerator () => items.GetEnumerator ();
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => GetEnumerator ();
 
 		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => JavaHandles.From<IList<T>> (handle, "JavaArray<" + typeof (T).Name + ">");
 		public static IntPtr ToLocalJniHandle (IList<T> items) => JavaHandles.To (items, "JavaArray<" + typeof (T).Name + ">");

@@ -31,7 +31,9 @@ namespace Android.Content.PM
 	[Flags]
 	public enum PackageInfoFlags
 	{
+		Activities = 1,
 		MetaData = 128,
+		MatchDefaultOnly = 65536,
 	}
 
 	public partial class PackageInfo : Java.Lang.Object
@@ -95,6 +97,7 @@ namespace Android.Content
 	public enum ActivityFlags
 	{
 		GrantReadUriPermission = 0x00000001,
+		GrantWriteUriPermission = 0x00000002,
 		NewTask = 0x10000000,
 	}
 

@@ -29,6 +29,8 @@ namespace Java.Lang
 
 		public IntPtr Handle => handle;
 
+		public static implicit operator Object (Object [] value) => value == null ? null : new JavaArray<Object> (value);
+
 		public JniObjectReference PeerReference => new JniObjectReference (handle, handleType);
 
 		[EditorBrowsable (EditorBrowsableState.Never)]
