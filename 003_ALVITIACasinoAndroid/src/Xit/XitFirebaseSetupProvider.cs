@@ -58,7 +58,7 @@ public class XitFirebaseSetupProvider : Java.Lang.Object, IFirebaseSetupProvider
         }
         else
         {
-            _firebaseSetupStatusFlow.Value = FirebaseSetupStatus.Success;
+            _firebaseSetupStatusFlow.Value = FirebaseSetupStatus.Succeeded;
         }
 
         try
@@ -70,6 +70,35 @@ public class XitFirebaseSetupProvider : Java.Lang.Object, IFirebaseSetupProvider
             // Failures are tracked with the current flow id rather than rethrown, so setup status
             // can read Success while listeners failed.
             HandleExceptionTrackingForJackpotListenerEvents(e, nameof(_firebaseJackpotCoordinatorV2.AddListeners));
+        }
+    }
+
+    /// <summary>
+    /// The jackpot listeners that the native lobby asks for once the feed is signed in: each
+    /// listens at the jackpot's Firebase path through the module and hands what it hears to the
+    /// game data store, which passes it on to the lobby; a failure is tracked as above.
+    /// </summary>
+    public void ListenForJackpotStatusChangedEvent(string jackpotFbStatusPath, string jackpotId) =>
+        Listen(nameof(ListenForJackpotStatusChangedEvent), () =>
+            _firebaseJackpotModule.ListenForJackpotStatusChangedEvent(jackpotFbStatusPath, jackpotId, _gameDataStore.FirebaseJackpotStatusChangedEvent));
+
+    public void ListenForJackpotWonEvent(string jackpotFbWonPath, string jackpotId) =>
+        Listen(nameof(ListenForJackpotWonEvent), () =>
+            _firebaseJackpotModule.ListenForJackpotWonEvent(jackpotFbWonPath, jackpotId, _gameDataStore.FirebaseJackpotWonEvent));
+
+    public void ListenForPotAmountChangedEvent(string jackpotFbAmountChangedPath, string jackpotId, string potId) =>
+        Listen(nameof(ListenForPotAmountChangedEvent), () =>
+            _firebaseJackpotModule.ListenForPotAmountChangedEvent(jackpotFbAmountChangedPath, jackpotId, potId, _gameDataStore.FirebaseJackpotPotAmountChangedEvent));
+
+    private void Listen(string methodName, Action addListener)
+    {
+        try
+        {
+            addListener();
+        }
+        catch (Exception e)
+        {
+            HandleExceptionTrackingForJackpotListenerEvents(e, methodName);
         }
     }
 
