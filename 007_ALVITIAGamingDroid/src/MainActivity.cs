@@ -124,6 +124,9 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<IBrazeService>(() => new DroidBrazeService(this));
             locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
             locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
+            locator.RegisterSingle<IAnalyticsClient>(() => new AndroidAnalyticsClient(locator.Get<IGamingNavigationContext>(),
+                locator.Get<IXamarinTracker>(), locator.Get<IAppStorage>(), locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
+            locator.RegisterSingle<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>(() => new FendeFen.EventTracker.Android.DroidDeviceFingerprinter(this));
             Xamarin.Forms.DependencyService.Register<ITextMeter, ALVITIA.Native.Android.Utilities.AndroidTextMeter>();
             ALVITIA.Inf.Native.Android.Services.AndroidAlertService.Init(this);
             Xamarin.Forms.DependencyService.Register<IAlertService, ALVITIA.Inf.Native.Android.Services.AndroidAlertService>();
@@ -168,6 +171,8 @@ namespace ALVITIA.Gaming.Droid
                 new XitCasinoPusherClient(locator.Get<IGamingPusherClient>(), locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IProgressiveParlayConfigProvider>(() =>
                 new XitProgressiveParlayConfigProvider(locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IImgGolfProvider>(() =>
+                new XitImgGolfProvider(locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IXamarinWebSocketProvider>(() => new XitWebSocketClient(locator.Get<IRealTimeUpdatesRegistrar>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICampaignProvider>(() => new XitCampaignProvider(locator.Get<IBrazeService>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IEnterpriseJwtProvider>(() => new XitEnterpriseJwtProvider(locator.Get<IEnterpriseJWTProvider>()));
