@@ -37,6 +37,7 @@ namespace ALVITIA.Tests.Android
             Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
             Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
             Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
+            Assert.IsType<FendeFen.EventTracker.Android.DroidDeviceFingerprinter>(App.DependencyLocator.Get<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>());
             Assert.IsType<ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider>(App.DependencyLocator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>());
             Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
             // No connectivity service answers here, so the monitor reports no details.
