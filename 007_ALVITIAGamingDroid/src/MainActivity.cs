@@ -67,6 +67,28 @@ namespace ALVITIA.Gaming.Droid
         }
 
         /// <summary>
+        /// Hands the answers to permission requests to Xamarin.Essentials, whose requests wait for
+        /// them. An answer to the location request that a web page's location prompt started also
+        /// answers that page: WebViewDroidModule keeps its origin and callback until then.
+        /// </summary>
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+            Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+
+            var callback = WebViewDroidModule.GeolocationCallback;
+            var location = Enumerable.Range(0, Math.Min(permissions.Length, grantResults.Length))
+                .Where(i => permissions[i] == Android.Manifest.Permission.AccessFineLocation || permissions[i] == Android.Manifest.Permission.AccessCoarseLocation)
+                .ToList();
+            if (callback != null && location.Count > 0)
+            {
+                WebViewDroidModule.GeolocationCallback = null;
+                callback.Invoke(WebViewDroidModule.GeolocationOrigin, location.Any(i => grantResults[i] == Permission.Granted), false);
+            }
+
+            base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+        }
+
+        /// <summary>
         /// The items of the context button tapped last; the menu lists them in order, each with its
         /// index as its id.
         /// </summary>

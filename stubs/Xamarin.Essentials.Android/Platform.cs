@@ -31,3 +31,16 @@ namespace Xamarin.Essentials
 	{
 	}
 }
+
+namespace Xamarin.Essentials
+{
+	public static partial class Platform
+	{
+		// The activity hands the answers to permission requests on to Essentials, whose Android
+		// requests wait for them; the Essentials build here asks no platform for a permission, so
+		// no request waits.
+		public static void OnRequestPermissionsResult (int requestCode, string [] permissions, global::Android.Content.PM.Permission [] grantResults)
+		{
+		}
+	}
+}

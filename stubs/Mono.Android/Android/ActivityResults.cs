@@ -1,7 +1,7 @@
 // Stand-in for the Mono.Android members that starting another app's screen for its result calls:
-// the result codes, starting an activity for a result and the activity's result callback, and the
-// dates and temporary files that a camera capture names. Dates, their formatting and temporary
-// files really work here; starting another app needs the Android runtime.
+// the result codes, starting an activity for a result and the activity's result and permission
+// callbacks, and the dates and temporary files that a camera capture names. Dates, their
+// formatting and temporary files really work here; starting another app needs the Android runtime.
 using System;
 using System.Text;
 using Java.Interop;
@@ -210,5 +210,25 @@ namespace Android.Util
 	public partial class AndroidException : Java.Lang.Exception
 	{
 		public AndroidException () { }
+	}
+}
+
+namespace Android
+{
+	public static partial class Manifest
+	{
+		public static partial class Permission
+		{
+			public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+			public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+		}
+	}
+}
+
+namespace Android.App
+{
+	public partial class Activity
+	{
+		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [Android.Runtime.GeneratedEnum] Android.Content.PM.Permission [] grantResults) { }
 	}
 }
