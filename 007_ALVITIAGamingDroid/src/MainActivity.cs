@@ -43,6 +43,7 @@ namespace ALVITIA.Gaming.Droid
         private IList<IContextItem> _contextMenuItems = new List<IContextItem>();
         private readonly List<IContextMenuProvider> _contextMenuProviders = new List<IContextMenuProvider>();
         private RequestCameraOnFileChooserActivity _cameraOnFileChooser;
+        private RequestFileOnFileChooserActivity _fileOnFileChooser;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -54,11 +55,12 @@ namespace ALVITIA.Gaming.Droid
             ALVITIA.Native.Android.Glide.FFImageLoadingCleanup.Run();
             LoadApplication();
             _cameraOnFileChooser = new RequestCameraOnFileChooserActivity(App.DependencyLocator.Get<IXamarinTracker>());
+            _fileOnFileChooser = new RequestFileOnFileChooserActivity(App.DependencyLocator.Get<IXamarinTracker>());
         }
 
         /// <summary>
-        /// A result of another app's screen goes to the one that started it (the camera of a web
-        /// page's file chooser).
+        /// A result of another app's screen goes to the one that started it (the camera or the
+        /// document picker of a web page's file chooser).
         /// </summary>
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {

@@ -232,3 +232,16 @@ namespace Android.App
 		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [Android.Runtime.GeneratedEnum] Android.Content.PM.Permission [] grantResults) { }
 	}
 }
+
+namespace Android.Content
+{
+	public partial class Intent
+	{
+		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
+		public const string CategoryOpenable = "android.intent.category.OPENABLE";
+		readonly System.Collections.Generic.List<string> categories = new System.Collections.Generic.List<string> ();
+		public System.Collections.Generic.ICollection<string> Categories => categories;
+		public virtual Intent AddCategory (string category) { categories.Add (category); return this; }
+		public virtual Intent SetType (string type) { Type = type; return this; }
+	}
+}

@@ -17,19 +17,56 @@ namespace ALVITIA.Tests.Android
     {
         private sealed class LaunchedActivity : MainActivity
         {
+            public readonly System.Collections.Generic.List<(global::Android.Content.Intent Intent, int Code)> Started = new();
             public void Launch() => OnCreate(null);
+            public override void StartActivityForResult(global::Android.Content.Intent intent, int requestCode) => Started.Add((intent, requestCode));
+            public void Return(int requestCode, global::Android.App.Result result) => OnActivityResult(requestCode, result, null);
         }
 
-        [Fact]
-        public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
+        private sealed class Chooser : Java.Lang.Object, global::Android.Webkit.IValueCallback
+        {
+            public readonly System.Collections.Generic.List<Java.Lang.Object> Answers = new();
+            public void OnReceiveValue(Java.Lang.Object value) => Answers.Add(value);
+        }
+
+        private static LaunchedActivity Launch()
         {
             // The brand config the platform hands in (the first one given wins in the process).
             ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
             StubPlatform.Init();
             StubPlatform.Invoke(() => Application.Current = null);
             var activity = new LaunchedActivity();
-
             StubPlatform.Invoke(activity.Launch);
+            return activity;
+        }
+
+        [Fact]
+        public void AWebPageFileChooserGetsThePickersAnswerOnceAndANewRequestAnswersThePendingOne()
+        {
+            var activity = Launch();
+            var first = new Chooser();
+            var second = new Chooser();
+            try
+            {
+                ALVITIA.Inf.WebViewIntegration.Droid.MyDocUploadFormsWebviewRendererClient.OnFileChooser(null, first);
+                ALVITIA.Inf.WebViewIntegration.Droid.MyDocUploadFormsWebviewRendererClient.OnFileChooser(null, second);
+                activity.Return(activity.Started[1].Code, global::Android.App.Result.Canceled);
+                activity.Return(activity.Started[0].Code, global::Android.App.Result.Ok);
+
+                Assert.Equal("android.intent.action.GET_CONTENT", activity.Started[1].Intent.Action);
+                Assert.Equal(new Java.Lang.Object[] { null }, first.Answers);
+                Assert.Equal(new Java.Lang.Object[] { null }, second.Answers);
+            }
+            finally
+            {
+                DropAndroidServices();
+            }
+        }
+
+        [Fact]
+        public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
+        {
+            var activity = Launch();
 
             var app = Assert.IsType<App>(Application.Current);
             Assert.Same(activity, MainActivity.Instance);
@@ -43,8 +80,13 @@ namespace ALVITIA.Tests.Android
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
 
-            // The activity registers Android's alert and window services process-wide; later tests
-            // run on the host's platform, so they are taken out again.
+            DropAndroidServices();
+        }
+
+        // The activity registers Android's alert and window services process-wide; later tests
+        // run on the host's platform, so they are taken out again.
+        private static void DropAndroidServices()
+        {
             const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
             var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
             var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);
