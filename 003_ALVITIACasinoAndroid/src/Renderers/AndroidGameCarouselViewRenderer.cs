@@ -9,6 +9,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Casino.Xit.Views.NativeGameCarousel), typeof(ALVITIA.Casino.Android.Renderers.AndroidGameCarouselViewRenderer))]
+
 namespace ALVITIA.Casino.Android.Renderers
 {
     public class AndroidGameCarouselViewRenderer : Xamarin.Forms.Platform.Android.AppCompat.ViewRenderer<NativeGameCarousel, View>

@@ -8,6 +8,8 @@ using ALVITIA.Native.Interfaces;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Casino.Xit.Views.NativeGameInfoModalView), typeof(ALVITIA.Casino.Android.Renderers.AndroidGameInfoModalRenderer))]
+
 namespace ALVITIA.Casino.Android.Renderers
 {
     public class AndroidGameInfoModalRenderer : Xamarin.Forms.Platform.Android.AppCompat.ViewRenderer<NativeGameInfoModalView, View>

@@ -12,6 +12,8 @@ using Java.Lang;
 using Color = Android.Graphics.Color;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Casino.Xit.Views.NativeGameSearchView), typeof(ALVITIA.Casino.Android.Renderers.AndroidGameSearchViewRenderer))]
+
 namespace ALVITIA.Casino.Android.Renderers
 {
     public class AndroidGameSearchViewRenderer : Xamarin.Forms.Platform.Android.AppCompat.ViewRenderer<NativeGameSearchView, View>

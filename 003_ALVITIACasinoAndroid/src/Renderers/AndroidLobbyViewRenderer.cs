@@ -12,6 +12,8 @@ using Xamarin.Forms.Platform.Android;
 using Color = Android.Graphics.Color;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Casino.Xit.Views.NativeLobbyView), typeof(ALVITIA.Casino.Android.Renderers.AndroidLobbyViewRenderer))]
+
 namespace ALVITIA.Casino.Android.Renderers
 {
     public class AndroidLobbyViewRenderer : Xamarin.Forms.Platform.Android.AppCompat.ViewRenderer<NativeLobbyView, View>

@@ -9,6 +9,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Casino.Xit.Views.NativePpwView), typeof(ALVITIA.Casino.Android.Renderers.AndroidPpwViewRenderer))]
+
 namespace ALVITIA.Casino.Android.Renderers
 {
     public class AndroidPpwViewRenderer : Xamarin.Forms.Platform.Android.AppCompat.ViewRenderer<NativePpwView, View>

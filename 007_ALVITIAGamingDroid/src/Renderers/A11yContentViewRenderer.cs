@@ -3,6 +3,8 @@ using Xamarin.Forms.Platform.Android;
 using Android.Content;
 using System.Linq;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Accessibility.A11yContentView), typeof(ALVITIA.Gaming.Droid.Renderers.A11yContentViewRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     /// <summary>

@@ -16,6 +16,8 @@ using Java.Lang;
 using Color = Xamarin.Forms.Color;
 using Label = Xamarin.Forms.Label;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Inf.Native.Controls.HtmlLabel), typeof(ALVITIA.Inf.Native.Android.Renderers.HtmlLabelRenderer))]
+
 namespace ALVITIA.Inf.Native.Android.Renderers
 {
     public class HtmlLabelRenderer : LabelRenderer

@@ -11,6 +11,8 @@ using Xamarin.Forms.Platform.Android;
 using AColor = Android.Graphics.Color;
 using WebView = Xamarin.Forms.WebView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Inf.WebViewIntegration.BaseWebView), typeof(ALVITIA.Inf.WebViewIntegration.Droid.BaseWebViewRenderer))]
+
 namespace ALVITIA.Inf.WebViewIntegration.Droid
 {
     public class BaseWebViewRenderer : WebViewRenderer
