@@ -19,6 +19,24 @@ namespace ALVITIA.Tests.Android
         }
 
         [Fact]
+        public void TheAccessibilityContentViewChainsTheScreenReaderOrderOfItsViews()
+        {
+            var first = new Label();
+            var second = new Label();
+            new Xamarin.Forms.Platform.Android.LabelRenderer(null).SetElement(first);
+            new Xamarin.Forms.Platform.Android.LabelRenderer(null).SetElement(second);
+            var firstView = first.GetViewForAccessibility();
+            var secondView = second.GetViewForAccessibility();
+            firstView.Id = 11;
+            secondView.Id = 12;
+
+            new A11yContentViewRenderer(null).SetElement(new ALVITIA.Native.Accessibility.A11yContentView { ViewOrder = new object[] { first, "not a view", second } });
+
+            Assert.Equal(11, secondView.AccessibilityTraversalAfter);
+            Assert.Equal(12, firstView.AccessibilityTraversalBefore);
+        }
+
+        [Fact]
         public void AKotlinActionRunsItsCallbackAndAnswersTrue()
         {
             var runs = 0;
