@@ -19,6 +19,7 @@ using ALVITIA.Native.Views;
 using ALVITIA.Poker.LocalLaunch.Interfaces;
 using ALVITIA.WebViewIntegration;
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
@@ -41,6 +42,8 @@ namespace ALVITIA.Gaming.Droid
 
         private IList<IContextItem> _contextMenuItems = new List<IContextItem>();
         private readonly List<IContextMenuProvider> _contextMenuProviders = new List<IContextMenuProvider>();
+        private RequestCameraOnFileChooserActivity _cameraOnFileChooser;
+        private RequestFileOnFileChooserActivity _fileOnFileChooser;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -51,6 +54,40 @@ namespace ALVITIA.Gaming.Droid
             ALVITIA.Native.ImageLoading.ImageService.Instance = new ALVITIA.Native.Android.Glide.GlideImageService(this);
             ALVITIA.Native.Android.Glide.FFImageLoadingCleanup.Run();
             LoadApplication();
+            _cameraOnFileChooser = new RequestCameraOnFileChooserActivity(App.DependencyLocator.Get<IXamarinTracker>());
+            _fileOnFileChooser = new RequestFileOnFileChooserActivity(App.DependencyLocator.Get<IXamarinTracker>());
+        }
+
+        /// <summary>
+        /// A result of another app's screen goes to the one that started it (the camera or the
+        /// document picker of a web page's file chooser).
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            if (!ThirdPartyActivityWithResult.HandleResult(requestCode, resultCode, data))
+                base.OnActivityResult(requestCode, resultCode, data);
+        }
+
+        /// <summary>
+        /// Hands the answers to permission requests to Xamarin.Essentials, whose requests wait for
+        /// them. An answer to the location request that a web page's location prompt started also
+        /// answers that page: WebViewDroidModule keeps its origin and callback until then.
+        /// </summary>
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+            Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+
+            var callback = WebViewDroidModule.GeolocationCallback;
+            var location = Enumerable.Range(0, Math.Min(permissions.Length, grantResults.Length))
+                .Where(i => permissions[i] == Android.Manifest.Permission.AccessFineLocation || permissions[i] == Android.Manifest.Permission.AccessCoarseLocation)
+                .ToList();
+            if (callback != null && location.Count > 0)
+            {
+                WebViewDroidModule.GeolocationCallback = null;
+                callback.Invoke(WebViewDroidModule.GeolocationOrigin, location.Any(i => grantResults[i] == Permission.Granted), false);
+            }
+
+            base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }
 
         /// <summary>
@@ -111,6 +148,9 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<IBrazeService>(() => new DroidBrazeService(this));
             locator.RegisterSingle<INetworkStatusMonitor>(() => new AndroidNetworkStatusMonitor());
             locator.RegisterSingle<IAppInformation>(() => new DroidAppInformation());
+            locator.RegisterSingle<IAnalyticsClient>(() => new AndroidAnalyticsClient(locator.Get<IGamingNavigationContext>(),
+                locator.Get<IXamarinTracker>(), locator.Get<IAppStorage>(), locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
+            locator.RegisterSingle<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>(() => new FendeFen.EventTracker.Android.DroidDeviceFingerprinter(this));
             Xamarin.Forms.DependencyService.Register<ITextMeter, ALVITIA.Native.Android.Utilities.AndroidTextMeter>();
             ALVITIA.Inf.Native.Android.Services.AndroidAlertService.Init(this);
             Xamarin.Forms.DependencyService.Register<IAlertService, ALVITIA.Inf.Native.Android.Services.AndroidAlertService>();
@@ -155,6 +195,8 @@ namespace ALVITIA.Gaming.Droid
                 new XitCasinoPusherClient(locator.Get<IGamingPusherClient>(), locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IProgressiveParlayConfigProvider>(() =>
                 new XitProgressiveParlayConfigProvider(locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IImgGolfProvider>(() =>
+                new XitImgGolfProvider(locator.Get<ALVITIA.Gaming.Xit.IXitAppContextProvider>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IXamarinWebSocketProvider>(() => new XitWebSocketClient(locator.Get<IRealTimeUpdatesRegistrar>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.ICampaignProvider>(() => new XitCampaignProvider(locator.Get<IBrazeService>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IEnterpriseJwtProvider>(() => new XitEnterpriseJwtProvider(locator.Get<IEnterpriseJWTProvider>()));
