@@ -227,13 +227,17 @@ namespace ALVITIA.Native.Utilities
             FreeCreditInfoUrlSuffix,
             // Keys of the brand config's Urls that other versions read: the domain with its
             // top-level domain, the casino lobby host, the API host, the gaming domain, and the
-            // scheme prefix and www host of the shared links.
+            // scheme prefix and www host of the shared links, and the brand names of the app
+            // packages and the white-label host.
             DomainWithTLD,
             lobby,
             api,
             GamingDomain,
             ProtoScheme,
-            Www
+            Www,
+            Whitelabel,
+            Dk,
+            MiriLor
         }
 
         public static string GetUrlsKey(UrlDomains domain)

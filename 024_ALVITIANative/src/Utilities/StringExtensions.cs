@@ -24,5 +24,10 @@ namespace ALVITIA.Native.Utilities
 
             return string.Join(keepSpaces ? " " : "", words);
         }
+
+        /// <summary>
+        /// The value, or an empty string where it is null.
+        /// </summary>
+        public static string GetValueOrEmpty(this string value) => value ?? string.Empty;
     }
 }
