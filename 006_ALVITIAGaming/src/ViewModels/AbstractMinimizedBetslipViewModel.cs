@@ -9,7 +9,7 @@ namespace ALVITIA.Gaming.ViewModels
 	/// <summary>
 	/// Refreshes the return text whenever the user signs in or out.
 	/// </summary>
-	public abstract class AbstractMinimizedBetslipViewModel : PusherViewModel, IMinimizedBetslipViewModel
+	public abstract partial class AbstractMinimizedBetslipViewModel : PusherViewModel, IMinimizedBetslipViewModel
 	{
 		public AbstractMinimizedBetslipViewModel()
 		{

@@ -213,7 +213,7 @@ namespace ALVITIA.Gaming.Xit
         public void AddSelections(ContentCardSelection[] selections, string contentCardKey, string zoneKey, string widgetPage)
         {
             // Null or empty input is a no-op.
-            if (CollectionUtilities.IsNullOrEmpty(selections)) return;
+            if (selections == null || selections.Length == 0) return;
             // Selections are split by IsSgp so regular and same-game parlay picks go to separate
             // arguments; the empty string fills the fourth argument.
             BettingApp.Instance.BetSlipState.AddSelections(
@@ -228,7 +228,7 @@ namespace ALVITIA.Gaming.Xit
 
         public void RemoveSelections(ContentCardSelection[] selections)
         {
-            if (CollectionUtilities.IsNullOrEmpty(selections)) return;
+            if (selections == null || selections.Length == 0) return;
             BettingApp.Instance.BetSlipState.RemoveSelections(
                 selections.Where(selection => !selection.IsSgp).ToArray(),
                 selections.Where(selection => selection.IsSgp).ToArray()
