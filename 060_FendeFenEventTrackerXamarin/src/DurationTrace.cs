@@ -58,6 +58,7 @@ namespace FendeFen.EventTracker.Xamarin
         {
             _stopwatch.Stop();
             Duration = duration;
+            TraceDumper.Add(this);
             Debug.WriteLine($"[DurationTrace] {Name}: {duration.TotalMilliseconds:0} ms");
         }
     }

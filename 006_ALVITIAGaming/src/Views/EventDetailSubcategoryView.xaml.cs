@@ -3,7 +3,6 @@ using ALVITIA.Gaming.BettingWidgets;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Gaming.ViewModels;
 using Xamarin.Forms;
-using StorybookXamarin;
 
 namespace ALVITIA.Gaming.Views
 {
@@ -20,7 +19,7 @@ namespace ALVITIA.Gaming.Views
 			if (isDefaultedClosed)
             {
 				// Stops any running turn first, or it would overwrite the closed angle set here.
-				ArrowImage.AbortAnimations();
+				ArrowImage.CancelAnimations();
 				ArrowImage.Rotation = 180;
             }
         }
@@ -31,7 +30,7 @@ namespace ALVITIA.Gaming.Views
 
 			if (BindingContext is SubcategoryViewModel subcategoryViewModel)
             {
-				ArrowImage.AbortAnimations();
+				ArrowImage.CancelAnimations();
 				// Snaps the arrow straight to the angle the view model's state calls for, 0 when
 				// open and 180 when closed, instead of animating, so a recycled row never shows
 				// the previous group's arrow.
@@ -42,7 +41,7 @@ namespace ALVITIA.Gaming.Views
 
 			if (BindingContext is EventDetailSubcategoryViewModel viewModel)
             {
-				ArrowImage.AbortAnimations();
+				ArrowImage.CancelAnimations();
 				ArrowImage.Rotation = viewModel.IsExpanded ? 0 : 180;
 			}
 		}

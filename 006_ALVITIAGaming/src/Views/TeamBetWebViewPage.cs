@@ -180,7 +180,7 @@ namespace ALVITIA.Gaming.Views
                     // proposing it again would duplicate it.
                     if (!App.SelectedOutcomesRepository.IsOutcomeSelected(outcomeId)) // In case someone already added to model
                     {
-                        App.SelectedOutcomesRepository.ProposeAddition(model, checkProviders: false);
+                        App.SelectedOutcomesRepository.ProposeAddition(model);
                     }
                 }
 
