@@ -46,7 +46,6 @@ using ALVITIA.Native;
 using ALVITIA.Native.Api.Enterprise;
 using ALVITIA.Native.Api.Promotions;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Extensions;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Poker;
@@ -152,7 +151,8 @@ namespace ALVITIA.Gaming
 
             // PoolsApp (part 027 builds on this one) is started by the platform through
             // configureDependency. The casino (AppCoordinator: its configuration needs the
-            // min-app module) joins here once it compiles; see issue 15.
+            // min-app module), MainPageViewModel and MainTabbedPage join here once they compile;
+            // see issue 15.
             dependencyLocator.AllowOverridingRegistrations = true;
             configureDependency?.Invoke(dependencyLocator);
 
@@ -262,44 +262,17 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Native.Api.TrendingBets.ITrendingBetsApiClient, Native.Api.TrendingBets.TrendingBetsApiClient>();
             dependencyLocator.RegisterSingle<Native.Api.Scout.IScoutApiClient, Native.Api.Scout.ScoutApiClient>();
             dependencyLocator.RegisterSingle<Native.Api.Widgets.WidgetsModule>();
-            dependencyLocator.RegisterSingle<IMinimizedBetslipViewModel, ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>();
-            dependencyLocator.RegisterSingle<ViewModels.MainPageViewModel>();
             SportingEventsApp.Register(dependencyLocator);
         }
 
         /// <summary>
-        /// Loads the product config of the brand's site experience from the engine's environment,
-        /// then the main page.
+        /// Loads the product config of the brand's site experience from the engine's environment.
         /// </summary>
         protected override async void OnStart()
         {
             base.OnStart();
             await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A");
-            await ShowMainPageAsync();
         }
-
-        /// <summary>
-        /// The main page's view model loads (the sports, the home feed, the balance and the bell),
-        /// then the main tabbed page is built on it and replaces the splash screen.
-        /// </summary>
-        private async Task ShowMainPageAsync()
-        {
-            try
-            {
-                var viewModel = DependencyLocator.Get<ViewModels.MainPageViewModel>();
-                await viewModel.Load();
-                ShowMainTabbedPage(viewModel);
-            }
-            catch (Exception e)
-            {
-                e.Track(DependencyLocator.Get<IXamarinTracker>());
-            }
-        }
-
-        /// <summary>
-        /// Written in App.MainTabbedPage.cs.
-        /// </summary>
-        partial void ShowMainTabbedPage(ViewModels.MainPageViewModel viewModel);
 
         protected override void OnSleep()
         {

@@ -8,6 +8,7 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels;
+using ALVITIA.Native.ViewModels.Promotions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
