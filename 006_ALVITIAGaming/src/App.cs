@@ -122,6 +122,9 @@ namespace ALVITIA.Gaming
             // The device's region comes from the location app once it is started here.
             NativeApp.InitializeInstance(dependencyLocator, null);
             BettingApp.InitializeInstance(dependencyLocator);
+            // The bet slip tells its changes to the betting part; the app's screens listen on App.
+            BettingApp.Instance.SelectedOutcomesChanged += (sender, e) => SelectedOutcomesChanged?.Invoke(sender, e);
+            Betting.Utilities.OddsConverter.Init();
             SportingEventsApp.InitializeInstance(dependencyLocator);
             PokerApp.InitializeInstance(
                 dependencyLocator,
@@ -151,7 +154,8 @@ namespace ALVITIA.Gaming
 
             // PoolsApp (part 027 builds on this one) is started by the platform through
             // configureDependency. The casino (AppCoordinator: its configuration needs the
-            // min-app module), MainPageViewModel and MainTabbedPage join here once they compile;
+            // min-app module), MainPageViewModel (the container builds it once IPlaceBetModule and
+            // the bet slip state's services have implementations) and MainTabbedPage join here;
             // see issue 15.
             dependencyLocator.AllowOverridingRegistrations = true;
             configureDependency?.Invoke(dependencyLocator);
