@@ -4,22 +4,24 @@ using Xamarin.Forms;
 namespace ALVITIA.Inf.Native.Effects
 {
     /// <summary>
-    /// The attached MaxLineNumber: the most lines a label shows. Setting it on a view gives the
-    /// view one MaxLineNumberEffect, which the platform effect reads the number from.
+    /// Attached property that caps the number of lines a label wraps to; setting it adds the
+    /// MaxLineNumberEffect, which the platform's effect reads back through GetMaxLineNumber.
     /// </summary>
     public static class MaxLineEffect
     {
         public static readonly BindableProperty MaxLineNumberProperty =
-            BindableProperty.CreateAttached("MaxLineNumber", typeof(int), typeof(MaxLineEffect), 0, propertyChanged: (target, oldValue, newValue) =>
-            {
-                if (target is View view && !view.Effects.Any(effect => effect is MaxLineNumberEffect))
-                {
-                    view.Effects.Add(new MaxLineNumberEffect());
-                }
-            });
+            BindableProperty.CreateAttached("MaxLineNumber", typeof(int), typeof(MaxLineEffect), 0,
+                propertyChanged: OnMaxLineNumberChanged);
 
-        public static int GetMaxLineNumber(BindableObject target) => (int)target.GetValue(MaxLineNumberProperty);
+        public static int GetMaxLineNumber(BindableObject view) => (int)view.GetValue(MaxLineNumberProperty);
 
-        public static void SetMaxLineNumber(BindableObject target, int value) => target.SetValue(MaxLineNumberProperty, value);
+        public static void SetMaxLineNumber(BindableObject view, int value) => view.SetValue(MaxLineNumberProperty, value);
+
+        private static void OnMaxLineNumberChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            if (!(bindable is View view) || view.Effects.OfType<MaxLineNumberEffect>().Any())
+                return;
+            view.Effects.Add(new MaxLineNumberEffect());
+        }
     }
 }
