@@ -109,6 +109,9 @@ namespace ALVITIA.Gaming
                 BrandConfigUtility.InitializeBrandConfig(File.ReadAllText(brandConfigPath));
             }
 
+            // The app-wide converters, colours and styles the pages name.
+            Resources = new AppResources();
+
             var loggerFactory = LoggerFactory.Create(builder => { builder.AddConsole(); });
             var dependencyLocator = new DependencyLocator(
                 autoValidate: false,
