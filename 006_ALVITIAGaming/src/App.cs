@@ -261,6 +261,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<ALVITIA.Poker.Coordinators.IPokerGameCoordinator, Poker.PokerGameCoordinator>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Navigators.IBetSlipNavigator, ALVITIA.Betting.Navigators.BetSlipNavigator>();
             dependencyLocator.RegisterSingle<INotEnoughFundsHelper, Utilities.NotEnoughFundsHelper>();
+            dependencyLocator.RegisterSingle<IPermissionStateHelper, Utilities.PermissionStateHelper>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Wager.IWagerApiClient, ALVITIA.Betting.Api.Wager.WagerApiClient>();
             dependencyLocator.RegisterSingle<Native.Models.MerchandizingWidget.ICalculateBetService, ALVITIA.Betting.Api.Widgets.CalculateBetService>();
             dependencyLocator.RegisterSingle<Native.Api.Widgets.IWidgetsApiClient, Native.Api.Widgets.WidgetsApiClient>();
