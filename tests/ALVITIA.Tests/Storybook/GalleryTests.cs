@@ -68,12 +68,12 @@ namespace ALVITIA.Tests.Storybook
                     // A page that loads its data first (player navigation) shows its content once it comes.
                     if (page is ContentPage content)
                         Assert.True(System.Threading.SpinWait.SpinUntil(() => StubPlatform.Invoke(() => content.Content) != null, TimeSpan.FromSeconds(10)), "no content");
-                    StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage shown) shown.Content = null; return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
+                    StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage { Content: not null } shown) { shown.Content.BindingContext = shown.BindingContext; shown.Content = null; } return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
                 }
                 catch (Exception e)
                 {
                     var error = (e as AggregateException)?.InnerException ?? e;
-                    failed.Add(path + ": " + error.GetType().Name + " " + error.Message);
+                    failed.Add(path + ": " + error.GetType().Name + " " + error.Message + "\n" + error.StackTrace);
                     StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Count > 1 && app.MainPage.Navigation.NavigationStack.Last() is not StorybookPage
                         ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
