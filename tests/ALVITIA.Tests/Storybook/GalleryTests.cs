@@ -51,7 +51,7 @@ namespace ALVITIA.Tests.Storybook
 
             // Each story opens as a tap on it opens it: its page comes on top and appears, then
             // goes back. (Some stories' loading animations never settle, so the screen is not
-            // redrawn for each, and a page's content is dropped when it goes: its loading boxes
+            // redrawn for each, and a page's content is dropped when it goes, keeping the page's binding context: its loading boxes
             // would pulse on and keep later tests' screens from settling.)
             foreach (var (chapter, story, path) in stories)
             {
@@ -73,7 +73,7 @@ namespace ALVITIA.Tests.Storybook
                 catch (Exception e)
                 {
                     var error = (e as AggregateException)?.InnerException ?? e;
-                    failed.Add(path + ": " + error.GetType().Name + " " + error.Message + "\n" + error.StackTrace);
+                    failed.Add(path + ": " + error.GetType().Name + " " + error.Message);
                     StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Count > 1 && app.MainPage.Navigation.NavigationStack.Last() is not StorybookPage
                         ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
