@@ -92,6 +92,9 @@ namespace Xamarin.Forms.Platform.Stub
 
         public string Show() => Settle();
 
+        /// <summary>The page as shown now, without waiting for the main thread to settle.</summary>
+        public string ShowNow() => StubPlatform.Invoke(Render);
+
         /// <summary>Taps what is shown under that text or AutomationId; throws when nothing is.</summary>
         public void Tap(string target)
         {

@@ -53,6 +53,11 @@ namespace ALVITIA.Tests.Storybook
             // goes back. (Some stories' loading animations never settle, so the screen is not
             // redrawn for each, and a page's content is dropped when it goes, keeping the page's binding context: its loading boxes
             // would pulse on and keep later tests' screens from settling.)
+            // What the page's own work posts to the main thread and throws is printed there, as a
+            // device would end the app on it.
+            var mainThreadErrors = new System.IO.StringWriter();
+            var stderr = Console.Error;
+            Console.SetError(System.IO.TextWriter.Synchronized(mainThreadErrors));
             foreach (var (chapter, story, path) in stories)
             {
                 try
@@ -68,7 +73,14 @@ namespace ALVITIA.Tests.Storybook
                     // A page that loads its data first (player navigation) shows its content once it comes.
                     if (page is ContentPage content)
                         Assert.True(System.Threading.SpinWait.SpinUntil(() => StubPlatform.Invoke(() => content.Content) != null, TimeSpan.FromSeconds(10)), "no content");
+                    driver.ShowNow();
+                    StubPlatform.WaitIdle(50, 1000);
+                    var thrown = mainThreadErrors.ToString();
+                    mainThreadErrors.GetStringBuilder().Clear();
+                    Assert.True(thrown == "", thrown.Split('\n')[0]);
                     StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage { Content: not null } shown) { shown.Content.BindingContext = shown.BindingContext; shown.Content = null; } return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
+                    // A story that opens a popup (the feature bubble) leaves it to the person to close.
+                    StubPlatform.Invoke(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0 ? Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
                 catch (Exception e)
                 {
@@ -78,6 +90,7 @@ namespace ALVITIA.Tests.Storybook
                         ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
             }
+            Console.SetError(stderr);
             Assert.True(stories.Count > 10 && failed.Count == 0, stories.Count + " stories; these fail:\n" + string.Join("\n", failed));
         }
     }
