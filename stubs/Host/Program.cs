@@ -99,6 +99,7 @@ namespace ALVITIA.Host
             {
                 // The platform hands the brand config (the server domains) in before the app starts.
                 ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig(File.ReadAllText(Environment.GetEnvironmentVariable("ALVITIA_BRAND_CONFIG") ?? Path.Combine(AppContext.BaseDirectory, "gaming", "brandconfig.json")));
+                DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
                 return New(StorybookApp, null);
             }
             if (name == "gaming")

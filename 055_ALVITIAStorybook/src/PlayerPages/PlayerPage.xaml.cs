@@ -1,4 +1,3 @@
-using ALVITIA.Native.PlayerPages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -16,8 +16,9 @@ namespace ALVITIA.Tests.Storybook
         public void EveryChapterListsItsStoriesAndEveryStoryOpensItsPage()
         {
             StubPlatform.Init();
-            // As the host starts it: the platform hands the brand config in first.
+            // As the host starts it: the platform hands the brand config and its window service in first.
             BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
+            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
             var app = StubPlatform.Invoke(() => new App());
             var driver = new PageDriver(app);
             var failed = new List<string>();
