@@ -15,7 +15,6 @@ using Xamarin.Forms.Xaml;
 namespace ALVITIA.Native.Views.EventPage
 {
     // ReSharper disable once RedundantExtendsListEntry
-    [XamlFilePath("Views/EventPage/BaseEventPage.xaml")]
     public partial class BaseEventPage : ContentView
     {
         private FloatingVideoPlayer _floatingVideoPlayer;
@@ -345,7 +344,7 @@ namespace ALVITIA.Native.Views.EventPage
                 if (isImgGolfEnabled)
                 {
                     var golfWidgetVM = viewModel.GolfWidgetViewModel;
-                    golfWidgetView.Value.WidgetWebView.InitWidget(golfWidgetVM.TournamentId, golfWidgetVM.IsIMGGolfLivestreamEnabled, golfWidgetVM.GetImgAuthToken, "full", onWidgetContextUpdate: golfWidgetVM.OnWidgetContextUpdateAction);
+                    golfWidgetView.Value.WidgetWebView.InitWidget(golfWidgetVM.TournamentId, golfWidgetVM.IsIMGGolfLivestreamEnabled, golfWidgetVM.GetImgAuthToken, "full", onContextUpdateAction: golfWidgetVM.OnWidgetContextUpdateAction);
                 }
                 else
                 {
@@ -716,7 +715,7 @@ namespace ALVITIA.Native.Views.EventPage
         private LiveStreamVideoPlayer CreateLiveVideoPlayer(bool canSizeBeToggled, bool hasPauseToggle, double heightRequest = -1)
         {
             var content =  new LiveStreamVideoPlayer(heightRequest, canSizeBeToggled, hasPauseToggle);
-            content.SetBinding(BindableObject.BindingContextProperty, new Binding(nameof(BaseEventPageViewModel.LiveVideoStreamViewModel), BindingMode.Default));
+            content.SetBinding(BindableObject.BindingContextProperty, new Binding(nameof(IBaseEventPageViewModel.LiveVideoStreamViewModel), BindingMode.Default));
             content.SetBinding(LiveStreamVideoPlayer.StreamUrlProperty, new Binding(nameof(ILiveVideoStreamViewModel.VideoUrl), BindingMode.Default));
             content.SetBinding(LiveStreamVideoPlayer.ErrorButtonTextProperty, new Binding(nameof(ILiveVideoStreamViewModel.ErrorButtonText), BindingMode.Default));
             content.SetBinding(LiveStreamVideoPlayer.ErrorTextProperty, new Binding(nameof(ILiveVideoStreamViewModel.ErrorText), BindingMode.Default));

@@ -44,7 +44,7 @@ namespace ALVITIA.Native.Views.EventPage
             Boolean hasRemoveFromTopToggle,
             Boolean hasPauseToggle,
             TapGestureRecognizer showControlsTap,
-            Func<IMediaItem> getMediaItemAction)
+            Func<IMediaItem> getMediaItemAction = null)
         {
             _hasMuteToggle = hasMuteToggle;
             _hasSizeToggle = hasSizeToggle;
