@@ -20,7 +20,12 @@ namespace ALVITIA.Native.Arena
         OVERLINE,
         Caption,
         TAGS,
-        BetComponentListItemTitle
+        BetComponentListItemTitle,
+        // Names other versions of the design system read: a plain label, a bold one and the white
+        // bold tag label.
+        Label,
+        Bold,
+        LabelWhite100Bold
     }
 
     /// <summary>
@@ -33,7 +38,11 @@ namespace ALVITIA.Native.Arena
         Medium,
         Medium2,
         Small,
-        XSmall
+        XSmall,
+        // Other versions' names of the sizes above.
+        ExtraSmall = XSmall,
+        XS = XSmall,
+        MD = Medium
     }
     
     /// <summary>

@@ -42,12 +42,15 @@ namespace ALVITIA.Native.Arena
             { LabelStyleType.Caption, new double[] { 14, 12, 12, 11, 10 } },
             { LabelStyleType.TAGS, new double[] { 12, 10, 10, 9, 8 } },
             { LabelStyleType.BetComponentListItemTitle, new double[] { 16, 14, 14, 13, 12 } },
+            { LabelStyleType.Label, new double[] { 16, 14, 13, 12, 11 } },
+            { LabelStyleType.Bold, new double[] { 16, 14, 13, 12, 11 } },
+            { LabelStyleType.LabelWhite100Bold, new double[] { 16, 14, 13, 12, 11 } },
         };
 
         /// <summary>
         /// The styles the keys of Get name, for each font, type, size, weight and for spans: the
-        /// XAML holds none of them, so they are built here. Display, header and list item title
-        /// type is bold, the rest regular unless heavy.
+        /// XAML holds none of them, so they are built here. Display, header, list item title, bold
+        /// and white bold type is bold, the rest regular unless heavy.
         /// </summary>
         private void AddDesignSystemStyles()
         {
@@ -72,7 +75,8 @@ namespace ALVITIA.Native.Arena
                                 }
 
                                 var fontSize = type.Value[(int)(size ?? LabelStyleSize.Medium)];
-                                var bold = heavy || type.Key == LabelStyleType.Display || type.Key == LabelStyleType.Header || type.Key == LabelStyleType.BetComponentListItemTitle;
+                                var bold = heavy || type.Key == LabelStyleType.Display || type.Key == LabelStyleType.Header || type.Key == LabelStyleType.BetComponentListItemTitle
+                                    || type.Key == LabelStyleType.Bold || type.Key == LabelStyleType.LabelWhite100Bold;
                                 Add(key, span ? SpanStyle(fontSize, bold, font) : LabelStyle(fontSize, bold, font, type.Key));
                             }
                         }
