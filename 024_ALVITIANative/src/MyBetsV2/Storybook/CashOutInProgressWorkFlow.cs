@@ -24,7 +24,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
         private readonly State<CashOutState> cashOutState = new State<CashOutState>(CashOutState.Available);
 
         public CashOutInProgressWorkFlow(string betId = "", int dynamicStateDelayInSeconds = 1,
-        CashOutState[] dynamicStates = null)
+        params CashOutState[] dynamicStates)
         {
             State = new Selector<CashOutState>(Select);
             StartCashOutCommand = new Command(StartCashOut);

@@ -88,7 +88,14 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
             bool isConnected = false,
             bool? isWinningHeaderAvailable = null,
             IEnumerable<IBetInfoViewModel> nestedBetsInfo = null,
-            bool isProgressiveParlay = false)
+            bool isProgressiveParlay = false,
+            // Other versions of these stories name the wager info "info" and pass flags that this
+            // bet info has no place for (the bet's cash-out view model decides cash-out).
+            IInfoViewModel info = null,
+            bool isCashOutDisabled = false,
+            bool removeLine = false,
+            bool removeBackingWatch = false,
+            bool showWatch = true)
         {
             // A null isWinningHeaderAvailable derives visibility from status: true only for Won or
             // CashOut.
@@ -111,7 +118,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
                 Status = betStatus,
                 SecondDescription = secondDescription,
                 ResultInfo = resultInfo,
-                WagerInfo = wagerInfo,
+                WagerInfo = wagerInfo ?? info,
                 TeamScore = teamScore,
                 IsSGP = isSGP,
                 IsConnected = isConnected,
@@ -123,6 +130,50 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
                 OnTeamScoreClick = new Xamarin.Forms.Command(() => { })
             };
         }
+
+        // Other versions of the stories call this builder under other parameter names. Each form
+        // below passes its values on to the one above by position (its status is nullable, so
+        // positional calls keep to the form above); the values this bet info has no place for
+        // (event date, owners, icons, cash-out and expand flags) are not kept.
+        public static IBetInfoViewModel CreateBetInfo(BetStatus? status, string boostBanner = "", string awayTeamName = "",
+            string awayTeamOdds = "", string awayTeamAlternateInfo = "", string homeTeamName = "", string homeTeamOdds = "",
+            BoostType? boostType = null, string boostDisclaimerText = "", string imageUrl = "", string statsName = "",
+            string betStatus = "", string issue = "", string betBlurb = "", IInfoViewModel scoreInfoViewModel = null,
+            IInfoViewModel betInfoViewModel = null, TeamInfo.ITeamScoreInfoViewModel scoreboardViewModel = null, string eventDate = "")
+            => CreateBetInfo(status ?? BetStatus.Open, boostBanner, awayTeamName, awayTeamOdds, awayTeamAlternateInfo, homeTeamName,
+                homeTeamOdds, boostType, boostDisclaimerText, imageUrl, statsName, betStatus, issue, betBlurb, scoreInfoViewModel,
+                betInfoViewModel, scoreboardViewModel);
+
+        public static IBetInfoViewModel CreateBetInfo(BetStatus? status, string attentionTag, string title, string odds,
+            string blurb, string cancelReason, string voidReason, BoostType? boostType, string boostDescription, string MatchImage,
+            string statusMarker, string betStatus, string gamePart, string attention, IInfoViewModel info1, IInfoViewModel info2,
+            TeamInfo.ITeamScoreInfoViewModel info3, bool displayCashOut, bool expandable, bool expanded, bool? hasAvailableReplays,
+            IEnumerable<IBetInfoViewModel> tipsManagement, bool isLoaded)
+            => CreateBetInfo(status ?? BetStatus.Open, attentionTag, title, odds, blurb, cancelReason, voidReason, boostType,
+                boostDescription, MatchImage, statusMarker, betStatus, gamePart, attention, info1, info2, info3);
+
+        public static IBetInfoViewModel CreateBetInfo(BetStatus? selectionStatus, string topDescription = "", string title = "",
+            string odds = "", string description = "", string statusTitle = "", string wagerInfo = "", string resultInfo = "",
+            string issue = "", string marketName = "", string marketCategory = "", IBetBoostViewModel boostInfo = null,
+            TeamInfo.ITeamScoreInfoViewModel teamScore = null, IInfoViewModel owner = null, bool showCheckIcon = false,
+            bool showXIcon = false, bool isConnected = false, string imageUrl = "", IInfoViewModel boostOwner = null)
+        {
+            var betInfo = (StorybookBetInfoViewModel)CreateBetInfo(selectionStatus ?? BetStatus.Open, title: title, odds: odds,
+                imageUrl: imageUrl, topDescription: topDescription, statusTitle: statusTitle, issue: issue, secondDescription: description,
+                resultInfo: new StorybookInfoViewModel { Title = resultInfo }, wagerInfo: new StorybookInfoViewModel { Title = wagerInfo },
+                teamScore: teamScore, isConnected: isConnected);
+            betInfo.BetBoost = boostInfo ?? betInfo.BetBoost;
+            return betInfo;
+        }
+
+        public static IBetInfoViewModel CreateBetInfo(BetStatus? status, string payout = null, string outcome = null,
+            string betName = null, string name1 = null, string betTitle = "", string betType = null, string title = "",
+            bool hasPayTable = false, IPayTableViewModel payTable = null, string settingsInfo = null, string footerNotification = "",
+            string issuingMessage = "", TeamInfo.ITeamScoreInfoViewModel teamScore = null, bool nameIsPrimary = false)
+            => CreateBetInfo(status ?? BetStatus.Open, betTitle, betName ?? name1 ?? "", payout ?? outcome ?? "",
+                topDescription: settingsInfo ?? betType ?? "", statusTitle: footerNotification, issue: issuingMessage,
+                wagerInfo: new StorybookInfoViewModel { Title = title }, teamScore: teamScore, payTableViewModel: payTable,
+                isProgressiveParlay: hasPayTable);
 
         /// <summary>
         /// Default teams are supplied only when neither is passed; passing one leaves the other

@@ -22,7 +22,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook
         public bool IsExpandable { get; init; }
         public bool IsConnected { get; init; }
        
-        public IEnumerable<IBetInfoViewModel> BetsInfo { get; init; }
+        public IEnumerable<IBetInfoViewModel> BetsInfo { get; set; }
         
         public IBetCombinationsContainerViewModel BetCombinationsContainerViewModel { get; init; }
         

@@ -203,7 +203,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.DynamicMyBetsStories.Workflows
         /// <summary>
         /// This is true only while a load is between its start and the end of its delay.
         /// </summary>
-        public State<bool> IsLoadingMore { get; } = new State<bool>(initialValue: false, "IsLoadingMore");
+        public State<bool> IsLoadingMore { get; } = new State<bool>(false, "IsLoadingMore");
         /// <summary>
         /// The collection starts empty, and only the pagination command adds to it. The three
         /// seeded bets are handed to the content view model separately.

@@ -156,9 +156,9 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                 3,
                 new List<IPayTableOutcomeViewModel>
                 {
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.Lost, 3, 3, bestOdds: "+125", payout: "$11.15"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonPrimary, 3, 2, bestOdds: "-1000", payout: "$5.05"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonSecondary, 3, 2, bestOdds: "–", payout: "bet losses", isFirstCellSpanned: true)
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.Lost, 3, 3, displayOdds: "+125", payout: "$11.15"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonPrimary, 3, 2, displayOdds: "-1000", payout: "$5.05"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonSecondary, 3, 2, displayOdds: "–", payout: "bet losses", isLosingOutcome: true)
                 });
         }
 
@@ -170,9 +170,9 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                 3,
                 new List<IPayTableOutcomeViewModel>
                 {
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonPrimary, 3, 3, bestOdds: "+125", payout: "$11.15"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonSecondary, 3, 2, bestOdds: "-1000", payout: "$5.05"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.None, 3, 2, bestOdds: "–", payout: "bet losses", isFirstCellSpanned: true)
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonPrimary, 3, 3, displayOdds: "+125", payout: "$11.15"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.WonSecondary, 3, 2, displayOdds: "-1000", payout: "$5.05"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.None, 3, 2, displayOdds: "–", payout: "bet losses", isLosingOutcome: true)
                 });
         }
 
@@ -184,9 +184,9 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                 4,
                 new List<IPayTableOutcomeViewModel>
                 {
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.Lost, 4, 4, bestOdds: "+400", payout: "$20.00"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.Lost, 4, 3, bestOdds: "-400", payout: "$6.25"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.None, 4, 3, bestOdds: "–", payout: "bet losses", isFirstCellSpanned: true)
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.Lost, 4, 4, displayOdds: "+400", payout: "$20.00"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.Lost, 4, 3, displayOdds: "-400", payout: "$6.25"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.None, 4, 3, displayOdds: "–", payout: "bet losses", isLosingOutcome: true)
                 });
         }
 
@@ -201,10 +201,10 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                 6,
                 new List<IPayTableOutcomeViewModel>
                 {
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.NotSettled, 5, 5, bestOdds: "+600", payout: "$35.00"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.NotSettled, 5, 4, bestOdds: "-400", payout: "$6.25"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.NotSettled, 5, 3, bestOdds: "Return Wager", payout: "$5.05"),
-                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.None, 5, 3, bestOdds: "–", payout: "bet losses", isFirstCellSpanned: true)
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.NotSettled, 5, 5, displayOdds: "+600", payout: "$35.00"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.NotSettled, 5, 4, displayOdds: "-400", payout: "$6.25"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.NotSettled, 5, 3, displayOdds: "Return Wager", payout: "$5.05"),
+                    new StorybookPayTableOutcomeViewModel(OutcomeStatus.None, 5, 3, displayOdds: "–", payout: "bet losses", isLosingOutcome: true)
                 },
                 6,
                 "One or more of the legs has voided. Your new odds are reflected below");

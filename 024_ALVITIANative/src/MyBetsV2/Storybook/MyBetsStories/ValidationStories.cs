@@ -183,7 +183,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                 BetTab.All,
                 MainTab.MyBets,
                 false,
-                isDemoMode: false);
+                showSocial: false);
             return page;
         }
 

@@ -122,7 +122,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                 BetTab.All,
                 MainTab.MyBets,
                 true,
-                isDemoMode: false);
+                showSocial: false);
             return page;
         }
 

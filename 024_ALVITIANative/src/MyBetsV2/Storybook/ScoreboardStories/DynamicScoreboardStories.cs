@@ -16,10 +16,10 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.ScoreboardStories
             // bets. The two status-update stories differ only in the flag passed.
             return new MyBetsPageV2(null)
             {
-                BindingContext = MyBetsStorybookBuilder.CreateWithContent(
+                BindingContext = MyBetsStorybookBuilder.CreateWithContent(new[] {
                     GetMockedBet("Score updates", new DynamicScoreUpdatesViewModel()),
                     GetMockedBet("Fixture event status update", new DynamicEventStatusUpdatesViewModel(false)),
-                    GetMockedBet("Outright event status update", new DynamicEventStatusUpdatesViewModel(true)))
+                    GetMockedBet("Outright event status update", new DynamicEventStatusUpdatesViewModel(true)) })
             };
         }
 
@@ -34,7 +34,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.ScoreboardStories
                 BetInfo = MyBetsStorybookBuilder.CreateBetInfo(
                     issue: "",
                     title: title,
-                    wagering: new StorybookInfoViewModel { Title = "Wager: $5.00    To pay: $6.26" },
+                    wagerInfo: new StorybookInfoViewModel { Title = "Wager: $5.00    To pay: $6.26" },
                     teamScore: score),
                 SharingViewModel = new StorybookSharingViewModel(),
                 Description = "Placed: 2 Dec 2021, 8:36:38 pm",
