@@ -1,3 +1,14 @@
+using ALVITIA.Native.Arena;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.ViewModels.PlayerPages;
+using Xamarin.Forms;
+using Label = ALVITIA.Native.Arena.Label;
+using Filters = ALVITIA.Native.Arena.Filters;
+// The names this file's version gave the page view model, its tabs and its stats view model.
+using PlayerPageViewModel = ALVITIA.Native.ViewModels.PlayerPages.IPlayerPageViewModel;
+using PlayerStatsQueryBuilder = ALVITIA.Native.ViewModels.PlayerPages.Statistics.BasePlayerStatsViewModel;
+using ScrollViewModel = ALVITIA.Native.Arena.IHasTabs;
+
 namespace ALVITIA.Native.Views.PlayerPages;
 
 public class PlayerPageListHeader : ContentView
@@ -131,9 +142,9 @@ public class PlayerPageListHeader : ContentView
 			Style = LabelStyles.Get(
 				LabelStyleType.Display,
 				LabelStyleSize.Small,
-				cutoffIsEnabled: false,
+				isSingleLine: false,
 				isBold: true,
-				LabelFont.Saira)
+				font: LabelFont.Saira)
 		};
 
 		var headerDivider = new BoxView
