@@ -6,7 +6,11 @@ namespace ALVITIA.Native.Arena
     public enum LabelFont
     {
         System,
-        Saira
+        Saira,
+        // Other versions' names of the system font's regular and bold weights; Get reads Bold
+        // as a heavy system font.
+        Regular = System,
+        Bold
     }
 
     /// <summary>

@@ -56,6 +56,7 @@ namespace ALVITIA.Native.Arena
         {
             foreach (LabelFont font in Enum.GetValues(typeof(LabelFont)))
             {
+                if (font == LabelFont.Bold) continue;
                 foreach (var type in FontSizes)
                 {
                     var sizes = new List<LabelStyleSize?> { null };
@@ -129,10 +130,11 @@ namespace ALVITIA.Native.Arena
             bool? withAdjustedLineHeight = null)
         {
             // Other versions of this call name the same choices differently: isBold and bold mean
-            // heavy, labelFont and fontFamily the font, withAdjustedLineHeight the line height (height). A style without a size is heavy only
+            // heavy, labelFont and fontFamily the font (Bold a heavy system font), withAdjustedLineHeight the line height (height). A style without a size is heavy only
             // through its own type, so the weight falls back to Medium there.
-            isHeavy = isHeavy || isBold || bold;
             font = labelFont ?? fontFamily ?? font;
+            isHeavy = isHeavy || isBold || bold || font == LabelFont.Bold;
+            font = font == LabelFont.Bold ? LabelFont.System : font;
             height = height && withAdjustedLineHeight != false;
             if (isHeavy && size == null)
             {

@@ -9,21 +9,22 @@ namespace ALVITIA.Native.Views
     /// A casino game's tile: the game image with rounded corners, and on top of it the jackpot
     /// amount (with the must-hit-by icon), the free credit balance, a live-dealer badge and the
     /// game info button. A tap on the tile runs TapCommand; a tap on the info button runs
-    /// GameInfoIconTappedCommand.
+    /// InfoButtonCommand. While IsLoading is set, a spinner covers the tile.
     /// </summary>
     public class GameTile : TapGrid
     {
         public static readonly BindableProperty ImageSourceProperty = Create(nameof(ImageSource), typeof(ImageSource), null);
         public static readonly BindableProperty TileCornerRadiusProperty = Create(nameof(TileCornerRadius), typeof(float), 4f);
         public static readonly BindableProperty HasJackpotProperty = Create(nameof(HasJackpot), typeof(bool), false);
-        public static readonly BindableProperty JackpotAmountProperty = Create(nameof(JackpotAmount), typeof(string), null);
+        public static readonly BindableProperty JackpotAmountTextProperty = Create(nameof(JackpotAmountText), typeof(string), null);
         public static readonly BindableProperty IsMustHitByJackpotIconVisibleProperty = Create(nameof(IsMustHitByJackpotIconVisible), typeof(bool), false);
         public static readonly BindableProperty ShouldShowFreeCreditsProperty = Create(nameof(ShouldShowFreeCredits), typeof(bool), false);
-        public static readonly BindableProperty FreeCreditBalanceProperty = Create(nameof(FreeCreditBalance), typeof(string), null);
+        public static readonly BindableProperty FreeCreditBalanceTextProperty = Create(nameof(FreeCreditBalanceText), typeof(string), null);
         public static readonly BindableProperty IsLiveDealerProperty = Create(nameof(IsLiveDealer), typeof(bool), false);
         public static readonly BindableProperty IsGameInfoIconVisibleProperty = Create(nameof(IsGameInfoIconVisible), typeof(bool), true);
-        public static readonly BindableProperty GameInfoIconTappedCommandProperty = Create(nameof(GameInfoIconTappedCommand), typeof(ICommand), null);
+        public static readonly BindableProperty InfoButtonCommandProperty = Create(nameof(InfoButtonCommand), typeof(ICommand), null);
         public static readonly BindableProperty InfoButtonAutomationIdProperty = Create(nameof(InfoButtonAutomationId), typeof(string), null);
+        public static readonly BindableProperty IsLoadingProperty = Create(nameof(IsLoading), typeof(bool), false);
 
         private readonly Frame _frame;
         private readonly Image _image;
@@ -33,6 +34,7 @@ namespace ALVITIA.Native.Views
         private readonly Label _freeCreditsLabel;
         private readonly Label _liveDealerLabel;
         private readonly Button _infoButton;
+        private readonly ActivityIndicator _loadingIndicator;
 
         public GameTile()
         {
@@ -57,9 +59,9 @@ namespace ALVITIA.Native.Views
             _infoButton = new Button { Text = "i", WidthRequest = 24, HeightRequest = 24, CornerRadius = 12, Padding = 0, HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.Start, Margin = 4 };
             _infoButton.Clicked += (sender, args) =>
             {
-                if (GameInfoIconTappedCommand?.CanExecute(BindingContext) == true)
+                if (InfoButtonCommand?.CanExecute(BindingContext) == true)
                 {
-                    GameInfoIconTappedCommand.Execute(BindingContext);
+                    InfoButtonCommand.Execute(BindingContext);
                 }
             };
 
@@ -68,6 +70,8 @@ namespace ALVITIA.Native.Views
             Children.Add(_freeCreditsLabel);
             Children.Add(_liveDealerLabel);
             Children.Add(_infoButton);
+            _loadingIndicator = new ActivityIndicator { Color = Color.White, BackgroundColor = Color.FromRgba(0, 0, 0, 0.6), IsVisible = false };
+            Children.Add(_loadingIndicator);
             Update();
         }
 
@@ -77,21 +81,23 @@ namespace ALVITIA.Native.Views
 
         public bool HasJackpot { get => (bool)GetValue(HasJackpotProperty); set => SetValue(HasJackpotProperty, value); }
 
-        public string JackpotAmount { get => (string)GetValue(JackpotAmountProperty); set => SetValue(JackpotAmountProperty, value); }
+        public string JackpotAmountText { get => (string)GetValue(JackpotAmountTextProperty); set => SetValue(JackpotAmountTextProperty, value); }
 
         public bool IsMustHitByJackpotIconVisible { get => (bool)GetValue(IsMustHitByJackpotIconVisibleProperty); set => SetValue(IsMustHitByJackpotIconVisibleProperty, value); }
 
         public bool ShouldShowFreeCredits { get => (bool)GetValue(ShouldShowFreeCreditsProperty); set => SetValue(ShouldShowFreeCreditsProperty, value); }
 
-        public string FreeCreditBalance { get => (string)GetValue(FreeCreditBalanceProperty); set => SetValue(FreeCreditBalanceProperty, value); }
+        public string FreeCreditBalanceText { get => (string)GetValue(FreeCreditBalanceTextProperty); set => SetValue(FreeCreditBalanceTextProperty, value); }
 
         public bool IsLiveDealer { get => (bool)GetValue(IsLiveDealerProperty); set => SetValue(IsLiveDealerProperty, value); }
 
         public bool IsGameInfoIconVisible { get => (bool)GetValue(IsGameInfoIconVisibleProperty); set => SetValue(IsGameInfoIconVisibleProperty, value); }
 
-        public ICommand GameInfoIconTappedCommand { get => (ICommand)GetValue(GameInfoIconTappedCommandProperty); set => SetValue(GameInfoIconTappedCommandProperty, value); }
+        public ICommand InfoButtonCommand { get => (ICommand)GetValue(InfoButtonCommandProperty); set => SetValue(InfoButtonCommandProperty, value); }
 
         public string InfoButtonAutomationId { get => (string)GetValue(InfoButtonAutomationIdProperty); set => SetValue(InfoButtonAutomationIdProperty, value); }
+
+        public bool IsLoading { get => (bool)GetValue(IsLoadingProperty); set => SetValue(IsLoadingProperty, value); }
 
         private static BindableProperty Create(string name, System.Type type, object defaultValue) =>
             BindableProperty.Create(name, type, typeof(GameTile), defaultValue, propertyChanged: (bindable, _, _) => ((GameTile)bindable).Update());
@@ -99,7 +105,7 @@ namespace ALVITIA.Native.Views
         private void Update()
         {
             // Properties can be set by the base constructor's bindings before the parts exist.
-            if (_infoButton == null)
+            if (_loadingIndicator == null)
             {
                 return;
             }
@@ -107,14 +113,15 @@ namespace ALVITIA.Native.Views
             _image.Source = ImageSource;
             _frame.CornerRadius = TileCornerRadius;
             // The jackpot wins over free credits: a tile never shows both.
-            _jackpot.IsVisible = HasJackpot && !string.IsNullOrEmpty(JackpotAmount);
-            _jackpotLabel.Text = JackpotAmount;
+            _jackpot.IsVisible = HasJackpot && !string.IsNullOrEmpty(JackpotAmountText);
+            _jackpotLabel.Text = JackpotAmountText;
             _mustHitByIcon.IsVisible = IsMustHitByJackpotIconVisible;
-            _freeCreditsLabel.IsVisible = ShouldShowFreeCredits && !HasJackpot && !string.IsNullOrEmpty(FreeCreditBalance);
-            _freeCreditsLabel.Text = FreeCreditBalance;
+            _freeCreditsLabel.IsVisible = ShouldShowFreeCredits && !HasJackpot && !string.IsNullOrEmpty(FreeCreditBalanceText);
+            _freeCreditsLabel.Text = FreeCreditBalanceText;
             _liveDealerLabel.IsVisible = IsLiveDealer;
             _infoButton.IsVisible = IsGameInfoIconVisible;
             _infoButton.AutomationId = InfoButtonAutomationId;
+            _loadingIndicator.IsVisible = _loadingIndicator.IsRunning = IsLoading;
         }
     }
 }

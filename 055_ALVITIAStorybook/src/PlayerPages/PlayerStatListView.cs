@@ -1,6 +1,7 @@
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Views.PlayerPages.Stats;
 using Xamarin.Forms;
+using Label = Xamarin.Forms.Label;
 
 namespace ALVITIA.Storybook.PlayerPages
 {

@@ -109,17 +109,17 @@ namespace ALVITIA.Storybook.PlayerPages
 
         private void UpdateState()
         {
-            // Every state except Success, including Failure and unknown values, shows the
+            // Every state except Loaded, including PageError and unknown values, shows the
             // skeleton.
             switch(State)
             {
-                case PageLoadingState.Refreshing:
-                case PageLoadingState.Failure:
+                case PageLoadingState.PageLoading:
+                case PageLoadingState.PageError:
                 default:
                     _loadingSkeleton.IsVisible = true;
                     _statsListView.IsVisible = false;
                     break;
-                case PageLoadingState.Success:
+                case PageLoadingState.Loaded:
                     _loadingSkeleton.IsVisible = false;
                     _statsListView.IsVisible = true;
                     break;
