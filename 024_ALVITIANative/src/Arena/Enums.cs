@@ -9,8 +9,8 @@ namespace ALVITIA.Native.Arena
         Saira,
         // Other versions' names of the system font's regular and bold weights; Get reads Bold
         // as a heavy system font.
-        Regular = System,
-        Bold
+        Bold,
+        Regular = System
     }
 
     /// <summary>
