@@ -75,7 +75,9 @@ namespace ALVITIA.Tests.Storybook
                     if (page is ContentPage content)
                         Assert.True(System.Threading.SpinWait.SpinUntil(() => StubPlatform.Invoke(() => content.Content) != null, TimeSpan.FromSeconds(10)), "no content");
                     driver.ShowNow();
-                    StubPlatform.WaitIdle(50, 1000);
+                    // Pages' loading loops (pulsing boxes and the like) keep async work going, so the main thread
+                    // seldom settles: the wait is kept short, and what throws later shows at the next story.
+                    StubPlatform.WaitIdle(50, 300);
                     var thrown = mainThreadErrors.ToString();
                     mainThreadErrors.GetStringBuilder().Clear();
                     Assert.True(thrown == "", thrown.Split('\n')[0]);
