@@ -16,8 +16,9 @@ namespace ALVITIA.Tests.Storybook
         public void EveryChapterListsItsStoriesAndEveryStoryOpensItsPage()
         {
             StubPlatform.Init();
-            // As the host starts it: the platform hands the brand config in first.
+            // As the host starts it: the platform hands the brand config and its window service in first.
             BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
+            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
             var app = StubPlatform.Invoke(() => new App());
             var driver = new PageDriver(app);
             var failed = new List<string>();
@@ -51,8 +52,13 @@ namespace ALVITIA.Tests.Storybook
 
             // Each story opens as a tap on it opens it: its page comes on top and appears, then
             // goes back. (Some stories' loading animations never settle, so the screen is not
-            // redrawn for each, and a page's content is dropped when it goes: its loading boxes
+            // redrawn for each, and a page's content is dropped when it goes, keeping the page's binding context: its loading boxes
             // would pulse on and keep later tests' screens from settling.)
+            // What the page's own work posts to the main thread and throws is printed there, as a
+            // device would end the app on it.
+            var mainThreadErrors = new System.IO.StringWriter();
+            var stderr = Console.Error;
+            Console.SetError(System.IO.TextWriter.Synchronized(mainThreadErrors));
             foreach (var (chapter, story, path) in stories)
             {
                 try
@@ -68,7 +74,16 @@ namespace ALVITIA.Tests.Storybook
                     // A page that loads its data first (player navigation) shows its content once it comes.
                     if (page is ContentPage content)
                         Assert.True(System.Threading.SpinWait.SpinUntil(() => StubPlatform.Invoke(() => content.Content) != null, TimeSpan.FromSeconds(10)), "no content");
-                    StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage shown) shown.Content = null; return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
+                    driver.ShowNow();
+                    // Pages' loading loops (pulsing boxes and the like) keep async work going, so the main thread
+                    // seldom settles: the wait is kept short, and what throws later shows at the next story.
+                    StubPlatform.WaitIdle(50, 300);
+                    var thrown = mainThreadErrors.ToString();
+                    mainThreadErrors.GetStringBuilder().Clear();
+                    Assert.True(thrown == "", thrown.Split('\n')[0]);
+                    StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage { Content: not null } shown) { shown.Content.BindingContext = shown.BindingContext; shown.Content = null; } return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
+                    // A story that opens a popup (the feature bubble) leaves it to the person to close.
+                    StubPlatform.Invoke(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0 ? Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
                 catch (Exception e)
                 {
@@ -78,6 +93,7 @@ namespace ALVITIA.Tests.Storybook
                         ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
             }
+            Console.SetError(stderr);
             Assert.True(stories.Count > 10 && failed.Count == 0, stories.Count + " stories; these fail:\n" + string.Join("\n", failed));
         }
     }
