@@ -5,14 +5,18 @@ using Xamarin.Forms;
 namespace ALVITIA.Native.Arena
 {
     /// <summary>
-    /// The design system's button. Its colours come from a ButtonStyleModel looked up under
-    /// "dk_button_" + the style name (lower case) in its ColorTheme, or, without one, in the
-    /// application's resources; the theme may also be taken by name from the resources
-    /// (DynamicColorThemeName). The pressed and released trigger actions fade the colour returned by
+    /// The design system's button: a one-cell grid that holds a Xamarin.Forms button, which takes
+    /// the taps, draws the coloured box and measures the text (its own text is transparent), and a
+    /// label on top of it, which shows the text and lets taps through. Its colours come from a
+    /// ButtonStyleModel looked up under "dk_button_" + the style name (lower case) in its
+    /// ColorTheme, or, without one, in the application's resources; the theme may also be taken by
+    /// name from the resources (DynamicColorThemeName). A size's Style (TargetType
+    /// ButtonSizeModel) is looked up the same way under "dk_button_size_" + the size name. The
+    /// pressed and released trigger actions of the inner button fade the colour returned by
     /// GetColorChangingViewsAndProperty between GetStartingColor and GetPressedColor. While
     /// IsLoading is set the button keeps its text but hides it and takes no taps.
     /// </summary>
-    public class Button : Xamarin.Forms.Button
+    public class Button : Grid
     {
         private const string ThemeKeyPrefix = "dk_button_";
 
@@ -20,7 +24,7 @@ namespace ALVITIA.Native.Arena
             BindableProperty.Create(nameof(ButtonStyle), typeof(ButtonStyleEnum), typeof(Button), ButtonStyleEnum.Primary, propertyChanged: HandleStylePropertyChanged);
 
         public static readonly BindableProperty ButtonSizeProperty =
-            BindableProperty.Create(nameof(ButtonSize), typeof(ButtonSizeEnum), typeof(Button), ButtonSizeEnum.L);
+            BindableProperty.Create(nameof(ButtonSize), typeof(ButtonSizeEnum), typeof(Button), ButtonSizeEnum.L, propertyChanged: (b, o, n) => ((Button)b).UpdateSize());
 
         public static readonly BindableProperty ButtonWidthProperty =
             BindableProperty.Create(nameof(ButtonWidth), typeof(ButtonWidthEnum), typeof(Button), ButtonWidthEnum.Auto, propertyChanged: HandleWidthPropertyChanged);
@@ -29,7 +33,7 @@ namespace ALVITIA.Native.Arena
             BindableProperty.Create(nameof(IsDisabled), typeof(bool), typeof(Button), false, propertyChanged: (b, o, n) => ((Button)b).IsEnabled = !(bool)n);
 
         public static readonly BindableProperty SidePaddingProperty =
-            BindableProperty.Create(nameof(SidePadding), typeof(double), typeof(Button), -1d, propertyChanged: HandleSidePaddingPropertyChanged);
+            BindableProperty.Create(nameof(SidePadding), typeof(double), typeof(Button), -1d, propertyChanged: (b, o, n) => ((Button)b).UpdateSize());
 
         public static readonly BindableProperty ColorThemeProperty =
             BindableProperty.Create(nameof(ColorTheme), typeof(ResourceDictionary), typeof(Button), null, propertyChanged: HandleStylePropertyChanged);
@@ -40,12 +44,141 @@ namespace ALVITIA.Native.Arena
         public static readonly BindableProperty IsLoadingProperty =
             BindableProperty.Create(nameof(IsLoading), typeof(bool), typeof(Button), false, propertyChanged: (b, o, n) => ((Button)b).UpdateLoading((bool)n));
 
+        public static readonly BindableProperty TextProperty =
+            BindableProperty.Create(nameof(Text), typeof(string), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b).UpdateText(n));
+
+        public static readonly BindableProperty CommandProperty =
+            BindableProperty.Create(nameof(Command), typeof(System.Windows.Input.ICommand), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._formsButton.Command = (System.Windows.Input.ICommand)n);
+
+        public static readonly BindableProperty CommandParameterProperty =
+            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._formsButton.CommandParameter = n);
+
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(Button), Color.Default, propertyChanged: (b, o, n) => ((Button)b).UpdateLabelColor());
+
+        public static readonly BindableProperty FontFamilyProperty =
+            BindableProperty.Create(nameof(FontFamily), typeof(string), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._label.FontFamily = (string)n);
+
+        public static readonly BindableProperty FontSizeProperty =
+            BindableProperty.Create(nameof(FontSize), typeof(double), typeof(Button), -1d, propertyChanged: (b, o, n) => ((Button)b)._label.FontSize = (double)n);
+
+        public static readonly BindableProperty CornerRadiusProperty =
+            BindableProperty.Create(nameof(CornerRadius), typeof(int), typeof(Button), -1, propertyChanged: (b, o, n) => ((Button)b)._formsButton.CornerRadius = (int)n);
+
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(Button), Color.Default, propertyChanged: (b, o, n) => ((Button)b)._formsButton.BorderColor = (Color)n);
+
+        public static readonly BindableProperty BorderWidthProperty =
+            BindableProperty.Create(nameof(BorderWidth), typeof(double), typeof(Button), -1d, propertyChanged: (b, o, n) => ((Button)b)._formsButton.BorderWidth = (double)n);
+
+        public static readonly BindableProperty ImageSourceProperty =
+            BindableProperty.Create(nameof(ImageSource), typeof(ImageSource), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._formsButton.ImageSource = (ImageSource)n);
+
+        /// <summary>The button under the label: it takes the taps and draws the box.</summary>
+        protected readonly Xamarin.Forms.Button _formsButton;
+
+        /// <summary>The label over the button that shows the text.</summary>
+        protected readonly Xamarin.Forms.Label _label;
+
         private ButtonStyleModel _styleModel;
-        private Color _textColorBeforeLoading;
+
+        public event EventHandler Clicked;
+
+        public event EventHandler Pressed;
+
+        public event EventHandler Released;
 
         public Button()
         {
+            _formsButton = new Xamarin.Forms.Button { TextColor = Color.Transparent, BackgroundColor = Color.Transparent };
+            _formsButton.Triggers.Add(new EventTrigger { Event = nameof(Xamarin.Forms.Button.Pressed), Actions = { new OnPressedTriggerAction() } });
+            _formsButton.Triggers.Add(new EventTrigger { Event = nameof(Xamarin.Forms.Button.Released), Actions = { new OnReleasedTriggerAction() } });
+            _formsButton.Clicked += (sender, e) => Clicked?.Invoke(this, e);
+            _formsButton.Pressed += (sender, e) => Pressed?.Invoke(this, e);
+            _formsButton.Released += (sender, e) => Released?.Invoke(this, e);
+            // A command that cannot run disables the inner button; the outer one shows it.
+            _formsButton.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == IsEnabledProperty.PropertyName && IsEnabled != _formsButton.IsEnabled)
+                {
+                    IsEnabled = _formsButton.IsEnabled;
+                }
+            };
+            _label = new Xamarin.Forms.Label
+            {
+                InputTransparent = true,
+                HorizontalOptions = LayoutOptions.Center,
+                VerticalOptions = LayoutOptions.Center,
+                HorizontalTextAlignment = TextAlignment.Center,
+                VerticalTextAlignment = TextAlignment.Center,
+                LineBreakMode = LineBreakMode.NoWrap,
+            };
+            Children.Add(_formsButton);
+            Children.Add(_label);
             UpdateColors();
+            UpdateSize();
+        }
+
+        public string Text
+        {
+            get => (string)GetValue(TextProperty);
+            set => SetValue(TextProperty, value);
+        }
+
+        public System.Windows.Input.ICommand Command
+        {
+            get => (System.Windows.Input.ICommand)GetValue(CommandProperty);
+            set => SetValue(CommandProperty, value);
+        }
+
+        public object CommandParameter
+        {
+            get => GetValue(CommandParameterProperty);
+            set => SetValue(CommandParameterProperty, value);
+        }
+
+        public Color TextColor
+        {
+            get => (Color)GetValue(TextColorProperty);
+            set => SetValue(TextColorProperty, value);
+        }
+
+        public string FontFamily
+        {
+            get => (string)GetValue(FontFamilyProperty);
+            set => SetValue(FontFamilyProperty, value);
+        }
+
+        [TypeConverter(typeof(FontSizeConverter))]
+        public double FontSize
+        {
+            get => (double)GetValue(FontSizeProperty);
+            set => SetValue(FontSizeProperty, value);
+        }
+
+        public int CornerRadius
+        {
+            get => (int)GetValue(CornerRadiusProperty);
+            set => SetValue(CornerRadiusProperty, value);
+        }
+
+        public Color BorderColor
+        {
+            get => (Color)GetValue(BorderColorProperty);
+            set => SetValue(BorderColorProperty, value);
+        }
+
+        public double BorderWidth
+        {
+            get => (double)GetValue(BorderWidthProperty);
+            set => SetValue(BorderWidthProperty, value);
+        }
+
+        /// <summary>The image the inner button draws beside its text.</summary>
+        public ImageSource ImageSource
+        {
+            get => (ImageSource)GetValue(ImageSourceProperty);
+            set => SetValue(ImageSourceProperty, value);
         }
 
         public ButtonStyleEnum ButtonStyle
@@ -97,28 +230,63 @@ namespace ALVITIA.Native.Arena
         }
 
         /// <summary>
-        /// The element and colour property that a press fades: the border of a border-only style,
-        /// else the background.
+        /// The element and colour property that a press of the inner button fades: its border for a
+        /// border-only style, else its background.
         /// </summary>
         public static IEnumerable<Tuple<VisualElement, BindableProperty>> GetColorChangingViewsAndProperty(Xamarin.Forms.Button button)
         {
-            var isBorderOnly = (button as Button)?._styleModel?.IsBorderOnly ?? false;
-            yield return Tuple.Create<VisualElement, BindableProperty>(button, isBorderOnly ? BorderColorProperty : BackgroundColorProperty);
+            var isBorderOnly = (button.Parent as Button)?._styleModel?.IsBorderOnly ?? false;
+            yield return Tuple.Create<VisualElement, BindableProperty>(button, isBorderOnly ? Xamarin.Forms.Button.BorderColorProperty : BackgroundColorProperty);
         }
 
-        /// <summary>Measures the button again (after its text or style changed).</summary>
-        public void ForceLayout() => InvalidateMeasure();
-
         public static Color GetPressedColor(VisualElement element) =>
-            (element as Button)?._styleModel?.PressedColor ?? CurrentColor(element);
+            (element.Parent as Button)?._styleModel?.PressedColor ?? CurrentColor(element);
 
         public static Color GetStartingColor(VisualElement element) =>
-            (element as Button)?._styleModel?.StartingColor ?? CurrentColor(element);
+            (element.Parent as Button)?._styleModel?.StartingColor ?? CurrentColor(element);
 
         private static Color CurrentColor(VisualElement element) =>
             element is Xamarin.Forms.Button button && button.BorderColor != Color.Default && button.BackgroundColor == Color.Transparent
                 ? button.BorderColor
                 : element.BackgroundColor;
+
+        protected override void OnPropertyChanged(string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+            if (propertyName == IsEnabledProperty.PropertyName && _formsButton != null && _formsButton.IsEnabled != IsEnabled)
+            {
+                _formsButton.IsEnabled = IsEnabled;
+            }
+            else if (propertyName == AutomationIdProperty.PropertyName && _formsButton != null)
+            {
+                // The id names the part that takes the taps.
+                _formsButton.AutomationId = AutomationId;
+            }
+        }
+
+        /// <summary>
+        /// Shows the text on the label; the inner button takes it too, so it measures and names
+        /// the same text.
+        /// </summary>
+        protected virtual void UpdateText(object newValue)
+        {
+            _label.Text = newValue as string;
+            _formsButton.Text = newValue as string;
+        }
+
+        /// <summary>The side padding of a size's Style, or null where it sets none.</summary>
+        protected virtual double? GetSidePadding(Style style)
+        {
+            foreach (var setter in style.Setters)
+            {
+                if (setter.Property == ButtonSizeModel.SidePaddingProperty)
+                {
+                    return Convert.ToDouble(setter.Value);
+                }
+            }
+
+            return style.BasedOn != null ? GetSidePadding(style.BasedOn) : null;
+        }
 
         private static void HandleStylePropertyChanged(BindableObject bindable, object oldValue, object newValue) => ((Button)bindable).UpdateColors();
 
@@ -138,28 +306,54 @@ namespace ALVITIA.Native.Arena
             }
         }
 
-        private static void HandleSidePaddingPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        private object FindResource(string key)
         {
-            var button = (Button)bindable;
-            var side = (double)newValue;
-            if (side >= 0)
+            object found = null;
+            if (ColorTheme?.TryGetValue(key, out found) != true
+                && Application.Current?.Resources?.TryGetValue(key, out found) != true)
             {
-                button.Padding = new Thickness(side, button.Padding.Top, side, button.Padding.Bottom);
+                ButtonStyles.Default.Value.TryGetValue(key, out found);
+            }
+
+            return found;
+        }
+
+        /// <summary>
+        /// The size's Style sets the height and the label's font size and line height; the side
+        /// padding (SidePadding where set, else the size's) is the label's margin.
+        /// </summary>
+        private void UpdateSize()
+        {
+            var style = FindResource(ThemeKeyPrefix + "size_" + ButtonSize.ToString().ToLowerInvariant()) as Style;
+            if (style != null && style.TargetType == typeof(ButtonSizeModel))
+            {
+                foreach (var setter in style.Setters)
+                {
+                    if (setter.Property == ButtonSizeModel.HeightProperty)
+                        HeightRequest = Convert.ToDouble(setter.Value);
+                    else if (setter.Property == ButtonSizeModel.FontSizeProperty)
+                        _label.FontSize = Convert.ToDouble(setter.Value);
+                    else if (setter.Property == ButtonSizeModel.LineHeightProperty)
+                        _label.LineHeight = Convert.ToDouble(setter.Value);
+                }
+            }
+
+            var side = SidePadding >= 0 ? SidePadding : style != null ? GetSidePadding(style) : null;
+            if (side.HasValue)
+            {
+                _label.Margin = new Thickness(side.Value, _label.Margin.Top, side.Value, _label.Margin.Bottom);
             }
         }
 
         private void UpdateLoading(bool isLoading)
         {
             InputTransparent = isLoading;
-            if (isLoading)
-            {
-                _textColorBeforeLoading = TextColor;
-                TextColor = Color.Transparent;
-            }
-            else
-            {
-                TextColor = _styleModel?.TextColor ?? _textColorBeforeLoading;
-            }
+            _label.Opacity = isLoading ? 0 : 1;
+        }
+
+        private void UpdateLabelColor()
+        {
+            _label.TextColor = TextColor;
         }
 
         private static ButtonStyleModel FromStyle(Style style)
@@ -175,15 +369,7 @@ namespace ALVITIA.Native.Arena
 
         private void UpdateColors()
         {
-            var key = ThemeKeyPrefix + ButtonStyle.ToString().ToLowerInvariant();
-            object found = null;
-            if (ColorTheme?.TryGetValue(key, out found) != true
-                && Application.Current?.Resources?.TryGetValue(key, out found) != true)
-            {
-                ButtonStyles.Default.Value.TryGetValue(key, out found);
-            }
-
-            _styleModel = found switch
+            _styleModel = FindResource(ThemeKeyPrefix + ButtonStyle.ToString().ToLowerInvariant()) switch
             {
                 ButtonStyleModel model => model,
                 Style style when style.TargetType == typeof(ButtonStyleModel) => FromStyle(style),
@@ -197,16 +383,17 @@ namespace ALVITIA.Native.Arena
 
             if (_styleModel.IsBorderOnly)
             {
-                BackgroundColor = Color.Transparent;
+                _formsButton.BackgroundColor = Color.Transparent;
                 BorderColor = _styleModel.StartingColor;
                 BorderWidth = 1;
             }
             else
             {
-                BackgroundColor = _styleModel.StartingColor;
+                _formsButton.BackgroundColor = _styleModel.StartingColor;
             }
 
-            TextColor = IsLoading ? Color.Transparent : _styleModel.TextColor;
+            TextColor = _styleModel.TextColor;
+            _label.TextDecorations = _styleModel.IsUnderlined ? TextDecorations.Underline : TextDecorations.None;
             Opacity = _styleModel.Opacity;
         }
     }

@@ -307,7 +307,12 @@ namespace ALVITIA.Native.Views
             Upcoming,
             Live,
             Finished,
-            Error
+            Error,
+            // The names the card's sides and the promotion builder of other versions use.
+            Betting,
+            Success,
+            End,
+            Unknown
         }
 
         public static readonly BindableProperty CardStateProperty = BindableProperty.Create("CardState", typeof(CardStateEnum?), typeof(CrowdSourcedCardView), default(CardStateEnum?), BindingMode.OneWay, propertyChanged: HandleCardStatePropertyChanged);
