@@ -308,11 +308,13 @@ namespace ALVITIA.Native.Views
             Live,
             Finished,
             Error,
-            // The names the card's sides and the promotion builder of other versions use.
+            // The names the card's sides, the promotion builder and the storybook's preview of other
+            // versions use.
             Betting,
             Success,
             End,
-            Unknown
+            Unknown,
+            Preview1
         }
 
         public static readonly BindableProperty CardStateProperty = BindableProperty.Create("CardState", typeof(CardStateEnum?), typeof(CrowdSourcedCardView), default(CardStateEnum?), BindingMode.OneWay, propertyChanged: HandleCardStatePropertyChanged);
