@@ -307,7 +307,14 @@ namespace ALVITIA.Native.Views
             Upcoming,
             Live,
             Finished,
-            Error
+            Error,
+            // The names the card's sides, the promotion builder and the storybook's preview of other
+            // versions use.
+            Betting,
+            Success,
+            End,
+            Unknown,
+            Preview1
         }
 
         public static readonly BindableProperty CardStateProperty = BindableProperty.Create("CardState", typeof(CardStateEnum?), typeof(CrowdSourcedCardView), default(CardStateEnum?), BindingMode.OneWay, propertyChanged: HandleCardStatePropertyChanged);
