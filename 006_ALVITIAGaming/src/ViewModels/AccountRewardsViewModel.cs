@@ -61,13 +61,13 @@ namespace ALVITIA.Gaming.ViewModels
 
         private void InitializeSportsbookSegment()
         {
-            MyRewardsViewModel rewardsView = new MyRewardsViewModel(isCasino: false);
+            MyRewardsViewModel rewardsView = new MyRewardsViewModel(isForCasinoFreeCredits: false);
             AddSegment(rewardsView);
         }
 
         private void InitializeCasinoSegment()
         {
-            MyRewardsViewModel rewardsView = new MyRewardsViewModel(isCasino: true);
+            MyRewardsViewModel rewardsView = new MyRewardsViewModel(isForCasinoFreeCredits: true);
             AddSegment(rewardsView);
         }
 
