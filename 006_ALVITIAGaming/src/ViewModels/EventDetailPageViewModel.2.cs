@@ -12,6 +12,7 @@ using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Api.Widgets;
 using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Native.Arena;
 using ALVITIA.Native.ViewModels.EventPage;
 using ALVITIA.SportingEvents.ViewModels;
 

@@ -8,6 +8,7 @@ using ALVITIA.Gaming.Extensions;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Inf.Native.Extensions;
 using FendeFen.EventTracker.Xamarin;
+using ALVITIA.Native.Arena;
 using ALVITIA.Native.Arena.Iconography;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.EventPage;

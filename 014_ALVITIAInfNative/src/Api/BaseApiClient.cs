@@ -46,6 +46,13 @@ namespace ALVITIA.Inf.Native.Api
         protected RetryOptions DefaultRetryOptions { get; set; } = new RetryOptions();
 
         /// <summary>
+        /// Raised with the request's path when a request takes SlowRequestTime or longer to answer.
+        /// </summary>
+        public static EventHandler<string> SlowInternetHandler;
+
+        public static TimeSpan SlowRequestTime { get; set; } = TimeSpan.FromSeconds(5);
+
+        /// <summary>
         /// First part of the network error code: the project area (see NetworkErrorProjectCodes).
         /// </summary>
         protected int NetworkErrorProjectCode { get; set; }
@@ -196,7 +203,9 @@ namespace ALVITIA.Inf.Native.Api
             {
                 try
                 {
+                    var started = Stopwatch.StartNew();
                     var response = await request();
+                    if (started.Elapsed >= SlowRequestTime) SlowInternetHandler?.Invoke(this, path);
                     await LogRequest(path, httpMethod, response, null, endpoint);
                     return response;
                 }

@@ -17,6 +17,7 @@ using ALVITIA.Inf.Native.Utilities;
 
 namespace ALVITIA.Gaming.Utilities.PrePack
 {
+    using PrePack = ALVITIA.Betting.Api.SameGameParlay.PrePacks.PrePack;
     public class PrePackSgpMessageUtil : IPrePackSgpMessageUtil
     {
         private readonly IGamingXamarinTracker _xamarinTracker;

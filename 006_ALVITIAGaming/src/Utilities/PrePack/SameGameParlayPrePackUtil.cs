@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Collections.ObjectModel;
 using System.Windows.Input;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Api.SameGameParlay;
@@ -17,6 +18,9 @@ using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Utilities.PrePack
 {
+    using PrePack = ALVITIA.Betting.Api.SameGameParlay.PrePacks.PrePack;
+    using LabelType = ALVITIA.Betting.Models.OutcomeModel.LabelType;
+    using SameGameParlayPrePacks = ALVITIA.Betting.Misc.SameGameParlayPrePacks;
     public class SameGameParlayPrePackUtil : ISameGameParlayPrePackUtil
     {
         /// <summary>
