@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ALVITIA.Gaming.Api.BetOfferApi;
+using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming.Builders;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Inf.Native.Interfaces;
@@ -90,7 +91,7 @@ namespace ALVITIA.Gaming.TestPages
             // The cast only holds because this runs when _componentId is 20; any other id reaching
             // here could throw InvalidCastException.
             var comp20Builder = (BetComponent20Builder)BetComponentBuilderFactory.Create(_componentId);
-            var x = comp20Builder.BuildLeagueListMember(_offers, _offerEvent, _navigationContext, _xamarinTracker, _offerSubcategory.SubcategoryId, 0, _appStorage);
+            var x = comp20Builder.BuildLeagueListMember(_offers, _offerEvent, _navigationContext, _xamarinTracker, _offerSubcategory.SubcategoryId, 0, _appStorage, null, BetButtonHostPage.Default);
             var component = new BetComponent(comp20Builder.GetEventGroupHeader(_offerSubcategory, _date, _eventGroupIdAndName));
             // Items are added after the header is set, so the one group is complete before it
             // enters MasterList.

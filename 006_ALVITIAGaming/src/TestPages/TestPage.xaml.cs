@@ -5,6 +5,7 @@ using Xamarin.Forms.Xaml;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Gaming.Api.BetOfferApi;
+using OfferSubcategory = ALVITIA.Gaming.Api.BetOfferApi.OfferSubcategory;
 #nullable enable
 namespace ALVITIA.Gaming.TestPages
 {

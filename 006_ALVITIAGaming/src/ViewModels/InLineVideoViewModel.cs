@@ -544,7 +544,7 @@ namespace ALVITIA.Gaming.ViewModels
 					Task.Run(async () => {
 						try
 						{
-							var betHistoryResponse = await _bookieApiClient.GetBetHistory(1, BetHistoryType.Open);
+							var betHistoryResponse = await _bookieApiClient.GetBetHistory(1, BetHistoryType.unsettled);
 
 							if (betHistoryResponse.Bets.Count == 0)
 							{

@@ -174,9 +174,9 @@ namespace ALVITIA.Gaming.ViewModels
                     var liveGame = new AzSportsNavigationListItem(
                         liveEventGroup.EventGroupName,
                         deepLink,
-                        hasUrgency: liveEventGroup.HasLiveOffers,
-                        eventStreamAvailability: liveEventGroup.EventStreamAvailability,
-                        iconPath: league);
+                        areLiveMarketsAvailable: liveEventGroup.HasLiveOffers,
+                        eventStreamAvailabilty: liveEventGroup.EventStreamAvailability,
+                        imagePath: league);
                     liveGameGroup.ListItems.Add(liveGame);
                 }
 
@@ -203,9 +203,9 @@ namespace ALVITIA.Gaming.ViewModels
                     var fullGame = new AzSportsNavigationListItem(
                         eventGroup.EventGroupName,
                         deepLink,
-                        hasUrgency: eventGroup.HasLiveOffers,
-                        eventStreamAvailability: eventGroup.EventStreamAvailability,
-                        iconPath: league);
+                        areLiveMarketsAvailable: eventGroup.HasLiveOffers,
+                        eventStreamAvailabilty: eventGroup.EventStreamAvailability,
+                        imagePath: league);
 
                     fullGameGroup.ListItems.Add(fullGame);
                 }

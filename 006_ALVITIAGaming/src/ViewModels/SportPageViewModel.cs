@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Storybook;
 using ALVITIA.Gaming.Builders;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Models;
@@ -23,7 +22,7 @@ using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Gaming.Views.Navigation;
 using ALVITIA.Gaming.Api.BetOfferApi;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Betting.Api.Enterprise.PrePacks;
+using ALVITIA.Betting.Api.SameGameParlay.PrePacks;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Utilities.PrePack;
 using ALVITIA.Gaming.Interfaces;
@@ -40,7 +39,6 @@ using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Models.MerchandizingWidget;
 using ALVITIA.Native.Views.MerchandizingWidget;
 using ALVITIA.Native.Views;
-using PromotionLabelViewModel = ALVITIA.Native.ViewModels.PromotionLabelViewModel;
 using ALVITIA.Gaming.Misc;
 using ALVITIA.Gaming.Utilities;
 using ALVITIA.Native.Misc ;
@@ -74,7 +72,7 @@ namespace ALVITIA.Gaming.ViewModels
         private readonly ILivestreamApiClient _livestreamApiClient;
         private readonly ISameGameParlayUtil _sameGameParlayUtil;
 
-        [Marketing.EventTracker.Xamarin.TrackProperty("DisplayGroupId")]
+        [FendeFen.EventTracker.Xamarin.TrackProperty("DisplayGroupId")]
         public string DisplayGroupId { get; } = "0";
         private BetOfferApiClient _betOfferApiClient;
 

@@ -13,6 +13,7 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.Promotions;
+using ALVITIA.Native.Views.Promotions;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Builders.EventDetailsConnector

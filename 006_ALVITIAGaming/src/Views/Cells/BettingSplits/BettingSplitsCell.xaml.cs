@@ -133,7 +133,7 @@ namespace ALVITIA.Gaming.Views.Cells.BettingSplits
             // animate only on forced updates.
             if (View is BettingSplitsView iosSplitsView)
             {
-                iosSplitsView.SetIsExpandedSplitsVisible(_currentContext?.IsExpanded ?? false, animate: forceUpdate);
+                iosSplitsView.SetIsExpandedSplitsVisible(_currentContext?.IsExpanded ?? false, forceLayout: forceUpdate);
             }
         }
 
