@@ -131,7 +131,7 @@ namespace ALVITIA.Gaming.TestPages
             offerSubCategory.Offers[0][0].Outcomes = tempOutcomes;
 
             // Passes 20 next to the "Component20" name, so the two should be changed together.
-            return new ComponentViewModel("Component20", 20, offers, sportEvent, offerSubCategory, liveDate: "Tue Mar 13th", estimatedCompletionTime: new Tuple<string, string>("0", "Game Lines"));
+            return new ComponentViewModel("Component20", 20, offers, sportEvent, offerSubCategory, date: "Tue Mar 13th", eventGroupIdAndName: new Tuple<string, string>("0", "Game Lines"));
 
         }
     }

@@ -1,9 +1,11 @@
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Gaming;
 using ALVITIA.Gaming.Api.MissionsApi;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Tests.Gaming;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -20,6 +22,8 @@ namespace ALVITIA.Tests.Sports
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
+            // The mission cards' colours, which the app's colour dictionary holds.
+            StubPlatform.Invoke(() => { foreach (var key in new[] { "CTA_BUTTON_BACKGROUND", "CTA_BUTTON_TEXT", "SECONDARY_TXT" }) app.App.Resources[key] = Color.Gray; });
             var missions = StubPlatform.Invoke(() => new MissionsViewModel());
             await missions.UpdateMissions();
             Assert.Empty(missions.UserMissions);
@@ -27,7 +31,9 @@ namespace ALVITIA.Tests.Sports
 
             app.Credentials = ("demo", "Passw0rd1");
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
-            await missions.UpdateMissions();
+            // Signing in reloads the tab by itself.
+            for (var i = 0; i < 200 && missions.UserMissions.Count == 0; i++)
+                await Task.Delay(50);
 
             // The expired mission is left out.
             Assert.Equal(new[] { ("Three bets", MissionState.Assigned), ("First casino play", MissionState.Available), ("Welcome bet", MissionState.Completed) },

@@ -14,6 +14,7 @@ using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.Promotions;
 using ALVITIA.Native.Views.Promotions;
+using PromotionViewModel = ALVITIA.Native.ViewModels.Promotions.PromotionViewModel;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Builders.EventDetailsConnector

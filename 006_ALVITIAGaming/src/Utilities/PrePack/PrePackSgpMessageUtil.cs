@@ -56,7 +56,7 @@ namespace ALVITIA.Gaming.Utilities.PrePack
         {
             // Initial data that carries filters is a first load; initial data without filters is
             // treated as the result of a filter change.
-            if (response.Event == PrePackResponseEventEnum.InitialData){
+            if (response.Event == PrePackResponseEventEnum.SNAPSHOT){
                 if (response.Data.Add.Filters.AnyAndNotNull()){
                     return PrePackMessageReceivedType.InitialLoad;
                 }
@@ -64,7 +64,7 @@ namespace ALVITIA.Gaming.Utilities.PrePack
                 return PrePackMessageReceivedType.FilterChanged;
             }
 
-            if (response.Event == PrePackResponseEventEnum.Updates){
+            if (response.Event == PrePackResponseEventEnum.UPDATE){
                 if (response.Data.Change.AnyAndNotNull() || response.Data.Remove.AnyAndNotNull()){
                     UpdateExistingPrePacks(response);
                 }
