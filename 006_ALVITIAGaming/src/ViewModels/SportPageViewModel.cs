@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Builders;
 using ALVITIA.Gaming.DataStructures;
