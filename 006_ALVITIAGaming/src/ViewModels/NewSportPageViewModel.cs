@@ -8,6 +8,7 @@ using ALVITIA.Gaming.Extensions;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Inf.Native.Extensions;
 using FendeFen.EventTracker.Xamarin;
+using ALVITIA.Native.Arena;
 using ALVITIA.Native.Arena.Iconography;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.EventPage;
@@ -173,9 +174,9 @@ namespace ALVITIA.Gaming.ViewModels
                     var liveGame = new AzSportsNavigationListItem(
                         liveEventGroup.EventGroupName,
                         deepLink,
-                        hasUrgency: liveEventGroup.HasLiveOffers,
-                        eventStreamAvailability: liveEventGroup.EventStreamAvailability,
-                        iconPath: league);
+                        areLiveMarketsAvailable: liveEventGroup.HasLiveOffers,
+                        eventStreamAvailabilty: liveEventGroup.EventStreamAvailability,
+                        imagePath: league);
                     liveGameGroup.ListItems.Add(liveGame);
                 }
 
@@ -202,9 +203,9 @@ namespace ALVITIA.Gaming.ViewModels
                     var fullGame = new AzSportsNavigationListItem(
                         eventGroup.EventGroupName,
                         deepLink,
-                        hasUrgency: eventGroup.HasLiveOffers,
-                        eventStreamAvailability: eventGroup.EventStreamAvailability,
-                        iconPath: league);
+                        areLiveMarketsAvailable: eventGroup.HasLiveOffers,
+                        eventStreamAvailabilty: eventGroup.EventStreamAvailability,
+                        imagePath: league);
 
                     fullGameGroup.ListItems.Add(fullGame);
                 }

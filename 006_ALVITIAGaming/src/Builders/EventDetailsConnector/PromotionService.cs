@@ -13,6 +13,8 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.Promotions;
+using ALVITIA.Native.Views.Promotions;
+using PromotionViewModel = ALVITIA.Native.ViewModels.Promotions.PromotionViewModel;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Builders.EventDetailsConnector
