@@ -3,6 +3,7 @@ using ALVITIA.Gaming.BettingWidgets;
 using ALVITIA.Native.Accessibility;
 using ALVITIA.Gaming.ViewModels;
 using Xamarin.Forms;
+using StorybookXamarin;
 
 namespace ALVITIA.Gaming.Views
 {
@@ -19,7 +20,7 @@ namespace ALVITIA.Gaming.Views
 			if (isDefaultedClosed)
             {
 				// Stops any running turn first, or it would overwrite the closed angle set here.
-				ArrowImage.CancelAnimations();
+				ArrowImage.AbortAnimations();
 				ArrowImage.Rotation = 180;
             }
         }
@@ -30,7 +31,7 @@ namespace ALVITIA.Gaming.Views
 
 			if (BindingContext is SubcategoryViewModel subcategoryViewModel)
             {
-				ArrowImage.CancelAnimations();
+				ArrowImage.AbortAnimations();
 				// Snaps the arrow straight to the angle the view model's state calls for, 0 when
 				// open and 180 when closed, instead of animating, so a recycled row never shows
 				// the previous group's arrow.
@@ -41,7 +42,7 @@ namespace ALVITIA.Gaming.Views
 
 			if (BindingContext is EventDetailSubcategoryViewModel viewModel)
             {
-				ArrowImage.CancelAnimations();
+				ArrowImage.AbortAnimations();
 				ArrowImage.Rotation = viewModel.IsExpanded ? 0 : 180;
 			}
 		}
