@@ -156,11 +156,11 @@ namespace ALVITIA.Gaming
                 () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
 
             // PoolsApp (part 027 builds on this one) is started by the platform through
-            // configureDependency. The casino (AppCoordinator: its configuration needs the
-            // min-app module), MainPageViewModel (the container builds it once IPlaceBetModule and
-            // the bet slip state's services have implementations) and MainTabbedPage join here;
-            // see issue 15.
+            // configureDependency, which also hands in the casino's configuration; MainTabbedPage
+            // joins here; see issue 15.
             dependencyLocator.AllowOverridingRegistrations = true;
+            // The casino registers its services into the app's locator.
+            new Casino.App(dependencyLocator);
             configureDependency?.Invoke(dependencyLocator);
 
             MainPage = new NavigationPage(new LoadingSplashScreen());
@@ -270,16 +270,36 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Native.Api.TrendingBets.ITrendingBetsApiClient, Native.Api.TrendingBets.TrendingBetsApiClient>();
             dependencyLocator.RegisterSingle<Native.Api.Scout.IScoutApiClient, Native.Api.Scout.ScoutApiClient>();
             dependencyLocator.RegisterSingle<Native.Api.Widgets.WidgetsModule>();
+            dependencyLocator.RegisterSingle<IPlaceBetModule, PlaceBetModule>();
+            dependencyLocator.RegisterSingle<IBettingPermissionsModule>(() => dependencyLocator.Get<IPlaceBetModule>());
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Bookie.IBookieApiClient, ALVITIA.Betting.Api.Bookie.BookieApiClient>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.IEnterpriseApiClient, ALVITIA.Betting.Api.Enterprise.EnterpriseApiClient>();
+            // The bet slip; it tells a full slip through App.MaxSelectedOutcomesReached.
+            dependencyLocator.RegisterSingle(() => new ALVITIA.Betting.Models.BetSlipState(dependencyLocator.Get<ALVITIA.Betting.Navigators.IBetSlipNavigator>(),
+                dependencyLocator.Get<ALVITIA.Betting.Misc.BetslipTrackingHelper>(), dependencyLocator.Get<OutcomesModule>(), dependencyLocator.Get<IBettingFeatureManagerHelper>(),
+                dependencyLocator.Get<IAppStorage>(), dependencyLocator.Get<IXamarinTracker>(), dependencyLocator.Get<INavigationContext>(),
+                dependencyLocator.Get<ALVITIA.Betting.Api.Bookie.IBookieApiClient>(), dependencyLocator.Get<ALVITIA.Betting.Api.BetSlipApiClient>(),
+                dependencyLocator.Get<IBettingPermissionsModule>(), dependencyLocator.Get<IAuthenticationModule>(), dependencyLocator.Get<SportingEvents.Utilities.IEventPusherClient>(),
+                new ALVITIA.Betting.Models.BetSlipStateHandlers(() => MaxSelectedOutcomesReached)));
+            dependencyLocator.RegisterSingle<Native.Models.MerchandizingWidget.IBetSlipService>(() => BettingApp.Instance.BetSlipState);
+            dependencyLocator.RegisterSingle<IMinimizedBetslipViewModel, ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>();
+            dependencyLocator.RegisterSingle<ViewModels.MainPageViewModel>();
+            dependencyLocator.RegisterSingle<IRestrictedPlayspanHelper, Utilities.RestrictedPlayspanHelper>();
             SportingEventsApp.Register(dependencyLocator);
         }
 
         /// <summary>
-        /// Loads the product config of the brand's site experience from the engine's environment.
+        /// Loads the product config of the brand's site experience from the engine's environment,
+        /// then the main page's view model.
         /// </summary>
         protected override async void OnStart()
         {
             base.OnStart();
             await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A");
+
+            // The main page's view models read the bet slip through SelectedOutcomesRepository.
+            SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
+            await DependencyLocator.Get<ViewModels.MainPageViewModel>().Load();
         }
 
         protected override void OnSleep()

@@ -47,6 +47,11 @@ namespace ALVITIA.Tests.Gaming
                 PoolsApp.InitializeInstance(locator);
                 locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
                 locator.RegisterSingle<FendeFen.EventTracker.DependencyServices.IBrazeService>(() => new ALVITIA.Storybook.Dependencies.StorybookBrazeService());
+                // The device's tracer, Firebase jackpot feed, casino configuration and slider game host.
+                locator.RegisterSingle<ALVITIA.Gaming.Interfaces.IMiriLorTracer>(() => new StandInMiriLorTracer());
+                locator.RegisterSingle<ALVITIA.Native.Interfaces.IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
+                locator.RegisterSingle(System.Reflection.DispatchProxy.Create<ALVITIA.Casino.ICasinoConfiguration, Casino.CasinoStartTests.SignedInPlayer>());
+                locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
                 locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
                 {
                     if (Credentials == null)
