@@ -285,6 +285,8 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IMinimizedBetslipViewModel, ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>();
             dependencyLocator.RegisterSingle<ViewModels.MainPageViewModel>();
             dependencyLocator.RegisterSingle<IRestrictedPlayspanHelper, Utilities.RestrictedPlayspanHelper>();
+            // The casino's location checks run on the app's geolocation module.
+            dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
         }
 

@@ -148,6 +148,7 @@ namespace ALVITIA.Host
         static void PlatformRegistrations(IDependencyLocator locator)
         {
             PoolsApp.InitializeInstance(locator);
+            HostPlatformServices.Register(locator);
             locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
             locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
             {

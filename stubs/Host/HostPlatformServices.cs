@@ -1,0 +1,59 @@
+// The host's stand-ins for what the Android app hands the gaming app in at start: a performance
+// tracer that records nothing, the Firebase jackpot feed (no database is connected), the casino's
+// configuration (the shared one, as the Android app's is; the min-app version check it reads the
+// update address from has no implementation yet) and the slider game host.
+using System.Collections.Generic;
+using ALVITIA.Casino.Configurations;
+using ALVITIA.Casino.Services;
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Identity.PlaySpans;
+using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Native.Interfaces;
+using FendeFen.EventTracker.DependencyServices;
+using IGeolocationService = ALVITIA.Casino.Services.IGeolocationService;
+
+namespace ALVITIA.Host
+{
+    static class HostPlatformServices
+    {
+        public static void Register(IDependencyLocator locator)
+        {
+            locator.RegisterSingle<IMiriLorTracer>(() => new HostTracer());
+            locator.RegisterSingle<IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
+            locator.RegisterSingle<IBrazeService>(() => new ALVITIA.Storybook.Dependencies.StorybookBrazeService());
+            locator.RegisterSingle<ALVITIA.Casino.ICasinoConfiguration>(() => new HostCasinoConfiguration(locator.Get<IEventTrackingService>(),
+                locator.Get<IPlaySpanModule>(), locator.Get<IGamingNetworkEngine>(), locator.Get<IAuthenticationModule>(),
+                locator.Get<IGeolocationService>(), locator.Get<IGamingNavigationContext>(), locator.Get<IBrazeService>(),
+                locator.Get<IGatedActionUtility>()));
+            locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
+        }
+
+        class HostTracer : IMiriLorTracer
+        {
+            public void StartTrace(string measuring, string pageOrFlowBeingMeasured, string traceId = null)
+            {
+            }
+
+            public void StopTrace(string measuring, string pageOrFlowBeingMeasured, Dictionary<string, object> properties = null, string traceId = null)
+            {
+            }
+
+            public void StopAllTraces()
+            {
+            }
+        }
+
+        class HostCasinoConfiguration : CasinoConfiguration
+        {
+            public HostCasinoConfiguration(IEventTrackingService eventTrackingService, IPlaySpanModule playSpanModule, IGamingNetworkEngine gamingNetworkEngine,
+                IAuthenticationModule authenticationModule, IGeolocationService geolocationService, IGamingNavigationContext gamingNavigationContext,
+                IBrazeService brazeService, IGatedActionUtility gatedActionUtility)
+                : base(eventTrackingService, playSpanModule, gamingNetworkEngine, authenticationModule, geolocationService, gamingNavigationContext,
+                    brazeService, null, gatedActionUtility)
+            {
+            }
+        }
+    }
+}
