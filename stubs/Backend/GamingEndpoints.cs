@@ -111,6 +111,7 @@ namespace ALVITIA.Backend
                     ["defaultCurrencyCode"] = se.Value.CurrencyCode,
                     ["isCasinoEnabled"] = se.Value.IsCasinoEnabled,
                     ["geoCodeEmbeddedResourceId"] = se.Value.GeoCode,
+                    ["kambiPlayerApiHost"] = BaseUri + "player/api/v2/",
                 }))),
                 ["currencyCodes"] = new JObject(CurrencyTemplates.Select(c => new JProperty(c.Key, new JObject
                 {
