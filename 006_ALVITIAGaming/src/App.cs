@@ -301,8 +301,16 @@ namespace ALVITIA.Gaming
 
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
-            await DependencyLocator.Get<ViewModels.MainPageViewModel>().Load();
+            var mainPageViewModel = DependencyLocator.Get<ViewModels.MainPageViewModel>();
+            await mainPageViewModel.Load();
+            ShowMainTabbedPage(mainPageViewModel);
         }
+
+        /// <summary>
+        /// Shows the tabs on the loaded view model; App.MainTabbedPage.cs, which comes in with
+        /// MainTabbedPage.
+        /// </summary>
+        partial void ShowMainTabbedPage(ViewModels.MainPageViewModel viewModel);
 
         protected override void OnSleep()
         {

@@ -85,6 +85,8 @@ namespace ALVITIA.Tests.Gaming
                     case nameof(ISelectedOutcomesRepository.ProposeAddition):
                         Picks.Add((BaseSelectedOutcomeModel)args[0]);
                         return null;
+                    case "get_" + nameof(ISelectedOutcomesRepository.SelectedOutcomes):
+                        return Picks;
                     case nameof(ISelectedOutcomesRepository.IsOutcomeSelected):
                         return Picks.Any(p => p.OutcomeModel?.providerOutcomeId == (string)args[0]);
                     default:
