@@ -285,6 +285,10 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IMinimizedBetslipViewModel, ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>();
             dependencyLocator.RegisterSingle<ViewModels.MainPageViewModel>();
             dependencyLocator.RegisterSingle<IRestrictedPlayspanHelper, Utilities.RestrictedPlayspanHelper>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.EnterpriseBonusApi.IEnterpriseBonusApiClient, ALVITIA.Betting.Api.EnterpriseBonusApi.EnterpriseBonusApiClientV2>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.IRewardsModule, ALVITIA.Betting.RewardsModule>();
+            dependencyLocator.RegisterSingle<Native.Interfaces.IPlayerNavigationViewModelFactory, Utilities.PlayerNavigationViewModelFactory>();
+            dependencyLocator.RegisterSingle<Utilities.PrePack.IPrePackSgpMessageUtil, Utilities.PrePack.PrePackSgpMessageUtil>();
             // The casino's location checks run on the app's geolocation module.
             dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
@@ -298,6 +302,10 @@ namespace ALVITIA.Gaming
         {
             base.OnStart();
             await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A");
+            // Shows the slow-network popup for slow requests, except while asleep or just resumed.
+            var slowNetworkHelper = new Utilities.SlowNetworkHelper();
+            AppOnSleep += slowNetworkHelper.AppOnSleep;
+            AppResumed += slowNetworkHelper.AppOnResume;
 
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
