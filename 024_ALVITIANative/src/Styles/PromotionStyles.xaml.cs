@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Native.Styles
 {
-    [XamlFilePath("Styles/PromotionStyles.xaml")]
     public partial class PromotionStyles : ResourceDictionary
     {
         public PromotionStyles()
