@@ -1,3 +1,4 @@
+using System;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Constants;
 
@@ -13,5 +14,6 @@ namespace ALVITIA.Betting.Services
         void TryRemoveAllData(RemoveAllPicksStrategy removeAllPicksStrategy);
         void RemoveAllNotValidPicks(bool shouldRemove);
         void ResetCacheOnPlaceBets(ResetState resetState);
+        void TryToUpdateSameGameParlayWith(BaseSelectedOutcomeModel oldSameGameParlay, BaseSelectedOutcomeModel newSameGameParlay, bool isFromQuickSgp, Action sameGameParlayWebViewCallback);
     }
 }

@@ -111,7 +111,7 @@ namespace ALVITIA.Gaming.BettingWidgets
         {
             if (eventViewModel.IsLiveSgpPrePackAvailable && eventViewModel.IsPreLiveSgpPrePackAvailable)
             {
-                return PrePackInGameStateEnum.Both;
+                return PrePackInGameStateEnum.All;
             }
 
             if (eventViewModel.IsLiveSgpPrePackAvailable)

@@ -46,6 +46,10 @@ namespace ALVITIA.SportingEvents.ViewModels
 
         public bool IsInOfferCard { get; }
 
+        public bool IsPreLiveSgpPrePackAvailable { get; set; }
+
+        public bool IsLiveSgpPrePackAvailable { get; set; }
+
         public Event EventModel => _eventModel;
 
         public string ProviderEventId => _eventModel?.EventId;
