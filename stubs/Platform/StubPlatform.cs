@@ -16,6 +16,14 @@ namespace Xamarin.Forms.Platform.Stub
         static Thread _mainThread;
         static int _busy;
         static int _asyncHandlers;
+        static DateTime _lastAsyncStart;
+
+        /// <summary>
+        /// Async void handlers count as pending for this long after the last one started; a
+        /// handler that runs on past it (a polling loop, a socket's receive loop) is background
+        /// work, as on a device, and does not keep <see cref="WaitIdle"/> waiting.
+        /// </summary>
+        public static int AsyncHandlerGraceMs { get; set; } = 1000;
         static DateTime _lastWork = DateTime.UtcNow;
 
         /// <summary>Set when the app asks the platform to quit.</summary>
@@ -81,7 +89,8 @@ namespace Xamarin.Forms.Platform.Stub
 
         /// <summary>
         /// Waits until the main thread has had no counted work for <paramref name="quietMs"/> and
-        /// every async void handler (event handlers, commands) started on it has finished, so
+        /// every async void handler (event handlers, commands) started on it in the last
+        /// <see cref="AsyncHandlerGraceMs"/> has finished, so
         /// continuations that come back from other threads are run too; gives up after
         /// <paramref name="timeoutMs"/>.
         /// </summary>
@@ -94,7 +103,7 @@ namespace Xamarin.Forms.Platform.Stub
             {
                 while (DateTime.UtcNow < end)
                 {
-                    var pending = _busy > 0 || _asyncHandlers > 0;
+                    var pending = _busy > 0 || (_asyncHandlers > 0 && (DateTime.UtcNow - _lastAsyncStart).TotalMilliseconds < AsyncHandlerGraceMs);
                     foreach (var item in Queue)
                         pending |= item.Counts;
                     var quietFor = (DateTime.UtcNow - _lastWork).TotalMilliseconds;
@@ -152,7 +161,11 @@ namespace Xamarin.Forms.Platform.Stub
 
             public override SynchronizationContext CreateCopy() => this;
 
-            public override void OperationStarted() => Interlocked.Increment(ref _asyncHandlers);
+            public override void OperationStarted()
+            {
+                Interlocked.Increment(ref _asyncHandlers);
+                _lastAsyncStart = DateTime.UtcNow;
+            }
 
             public override void OperationCompleted()
             {

@@ -66,6 +66,28 @@ namespace ALVITIA.Tests.Gaming
 
         public T Get<T>() where T : class => App.DependencyLocator.Get<T>();
 
-        public void Dispose() => Backend.Dispose();
+        /// <summary>
+        /// Hides the app's pages before the backend goes, so the loading pulses that run while
+        /// their page is visible stop and don't keep later tests' main thread busy.
+        /// </summary>
+        public void Dispose()
+        {
+            StubPlatform.Invoke(() =>
+            {
+                foreach (var page in Pages(App.MainPage))
+                    page.IsVisible = false;
+            });
+            Backend.Dispose();
+        }
+
+        static System.Collections.Generic.IEnumerable<Xamarin.Forms.Page> Pages(Xamarin.Forms.Element element)
+        {
+            if (!(element is Xamarin.Forms.Page page))
+                yield break;
+            yield return page;
+            foreach (var child in ((Xamarin.Forms.IElementController)page).LogicalChildren)
+                foreach (var inner in Pages(child))
+                    yield return inner;
+        }
     }
 }
