@@ -37,12 +37,28 @@ namespace Xamarin.Forms.Platform.Stub
         public PageDriver(Application app)
         {
             App = app;
+            if (_lastApp != null && _lastApp != app)
+                StubPlatform.Invoke(() => HidePages(_lastApp.MainPage));
+            _lastApp = app;
             for (var left = PopupStack?.Invoke()?.Count ?? 0; left > 0; left--)
                 StubPlatform.Invoke(() => PopPopup?.Invoke() ?? Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
             StubPlatform.Invoke(() => StubDialogs.Open.Clear());
         }
 
         public Application App { get; }
+
+        // The app driven last. Only one app shows at a time: when another one comes, the earlier
+        // app's pages go off screen (hidden), so work that runs only while they show stops.
+        static Application _lastApp;
+
+        static void HidePages(Element element)
+        {
+            if (!(element is Page page) || !page.IsVisible)
+                return;
+            page.IsVisible = false;
+            foreach (var child in ((IElementController)page).LogicalChildren.Concat(page.Navigation.ModalStack).ToList())
+                HidePages(child);
+        }
 
         /// <summary>The page on top, as the person sees it.</summary>
         public Page CurrentPage => StubPlatform.Invoke(() => VisibleChain().LastOrDefault());

@@ -15,11 +15,11 @@ namespace Xamarin.Forms.Platform.Stub
         static readonly Queue<(Action Work, bool Counts)> Queue = new Queue<(Action, bool)>();
         static Thread _mainThread;
         static int _busy;
-        static int _asyncHandlers;
-        static DateTime _lastAsyncStart;
+        // When each running async void handler started; one that ends is taken as the latest to start.
+        static readonly List<DateTime> AsyncHandlerStarts = new List<DateTime>();
 
         /// <summary>
-        /// Async void handlers count as pending for this long after the last one started; a
+        /// An async void handler counts as pending for this long after it started; a
         /// handler that runs on past it (a polling loop, a socket's receive loop) is background
         /// work, as on a device, and does not keep <see cref="WaitIdle"/> waiting.
         /// </summary>
@@ -103,7 +103,7 @@ namespace Xamarin.Forms.Platform.Stub
             {
                 while (DateTime.UtcNow < end)
                 {
-                    var pending = _busy > 0 || (_asyncHandlers > 0 && (DateTime.UtcNow - _lastAsyncStart).TotalMilliseconds < AsyncHandlerGraceMs);
+                    var pending = _busy > 0 || AsyncHandlerStarts.Exists(start => (DateTime.UtcNow - start).TotalMilliseconds < AsyncHandlerGraceMs);
                     foreach (var item in Queue)
                         pending |= item.Counts;
                     var quietFor = (DateTime.UtcNow - _lastWork).TotalMilliseconds;
@@ -163,15 +163,18 @@ namespace Xamarin.Forms.Platform.Stub
 
             public override void OperationStarted()
             {
-                Interlocked.Increment(ref _asyncHandlers);
-                _lastAsyncStart = DateTime.UtcNow;
+                lock (Gate)
+                    AsyncHandlerStarts.Add(DateTime.UtcNow);
             }
 
             public override void OperationCompleted()
             {
-                Interlocked.Decrement(ref _asyncHandlers);
                 lock (Gate)
+                {
+                    if (AsyncHandlerStarts.Count > 0)
+                        AsyncHandlerStarts.RemoveAt(AsyncHandlerStarts.Count - 1);
                     Monitor.PulseAll(Gate);
+                }
             }
         }
     }
