@@ -7,6 +7,7 @@ using Xamarin.Forms.Xaml;
 
 namespace ALVITIA.Storybook
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PromotionsUIPage : ALVITIA.Native.Arena.ContentPage
     {
         public List<Command> Promotions { get; }

@@ -33,7 +33,7 @@ namespace ALVITIA.Native.Arena
                     { 0, "#E8F1FD" }, { 400, "#3D8BF2" }, { 500, "#2F76D6" }, { 600, "#2767BC" }, { 700, "#1F5FB3" }, { 800, "#17478A" }, { 900, "#0E2D57" }
                 } },
             { ColorName.Purple, new SortedDictionary<int, string> { { 400, "#9C27B0" }, { 800, "#5C1770" } } },
-            { ColorName.Pressed_Green, new SortedDictionary<int, string> { { 0, "#3FA92A" } } },
+            { ColorName.Pressed_Green, new SortedDictionary<int, string> { { 500, "#3FA92A" } } },
             { ColorName.Pressed_Red, new SortedDictionary<int, string> { { 0, "#C1281D" } } },
             { ColorName.Accent_Volt, new SortedDictionary<int, string> { { 0, "#D7FF3C" } } },
             { ColorName.Watermelon, new SortedDictionary<int, string> { { 0, "#FFECEF" }, { 400, "#FF5C7A" }, { 700, "#C7334F" }, { 900, "#4D1420" } } },
@@ -98,7 +98,7 @@ namespace ALVITIA.Native.Arena
                 var name = colorShades.Key.ToString().ToUpperInvariant();
                 foreach (var shade in colorShades.Value)
                 {
-                    var key = colorShades.Value.Count == 1 ? $"A_{name}" : $"A_{name}_{shade.Key}";
+                    var key = colorShades.Value.Count == 1 && shade.Key == 0 ? $"A_{name}" : $"A_{name}_{shade.Key}";
                     // Names that differ only in case (Neutral, neutral) give one key.
                     if (ContainsKey(key))
                     {

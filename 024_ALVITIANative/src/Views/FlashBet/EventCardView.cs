@@ -410,7 +410,11 @@ namespace ALVITIA.Native.Views.FlashBet
 		{
 			NotStarted,
 			Started,
-			Disabled
+			Disabled,
+			// The names of an earlier version.
+			Pregame = NotStarted,
+			Live = Started,
+			Completed = Disabled
 		}
 
 		public static readonly BindableProperty HasPossessionProperty = BindableProperty.Create(

@@ -71,7 +71,13 @@ namespace ALVITIA.Native.Views.FlashBet
             Pregame,
             RedZone,
             FlashBetLive,
-            Final
+            Final,
+            // The names of an earlier version; None has no entry below, so the bubble keeps what
+            // it shows.
+            Pre = Pregame,
+            In = FlashBetLive,
+            Past = Final,
+            None
         }
 
 

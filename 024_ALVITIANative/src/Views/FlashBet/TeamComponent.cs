@@ -42,7 +42,12 @@ namespace ALVITIA.Native.Views.FlashBet
         {
             RedZone,
             FlashBetLive,
-            Dimmed
+            Dimmed,
+            // The names of an earlier version: Inactive is Dimmed; Selectable and Active have no
+            // style here.
+            Inactive = Dimmed,
+            Selectable,
+            Active
         }
 
         private static readonly string FullBorderPath = "M30 58C45.464 58 58 45.464 58 30C58 14.536 45.464 2 30 2C14.536 2 2 14.536 2 30C2 45.464 14.536 58 30 58ZM30 60C46.5685 60 60 46.5685 60 30C60 13.4315 46.5685 0 30 0C13.4315 0 0 13.4315 0 30C0 46.5685 13.4315 60 30 60Z";
@@ -50,8 +55,7 @@ namespace ALVITIA.Native.Views.FlashBet
         private static readonly string SegmentedBorderPathBold = "M38.7726 56.5982C36.0132 57.5078 33.0641 58 30 58C14.536 58 2 45.464 2 30C2 14.536 14.536 2 30 2C45.464 2 58 14.536 58 30C58 33.0641 57.5078 36.0132 56.5982 38.7726C57.2351 38.994 57.851 39.26 58.4422 39.567C59.4525 36.5624 60 33.3451 60 30C60 13.4315 46.5685 0 30 0C13.4315 0 0 13.4315 0 30C0 46.5685 13.4315 60 30 60C33.3451 60 36.5624 59.4525 39.567 58.4422C39.26 57.851 38.994 57.2351 38.7726 56.5982Z";
         
         /// <summary>
-        /// Every ComponentStyleEnum value has an entry here. UpdateComponentStyle ignores any value
-        /// without one.
+        /// UpdateComponentStyle ignores any value without an entry here.
         /// </summary>
         static private readonly Dictionary<ComponentStyleEnum, ComponentStyleModel> ComponentStyles = new Dictionary<ComponentStyleEnum, ComponentStyleModel>()
         {
