@@ -61,6 +61,7 @@ namespace ALVITIA.Casino.Coordinators
             locator.RegisterSingle<IPpwDataStore, PpwDataStore>();
             locator.RegisterSingle<IDailyRewardsCoordinator, DailyRewardsCoordinator>();
             locator.RegisterSingle<IPpwCoordinator, PpwCoordinator>();
+            locator.RegisterSingle<IGamesCarouselCoordinator, GamesCarouselCoordinator>();
             locator.RegisterSingle<IGameLaunchPrepService, GameLaunchPrepService>();
             locator.RegisterSingle<IUserWalletService, UserWalletService>();
             locator.RegisterSingle<GameWebViewFactory>();

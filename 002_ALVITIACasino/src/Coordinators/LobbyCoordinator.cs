@@ -2,6 +2,7 @@ namespace ALVITIA.Casino.Coordinators
 {
     using ALVITIA.Casino.DataStores;
     using ALVITIA.Casino.DataStores.AppDataStore;
+    using ALVITIA.Casino.DataStores.GameViewModelDataStore;
     using ALVITIA.Casino.EventArgs;
     using ALVITIA.Casino.Models.Categories;
     using ALVITIA.Casino.Models.Games;
@@ -11,11 +12,16 @@ namespace ALVITIA.Casino.Coordinators
     using ALVITIA.Casino.ViewModels.EventArgs;
     using ALVITIA.Casino.ViewModels.FreeCredits;
     using ALVITIA.Casino.ViewModels.Lobby;
+    using ALVITIA.Casino.ViewModels.Lobby.RecentlyPlayed;
+    using ALVITIA.Casino.TemplateSelectors;
     using ALVITIA.Casino.ViewModels.Search;
     using ALVITIA.Casino.Views;
     using ALVITIA.Casino.Views.ListViewCells;
     using ALVITIA.Casino.Views.Search;
     using ALVITIA.Casino.Views.FreeCredits.Hub;
+    using ALVITIA.Casino.Views.PPW;
+    using ALVITIA.Native.Views;
+    using ALVITIA.Native.Views.DynamicColumnLists;
     using ALVITIA.Native;
     using ALVITIA.Native.Utilities.Features;
     using System;
@@ -29,6 +35,8 @@ namespace ALVITIA.Casino.Coordinators
     /// builds the lobby view (category strip over the selected category's games) and launches
     /// what the player picks there or in the free credit hub through the game coordinator. The
     /// service-status notice shows over the lobby until closed; a closed notice stays closed.
+    /// Under it the lobby V2 sections: the PPW cards, the recently played carousel (refreshed when
+    /// a game closes), the featured jackpot widget and the games carousel.
     /// </summary>
     public class LobbyCoordinator : ILobbyCoordinator
     {
@@ -40,6 +48,11 @@ namespace ALVITIA.Casino.Coordinators
         private readonly INavigationService _navigationService;
         private readonly IMvcDataStore _mvcDataStore;
         private readonly IAppDataStore _appDataStore;
+        private readonly IPpwCoordinator _ppwCoordinator;
+        private readonly IGamesCarouselCoordinator _gamesCarouselCoordinator;
+        private readonly ICasinoGameDetailsCoordinator _casinoGameDetailsCoordinator;
+        private readonly RecentlyPlayedGamesModel _recentlyPlayedGamesModel;
+        private readonly RecentlyPlayedGamesViewModel _recentlyPlayedGamesViewModel;
 
         private ContentView _lobbyView;
         private LobbyViewModel _lobbyViewModel;
@@ -56,7 +69,12 @@ namespace ALVITIA.Casino.Coordinators
             IPusherService pusherService,
             INavigationService navigationService,
             IMvcDataStore mvcDataStore,
-            IAppDataStore appDataStore)
+            IAppDataStore appDataStore,
+            IPpwCoordinator ppwCoordinator,
+            IGamesCarouselCoordinator gamesCarouselCoordinator,
+            ICasinoGameDetailsCoordinator casinoGameDetailsCoordinator,
+            IGameViewModelDataStore gameViewModelDataStore,
+            RecentlyPlayedGamesModel recentlyPlayedGamesModel)
         {
             _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
             _gameCoordinator = gameCoordinator ?? throw new ArgumentNullException(nameof(gameCoordinator));
@@ -66,9 +84,22 @@ namespace ALVITIA.Casino.Coordinators
             _navigationService = navigationService ?? throw new ArgumentNullException(nameof(navigationService));
             _mvcDataStore = mvcDataStore ?? throw new ArgumentNullException(nameof(mvcDataStore));
             _appDataStore = appDataStore ?? throw new ArgumentNullException(nameof(appDataStore));
+            _ppwCoordinator = ppwCoordinator ?? throw new ArgumentNullException(nameof(ppwCoordinator));
+            _gamesCarouselCoordinator = gamesCarouselCoordinator ?? throw new ArgumentNullException(nameof(gamesCarouselCoordinator));
+            _casinoGameDetailsCoordinator = casinoGameDetailsCoordinator ?? throw new ArgumentNullException(nameof(casinoGameDetailsCoordinator));
+            _recentlyPlayedGamesModel = recentlyPlayedGamesModel ?? throw new ArgumentNullException(nameof(recentlyPlayedGamesModel));
+            _recentlyPlayedGamesViewModel = new RecentlyPlayedGamesViewModel(recentlyPlayedGamesModel, gameViewModelDataStore);
 
             // The module hears the game coordinator's launch failures itself; the lobby passes on its dismissals.
-            _gameCoordinator.GameDismissed += (sender, e) => GameDismissed?.Invoke(this, e);
+            _gameCoordinator.GameDismissed += async (sender, e) =>
+            {
+                GameDismissed?.Invoke(this, e);
+                if (_lobbyViewModel != null)
+                    await ShowRecentlyPlayedAsync(_lobbyViewModel);
+            };
+            // The carousels' game tiles (from the game view model store) play and show their details here.
+            gameViewModelDataStore.PlayButtonTapped += OnPlayButtonTapped;
+            gameViewModelDataStore.GameInfoIconTapped += async (sender, e) => await _casinoGameDetailsCoordinator.PresentGameInformationModalAsync(e.Game, e.Context, e.Properties);
         }
 
         public bool IsActive { get; private set; }
@@ -142,11 +173,59 @@ namespace ALVITIA.Casino.Coordinators
                 _lobbyViewModel.TryInsertNotification(notice);
             if (categoryId.HasValue)
                 _lobbyViewModel.SelectedCategory = categories.FirstOrDefault(c => c.Id == categoryId.Value) ?? _lobbyViewModel.SelectedCategory;
+            await BuildLobbyV2SectionsAsync(_lobbyViewModel);
 
             _lobbyView = new ContentView { BindingContext = _lobbyViewModel, Content = BuildLobbyContent(_lobbyViewModel) };
             IsActive = true;
             SubscribeToCasinoLobbyPusherChannels();
             return _lobbyView;
+        }
+
+        /// <summary>
+        /// The lobby V2 sections: the PPW cards, the recently played carousel when it holds games,
+        /// the featured jackpot widget when a jackpot covers four games, and the games carousel.
+        /// A section that fails to load is left out; the lobby shows the rest.
+        /// </summary>
+        private async Task BuildLobbyV2SectionsAsync(LobbyViewModel viewModel)
+        {
+            try
+            {
+                var ppw = await _ppwCoordinator.BuildPpwViewModel();
+                viewModel.Ppw = ppw.HasCards ? ppw : null;
+            }
+            catch (Exception ex)
+            {
+                _eventTrackingService.TrackCasinoLobbyFailureEvent("PPW cards failed to load: " + ex.Message, nameof(BuildLobbyV2SectionsAsync), ex.StackTrace);
+            }
+
+            await ShowRecentlyPlayedAsync(viewModel);
+
+            var jackpot = _gameDataStore.GetJPWidgetData();
+            if (jackpot != null && jackpot.Item2.Length >= 4 && jackpot.Item1.PotsList.Any())
+            {
+                try
+                {
+                    var widget = new JackpotWidgetViewModel(_gameDataStore, jackpot.Item2, jackpot.Item1, false, viewModel.LobbyItems.Count + 1);
+                    widget.GameCellPlayTapped += OnPlayButtonTapped;
+                    widget.GameCellInfoTapped += async (sender, e) => await _casinoGameDetailsCoordinator.PresentGameInformationModalAsync(e.Game, e.Context, e.Properties);
+                    widget.JackpotWidgetRemoved += (sender, e) => viewModel.LobbyItems.Remove(widget);
+                    viewModel.LobbyItems.Add(widget);
+                }
+                catch (Exception ex)
+                {
+                    _eventTrackingService.TrackCasinoLobbyFailureEvent("Jackpot widget failed to load: " + ex.Message, nameof(BuildLobbyV2SectionsAsync), ex.StackTrace);
+                }
+            }
+
+            viewModel.FooterItems.Add(_gamesCarouselCoordinator.BuildGamesCarouselViewModel());
+        }
+
+        /// <summary>The recently played carousel heads the list once the player has played a game.</summary>
+        private async Task ShowRecentlyPlayedAsync(LobbyViewModel viewModel)
+        {
+            await _recentlyPlayedGamesModel.Fetch();
+            if (_recentlyPlayedGamesModel.HasGames && !viewModel.LobbyItems.Contains(_recentlyPlayedGamesViewModel))
+                viewModel.LobbyItems.Insert(0, _recentlyPlayedGamesViewModel);
         }
 
         private static View BuildLobbyContent(LobbyViewModel viewModel)
@@ -179,7 +258,23 @@ namespace ALVITIA.Casino.Coordinators
             BindableLayout.SetItemTemplate(notices, new DataTemplate(() => new ServiceStatusNotificationView()));
             BindableLayout.SetItemsSource(notices, viewModel.Notifications);
 
-            return new StackLayout { Children = { notices, search, strip, title, new ScrollView { Content = games } } };
+            var ppw = new PpwView();
+            ppw.SetBinding(BindableObject.BindingContextProperty, nameof(LobbyViewModel.Ppw));
+            ppw.SetBinding(VisualElement.IsVisibleProperty, nameof(LobbyViewModel.Ppw), converter: new Xamarin.CommunityToolkit.Converters.IsNotNullOrEmptyConverter());
+
+            var columns = new ScreenSizeBasedConfig { SidePadding = 16, RowSpacing = 8, ColumnSpacing = 8, PortraitNumColumns = 3, LandscapeNumColumns = 5, BreakPoint = 768 };
+            var sections = new ScrollPositionListView
+            {
+                HasUnevenRows = true,
+                ItemTemplate = new LobbyV2ListViewDataTemplateSelector(new DynamicColumnTemplateSelector(columns, columns), new DynamicColumnTemplateSelector(columns, columns)),
+                ItemsSource = viewModel.LobbyItems,
+            };
+
+            var footer = new StackLayout();
+            BindableLayout.SetItemTemplateSelector(footer, new LobbyV2FooterDataTemplateSelector());
+            BindableLayout.SetItemsSource(footer, viewModel.FooterItems);
+
+            return new StackLayout { Children = { notices, search, ppw, sections, strip, title, new ScrollView { Content = games }, footer } };
         }
 
         /// <summary>The closed notice leaves the lobby and is remembered, so it is not shown again.</summary>

@@ -33,6 +33,7 @@ namespace ALVITIA.Tests.Casino
     /// played history, and the jackpots the lobby carries, linked to their games and kept live by
     /// the lobby's Pusher messages.
     /// </summary>
+    [Collection("Blackjack")]
     public class CasinoLobbyTests : IDisposable
     {
         private readonly BackendServer _backend = new BackendServer().Start();
@@ -53,15 +54,7 @@ namespace ALVITIA.Tests.Casino
         [Fact]
         public async Task LobbyShowsTheCategoriesOfTheLobbyMenuAndTheActiveGamesOfTheChosenOne()
         {
-            var tracker = DispatchProxy.Create<IXamarinTracker, RecordingTracker>();
-            var tracking = new EventTrackingService(tracker);
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IEventTrackingService>(tracking);
-            NativeApp.InitializeInstance(locator, () => null);
-            var games = new GameCoordinator(Unused<IGameLaunchPrepService>(), _store, Unused<INavigationService>(), tracking, new SessionService(_configuration), _configuration,
-                Unused<IUserWalletService>(), new ALVITIA.Casino.Utilities.GameWebViewFactory(null), _pusher);
-            var lobby = new LobbyCoordinator(_store, games, _configuration, tracking, _pusher, Unused<INavigationService>(),
-                DispatchProxy.Create<IMvcDataStore, CasinoStartTests.HostService>(), DispatchProxy.Create<ALVITIA.Casino.DataStores.AppDataStore.IAppDataStore, CasinoStartTests.HostService>());
+            var lobby = CasinoStartTests.Start(_backend, new List<Page>()).Get<ILobbyCoordinator>();
 
             var view = await lobby.GetLobbyContentViewAsync();
             var viewModel = (LobbyViewModel)view.BindingContext;
@@ -116,15 +109,6 @@ namespace ALVITIA.Tests.Casino
             Assert.Equal(new[] { gold }, widget.Item2);
             Assert.False(gold.MiriLorJackpot.IsValid);
             Assert.Null(_store.GetJPWidgetData());
-        }
-
-        private static T Unused<T>() where T : class => DispatchProxy.Create<T, UnusedProxy>();
-
-        /// <summary>A dependency the job under test must not call.</summary>
-        public class UnusedProxy : DispatchProxy
-        {
-            protected override object Invoke(MethodInfo targetMethod, object[] args) =>
-                targetMethod.Name.StartsWith("add_") || targetMethod.Name.StartsWith("remove_") ? null : throw new NotSupportedException(targetMethod.Name);
         }
 
         /// <summary>The host's casino settings: the lobby takes the first menu, games launch from the web (no ODR).</summary>

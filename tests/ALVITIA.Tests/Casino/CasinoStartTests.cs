@@ -118,7 +118,7 @@ namespace ALVITIA.Tests.Casino
         }
 
         [Fact]
-        public async Task TheRecentlyPlayedCarouselShowsTheGameJustPlayedAndPassesOnItsPlayTap()
+        public async Task TheLobbysRecentlyPlayedCarouselShowsTheGameJustPlayedAndPlaysItFromItsTile()
         {
             var flags = FeatureSwitchManager.FeatureFlagLookupDict;
             FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "CasinoRecentlyPlayedGamesSection_Enabled", State = 1 } };
@@ -126,20 +126,26 @@ namespace ALVITIA.Tests.Casino
             {
                 var locator = StartCasino();
                 var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
-                var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
+                var lobby = (LobbyViewModel)view.BindingContext;
+                var before = lobby.LobbyItems.Count;
+                var game = lobby.Games.Single(g => g.Name == "Fruit Party");
                 await locator.Get<IGameCoordinator>().LaunchCashGameAsync(game, "Lobby");
-                var store = locator.Get<IGameViewModelDataStore>();
-                var model = locator.Get<RecentlyPlayedGamesModel>();
-                var carousel = new RecentlyPlayedGamesViewModel(model, store);
+                (await ShownGame(_modals)).Game.OnBackButtonPressed();
+                for (var i = 0; i < 250 && lobby.LobbyItems.Count == before; i++)
+                    await Task.Delay(20);
                 var played = new List<string>();
-                store.PlayButtonTapped += (sender, e) => played.Add(e.Game.Name);
+                locator.Get<IGameViewModelDataStore>().PlayButtonTapped += (sender, e) => played.Add(e.Game.Name);
 
-                await model.Fetch();
+                var carousel = (RecentlyPlayedGamesViewModel)lobby.LobbyItems[0];
+                var cell = ((ITemplatedItemsView<Cell>)((StackLayout)view.Content).Children.OfType<ListView>().Single()).TemplatedItems[0];
                 var tile = (LiveUpdatableGameViewModel)Assert.Single(carousel.Games);
                 tile.PlayCashGameCommand.Execute(null);
 
+                Assert.Equal(0, before);
+                Assert.IsType<ALVITIA.Native.Views.GamesCarouselViewCell>(cell);
                 Assert.Equal(game.Guid, tile.Game.Guid);
                 Assert.Equal(new[] { "Fruit Party" }, played);
+                await ShownGame(_modals);
                 Assert.False(tile.IsButtonEnabled);
             }
             finally

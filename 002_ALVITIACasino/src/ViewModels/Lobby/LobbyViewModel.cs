@@ -9,6 +9,7 @@ using ALVITIA.Casino.Models.Categories;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
 using ALVITIA.Casino.ViewModels.EventArgs;
+using ALVITIA.Casino.ViewModels.PPW;
 using ALVITIA.Casino.Views;
 using Xamarin.Forms;
 
@@ -18,11 +19,14 @@ namespace ALVITIA.Casino.ViewModels.Lobby
     /// The lobby's view model: the category strip (ScrollingCategoriesV2ViewModel) over the games
     /// of the selected category, each with a play and a demo action that the lobby coordinator
     /// launches, and a search over all of them. OnAppearing takes the lobby view when it is shown
-    /// (as BaseLobbyView calls it). Service-status notices show as banners over the lobby.
+    /// (as BaseLobbyView calls it). Service-status notices show as banners over the lobby. Below
+    /// them the lobby V2 sections: the casino rewards (PPW) cards, the list (recently played,
+    /// featured jackpot) and its footer (the games carousels).
     /// </summary>
     public class LobbyViewModel : BaseViewModel, IServiceStatusNotifiable
     {
         private Category _selectedCategory;
+        private PpwViewModel _ppw;
 
         public LobbyViewModel(IList<Category> categories)
         {
@@ -47,6 +51,19 @@ namespace ALVITIA.Casino.ViewModels.Lobby
         public ObservableCollection<ServiceStatusNotificationViewModel> Notifications { get; } = new ObservableCollection<ServiceStatusNotificationViewModel>();
 
         public IList<Category> Categories { get; }
+
+        /// <summary>The lobby V2 list's sections, as LobbyV2ListViewDataTemplateSelector shows them.</summary>
+        public ObservableCollection<BaseViewModel> LobbyItems { get; } = new ObservableCollection<BaseViewModel>();
+
+        /// <summary>The list's footer sections, as LobbyV2FooterDataTemplateSelector shows them.</summary>
+        public ObservableCollection<BaseViewModel> FooterItems { get; } = new ObservableCollection<BaseViewModel>();
+
+        /// <summary>The player's casino rewards (PPW) cards over the list; null while there are none.</summary>
+        public PpwViewModel Ppw
+        {
+            get => _ppw;
+            set => SetProperty(ref _ppw, value);
+        }
 
         public ScrollingCategoriesV2ViewModel ScrollingCategoriesViewModel { get; }
 
