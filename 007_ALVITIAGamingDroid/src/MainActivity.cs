@@ -163,6 +163,16 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<INativeCookieConfiguration>(() => new DroidNativeCookieConfiguration());
             locator.RegisterSingle<IPokerLocalLaunchCookieHelper>(() => new ALVITIA.Poker.Droid.DroidPokerLocalLaunchCookieHelper());
             locator.RegisterSingle<IMiriLorTracer>(() => new AndroidMiriLorTracer());
+            locator.RegisterSingle<ALVITIA.Inf.Native.IAppOpener>(() => new ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener(this));
+            locator.RegisterSingle<IRemoteConfigUtility>(() => new ALVITIA.Gaming.Droid.Utilities.AndroidRemoteConfigUtility(this));
+            locator.RegisterSingle<IPokerLocalLaunchManager>(() => new ALVITIA.Poker.Droid.DroidPokerLocalLaunchManager(locator.Get<IAppInformation>()));
+            locator.RegisterSingle<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>(() => new ALVITIA.Casino.Android.AndroidHWSLocalGameManager());
+            // No min-app version module stands in the tree yet, so the casino's update address has none to ask.
+            locator.RegisterSingle<ALVITIA.Casino.ICasinoConfiguration>(() => new ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration(
+                locator.Get<ALVITIA.Casino.Services.IEventTrackingService>(), locator.Get<ALVITIA.Identity.PlaySpans.IPlaySpanModule>(),
+                locator.Get<IGamingNetworkEngine>(), locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>(),
+                locator.Get<ALVITIA.Casino.Services.IGeolocationService>(), locator.Get<IGamingNavigationContext>(), locator.Get<IBrazeService>(),
+                null, locator.Get<IGatedActionUtility>()));
             locator.RegisterSingle<ISingularService>(() => new DroidSingularService(this, Intent,
                 link => (Xamarin.Forms.Application.Current as App)?.OnOpenUrl(new Uri(link))));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IXitNavigationProvider>(() => new XitNavigationProvider());
@@ -184,6 +194,9 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IJackpotActionsProvider>(() => new ALVITIA.Casino.Android.Xit.XitJackpotActionsProvider(
                 locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<ALVITIA.Casino.DataStores.JackpotDataStore.IJackpotDataStore>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IUserProvider>(() => new ALVITIA.Casino.Android.Xit.XitUserProvider());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.IFirebaseSetupProvider>(() => new ALVITIA.Casino.Android.Xit.XitFirebaseSetupProvider(
+                locator.Get<IFirebaseJackpotModule>(), locator.Get<ALVITIA.Casino.Coordinators.IFirebaseJackpotCoordinatorV2>(),
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<ALVITIA.Casino.Services.IEventTrackingService>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Core.Init.IAuthenticationProvider>(() =>
                 new XitAuthenticationProvider(locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
             locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Sportsbook.Init.IPromotionsProvider>(() =>

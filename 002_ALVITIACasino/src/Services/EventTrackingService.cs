@@ -26,6 +26,7 @@ namespace ALVITIA.Casino.Services
             GenericCasinoErrorAlert,
             HWS_LOAD_SUCCESS,
             Info,
+            JackpotListenerExceptionOccured,
             ODR_LAUNCH_FAILURE,
             ODR_LAUNCH_INFO,
             ODR_LAUNCH_SUCCESS,

@@ -22,6 +22,12 @@ namespace ALVITIA.Native.Interfaces
         /// </summary>
         Task SignInWithCustomTokenAsync(string token);
         /// <summary>
+        /// The native lobby's start: sets the module up from the token and signs in with it;
+        /// IsSignedIn tells whether that sign-in held.
+        /// </summary>
+        Task Initialize(string fbJwt);
+        bool IsSignedIn { get; }
+        /// <summary>
         /// Each listener takes a path plus the ids that narrow it, and reports through its
         /// callback.
         /// </summary>

@@ -4,6 +4,8 @@ using ALVITIA.Native.MyBetsV2.Views.Cards;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ScoreboardView), typeof(ALVITIA.Native.Android.Renderers.ScoreboardViewRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
     public class ScoreboardViewRenderer : FrameRenderer

@@ -37,6 +37,10 @@ namespace ALVITIA.Storybook.Dependencies
             return Task.CompletedTask;
         }
 
+        public Task Initialize(string fbJwt) => SignInWithCustomTokenAsync(fbJwt);
+
+        public bool IsSignedIn => _signedInToken != null;
+
         public void ListenForGameUnmatchedEvent(string path, Action<GameUnmatchedEventArgs> callback) => _listeners[path] = callback;
 
         public void ListenForPotAmountChangedEvent(string path, string jackpotId, string potId, Action<PotAmountChangedEventArgs> callback) => _listeners[path] = callback;

@@ -51,6 +51,8 @@ namespace ALVITIA.Tests.Casino
             public void Reset() { }
             public void ReInitialize(DeserializedFbJwt deserializedFbJwt, IXamarinTracker tracker = null, string eventTrackingName = null) { }
             public Task SignInWithCustomTokenAsync(string token) => Task.CompletedTask;
+            public Task Initialize(string fbJwt) => Task.CompletedTask;
+            public bool IsSignedIn => true;
             public void ListenForGameUnmatchedEvent(string path, Action<GameUnmatchedEventArgs> callback) => Unmatched[path] = callback;
             public void ListenForPotAmountChangedEvent(string path, string jackpotId, string potId, Action<PotAmountChangedEventArgs> callback) => Pots[path] = callback;
             public void ListenForJackpotStatusChangedEvent(string path, string jackpotId, Action<JackpotStatusChangedEventArgs> callback) { }

@@ -9,10 +9,11 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
     /// <summary>
     /// The scoreboard of a leg's event: one row per team and a column per score, the current score
     /// column last, and the description line below. The binding context is the leg's team score;
-    /// without one (or for an outright) the board is hidden. A tap runs TeamScoreTappedCommand
-    /// with the team score.
+    /// without one (or for an outright) the board is hidden. A tap (OnTap) runs
+    /// TeamScoreTappedCommand with the team score; on Android the frame's renderer reports taps,
+    /// elsewhere a tap gesture does.
     /// </summary>
-    public class ScoreboardView : StackLayout
+    public class ScoreboardView : Frame
     {
         public static readonly BindableProperty TeamScoreTappedCommandProperty = BindableProperty.Create(
             nameof(TeamScoreTappedCommand), typeof(ICommand), typeof(ScoreboardView));
@@ -22,21 +23,27 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
 
         public ScoreboardView()
         {
-            Spacing = 4;
+            Padding = 0;
+            HasShadow = false;
+            BackgroundColor = Color.Transparent;
             IsVisible = false;
             _board = new Grid { ColumnSpacing = 8, RowSpacing = 4 };
             _description = new Xamarin.Forms.Label { FontSize = 12 };
-            Children.Add(_board);
-            Children.Add(_description);
+            Content = new StackLayout { Spacing = 4, Children = { _board, _description } };
 
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += (sender, args) =>
+            if (Device.RuntimePlatform != Device.Android)
             {
-                var command = TeamScoreTappedCommand;
-                if (command?.CanExecute(BindingContext) == true)
-                    command.Execute(BindingContext);
-            };
-            GestureRecognizers.Add(tap);
+                var tap = new TapGestureRecognizer();
+                tap.Tapped += (sender, args) => OnTap();
+                GestureRecognizers.Add(tap);
+            }
+        }
+
+        public void OnTap()
+        {
+            var command = TeamScoreTappedCommand;
+            if (command?.CanExecute(BindingContext) == true)
+                command.Execute(BindingContext);
         }
 
         public ICommand TeamScoreTappedCommand
