@@ -37,6 +37,25 @@ namespace ALVITIA.Tests.Android
         }
 
         [Fact]
+        public void AConfirmedTapOnAnEnabledScoreboardRunsItsTeamScoreCommand()
+        {
+            Xamarin.Forms.Platform.Stub.StubPlatform.Init();
+            var tapped = new System.Collections.Generic.List<object>();
+            var scoreboard = new ALVITIA.Native.MyBetsV2.Views.Cards.ScoreboardView { TeamScoreTappedCommand = new Command<object>(tapped.Add) };
+            var renderer = new ALVITIA.Native.Android.Renderers.ScoreboardViewRenderer(null);
+            renderer.SetElement(scoreboard);
+            var detector = (global::Android.Views.GestureDetector)typeof(ALVITIA.Native.Android.Renderers.ScoreboardViewRenderer)
+                .GetField("_gestureDetector", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(renderer);
+            var listener = (global::Android.Views.GestureDetector.SimpleOnGestureListener)detector.Listener;
+
+            Assert.True(listener.OnSingleTapConfirmed(null));
+            scoreboard.IsEnabled = false;
+            Assert.True(listener.OnSingleTapConfirmed(null));
+
+            Assert.Single(tapped);
+        }
+
+        [Fact]
         public void AKotlinActionRunsItsCallbackAndAnswersTrue()
         {
             var runs = 0;

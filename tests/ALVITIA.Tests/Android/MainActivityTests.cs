@@ -1,3 +1,4 @@
+using System.Linq;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Droid;
 using ALVITIA.Gaming.Droid.Networking;
@@ -21,6 +22,14 @@ namespace ALVITIA.Tests.Android
             public void Launch() => OnCreate(null);
             public override void StartActivityForResult(global::Android.Content.Intent intent, int requestCode) => Started.Add((intent, requestCode));
             public void Return(int requestCode, global::Android.App.Result result) => OnActivityResult(requestCode, result, null);
+
+            // No Android geolocation client stands in the tree: the device's geolocation SDK is
+            // handed in as the host does, so what asks for the location resolves.
+            protected override Application CreateApplication() => new App(locator =>
+            {
+                RegisterPlatformServices(locator);
+                locator.RegisterSingle<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>(() => new ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient());
+            });
         }
 
         private sealed class Chooser : Java.Lang.Object, global::Android.Webkit.IValueCallback
@@ -77,10 +86,63 @@ namespace ALVITIA.Tests.Android
             Assert.IsType<FendeFen.EventTracker.Android.DroidDeviceFingerprinter>(App.DependencyLocator.Get<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>());
             Assert.IsType<ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider>(App.DependencyLocator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>());
             Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
+            Assert.IsType<ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener>(App.DependencyLocator.Get<ALVITIA.Inf.Native.IAppOpener>());
+            Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
+            Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
 
             DropAndroidServices();
+        }
+
+        /// <summary>The remote values the fetch brought, by key.</summary>
+        private sealed class RemoteValues : ALVITIA.Gaming.Droid.Utilities.AbstractRemoteConfigUtility
+        {
+            public override System.Threading.Tasks.Task FetchAndActivate(bool forceUpdate) => System.Threading.Tasks.Task.CompletedTask;
+            public override string GetConfigValue(string key) => key == "RemoteOn_Enabled" ? "1" : "";
+        }
+
+        /// <summary>A finished fetch as Firebase reports it.</summary>
+        private sealed class Fetch : global::Android.Gms.Tasks.Task
+        {
+            public Fetch(Java.Lang.Exception exception) => Exception = exception;
+            public override bool IsSuccessful => Exception == null;
+            public override Java.Lang.Exception Exception { get; }
+        }
+
+        [Fact]
+        public void AFinishedRemoteConfigFetchIsTrackedAndASuccessfulOneGivesTheLoadedFlagsTheirRemoteStates()
+        {
+            Launch();
+            var flags = ALVITIA.Native.Utilities.Features.FeatureSwitchManager.FeatureFlagLookupDict;
+            var obtained = 0;
+            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Subscribe<Application>(this, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.FeatureFlagsObtained), _ => obtained++);
+            try
+            {
+                ALVITIA.Native.Utilities.Features.FeatureSwitchManager.FeatureFlagLookupDict = new System.Collections.Generic.HashSet<ALVITIA.Native.Utilities.Features.FeatureFlag>
+                {
+                    new ALVITIA.Native.Utilities.Features.FeatureFlag { Feature = "RemoteOn_Enabled", State = 0 },
+                    new ALVITIA.Native.Utilities.Features.FeatureFlag { Feature = "LocalOn_Enabled", State = 1 }
+                };
+                var tracker = new ALVITIA.Tests.Native.RecordingTracker();
+                var listener = new ALVITIA.Gaming.Droid.Utilities.FetchCompleteListener(new RemoteValues(), tracker);
+
+                listener.OnComplete(new Fetch(new Firebase.RemoteConfig.FirebaseRemoteConfigFetchThrottledException("throttled")));
+                Assert.False(ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureEnabled("RemoteOn_Enabled"));
+                listener.OnComplete(new Fetch(null));
+
+                Assert.True(ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureEnabled("RemoteOn_Enabled"));
+                Assert.True(ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureEnabled("LocalOn_Enabled"));
+                Assert.Equal(1, obtained);
+                Assert.Equal(new[] { "FetchAndActivateFailure", "FetchAndActivateSuccess" }, tracker.Events.Select(e => (string)e.Properties["action"]));
+                Assert.Equal("Throttled", tracker.Events[0].Properties["errorType"]);
+            }
+            finally
+            {
+                ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<Application>(this, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.FeatureFlagsObtained));
+                ALVITIA.Native.Utilities.Features.FeatureSwitchManager.FeatureFlagLookupDict = flags;
+                DropAndroidServices();
+            }
         }
 
         // The activity registers Android's alert and window services process-wide; later tests
