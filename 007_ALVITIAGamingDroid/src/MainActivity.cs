@@ -165,6 +165,8 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<IMiriLorTracer>(() => new AndroidMiriLorTracer());
             locator.RegisterSingle<ALVITIA.Inf.Native.IAppOpener>(() => new ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener(this));
             locator.RegisterSingle<IRemoteConfigUtility>(() => new ALVITIA.Gaming.Droid.Utilities.AndroidRemoteConfigUtility(this));
+            locator.RegisterSingle<IKeyboardHelper>(() => new AndroidKeyboardHelper());
+            locator.RegisterSingle<IAppUpdater>(() => new ALVITIA.Gaming.Droid.Utilities.AppUpdate.AndroidAppUpdater(locator.Get<IGamingNetworkEngine>()));
             locator.RegisterSingle<IPokerLocalLaunchManager>(() => new ALVITIA.Poker.Droid.DroidPokerLocalLaunchManager(locator.Get<IAppInformation>()));
             locator.RegisterSingle<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>(() => new ALVITIA.Casino.Android.AndroidHWSLocalGameManager());
             // No min-app version module stands in the tree yet, so the casino's update address has none to ask.

@@ -88,6 +88,7 @@ namespace ALVITIA.Tests.Android
             Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
             Assert.IsType<ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener>(App.DependencyLocator.Get<ALVITIA.Inf.Native.IAppOpener>());
             Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
+            Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
             Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
