@@ -89,6 +89,11 @@ namespace ALVITIA.Betting.Misc
         /// <summary>
         /// Message that the bet slip changed, with the odds type.
         /// </summary>
-        BetslipChange
+        BetslipChange,
+
+        /// <summary>
+        /// Message from the sport page after a refresh, so its pre-pack (same game parlay) rows roll back in.
+        /// </summary>
+        PrePackRolledInTapped
     }
 }

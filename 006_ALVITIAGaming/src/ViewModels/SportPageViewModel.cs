@@ -24,6 +24,7 @@ using ALVITIA.Gaming.Views.Navigation;
 using ALVITIA.Gaming.Api.BetOfferApi;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Betting.Api.SameGameParlay.PrePacks;
+using ALVITIA.Betting.Api.Enterprise.PrePacks;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Utilities.PrePack;
 using ALVITIA.Gaming.Interfaces;
