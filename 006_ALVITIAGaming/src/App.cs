@@ -289,6 +289,12 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<ALVITIA.Betting.IRewardsModule, ALVITIA.Betting.RewardsModule>();
             dependencyLocator.RegisterSingle<Native.Interfaces.IPlayerNavigationViewModelFactory, Utilities.PlayerNavigationViewModelFactory>();
             dependencyLocator.RegisterSingle<Utilities.PrePack.IPrePackSgpMessageUtil, Utilities.PrePack.PrePackSgpMessageUtil>();
+            dependencyLocator.RegisterSingle<Utilities.PrePack.ISameGameParlayPrePackUtil, Utilities.PrePack.SameGameParlayPrePackUtil>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Services.ISameGameParlayDataProcessingService, ALVITIA.Betting.Services.SameGameParlayDataProcessingService>();
+            dependencyLocator.RegisterSingle<BettingWidgets.ISameGameParlayUtil, BettingWidgets.SameGameParlayUtil>();
+            // The pre-pack feed; no enterprise token provider stands here, so it streams without one.
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.PrePacks.IEnterprisePrePackPushApiClient>(() => new ALVITIA.Betting.Api.Enterprise.PrePacks.EnterprisePrePackPushApiClient(
+                dependencyLocator.Get<IGamingNetworkEngine>(), null, dependencyLocator.Get<IXamarinTracker>()));
             // The casino's location checks run on the app's geolocation module.
             dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);

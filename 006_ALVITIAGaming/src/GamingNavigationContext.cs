@@ -153,7 +153,8 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
-        /// casino product (multi_prod/casino). Web links go to the system.
+        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page.
+        /// Web links go to the system.
         /// </summary>
         public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false, bool shouldPopInnerRoot = true, string context = "", Dictionary<string, object> trackingProps = null)
         {
@@ -181,6 +182,12 @@ namespace ALVITIA.Gaming
                 return;
             }
 
+            if (first == "sport" && path.Count > 1)
+            {
+                OpenSportPage(path[1], shouldPopInnerRoot).DKHandleExceptionDefault();
+                return;
+            }
+
             BottomTabType? bottomTab = first switch
             {
                 "home" => BottomTabType.Home,
@@ -199,6 +206,22 @@ namespace ALVITIA.Gaming
                 PopToInnerRootAsync(false);
             }
             SwitchToTab(bottomTab.Value, context, false, path);
+        }
+
+        private async Task OpenSportPage(string displayGroupId, bool shouldPopInnerRoot)
+        {
+            if (shouldPopInnerRoot && Tabs != null)
+            {
+                await PopToInnerRootAsync(false);
+            }
+
+            var locator = App.DependencyLocator;
+            await PushInnerAsync(new Pages.SportPage(new ViewModels.SportPageViewModel(this, displayGroupId, locator.Get<Api.BetOfferApi.BetOfferApiClient>(),
+                locator.Get<Inf.Native.Interfaces.IAppStorage>(), locator.Get<Networking.IGamingNetworkEngine>(), locator.Get<IXamarinTracker>(),
+                locator.Get<Interfaces.IMiriLorTracer>(), locator.Get<Repositories.IPromotionsStateRepository>(),
+                locator.Get<ALVITIA.Betting.Api.Enterprise.PrePacks.IEnterprisePrePackPushApiClient>(), locator.Get<Utilities.PrePack.IPrePackSgpMessageUtil>(),
+                locator.Get<Utilities.PrePack.ISameGameParlayPrePackUtil>(), locator.Get<Api.LivestreamApi.ILivestreamApiClient>(),
+                locator.Get<BettingWidgets.ISameGameParlayUtil>(), betSlipService: locator.Get<Native.Models.MerchandizingWidget.IBetSlipService>())));
         }
     }
 }

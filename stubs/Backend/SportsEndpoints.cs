@@ -3,7 +3,8 @@
 // component that lays it out; its offers come as one list for each event), as the gaming app's
 // BetOfferApiClient reads them. Tests change the store's prices to stand for a later state.
 // The home page's bet offer widgets (in the widget configuration) and their market data (each
-// widget's league, events and game lines, by widget key) come from the same store.
+// widget's league, events and game lines, by widget key) come from the same store, as does a
+// sport's page (its display group: each league, the first ones asked for with their event group).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -85,6 +86,27 @@ namespace ALVITIA.Backend
                     });
                 }
                 return BackendResponse.Ok(new JObject { ["widgetData"] = data, ["failedWidgets"] = failed });
+            });
+            Map("GET", "/api/v3/displaygroup/(?<id>[^/]+)", req =>
+            {
+                var group = DisplayGroups.FirstOrDefault(g => g.Id == req["id"]);
+                if (group == null)
+                    return BackendResponse.Error(404, "no such display group");
+                int.TryParse(req.Query("NumberOfPopulatedEventGroups"), out var populated);
+                return BackendResponse.Ok(new JObject
+                {
+                    ["displayGroup"] = new JObject
+                    {
+                        ["displayGroupId"] = group.Id,
+                        ["name"] = group.Name,
+                        ["eventGroupDescriptors"] = new JArray(group.EventGroups.Select((e, i) => new JObject
+                        {
+                            ["id"] = e.Id,
+                            ["name"] = e.Name,
+                            ["eventGroup"] = i < populated && LeagueEvents.TryGetValue(e.Id, out var events) ? EventGroupJson(e.Id, e.Name, events) : null,
+                        })),
+                    },
+                });
             });
             Map("POST", "/api/v5/eventgroup/(?<id>[^/]+)/full", req =>
             {

@@ -1,0 +1,52 @@
+using ALVITIA.Gaming.TemplateSelectors;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Inf.Native.Pages;
+using Xamarin.Forms;
+
+namespace ALVITIA.Gaming.Pages
+{
+    /// <summary>
+    /// The page of one sport: its leagues, each with the game lines of its first subcategory, from
+    /// a SportPageViewModel. Written from its view model; the app's sb/sport/{id} links open it.
+    /// Its view model is disposed when the page leaves the navigation.
+    /// </summary>
+    public class SportPage : TrackingPage
+    {
+        public SportPage(SportPageViewModel viewModel)
+        {
+            BindingContext = viewModel;
+            this.SetBinding(TitleProperty, nameof(SportPageViewModel.PageTitle));
+            SetDynamicResource(BackgroundColorProperty, "DYNAMIC_LIST_BG");
+
+            var list = new ListView(ListViewCachingStrategy.RecycleElementAndDataTemplate)
+            {
+                AutomationId = "list-sport",
+                IsGroupingEnabled = true,
+                HasUnevenRows = true,
+                SelectionMode = ListViewSelectionMode.None,
+                SeparatorVisibility = SeparatorVisibility.None,
+                IsPullToRefreshEnabled = true,
+                GroupHeaderTemplate = new BetComponentGroupTemplateSelector(),
+                ItemTemplate = new BetComponentListMemberTemplateSelector()
+            };
+            list.SetBinding(ListView.ItemsSourceProperty, nameof(SportPageViewModel.MasterList));
+            list.SetBinding(ListView.RefreshCommandProperty, nameof(SportPageViewModel.RefreshCommand));
+            list.SetBinding(ListView.IsRefreshingProperty, nameof(SportPageViewModel.IsRefreshing));
+
+            var loading = new ActivityIndicator { HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
+            loading.SetBinding(ActivityIndicator.IsRunningProperty, nameof(SportPageViewModel.IsLoading));
+            loading.SetBinding(IsVisibleProperty, nameof(SportPageViewModel.IsLoading));
+
+            Content = new Grid { Children = { list, loading } };
+        }
+
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            if (Parent == null)
+            {
+                (BindingContext as SportPageViewModel)?.Dispose();
+            }
+        }
+    }
+}
