@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    public class SportPageTests
+    {
+        /// <summary>
+        /// The app's sb/sport link opens the sport's page on the current tab, listing each league
+        /// of the backend's display group with the game lines of its events.
+        /// </summary>
+        [Fact]
+        public async Task TheSportLinkOpensTheSportPageWithItsLeaguesFromTheBackend()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+
+            StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri("dksb://sb/sport/88670561")));
+            app.Driver.Show();
+
+            var page = Assert.IsType<SportPage>(app.Driver.CurrentPage);
+            var viewModel = (SportPageViewModel)page.BindingContext;
+            for (var i = 0; i < 100 && (viewModel.IsLoading || viewModel.IsInitialLoad); i++)
+                await Task.Delay(50);
+            Assert.Equal("Football", page.Title);
+            var league = Assert.Single(viewModel.MasterList);
+            Assert.Equal("NFL", league.ViewModel.EventGroupName);
+            Assert.Equal(new[] { "e-101", "e-102" }, league.OfType<ParlayCardTopRowViewModel>().Select(row => row.EventId));
+            Assert.Equal(new[] { "NFL" }, viewModel.LeagueNavigationItems.Select(item => item.Label));
+            Assert.Contains("GET /api/v3/displaygroup/88670561", app.Backend.Received);
+        }
+    }
+}
