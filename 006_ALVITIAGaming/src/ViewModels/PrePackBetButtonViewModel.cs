@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting;
-using ALVITIA.Betting.Api.Prepack;
 using ALVITIA.Betting.Api.SameGameParlay;
 using ALVITIA.Betting.Api.SameGameParlay.PrePacks;
 using ALVITIA.Betting.Api.Wager.Contracts;
-using ALVITIA.Betting.DisplayCalculation;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Misc.SameGameParlayPrePacks;
 using ALVITIA.Betting.Models;
@@ -18,26 +16,10 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native;
 using ALVITIA.Native.Api.Bookie.Contracts;
-using ALVITIA.Native.Api.Bookie.Subscriptions;
-using ALVITIA.Native.Api.Chat.Client;
-using ALVITIA.Native.Api.Core.Client.Feature;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
-using ALVITIA.Native.Api.SportingEvents.Enum;
-using ALVITIA.Native.Api.SportingEvents.Subscriptions;
-using ALVITIA.Native.Experiment;
-using ALVITIA.Native.GamingMediaProvider;
 using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Interfaces.Net;
-using ALVITIA.Native.Interfaces.UnderageGamingPopUp;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Native.Views.Components;
-using ALVITIA.Native.Views.Components.LocalizationBanner;
-using ALVITIA.Native.Views.FullScreenStream;
-using ALVITIA.Native.Views.FullScreenStream.Betslip;
-using ALVITIA.Native.Views.FullScreenStream.Betslip.Betslip;
-using ALVITIA.Native.Views.FullScreenStream.Betslip.ParlayBetslip;
-using ALVITIA.Wallets.Api.Featureflag;
 using Newtonsoft.Json;
 using OddsType = ALVITIA.Betting.Misc.OddsType;
 
@@ -147,7 +129,7 @@ namespace ALVITIA.Gaming.ViewModels
             // messages for its own bundle. A missing id gives the bare base key.
             SafeMessagingCenter.Subscribe<object, PrePacksResponseChangeData>(this, DKGamingMessagingCenterKeys.PrePackOddsChange + _outcomeModel.PrePackInfo?.PrePackId, OddsChangeReceived);
             SafeMessagingCenter.Subscribe<object>(this, DKGamingMessagingCenterKeys.PrePackClosed + _outcomeModel.PrePackInfo?.PrePackId, CloseOffer);
-            SafeMessagingCenter.Subscribe<object, PrePack>(this, DKGamingMessagingCenterKeys.PrePackLineChange + _outcomeModel.PrePackInfo?.PrePackId, LineChangeReceived);
+            SafeMessagingCenter.Subscribe<object, Betting.Api.SameGameParlay.PrePacks.PrePack>(this, DKGamingMessagingCenterKeys.PrePackLineChange + _outcomeModel.PrePackInfo?.PrePackId, LineChangeReceived);
         }
 
         private void OddsChangeReceived(object sender, PrePacksResponseChangeData newOddsData)
@@ -159,7 +141,7 @@ namespace ALVITIA.Gaming.ViewModels
             IsOfferSuspended = newOddsData.IsSuspended;
         }
         
-        protected internal void LineChangeReceived(object sender, PrePack prePack)
+        protected internal void LineChangeReceived(object sender, Betting.Api.SameGameParlay.PrePacks.PrePack prePack)
         {
             UnsubscribeFromOutcome();
             // The new bundle id is written only after unsubscribing, since the unsubscribe and the
