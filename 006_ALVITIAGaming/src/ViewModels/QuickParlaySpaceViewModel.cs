@@ -895,7 +895,7 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 tabsList.Add(new PrimaryTabViewModel(TrendingId,
                     TabColor, TrendingId, tabController,
-                    mainColorMode: TabViewModel.ColorModes.DynamicDark));
+                    colorMode: TabViewModel.ColorModes.DynamicDark));
             }
 
             // -- ALL LEAGUE TABS --
@@ -904,7 +904,7 @@ namespace ALVITIA.Gaming.ViewModels
                 _quickParlayData.Add(league, null);
                 tabsList.Add(new PrimaryTabViewModel(league.Title,
                     TabColor, league.WidgetKey, tabController,
-                    mainColorMode: TabViewModel.ColorModes.DynamicDark));
+                    colorMode: TabViewModel.ColorModes.DynamicDark));
             }
 
             string selectedTabId = null;
