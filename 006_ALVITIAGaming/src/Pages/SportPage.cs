@@ -8,7 +8,8 @@ namespace ALVITIA.Gaming.Pages
     /// <summary>
     /// The page of one sport: its leagues, each with the game lines of its first subcategory, from
     /// a SportPageViewModel. Written from its view model; the app's sb/sport/{id} links open it.
-    /// Its view model is disposed when the page leaves the navigation.
+    /// Its view model is disposed when the page leaves the navigation once its first load is done
+    /// (the view model's Dispose reads the leagues that load builds).
     /// </summary>
     public class SportPage : TrackingPage
     {
@@ -43,9 +44,9 @@ namespace ALVITIA.Gaming.Pages
         protected override void OnParentSet()
         {
             base.OnParentSet();
-            if (Parent == null)
+            if (Parent == null && BindingContext is SportPageViewModel viewModel && !viewModel.IsInitialLoad)
             {
-                (BindingContext as SportPageViewModel)?.Dispose();
+                viewModel.Dispose();
             }
         }
     }

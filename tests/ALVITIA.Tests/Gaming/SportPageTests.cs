@@ -12,7 +12,7 @@ namespace ALVITIA.Tests.Gaming
     {
         /// <summary>
         /// The app's sb/sport link opens the sport's page on the current tab, listing each league
-        /// of the backend's display group with the game lines of its events.
+        /// of the backend's display group with the game lines of its events; back leaves it.
         /// </summary>
         [Fact]
         public async Task TheSportLinkOpensTheSportPageWithItsLeaguesFromTheBackend()
@@ -33,6 +33,11 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "e-101", "e-102" }, league.OfType<ParlayCardTopRowViewModel>().Select(row => row.EventId));
             Assert.Equal(new[] { "NFL" }, viewModel.LeagueNavigationItems.Select(item => item.Label));
             Assert.Contains("GET /api/v3/displaygroup/88670561", app.Backend.Received);
+
+            // Back leaves the page, which lets its leagues go.
+            app.Driver.Execute("back");
+            Assert.IsNotType<SportPage>(app.Driver.CurrentPage);
+            Assert.Empty(viewModel.MasterList);
         }
     }
 }
