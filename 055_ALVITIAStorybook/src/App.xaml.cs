@@ -116,6 +116,8 @@ namespace ALVITIA.Storybook
             dependencyLocator.RegisterSingle<ISocialViewFactory, ALVITIA.Social.Utilities.SocialViewFactory>();
             dependencyLocator.RegisterSingle<ALVITIA.Social.Interfaces.ISocialDeeplinkContext, ALVITIA.Social.Utilities.SocialDeeplinkContext>();
             dependencyLocator.RegisterSingle<ALVITIA.Inf.WebViewIntegration.IConfigureBaseWebView, EmptyWebViewConfigurator>();
+            // The favorites story's page shows the favorites widget again through the app's storage.
+            dependencyLocator.RegisterSingle<ALVITIA.Gaming.Interfaces.IFavoritesLocalStorageService, ALVITIA.Gaming.Utilities.FavoritesLocalStorageService>();
 
             // The region supplier always returns the same fixed value.
             NativeApp.InitializeInstance(

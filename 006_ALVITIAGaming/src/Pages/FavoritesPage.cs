@@ -1,3 +1,4 @@
+using ALVITIA.Betting;
 using ALVITIA.Gaming.Interfaces;
 using Xamarin.Forms;
 
@@ -5,14 +6,14 @@ namespace ALVITIA.Gaming.Pages
 {
     /// <summary>
     /// The favorites story's page: a button that shows the favorites widget again after it was
-    /// dismissed, through FavoritesViewModel and the app's favorites storage. Written from its
-    /// story and view model.
+    /// dismissed, through FavoritesViewModel and the favorites storage of the app it runs in (the
+    /// gaming app or the Storybook gallery). Written from its story and view model.
     /// </summary>
     public class FavoritesPage : ContentPage
     {
         public FavoritesPage()
         {
-            var viewModel = new FavoritesViewModel(App.DependencyLocator.Get<IFavoritesLocalStorageService>());
+            var viewModel = new FavoritesViewModel(BettingApp.Instance.DependencyLocator.Get<IFavoritesLocalStorageService>());
             BindingContext = viewModel;
             Title = "Favorites";
             Content = new Button
