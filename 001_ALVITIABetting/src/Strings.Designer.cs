@@ -204,6 +204,8 @@ namespace ALVITIA.Betting
         public static string TeaserNameSuper => ResourceManager.GetString("TeaserNameSuper", Culture);
         public static string UnknownLabelAtLeastLine => ResourceManager.GetString("UnknownLabelAtLeastLine", Culture);
         public static string ViewRoundRobinLabel => ResourceManager.GetString("ViewRoundRobinLabel", Culture);
+        public static string WagerSplitLearnMoreWarningPart1 => ResourceManager.GetString("WagerSplitLearnMoreWarningPart1", Culture);
+        public static string WagerSplitLearnMoreWarningPart2 => ResourceManager.GetString("WagerSplitLearnMoreWarningPart2", Culture);
         public static string WordUsedToReferToBet => ResourceManager.GetString("WordUsedToReferToBet", Culture);
         public static string WordUsedToReferToBonus => ResourceManager.GetString("WordUsedToReferToBonus", Culture);
         public static string WordUsedToReferToBonus_Experiment => ResourceManager.GetString("WordUsedToReferToBonus_Experiment", Culture);

@@ -72,6 +72,8 @@ namespace ALVITIA.Native
 
         public static string ViewLegsButtonTitle => "View Legs";
 
+        public static string ViewLess => "View less";
+
         public static string ViewOlderBetsDescription => "Bets settled more than 90 days ago are in your bet history.";
 
         public static string ViewOlderBetsTitle => "View Older Bets";

@@ -6,6 +6,9 @@ using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
+using ALVITIA.Native.Pages;
+using ALVITIA.Native.ViewModels;
+using ALVITIA.Native.Views;
 using ALVITIA.SportingEvents.Utilities;
 using Xamarin.Forms;
 
@@ -28,6 +31,10 @@ namespace ALVITIA.Betting.ViewModels
         private bool _isRewardAvailable;
         private bool _shareBetVisible = true;
         private Command _shareBetCommand;
+        private Command _openWagerSplitLearnMoreCommand;
+        private InputStakeViewModel _inputStake;
+        private bool _isViewMoreRewardsExpanded;
+        private const int TopRewardsCount = 1;
 
         protected SlipBetViewModel()
         {
@@ -58,7 +65,41 @@ namespace ALVITIA.Betting.ViewModels
 
         public List<BaseSelectedOutcomeModel> SelectedOutcomeModels { get; protected set; }
 
-        public InputStakeViewModel InputStake { get; protected set; }
+        /// <summary>
+        /// The stake box; the wager split note follows its payout info.
+        /// </summary>
+        public InputStakeViewModel InputStake
+        {
+            get => _inputStake;
+            protected set
+            {
+                _inputStake = value;
+                if (value?.BetSlipPayoutInfoViewModel != null)
+                {
+                    value.BetSlipPayoutInfoViewModel.PropertyChanged += (sender, e) => OnPropertyChanged(nameof(IsWagerSplitLearnMoreVisible));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The wager split note shows while the stake is above the maximum and the bet may split.
+        /// </summary>
+        public bool IsWagerSplitLearnMoreVisible =>
+            InputStake?.BetSlipPayoutInfoViewModel is { IsWagerSplitEnabled: true, IsMaxWagerLimitExceeded: true };
+
+        public string WagerSplitLearnMoreWarningPart1 => Strings.WagerSplitLearnMoreWarningPart1;
+
+        public string WagerSplitLearnMoreWarningPart2 => Strings.WagerSplitLearnMoreWarningPart2;
+
+        /// <summary>
+        /// Opens the wager split drawer and tracks the tap with this bet's reference key.
+        /// </summary>
+        public Command OpenWagerSplitLearnMoreCommand => _openWagerSplitLearnMoreCommand ??= new Command(async () =>
+        {
+            BettingApp.Instance.BetslipTrackingHelper?.TrackWagerSplitLearnMoreClick(WagerSplitLearnMoreType.SplitPush, BetSlipReferenceKey);
+            var view = new WagerSplitLearnMoreView { BindingContext = new WagerSplitLearnMoreViewModel(WagerSplitLearnMoreType.SplitPush) };
+            await new DrawerPage(view, BettingApp.Instance.DependencyLocator.Get<ALVITIA.Inf.Native.Interfaces.INavigationContext>()).Show();
+        });
 
         public ISlipLineViewModel SlipLine { get; set; }
 
@@ -77,6 +118,24 @@ namespace ALVITIA.Betting.ViewModels
         public List<BetPlacementRewardModel> AvailableRewards { get; set; }
 
         public int NumberOfValidRewards => AvailableRewards?.Count ?? 0;
+
+        /// <summary>
+        /// The rewards the stake box offers at once (the first one); the rest wait behind "view
+        /// more". A tap on one applies it to this bet.
+        /// </summary>
+        public List<RewardListItemViewModel> TopAvailableRewards => RewardItems(AvailableRewards?.Take(TopRewardsCount));
+
+        public List<RewardListItemViewModel> MoreAvailableRewards => RewardItems(AvailableRewards?.Skip(TopRewardsCount));
+
+        public int ViewMoreRewardsCount => Math.Max(0, NumberOfValidRewards - TopRewardsCount);
+
+        public bool IsViewMoreRewardsVisible => ViewMoreRewardsCount > 0;
+
+        public bool IsViewMoreRewardsExpanded
+        {
+            get => _isViewMoreRewardsExpanded;
+            set => SetProperty(ref _isViewMoreRewardsExpanded, value);
+        }
 
         /// <summary>
         /// The bet's available rewards as the rewards lists show them: one first group with a row
@@ -144,6 +203,7 @@ namespace ALVITIA.Betting.ViewModels
 
             AvailableRewards.Remove(applied);
             AvailableRewards.Insert(0, applied);
+            OnRewardListsChanged();
         }
 
         /// <summary>
@@ -154,7 +214,20 @@ namespace ALVITIA.Betting.ViewModels
             var rewards = validation == null ? new List<BetPlacementRewardModel>() : new ValidateBetRewardsUtil().ValidateBet(validation) ?? new List<BetPlacementRewardModel>();
             AvailableRewards = rewards;
             IsRewardAvailable = rewards.Count > 0;
+            OnRewardListsChanged();
             return Task.CompletedTask;
+        }
+
+        private List<RewardListItemViewModel> RewardItems(IEnumerable<BetPlacementRewardModel> rewards) =>
+            rewards?.Select(reward => new RewardListItemViewModel(reward, this, SelectReward)).ToList();
+
+        private void OnRewardListsChanged()
+        {
+            OnPropertyChanged(nameof(TopAvailableRewards));
+            OnPropertyChanged(nameof(MoreAvailableRewards));
+            OnPropertyChanged(nameof(ViewMoreRewardsCount));
+            OnPropertyChanged(nameof(IsViewMoreRewardsVisible));
+            OnPropertyChanged(nameof(NumberOfValidRewards));
         }
 
         public virtual void UpdateSlipOdds(ISlipOdds slipOdds)

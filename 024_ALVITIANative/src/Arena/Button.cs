@@ -33,7 +33,7 @@ namespace ALVITIA.Native.Arena
             BindableProperty.Create(nameof(IsDisabled), typeof(bool), typeof(Button), false, propertyChanged: (b, o, n) => ((Button)b).IsEnabled = !(bool)n);
 
         public static readonly BindableProperty SidePaddingProperty =
-            BindableProperty.Create(nameof(SidePadding), typeof(double), typeof(Button), -1d, propertyChanged: (b, o, n) => ((Button)b).UpdateSize());
+            BindableProperty.Create(nameof(SidePadding), typeof(Thickness), typeof(Button), default(Thickness), propertyChanged: (b, o, n) => ((Button)b).UpdateSize());
 
         public static readonly BindableProperty ColorThemeProperty =
             BindableProperty.Create(nameof(ColorTheme), typeof(ResourceDictionary), typeof(Button), null, propertyChanged: HandleStylePropertyChanged);
@@ -70,6 +70,12 @@ namespace ALVITIA.Native.Arena
 
         public static readonly BindableProperty BorderWidthProperty =
             BindableProperty.Create(nameof(BorderWidth), typeof(double), typeof(Button), -1d, propertyChanged: (b, o, n) => ((Button)b)._formsButton.BorderWidth = (double)n);
+
+        public static readonly BindableProperty ImagePositionProperty =
+            BindableProperty.Create(nameof(ImagePosition), typeof(ImagePosition), typeof(Button), ImagePosition.Left, propertyChanged: (b, o, n) => ((Button)b).UpdateImageLayout());
+
+        public static readonly BindableProperty ImageSpacingProperty =
+            BindableProperty.Create(nameof(ImageSpacing), typeof(double), typeof(Button), 10d, propertyChanged: (b, o, n) => ((Button)b).UpdateImageLayout());
 
         public static readonly BindableProperty ImageSourceProperty =
             BindableProperty.Create(nameof(ImageSource), typeof(ImageSource), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._formsButton.ImageSource = (ImageSource)n);
@@ -181,6 +187,20 @@ namespace ALVITIA.Native.Arena
             set => SetValue(ImageSourceProperty, value);
         }
 
+        /// <summary>The side of the text the image is drawn on.</summary>
+        public ImagePosition ImagePosition
+        {
+            get => (ImagePosition)GetValue(ImagePositionProperty);
+            set => SetValue(ImagePositionProperty, value);
+        }
+
+        /// <summary>The space between the image and the text.</summary>
+        public double ImageSpacing
+        {
+            get => (double)GetValue(ImageSpacingProperty);
+            set => SetValue(ImageSpacingProperty, value);
+        }
+
         public ButtonStyleEnum ButtonStyle
         {
             get => (ButtonStyleEnum)GetValue(ButtonStyleProperty);
@@ -211,9 +231,13 @@ namespace ALVITIA.Native.Arena
             set => SetValue(IsLoadingProperty, value);
         }
 
-        public double SidePadding
+        /// <summary>
+        /// The label's left and right margins (such as "12,0,6,0" or "12,0"), where set; else the
+        /// size's side padding.
+        /// </summary>
+        public Thickness SidePadding
         {
-            get => (double)GetValue(SidePaddingProperty);
+            get => (Thickness)GetValue(SidePaddingProperty);
             set => SetValue(SidePaddingProperty, value);
         }
 
@@ -338,11 +362,24 @@ namespace ALVITIA.Native.Arena
                 }
             }
 
-            var side = SidePadding >= 0 ? SidePadding : style != null ? GetSidePadding(style) : null;
+            if (IsSet(SidePaddingProperty))
+            {
+                _label.Margin = new Thickness(SidePadding.Left, _label.Margin.Top, SidePadding.Right, _label.Margin.Bottom);
+                return;
+            }
+
+            var side = style != null ? GetSidePadding(style) : null;
             if (side.HasValue)
             {
                 _label.Margin = new Thickness(side.Value, _label.Margin.Top, side.Value, _label.Margin.Bottom);
             }
+        }
+
+        private void UpdateImageLayout()
+        {
+            _formsButton.ContentLayout = new Xamarin.Forms.Button.ButtonContentLayout(
+                ImagePosition == ImagePosition.Right ? Xamarin.Forms.Button.ButtonContentLayout.ImagePosition.Right : Xamarin.Forms.Button.ButtonContentLayout.ImagePosition.Left,
+                ImageSpacing);
         }
 
         private void UpdateLoading(bool isLoading)

@@ -234,6 +234,7 @@ namespace ALVITIA.Native.Arena
 
     public enum ImagePosition {
         Left,
-        Right
+        Right,
+        right = Right
     }
 }

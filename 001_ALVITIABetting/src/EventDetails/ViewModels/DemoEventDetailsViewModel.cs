@@ -55,10 +55,10 @@ namespace ALVITIA.Betting.EventDetails.ViewModels
             // order visible.
             PromoBanners = new[]
             {
-                new DemoPromoBannerViewModel("1. Place a 4+ leg SGP and if exactly 1 leg loses, get your bet back up to $25!", Promotion.OptInState.Default),
-                new DemoPromoBannerViewModel("2. Opt in not for an nfl risk free same game parlay up to $25!", Promotion.OptInState.InProgress),
-                new DemoPromoBannerViewModel("3. Opt in not for an nfl risk free same game parlay up to $25!", Promotion.OptInState.OptedIn),
-                new DemoPromoBannerViewModel("4. Short promo", Promotion.OptInState.OptedIn),
+                new DemoPromoBannerViewModel("1. Place a 4+ leg SGP and if exactly 1 leg loses, get your bet back up to $25!", ALVITIA.Native.EventPageV2.OptInState.Default),
+                new DemoPromoBannerViewModel("2. Opt in not for an nfl risk free same game parlay up to $25!", ALVITIA.Native.EventPageV2.OptInState.InProgress),
+                new DemoPromoBannerViewModel("3. Opt in not for an nfl risk free same game parlay up to $25!", ALVITIA.Native.EventPageV2.OptInState.OptedIn),
+                new DemoPromoBannerViewModel("4. Short promo", ALVITIA.Native.EventPageV2.OptInState.OptedIn),
             };
             // Ten groups of 50 markets with 3 lines each give 500 markets and 1,500 lines, all
             // built here at construction.
@@ -251,7 +251,7 @@ namespace ALVITIA.Betting.EventDetails.ViewModels
         /// <summary>
         /// Title and opt-in state are fixed at construction. The remaining members are constant.
         /// </summary>
-        public DemoPromoBannerViewModel(string title, Promotion.OptInState optInState)
+        public DemoPromoBannerViewModel(string title, ALVITIA.Native.EventPageV2.OptInState optInState)
         {
             Title = title;
             OptInState = optInState;
@@ -267,7 +267,7 @@ namespace ALVITIA.Betting.EventDetails.ViewModels
 
         public override Command GoToDetailsCommand => null;
 
-        public override Promotion.OptInState OptInState { get; }
+        public override ALVITIA.Native.EventPageV2.OptInState OptInState { get; }
 
         public override string OptInTitle => "Opt In";
 

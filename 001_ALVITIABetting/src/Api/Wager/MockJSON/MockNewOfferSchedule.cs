@@ -146,7 +146,7 @@ namespace ALVITIA.Betting.Api.Wager.MockJSON
             // The pauses give the slip time to clear, add the pick and build its keyboard before
             // max stake is pressed.
             await Task.Delay(2000);
-            await _betSlipState.RemoveAllPicks();
+            await _betSlipState.RemoveAllPicks(ALVITIA.Betting.Constants.RemoveAllPicksStrategy.FromClearAllButton);
             await Task.Delay(2000);
             await _betSlipState.AddOutcomesFromDeepLink(selectionIds.ToList(), null, null, null, null);
             await Task.Delay(1000);
