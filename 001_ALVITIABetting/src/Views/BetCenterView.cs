@@ -55,6 +55,13 @@ namespace ALVITIA.Betting.Views
             Content = view;
         }
 
+        /// <summary>Whether the section's content is clipped to its bounds.</summary>
+        public bool ClipToBounds
+        {
+            get => IsClippedToBounds;
+            set => IsClippedToBounds = value;
+        }
+
         private static TapGestureRecognizer Tap(string commandPath)
         {
             var tap = new TapGestureRecognizer();

@@ -122,6 +122,35 @@ namespace ALVITIA.Tests.Betting
             Assert.IsType<ParlayBetViewModel>(settled.OfType<BetStartViewModel>().Single().BetViewModel);
         }
 
+        [Fact]
+        public async Task TheLegacyMyBetsListShowsEachBetThroughItsCellsAndATapOnABetShowsItsLegs()
+        {
+            await Place(4m, "1002", "1003");
+            await Place(10m, "1001");
+            _backend.WagerOffers["1001"] = 1.25m;
+
+            var page = StubPlatform.Invoke(() => new MyBetsPage());
+            StubPlatform.Invoke(() => Xamarin.Forms.Application.Current.MainPage = page);
+            var viewModel = (MyBetsPageViewModel)page.BindingContext;
+            StubPlatform.Invoke(() => page.AndroidAppear());
+            var starts = (await Rows(viewModel, 2)).OfType<BetStartViewModel>().Select(s => s.BetViewModel).ToList();
+            var driver = new PageDriver(Xamarin.Forms.Application.Current);
+
+            var shown = driver.Show();
+            foreach (var bet in starts)
+                Assert.Contains("label \"" + bet.PrimaryLabel + "\"", shown);
+            var single = starts.OfType<SingleBetViewModel>().Single();
+            Assert.Contains("button \"" + single.CashoutViewModel.ButtonText + "\" [my-bets-cashout-button]", shown);
+
+            var parlay = starts.OfType<ParlayBetViewModel>().Single();
+            shown = driver.Execute("tap " + parlay.PrimaryLabel);
+            var legs = StubPlatform.Invoke(() => viewModel.ListOfBets.OfType<BetCenterViewModel>().ToList());
+            Assert.Equal(2, legs.Count);
+            foreach (var leg in legs)
+                Assert.Contains("label \"" + leg.BetOutcomeViewModel.PrimaryLabel + "\"", shown);
+            StubPlatform.Invoke(() => page.SendDisappearing());
+        }
+
         private static async Task<List<BetViewModelWrapper>> Rows(MyBetsPageViewModel viewModel, int bets)
         {
             for (var i = 0; i < 100 && StubPlatform.Invoke(() => viewModel.ListOfBets.OfType<BetStartViewModel>().Count()) != bets; i++)
