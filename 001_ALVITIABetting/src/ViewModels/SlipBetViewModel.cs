@@ -73,13 +73,21 @@ namespace ALVITIA.Betting.ViewModels
             get => _inputStake;
             protected set
             {
+                if (_inputStake?.BetSlipPayoutInfoViewModel != null)
+                {
+                    _inputStake.BetSlipPayoutInfoViewModel.PropertyChanged -= PayoutInfo_PropertyChanged;
+                }
+
                 _inputStake = value;
                 if (value?.BetSlipPayoutInfoViewModel != null)
                 {
-                    value.BetSlipPayoutInfoViewModel.PropertyChanged += (sender, e) => OnPropertyChanged(nameof(IsWagerSplitLearnMoreVisible));
+                    value.BetSlipPayoutInfoViewModel.PropertyChanged += PayoutInfo_PropertyChanged;
                 }
             }
         }
+
+        private void PayoutInfo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) =>
+            OnPropertyChanged(nameof(IsWagerSplitLearnMoreVisible));
 
         /// <summary>
         /// The wager split note shows while the stake is above the maximum and the bet may split.
