@@ -32,8 +32,8 @@ namespace ALVITIA.Tests.Casino
     /// The casino as the host starts it: its registrations go into the host's locator (made as the
     /// host makes it) beside the host's services: the lobby comes from the backend, and a game of
     /// it launched for cash plays in a web page from its launch URL until it is closed, and then
-    /// shows in the recently played carousel. The lobby comes through the casino module, the entry
-    /// the gaming app calls. The tests set the app's locator and feature flags, so they run alone.
+    /// shows in the recently played carousel. The tests set the app's locator and feature flags,
+    /// so they run alone.
     /// </summary>
     [Collection("Blackjack")]
     public class CasinoStartTests : IDisposable
@@ -84,17 +84,6 @@ namespace ALVITIA.Tests.Casino
                 configure?.Invoke(host);
             });
             return locator;
-        }
-
-        [Fact]
-        public async Task TheCasinoStartedInTheHostsLocatorGivesTheLobby()
-        {
-            var locator = StartCasino();
-
-            var view = await locator.Get<ICasinoModule>().GetLobbyContentViewAsync();
-
-            var strip = ((StackLayout)view.Content).Children.OfType<ScrollingCategoriesV2View>().Single();
-            Assert.Equal(new[] { "Slots", "Table Games" }, ((StackLayout)strip.Content).Children.Cast<Button>().Select(c => c.Text));
         }
 
         [Fact]

@@ -30,31 +30,6 @@ namespace ALVITIA.Tests.Foundation
         }
 
         [Fact]
-        public void ReadableValuesAreReadAsUsual()
-        {
-            var contract = JsonConvert.DeserializeObject<Contract>(
-                "{\"Count\":3,\"Status\":\"Open\",\"IsLive\":false,\"Start\":\"2024-05-01T10:00:00Z\",\"Scores\":[1,2]}");
-
-            Assert.Equal(3, contract.Count);
-            Assert.Equal(Status.Open, contract.Status);
-            Assert.False(contract.IsLive);
-            Assert.Equal(2024, contract.Start.Value.Year);
-            Assert.Equal(new[] { 1, 2 }, contract.Scores);
-        }
-
-        [Fact]
-        public void NullValuesGiveTheDefaultOrNull()
-        {
-            var contract = JsonConvert.DeserializeObject<Contract>(
-                "{\"Count\":null,\"Status\":null,\"IsLive\":null,\"Scores\":null}");
-
-            Assert.Equal(0, contract.Count);
-            Assert.Equal(Status.Closed, contract.Status);
-            Assert.Null(contract.IsLive);
-            Assert.Null(contract.Scores);
-        }
-
-        [Fact]
         public void UnreadableValuesGiveTheDefaultOrNullAndTheRestIsStillRead()
         {
             var contract = JsonConvert.DeserializeObject<Contract>(

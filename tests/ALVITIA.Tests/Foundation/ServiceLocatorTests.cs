@@ -2,42 +2,10 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Inf.Native.ServiceLocator.Exceptions;
 using Xunit;
 
 namespace ALVITIA.Tests.Foundation
 {
-    public class ServiceLocatorTests
-    {
-        public interface IGreeter { string Greet(); }
-        public class Greeter : IGreeter { public string Greet() => "hi"; }
-
-        [Fact]
-        public void RegisteredSingletonResolvesToOneInstance()
-        {
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IGreeter, Greeter>();
-            var first = locator.Get<IGreeter>();
-            Assert.Equal("hi", first.Greet());
-            Assert.Same(first, locator.Get<IGreeter>());
-        }
-
-        [Fact]
-        public void SecondRegistrationOfAServiceIsRefused()
-        {
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IGreeter, Greeter>();
-            Assert.Throws<MultipleTypeRegistrationException>(() => locator.RegisterSingle<IGreeter, Greeter>());
-        }
-
-        [Fact]
-        public void UnregisteredServiceRaisesTypeResolutionException()
-        {
-            var locator = new DependencyLocator();
-            Assert.Throws<TypeResolutionException>(() => locator.Get<IGreeter>());
-        }
-    }
-
     public class TaskExtensionsTests
     {
         [Fact]

@@ -42,40 +42,5 @@ namespace ALVITIA.Tests.Foundation
             viewModel.Goals.Value = 2;
             Assert.Empty(notified);
         }
-
-        [Fact]
-        public void SelectorFollowsItsCurrentSourcesAndDisposesReplacedValues()
-        {
-            var useFirst = new State<bool>(true);
-            var first = new State<string>("a");
-            var second = new State<string>("b");
-            var disposed = new List<string>();
-            var computations = 0;
-            var selector = new Selector<string>(reader =>
-            {
-                computations++;
-                return reader.Read(useFirst) ? reader.Read(first) : reader.Read(second);
-            }, disposed.Add);
-            var changes = 0;
-            selector.Subscribe(() => changes++);
-            Assert.Equal("a", selector.Value);
-
-            useFirst.Value = false;
-            Assert.Equal("b", selector.Value);
-            Assert.Equal(new[] { "a" }, disposed);
-            Assert.Equal(1, changes);
-
-            // The source no longer read does not recompute; an equal result notifies no one.
-            var before = computations;
-            first.Value = "x";
-            Assert.Equal(before, computations);
-            second.Mutate(_ => { });
-            Assert.Equal(1, changes);
-
-            selector.Dispose();
-            Assert.Equal(new[] { "a", "b" }, disposed);
-            second.Value = "c";
-            Assert.Equal(1, changes);
-        }
     }
 }

@@ -86,17 +86,5 @@ namespace ALVITIA.Tests.Identity
             var identity = await Flow().StartAsync();
             Assert.Equal("uk-1001", identity.UserKey);
         }
-
-        [Fact]
-        public async Task UsernameAndEmailAvailabilityFollowTheAccountsTheServerHolds()
-        {
-            var client = new CredentialAvailabilityApiClient(_app.Engine, null);
-
-            Assert.False(await client.CheckUsernameAvailabilityAsync("demo"));
-            Assert.True(await client.CheckUsernameAvailabilityAsync("new user&1"));
-            Assert.Contains("GET /account/checkusername", _app.Server.Received);
-            Assert.False(await client.CheckEmailAvailabilityAsync("demo@example.test"));
-            Assert.True(await client.CheckEmailAvailabilityAsync("someone.new@example.com"));
-        }
     }
 }

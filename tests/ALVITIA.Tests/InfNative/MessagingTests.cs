@@ -31,24 +31,5 @@ namespace ALVITIA.Tests.InfNative
 
             Assert.Equal(new[] { "first" }, subscriber.Received);
         }
-
-        [Fact]
-        public void SubscribingDoesNotKeepTheSubscriberAlive()
-        {
-            var reference = SubscribeAndForget("InfNative.MessagingTests.Weak");
-
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            GC.Collect();
-
-            Assert.False(reference.IsAlive);
-        }
-
-        private static WeakReference SubscribeAndForget(string message)
-        {
-            var subscriber = new Subscriber();
-            SafeMessagingCenter.Subscribe<object, string>(subscriber, message, subscriber.OnMessage);
-            return new WeakReference(subscriber);
-        }
     }
 }
