@@ -195,7 +195,9 @@ namespace ALVITIA.Native.Arena
         Fixed = Auto,
         FitContent = Auto,
         Fit = Auto,
-        Wide = Full
+        Wide = Full,
+        LimitIn = Auto,
+        Max = Full
     }
 
     /// <summary>
