@@ -19,7 +19,9 @@ namespace ALVITIA.Native.Pages
 	    
 	    private const uint AnimationLength = 300;
 	    public ICommand DismissCommand { get => (ICommand)GetValue(DismissCommandProperty); set => SetValue(DismissCommandProperty, value); }
-	    public View ModalContent { get => PancakeView.Content; set => PancakeView.Content = value; }
+	    // The page's own XAML body reaches the setter first (through the content property) and is
+	    // the page's Content; views given later go into the drawer.
+	    public View ModalContent { get => PancakeView.Content; set { if (Content == null) Content = value; else PancakeView.Content = value; } }
 	    
 	    private static object DismissCommandDefaultValueCreator(BindableObject bindable)
 	    {

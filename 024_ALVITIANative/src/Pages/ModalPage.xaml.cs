@@ -38,7 +38,9 @@ namespace ALVITIA.Native.Pages
         public View ModalContent
         {
             get => PancakeView.Content;
-            set => PancakeView.Content = value;
+            // The page's own XAML body reaches here first (through the content property) and is
+            // the page's Content; views given later go into the modal.
+            set { if (Content == null) Content = value; else PancakeView.Content = value; }
         }
 
         /// <summary>

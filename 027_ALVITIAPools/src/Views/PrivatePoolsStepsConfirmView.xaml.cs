@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 
-namespace ALVITIA.Pools.Views.Cells
+namespace ALVITIA.Pools.Views
 {
     public partial class PrivatePoolsStepsConfirmView : ContentView
     {

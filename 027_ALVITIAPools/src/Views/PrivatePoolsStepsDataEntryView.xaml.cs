@@ -4,7 +4,7 @@ using ALVITIA.Pools.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace ALVITIA.Pools.Views.Cells
+namespace ALVITIA.Pools.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PrivatePoolsStepsDataEntryView : ContentView

@@ -2,7 +2,7 @@ using Xamarin.Forms;
 
 using Xamarin.Forms.Xaml;
 
-namespace ALVITIA.Pools.Views.Cells {
+namespace ALVITIA.Pools.Views {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class PrivatePoolsStepsHeaderView : ContentView {
 

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System;
 
-namespace ALVITIA.Pools.Views.Cells
+namespace ALVITIA.Pools.Views
 {
     public partial class ReferAFriendPromoView : StackLayout
     {

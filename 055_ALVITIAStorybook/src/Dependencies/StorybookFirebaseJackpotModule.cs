@@ -1,3 +1,5 @@
+// Stand-in for the Firebase jackpot service (the realtime database the platform's jackpot module
+// listens to), which the gallery cannot reach: it keeps what the page sets up; no event arrives.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

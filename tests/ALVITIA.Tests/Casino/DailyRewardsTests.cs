@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using ALVITIA.Backend;
 using ALVITIA.Casino.Coordinators;
 using ALVITIA.Casino.Models.Ppw;
 using ALVITIA.Casino.ViewModels.PPW;
@@ -31,7 +32,8 @@ namespace ALVITIA.Tests.Casino
             var locator = new DependencyLocator(false, true, Microsoft.Extensions.Logging.Abstractions.NullLogger.Instance) { AllowOverridingRegistrations = true };
             WebViewModule.InitializeInstance(locator, (name, props) => { }, () => "NJ", () => "casino", () => "nj", null, null);
             var navigation = DispatchProxy.Create<INavigationContext, Modals>();
-            var engine = PokerBackendEngine.Create(new Uri("http://127.0.0.1:9/"));
+            using var backend = new BackendServer().Start();
+            var engine = PokerBackendEngine.Create(backend.BaseUri);
             AppCoordinator.Register(locator);
             locator.RegisterSingle(navigation);
             locator.RegisterSingle(engine);
@@ -56,7 +58,7 @@ namespace ALVITIA.Tests.Casino
             StubPlatform.Invoke(() => card.InfoIconTappedCommand.Execute(null));
             StubPlatform.WaitIdle();
 
-            Assert.Equal("http://127.0.0.1:9/dailyrewards/42", url);
+            Assert.Equal(backend.BaseUri + "dailyrewards/42", url);
             Assert.True(closed);
             var terms = (ContentPage)Assert.Single(modals);
             Assert.Contains("One claim a day.", ((StackLayout)((ScrollView)terms.Content).Content).Children.OfType<Label>().Select(l => l.Text));

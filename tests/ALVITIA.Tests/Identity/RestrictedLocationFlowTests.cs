@@ -62,7 +62,7 @@ namespace ALVITIA.Tests.Identity
             var again = await Start();
             verifies = GeolocationModuleTests.Verifies(_app);
             StubPlatform.Invoke(() => Popup().RecheckLocationCommand.Execute(null));
-            Assert.Contains("Recheck location rate limit body", driver.Show());
+            Assert.Contains("We are having some trouble checking your update.", driver.Show());
             Assert.Equal(verifies, GeolocationModuleTests.Verifies(_app));
             Assert.False(again.IsCompleted);
         }

@@ -16,7 +16,7 @@ namespace ALVITIA.Tests.Native
 {
     public class ProductConfigurationModuleTests
     {
-        private const string Endpoint = "http://127.0.0.1/productconfig.json";
+        private const string Endpoint = "https://productconfig.example/productconfig.json";
 
         private const string Configs = @"{
             ""siteExperiences"": {

@@ -115,7 +115,7 @@ namespace ALVITIA.Tests.Poker
                 "{\"siteExperiences\": {\"US-SB\": {\"geoCodeEmbeddedResourceId\": \"" + geoCode + "\"}}}";
             var engine = DispatchProxy.Create<IGamingNetworkEngine, ProductConfigurationModuleTests.FakeEngine>();
             ((ProductConfigurationModuleTests.FakeEngine)(object)engine).Other = client;
-            ProductConfigurationModule.ProductConfigApiEndpoint = "http://127.0.0.1/productconfig.json";
+            ProductConfigurationModule.ProductConfigApiEndpoint = "https://productconfig.example/productconfig.json";
             ProductConfigurationModule.DefaultSiteExperience = "US-SB";
             Assert.True(await ProductConfigurationModule.GetProductConfigsAsync(engine, "Poker"));
         }

@@ -29,6 +29,14 @@ namespace ALVITIA.Mocks.Betting.Bookie
                 case BetHistoryType.all:
                     fileName = "BetHistoryAll";
                     break;
+                // Wagers and DailyDfs in the history types this was written for; the Betting
+                // part's own mock serves these files for unsettled and cashout.
+                case BetHistoryType.unsettled:
+                    fileName = "WillsSingles";
+                    break;
+                case BetHistoryType.cashout:
+                    fileName = "DHDSingles";
+                    break;
                 default:
                     break;
             }
