@@ -1,8 +1,5 @@
 using ALVITIA.Native;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
-using ALVITIA.Native.Presenter;
-using ALVITIA.Native.Router;
-using ALVITIA.Native.Theming;
 using ALVITIA.Native.Views.Sportsbook;
 using ALVITIA.SportingEvents.ViewModels;
 

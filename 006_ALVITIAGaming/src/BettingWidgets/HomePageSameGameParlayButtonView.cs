@@ -1,11 +1,8 @@
 using ALVITIA.Betting.Services;
-using ALVITIA.Gaming.Services.ParlayDataProcessing;
-using ALVITIA.SportingEvents.Enums;
 using ALVITIA.SportingEvents.ViewModels;
 using ALVITIA.SportingEvents.Views;
 using System.Diagnostics.CodeAnalysis;
 using FendeFen.EventTracker.Xamarin;
-using ALVITIA.Native.Services;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.BettingWidgets

@@ -2,17 +2,11 @@ using ALVITIA.Betting.Pages;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Routing;
 using ALVITIA.Gaming.Xit.ObnoLia;
-using ALVITIA.Gaming.Xit.ObnoLia.Services;
-using ALVITIA.Gaming.Xit.ObnoLia.ViewModels;
-using ALVITIA.Gaming.Xit.ObnoLia.Views.Header;
 using ALVITIA.Native.Arena;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.Views;
-using Foundation;
 using Xamarin.Forms;
-using ALVITIA.Gaming.Xit.ObnoLia.ViewModels.Header;
-using ALVITIA.Gaming.Xit.ObnoLia.Models;
 
 namespace ALVITIA.Gaming.Builders
 {
@@ -27,7 +21,7 @@ namespace ALVITIA.Gaming.Builders
         public Page BuildPage(OldBetsRoute route)
         {
             // Android gets MyBetsPage and every other platform gets MyBetsPageCV.
-            ContentPage page = Device.RuntimePlatform == Device.Android ? new MyBetsPage() : new MyBetsPageCV();
+            Xamarin.Forms.ContentPage page = Device.RuntimePlatform == Device.Android ? new MyBetsPage() : new MyBetsPageCV();
 
             SetAppHeaderTitleView(page);
 

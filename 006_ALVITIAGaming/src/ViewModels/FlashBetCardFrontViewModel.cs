@@ -49,7 +49,7 @@ namespace ALVITIA.Gaming.ViewModels
                 SlipButton.PropertyChanged += SlipButtonOnPropertyChanged;
             }
             Blurb = blurb;
-            InputStakeViewModel = new InputStakeViewModel(() => { }, bookieId: "flashBet");
+            InputStakeViewModel = new InputStakeViewModel(() => { });
             // Odds start at 2 so the to-pay amount can be computed before any outcome supplies its
             // real odds.
             InputStakeViewModel.CalculateToPayAmount = BetValidationModels.CalculateFloorToPayAmount;

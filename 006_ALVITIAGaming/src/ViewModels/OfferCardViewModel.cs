@@ -10,7 +10,6 @@ using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Utilities;
 using Xamarin.Forms;
-using BaseStandard.Interface;
 using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.SportingEvents.ViewModels;

@@ -38,5 +38,23 @@ namespace ALVITIA.Gaming.Views
 
             AddFeatureBubbleAsync();
         }
+
+        /// <summary>
+        /// Shows the move-the-line hint (once) above the carousel, as wide as the screen less the
+        /// cell's padding.
+        /// </summary>
+        private async void AddFeatureBubbleAsync()
+        {
+            if (!ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureBubblesEnabled())
+            {
+                return;
+            }
+
+            _popupUtil ??= App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IPopupUtility>();
+            _appStorage ??= App.DependencyLocator.Get<ALVITIA.Inf.Native.Interfaces.IAppStorage>();
+            var width = ALVITIA.Inf.Native.Helpers.AppHelper.ScreenSize.Width - MainGridPadding.HorizontalThickness;
+            await _popupUtil.ShowFeatureBubble(ALVITIA.Native.ViewModels.Sportsbook.FeatureBubbleViewModel.GetMoveTheLineBubbleViewModel(width, BubbleHeight),
+                MainGrid, new Point(0, -BubbleHeight), true, 50);
+        }
     }
 }

@@ -55,6 +55,7 @@ namespace ALVITIA.Native.Misc
         public static AppStorageSettingKey XitRecentSearches = new AppStorageSettingKey("XitRecentSearches");
         public static AppStorageSettingKey BettingSplitsFeatureBubbleSeen = new AppStorageSettingKey("BettingSplitsFeatureBubbleSeen");
         public static AppStorageSettingKey PlayerImageFeatureBubbleSeen = new AppStorageSettingKey("PlayerImageFeatureBubbleSeen");
+        public static AppStorageSettingKey MoveTheLineFeatureBubbleSeen = new AppStorageSettingKey("MoveTheLineFeatureBubbleSeen");
         public static AppStorageSettingKey ShouldLogUnhandledException = new AppStorageSettingKey("ShouldLogUnhandledException");
         public static AppStorageSettingKey SessionModel = new AppStorageSettingKey("SessionModel");
     }

@@ -60,5 +60,9 @@ namespace ALVITIA.Native.ViewModels.Sportsbook
         public static FeatureBubbleViewModel GetPlayerImageBubbleViewModel =>
             new FeatureBubbleViewModel("Tap a player's picture to see their stats, news and props.", FeatureBubbleOrientation.ArrowLeft, 220, 64, 16, 8,
                 AppStorageSettingKey.PlayerImageFeatureBubbleSeen);
+
+        public static FeatureBubbleViewModel GetMoveTheLineBubbleViewModel(double width, double height) =>
+            new FeatureBubbleViewModel("Swipe the line to move it and see the odds change.", FeatureBubbleOrientation.ArrowBottom, width, height, 24, 8,
+                AppStorageSettingKey.MoveTheLineFeatureBubbleSeen);
     }
 }

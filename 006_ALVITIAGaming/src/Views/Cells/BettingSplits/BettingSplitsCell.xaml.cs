@@ -187,7 +187,7 @@ namespace ALVITIA.Gaming.Views.Cells.BettingSplits
             popupUtility?.ShowFeatureBubble(FeatureBubbleViewModel.GetBettingSplitsBubbleViewModel(width - 32),
                 View,
                 new Point(0, 42),
-                arrowFollowsTopView: true,
+                shouldDisplayAsOverlayBubble: true,
                 50);
         }
     }
