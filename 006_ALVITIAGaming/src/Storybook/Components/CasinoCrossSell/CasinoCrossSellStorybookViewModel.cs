@@ -4,6 +4,7 @@ using System.Windows.Input;
 using ALVITIA.Casino.Models.Games;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native;
+using ALVITIA.Gaming.ViewModels.CasinoCrossSell;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Storybook.Components.CasinoCrossSell
