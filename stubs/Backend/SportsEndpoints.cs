@@ -3,7 +3,8 @@
 // component that lays it out; its offers come as one list for each event), as the gaming app's
 // BetOfferApiClient reads them. Tests change the store's prices to stand for a later state.
 // The home page's bet offer widgets (in the widget configuration) and their market data (each
-// widget's league, events and game lines, by widget key) come from the same store.
+// widget's league, events and game lines, by widget key) come from the same store, and so
+// does one event with its markets (the event page's call).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -93,6 +94,25 @@ namespace ALVITIA.Backend
                     return BackendResponse.Error(404, "no such event group");
                 var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == id).Name;
                 return BackendResponse.Ok(new JObject { ["eventGroup"] = EventGroupJson(id, name, events) });
+            });
+            Map("GET", "/api/v3/event/(?<id>[^/]+)", req =>
+            {
+                var found = LeagueEvents.SelectMany(l => l.Value.Select(e => (Group: l.Key, Event: e))).FirstOrDefault(x => x.Event.EventId == req["id"]);
+                if (found.Event == null)
+                    return BackendResponse.Error(404, "no such event");
+                var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == found.Group).Name;
+                var group = EventGroupJson(found.Group, name, new List<SportsEvent> { found.Event });
+                var category = group["offerCategories"][0];
+                return BackendResponse.Ok(new JObject
+                {
+                    ["event"] = group["events"][0],
+                    ["eventCategories"] = new JArray(new JObject
+                    {
+                        ["categoryId"] = category["offerCategoryId"],
+                        ["name"] = category["name"],
+                        ["componentizedOffers"] = new JArray(category["offerSubcategoryDescriptors"].Select(d => d["offerSubcategory"])),
+                    }),
+                });
             });
         }
 
