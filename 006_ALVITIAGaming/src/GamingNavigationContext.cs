@@ -153,7 +153,8 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
-        /// casino product (multi_prod/casino). Web links go to the system.
+        /// casino product (multi_prod/casino), or push an event's page (event/{id}) on the current
+        /// tab. Web links go to the system.
         /// </summary>
         public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false, bool shouldPopInnerRoot = true, string context = "", Dictionary<string, object> trackingProps = null)
         {
@@ -181,6 +182,12 @@ namespace ALVITIA.Gaming
                 return;
             }
 
+            if (first == "event" && path.Count > 1)
+            {
+                PushInnerAsync(new Pages.EventPage(CreateEventPageViewModel(path[1])));
+                return;
+            }
+
             BottomTabType? bottomTab = first switch
             {
                 "home" => BottomTabType.Home,
@@ -199,6 +206,15 @@ namespace ALVITIA.Gaming
                 PopToInnerRootAsync(false);
             }
             SwitchToTab(bottomTab.Value, context, false, path);
+        }
+
+        private ViewModels.EventDetailPageViewModel CreateEventPageViewModel(string eventId)
+        {
+            var locator = App.DependencyLocator;
+            return new ViewModels.EventDetailPageViewModel(eventId, this, locator.Get<Inf.Native.Interfaces.IAppStorage>(), locator.Get<IXamarinTracker>(),
+                locator.Get<Networking.IGamingNetworkEngine>(), new Api.EventApi.EventApiClient(this), locator.Get<Interfaces.IBetOffersPusherClient>(),
+                locator.Get<IRealTimeUpdatesRegistrar>(), new Utilities.TrendingBetsModule(locator.Get<Native.Api.TrendingBets.ITrendingBetsApiClient>()),
+                locator.Get<Native.Api.Widgets.WidgetsModule>());
         }
     }
 }

@@ -89,6 +89,11 @@ namespace ALVITIA.Betting.Misc
         /// <summary>
         /// Message that the bet slip changed, with the odds type.
         /// </summary>
-        BetslipChange
+        BetslipChange,
+
+        /// <summary>
+        /// Message that an event page finished refreshing its event and markets.
+        /// </summary>
+        EventPageRefreshCompleted
     }
 }

@@ -200,11 +200,11 @@ namespace ALVITIA.Gaming.ViewModels
             // The widget page depends on whether this is an event space.
             if (_isEventSpace)
             {
-                await _widgetsModule.GetWidgetsAsync(WidgetPage.Camra);
+                await _widgetsModule.GetWidgetsAsync(WidgetPage.TakeoverEventSpace);
             }
             else
             {
-                await _widgetsModule.GetWidgetsAsync(WidgetPage.GamingEventHistory);
+                await _widgetsModule.GetWidgetsAsync(WidgetPage.Event);
             }
 
             if (OnRefreshedAction is not null)

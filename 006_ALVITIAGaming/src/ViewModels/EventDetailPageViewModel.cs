@@ -34,9 +34,9 @@ using ALVITIA.Native.Utilities;
 using ALVITIA.Gaming.Api.EventApi;
 using ALVITIA.Native.Api.Widgets.Contracts;
 using ALVITIA.SportingEvents.ViewModels;
-using Storybook.Essentials.AvPlayer;
 using ALVITIA.Gaming.RealTimeUpdates;
 using ALVITIA.Gaming.Misc;
+using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.Misc;
@@ -435,7 +435,7 @@ namespace ALVITIA.Gaming.ViewModels
                     // and the event state are Live, and that tab is still present.
                     if (_quickSGPTabLoaded && _eventViewModel.EventGroupState == EventGroupStateEnum.Live &&
                         _eventViewModel.EventState == EventStateEnum.Live &&
-                        ScrollingTabsViewModel.TabsItemsSource?.FirstOrDefault(tab => tab.Id == SportsbookConstant.SGP_RENAMED_TAB_INDEX) is ITabViewModel quickSgpTab)
+                        ScrollingTabsViewModel.TabsItemsSource?.FirstOrDefault(tab => tab.TabId == SportsbookConstant.SGP_RENAMED_TAB_INDEX) is ITabViewModel quickSgpTab)
                     {
                         await HandleEventGoingLiveFromQuickSGPTab(senderEvm, quickSgpTab);
                     }

@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
+using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Api.Bookie.Contracts;
+using ALVITIA.Native.Api.SportingEvents.Contracts;
 
 namespace ALVITIA.SportingEvents.Utilities
 {
@@ -18,6 +22,22 @@ namespace ALVITIA.SportingEvents.Utilities
             }
 
             return $"{eventModel.ProviderId}-{eventModel.EventId}";
+        }
+    
+        /// <summary>
+        /// The game tracker page of an event: the URL its tracker media (not IMG's) names in its
+        /// metadata, the compact one when asked; null when the event has no tracker.
+        /// </summary>
+        public static string CreateGameTrackerUrl(List<EventMedia> mediaList, INetworkEngine networkEngine, bool isCompact)
+        {
+            var tracker = mediaList?.FirstOrDefault(media => !media.IsIMGMedia && media.MediaType?.ToLowerInvariant().Contains("tracker") == true);
+            string url = null;
+            if (tracker?.Metadata != null && !tracker.Metadata.TryGetValue(isCompact ? "compactUrl" : "url", out url))
+            {
+                return null;
+            }
+
+            return string.IsNullOrEmpty(url) ? null : url;
         }
     }
 }

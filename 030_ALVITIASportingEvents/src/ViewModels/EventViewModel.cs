@@ -15,7 +15,7 @@ namespace ALVITIA.SportingEvents.ViewModels
     /// One event as shown in a row of the given view mode: names, logos, score and clock. It
     /// follows the event's pushes ("event-" + EventId) and the team logo refreshes until disposed.
     /// </summary>
-    public class EventViewModel : PusherViewModel, IDisposable
+    public partial class EventViewModel : PusherViewModel, IDisposable
     {
         private const string LiveState = "STARTED";
         private const string NotStartedState = "NOT_STARTED";

@@ -1,7 +1,10 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Api.EventApi;
-using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Gaming.DataStructures;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Native.Interfaces;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -9,26 +12,30 @@ namespace ALVITIA.Tests.Gaming
     public class EventPageTests
     {
         /// <summary>
-        /// The event page's call (the app's event API client on its environment setting) reads one
-        /// event and its markets, grouped into categories and subcategories, from the backend.
+        /// The event deeplink (the one the event rows and widgets open) pushes the event page on
+        /// the current tab; it shows the event and its markets from the backend.
         /// </summary>
         [Fact]
-        public async Task TheEventCallReadsTheEventAndItsMarketsFromTheBackend()
+        public async Task TheEventLinkOpensTheEventPageWithItsMarkets()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
 
-            var response = await new EventApiClient(app.Get<INavigationContext>()).GetEvent("e-102");
+            StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("dksb://sb/event/e-101", true));
+            var page = Assert.IsType<EventPage>(app.Driver.CurrentPage);
+            var viewModel = Assert.IsType<EventDetailPageViewModel>(page.Content.BindingContext);
+            for (var i = 0; i < 100 && viewModel.IsLoading; i++)
+                await Task.Delay(100);
+            var shown = app.Driver.Show();
 
-            Assert.Equal("DAL Cowboys @ PHI Eagles", response.Event.Name);
-            var category = Assert.Single(response.EventCategories);
-            Assert.Equal("Game Lines", category.Name);
-            var subcategory = Assert.Single(category.ComponetizedEventSubCategory);
-            Assert.Equal(10, subcategory.ComponentId);
-            var offers = subcategory.Offers.Single();
-            Assert.Equal(new[] { "Spread", "Total", "Moneyline" }, offers.Select(o => o.Label));
-            Assert.Equal(new[] { "+120", "-140" }, offers[2].Outcomes.Select(o => o.OddsAmerican));
-            Assert.Contains(app.Backend.Received, r => r.StartsWith("GET /api/v3/event/e-102"));
+            Assert.Equal("NY Jets @ BUF Bills", page.Title);
+            Assert.Equal(new[] { "GAME LINES" }, viewModel.ScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name));
+            var game = Assert.IsType<BetComponent>(Assert.Single(viewModel.MasterList));
+            Assert.Equal("Game", game.ViewModel.EventGroupName);
+            // The game lines rows: the away team's spread, over and moneyline prices first.
+            var away = game.OfType<EventPageParlayCardTopRowViewModel>().Single();
+            Assert.Equal(new[] { "-110", "-105", "+150" }, new[] { away.FirstColumn, away.SecondColumn, away.ThirdColumn }.Select(b => b.Outcome.OddsAmerican));
+            Assert.Contains("NY JETS @ BUF BILLS", shown);
         }
     }
 }

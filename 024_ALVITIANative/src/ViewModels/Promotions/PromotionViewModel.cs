@@ -15,7 +15,7 @@ namespace ALVITIA.Native.ViewModels.Promotions
     /// modal page). Each tap is reported through TrackClick with the display type and product it
     /// was shown in.
     /// </summary>
-    public class PromotionViewModel : BaseViewModel
+    public class PromotionViewModel : BaseViewModel, EventPage.IStraplineViewModel
     {
         /// <summary>
         /// Opens a promotion's link where the app hands it one; cards outside a promotion call it

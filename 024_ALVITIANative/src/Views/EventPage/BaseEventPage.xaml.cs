@@ -15,6 +15,7 @@ using Xamarin.Forms.Xaml;
 namespace ALVITIA.Native.Views.EventPage
 {
     // ReSharper disable once RedundantExtendsListEntry
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class BaseEventPage : ContentView
     {
         private FloatingVideoPlayer _floatingVideoPlayer;

@@ -664,7 +664,7 @@ namespace ALVITIA.Native.Views.EventPage
                         LabelStyleType.Header,
                         LabelStyleSize.Medium,
                         font: LabelFont.Saira,
-                        withAdjustedLineHeight: true),
+                        withAdjustedLineHeight: true, isSpan: true),
                     TextColor = ArenaColors.Get(ColorName.White),
                     Text = team?.ToUpper()
                 }
@@ -675,7 +675,7 @@ namespace ALVITIA.Native.Views.EventPage
                         LabelStyleType.Display,
                         LabelStyleSize.Medium2,
                         font: LabelFont.Saira,
-                        withAdjustedLineHeight: true),
+                        withAdjustedLineHeight: true, isSpan: true),
                     TextColor = ArenaColors.Get(ColorName.White),
                     Text = team?.ToUpper()
                 };
@@ -695,7 +695,7 @@ namespace ALVITIA.Native.Views.EventPage
                         LabelStyleType.Header,
                         LabelStyleSize.Small,
                         font: LabelFont.Saira,
-                        withAdjustedLineHeight:true),
+                        withAdjustedLineHeight:true, isSpan: true),
                     TextColor = ArenaColors.Get(ColorName.Grey, 400),
                     Text = $"{rank}  "
                 }
@@ -705,7 +705,7 @@ namespace ALVITIA.Native.Views.EventPage
                         LabelStyleType.Display,
                         LabelStyleSize.Small,
                         font: LabelFont.Saira,
-                        withAdjustedLineHeight: true),
+                        withAdjustedLineHeight: true, isSpan: true),
                     TextColor = ArenaColors.Get(ColorName.Grey, 400),
                     Text = $"{rank} "
                 };

@@ -80,6 +80,28 @@ namespace System.Collections.ObjectModel
             }
         }
 
+        /// <summary>
+        /// Removes each of the items the list holds (items it does not hold are skipped) and
+        /// reports one reset.
+        /// </summary>
+        public void RemoveRange(IEnumerable<T> items)
+        {
+            CheckReentrancy();
+            if (items == null)
+            {
+                return;
+            }
+
+            foreach (var item in new List<T>(items))
+            {
+                Items.Remove(item);
+            }
+
+            OnCountPropertyChanged();
+            OnIndexerPropertyChanged();
+            OnCollectionReset();
+        }
+
         private void OnCountPropertyChanged() => OnPropertyChanged(EventArgsCache.CountPropertyChanged);
 
         private void OnIndexerPropertyChanged() => OnPropertyChanged(EventArgsCache.IndexerPropertyChanged);
