@@ -269,14 +269,10 @@ namespace ALVITIA.Gaming.ViewModels
 
             if (ScrollingTabsViewModel == null || !ScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.TabId).SequenceEqual(tabIds))
             {
-                if (ScrollingTabsViewModel != null)
-                {
-                    ScrollingTabsViewModel.TabSelected -= ScrollingTabs_TabSelected;
-                }
-
+                ScrollingTabsViewModel?.Dispose();
                 ScrollingTabsViewModel = new ScrollingTabsViewModel(categories.Select(category => category.Name).ToList(), Color.Default, selectedTabId,
                     gamingNavigationContext: _navigationContext, tabIds: tabIds);
-                ScrollingTabsViewModel.TabController.TabSelected += (sender, tabId) => ScrollingTabs_TabSelected(sender, new TabSelectedEventArgs(tabId, null));
+                ScrollingTabsViewModel.TabController.TabSelected += ScrollingTabs_TabSelected;
             }
 
             _selectedTabModel = ScrollingTabsViewModel.TabsItemsSource.FirstOrDefault(tab => tab.TabId == selectedTabId);
@@ -285,9 +281,9 @@ namespace ALVITIA.Gaming.ViewModels
             AddCompactSportRadarIfValid();
         }
 
-        private void ScrollingTabs_TabSelected(object sender, TabSelectedEventArgs e)
+        private void ScrollingTabs_TabSelected(object sender, string tabId)
         {
-            _selectedTabModel = ScrollingTabsViewModel?.TabsItemsSource?.FirstOrDefault(tab => tab.TabId == e.Index);
+            _selectedTabModel = ScrollingTabsViewModel?.TabsItemsSource?.FirstOrDefault(tab => tab.TabId == tabId);
             ReloadSelectionInformation(_selectedTabModel);
         }
 

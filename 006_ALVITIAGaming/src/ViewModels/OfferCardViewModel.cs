@@ -157,10 +157,10 @@ namespace ALVITIA.Gaming.ViewModels
 
                 // American odds are the fallback when the user has never stored an odds
                 // preference; the setting is reread for each outcome.
-                OddsType oddsType = OddsType.American;
-                if (_appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
+                OddsType oddsType = OddsType.AmericanOdds;
+                if (_appStorage.ContainsSetting(Native.Misc.AppStorageSettingKey.OddsType))
                 {
-                    oddsType = _appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
+                    oddsType = _appStorage.GetSetting<OddsType>(Native.Misc.AppStorageSettingKey.OddsType);
                 }
 
                 var additionalBetslipTrackingData = new AdditionalBetslipTrackingData
@@ -170,14 +170,24 @@ namespace ALVITIA.Gaming.ViewModels
 
                 // The loop index is passed as the button position, so order follows the filtered
                 // outcome list, not the original one.
-                var viewModel = new BetButtonViewModel(_event, _offerCard, 
+                var viewModel = new BetButtonViewModel(_event, ToOffer(_offerCard), 
                     offerCardOutcome,
-                    outcomeModel, oddsType, BetButtonHostPage.OfferCardWidget, i, additionalBetslipTrackingData, OutcomeModel.LabelType.QuestionOutcome);
+                    outcomeModel, oddsType, BetButtonHostPage.OfferCardWidget, _navigationContext, i, additionalBetslipTrackingData, OutcomeModel.LabelType.QuestionOutcome);
                 viewModels.Add(viewModel);
             }
 
             return viewModels;
         }
+
+        /// <summary>
+        /// The card's offer as the bet buttons take it.
+        /// </summary>
+        private static Native.Api.BetOffers.Contracts.Offer ToOffer(OfferCard card) => new Native.Api.BetOffers.Contracts.Offer
+        {
+            EventId = card.EventId, EventGroupId = card.EventGroupId, ProviderId = card.ProviderId, ProviderOfferId = card.ProviderOfferId,
+            Label = card.Label, IsSuspended = card.IsSuspended, IsOpen = card.IsOpen, OfferSubcategoryId = card.OfferSubcategoryId,
+            BetOfferTypeId = card.BetOfferTypeId, Outcomes = card.Outcomes, Extra = card.Extra, DisplayGroupId = card.DisplayGroupId,
+        };
 
         public OfferCardCenterRowViewModel CenterRowViewModel 
         { 

@@ -44,7 +44,7 @@ namespace ALVITIA.SportingEvents.ViewModels
 
         public EventViewMode ViewMode { get; }
 
-        public bool IsInOfferCard { get; }
+        public bool IsInOfferCard { get; set; }
 
         public bool IsPreLiveSgpPrePackAvailable { get; set; }
 
