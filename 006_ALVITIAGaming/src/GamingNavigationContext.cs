@@ -153,8 +153,8 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
-        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page.
-        /// Web links go to the system.
+        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page, and
+        /// event/{id} pushes an event's page on the current tab. Web links go to the system.
         /// </summary>
         public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false, bool shouldPopInnerRoot = true, string context = "", Dictionary<string, object> trackingProps = null)
         {
@@ -185,6 +185,12 @@ namespace ALVITIA.Gaming
             if (first == "sport" && path.Count > 1)
             {
                 OpenSportPage(path[1], shouldPopInnerRoot).DKHandleExceptionDefault();
+                return;
+            }
+
+            if (first == "event" && path.Count > 1)
+            {
+                PushInnerAsync(new Pages.EventPage(CreateEventPageViewModel(path[1])));
                 return;
             }
 
@@ -222,6 +228,15 @@ namespace ALVITIA.Gaming
                 locator.Get<ALVITIA.Betting.Api.Enterprise.PrePacks.IEnterprisePrePackPushApiClient>(), locator.Get<Utilities.PrePack.IPrePackSgpMessageUtil>(),
                 locator.Get<Utilities.PrePack.ISameGameParlayPrePackUtil>(), locator.Get<Api.LivestreamApi.ILivestreamApiClient>(),
                 locator.Get<BettingWidgets.ISameGameParlayUtil>(), betSlipService: locator.Get<Native.Models.MerchandizingWidget.IBetSlipService>())));
+        }
+
+        private ViewModels.EventDetailPageViewModel CreateEventPageViewModel(string eventId)
+        {
+            var locator = App.DependencyLocator;
+            return new ViewModels.EventDetailPageViewModel(eventId, this, locator.Get<Inf.Native.Interfaces.IAppStorage>(), locator.Get<IXamarinTracker>(),
+                locator.Get<Networking.IGamingNetworkEngine>(), new Api.EventApi.EventApiClient(this), locator.Get<Interfaces.IBetOffersPusherClient>(),
+                locator.Get<IRealTimeUpdatesRegistrar>(), new Utilities.TrendingBetsModule(locator.Get<Native.Api.TrendingBets.ITrendingBetsApiClient>()),
+                locator.Get<Native.Api.Widgets.WidgetsModule>());
         }
     }
 }

@@ -94,6 +94,11 @@ namespace ALVITIA.Betting.Misc
         /// <summary>
         /// Message from the sport page after a refresh, so its pre-pack (same game parlay) rows roll back in.
         /// </summary>
-        PrePackRolledInTapped
+        PrePackRolledInTapped,
+
+        /// <summary>
+        /// Message that an event page finished refreshing its event and markets.
+        /// </summary>
+        EventPageRefreshCompleted
     }
 }

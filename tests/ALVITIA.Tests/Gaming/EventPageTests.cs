@@ -1,0 +1,41 @@
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.DataStructures;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Native.Interfaces;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    public class EventPageTests
+    {
+        /// <summary>
+        /// The event deeplink (the one the event rows and widgets open) pushes the event page on
+        /// the current tab; it shows the event and its markets from the backend.
+        /// </summary>
+        [Fact]
+        public async Task TheEventLinkOpensTheEventPageWithItsMarkets()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+
+            StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("dksb://sb/event/e-101", true));
+            var page = Assert.IsType<EventPage>(app.Driver.CurrentPage);
+            var viewModel = Assert.IsType<EventDetailPageViewModel>(page.Content.BindingContext);
+            for (var i = 0; i < 100 && viewModel.IsLoading; i++)
+                await Task.Delay(100);
+            var shown = app.Driver.Show();
+
+            Assert.Equal("NY Jets @ BUF Bills", page.Title);
+            Assert.Equal(new[] { "GAME LINES" }, viewModel.ScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name));
+            var game = Assert.IsType<BetComponent>(Assert.Single(viewModel.MasterList));
+            Assert.Equal("Game", game.ViewModel.EventGroupName);
+            // The game lines rows: the away team's spread, over and moneyline prices first.
+            var away = game.OfType<EventPageParlayCardTopRowViewModel>().Single();
+            Assert.Equal(new[] { "-110", "-105", "+150" }, new[] { away.FirstColumn, away.SecondColumn, away.ThirdColumn }.Select(b => b.Outcome.OddsAmerican));
+            Assert.Contains("NY JETS @ BUF BILLS", shown);
+        }
+    }
+}
