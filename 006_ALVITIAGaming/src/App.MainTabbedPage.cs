@@ -15,6 +15,8 @@ namespace ALVITIA.Gaming
             var page = new MainTabbedPage();
             page.Reset(viewModel);
             MainPage = page;
+            // The home page goes in beneath the tab's placeholder; popping to it shows it.
+            _ = page.PopHomePageToRoot();
         });
     }
 }

@@ -243,6 +243,10 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Native.Api.Dashes.IUserApiClient, Native.Api.Dashes.UserApiClient>();
             dependencyLocator.RegisterSingle<IUserProfileModule, UserProfileModule>();
             dependencyLocator.RegisterSingle<ISecureDepositHelper, SecureDepositHelper>();
+            // The wallet's quick deposit; the financial platform SDK and the Firebase settings are the device's (the Android issue).
+            dependencyLocator.RegisterSingle<IWalletModule>(() => new Wallets.WalletSDK.WalletModule(dependencyLocator.Get<IConfigureBaseWebView>(), new WalletConfiguration(),
+                dependencyLocator.Get<INavigationContext>(), dependencyLocator.Get<IGamingNetworkEngine>(), dependencyLocator.Get<IWalletEventTracker>(),
+                dependencyLocator.Get<IAppStorage>(), dependencyLocator.Get<IAuthenticationModule>(), null, null, null));
             dependencyLocator.RegisterSingle<IGamingPusherClient, Native.Utilities.GamingPusherClient>();
             dependencyLocator.RegisterSingle<BetOffersPusherClient>();
             dependencyLocator.RegisterSingle<IBetOffersPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
@@ -274,6 +278,23 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IBettingPermissionsModule>(() => dependencyLocator.Get<IPlaceBetModule>());
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Bookie.IBookieApiClient, ALVITIA.Betting.Api.Bookie.BookieApiClient>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.IEnterpriseApiClient, ALVITIA.Betting.Api.Enterprise.EnterpriseApiClient>();
+            // The My Bets tab's services (BettingApp reads them from here); the platform's tracer times its flows.
+            dependencyLocator.RegisterSingle<IEnterpriseJWTProvider, ALVITIA.Betting.Api.EnterpriseJWTProviderV2>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.IEnterpriseCashoutInformationClient, ALVITIA.Betting.Api.Enterprise.EnterpriseCashoutInformationClient>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.IEnterpriseCashoutOperationsClient, ALVITIA.Betting.Api.Enterprise.EnterpriseCashoutOperationsClient>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Shelby.ShelbyWebSocketConfiguration>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Shelby.IShelbyPushWebSocketClient, ALVITIA.Betting.Api.Shelby.ShelbyPushWebSocketClient>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Services.IBetSharingService, ALVITIA.Betting.Services.BetSharingService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.Analytics.MyBetsAnalyticContext>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsService, ALVITIA.Betting.MyBetsV2.Services.MyBetsService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsApiService, ALVITIA.Betting.MyBetsV2.Services.MyBetsApiService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsShareService, ALVITIA.Betting.MyBetsV2.Services.MyBetsShareService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.CashOut.ICashOutUpdatesService, ALVITIA.Betting.MyBetsV2.Models.CashOut.CashOutUpdatesService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.CashOut.ICashOutService, ALVITIA.Betting.MyBetsV2.Models.CashOut.CashOutService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.CashOut.ICashOutLocalisationService, ALVITIA.Betting.MyBetsV2.Models.CashOut.CashOutLocalisationService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Providers.IScoreInfoProvider, ALVITIA.Betting.MyBetsV2.Providers.ScoreInfoProvider>();
+            dependencyLocator.RegisterSingle<IAnalyticTracer>(() => dependencyLocator.Get<IMiriLorTracer>());
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Analytics.IAnalyticEventHandler, ALVITIA.Betting.Analytics.AnalyticEventHandler>();
             // The bet slip; it tells a full slip through App.MaxSelectedOutcomesReached.
             dependencyLocator.RegisterSingle(() => new ALVITIA.Betting.Models.BetSlipState(dependencyLocator.Get<ALVITIA.Betting.Navigators.IBetSlipNavigator>(),
                 dependencyLocator.Get<ALVITIA.Betting.Misc.BetslipTrackingHelper>(), dependencyLocator.Get<OutcomesModule>(), dependencyLocator.Get<IBettingFeatureManagerHelper>(),
@@ -301,7 +322,13 @@ namespace ALVITIA.Gaming
         protected override async void OnStart()
         {
             base.OnStart();
-            await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A");
+            // Without the product config the crisis page stands until the player taps refresh.
+            while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
+            {
+                var crisis = new ViewModels.CrisisPageViewModel(DependencyLocator.Get<INavigationContext>());
+                await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
+                await crisis.Start();
+            }
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
             var slowNetworkHelper = new Utilities.SlowNetworkHelper();
             AppOnSleep += slowNetworkHelper.AppOnSleep;

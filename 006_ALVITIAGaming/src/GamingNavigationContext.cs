@@ -108,7 +108,11 @@ namespace ALVITIA.Gaming
         public void SwitchToTab(BottomTabType index, string context = "", bool scrollToTop = false, List<string> pathComponents = null)
         {
             var tabs = Tabs;
-            if (tabs != null && (int)index >= 0 && (int)index < tabs.Children.Count)
+            if (tabs is Pages.MainTabbedPage main)
+            {
+                main.SwitchToTab(index, context, scrollToTop, pathComponents);
+            }
+            else if (tabs != null && (int)index >= 0 && (int)index < tabs.Children.Count)
             {
                 tabs.CurrentPage = tabs.Children[(int)index];
             }
@@ -122,6 +126,7 @@ namespace ALVITIA.Gaming
             _previousMultiProdTab = _multiProdTab;
             _multiProdTab = tab;
             SwitchToTab(BottomTabType.Home);
+            ((Tabs?.CurrentPage as NavigationPage)?.RootPage?.BindingContext as ViewModels.HomePageViewModel)?.NetworkBarViewModel.SelectMultiProdTab(tab);
         }
 
         public Task PopToPreviousMultiProdTab()
