@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities.Features;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    /// <summary>
+    /// Links opened from outside reach the started app through App.OnOpenUrl.
+    /// </summary>
+    [Collection("GamingFeatureFlags")]
+    public class DeeplinkTests
+    {
+        [Fact]
+        public void HomeAndSearchLinksOpenTheirTabs()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Tap("My Bets");
+
+            Open(app, "dkapp://sb/search");
+            var sports = Assert.IsType<AllSportsPage>(app.Driver.CurrentPage);
+            Assert.True(((SportsNavigationPageViewModel)sports.BindingContext).IsSearchOpen);
+
+            Open(app, "dkapp://sb/home");
+            Assert.IsType<SportsbookHomePage>(app.Driver.CurrentPage);
+        }
+
+        /// <summary>
+        /// multi_prod/casino selects the casino on the home page's product bar, which shows the
+        /// casino in place of the feed.
+        /// </summary>
+        [Fact]
+        public void TheCasinoLinkShowsTheCasinoOnTheHomePage()
+        {
+            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "Casino_Enabled", State = 1 } };
+            try
+            {
+                using var app = new GamingAppOnBackend();
+                app.Driver.Start();
+                app.Driver.Tap("All Sports");
+
+                Open(app, "dkapp://sb/multi_prod/casino");
+
+                var home = Assert.IsType<SportsbookHomePage>(app.Driver.CurrentPage);
+                Assert.IsType<ALVITIA.Gaming.Views.MultiProductBarViews.MultiProdCasinoView>(StubPlatform.Invoke(() => home.HomepageContent));
+                Assert.Equal(MultiProdTab.Casino.TabId, ((HomePageViewModel)home.BindingContext).NetworkBarViewModel.TabController.SelectedTabId);
+            }
+            finally
+            {
+                FeatureSwitchManager.FeatureFlagLookupDict = flags;
+            }
+        }
+
+        private static void Open(GamingAppOnBackend app, string link)
+        {
+            StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri(link)));
+            app.Driver.Show();
+        }
+    }
+}

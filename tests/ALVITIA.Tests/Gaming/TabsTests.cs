@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities.Features;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    /// <summary>
+    /// The bottom tabs of the started app, switched as a person taps them.
+    /// </summary>
+    [Collection("GamingFeatureFlags")]
+    public class TabsTests
+    {
+        /// <summary>
+        /// The app opens on the home feed; In-Game, My Bets, the A-Z sports (whose search narrows
+        /// the list) and the rewards tab each open their page.
+        /// </summary>
+        [Fact]
+        public void EachBottomTabOpensItsPageAndTheSportsSearchNarrowsTheList()
+        {
+            using var app = new GamingAppOnBackend();
+            Assert.StartsWith("== SportsbookHomePage ==", app.Driver.Start());
+
+            app.Driver.Tap("In-Game");
+            Assert.IsType<LiveInPlayPage>(app.Driver.CurrentPage);
+            app.Driver.Tap("My Bets");
+            Assert.IsType<ALVITIA.Native.MyBetsV2.Views.MyBetsPageV2>(app.Driver.CurrentPage);
+            Assert.Contains("\"Bet not logged in title\"", app.Driver.Show());
+            app.Driver.Tap("Promotions");
+            Assert.IsType<RewardsPage>(app.Driver.CurrentPage);
+
+            app.Driver.Tap("All Sports");
+            var sports = Assert.IsType<AllSportsPage>(app.Driver.CurrentPage);
+            var list = (SportsNavigationPageViewModel)sports.BindingContext;
+            Assert.Equal(new[] { "Football:AZ sports view all 1", "Basketball:AZ sports view all 2" }, Labels(list));
+            app.Driver.Execute("type search_bar-all_sports-search Basket");
+            Assert.Equal(new[] { ":NBA,NCAAB" }, Labels(list));
+        }
+
+        /// <summary>
+        /// With the casino in the bottom bar, its tab loads the casino lobby.
+        /// </summary>
+        [Fact]
+        public async Task TheCasinoTabLoadsTheLobby()
+        {
+            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "Casino_Enabled", "CasinoInBottomNav_Enabled", "CasinoInBottomNavSecond_Enabled" }
+                .Select(name => new FeatureFlag { Feature = name, State = 1 }));
+            try
+            {
+                using var app = new GamingAppOnBackend();
+                app.Driver.Start();
+                app.Driver.Tap("Casino");
+
+                var casino = Assert.IsType<CasinoPage>(app.Driver.CurrentPage);
+                for (var i = 0; i < 100 && StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView); i++)
+                    await Task.Delay(50);
+                var shown = app.Driver.Show();
+                Assert.Contains("tab \"Casino\" (selected)", shown);
+                Assert.False(StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView), shown);
+            }
+            finally
+            {
+                FeatureSwitchManager.FeatureFlagLookupDict = flags;
+            }
+        }
+
+        private static IEnumerable<string> Labels(SportsNavigationPageViewModel list) =>
+            StubPlatform.Invoke(() => list.NavigationItems.Select(group => group.Label + ":" + string.Join(",", group.Select(item => item.Label))).ToList());
+    }
+}
