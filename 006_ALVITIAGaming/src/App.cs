@@ -243,10 +243,15 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Native.Api.Dashes.IUserApiClient, Native.Api.Dashes.UserApiClient>();
             dependencyLocator.RegisterSingle<IUserProfileModule, UserProfileModule>();
             dependencyLocator.RegisterSingle<ISecureDepositHelper, SecureDepositHelper>();
-            // The wallet's quick deposit; the financial platform SDK and the Firebase settings are the device's (the Android issue).
+            // The wallet's quick deposit, with the device's financial platform SDK and Firebase settings.
+            dependencyLocator.RegisterSingle<LocalFinancialPlatform>();
+            dependencyLocator.RegisterSingle<IFinancialPlatformSDK>(() => dependencyLocator.Get<LocalFinancialPlatform>());
+            dependencyLocator.RegisterSingle<IFinancialPlatformSDKTrackingService>(() => dependencyLocator.Get<LocalFinancialPlatform>());
+            dependencyLocator.RegisterSingle<IFirebaseInformationRetriever>(() => dependencyLocator.Get<LocalFinancialPlatform>());
             dependencyLocator.RegisterSingle<IWalletModule>(() => new Wallets.WalletSDK.WalletModule(dependencyLocator.Get<IConfigureBaseWebView>(), new WalletConfiguration(),
                 dependencyLocator.Get<INavigationContext>(), dependencyLocator.Get<IGamingNetworkEngine>(), dependencyLocator.Get<IWalletEventTracker>(),
-                dependencyLocator.Get<IAppStorage>(), dependencyLocator.Get<IAuthenticationModule>(), null, null, null));
+                dependencyLocator.Get<IAppStorage>(), dependencyLocator.Get<IAuthenticationModule>(), dependencyLocator.Get<IFirebaseInformationRetriever>(),
+                dependencyLocator.Get<IFinancialPlatformSDK>(), dependencyLocator.Get<IFinancialPlatformSDKTrackingService>()));
             dependencyLocator.RegisterSingle<IGamingPusherClient, Native.Utilities.GamingPusherClient>();
             dependencyLocator.RegisterSingle<BetOffersPusherClient>();
             dependencyLocator.RegisterSingle<IBetOffersPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());

@@ -61,7 +61,7 @@ namespace ALVITIA.Backend
                 if (jws != null)
                     _sessions.Remove(jws);
                 var response = BackendResponse.Ok(new { });
-                response.Headers["Set-Cookie"] = "jws=; Path=/; Expires=Thu, 01 Jan 1970 00:00:00 GMT";
+                response.Headers["Set-Cookie"] = "jws=; Path=/; Expires=Thu, 01 Jan 1970 00:00:00 GMT, jwe=; Path=/; Expires=Thu, 01 Jan 1970 00:00:00 GMT";
                 return response;
             });
             Map("GET", "/users/v1/tokens/jws", req =>
@@ -157,7 +157,8 @@ namespace ALVITIA.Backend
             var signature = Encode(new HMACSHA256(_jwsKey).ComputeHash(Encoding.UTF8.GetBytes(header + "." + payload)));
             var jws = header + "." + payload + "." + signature;
             _sessions[jws] = user.UserKey;
-            response.Headers["Set-Cookie"] = "jws=" + jws + "; Path=/";
+            // The session's token for the other services (wallet, poker) carries the same claims.
+            response.Headers["Set-Cookie"] = "jws=" + jws + "; Path=/, jwe=" + jws + "; Path=/";
             return response;
         }
 

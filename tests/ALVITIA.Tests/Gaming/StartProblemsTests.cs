@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Api.NotificationsApi;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Inf.Native.Api;
+using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities.Features;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    /// <summary>
+    /// What the started app shows when its servers fail or answer slowly. These switch process-wide
+    /// settings, so they run alone.
+    /// </summary>
+    [Collection("GamingFeatureFlags")]
+    public class StartProblemsTests
+    {
+        /// <summary>
+        /// Without the product config the app shows the crisis page; its refresh button loads the
+        /// config again and the app goes on to its tabs.
+        /// </summary>
+        [Fact]
+        public async Task WithoutTheProductConfigTheCrisisPageStandsUntilRefreshLoadsIt()
+        {
+            using var app = new GamingAppOnBackend();
+            var endpoint = ProductConfigurationModule.ProductConfigApiEndpoint;
+            ProductConfigurationModule.ProductConfigApiEndpoint = app.Backend.BaseUri + "productconfig/missing.json";
+            try
+            {
+                app.Driver.Start();
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is CrisisPage));
+                Assert.Contains("\"Five hundred error page header text\"", app.Driver.Show());
+            }
+            finally
+            {
+                ProductConfigurationModule.ProductConfigApiEndpoint = endpoint;
+            }
+            app.Driver.Tap("Five hundred error page refresh button");
+
+            Assert.True(await HeaderTests.Eventually(() => Application.Current.MainPage is MainTabbedPage && app.Driver.CurrentPage is SportsbookHomePage));
+        }
+
+        /// <summary>
+        /// A request that answers slowly raises the slow network popup.
+        /// </summary>
+        [Fact]
+        public async Task ASlowRequestRaisesTheSlowNetworkPopup()
+        {
+            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
+            var slow = BaseApiClient.SlowRequestTime;
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "SlowNetworkPop_Enabled", State = 1 } };
+            try
+            {
+                using var app = new GamingAppOnBackend();
+                app.Driver.Start();
+                Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
+
+                BaseApiClient.SlowRequestTime = TimeSpan.Zero;
+                await app.Get<INotificationsApiClient>().GetNotificationCount("uk-1001");
+
+                Assert.True(await HeaderTests.Eventually(() => PopupNavigation.Instance.PopupStack.Any(page => page is NetworkPopupPage)));
+                Assert.Contains("(popup)", app.Driver.Show());
+            }
+            finally
+            {
+                BaseApiClient.SlowRequestTime = slow;
+                FeatureSwitchManager.FeatureFlagLookupDict = flags;
+            }
+        }
+    }
+}
