@@ -65,8 +65,7 @@ namespace ALVITIA.Tests.Gaming
                 BaseApiClient.SlowRequestTime = TimeSpan.Zero;
                 await app.Get<INotificationsApiClient>().GetNotificationCount("uk-1001");
 
-                Assert.True(await HeaderTests.Eventually(() => PopupNavigation.Instance.PopupStack.Any(page => page is NetworkPopupPage)));
-                Assert.Contains("(popup)", app.Driver.Show());
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) ==")));
             }
             finally
             {

@@ -57,12 +57,13 @@ namespace ALVITIA.Tests.Gaming
                 app.Driver.Start();
                 app.Driver.Tap("Casino");
 
-                var casino = Assert.IsType<CasinoPage>(app.Driver.CurrentPage);
+                // The tab's root page (an alert raised meanwhile may stand over it).
+                var tab = StubPlatform.Invoke(() => (Xamarin.Forms.NavigationPage)((MainTabbedPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage);
+                Assert.Equal("Casino", tab.Title);
+                var casino = Assert.IsType<CasinoPage>(StubPlatform.Invoke(() => tab.RootPage));
                 for (var i = 0; i < 100 && StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView); i++)
                     await Task.Delay(50);
-                var shown = app.Driver.Show();
-                Assert.Contains("tab \"Casino\" (selected)", shown);
-                Assert.False(StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView), shown);
+                Assert.False(StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView));
             }
             finally
             {
