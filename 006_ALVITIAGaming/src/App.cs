@@ -292,7 +292,9 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Services.IBetSharingService, ALVITIA.Betting.Services.BetSharingService>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.Analytics.MyBetsAnalyticContext>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsService, ALVITIA.Betting.MyBetsV2.Services.MyBetsService>();
-            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsApiService, ALVITIA.Betting.MyBetsV2.Services.MyBetsApiService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.MyBetsApiService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsApiService>(() => dependencyLocator.Get<ALVITIA.Betting.MyBetsV2.Services.MyBetsApiService>());
+            dependencyLocator.RegisterSingle<Native.MyBetsV2.IShelbyWebSocketNotificationService>(() => dependencyLocator.Get<ALVITIA.Betting.MyBetsV2.Services.MyBetsApiService>());
             dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Services.IMyBetsShareService, ALVITIA.Betting.MyBetsV2.Services.MyBetsShareService>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.CashOut.ICashOutUpdatesService, ALVITIA.Betting.MyBetsV2.Models.CashOut.CashOutUpdatesService>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.MyBetsV2.Models.CashOut.ICashOutService, ALVITIA.Betting.MyBetsV2.Models.CashOut.CashOutService>();
