@@ -320,9 +320,9 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<Utilities.PrePack.ISameGameParlayPrePackUtil, Utilities.PrePack.SameGameParlayPrePackUtil>();
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Services.ISameGameParlayDataProcessingService, ALVITIA.Betting.Services.SameGameParlayDataProcessingService>();
             dependencyLocator.RegisterSingle<BettingWidgets.ISameGameParlayUtil, BettingWidgets.SameGameParlayUtil>();
-            // The pre-pack feed; no enterprise token provider stands here, so it streams without one.
+            // The pre-pack feed.
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.PrePacks.IEnterprisePrePackPushApiClient>(() => new ALVITIA.Betting.Api.Enterprise.PrePacks.EnterprisePrePackPushApiClient(
-                dependencyLocator.Get<IGamingNetworkEngine>(), null, dependencyLocator.Get<IXamarinTracker>()));
+                dependencyLocator.Get<IGamingNetworkEngine>(), dependencyLocator.Get<IEnterpriseJWTProvider>(), dependencyLocator.Get<IXamarinTracker>()));
             // The casino's location checks run on the app's geolocation module.
             dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
