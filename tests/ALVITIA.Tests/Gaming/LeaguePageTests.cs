@@ -1,0 +1,33 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    public class LeaguePageTests
+    {
+        /// <summary>
+        /// A league's header on the sport page opens that league's page.
+        /// </summary>
+        [Fact]
+        public async Task ALeaguesHeaderOnTheSportPageOpensTheLeaguePage()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri("dksb://sb/sport/88670561")));
+            app.Driver.Show();
+            var sport = (SportPageViewModel)Assert.IsType<SportPage>(app.Driver.CurrentPage).BindingContext;
+            Assert.True(await HeaderTests.Eventually(() => sport.MasterList?.Count > 0));
+
+            StubPlatform.Invoke(() => sport.MasterList.Single().ViewModel.NavigateToLeaguePage.Execute(null));
+
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
+            var league = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
+            Assert.Equal(("NFL", "88670561", "Football"), (league.PageTitle, league.DisplayGroupId, league.SportName));
+        }
+    }
+}
