@@ -158,7 +158,8 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
-        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page.
+        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page and
+        /// league/{displayGroupId}/{eventGroupId} that league's page.
         /// Web links go to the system.
         /// </summary>
         public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false, bool shouldPopInnerRoot = true, string context = "", Dictionary<string, object> trackingProps = null)
@@ -193,6 +194,12 @@ namespace ALVITIA.Gaming
                 return;
             }
 
+            if (first == "league" && path.Count > 2)
+            {
+                OpenLeaguePage(path[1], path[2], shouldPopInnerRoot).DKHandleExceptionDefault();
+                return;
+            }
+
             BottomTabType? bottomTab = first switch
             {
                 "home" => BottomTabType.Home,
@@ -211,6 +218,29 @@ namespace ALVITIA.Gaming
                 PopToInnerRootAsync(false);
             }
             SwitchToTab(bottomTab.Value, context, false, path);
+        }
+
+        /// <summary>
+        /// The league page, titled with the league's name from the sports module.
+        /// </summary>
+        private async Task OpenLeaguePage(string displayGroupId, string eventGroupId, bool shouldPopInnerRoot)
+        {
+            if (shouldPopInnerRoot && Tabs != null)
+            {
+                await PopToInnerRootAsync(false);
+            }
+
+            var locator = App.DependencyLocator;
+            var sport = (await locator.Get<ISportsModule>().GetAllSportsWithLeagues()).FirstOrDefault(s => s.DisplayGroupId == displayGroupId);
+            var league = sport?.EventGroupInfos?.FirstOrDefault(e => e.EventGroupId == eventGroupId);
+            var page = new Pages.LeaguePage(Native.Utilities.Features.FeatureManager.IsLeaguePageSearchEnabled(displayGroupId));
+            page.BindingContext = new ViewModels.LeaguePageViewModel(this, locator.Get<ISportsModule>(), locator.Get<Api.BetOfferApi.BetOfferApiClient>(),
+                locator.Get<Inf.Native.Interfaces.IAppStorage>(), locator.Get<Networking.IGamingNetworkEngine>(), locator.Get<IXamarinTracker>(),
+                locator.Get<Interfaces.IBetOffersPusherClient>(), locator.Get<Interfaces.IMiriLorTracer>(), locator.Get<Repositories.IPromotionsStateRepository>(),
+                locator.Get<ALVITIA.Betting.Api.Enterprise.PrePacks.IEnterprisePrePackPushApiClient>(), locator.Get<Utilities.PrePack.IPrePackSgpMessageUtil>(),
+                locator.Get<Utilities.PrePack.ISameGameParlayPrePackUtil>(), locator.Get<Api.LivestreamApi.ILivestreamApiClient>(),
+                locator.Get<BettingWidgets.ISameGameParlayUtil>(), page, eventGroupId, displayGroupId, league?.EventGroupName, sport?.Name);
+            await PushInnerAsync(page);
         }
 
         private async Task OpenSportPage(string displayGroupId, bool shouldPopInnerRoot)
