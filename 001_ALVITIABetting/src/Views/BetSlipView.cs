@@ -5,19 +5,21 @@ namespace ALVITIA.Betting.Views
 {
     /// <summary>
     /// The bet slip's page in the host's page switcher: the single bets, then the parlay, then
-    /// the place bet button, bound to the bet slip's binding context.
+    /// the place bet button and the stake keyboard, bound to the bet slip's binding context.
     /// </summary>
     public class BetSlipView : ContentView
     {
+        private readonly KeyboardContainer _keyboard = new KeyboardContainer(false);
+
         public BetSlipView()
         {
             var singles = new StackLayout { AutomationId = "betslip-singles" };
             singles.SetBinding(BindableLayout.ItemsSourceProperty, "SingleBets");
             BindableLayout.SetItemTemplate(singles, new DataTemplate(() =>
             {
-                var label = new Label();
-                label.SetBinding(Label.TextProperty, "SlipBetViewModel.SelectedOutcomeModel.OutcomeLabel");
-                return label;
+                var bet = new SlipBetView();
+                bet.SetBinding(BindingContextProperty, nameof(SlipBetContainerViewModel.SlipBetViewModel));
+                return new ContentView { Content = bet };
             }));
 
             var parlay = new Label { AutomationId = "betslip-parlay" };
@@ -27,7 +29,16 @@ namespace ALVITIA.Betting.Views
             placeBet.SetBinding(Button.TextProperty, "PlaceBetButton." + nameof(SlipButtonViewModel.PrimaryLabel));
             placeBet.SetBinding(Button.CommandProperty, "PlaceBetButton." + nameof(SlipButtonViewModel.ButtonCommand));
 
-            Content = new StackLayout { Children = { singles, parlay, placeBet } };
+            Content = new StackLayout { Children = { singles, parlay, placeBet, _keyboard } };
+        }
+
+        /// <summary>
+        /// The keyboard writes into the stake that has focus on the app's slip.
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            _keyboard.BindingContext = BettingApp.Instance?.BetSlipState?.BetSlipViewModel?.Keyboard;
         }
     }
 }
