@@ -161,9 +161,8 @@ namespace ALVITIA.Gaming
                 () => !NativeApp.Instance.IsAppBackgrounded,
                 () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
 
-            // PoolsApp (part 027 builds on this one) is started by the platform through
-            // configureDependency, which also hands in the casino's configuration; MainTabbedPage
-            // joins here; see issue 15.
+            // PoolsApp (part 027 builds on this one) is started by whoever starts the app through
+            // configureDependency (the host does), which also hands in the casino's configuration.
             dependencyLocator.AllowOverridingRegistrations = true;
             // The casino registers its services into the app's locator.
             new Casino.App(dependencyLocator);
