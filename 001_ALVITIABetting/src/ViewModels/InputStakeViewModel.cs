@@ -22,6 +22,8 @@ namespace ALVITIA.Betting.ViewModels
         private bool _isEnabled = true;
         private decimal? _newOfferDecimalOdds;
         private decimal? _pbaStakeCap;
+        private bool _isFreeBetApplied;
+        private Action _freeBetAction;
 
         public InputStakeViewModel(Action updateButton, List<BaseSelectedOutcomeModel> selectedOutcomes = null, string parlayInputStakeType = null)
         {
@@ -49,7 +51,14 @@ namespace ALVITIA.Betting.ViewModels
 
         public decimal? MaxStake { get; set; }
         public decimal? MinStake { get; set; }
-        public bool IsFreeBetApplied { get; set; }
+        /// <summary>
+        /// A change tells the free-bet action (see UpdateFreeBetAction).
+        /// </summary>
+        public bool IsFreeBetApplied
+        {
+            get => _isFreeBetApplied;
+            set => SetProperty(ref _isFreeBetApplied, value, () => _freeBetAction?.Invoke());
+        }
 
         /// <summary>
         /// The limits that apply to the stake: the bet's own, or a free bet's when one is applied.
@@ -72,7 +81,38 @@ namespace ALVITIA.Betting.ViewModels
         public decimal StakeAmount =>
             decimal.TryParse(_inputText, NumberStyles.Number, CultureInfo.CurrentCulture, out var amount) ? amount : 0m;
 
+        public string Stake => InputText;
+
         public string StakeText => StakeAmount > 0 ? CurrencyFormatter.Format(StakeAmount) : string.Empty;
+
+        public string Placeholdertext => Strings.BVM_WagerLabel;
+
+        // Colours are resource names, looked up by the view's ColorRefLookupConverter.
+        public string StakeTextColor => "A_GREY_900";
+        public string DefaultStakeTextColor => "A_GREY_500";
+        public string PayoutStakeTextColor => "A_GREY_700";
+        public string BoostAmountTextColor => "A_GREY_700";
+        public string BoostAboveNormalAmountTextColor => "A_GREEN_500";
+        public string EnforcedLimitCurrentMinWagerTextColor => "A_GREY_700";
+        public string MaxWagerSplitCurrentMinWagerTextColor => "A_GREY_700";
+
+        /// <summary>
+        /// A stake box that takes no input shows its texts dimmed.
+        /// </summary>
+        public double StakeOpacity => IsEnabled ? 1 : 0.5;
+        public double DefaultStakeOpacity => StakeOpacity;
+        public double PayoutStakeOpacity => StakeOpacity;
+        public double BoostAmountOpacity => StakeOpacity;
+        public double BoostAboveNormalAmountOpacity => StakeOpacity;
+        public double EnforcedLimitCurrentMinWagerOpacity => StakeOpacity;
+        public double MaxWagerSplitCurrentMinWagerOpacity => StakeOpacity;
+
+        /// <summary>
+        /// The player's limit settings and a maximum stake shared with other bets; none is set
+        /// until the limits supply one, so the payout shows as usual.
+        /// </summary>
+        public BettingSettingsSelfExclusionModel BettingSettingsSelfExclusionModel { get; set; } = new BettingSettingsSelfExclusionModel();
+        public SharedMaxModel SharedMax { get; set; }
 
         public decimal DecimalOdds => _newOfferDecimalOdds ?? (_selectedOutcomes == null || _selectedOutcomes.Count == 0
             ? 0m
@@ -101,6 +141,36 @@ namespace ALVITIA.Betting.ViewModels
 
         public string PayoutStakeText => ToPayAmount > 0 ? CurrencyFormatter.Format(ToPayAmount) : string.Empty;
 
+        /// <summary>
+        /// A boosted bet shows what the boost adds to its unboosted payout.
+        /// </summary>
+        public bool IsBoostPayoutVisable => UnboostedToPayAmount.HasValue && ToPayAmount > UnboostedToPayAmount.Value;
+
+        public string AmountPayout => IsBoostPayoutVisable ? CurrencyFormatter.Format(ToPayAmount - UnboostedToPayAmount.Value) : string.Empty;
+
+        public string SportingEventTitle => _selectedOutcomes?.Count == 1 ? _selectedOutcomes[0].OfferEvent?.Name : null;
+
+        public bool IsMinWagerLimitExceeded => BetSlipPayoutInfoViewModel.IsMinWagerLimitExceeded;
+
+        /// <summary>
+        /// The minimum wager note under a stake below the minimum, on single bets or on the others.
+        /// </summary>
+        public FormattedString FormattedSingleMinWagerText => BetType == "single" ? MinWagerText() : null;
+        public string FormattedSingleMinWagerAmount => BetType == "single" ? MinWagerAmount() : null;
+        public FormattedString FormattedParlayMinWagerText => BetType != "single" ? MinWagerText() : null;
+        public string FormattedParlayMinWagerAmount => BetType != "single" ? MinWagerAmount() : null;
+
+        /// <summary>
+        /// A stake above the boost's maximum is split: the boosted part is the maximum.
+        /// </summary>
+        public bool[] ShouldWagerSplit => new[] { BetSlipPayoutInfoViewModel.IsWagerSplitEnabled && BetSlipPayoutInfoViewModel.IsMaxWagerLimitExceeded };
+        public FormattedString FormattedWagerSplitInfoMessage => new FormattedString { Spans = { new Span { Text = Strings.WagerSplitLearnMoreWarningPart1 } } };
+        public string FormattedMinWagerSplitAmount => MaxStake.HasValue ? CurrencyFormatter.Format(MaxStake.Value) : string.Empty;
+
+        private FormattedString MinWagerText() => new FormattedString { Spans = { new Span { Text = Strings.PlaceBet_Desc_WagerAmountUnderLimit } } };
+
+        private string MinWagerAmount() => MinStake.HasValue ? CurrencyFormatter.Format(MinStake.Value) : string.Empty;
+
         public bool IsFocused
         {
             get => _isFocused;
@@ -110,7 +180,7 @@ namespace ALVITIA.Betting.ViewModels
         public bool IsEnabled
         {
             get => _isEnabled;
-            set => SetProperty(ref _isEnabled, value);
+            set => SetProperty(ref _isEnabled, value, () => OnPropertyChanged(null));
         }
 
         public void UpdateSelectedOutcomes(List<BaseSelectedOutcomeModel> selectedOutcomes)
@@ -133,7 +203,29 @@ namespace ALVITIA.Betting.ViewModels
             IsEnabled = !isClosed && !isSuspended && !isLoading;
         }
 
+        public void UpdateDecimalOdds(decimal decimalOdds) => SetNewOfferDecimalOdds(decimalOdds);
+
         public void SetInputText(string text) => InputText = text;
+
+        /// <summary>
+        /// Runs whenever a free bet is applied to or taken off this stake.
+        /// </summary>
+        public void UpdateFreeBetAction(Action freeBetAction) => _freeBetAction = freeBetAction;
+
+        /// <summary>
+        /// A free bet stakes its amount; with setAsInput the box shows that amount.
+        /// </summary>
+        public void ApplyFreeBet(decimal amount, bool setAsInput)
+        {
+            if (setAsInput)
+            {
+                InputText = amount.ToString(CultureInfo.CurrentCulture);
+            }
+
+            IsFreeBetApplied = true;
+        }
+
+        public void RemoveFreeBet() => IsFreeBetApplied = false;
 
         public void AddToInputString(char character)
         {
@@ -267,10 +359,18 @@ namespace ALVITIA.Betting.ViewModels
         private void OnStakeChanged()
         {
             OnPropertyChanged(nameof(InputText));
+            OnPropertyChanged(nameof(Stake));
             OnPropertyChanged(nameof(StakeAmount));
             OnPropertyChanged(nameof(StakeText));
             OnPropertyChanged(nameof(ToPayAmount));
             OnPropertyChanged(nameof(PayoutStakeText));
+            OnPropertyChanged(nameof(IsBoostPayoutVisable));
+            OnPropertyChanged(nameof(AmountPayout));
+            OnPropertyChanged(nameof(IsMinWagerLimitExceeded));
+            OnPropertyChanged(nameof(FormattedSingleMinWagerAmount));
+            OnPropertyChanged(nameof(FormattedParlayMinWagerAmount));
+            OnPropertyChanged(nameof(ShouldWagerSplit));
+            OnPropertyChanged(nameof(FormattedMinWagerSplitAmount));
             BetSlipPayoutInfoViewModel.Update();
             _updateButton?.Invoke();
         }
