@@ -10,13 +10,14 @@ using Xunit;
 namespace ALVITIA.Tests.Betting
 {
     /// <summary>
-    /// A stake typed on the open slip's keyboard shows its payout in the stake box.
+    /// A stake typed on the open slip's keyboard shows in the stake box, in place of its
+    /// placeholder, with its payout.
     /// </summary>
     [Collection("BetSlip")]
     public class StakeBoxTests
     {
         [Fact]
-        public void AStakeTypedOnTheSlipsKeyboardShowsItsPayout()
+        public void AStakeTypedOnTheSlipsKeyboardShowsInTheStakeBoxWithItsPayout()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
@@ -28,6 +29,7 @@ namespace ALVITIA.Tests.Betting
             StubPlatform.Invoke(slip.TryOpenBetSlip);
             Assert.IsType<ALVITIA.Betting.Pages.BetSlipPage>(app.Driver.CurrentPage);
 
+            Assert.Contains($"label \"{Strings.BVM_WagerLabel}\"", app.Driver.Show());
             app.Driver.Tap(Strings.Keyboard_Next);
             app.Driver.Tap("1");
             app.Driver.Tap("0");
@@ -35,6 +37,7 @@ namespace ALVITIA.Tests.Betting
             var shown = app.Driver.Show();
             Assert.Contains("label \"$10.00\"", shown);
             Assert.Contains("label \"$25.00\"", shown);
+            Assert.DoesNotContain($"label \"{Strings.BVM_WagerLabel}\"", shown);
         }
     }
 }
