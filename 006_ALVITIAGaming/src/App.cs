@@ -112,11 +112,7 @@ namespace ALVITIA.Gaming
             // The app-wide converters, colours and styles the pages name.
             Resources = new AppResources();
             // The stake box's converters, which AppResources does not hold.
-            Resources.Add("StringToBoolConverter", new ALVITIA.Betting.Converters.StringToBoolConverter());
-            Resources.Add("ReverseStringToBoolConverter", new ALVITIA.Betting.Converters.ReverseStringToBoolConverter());
-            Resources.Add("ColorRefLookupConverter", new ALVITIA.Betting.Converters.ColorRefLookupConverter());
-            Resources.Add("EnumToBoolConverter", new ALVITIA.Betting.Converters.EnumToBoolConverter());
-            Resources.Add("ReverseNullToBoolConverter", new ALVITIA.Native.Converters.NotNullToBoolConverter());
+            Resources.MergedDictionaries.Add(new Betting.Converters.StakeBoxConverters());
 
             var loggerFactory = LoggerFactory.Create(builder => { builder.AddConsole(); });
             var dependencyLocator = new DependencyLocator(

@@ -53,6 +53,8 @@ namespace ALVITIA.Storybook
                 });
 
             InitializeComponent();
+            // The bet slip stake box's converters, which App.xaml does not hold.
+            Resources.MergedDictionaries.Add(new ALVITIA.Betting.Converters.StakeBoxConverters());
             Initializer.Initialize(false, false);
             // Any theme already applied is cleared first, so dark is the only theme active at
             // startup.

@@ -131,11 +131,7 @@ namespace ALVITIA.Tests.Betting
         {
             // The slip's bets take the colours and converters the gaming app's resources hold.
             var driver = new PageDriver(StubPlatform.Invoke(() => new Xamarin.Forms.Application { MainPage = new Xamarin.Forms.ContentPage(),
-                Resources = new ALVITIA.Gaming.AppResources { { "StringToBoolConverter", new ALVITIA.Betting.Converters.StringToBoolConverter() },
-                    { "ReverseStringToBoolConverter", new ALVITIA.Betting.Converters.ReverseStringToBoolConverter() },
-                    { "ColorRefLookupConverter", new ALVITIA.Betting.Converters.ColorRefLookupConverter() },
-                    { "EnumToBoolConverter", new ALVITIA.Betting.Converters.EnumToBoolConverter() },
-                    { "ReverseNullToBoolConverter", new ALVITIA.Native.Converters.NotNullToBoolConverter() } } }));
+                Resources = new ALVITIA.Gaming.AppResources { MergedDictionaries = { new ALVITIA.Betting.Converters.StakeBoxConverters() } } }));
             _slip = new BetSlipState(new BetSlipNavigator(new ALVITIA.Inf.Native.NavigationContext()), _app.BetslipTrackingHelper,
                 new OutcomesModule(_app.AppStorage), _app.FeatureManagerHelper, _app.AppStorage, null, null, null, null, null, null,
                 Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(), new BetSlipStateHandlers(() => null));
