@@ -374,6 +374,9 @@ namespace ALVITIA.Backend
                 ["displayOdds"] = American(Combined(legs.Select(id => WagerOffers[id]))),
                 ["numberOfBets"] = 1,
                 ["selectionsMapped"] = new JArray(legs.Select(id => new JObject { ["id"] = id })),
+                // Each bet may take the player's open free bets, named by their bonus id.
+                ["freeBets"] = new JArray(PlayerRewards.Where(r => (string)r["status"] == "opened" && r["freeBet"] != null)
+                    .Select(r => new JObject { ["freeBetToken"] = (string)r["playerBonusId"] })),
             };
 
             var open = ids.Where(IsOpen).ToList();

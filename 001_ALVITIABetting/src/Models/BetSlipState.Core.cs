@@ -512,7 +512,7 @@ namespace ALVITIA.Betting.Models
 
         /// <summary>
         /// Asks the wager service to price the bets on the slip and applies the answer to them:
-        /// odds, limits, which picks combine, round robins and teasers.
+        /// odds, limits, which picks combine, round robins, teasers and the rewards each bet can take.
         /// </summary>
         public async Task ValidateBets(CalculateBetsCaller caller, CancellationToken cancellationToken) =>
             await ValidateBets(caller, false, cancellationToken);
@@ -532,6 +532,13 @@ namespace ALVITIA.Betting.Models
             }
 
             UpdatePlaceBetButtonState();
+            // Each priced bet offers the rewards the pricing named for it.
+            var pricedBets = (validation.SingleValidationModels ?? new List<BetValidationModel>()).Append(validation.ParlayValidationModel);
+            foreach (var pricedBet in pricedBets.Where(bet => bet?.SlipBetContainerViewModel?.SlipBetViewModel != null))
+            {
+                await pricedBet.SlipBetContainerViewModel.SlipBetViewModel.LoadRewards(pricedBet, pricedBet.CombinationCount);
+            }
+
             return validation;
         }
 

@@ -13,15 +13,16 @@ namespace ALVITIA.Betting.Navigators
 {
     /// <summary>
     /// The app's bet slip navigator: the bet slip page and the action required cards are modal
-    /// pages on the app's navigation context. The receipt, rewards list, PBA info, teasers list,
-    /// info, settings and my rewards overlays have no page in this part, so opening one only
-    /// records what is open and closing it clears that.
+    /// pages on the app's navigation context, and so is the My Rewards page over the slip. The
+    /// receipt, rewards list, PBA info, teasers list, info and settings overlays have no page in
+    /// this part, so opening one only records what is open and closing it clears that.
     /// </summary>
     public class BetSlipNavigator : IBetSlipNavigator
     {
         private readonly INavigationContext _navigationContext;
         private BetSlipPage _betSlipPage;
         private ActionRequiredPage _actionRequiredPage;
+        private BetSlipMyRewardsPage _myRewardsPage;
 
         public BetSlipNavigator(INavigationContext navigationContext)
         {
@@ -141,9 +142,26 @@ namespace ALVITIA.Betting.Navigators
 
         public Task CloseBetSlipSettingsPage() => Task.CompletedTask;
 
-        public Task OpenBetSlipMyRewardsPage() => Task.CompletedTask;
+        /// <summary>
+        /// The My Rewards page slides up over the slip; an open one is not pushed twice.
+        /// </summary>
+        public Task OpenBetSlipMyRewardsPage()
+        {
+            if (_myRewardsPage != null && _navigationContext.ModalStack.Contains(_myRewardsPage))
+            {
+                return Task.CompletedTask;
+            }
 
-        public Task CloseBetSlipMyRewardsPage() => Task.CompletedTask;
+            _myRewardsPage = new BetSlipMyRewardsPage();
+            return _myRewardsPage.Show();
+        }
+
+        public Task CloseBetSlipMyRewardsPage()
+        {
+            var page = _myRewardsPage;
+            _myRewardsPage = null;
+            return page?.Dismiss() ?? Task.CompletedTask;
+        }
 
         /// <summary>
         /// The receipt header only moves on a receipt page.

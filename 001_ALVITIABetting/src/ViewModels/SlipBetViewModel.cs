@@ -215,15 +215,18 @@ namespace ALVITIA.Betting.ViewModels
         }
 
         /// <summary>
-        /// The rewards the priced bet can take, offered on its stake box.
+        /// The rewards the priced bet can take, offered on its stake box: the ids the pricing
+        /// names, with their details from the player's rewards (fetched again for an unknown id).
         /// </summary>
-        protected Task LoadRewards(BetValidationModel validation, int combinationSize)
+        public async Task LoadRewards(BetValidationModel validation, int combinationSize)
         {
-            var rewards = validation == null ? new List<BetPlacementRewardModel>() : new ValidateBetRewardsUtil().ValidateBet(validation) ?? new List<BetPlacementRewardModel>();
+            var validRewards = validation == null ? new List<BetPlacementRewardModel>() : new ValidateBetRewardsUtil().ValidateBet(validation) ?? new List<BetPlacementRewardModel>();
+            var ids = validRewards.Select(reward => reward.BookieReward?.Id).ToList();
+            var rewards = ids.Count == 0 ? validRewards : ValidateBetRewardsUtil.GetValidRewardsForBetStatic(ids,
+                await BettingApp.Instance.RewardsModule.GetRewardsGivenValidRewardIds(ids), combinationSize, validRewards).Item1;
             AvailableRewards = rewards;
             IsRewardAvailable = rewards.Count > 0;
             OnRewardListsChanged();
-            return Task.CompletedTask;
         }
 
         private List<RewardListItemViewModel> RewardItems(IEnumerable<BetPlacementRewardModel> rewards) =>

@@ -5,7 +5,8 @@ namespace ALVITIA.Betting.Views
 {
     /// <summary>
     /// The bet slip's page in the host's page switcher: the single bets, then the parlay, then
-    /// the place bet button and the stake keyboard, bound to the bet slip's binding context.
+    /// the place bet button and the stake keyboard, bound to the bet slip's binding context. The
+    /// My Rewards button opens the rewards page over the slip.
     /// </summary>
     public class BetSlipView : ContentView
     {
@@ -29,7 +30,10 @@ namespace ALVITIA.Betting.Views
             placeBet.SetBinding(Button.TextProperty, "PlaceBetButton." + nameof(SlipButtonViewModel.PrimaryLabel));
             placeBet.SetBinding(Button.CommandProperty, "PlaceBetButton." + nameof(SlipButtonViewModel.ButtonCommand));
 
-            Content = new StackLayout { Children = { singles, parlay, placeBet, _keyboard } };
+            var myRewards = new Button { Text = "My Rewards", AutomationId = "betslip-my-rewards" };
+            myRewards.Clicked += (sender, e) => BettingApp.Instance.BetSlipNavigator.OpenBetSlipMyRewardsPage();
+
+            Content = new StackLayout { Children = { myRewards, singles, parlay, placeBet, _keyboard } };
         }
 
         /// <summary>

@@ -5,6 +5,13 @@ using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Api.EnterpriseBonusApi;
+using ALVITIA.Betting.Api.Wager;
+using ALVITIA.Betting.Models;
+using ALVITIA.Native.Api.BetOffers.Contracts;
+using ALVITIA.Native.Api.Bookie.Contracts;
+using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Tests.Gaming;
+using Xamarin.Forms.Platform.Stub;
 using ALVITIA.Ident.Native.Authentication;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -44,6 +51,47 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(("PROFIT_BOOST", 25, 500m), (boost.RewardType, boost.BoostPercentage, boost.MaxWinnings));
             Assert.Equal("3", response.InUseRewards.Single().RewardId);
             Assert.Empty(response.HistoryRewards);
+        }
+    }
+
+    /// <summary>
+    /// From the open slip, the My Rewards page lists the player's free bet; applying it puts it
+    /// on the slip's bet.
+    /// </summary>
+    [Collection("BetSlip")]
+    public class MyRewardsPageTests
+    {
+        [Fact]
+        public async Task AFreeBetAppliedOnMyRewardsShowsOnTheSlipsBet()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Backend.PlayerRewards.Add(JObject.Parse("{\"playerBonusId\":7,\"status\":\"opened\",\"bonus\":{\"bonusExternalName\":\"Free $5 Bet\"},\"freeBet\":{}}"));
+            app.Driver.Start();
+            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
+            var slip = BettingApp.Instance.BetSlipState;
+            StubPlatform.Invoke(() => slip.ProposeAddition(new BetSlipSelectedOutcomeModel(
+                new Offer { ProviderOfferId = "m1002", Label = "Moneyline", IsOpen = true },
+                new Event { EventId = "ev1002", Name = "Home @ Away", EventGroupId = "nfl" },
+                new Outcome { ProviderOutcomeId = "1002", Label = "Home", OddsDecimal = 2.50m, OddsAmerican = "+150" }, null)));
+            await slip.ValidateBets(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, false);
+            StubPlatform.Invoke(slip.TryOpenBetSlip);
+
+            app.Driver.Tap("betslip-my-rewards");
+            var shown = app.Driver.Show();
+            for (var waited = 0; !shown.Contains("\"Apply\"") && waited < 100; waited++)
+            {
+                await Task.Delay(50);
+                shown = app.Driver.Show();
+            }
+            Assert.IsType<ALVITIA.Betting.Pages.BetSlipMyRewardsPage>(app.Driver.CurrentPage);
+            Assert.Contains("\"Free $5 Bet\"", shown);
+            app.Driver.Tap("Apply");
+
+            for (var waited = 0; app.Driver.CurrentPage is ALVITIA.Betting.Pages.BetSlipMyRewardsPage && waited < 100; waited++)
+                await Task.Delay(50);
+            Assert.IsType<ALVITIA.Betting.Pages.BetSlipPage>(app.Driver.CurrentPage);
+            Assert.Contains("label \"Free $5 Bet\"", app.Driver.Show());
+            Assert.Equal("7", slip.BetSlipBindingContext.SingleBets[0].SlipBetViewModel.AppliedReward.Id);
         }
     }
 }
