@@ -65,6 +65,9 @@ namespace ALVITIA.Backend
             {
                 ["playerRewards"] = new JArray(PlayerRewards.Where(r => new[] { "closed", "expired", "cancelled" }.Contains((string)r["status"]) == (req["history"] != "")))
             }));
+            // The same bonuses as the bonus management service lists them (active=True: the current ones).
+            Map("GET", "/bonusmanagement/v1/fe/playerbonuses", req => BackendResponse.Ok(new JArray(
+                PlayerRewards.Where(r => new[] { "closed", "expired", "cancelled" }.Contains((string)r["status"]) != (req.Query("active") == "True")))));
             Map("GET", "/livestream/[^/]*/(?<id>[^/]+)", req => LiveStreams.TryGetValue(req["id"], out var url)
                 ? BackendResponse.Ok(new JObject { ["url"] = url })
                 : new BackendResponse { Status = 404 });
