@@ -8,7 +8,7 @@ namespace ALVITIA.Gaming
     /// </summary>
     public partial class App
     {
-        public static ISelectedOutcomesRepository SelectedOutcomesRepository { get; internal set; }
+        public static ISelectedOutcomesRepository SelectedOutcomesRepository { get; set; }
 
         public static EventViewModelFactory EventViewModelFactory { get; } = new EventViewModelFactory();
     }

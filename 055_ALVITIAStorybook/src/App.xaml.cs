@@ -125,6 +125,8 @@ namespace ALVITIA.Storybook
                 () => "US-MA");
             ALVITIA.Social.SocialApp.InitializeInstance(dependencyLocator);
             ALVITIA.Betting.BettingApp.InitializeInstance(dependencyLocator);
+            // The gaming bet buttons in the stories read the bet slip through the gaming app.
+            ALVITIA.Gaming.App.SelectedOutcomesRepository = new StorybookSelectedOutcomesRepository();
 
             // Runs after every default registration and after NativeApp is initialized; a null
             // callback is skipped.

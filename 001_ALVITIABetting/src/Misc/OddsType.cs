@@ -19,5 +19,7 @@ namespace ALVITIA.Betting.Misc
         /// Decimal odds expresses odds using formats like 1.89, 2.0, 12.45, etc
         /// </summary>
         DecimalOdds = 1,
+
+        American = AmericanOdds, AMER = AmericanOdds,
     }
 }

@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using ALVITIA.Betting.Api.SameGameParlay;
+using ALVITIA.Betting.Api.SameGameParlay.PrePacks;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Misc.SameGameParlayPrePacks;
 
 namespace ALVITIA.Betting.Models
@@ -107,6 +109,16 @@ namespace ALVITIA.Betting.Models
             SelectionsToAdd = SelectionsToAdd.Where(selection => !toRemove.Contains(selection.SelectionId)).ToList();
             OnPropertyChanged(nameof(SelectionsToAdd));
             OnPropertyChanged(nameof(Selections));
+        }
+
+        /// <summary>
+        /// Prices the parlay: the display odds in the given format and the true odds.
+        /// </summary>
+        public void UpdateOdds(PrePackDisplayOdds displayOdds, decimal trueOdds, OddsType oddsType)
+        {
+            DisplayOdds = oddsType == OddsType.DecimalOdds ? displayOdds?.Decimal
+                : oddsType == OddsType.FractionalOdds ? displayOdds?.Fractional : displayOdds?.American;
+            TrueOdds = trueOdds;
         }
 
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)

@@ -156,7 +156,7 @@ namespace ALVITIA.Gaming.ViewModels
 
         public virtual bool IsHidden => _isHidden;
 
-        public Command OnClick { get; }
+        public Command OnClick { get; set; }
 
         public bool IsSelected
         {

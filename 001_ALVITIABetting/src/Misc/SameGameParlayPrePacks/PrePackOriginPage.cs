@@ -27,5 +27,7 @@ namespace ALVITIA.Betting.Misc.SameGameParlayPrePacks
         /// <see cref="PlayerPageViewModel"/>
         /// </summary>
         PlayerPage,
+
+        Default = LeaguePage, SportsbookPage = LeaguePage, GAME_VIEW = EventPage,
     }
 }

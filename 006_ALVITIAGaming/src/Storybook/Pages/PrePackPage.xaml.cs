@@ -11,7 +11,7 @@ namespace ALVITIA.Gaming.Storybook.Pages
         {
             // Set before InitializeComponent so compiled bindings resolve against this view model
             // from the start.
-            BindingContext = new PrePackViewModel(onlyInDevelopment: true);
+            BindingContext = new PrePackViewModel(runErrorTask: true);
 
             InitializeComponent();
         }
