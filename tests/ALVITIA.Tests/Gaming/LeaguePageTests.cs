@@ -11,7 +11,8 @@ namespace ALVITIA.Tests.Gaming
     public class LeaguePageTests
     {
         /// <summary>
-        /// A league's header on the sport page opens that league's page.
+        /// A league's header on the sport page opens that league's page, which lists the league's
+        /// events with their game lines (here each away team's moneyline) from the backend.
         /// </summary>
         [Fact]
         public async Task ALeaguesHeaderOnTheSportPageOpensTheLeaguePage()
@@ -28,6 +29,11 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
             var league = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.Equal(("NFL", "88670561", "Football"), (league.PageTitle, league.DisplayGroupId, league.SportName));
+            Assert.True(await HeaderTests.Eventually(() => league.MasterList.Count > 0));
+            var rows = league.MasterList.Single().OfType<ParlayCardTopRowViewModel>().ToList();
+            Assert.Equal(new[] { "e-101", "e-102" }, rows.Select(row => row.EventId));
+            Assert.Equal(new[] { "+150", "+120" }, rows.Select(row => row.ThirdColumn.HighlightedText));
+            Assert.Contains("POST /api/v5/eventgroup/88808/full", app.Backend.Received);
         }
     }
 }
