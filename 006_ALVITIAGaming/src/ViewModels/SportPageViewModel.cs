@@ -101,6 +101,7 @@ namespace ALVITIA.Gaming.ViewModels
         string _subscriberKey;
         private bool _isClosingPage;
         private bool _isLoading;
+        private readonly Task<SportModel> _sportModelTask;
 
         public SportPageViewModel(IGamingNavigationContext navigationContext, string displayGroupId,
             BetOfferApiClient betOfferApiClient,
@@ -136,10 +137,10 @@ namespace ALVITIA.Gaming.ViewModels
 
             _sport = sport == null ? new SportModel("", displayGroupId, primaryColor, null, "", null) : sport; 
 
-            // This is fire-and-forget. The model it fetches replaces _sport at some later point,
-            // but SportColor and PageTitle below are read from the placeholder model before that
-            // happens. Leagues built afterwards may carry either model.
-            Task.Run(async () =>
+            // The model it fetches replaces _sport at some later point, but SportColor and
+            // PageTitle below are read from the placeholder model before that happens. The
+            // leagues are built once it is there.
+            _sportModelTask = Task.Run(async () =>
             {
                 var sportModelResult = await _sportsModule.GetModel(displayGroupId);
                 return _sport = sportModelResult;
@@ -298,6 +299,7 @@ namespace ALVITIA.Gaming.ViewModels
 
             PageTitle = displayGroup.Name;
 
+            await _sportModelTask;
             foreach (var eventGroupDescriptor in displayGroup.EventGroupDescriptors)
             {
                 var eventGroup = eventGroupDescriptor.eventGroup;

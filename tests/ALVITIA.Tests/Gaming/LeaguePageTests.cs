@@ -21,7 +21,8 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Start();
             StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri("dksb://sb/sport/88670561")));
             app.Driver.Show();
-            var sport = (SportPageViewModel)Assert.IsType<SportPage>(app.Driver.CurrentPage).BindingContext;
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is SportPage));
+            var sport = (SportPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await HeaderTests.Eventually(() => sport.MasterList?.Count > 0));
 
             StubPlatform.Invoke(() => sport.MasterList.Single().ViewModel.NavigateToLeaguePage.Execute(null));
