@@ -276,6 +276,17 @@ namespace ALVITIA.Backend
 
         private static decimal Combined(IEnumerable<decimal> odds) => odds.Aggregate(1m, (a, b) => a * b);
 
+        /// <summary>The odds of a bet on the picks; a round robin ("System k/n") sums those of each k-pick combination.</summary>
+        private decimal Odds(string type, List<string> ids) => type?.StartsWith("System") == true
+            ? Combinations(ids, int.Parse(Regex.Match(type, "[0-9]+").Value, CultureInfo.InvariantCulture)).Sum(c => Combined(c.Select(id => WagerOffers[id])))
+            : Combined(ids.Select(id => WagerOffers[id]));
+
+        private static int NumberOfBets(JObject bet) => Math.Max(1, (int?)bet["numberOfBets"] ?? 1);
+
+        private static IEnumerable<List<string>> Combinations(List<string> ids, int size) => size == 0
+            ? new[] { new List<string>() }
+            : Enumerable.Range(0, ids.Count - size + 1).SelectMany(i => Combinations(ids.Skip(i + 1).ToList(), size - 1).Select(rest => rest.Prepend(ids[i]).ToList()));
+
         private static string American(decimal odds) => odds >= 2
             ? "+" + Math.Round((odds - 1) * 100, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture)
             : Math.Round(-100 / (odds - 1), MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture);
@@ -312,7 +323,8 @@ namespace ALVITIA.Backend
             if (closed != null)
                 return Declined("PurchaseNotAccepted", "OfferClosed", "Selection " + closed + " is closed");
 
-            var totalStake = bets.Sum(b => (decimal?)b["stake"] ?? 0m);
+            // A round robin's stake is for each of its bets.
+            var totalStake = bets.Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
             if (totalStake <= 0)
                 return Declined("PurchaseNotAccepted", "StakeTooLow", "Stake must be above zero");
             if (totalStake > WagerBalance)
@@ -326,7 +338,7 @@ namespace ALVITIA.Backend
                 // A single uses its own selection; a parlay multiplies the odds of all of them.
                 var mapped = (bet["selectionsMapped"] as JArray)?.OfType<JObject>().Select(s => (string)s["id"]).ToList();
                 var ids = mapped != null && mapped.Count > 0 ? mapped : selections.Select(s => (string)s["id"]).ToList();
-                var odds = Combined(ids.Select(id => WagerOffers[id]));
+                var odds = Odds((string)bet["type"], ids);
                 var stake = (decimal?)bet["stake"] ?? 0m;
                 placedBets.Add(new JObject
                 {
@@ -334,6 +346,7 @@ namespace ALVITIA.Backend
                     ["betId"] = (_nextWagerId++).ToString(CultureInfo.InvariantCulture),
                     ["type"] = (string)bet["type"] ?? (ids.Count > 1 ? "Combo" : "Single"),
                     ["stake"] = stake,
+                    ["numberOfBets"] = NumberOfBets(bet),
                     ["trueOdds"] = odds,
                     ["displayOdds"] = American(odds),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
@@ -358,9 +371,9 @@ namespace ALVITIA.Backend
 
         /// <summary>
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
-        /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), and one
-        /// "Combo" over everything once there are two or more legs (picks and groups). A group with
-        /// a closed pick gets no bet, and neither does the combo.
+        /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), one "Combo"
+        /// over everything once there are two or more legs (picks and groups), and a round robin
+        /// for each smaller size. A group with a closed pick gets no bet, and neither does the combo.
         /// </summary>
         private BackendResponse CalculateWager(JObject request)
         {
@@ -388,6 +401,15 @@ namespace ALVITIA.Backend
                 bets.Add(Priced("YourBet", group));
             if (ids.Count + groups.Count > 1 && open.Count == ids.Count && groups.All(g => g.All(IsOpen)))
                 bets.Add(Priced("Combo", ids.Concat(groups.SelectMany(g => g)).ToList()));
+            // Three or more plain picks may also be bet as round robins of each smaller size.
+            for (var size = 2; groups.Count == 0 && open.Count == ids.Count && size < ids.Count; size++)
+            {
+                var system = Priced("System " + size + "/" + ids.Count, ids);
+                system["numberOfBets"] = Combinations(ids, size).Count();
+                system["trueOdds"] = Odds((string)system["type"], ids);
+                system["displayOdds"] = American((decimal)system["trueOdds"]);
+                bets.Add(system);
+            }
             return BackendResponse.Ok(new JObject
             {
                 ["id"] = Guid.NewGuid().ToString("N"),

@@ -531,6 +531,7 @@ namespace ALVITIA.Betting.Models
                 return validation;
             }
 
+            ApplyRoundRobins(validation.BetOptions);
             UpdatePlaceBetButtonState();
             // Each priced bet offers the rewards the pricing named for it.
             var pricedBets = (validation.SingleValidationModels ?? new List<BetValidationModel>()).Append(validation.ParlayValidationModel);
@@ -540,6 +541,37 @@ namespace ALVITIA.Betting.Models
             }
 
             return validation;
+        }
+
+        /// <summary>
+        /// The parlay offers a round robin for each option the pricing named; one already on the
+        /// slip for the same bet keeps its stake and takes the new price.
+        /// </summary>
+        private void ApplyRoundRobins(List<SlipRoundRobinModel> options)
+        {
+            var parlay = BetSlipBindingContext.ParlayBet;
+            if (parlay == null || options == null)
+            {
+                return;
+            }
+
+            var shown = parlay.SlipParlayViewModel.RoundRobinViewModels ?? new List<SlipRoundRobinBetContainerViewModel>();
+            parlay.SlipParlayViewModel.RoundRobinViewModels = options.Select(option =>
+            {
+                var roundRobin = shown.FirstOrDefault(existing => existing.IsForSameBet(option));
+                if (roundRobin != null)
+                {
+                    roundRobin.GetSlipRoundRobin().UpdateModel(option);
+                    return roundRobin;
+                }
+
+                var outcomes = parlay.SlipParlayViewModel.SelectedOutcomeModels;
+                var stake = new InputStakeViewModel(UpdatePlaceBetButtonState, outcomes) { CalculateToPayAmount = option.CalculateToPayAmount };
+                // The odds start unpriced: the round robin seeds them with its own price, not the legs' product.
+                var odds = new SlipParlayOddsViewModel(new List<BaseSelectedOutcomeModel>(), stake, UpdatePlaceBetButtonState, _featureManagerHelper, parlay.SinglesInParlay);
+                return new SlipRoundRobinBetContainerViewModel(new SlipRoundRobinViewModel(option, stake, outcomes, odds, _pusherClient, _featureManagerHelper), parlay);
+            }).ToList();
+            parlay.SlipParlayViewModel.AreRoundRobinsAvailable = options.Count > 0;
         }
 
         public void UpdatePlaceBetButtonState()

@@ -73,6 +73,12 @@ namespace ALVITIA.Betting.ViewModels
         {
             _singlesInParlay = singleInParlays;
             base.UpdateWithSelectedOutcomes(outcomes, singleInParlays);
+            // Other picks make another parlay: its price is a new one, not an odds change.
+            if (_selectedOutcomes?.Select(outcome => outcome.OutcomeId).SequenceEqual(outcomes?.Select(outcome => outcome.OutcomeId) ?? Enumerable.Empty<string>()) != true)
+            {
+                TrueOdds = 0;
+                NormalOdds = ChangedOdds = null;
+            }
             Update(outcomes);
         }
     }

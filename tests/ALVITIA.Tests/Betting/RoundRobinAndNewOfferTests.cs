@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using ALVITIA.Backend;
+using ALVITIA.Betting;
+using ALVITIA.Betting.Api;
+using ALVITIA.Betting.Api.Wager;
+using ALVITIA.Betting.Misc;
+using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Navigators;
+using ALVITIA.Betting.Utilities;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Api.BetOffers.Contracts;
+using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Api.Bookie.Contracts;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Betting
+{
+    public class RoundRobinAndNewOfferTests : IDisposable
+    {
+        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly BettingApp _app;
+        private readonly BetSlipState _slip;
+
+        private static T Proxy<T>(INetworkEngine engine = null)
+        {
+            var proxy = DispatchProxy.Create<T, BetSlipTests.Host>();
+            ((BetSlipTests.Host)(object)proxy).Engine = engine;
+            return proxy;
+        }
+
+        public RoundRobinAndNewOfferTests()
+        {
+            StubPlatform.Init();
+            var app = _app = BettingApp.InitializeInstance(null);
+            var storage = new OddsFormatTests.MemoryStorage();
+            app.AppStorage = storage;
+            OddsConverter.Init();
+            var root = _backend.BaseUri.ToString();
+            var wager = new WagerApiClient(Proxy<IGamingNetworkEngine>(new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root))), null);
+            app.FeatureManagerHelper = Proxy<IBettingFeatureManagerHelper>();
+            app.UserSettingsModule = new UserSettingsModule(null, storage);
+            app.BetslipTrackingHelper = new BetslipTrackingHelper();
+            app.WagerApiClient = wager;
+            app.BetSlipApiClient = new BetSlipApiClient(null, wager, null);
+            var locator = new ALVITIA.Inf.Native.ServiceLocator.DependencyLocator();
+            locator.RegisterSingle(Proxy<ALVITIA.Native.Interfaces.IPermissionKPITracker>());
+            app.DependencyLocator = locator;
+            app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>();
+            _app.BetSlipState = _slip = new BetSlipState(Proxy<IBetSlipNavigator>(), app.BetslipTrackingHelper, new OutcomesModule(storage),
+                app.FeatureManagerHelper, storage, null, null, null, app.BetSlipApiClient, Proxy<IBettingPermissionsModule>(), null,
+                Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(), new BetSlipStateHandlers(() => null));
+        }
+
+        public void Dispose() => _backend.Dispose();
+
+        private static BetSlipSelectedOutcomeModel Pick(string outcomeId, decimal odds) =>
+            new BetSlipSelectedOutcomeModel(
+                new Offer { ProviderOfferId = "m" + outcomeId, Label = "Moneyline", IsOpen = true },
+                new Event { EventId = "ev" + outcomeId, Name = "Home @ Away", EventGroupId = "nfl" },
+                new Outcome { ProviderOutcomeId = outcomeId, Label = "Home", OddsDecimal = odds, OddsAmerican = "+150" },
+                null);
+
+        private async Task WaitForBalance(decimal balance)
+        {
+            for (var waited = 0; _backend.WagerBalance != balance && waited < 100; waited++)
+                await Task.Delay(50);
+            Assert.Equal(balance, _backend.WagerBalance);
+        }
+
+        [Fact]
+        public async Task ThreePicksOfferARoundRobinOfThreeTwoPickBetsStakedForEach()
+        {
+            _slip.ProposeAddition(Pick("1001", 1.91m));
+            _slip.ProposeAddition(Pick("1002", 2.50m));
+            _slip.ProposeAddition(Pick("1003", 3.00m));
+            await _slip.ValidateBets(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, false);
+
+            var parlay = _slip.BetSlipBindingContext.ParlayBet.SlipParlayViewModel;
+            Assert.True(parlay.AreRoundRobinsAvailable);
+            var roundRobin = Assert.Single(parlay.RoundRobinViewModels).GetSlipRoundRobin();
+            Assert.Equal(2, roundRobin.RoundRobinModel.ParlaySize);
+            Assert.Equal("3", roundRobin.NumberOfBets);
+
+            roundRobin.InputStake.SetInputText("5");
+            var button = _slip.BetSlipBindingContext.PlaceBetButton;
+            Assert.Equal(15m, button.BetsToPlace.OverallStake);
+
+            _slip.PlaceBetsAction(button.BetsToPlace, button);
+            await WaitForBalance(85m);
+            var placed = _backend.WagerPurchases.Values.Single()["bets"].Single();
+            Assert.Equal(3, (int)placed["numberOfBets"]);
+            Assert.Equal(5m, (decimal)placed["stake"]);
+        }
+    }
+}
