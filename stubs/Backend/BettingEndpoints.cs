@@ -28,6 +28,12 @@ namespace ALVITIA.Backend
             ["1003"] = 3.00m,
         };
 
+        /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
+        public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
+
+        /// <summary>Purchases waiting for the customer to accept a new offer, by their id.</summary>
+        private Dictionary<string, JObject> WaitingPurchases { get; } = new Dictionary<string, JObject>();
+
         /// <summary>Every accepted purchase, by its id.</summary>
         public Dictionary<string, JObject> WagerPurchases { get; } = new Dictionary<string, JObject>();
 
@@ -50,6 +56,7 @@ namespace ALVITIA.Backend
         {
             Map("POST", "/api/wager/v1/placebets", req => PlaceWager(req.JsonObject()));
             Map("POST", "/api/wager/v1/calculatebets", req => CalculateWager(req.JsonObject()));
+            Map("POST", "/api/wager/v1/purchases/(?<id>[^/]+)/accept", req => AcceptOffer(req["id"]));
             Map("POST", "/api/wager/v1/calculatebets/sgpx", req => CalculateWager(req.JsonObject()));
             Map("GET", "/api/wager/v1/purchases", req =>
             {
@@ -278,8 +285,8 @@ namespace ALVITIA.Backend
 
         /// <summary>The odds of a bet on the picks; a round robin ("System k/n") sums those of each k-pick combination.</summary>
         private decimal Odds(string type, List<string> ids) => type?.StartsWith("System") == true
-            ? Combinations(ids, int.Parse(Regex.Match(type, "[0-9]+").Value, CultureInfo.InvariantCulture)).Sum(c => Combined(c.Select(id => WagerOffers[id])))
-            : Combined(ids.Select(id => WagerOffers[id]));
+            ? Combinations(ids, int.Parse(Regex.Match(type, "[0-9]+").Value, CultureInfo.InvariantCulture)).Sum(c => Combined(c.Select(Price)))
+            : Combined(ids.Select(Price));
 
         private static int NumberOfBets(JObject bet) => Math.Max(1, (int?)bet["numberOfBets"] ?? 1);
 
@@ -330,7 +337,9 @@ namespace ALVITIA.Backend
             if (totalStake > WagerBalance)
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
 
-            WagerBalance -= totalStake;
+            var offered = selections.Any(s => WagerNewOffers.ContainsKey((string)s["id"]));
+            if (!offered)
+                WagerBalance -= totalStake;
             var purchaseId = (_nextWagerId++).ToString(CultureInfo.InvariantCulture);
             var placedBets = new JArray();
             foreach (var bet in bets)
@@ -350,9 +359,11 @@ namespace ALVITIA.Backend
                     ["trueOdds"] = odds,
                     ["displayOdds"] = American(odds),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
-                    ["status"] = "Accepted",
+                    ["status"] = offered ? "NewOffer" : "Accepted",
+                    ["delayPeriod"] = offered ? 15 : (int?)null,
+                    ["statusUpdateTime"] = DateTime.UtcNow,
                     ["placementDate"] = DateTime.UtcNow,
-                    ["selections"] = new JArray(ids.Select(id => new JObject { ["id"] = id, ["trueOdds"] = WagerOffers[id] })),
+                    ["selections"] = new JArray(ids.Select(id => new JObject { ["id"] = id, ["trueOdds"] = Price(id) })),
                 });
             }
 
@@ -365,9 +376,41 @@ namespace ALVITIA.Backend
                 ["bets"] = placedBets,
                 ["selections"] = new JArray(selections),
             };
+            if (offered)
+            {
+                // The stake is taken only when the customer accepts the offered odds.
+                purchase["status"] = "NewOffer";
+                purchase["statusCode"] = null;
+                purchase["waitingBetId"] = purchaseId;
+                purchase["newOfferId"] = "offer" + purchaseId;
+                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]) }));
+                WaitingPurchases[purchaseId] = purchase;
+                return BackendResponse.Ok(purchase);
+            }
             WagerPurchases[purchaseId] = purchase;
             return BackendResponse.Ok(purchase);
         }
+
+        /// <summary>The customer accepts a new offer: the waiting purchase is placed at the offered odds.</summary>
+        private BackendResponse AcceptOffer(string id)
+        {
+            if (!WaitingPurchases.TryGetValue(id, out var purchase))
+                return Declined("InvalidWaitingBetId", "InvalidWaitingBetId", "No purchase " + id + " waits for an answer");
+            var stake = purchase["bets"].OfType<JObject>().Sum(b => (decimal)b["stake"] * NumberOfBets(b));
+            if (stake > WagerBalance)
+                return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
+            WaitingPurchases.Remove(id);
+            WagerBalance -= stake;
+            purchase["status"] = "Accepted";
+            purchase["statusCode"] = "Success";
+            foreach (var bet in purchase["bets"].OfType<JObject>())
+                bet["status"] = "Accepted";
+            WagerPurchases[id] = purchase;
+            return BackendResponse.Ok(purchase);
+        }
+
+        /// <summary>The price a bet is placed at: the trader's new offer for the selection, else its odds.</summary>
+        private decimal Price(string id) => WagerNewOffers.TryGetValue(id, out var offer) ? offer : WagerOffers[id];
 
         /// <summary>
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for

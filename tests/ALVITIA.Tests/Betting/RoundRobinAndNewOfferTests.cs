@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -49,6 +50,8 @@ namespace ALVITIA.Tests.Betting
             app.BetSlipApiClient = new BetSlipApiClient(null, wager, null);
             var locator = new ALVITIA.Inf.Native.ServiceLocator.DependencyLocator();
             locator.RegisterSingle(Proxy<ALVITIA.Native.Interfaces.IPermissionKPITracker>());
+            locator.RegisterSingle(Proxy<ALVITIA.Betting.Services.ISameGameParlayDataProcessingService>());
+            locator.RegisterSingle(Proxy<ALVITIA.Betting.Services.IActionRequiredCardService>());
             app.DependencyLocator = locator;
             app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>();
             _app.BetSlipState = _slip = new BetSlipState(Proxy<IBetSlipNavigator>(), app.BetslipTrackingHelper, new OutcomesModule(storage),
@@ -95,6 +98,27 @@ namespace ALVITIA.Tests.Betting
             var placed = _backend.WagerPurchases.Values.Single()["bets"].Single();
             Assert.Equal(3, (int)placed["numberOfBets"]);
             Assert.Equal(5m, (decimal)placed["stake"]);
+        }
+
+        [Fact]
+        public async Task ABetAnsweredWithANewOfferIsPlacedAtTheOfferedOddsOnceAccepted()
+        {
+            _backend.WagerNewOffers["1002"] = 2.20m;
+            _slip.ProposeAddition(Pick("1002", 2.50m));
+            var single = _slip.BetSlipBindingContext.SingleBets[0];
+            single.SlipBetViewModel.InputStake.SetInputText("10");
+            PlaceBetRequestModel Bets() => BetSlipStateUtil.GeneratePlaceBetRequests(new List<ALVITIA.Betting.ViewModels.SlipSingleBetContainerViewModel> { single },
+                null, null, null, OddsChangeBehaviorEnum.AcceptAllOddsChanges);
+
+            _slip.PlaceBetsAction(Bets(), _slip.BetSlipBindingContext.PlaceBetButton);
+            for (var waited = 0; _slip.IsPlacingBet() && waited < 100; waited++)
+                await Task.Delay(50);
+            Assert.Equal(2.20m, single.NewOffer.TrueOdds);
+            Assert.Equal(100m, _backend.WagerBalance);
+
+            _slip.PlaceBetsAction(Bets(), _slip.BetSlipBindingContext.PlaceBetButton);
+            await WaitForBalance(90m);
+            Assert.Equal(22m, (decimal)_backend.WagerPurchases.Values.Single()["bets"].Single()["potentialReturns"]);
         }
     }
 }
