@@ -28,6 +28,12 @@ namespace ALVITIA.Backend
             ["1003"] = 3.00m,
         };
 
+        /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
+        public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
+
+        /// <summary>Purchases waiting for the customer to accept a new offer, by their id.</summary>
+        private Dictionary<string, JObject> WaitingPurchases { get; } = new Dictionary<string, JObject>();
+
         /// <summary>Every accepted purchase, by its id.</summary>
         public Dictionary<string, JObject> WagerPurchases { get; } = new Dictionary<string, JObject>();
 
@@ -50,6 +56,7 @@ namespace ALVITIA.Backend
         {
             Map("POST", "/api/wager/v1/placebets", req => PlaceWager(req.JsonObject()));
             Map("POST", "/api/wager/v1/calculatebets", req => CalculateWager(req.JsonObject()));
+            Map("POST", "/api/wager/v1/purchases/(?<id>[^/]+)/accept", req => AcceptOffer(req["id"]));
             Map("POST", "/api/wager/v1/calculatebets/sgpx", req => CalculateWager(req.JsonObject()));
             Map("GET", "/api/wager/v1/purchases", req =>
             {
@@ -276,6 +283,17 @@ namespace ALVITIA.Backend
 
         private static decimal Combined(IEnumerable<decimal> odds) => odds.Aggregate(1m, (a, b) => a * b);
 
+        /// <summary>The odds of a bet on the picks; a round robin ("System k/n") sums those of each k-pick combination.</summary>
+        private decimal Odds(string type, List<string> ids) => type?.StartsWith("System") == true
+            ? Combinations(ids, int.Parse(Regex.Match(type, "[0-9]+").Value, CultureInfo.InvariantCulture)).Sum(c => Combined(c.Select(Price)))
+            : Combined(ids.Select(Price));
+
+        private static int NumberOfBets(JObject bet) => Math.Max(1, (int?)bet["numberOfBets"] ?? 1);
+
+        private static IEnumerable<List<string>> Combinations(List<string> ids, int size) => size == 0
+            ? new[] { new List<string>() }
+            : Enumerable.Range(0, ids.Count - size + 1).SelectMany(i => Combinations(ids.Skip(i + 1).ToList(), size - 1).Select(rest => rest.Prepend(ids[i]).ToList()));
+
         private static string American(decimal odds) => odds >= 2
             ? "+" + Math.Round((odds - 1) * 100, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture)
             : Math.Round(-100 / (odds - 1), MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture);
@@ -312,13 +330,16 @@ namespace ALVITIA.Backend
             if (closed != null)
                 return Declined("PurchaseNotAccepted", "OfferClosed", "Selection " + closed + " is closed");
 
-            var totalStake = bets.Sum(b => (decimal?)b["stake"] ?? 0m);
+            // A round robin's stake is for each of its bets.
+            var totalStake = bets.Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
             if (totalStake <= 0)
                 return Declined("PurchaseNotAccepted", "StakeTooLow", "Stake must be above zero");
             if (totalStake > WagerBalance)
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
 
-            WagerBalance -= totalStake;
+            var offered = selections.Any(s => WagerNewOffers.ContainsKey((string)s["id"]));
+            if (!offered)
+                WagerBalance -= totalStake;
             var purchaseId = (_nextWagerId++).ToString(CultureInfo.InvariantCulture);
             var placedBets = new JArray();
             foreach (var bet in bets)
@@ -326,7 +347,7 @@ namespace ALVITIA.Backend
                 // A single uses its own selection; a parlay multiplies the odds of all of them.
                 var mapped = (bet["selectionsMapped"] as JArray)?.OfType<JObject>().Select(s => (string)s["id"]).ToList();
                 var ids = mapped != null && mapped.Count > 0 ? mapped : selections.Select(s => (string)s["id"]).ToList();
-                var odds = Combined(ids.Select(id => WagerOffers[id]));
+                var odds = Odds((string)bet["type"], ids);
                 var stake = (decimal?)bet["stake"] ?? 0m;
                 placedBets.Add(new JObject
                 {
@@ -334,12 +355,15 @@ namespace ALVITIA.Backend
                     ["betId"] = (_nextWagerId++).ToString(CultureInfo.InvariantCulture),
                     ["type"] = (string)bet["type"] ?? (ids.Count > 1 ? "Combo" : "Single"),
                     ["stake"] = stake,
+                    ["numberOfBets"] = NumberOfBets(bet),
                     ["trueOdds"] = odds,
                     ["displayOdds"] = American(odds),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
-                    ["status"] = "Accepted",
+                    ["status"] = offered ? "NewOffer" : "Accepted",
+                    ["delayPeriod"] = offered ? 15 : (int?)null,
+                    ["statusUpdateTime"] = DateTime.UtcNow,
                     ["placementDate"] = DateTime.UtcNow,
-                    ["selections"] = new JArray(ids.Select(id => new JObject { ["id"] = id, ["trueOdds"] = WagerOffers[id] })),
+                    ["selections"] = new JArray(ids.Select(id => new JObject { ["id"] = id, ["trueOdds"] = Price(id) })),
                 });
             }
 
@@ -352,15 +376,47 @@ namespace ALVITIA.Backend
                 ["bets"] = placedBets,
                 ["selections"] = new JArray(selections),
             };
+            if (offered)
+            {
+                // The stake is taken only when the customer accepts the offered odds.
+                purchase["status"] = "NewOffer";
+                purchase["statusCode"] = null;
+                purchase["waitingBetId"] = purchaseId;
+                purchase["newOfferId"] = "offer" + purchaseId;
+                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]) }));
+                WaitingPurchases[purchaseId] = purchase;
+                return BackendResponse.Ok(purchase);
+            }
             WagerPurchases[purchaseId] = purchase;
             return BackendResponse.Ok(purchase);
         }
 
+        /// <summary>The customer accepts a new offer: the waiting purchase is placed at the offered odds.</summary>
+        private BackendResponse AcceptOffer(string id)
+        {
+            if (!WaitingPurchases.TryGetValue(id, out var purchase))
+                return Declined("InvalidWaitingBetId", "InvalidWaitingBetId", "No purchase " + id + " waits for an answer");
+            var stake = purchase["bets"].OfType<JObject>().Sum(b => (decimal)b["stake"] * NumberOfBets(b));
+            if (stake > WagerBalance)
+                return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
+            WaitingPurchases.Remove(id);
+            WagerBalance -= stake;
+            purchase["status"] = "Accepted";
+            purchase["statusCode"] = "Success";
+            foreach (var bet in purchase["bets"].OfType<JObject>())
+                bet["status"] = "Accepted";
+            WagerPurchases[id] = purchase;
+            return BackendResponse.Ok(purchase);
+        }
+
+        /// <summary>The price a bet is placed at: the trader's new offer for the selection, else its odds.</summary>
+        private decimal Price(string id) => WagerNewOffers.TryGetValue(id, out var offer) ? offer : WagerOffers[id];
+
         /// <summary>
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
-        /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), and one
-        /// "Combo" over everything once there are two or more legs (picks and groups). A group with
-        /// a closed pick gets no bet, and neither does the combo.
+        /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), one "Combo"
+        /// over everything once there are two or more legs (picks and groups), and a round robin
+        /// for each smaller size. A group with a closed pick gets no bet, and neither does the combo.
         /// </summary>
         private BackendResponse CalculateWager(JObject request)
         {
@@ -388,6 +444,15 @@ namespace ALVITIA.Backend
                 bets.Add(Priced("YourBet", group));
             if (ids.Count + groups.Count > 1 && open.Count == ids.Count && groups.All(g => g.All(IsOpen)))
                 bets.Add(Priced("Combo", ids.Concat(groups.SelectMany(g => g)).ToList()));
+            // Three or more plain picks may also be bet as round robins of each smaller size.
+            for (var size = 2; groups.Count == 0 && open.Count == ids.Count && size < ids.Count; size++)
+            {
+                var system = Priced("System " + size + "/" + ids.Count, ids);
+                system["numberOfBets"] = Combinations(ids, size).Count();
+                system["trueOdds"] = Odds((string)system["type"], ids);
+                system["displayOdds"] = American((decimal)system["trueOdds"]);
+                bets.Add(system);
+            }
             return BackendResponse.Ok(new JObject
             {
                 ["id"] = Guid.NewGuid().ToString("N"),
