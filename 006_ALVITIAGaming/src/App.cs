@@ -129,6 +129,9 @@ namespace ALVITIA.Gaming
             BettingApp.InitializeInstance(dependencyLocator);
             // The bet slip tells its changes to the betting part; the app's screens listen on App.
             BettingApp.Instance.SelectedOutcomesChanged += (sender, e) => SelectedOutcomesChanged?.Invoke(sender, e);
+            // The bet slip's My Rewards page asks the app to sign the player in.
+            SafeMessagingCenter.Subscribe<Betting.ViewModels.BetSlipMyRewardsViewModel>(this, "BetSlipMyRewardsLogin",
+                _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "BetSlipMyRewardsLogin").DKHandleExceptionDefault());
             Betting.Utilities.OddsConverter.Init();
             SportingEventsApp.InitializeInstance(dependencyLocator);
             PokerApp.InitializeInstance(
@@ -385,6 +388,7 @@ namespace ALVITIA.Gaming
 
             AppResumed?.Invoke(this, EventArgs.Empty);
             SafeMessagingCenter.Send<Application>(this, MessagingCenterKeys.OnAppResume.ToString());
+            SafeMessagingCenter.Send<Application>(this, MessagingCenterKeys.AppResume.ToString());
             SafeMessagingCenter.Send<Application>(this, MessagingCenterKeys.AppResumed.ToString());
             SafeMessagingCenter.Send<Application>(this, DKGamingMessagingCenterKeys.AppResumed.ToString());
             SafeMessagingCenter.Send<Application>(this, DKGamingMessagingCenterKeys.GamingAppResumed.ToString());
