@@ -129,9 +129,11 @@ namespace ALVITIA.Gaming
             BettingApp.InitializeInstance(dependencyLocator);
             // The bet slip tells its changes to the betting part; the app's screens listen on App.
             BettingApp.Instance.SelectedOutcomesChanged += (sender, e) => SelectedOutcomesChanged?.Invoke(sender, e);
-            // The bet slip's My Rewards page asks the app to sign the player in.
+            // The bet slip's My Rewards page and the My Bets tab ask the app to sign the player in.
             SafeMessagingCenter.Subscribe<Betting.ViewModels.BetSlipMyRewardsViewModel>(this, "BetSlipMyRewardsLogin",
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "BetSlipMyRewardsLogin").DKHandleExceptionDefault());
+            SafeMessagingCenter.Subscribe<Betting.MyBetsV2.Services.MyBetsService>(this, "MyBetsLogin",
+                _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "MyBetsLogin").DKHandleExceptionDefault());
             Betting.Utilities.OddsConverter.Init();
             SportingEventsApp.InitializeInstance(dependencyLocator);
             PokerApp.InitializeInstance(
