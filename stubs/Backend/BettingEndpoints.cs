@@ -31,6 +31,9 @@ namespace ALVITIA.Backend
         /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
         public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
 
+        /// <summary>Teasers offered on a parlay of plain picks: the points each moves the lines by, with its decimal odds.</summary>
+        public Dictionary<float, decimal> WagerTeasers { get; } = new Dictionary<float, decimal>();
+
         /// <summary>Purchases waiting for the customer to accept a new offer, by their id.</summary>
         private Dictionary<string, JObject> WaitingPurchases { get; } = new Dictionary<string, JObject>();
 
@@ -359,7 +362,7 @@ namespace ALVITIA.Backend
                     ["trueOdds"] = odds,
                     ["displayOdds"] = American(odds),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
-                    ["status"] = offered ? "NewOffer" : "Accepted",
+                    ["status"] = offered ? "NewOffer" : "Open",
                     ["delayPeriod"] = offered ? 15 : (int?)null,
                     ["statusUpdateTime"] = DateTime.UtcNow,
                     ["placementDate"] = DateTime.UtcNow,
@@ -370,7 +373,7 @@ namespace ALVITIA.Backend
             var purchase = new JObject
             {
                 ["id"] = purchaseId,
-                ["status"] = "Accepted",
+                ["status"] = "Open",
                 ["statusCode"] = "Success",
                 ["creationDate"] = DateTime.UtcNow,
                 ["bets"] = placedBets,
@@ -401,10 +404,10 @@ namespace ALVITIA.Backend
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
             WaitingPurchases.Remove(id);
             WagerBalance -= stake;
-            purchase["status"] = "Accepted";
+            purchase["status"] = "Open";
             purchase["statusCode"] = "Success";
             foreach (var bet in purchase["bets"].OfType<JObject>())
-                bet["status"] = "Accepted";
+                bet["status"] = "Open";
             WagerPurchases[id] = purchase;
             return BackendResponse.Ok(purchase);
         }
@@ -415,8 +418,9 @@ namespace ALVITIA.Backend
         /// <summary>
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
         /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), one "Combo"
-        /// over everything once there are two or more legs (picks and groups), and a round robin
-        /// for each smaller size. A group with a closed pick gets no bet, and neither does the combo.
+        /// over everything once there are two or more legs (picks and groups), a round robin
+        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered. A group
+        /// with a closed pick gets no bet, and neither does the combo.
         /// </summary>
         private BackendResponse CalculateWager(JObject request)
         {
@@ -444,6 +448,12 @@ namespace ALVITIA.Backend
                 bets.Add(Priced("YourBet", group));
             if (ids.Count + groups.Count > 1 && open.Count == ids.Count && groups.All(g => g.All(IsOpen)))
                 bets.Add(Priced("Combo", ids.Concat(groups.SelectMany(g => g)).ToList()));
+            if (ids.Count > 1 && groups.Count == 0 && open.Count == ids.Count && WagerTeasers.Count > 0)
+            {
+                var teaser = Priced("Teaser", ids);
+                teaser["teaserOptions"] = new JArray(WagerTeasers.Select(t => new JObject { ["points"] = t.Key, ["trueOdds"] = t.Value, ["displayOdds"] = American(t.Value) }));
+                bets.Add(teaser);
+            }
             // Three or more plain picks may also be bet as round robins of each smaller size.
             for (var size = 2; groups.Count == 0 && open.Count == ids.Count && size < ids.Count; size++)
             {

@@ -532,6 +532,13 @@ namespace ALVITIA.Betting.Models
             }
 
             ApplyRoundRobins(validation.BetOptions);
+            // The parlay offers the teasers the pricing named for its picks (not while it waits, as for round robins).
+            if (BetSlipBindingContext.ParlayBet != null && validation.BetOptions != null)
+            {
+                BetSlipBindingContext.ParlayBet.AreTeasersAvailable = validation.AreTeasersAvailable;
+                await BetSlipBindingContext.ParlayBet.SetAvailableTeasers(validation.AvailableTeasers);
+            }
+
             UpdatePlaceBetButtonState();
             // Each priced bet offers the rewards the pricing named for it.
             var pricedBets = (validation.SingleValidationModels ?? new List<BetValidationModel>()).Append(validation.ParlayValidationModel);

@@ -29,6 +29,7 @@ namespace ALVITIA.Betting.ViewModels
         private bool _isParlayInvalid;
         private bool _isBetOptionsExpanded;
         private bool _areRoundRobinsAvailable;
+        private List<SlipRoundRobinBetContainerViewModel> _roundRobinViewModels;
         private SlipParlayState _slipParlayState;
 
         /// <summary>
@@ -107,7 +108,11 @@ namespace ALVITIA.Betting.ViewModels
             set => SetProperty(ref _areRoundRobinsAvailable, value);
         }
 
-        public List<SlipRoundRobinBetContainerViewModel> RoundRobinViewModels { get; set; }
+        public List<SlipRoundRobinBetContainerViewModel> RoundRobinViewModels
+        {
+            get => _roundRobinViewModels;
+            set => SetProperty(ref _roundRobinViewModels, value);
+        }
 
         public void UpdateEnterpriseOdds(string displayOdds, decimal? trueOdds) => SlipOdds?.UpdateEnterpriseOdds(displayOdds, trueOdds);
 

@@ -59,7 +59,14 @@ namespace ALVITIA.Tests.Betting
                 Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(), new BetSlipStateHandlers(() => null));
         }
 
-        public void Dispose() => _backend.Dispose();
+        public void Dispose()
+        {
+            _backend.Dispose();
+            ALVITIA.Betting.ViewModels.SlipParlayBetContainerViewModel.DefaultTeasersAvailable = false;
+        }
+
+        private static IEnumerable<Xamarin.Forms.Element> All(Xamarin.Forms.Element element) =>
+            new[] { element }.Concat(((Xamarin.Forms.IElementController)element).LogicalChildren.SelectMany(All));
 
         private static BetSlipSelectedOutcomeModel Pick(string outcomeId, decimal odds) =>
             new BetSlipSelectedOutcomeModel(
@@ -76,18 +83,29 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
-        public async Task ThreePicksOfferARoundRobinOfThreeTwoPickBetsStakedForEach()
+        public async Task ThreePicksOfferTheirTeasersAndARoundRobinOfThreeTwoPickBetsShownUnderTheParlayAndStakedForEach()
         {
+            _backend.WagerTeasers[6f] = 2.60m;
             _slip.ProposeAddition(Pick("1001", 1.91m));
             _slip.ProposeAddition(Pick("1002", 2.50m));
             _slip.ProposeAddition(Pick("1003", 3.00m));
             await _slip.ValidateBets(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, false);
 
-            var parlay = _slip.BetSlipBindingContext.ParlayBet.SlipParlayViewModel;
+            var teasers = _slip.BetSlipBindingContext.ParlayBet;
+            Assert.True(teasers.AreTeasersAvailable);
+            Assert.Equal("6 Point Teaser", teasers.SlipTeaserViewModel.SelectedTeaserModel.Name);
+            Assert.Equal(2.60m, teasers.SlipTeaserViewModel.SlipOdds.TrueOdds);
+            var parlay = teasers.SlipParlayViewModel;
             Assert.True(parlay.AreRoundRobinsAvailable);
             var roundRobin = Assert.Single(parlay.RoundRobinViewModels).GetSlipRoundRobin();
             Assert.Equal(2, roundRobin.RoundRobinModel.ParlaySize);
             Assert.Equal("3", roundRobin.NumberOfBets);
+            // The parlay's views take the colours and converters the gaming app's resources hold.
+            StubPlatform.Invoke(() => new Xamarin.Forms.Application { Resources = new ALVITIA.Gaming.AppResources { MergedDictionaries = { new ALVITIA.Betting.Converters.StakeBoxConverters() } } });
+            var view = new ALVITIA.Betting.Views.SlipParlayTeasersBetContainer { BindingContext = teasers };
+            var header = All(view).OfType<ALVITIA.Betting.Views.BetOptionsView>().Single().Children.OfType<Xamarin.Forms.Label>().Single();
+            ((Xamarin.Forms.TapGestureRecognizer)header.GestureRecognizers.Single()).Command.Execute(null);
+            Assert.True(Assert.Single(All(view).OfType<ALVITIA.Betting.Views.SlipRoundRobinContentView>()).Parent is Xamarin.Forms.StackLayout { IsVisible: true });
 
             roundRobin.InputStake.SetInputText("5");
             var button = _slip.BetSlipBindingContext.PlaceBetButton;
