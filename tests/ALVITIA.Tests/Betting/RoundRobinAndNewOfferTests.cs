@@ -105,6 +105,7 @@ namespace ALVITIA.Tests.Betting
             var view = new ALVITIA.Betting.Views.SlipParlayTeasersBetContainer { BindingContext = teasers };
             var header = All(view).OfType<ALVITIA.Betting.Views.BetOptionsView>().Single().Children.OfType<Xamarin.Forms.Label>().Single();
             ((Xamarin.Forms.TapGestureRecognizer)header.GestureRecognizers.Single()).Command.Execute(null);
+            StubPlatform.WaitIdle();
             Assert.True(Assert.Single(All(view).OfType<ALVITIA.Betting.Views.SlipRoundRobinContentView>()).Parent is Xamarin.Forms.StackLayout { IsVisible: true });
 
             roundRobin.InputStake.SetInputText("5");
