@@ -23,8 +23,8 @@ namespace ALVITIA.Betting.Views
                 return new ContentView { Content = bet };
             }));
 
-            var parlay = new Label { AutomationId = "betslip-parlay" };
-            parlay.SetBinding(Label.TextProperty, "ParlayBet.SlipParlayViewModel.ParlayLabelText");
+            var parlay = new SlipParlayTeasersBetContainer { AutomationId = "betslip-parlay" };
+            parlay.SetBinding(BindingContextProperty, "ParlayBet");
 
             var placeBet = new Button { AutomationId = "betslip-place-bet" };
             placeBet.SetBinding(Button.TextProperty, "PlaceBetButton." + nameof(SlipButtonViewModel.PrimaryLabel));
