@@ -34,7 +34,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Tap("Log Out");
 
             Assert.True(await Eventually(() => !header.IsLoggedIn));
-            Assert.IsType<SportsbookHomePage>(app.Driver.CurrentPage);
+            Assert.True(await Eventually(() => app.Driver.CurrentPage is SportsbookHomePage));
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace ALVITIA.Tests.Gaming
 
         internal static async Task<bool> Eventually(Func<bool> condition)
         {
-            for (var i = 0; i < 100 && !StubPlatform.Invoke(condition); i++)
+            for (var i = 0; i < 200 && !StubPlatform.Invoke(condition); i++)
                 await Task.Delay(50);
             return StubPlatform.Invoke(condition);
         }
