@@ -324,6 +324,16 @@ namespace ALVITIA.Gaming
             // The pre-pack feed.
             dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Enterprise.PrePacks.IEnterprisePrePackPushApiClient>(() => new ALVITIA.Betting.Api.Enterprise.PrePacks.EnterprisePrePackPushApiClient(
                 dependencyLocator.Get<IGamingNetworkEngine>(), dependencyLocator.Get<IEnterpriseJWTProvider>(), dependencyLocator.Get<IXamarinTracker>()));
+            // What the parts read from the locator: drawers and feature bubbles, the bet slip's action-required card
+            // and fast-market lookup, promotion deep links, experiments, the poker game's local launch and the tracker.
+            dependencyLocator.RegisterSingle<IPopupUtility, Native.Extensions.Popups.PopupUtility>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Services.IActionRequiredCardService, ALVITIA.Betting.Services.ActionRequiredCardService>();
+            dependencyLocator.RegisterSingle<ALVITIA.Betting.Api.Shelby.IShelbyApiClient, ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient>();
+            dependencyLocator.RegisterSingle<Microsoft.Extensions.Caching.Memory.IMemoryCache>(() => new Microsoft.Extensions.Caching.Memory.MemoryCache(new Microsoft.Extensions.Caching.Memory.MemoryCacheOptions()));
+            dependencyLocator.RegisterSingle<IDeepLinkApiClient, Api.DeepLinkApi.DeepLinkApiClient>();
+            dependencyLocator.RegisterSingle<Inf.Native.Experiment.IExperimentModule, Inf.Native.Experiment.ExperimentModule>();
+            dependencyLocator.RegisterSingle<ALVITIA.Poker.LocalLaunch.Interfaces.IPokerLocalLaunchManager, ALVITIA.Poker.LocalLaunch.PokerLocalLaunchManager>();
+            dependencyLocator.RegisterSingle(() => (FendeFen.EventTracker.Xamarin.XamarinTracker)dependencyLocator.Get<IGamingXamarinTracker>());
             // The casino's location checks run on the app's geolocation module.
             dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
