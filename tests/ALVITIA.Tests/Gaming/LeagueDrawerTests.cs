@@ -33,7 +33,9 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.Invoke(() => item.NavigationCommand.Execute(null));
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
             Assert.Empty(PageDriver.PopupStack());
-            Assert.Equal("NFL", ((LeaguePageViewModel)app.Driver.CurrentPage.BindingContext).PageTitle);
+            var league = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
+            Assert.Equal("NFL", league.PageTitle);
+            Assert.True(await HeaderTests.Eventually(() => league.MasterList.Count > 0));
         }
     }
 }
