@@ -1,7 +1,8 @@
 // The host's stand-ins for what the Android app hands the gaming app in at start: a performance
 // tracer that records nothing, the Firebase jackpot feed (no database is connected), the casino's
 // configuration (the shared one, as the Android app's is; the min-app version check it reads the
-// update address from has no implementation yet) and the slider game host.
+// update address from has no implementation yet), the slider game host and the touch feedback (no
+// speaker or vibration motor here).
 using System.Collections.Generic;
 using ALVITIA.Casino.Configurations;
 using ALVITIA.Casino.Services;
@@ -28,6 +29,26 @@ namespace ALVITIA.Host
                 locator.Get<IGeolocationService>(), locator.Get<IGamingNavigationContext>(), locator.Get<IBrazeService>(),
                 locator.Get<IGatedActionUtility>()));
             locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
+            locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
+        }
+
+        class HostTouchFeedback : ITouchFeedbackService
+        {
+            public void PlayClickSound()
+            {
+            }
+
+            public void PlayDeleteSound()
+            {
+            }
+
+            public void PlayModifySound()
+            {
+            }
+
+            public void SoftImpact()
+            {
+            }
         }
 
         class HostTracer : IMiriLorTracer

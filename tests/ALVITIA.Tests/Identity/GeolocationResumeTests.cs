@@ -35,7 +35,7 @@ namespace ALVITIA.Tests.Identity
 
             app.Backend.GeoClearanceLifetime = TimeSpan.FromMinutes(10);
             StubPlatform.Invoke(() => app.App.SendResume());
-            Assert.Equal(1, refreshes);
+            Assert.True(await HeaderTests.Eventually(() => refreshes == 1));
 
             // The refresh's check (joined here) schedules the next one; sleeping stops it.
             await module.ForceRefreshGeoLocationAsync("Test");
