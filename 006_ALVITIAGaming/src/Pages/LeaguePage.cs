@@ -1,4 +1,3 @@
-using ALVITIA.Gaming.TemplateSelectors;
 using ALVITIA.Gaming.ViewModels;
 using Xamarin.Forms;
 
@@ -19,26 +18,7 @@ namespace ALVITIA.Gaming.Pages
             this.SetBinding(TitleProperty, nameof(LeaguePageViewModel.PageTitle));
             SetDynamicResource(BackgroundColorProperty, "DYNAMIC_LIST_BG");
 
-            var list = new ListView(ListViewCachingStrategy.RecycleElementAndDataTemplate)
-            {
-                AutomationId = "list-league",
-                IsGroupingEnabled = true,
-                HasUnevenRows = true,
-                SelectionMode = ListViewSelectionMode.None,
-                SeparatorVisibility = SeparatorVisibility.None,
-                IsPullToRefreshEnabled = true,
-                GroupHeaderTemplate = new BetComponentGroupTemplateSelector(),
-                ItemTemplate = new BetComponentListMemberTemplateSelector()
-            };
-            list.SetBinding(ListView.ItemsSourceProperty, nameof(LeaguePageViewModel.MasterList));
-            list.SetBinding(ListView.RefreshCommandProperty, nameof(LeaguePageViewModel.RefreshCommand));
-            list.SetBinding(ListView.IsRefreshingProperty, nameof(LeaguePageViewModel.IsRefreshing));
-
-            var loading = new ActivityIndicator { HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
-            loading.SetBinding(ActivityIndicator.IsRunningProperty, nameof(LeaguePageViewModel.IsLoading));
-            loading.SetBinding(IsVisibleProperty, nameof(LeaguePageViewModel.IsLoading));
-
-            Content = new Grid { Children = { list, loading } };
+            Content = SportPage.BetComponentList("list-league");
         }
 
         public bool SearchEnabled { get; }

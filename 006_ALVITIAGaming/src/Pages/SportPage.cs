@@ -19,9 +19,19 @@ namespace ALVITIA.Gaming.Pages
             this.SetBinding(TitleProperty, nameof(SportPageViewModel.PageTitle));
             SetDynamicResource(BackgroundColorProperty, "DYNAMIC_LIST_BG");
 
+            Content = BetComponentList("list-sport");
+        }
+
+        /// <summary>
+        /// The grouped list of bet components with pull-to-refresh and a loading indicator, bound to
+        /// a view model's MasterList, RefreshCommand, IsRefreshing and IsLoading (the sport and
+        /// league pages' view models name them alike).
+        /// </summary>
+        internal static View BetComponentList(string automationId)
+        {
             var list = new ListView(ListViewCachingStrategy.RecycleElementAndDataTemplate)
             {
-                AutomationId = "list-sport",
+                AutomationId = automationId,
                 IsGroupingEnabled = true,
                 HasUnevenRows = true,
                 SelectionMode = ListViewSelectionMode.None,
@@ -38,7 +48,7 @@ namespace ALVITIA.Gaming.Pages
             loading.SetBinding(ActivityIndicator.IsRunningProperty, nameof(SportPageViewModel.IsLoading));
             loading.SetBinding(IsVisibleProperty, nameof(SportPageViewModel.IsLoading));
 
-            Content = new Grid { Children = { list, loading } };
+            return new Grid { Children = { list, loading } };
         }
 
         protected override void OnParentSet()
