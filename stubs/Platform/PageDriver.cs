@@ -51,7 +51,8 @@ namespace Xamarin.Forms.Platform.Stub
         // app's pages go off screen (hidden), so work that runs only while they show stops.
         static Application _lastApp;
 
-        static void HidePages(Element element)
+        /// <summary>Hides a page and the pages it holds (children, modal pages).</summary>
+        public static void HidePages(Element element)
         {
             if (!(element is Page page) || !page.IsVisible)
                 return;

@@ -72,22 +72,8 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public void Dispose()
         {
-            StubPlatform.Invoke(() =>
-            {
-                foreach (var page in Pages(App.MainPage))
-                    page.IsVisible = false;
-            });
+            StubPlatform.Invoke(() => PageDriver.HidePages(App.MainPage));
             Backend.Dispose();
-        }
-
-        static System.Collections.Generic.IEnumerable<Xamarin.Forms.Page> Pages(Xamarin.Forms.Element element)
-        {
-            if (!(element is Xamarin.Forms.Page page))
-                yield break;
-            yield return page;
-            foreach (var child in ((Xamarin.Forms.IElementController)page).LogicalChildren)
-                foreach (var inner in Pages(child))
-                    yield return inner;
         }
     }
 }
