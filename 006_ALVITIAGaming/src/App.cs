@@ -134,6 +134,9 @@ namespace ALVITIA.Gaming
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "BetSlipMyRewardsLogin").DKHandleExceptionDefault());
             SafeMessagingCenter.Subscribe<Betting.MyBetsV2.Services.MyBetsService>(this, "MyBetsLogin",
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "MyBetsLogin").DKHandleExceptionDefault());
+            // After a 401 the betting part asks for a new play span and waits until it is answered.
+            SafeMessagingCenter.Subscribe<object, TaskCompletionSource<EventArgs>>(this, "create-playspan", (_, done) =>
+                DependencyLocator.Get<IUserSessionModule>().CreateOrUpdatePlayspan(this, "create-playspan", true).ContinueWith(_ => done.TrySetResult(EventArgs.Empty)));
             Betting.Utilities.OddsConverter.Init();
             SportingEventsApp.InitializeInstance(dependencyLocator);
             PokerApp.InitializeInstance(

@@ -137,7 +137,7 @@ namespace ALVITIA.Betting.Pages
             // on the bet slip.
             if (_betSlipState.NumberOfValidOutcomes() > 0)
             {
-                SafeMessagingCenter.Send<object>(this, "QuickbetClosing");
+                SafeMessagingCenter.Send<object>(this, ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.ClosingQuickBetPage.ToString());
             }
         }
 

@@ -1,7 +1,10 @@
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Navigators;
+using ALVITIA.Betting.ViewModels;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.ViewModels.MinimizedBetSlip;
@@ -11,18 +14,20 @@ using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.SportingEvents.Utilities;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// Picks added to the app's bet slip raise the minimized bet slip with the parlay's odds.
+    /// Picks added to the app's bet slip raise the minimized bet slip with the parlay's odds; once
+    /// hidden under the slip, closing the action required cards with picks left brings it back.
     /// </summary>
     [Collection("BetSlip")]
     public class MinimizedBetSlipTests
     {
         [Fact]
-        public void TwoPicksRaiseTheBarWithTheParlayOdds()
+        public async Task TwoPicksRaiseTheBarWithTheParlayOddsAndClosingTheActionRequiredCardsBringsItBack()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
@@ -48,6 +53,12 @@ namespace ALVITIA.Tests.Gaming
                 Assert.True(bar.IsVisible);
                 Assert.Equal("+650", bar.OddsString);
                 Assert.EndsWith(" +650", bar.DescriptionText);
+
+                bar.IsVisible = false;
+                var cards = StubPlatform.Invoke(() => new ALVITIA.Betting.Pages.ActionRequiredPage
+                    { BindingContext = new ActionRequiredViewModel(new ObservableCollection<ActionRequiredCardViewModel>(), betting.AppStorage) });
+                await StubPlatform.Invoke(() => cards.Dismiss()).WaitAsync(System.TimeSpan.FromSeconds(5));
+                Assert.True(await HeaderTests.Eventually(() => bar.IsVisible));
             }
             finally
             {

@@ -1,4 +1,6 @@
+using System;
 using System.Threading.Tasks;
+using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.ProductConfig.Utilities;
 using ALVITIA.Ident.Native.Authentication;
@@ -9,7 +11,8 @@ namespace ALVITIA.Tests.Gaming
     public class UserSessionTests
     {
         /// <summary>
-        /// The header's log-in button runs the session module's login; signing out ends the session.
+        /// The header's log-in button runs the session module's login; a betting call's request for a
+        /// new play span (after a 401) is answered with one; signing out ends the session.
         /// </summary>
         [Fact]
         public async Task SigningInStartsTheSessionWithAPlaySpanAndSigningOutEndsIt()
@@ -30,6 +33,9 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(signedIn);
             Assert.Equal(PlaySpanSessionMode.NormalSportsbook, session.PlaySpanSessionMode);
             Assert.Contains("POST /users/v1/playspans", app.Backend.Received);
+            session.PlaySpanSessionMode = PlaySpanSessionMode.Uninitalized;
+            await BettingPlayspanModule.CreatePlayspan(this).WaitAsync(TimeSpan.FromSeconds(10));
+            Assert.Equal(PlaySpanSessionMode.NormalSportsbook, session.PlaySpanSessionMode);
 
             await app.Get<IAuthenticationModule>().LogoutAsync("Header", null, false, LogoutReasonEnum.SignOut);
             Assert.Equal(PlaySpanSessionMode.Uninitalized, session.PlaySpanSessionMode);
