@@ -69,7 +69,8 @@ namespace ALVITIA.Backend
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
             MapWebSocket("/shelby/api/v1/websocket", ServeBetHistorySocketAsync);
-            Map("GET", "/api/betting/v1/bets/?", req => LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
+            // The bookie's history is the punter's: it needs the player session (PlayerEndpoints) as "jsessionid".
+            Map("GET", "/api/betting/v1/bets/?", req => !_playerSessions.ContainsKey(req.Query("jsessionid") ?? "") ? new BackendResponse { Status = 401 } : LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
             // The current rewards are those not yet closed, expired or cancelled; the history holds the rest.
             Map("GET", "/api/bonus/v1/playerRewards(?<history>History)?", req => BackendResponse.Ok(new JObject
             {
@@ -86,8 +87,9 @@ namespace ALVITIA.Backend
 
         /// <summary>
         /// The bet history of the placed purchases, newest first, in the shape of the betting
-        /// part's Shelby contracts. Nothing here settles, so every placed bet is open: the open
-        /// filters ("all", "unsettled", "cashout") list them and the settled ones list none.
+        /// part's Shelby contracts: a bet is open until WagerResults settles it; the open filters
+        /// ("unsettled", "cashout") list the open ones, "settled", "won" and "lost" the settled ones.
+        /// A round robin lists each of its combinations.
         /// </summary>
         private BackendResponse BetHistory(JObject request) => BackendResponse.Ok(ShelbyBets(request));
 
@@ -138,10 +140,11 @@ namespace ALVITIA.Backend
             var count = (int?)request.SelectToken("pagination.count") ?? 50;
             var fromDate = (DateTime?)request.SelectToken("pagination.fromDate");
             var toDate = (DateTime?)request.SelectToken("pagination.toDate");
-            var open = status == "all" || status == "unsettled" || status == "cashout";
+            string Result(JObject bet) => WagerResults.TryGetValue((string)bet["betId"], out var result) ? result : null;
+            string Settlement(JObject bet) => Result(bet) == "won" ? "Won" : Result(bet) == "lost" ? "Lost" : "Open";
             var bets = WagerPurchases.Values
                 .SelectMany(purchase => purchase["bets"].OfType<JObject>())
-                .Where(bet => open)
+                .Where(bet => status == "all" || (Result(bet) == null ? status == "unsettled" || status == "cashout" : status == "settled" || status == Result(bet)))
                 .Where(bet => (fromDate == null || (DateTime)bet["placementDate"] >= fromDate)
                               && (toDate == null || (DateTime)bet["placementDate"] < toDate))
                 .OrderByDescending(bet => (DateTime)bet["placementDate"])
@@ -153,16 +156,24 @@ namespace ALVITIA.Backend
                 {
                     ["betId"] = bet["betId"],
                     ["receiptId"] = bet["purchaseId"],
-                    ["type"] = (string)bet["type"] == "Combo" ? "Parlay" : bet["type"],
-                    ["status"] = "Open",
-                    ["settlementStatus"] = "Open",
-                    ["numberOfBets"] = 1,
+                    ["type"] = (string)bet["type"] == "Combo" || (string)bet["type"] == "Teaser" ? "Parlay" : ((string)bet["type"]).StartsWith("System") ? "RoundRobin" : bet["type"],
+                    ["status"] = Result(bet) == null ? "Open" : "Settled",
+                    ["settlementStatus"] = Settlement(bet),
+                    ["numberOfBets"] = bet["numberOfBets"],
                     ["numberOfSelections"] = ((JArray)bet["selections"]).Count,
                     ["displayOdds"] = bet["displayOdds"],
                     ["currency"] = "USD",
                     ["placementDate"] = bet["placementDate"],
-                    ["stake"] = bet["stake"],
+                    ["stake"] = (decimal)bet["stake"] * (int)bet["numberOfBets"],
                     ["potentialReturns"] = bet["potentialReturns"],
+                    ["returns"] = Result(bet) == null ? null : Result(bet) == "won" ? bet["potentialReturns"] : (JToken)0m,
+                    ["combinations"] = ((string)bet["type"]).StartsWith("System") ? new JArray(Combinations(bet["selections"].Select(s => (string)s["id"]).ToList(), RoundRobinSize((string)bet["type"])).Select((c, i) => new JObject
+                    {
+                        ["id"] = i + 1,
+                        ["selectionsMapped"] = new JArray(c),
+                        ["potentialReturns"] = Math.Round((decimal)bet["stake"] * Combined(c.Select(id => (decimal)bet["selections"].First(s => (string)s["id"] == id)["trueOdds"])), 2),
+                        ["status"] = Settlement(bet),
+                    })) : null,
                     ["selections"] = new JArray(bet["selections"].OfType<JObject>().Select(s => new JObject
                     {
                         ["selectionId"] = s["id"],
@@ -183,8 +194,8 @@ namespace ALVITIA.Backend
         /// <summary>
         /// The bet history in the shape of the betting part's bookie contracts, newest first. An
         /// open bet is offered a cash out of its stake times the placed odds over the current odds
-        /// of its picks (a closed pick suspends it); a settled bet pays its potential returns when
-        /// won and nothing when lost.
+        /// (the placed odds moved as each pick's odds have moved; a closed pick suspends it); a
+        /// settled bet pays its potential returns when won and nothing when lost.
         /// </summary>
         private BackendResponse LegacyBetHistory(string types, int size)
         {
@@ -202,7 +213,7 @@ namespace ALVITIA.Backend
                     var legs = b.bet["selections"].OfType<JObject>().ToList();
                     var stake = (decimal)b.bet["stake"];
                     var open = legs.All(l => WagerOffers.ContainsKey((string)l["id"]));
-                    var current = open ? Combined(legs.Select(l => WagerOffers[(string)l["id"]])) : 0m;
+                    var current = open ? (decimal)b.bet["trueOdds"] * Combined(legs.Select(l => WagerOffers[(string)l["id"]] / (decimal)l["trueOdds"])) : 0m;
                     var status = b.result ?? "open";
                     return new JObject
                     {
@@ -288,8 +299,10 @@ namespace ALVITIA.Backend
 
         /// <summary>The odds of a bet on the picks; a round robin ("System k/n") sums those of each k-pick combination.</summary>
         private decimal Odds(string type, List<string> ids) => type?.StartsWith("System") == true
-            ? Combinations(ids, int.Parse(Regex.Match(type, "[0-9]+").Value, CultureInfo.InvariantCulture)).Sum(c => Combined(c.Select(Price)))
+            ? Combinations(ids, RoundRobinSize(type)).Sum(c => Combined(c.Select(Price)))
             : Combined(ids.Select(Price));
+
+        private static int RoundRobinSize(string type) => int.Parse(Regex.Match(type, "[0-9]+").Value, CultureInfo.InvariantCulture);
 
         private static int NumberOfBets(JObject bet) => Math.Max(1, (int?)bet["numberOfBets"] ?? 1);
 
@@ -332,6 +345,8 @@ namespace ALVITIA.Backend
             var closed = selections.Select(s => (string)s["id"]).FirstOrDefault(id => id == null || !WagerOffers.ContainsKey(id));
             if (closed != null)
                 return Declined("PurchaseNotAccepted", "OfferClosed", "Selection " + closed + " is closed");
+            if (bets.Any(b => (string)b["type"] == "Teaser" && !WagerTeasers.ContainsKey((float?)b.SelectToken("teaserOptions[0].points") ?? -1f)))
+                return Declined("PurchaseNotAccepted", "TeaserNotOffered", "No teaser is offered for these points");
 
             // A round robin's stake is for each of its bets.
             var totalStake = bets.Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
@@ -347,10 +362,11 @@ namespace ALVITIA.Backend
             var placedBets = new JArray();
             foreach (var bet in bets)
             {
-                // A single uses its own selection; a parlay multiplies the odds of all of them.
+                // A single uses its own selection; a parlay multiplies the odds of all of them; a
+                // teaser is at the odds offered for its points.
                 var mapped = (bet["selectionsMapped"] as JArray)?.OfType<JObject>().Select(s => (string)s["id"]).ToList();
                 var ids = mapped != null && mapped.Count > 0 ? mapped : selections.Select(s => (string)s["id"]).ToList();
-                var odds = Odds((string)bet["type"], ids);
+                var odds = (string)bet["type"] == "Teaser" ? WagerTeasers[(float)bet.SelectToken("teaserOptions[0].points")] : Odds((string)bet["type"], ids);
                 var stake = (decimal?)bet["stake"] ?? 0m;
                 placedBets.Add(new JObject
                 {

@@ -39,7 +39,8 @@ namespace ALVITIA.Backend
             Map("PUT", "/player/api/v2/coupon\\.json" + session, req =>
                 _playerSessions.ContainsKey(req["session"]) ? BackendResponse.Ok(CouponReply(req.JsonObject(), true)) : new BackendResponse { Status = 401 });
             Map("GET", "/player/api/v2/coupon/details/(?<id>\\d+)\\.json" + session, req =>
-                _playerSessions.ContainsKey(req["session"]) && PlacedCoupons.TryGetValue(long.Parse(req["id"]), out var coupon)
+                !_playerSessions.ContainsKey(req["session"]) ? new BackendResponse { Status = 401 }
+                : PlacedCoupons.TryGetValue(long.Parse(req["id"]), out var coupon)
                     ? BackendResponse.Ok(new JObject { ["historyCoupon"] = coupon })
                     : new BackendResponse { Status = 404 });
         }

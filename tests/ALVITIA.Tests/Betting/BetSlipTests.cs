@@ -228,8 +228,13 @@ namespace ALVITIA.Tests.Betting
             for (var waited = 0; _backend.WagerBalance != 85m && waited < 100; waited++)
                 await Task.Delay(50);
             Assert.Equal(85m, _backend.WagerBalance);
-            var open = await new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, _engine, null).GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled);
+            var history = new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, _engine, null);
+            var open = await history.GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled);
             Assert.Equal(new decimal?[] { 5m, 10m }, open.Result.Bets.Select(bet => bet.Stake).OrderBy(stake => stake));
+            // Once the parlay is settled won, the settled history lists it with its returns.
+            _backend.WagerResults[open.Result.Bets.Single(bet => bet.Stake == 5m).BetId] = "won";
+            var won = (await history.GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.settled)).Result.Bets.Single();
+            Assert.Equal((ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo.BetStatus.Won, 37.5m), (won.SettlementStatus, won.Returns));
         }
 
         [Fact]

@@ -32,9 +32,16 @@ namespace ALVITIA.Tests.Betting
         /// <summary>The host's parts My Bets calls into: the user is signed in; anything else answers the default.</summary>
         public class Host : DispatchProxy
         {
+            /// <summary>The player session the bet placement module holds.</summary>
+            public static string SessionId;
+
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
                 if (targetMethod.Name == "get_" + nameof(IAuthenticationModule.IsLoggedIn))
+                    return true;
+                if (targetMethod.Name == nameof(IPlaceBetModule.GetSessionId))
+                    return SessionId;
+                if (targetMethod.Name == nameof(IBettingFeatureManagerHelper.IsJsessionQueryParamEnabled))
                     return true;
                 foreach (var parameter in targetMethod.GetParameters().Where(p => p.IsOut && p.ParameterType.GetElementType().IsValueType))
                     args[parameter.Position] = Activator.CreateInstance(parameter.ParameterType.GetElementType());
@@ -83,9 +90,21 @@ namespace ALVITIA.Tests.Betting
             app.AppStorage = new OddsFormatTests.MemoryStorage();
             app.EventViewModelFactory = new EventViewModelFactory();
             app.FeatureManagerHelper = Fake<IBettingFeatureManagerHelper>();
+            Host.SessionId = PlayerSession().GetAwaiter().GetResult();
         }
 
         public void Dispose() => _backend.Dispose();
+
+        /// <summary>The bookie's history is the punter's: the demo user signs in, opens a play span and logs in to the player API with it.</summary>
+        private async Task<string> PlayerSession()
+        {
+            using var http = new System.Net.Http.HttpClient { BaseAddress = _backend.BaseUri };
+            System.Net.Http.StringContent Json(object body) => new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body));
+            await http.PostAsync("users/v3/providers/mirilor/logins", Json(new { username = "demo", password = "Passw0rd1" }));
+            var span = Newtonsoft.Json.Linq.JObject.Parse(await (await http.PostAsync("users/v1/playspans", Json(new { }))).Content.ReadAsStringAsync());
+            var login = await http.PostAsync("player/api/v2/punter/login.json", Json(new { punterId = "uk-1001", ticket = (string)span.SelectToken("playSpan.clientKey") }));
+            return (string)Newtonsoft.Json.Linq.JObject.Parse(await login.Content.ReadAsStringAsync())["sessionId"];
+        }
 
         private async Task Place(decimal stake, params string[] ids)
         {

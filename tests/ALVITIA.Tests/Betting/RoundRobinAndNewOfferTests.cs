@@ -117,6 +117,13 @@ namespace ALVITIA.Tests.Betting
             var placed = _backend.WagerPurchases.Values.Single()["bets"].Single();
             Assert.Equal(3, (int)placed["numberOfBets"]);
             Assert.Equal(5m, (decimal)placed["stake"]);
+            // My Bets lists it as a round robin of its three combinations, staked 15 in all.
+            var root = _backend.BaseUri.ToString();
+            var history = (await new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, Proxy<IGamingNetworkEngine>(new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root))), null)
+                .GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled)).Result;
+            var listed = history.Bets.Single();
+            Assert.Null(ALVITIA.Betting.MyBetsV2.ShelbyBetExtension.GetValidationError(listed, history.Events));
+            Assert.Equal((ALVITIA.Betting.Api.Shelby.Contracts.BetType.RoundRobin, 3, 15m), (listed.Type, listed.Combinations.Length, listed.Stake));
         }
 
         [Fact]
