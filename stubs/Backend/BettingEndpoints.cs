@@ -64,7 +64,8 @@ namespace ALVITIA.Backend
             Map("GET", "/api/wager/v1/purchases", req =>
             {
                 var ids = (req.Query("ids") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                var found = ids.Where(WagerPurchases.ContainsKey).Select(id => WagerPurchases[id]).ToList();
+                // A purchase still waiting for the customer's answer to a new offer is found as well.
+                var found = ids.Select(id => WagerPurchases.TryGetValue(id, out var purchase) || WaitingPurchases.TryGetValue(id, out purchase) ? purchase : null).Where(p => p != null).ToList();
                 return BackendResponse.Ok(new JObject { ["purchases"] = new JArray(found) });
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
