@@ -70,8 +70,8 @@ namespace ALVITIA.Backend
             });
             Map("POST", "/shelby/v1/bets/?", req => BetHistory(req.JsonObject()));
             MapWebSocket("/shelby/api/v1/websocket", ServeBetHistorySocketAsync);
-            // The bookie's history is the punter's: it needs the player session (PlayerEndpoints) as "jsessionid".
-            Map("GET", "/api/betting/v1/bets/?", req => !_playerSessions.ContainsKey(req.Query("jsessionid") ?? "") ? new BackendResponse { Status = 401 } : LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
+            // The bookie's history is the punter's: it needs a valid player session (PlayerEndpoints) as "jsessionid".
+            Map("GET", "/api/betting/v1/bets/?", req => !IsPlayerSession(req.Query("jsessionid")) ? new BackendResponse { Status = 401 } : LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
             // The current rewards are those not yet closed, expired or cancelled; the history holds the rest.
             Map("GET", "/api/bonus/v1/playerRewards(?<history>History)?", req => BackendResponse.Ok(new JObject
             {

@@ -1,7 +1,8 @@
 // Stand-in for the sportsbook player API the gaming app's bet placement module calls (part 006's
 // PlayerApiClient, at the product config's kambiPlayerApiHost): a punter logs in with the client
-// key of an open play span and gets a session; coupons are validated and placed in that session
-// against the wager offers and balance (BettingEndpoints), and a placed coupon can be looked up.
+// key of an open play span and gets a session, valid while that play span lasts; coupons are
+// validated and placed in that session against the wager offers and balance (BettingEndpoints),
+// and a placed coupon can be looked up.
 // Shapes of part 001's KambiPlayerApi contracts.
 using System;
 using System.Collections.Generic;
@@ -12,8 +13,12 @@ namespace ALVITIA.Backend
 {
     public partial class BackendServer
     {
-        /// <summary>Player sessions: session id -> user key.</summary>
+        /// <summary>Player sessions: session id -> the client key of the play span it was opened on.</summary>
         private readonly Dictionary<string, string> _playerSessions = new Dictionary<string, string>();
+
+        /// <summary>A session is valid while the play span it was opened on lasts.</summary>
+        private bool IsPlayerSession(string id) =>
+            id != null && _playerSessions.TryGetValue(id, out var ticket) && _playSpans[ticket].Expires > DateTime.UtcNow;
 
         /// <summary>Placed coupons by their id, as their history shape.</summary>
         public Dictionary<long, JObject> PlacedCoupons { get; } = new Dictionary<long, JObject>();
@@ -31,15 +36,15 @@ namespace ALVITIA.Backend
                 if (!_playSpans.TryGetValue(ticket, out var span) || span.UserKey != (string)login["punterId"] || span.Expires <= DateTime.UtcNow)
                     return new BackendResponse { Status = 401 };
                 var id = Guid.NewGuid().ToString("N");
-                _playerSessions[id] = span.UserKey;
+                _playerSessions[id] = ticket;
                 return BackendResponse.Ok(new JObject { ["sessionId"] = id, ["routingKey"] = "punter-" + span.UserKey, ["currency"] = "USD" });
             });
             Map("POST", "/player/api/v2/coupon/validate\\.json" + session, req =>
-                _playerSessions.ContainsKey(req["session"]) ? BackendResponse.Ok(CouponReply(req.JsonObject(), false)) : new BackendResponse { Status = 401 });
+                IsPlayerSession(req["session"]) ? BackendResponse.Ok(CouponReply(req.JsonObject(), false)) : new BackendResponse { Status = 401 });
             Map("PUT", "/player/api/v2/coupon\\.json" + session, req =>
-                _playerSessions.ContainsKey(req["session"]) ? BackendResponse.Ok(CouponReply(req.JsonObject(), true)) : new BackendResponse { Status = 401 });
+                IsPlayerSession(req["session"]) ? BackendResponse.Ok(CouponReply(req.JsonObject(), true)) : new BackendResponse { Status = 401 });
             Map("GET", "/player/api/v2/coupon/details/(?<id>\\d+)\\.json" + session, req =>
-                !_playerSessions.ContainsKey(req["session"]) ? new BackendResponse { Status = 401 }
+                !IsPlayerSession(req["session"]) ? new BackendResponse { Status = 401 }
                 : PlacedCoupons.TryGetValue(long.Parse(req["id"]), out var coupon)
                     ? BackendResponse.Ok(new JObject { ["historyCoupon"] = coupon })
                     : new BackendResponse { Status = 404 });

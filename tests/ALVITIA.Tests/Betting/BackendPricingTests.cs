@@ -92,4 +92,28 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(26m, (decimal)placed["potentialReturns"]);
         }
     }
+
+    /// <summary>The sportsbook session lasts as long as the play span it was opened on.</summary>
+    public class PlayerSessionTests
+    {
+        [Fact]
+        public async Task ACouponIsRefusedOnceThePlaySpanOfItsSessionHasEnded()
+        {
+            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
+            app.Driver.Start();
+            var module = app.Get<IPlaceBetModule>();
+            app.Credentials = ("demo", "Passw0rd1");
+            Assert.True(await app.Get<ALVITIA.Gaming.IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            for (var i = 0; i < 100 && module.GetSessionId() == null; i++)
+                await Task.Delay(50);
+            var pick = new ALVITIA.Gaming.SelectedOutcomeModel(new Offer { ProviderOfferId = "m1001", Label = "Moneyline", IsOpen = true }, new Event { EventId = "e1001", Name = "Home @ Away" },
+                new OutcomeModel(new Outcome { ProviderOutcomeId = "1001", ProviderOfferId = "m1001", Label = "Home", OddsDecimal = 2m }, false, true, 0), "Home");
+
+            app.Backend.ExpirePlaySpan(app.Get<ALVITIA.Identity.PlaySpans.IPlaySpanModule>().Playspan.ClientKey);
+            await module.PlaceSingleBet(pick, 500, null);
+
+            Assert.Equal(100m, app.Backend.WagerBalance);
+            Assert.Empty(app.Backend.PlacedCoupons);
+        }
+    }
 }
