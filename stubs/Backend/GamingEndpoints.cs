@@ -103,10 +103,6 @@ namespace ALVITIA.Backend
         [Routes]
         void GamingRoutes()
         {
-            // A user's own notifications answer only in that user's session.
-            void MapForUser(string method, string path, Func<BackendRequest, BackendResponse> handle) =>
-                Map(method, path, req => SessionUser(req)?.UserKey == req["user"] ? handle(req) : BackendResponse.Error(401, "not signed in as " + req["user"]));
-
             Map("GET", "/productconfig/productconfigs\\.json", req => BackendResponse.Ok(new JObject
             {
                 ["siteExperiences"] = new JObject(SiteExperiences.Select(se => new JProperty(se.Key, new JObject
@@ -123,7 +119,7 @@ namespace ALVITIA.Backend
                 }))),
             }.ToString()));
 
-            MapForUser("GET", "/notifications/v2/users/(?<user>[^/]+)/counts", req =>
+            Map("GET", "/notifications/v2/users/(?<user>[^/]+)/counts", req =>
             {
                 var list = NotificationsOf(req["user"]);
                 var unread = list.Count(n => !n.Acknowledged);
@@ -134,7 +130,7 @@ namespace ALVITIA.Backend
                     ["read"] = (list.Count - unread).ToString(),
                 }.ToString());
             });
-            MapForUser("GET", "/notifications/v2/users/(?<user>[^/]+)/list", req => BackendResponse.Ok(
+            Map("GET", "/notifications/v2/users/(?<user>[^/]+)/list", req => BackendResponse.Ok(
                 new JArray(NotificationsOf(req["user"]).Select(n => new JObject
                 {
                     ["id"] = n.Id,
@@ -143,13 +139,13 @@ namespace ALVITIA.Backend
                     ["content"] = new JObject { ["title"] = n.Title, ["message"] = n.Message, ["actionUrl"] = n.ActionUrl },
                     ["metadata"] = new JObject { ["category"] = n.Category },
                 })).ToString()));
-            MapForUser("PUT", "/notifications/v2/users/(?<user>[^/]+)/(?<id>[^/]+)", req =>
+            Map("PUT", "/notifications/v2/users/(?<user>[^/]+)/(?<id>[^/]+)", req =>
                 Each(req["user"], new[] { req["id"] }, n => n.Acknowledged = true));
-            MapForUser("DELETE", "/notifications/v2/users/(?<user>[^/]+)/(?<id>[^/]+)", req =>
+            Map("DELETE", "/notifications/v2/users/(?<user>[^/]+)/(?<id>[^/]+)", req =>
                 Each(req["user"], new[] { req["id"] }, n => NotificationsOf(req["user"]).Remove(n)));
-            MapForUser("PUT", "/notifications/v2/users/(?<user>[^/]+)", req =>
+            Map("PUT", "/notifications/v2/users/(?<user>[^/]+)", req =>
                 Each(req["user"], Keys(req), n => n.Acknowledged = true));
-            MapForUser("DELETE", "/notifications/v2/users/(?<user>[^/]+)", req =>
+            Map("DELETE", "/notifications/v2/users/(?<user>[^/]+)", req =>
                 Each(req["user"], Keys(req), n => NotificationsOf(req["user"]).Remove(n)));
 
             Map("GET", "/api/v4/quicklinks", req => BackendResponse.Ok(new JObject

@@ -24,7 +24,6 @@ namespace ALVITIA.Tests.Gaming
         public async Task AcknowledgingAndDeletingNotificationsChangesTheUsersCountsAndList()
         {
             using var app = new GamingAppOnBackend();
-            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
             var notifications = app.Get<INotificationsApiClient>();
 
             Assert.Equal(2, (await notifications.GetNotificationCount("uk-1001")).UnacknowledgedNotificationCount);

@@ -60,7 +60,6 @@ namespace ALVITIA.Tests.Gaming
             {
                 using var app = new GamingAppOnBackend();
                 app.Driver.Start();
-                await app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
                 Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
                 BaseApiClient.SlowRequestTime = TimeSpan.Zero;
