@@ -95,6 +95,8 @@ namespace ALVITIA.Gaming
         /// </summary>
         public event EventHandler AppOnSleep;
 
+        private ProductConfig.ProductConfigurations.ProductConfigDaemon _productConfigDaemon;
+
         /// <param name="configureDependency">Runs after the app's own registrations, so a host or
         /// test can add or replace them.</param>
         public App(Action<IDependencyLocator> configureDependency = null)
@@ -358,6 +360,10 @@ namespace ALVITIA.Gaming
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
+            // From here the daemon fetches the product config again every minute.
+            _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
+            // The rewards status module's tracking events (a tier change) go to the app's tracker.
+            DependencyLocator.Get<IRewardsStatusModule>().TrackEvent += (sender, e) => DependencyLocator.Get<IXamarinTracker>().TrackEvent(e.Item1, e.Item2);
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
             var slowNetworkHelper = new Utilities.SlowNetworkHelper();
             AppOnSleep += slowNetworkHelper.AppOnSleep;
