@@ -41,7 +41,7 @@ namespace ALVITIA.Gaming.ViewModels
         private bool _isRefreshing;
         private bool _areInitialWidgetsLoaded;
         private bool _isSiteMaintenanceBannerVisible;
-        private string _siteMaintenanceMessage;
+        private SiteMaintenanceBannerViewModel _siteMaintenanceBannerVM;
         private double _headerHeight;
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 _siteMaintenanceBannerModule.EnableSiteMaintenanceBanner += (_, banner) =>
                 {
-                    SiteMaintenanceMessage = banner?.NativeMessage ?? banner?.Message;
+                    SiteMaintenanceBannerVM = new SiteMaintenanceBannerViewModel(banner, appStorage, () => IsSiteMaintenanceBannerVisible = false);
                     IsSiteMaintenanceBannerVisible = true;
                 };
                 _siteMaintenanceBannerModule.DisableSiteMaintenanceBanner += (_, _) => IsSiteMaintenanceBannerVisible = false;
@@ -171,10 +171,10 @@ namespace ALVITIA.Gaming.ViewModels
             private set => SetProperty(ref _isSiteMaintenanceBannerVisible, value);
         }
 
-        public string SiteMaintenanceMessage
+        public SiteMaintenanceBannerViewModel SiteMaintenanceBannerVM
         {
-            get => _siteMaintenanceMessage;
-            private set => SetProperty(ref _siteMaintenanceMessage, value);
+            get => _siteMaintenanceBannerVM;
+            private set => SetProperty(ref _siteMaintenanceBannerVM, value);
         }
 
         public double HeaderHeight

@@ -68,11 +68,13 @@ namespace ALVITIA.Tests.Gaming
 
         /// <summary>
         /// Hides the app's pages before the backend goes, so the loading pulses that run while
-        /// their page is visible stop and don't keep later tests' main thread busy.
+        /// their page is visible stop and don't keep later tests' main thread busy; the closing of a
+        /// native modal stops the product config daemons' refreshes.
         /// </summary>
         public void Dispose()
         {
             StubPlatform.Invoke(() => PageDriver.HidePages(App.MainPage));
+            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Send<Xamarin.Forms.Application>(App, nameof(ALVITIA.Inf.Native.Misc.MessagingCenterKeys.NativeModalWillDisappear));
             Backend.Dispose();
         }
     }
