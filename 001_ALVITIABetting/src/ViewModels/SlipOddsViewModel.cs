@@ -67,6 +67,11 @@ namespace ALVITIA.Betting.ViewModels
 
         public bool CanShowRegularOdds => !IsStateBoosted && !IsStateLoading;
 
+        /// <summary>
+        /// A boosted price shows beside the regular one struck through, once loaded.
+        /// </summary>
+        public bool CanShowBoostedOdds => IsStateBoosted && !IsStateLoading;
+
         private decimal _unboostedTrueOdds;
 
         /// <summary>

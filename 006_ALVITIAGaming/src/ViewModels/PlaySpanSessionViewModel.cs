@@ -80,6 +80,11 @@ namespace ALVITIA.Gaming.ViewModels
 
         public bool IsWelcomeBackSecondScreen => !IsCheckingLocation && !IsLocationFailed && _playSpanModule.HasPlayspan;
 
+        /// <summary>
+        /// The strip shows while one of its three states holds.
+        /// </summary>
+        public bool IsPlaySpanSessionViewVisible => IsCheckingLocation || IsLocationFailed || IsWelcomeBackSecondScreen;
+
         public LocationCheck.LocationStatusEnum LocationStatus
         {
             get
@@ -160,6 +165,7 @@ namespace ALVITIA.Gaming.ViewModels
             OnPropertyChanged(nameof(IsCheckingLocation));
             OnPropertyChanged(nameof(IsLocationFailed));
             OnPropertyChanged(nameof(IsWelcomeBackSecondScreen));
+            OnPropertyChanged(nameof(IsPlaySpanSessionViewVisible));
             OnPropertyChanged(nameof(LocationStatus));
             OnPropertyChanged(nameof(LastLoginDate));
         }

@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Betting.Models;
+using ALVITIA.Betting.ViewModels;
+using ALVITIA.Betting.Views;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.Views;
+using ALVITIA.Identity.PlaySpans;
+using ALVITIA.Gaming;
+using ALVITIA.Native.Api.BetOffers.Contracts;
+using ALVITIA.Native.Api.Bookie.Contracts;
+using ALVITIA.Native.Api.SportingEvents.Contracts;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    /// <summary>
+    /// What the pages' bindings show once the view models hold the members they name.
+    /// </summary>
+    public class BindingGapsTests
+    {
+        /// <summary>
+        /// A boosted pick's odds on the slip show the boosted price beside the regular one struck
+        /// through, in place of the plain odds.
+        /// </summary>
+        [Fact]
+        public async Task ABoostedPickShowsItsBoostedPriceBesideTheRegularOne()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            var pick = new BetSlipSelectedOutcomeModel(new Offer { ProviderOfferId = "m1", Label = "Moneyline", IsOpen = true },
+                new Event { EventId = "e1", Name = "Home @ Away" },
+                new Outcome { ProviderOutcomeId = "o1", Label = "Home", OddsDecimal = 2.65m, OddsAmerican = "+165",
+                    UnboostedOutcome = new UnboostedOutcome { ProviderOutcomeId = "o0", Label = "Home", OddsDecimal = 2.5m, OddsAmerican = "+150" } }, null);
+            var view = StubPlatform.Invoke(() => new SlipOddsView { BindingContext = new SlipOddsViewModel(pick, null, null, null) });
+            await Task.Delay(100);
+            var normal = StubPlatform.Invoke(() => view.FindByName<Label>("NormalOddsLabel"));
+            var unboosted = StubPlatform.Invoke(() => view.FindByName<Label>("UnboostedOddsLabel"));
+            Assert.True(StubPlatform.Invoke(() => ((VisualElement)normal.Parent).IsVisible));
+            Assert.Equal(("+165", "+150"), StubPlatform.Invoke(() => (normal.Text, unboosted.Text)));
+        }
+
+        /// <summary>
+        /// The account page's play span strip shows the session time while the player holds a
+        /// play span, and goes once the play span is cleared (no location check running).
+        /// </summary>
+        [Fact]
+        public async Task TheAccountPagesPlaySpanStripShowsOnlyWhileItHasSomethingToShow()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Credentials = ("demo", "Passw0rd1");
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage));
+            var strip = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<PlaySpanSessionView>().Single());
+            Assert.True(await HeaderTests.Eventually(() => strip.IsVisible));
+            Assert.Contains("\"Session Time:\"", app.Driver.Show());
+
+            StubPlatform.Invoke(() => app.Get<IPlaySpanModule>().ClearCurrentPlaySpan());
+            Assert.True(await HeaderTests.Eventually(() => !strip.IsVisible));
+            Assert.DoesNotContain("\"Session Time:\"", app.Driver.Show());
+        }
+
+        private static IEnumerable<Element> All(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren
+                .Concat(element is ListView { Header: Element header } ? new[] { header } : new Element[0]).SelectMany(All));
+    }
+}
