@@ -12,6 +12,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.Native.Extensions;
 using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.ViewModels
@@ -37,6 +38,8 @@ namespace ALVITIA.Gaming.ViewModels
         private readonly IFeaturedBetOffersApiClient _featuredBetOffersApiClient;
         private readonly FeaturedBetOffersApiClient.DisplayGroupsRequest _displayGroupsRequest;
         private readonly IXamarinTracker _xamarinTracker;
+        private readonly IGamingNavigationContext _navigationContext;
+        private readonly IPromotionsStateRepository _promotionsStateRepository;
         private LiveInPlayPageStatus _pageStatus = LiveInPlayPageStatus.Loading;
         private bool _isInitialLoad = true;
         private bool _isRefreshing;
@@ -59,10 +62,19 @@ namespace ALVITIA.Gaming.ViewModels
             _featuredBetOffersApiClient = featuredBetOffersApiClient;
             _displayGroupsRequest = displayGroupsRequest;
             _xamarinTracker = xamarinTracker;
+            _navigationContext = navigationContext;
+            _promotionsStateRepository = promotionsStateRepository;
             RefreshCommand = new Command(async () => await RefreshAsync());
         }
 
         public Command RefreshCommand { get; }
+
+        /// <summary>
+        /// The In-Game zone's first strapline promotion, over the tabs.
+        /// </summary>
+        public ALVITIA.Native.ViewModels.Promotions.PromotionViewModel StrapPromotionViewModel { get; private set; }
+
+        public bool ShouldShowPromoStrap { get; private set; }
 
         /// <summary>
         /// Completed by the page the first time it is shown.
@@ -173,11 +185,32 @@ namespace ALVITIA.Gaming.ViewModels
                 OnPropertyChanged(nameof(NoOffersLabelText1));
                 OnPropertyChanged(nameof(NoOffersLabelText2));
                 OnPropertyChanged(nameof(NoOffersButtonText));
+                SetStraplinePromotion();
                 IsLoading = false;
                 IsRefreshing = false;
                 IsInitialLoad = false;
                 HasDataBeenLoaded.TrySetResult(true);
             }
+        }
+
+        /// <summary>
+        /// With the strapline feature on for the In-Game zone, the first of its straplines in the
+        /// promotions last fetched is shown; its taps are tracked.
+        /// </summary>
+        private void SetStraplinePromotion()
+        {
+            var promo = IsStraplineFeatureEnabled
+                ? _promotionsStateRepository?.GetStraplinesForZone(StraplineZoneEnum.NativeLiveInGameZone).FirstOrDefault()
+                : null;
+            var strap = promo == null ? null : new ALVITIA.Native.ViewModels.Promotions.PromotionViewModel(promo, _navigationContext, false, "Strapline", "sportsbook", true);
+            if (strap != null)
+            {
+                strap.TrackClick += (_, click) => _xamarinTracker?.TrackEvent(click.eventName, click.props);
+            }
+            StrapPromotionViewModel = strap;
+            ShouldShowPromoStrap = strap != null;
+            OnPropertyChanged(nameof(StrapPromotionViewModel));
+            OnPropertyChanged(nameof(ShouldShowPromoStrap));
         }
     }
 

@@ -8,6 +8,7 @@ using ALVITIA.Gaming.BettingWidgets;
 using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.Repositories;
 using ALVITIA.Gaming.Utilities.SiteMaintenanceBanner;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
@@ -43,6 +44,8 @@ namespace ALVITIA.Gaming.ViewModels
         private bool _isSiteMaintenanceBannerVisible;
         private SiteMaintenanceBannerViewModel _siteMaintenanceBannerVM;
         private double _headerHeight;
+        private ALVITIA.Native.ViewModels.Promotions.PromotionViewModel _strapPromotionViewModel;
+        private bool _shouldShowPromoStrap;
 
         /// <summary>
         /// Set by the main page from the feature flags when it loads.
@@ -177,6 +180,21 @@ namespace ALVITIA.Gaming.ViewModels
             private set => SetProperty(ref _siteMaintenanceBannerVM, value);
         }
 
+        /// <summary>
+        /// The home zone's first strapline promotion, over the feed.
+        /// </summary>
+        public ALVITIA.Native.ViewModels.Promotions.PromotionViewModel StrapPromotionViewModel
+        {
+            get => _strapPromotionViewModel;
+            private set => SetProperty(ref _strapPromotionViewModel, value);
+        }
+
+        public bool ShouldShowPromoStrap
+        {
+            get => _shouldShowPromoStrap;
+            private set => SetProperty(ref _shouldShowPromoStrap, value);
+        }
+
         public double HeaderHeight
         {
             get => _headerHeight;
@@ -233,7 +251,26 @@ namespace ALVITIA.Gaming.ViewModels
             ListOfWidgets.Clear();
             adapter.FlattenedList?.ToList().ForEach(ListOfWidgets.Add);
             ZoneTabs = adapter.ZoneTabs?.Cast<ITabViewModel>().ToList() ?? new List<ITabViewModel>();
+            SetStraplinePromotion();
             AreInitialWidgetsLoaded = true;
+        }
+
+        /// <summary>
+        /// With the strapline feature on for the home zone, the first of its straplines in the
+        /// promotions last fetched is shown; its taps are tracked.
+        /// </summary>
+        private void SetStraplinePromotion()
+        {
+            var promo = IsStraplineFeatureEnabled
+                ? App.DependencyLocator.Get<IPromotionsStateRepository>().GetStraplinesForZone(StraplineZoneEnum.NativeHomeScreenZone).FirstOrDefault()
+                : null;
+            var strap = promo == null ? null : new ALVITIA.Native.ViewModels.Promotions.PromotionViewModel(promo, _navigationContext, false, "Strapline", "sportsbook", true);
+            if (strap != null)
+            {
+                strap.TrackClick += (_, click) => _xamarinTracker?.TrackEvent(click.eventName, click.props);
+            }
+            StrapPromotionViewModel = strap;
+            ShouldShowPromoStrap = strap != null;
         }
     }
 }

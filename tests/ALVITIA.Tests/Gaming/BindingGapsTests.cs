@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Backend;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.Views;
+using ALVITIA.Gaming.Api.PromotionalOfferApi;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Identity.PlaySpans;
@@ -11,6 +13,8 @@ using ALVITIA.Gaming;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Native.ViewModels.Promotions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -20,6 +24,7 @@ namespace ALVITIA.Tests.Gaming
     /// <summary>
     /// What the pages' bindings show once the view models hold the members they name.
     /// </summary>
+    [Collection("GamingFeatureFlags")]
     public class BindingGapsTests
     {
         /// <summary>
@@ -63,6 +68,38 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.Invoke(() => app.Get<IPlaySpanModule>().ClearCurrentPlaySpan());
             Assert.True(await HeaderTests.Eventually(() => !strip.IsVisible));
             Assert.DoesNotContain("\"Session Time:\"", app.Driver.Show());
+        }
+
+        /// <summary>
+        /// With straplines on for the home and In-Game zones, each tab shows its zone's first
+        /// strapline of the promotions fetched.
+        /// </summary>
+        [Fact]
+        public async Task TheHomeAndInGameTabsShowTheirZonesStrapline()
+        {
+            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
+            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled" }
+                .Select(name => new FeatureFlag { Feature = name, State = 1 }));
+            try
+            {
+                using var app = new GamingAppOnBackend();
+                app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
+                await app.Get<IPromotionalOffersApiClient>().GetPromotionalOffers();
+                app.Driver.Start();
+
+                var home = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
+                Assert.True(await HeaderTests.Eventually(() => home.IsVisible));
+                Assert.Equal(502, StubPlatform.Invoke(() => ((PromotionViewModel)home.BindingContext).Promotion.PromotionId));
+
+                app.Driver.Tap("In-Game");
+                var live = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
+                Assert.True(await HeaderTests.Eventually(() => live.IsVisible));
+                Assert.Equal(503, StubPlatform.Invoke(() => ((PromotionViewModel)live.BindingContext).Promotion.PromotionId));
+            }
+            finally
+            {
+                FeatureSwitchManager.FeatureFlagLookupDict = flags;
+            }
         }
 
         private static IEnumerable<Element> All(Element element) =>
