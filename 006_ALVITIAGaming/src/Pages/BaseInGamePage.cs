@@ -21,6 +21,7 @@ namespace ALVITIA.Gaming.Pages
         {
             SetMinimizedBetSlip(minimizedBetSlip);
             SliderGamesButton = sliderGamesButton;
+            sliderGamesButton.BindingContext = App.DependencyLocator.Get<ISliderGamesButtonViewModel>();
         }
 
         protected void StartTrackingFrames(string pageName, IXamarinTracker tracker)

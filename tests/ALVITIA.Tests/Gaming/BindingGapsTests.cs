@@ -10,9 +10,11 @@ using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Identity.PlaySpans;
 using ALVITIA.Gaming;
+using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.Promotions;
 using Xamarin.Forms;
@@ -100,6 +102,23 @@ namespace ALVITIA.Tests.Gaming
             {
                 FeatureSwitchManager.FeatureFlagLookupDict = flags;
             }
+        }
+
+        /// <summary>
+        /// The In-Game page's slider games button shows only while a page asks for it.
+        /// </summary>
+        [Fact]
+        public void TheInGamePagesSliderGamesButtonShowsOnlyWhenAsked()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Tap("In-Game");
+            var image = StubPlatform.Invoke(() => ((LiveInPlayPage)app.Driver.CurrentPage).SliderGamesButton.FindByName<Image>("sliderButtonView"));
+
+            StubPlatform.Invoke(() => SafeMessagingCenter.Send<Page>(new Page(), DKGamingMessagingCenterKeys.HideSliderGamesButton.ToString()));
+            Assert.False(StubPlatform.Invoke(() => image.IsVisible));
+            StubPlatform.Invoke(() => SafeMessagingCenter.Send<Page>(new Page(), DKGamingMessagingCenterKeys.ShowSliderGamesButton.ToString()));
+            Assert.True(StubPlatform.Invoke(() => image.IsVisible));
         }
 
         private static IEnumerable<Element> All(Element element) =>
