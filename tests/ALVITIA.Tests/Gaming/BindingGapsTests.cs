@@ -5,11 +5,11 @@ using ALVITIA.Backend;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.Views;
+using ALVITIA.Gaming;
 using ALVITIA.Gaming.Api.PromotionalOfferApi;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Identity.PlaySpans;
-using ALVITIA.Gaming;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Bookie.Contracts;
@@ -43,10 +43,9 @@ namespace ALVITIA.Tests.Gaming
                 new Outcome { ProviderOutcomeId = "o1", Label = "Home", OddsDecimal = 2.65m, OddsAmerican = "+165",
                     UnboostedOutcome = new UnboostedOutcome { ProviderOutcomeId = "o0", Label = "Home", OddsDecimal = 2.5m, OddsAmerican = "+150" } }, null);
             var view = StubPlatform.Invoke(() => new SlipOddsView { BindingContext = new SlipOddsViewModel(pick, null, null, null) });
-            await Task.Delay(100);
             var normal = StubPlatform.Invoke(() => view.FindByName<Label>("NormalOddsLabel"));
             var unboosted = StubPlatform.Invoke(() => view.FindByName<Label>("UnboostedOddsLabel"));
-            Assert.True(StubPlatform.Invoke(() => ((VisualElement)normal.Parent).IsVisible));
+            Assert.True(await HeaderTests.Eventually(() => ((VisualElement)normal.Parent).IsVisible));
             Assert.Equal(("+165", "+150"), StubPlatform.Invoke(() => (normal.Text, unboosted.Text)));
         }
 
