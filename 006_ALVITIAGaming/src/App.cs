@@ -367,6 +367,10 @@ namespace ALVITIA.Gaming
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
             // The rewards status module's tracking events (a tier change) go to the app's tracker.
             DependencyLocator.Get<IRewardsStatusModule>().TrackEvent += (sender, e) => DependencyLocator.Get<IXamarinTracker>().TrackEvent(e.Item1, e.Item2);
+            // The deposit page can sign the player out, or ask for the session's cookies afresh.
+            var wallet = DependencyLocator.Get<IWalletModule>();
+            wallet.Logout += (sender, e) => DependencyLocator.Get<IAuthenticationModule>().LogoutAsync("QuickDeposit", null, false, ProductConfig.Utilities.LogoutReasonEnum.SignOut).DKHandleExceptionDefault();
+            wallet.RefreshCookies += (sender, e) => DependencyLocator.Get<IAuthenticationModule>().RefreshIdentity(true).DKHandleExceptionDefault();
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
             var slowNetworkHelper = new Utilities.SlowNetworkHelper();
             AppOnSleep += slowNetworkHelper.AppOnSleep;

@@ -1,7 +1,11 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Wallets.WalletSDK.Pages;
+using ALVITIA.Wallets.WalletSDK.Views.QuickDeposit;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -56,6 +60,28 @@ namespace ALVITIA.Tests.Gaming
             Assert.Contains("\"Add Funds\"", dialog);
             Assert.Contains("1881", dialog);
             Assert.Contains("GET /payments/v2/users/uk-1001/quickPaymentOptions", app.Backend.Received);
+        }
+
+        /// <summary>
+        /// Without a stored card the deposit opens the wallet's deposit page, whose "logout" call
+        /// signs the player out.
+        /// </summary>
+        [Fact]
+        public async Task TheDepositPagesLogoutCallSignsThePlayerOut()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Backend.WalletUsers["uk-1001"] = new ALVITIA.Backend.BackendServer.WalletUser { Balance = 5m };
+            app.Driver.Start();
+            app.Credentials = ("demo", "Passw0rd1");
+
+            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountBalanceActionCommand.Execute(null));
+            SecureDepositWebView DepositPage() => PopupNavigation.Instance.PopupStack.OfType<SecureDepositPopupPage>()
+                .Select(page => (page.FindByName("WebViewContent") as Xamarin.Forms.ContentView)?.Content).OfType<SecureDepositWebView>().FirstOrDefault();
+            Assert.True(await Eventually(() => DepositPage() != null));
+            Assert.True(MainTabbedPage.AccountBalanceViewModel.IsLoggedIn);
+
+            StubPlatform.Invoke(() => DepositPage().InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = "logout" }));
+            Assert.True(await Eventually(() => !MainTabbedPage.AccountBalanceViewModel.IsLoggedIn));
         }
 
         internal static async Task<bool> Eventually(Func<bool> condition)
