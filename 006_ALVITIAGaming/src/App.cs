@@ -259,10 +259,17 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IFinancialPlatformSDK>(() => dependencyLocator.Get<LocalFinancialPlatform>());
             dependencyLocator.RegisterSingle<IFinancialPlatformSDKTrackingService>(() => dependencyLocator.Get<LocalFinancialPlatform>());
             dependencyLocator.RegisterSingle<IFirebaseInformationRetriever>(() => dependencyLocator.Get<LocalFinancialPlatform>());
-            dependencyLocator.RegisterSingle<IWalletModule>(() => new Wallets.WalletSDK.WalletModule(dependencyLocator.Get<IConfigureBaseWebView>(), new WalletConfiguration(),
-                dependencyLocator.Get<INavigationContext>(), dependencyLocator.Get<IGamingNetworkEngine>(), dependencyLocator.Get<IWalletEventTracker>(),
-                dependencyLocator.Get<IAppStorage>(), dependencyLocator.Get<IAuthenticationModule>(), dependencyLocator.Get<IFirebaseInformationRetriever>(),
-                dependencyLocator.Get<IFinancialPlatformSDK>(), dependencyLocator.Get<IFinancialPlatformSDKTrackingService>()));
+            // The deposit page can sign the player out, or ask for the session's cookies afresh.
+            dependencyLocator.RegisterSingle<IWalletModule>(() =>
+            {
+                var wallet = new Wallets.WalletSDK.WalletModule(dependencyLocator.Get<IConfigureBaseWebView>(), new WalletConfiguration(),
+                    dependencyLocator.Get<INavigationContext>(), dependencyLocator.Get<IGamingNetworkEngine>(), dependencyLocator.Get<IWalletEventTracker>(),
+                    dependencyLocator.Get<IAppStorage>(), dependencyLocator.Get<IAuthenticationModule>(), dependencyLocator.Get<IFirebaseInformationRetriever>(),
+                    dependencyLocator.Get<IFinancialPlatformSDK>(), dependencyLocator.Get<IFinancialPlatformSDKTrackingService>());
+                wallet.Logout += (sender, e) => dependencyLocator.Get<IAuthenticationModule>().LogoutAsync("QuickDeposit", null, false, ProductConfig.Utilities.LogoutReasonEnum.SignOut).DKHandleExceptionDefault();
+                wallet.RefreshCookies += (sender, e) => dependencyLocator.Get<IAuthenticationModule>().RefreshIdentity(true).DKHandleExceptionDefault();
+                return wallet;
+            });
             dependencyLocator.RegisterSingle<IGamingPusherClient, Native.Utilities.GamingPusherClient>();
             dependencyLocator.RegisterSingle<BetOffersPusherClient>();
             dependencyLocator.RegisterSingle<IBetOffersPusherClient>(() => dependencyLocator.Get<BetOffersPusherClient>());
@@ -367,10 +374,6 @@ namespace ALVITIA.Gaming
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
             // The rewards status module's tracking events (a tier change) go to the app's tracker.
             DependencyLocator.Get<IRewardsStatusModule>().TrackEvent += (sender, e) => DependencyLocator.Get<IXamarinTracker>().TrackEvent(e.Item1, e.Item2);
-            // The deposit page can sign the player out, or ask for the session's cookies afresh.
-            var wallet = DependencyLocator.Get<IWalletModule>();
-            wallet.Logout += (sender, e) => DependencyLocator.Get<IAuthenticationModule>().LogoutAsync("QuickDeposit", null, false, ProductConfig.Utilities.LogoutReasonEnum.SignOut).DKHandleExceptionDefault();
-            wallet.RefreshCookies += (sender, e) => DependencyLocator.Get<IAuthenticationModule>().RefreshIdentity(true).DKHandleExceptionDefault();
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
             var slowNetworkHelper = new Utilities.SlowNetworkHelper();
             AppOnSleep += slowNetworkHelper.AppOnSleep;
