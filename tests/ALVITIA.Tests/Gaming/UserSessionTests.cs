@@ -8,6 +8,10 @@ using Xunit;
 
 namespace ALVITIA.Tests.Gaming
 {
+    /// <summary>
+    /// Runs on its own: a request for a new play span goes to every started app still alive.
+    /// </summary>
+    [Collection("GamingFeatureFlags")]
     public class UserSessionTests
     {
         /// <summary>
