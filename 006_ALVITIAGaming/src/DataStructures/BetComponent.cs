@@ -532,6 +532,16 @@ namespace ALVITIA.Gaming.DataStructures
 
         public bool IsCollapsed { get => _isCollapsed; }
 
+        /// <summary>
+        /// What a group header bound to the component shows (the event page's subcategory header):
+        /// the view model's name, divider and state; its tap expands or collapses the group.
+        /// </summary>
+        public string EventGroupName => ViewModel?.EventGroupName;
+        public bool IsTopDividerVisible => ViewModel?.IsTopDividerVisible == true;
+        public bool IsExpandable => ViewModel?.IsExpandable == true;
+        public bool IsExpanded => ViewModel?.IsExpanded == true;
+        public Command OnClick => new Command(() => ViewModel.IsExpanded = !ViewModel.IsExpanded);
+
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == nameof(BetComponentViewModel.IsExpanded))
@@ -549,6 +559,7 @@ namespace ALVITIA.Gaming.DataStructures
                     _collapsedMembers.Clear();
                     _isCollapsed = false;
                 }
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsExpanded)));
             }
         }
 

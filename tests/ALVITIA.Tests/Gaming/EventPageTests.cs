@@ -32,6 +32,8 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "GAME LINES" }, viewModel.ScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name));
             var game = Assert.IsType<BetComponent>(Assert.Single(viewModel.MasterList));
             Assert.Equal("Game", game.ViewModel.EventGroupName);
+            // The group's header names the subcategory.
+            Assert.Contains("label \"Game\"", shown);
             // The game lines rows: the away team's spread, over and moneyline prices first.
             var away = game.OfType<EventPageParlayCardTopRowViewModel>().Single();
             Assert.Equal(new[] { "-110", "-105", "+150" }, new[] { away.FirstColumn, away.SecondColumn, away.ThirdColumn }.Select(b => b.Outcome.OddsAmerican));
