@@ -74,7 +74,7 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         public ALVITIA.Native.ViewModels.Promotions.PromotionViewModel StrapPromotionViewModel { get; private set; }
 
-        public bool ShouldShowPromoStrap { get; private set; }
+        public bool ShouldShowPromoStrap => StrapPromotionViewModel != null;
 
         /// <summary>
         /// Completed by the page the first time it is shown.
@@ -194,21 +194,14 @@ namespace ALVITIA.Gaming.ViewModels
         }
 
         /// <summary>
-        /// With the strapline feature on for the In-Game zone, the first of its straplines in the
-        /// promotions last fetched is shown; its taps are tracked.
+        /// With the strapline feature on for the In-Game zone, its first strapline shows over the
+        /// tabs.
         /// </summary>
         private void SetStraplinePromotion()
         {
-            var promo = IsStraplineFeatureEnabled
-                ? _promotionsStateRepository?.GetStraplinesForZone(StraplineZoneEnum.NativeLiveInGameZone).FirstOrDefault()
+            StrapPromotionViewModel = IsStraplineFeatureEnabled
+                ? HomePageViewModel.StraplinePromotion(_promotionsStateRepository, StraplineZoneEnum.NativeLiveInGameZone, _navigationContext, _xamarinTracker)
                 : null;
-            var strap = promo == null ? null : new ALVITIA.Native.ViewModels.Promotions.PromotionViewModel(promo, _navigationContext, false, "Strapline", "sportsbook", true);
-            if (strap != null)
-            {
-                strap.TrackClick += (_, click) => _xamarinTracker?.TrackEvent(click.eventName, click.props);
-            }
-            StrapPromotionViewModel = strap;
-            ShouldShowPromoStrap = strap != null;
             OnPropertyChanged(nameof(StrapPromotionViewModel));
             OnPropertyChanged(nameof(ShouldShowPromoStrap));
         }

@@ -45,7 +45,6 @@ namespace ALVITIA.Gaming.ViewModels
         private SiteMaintenanceBannerViewModel _siteMaintenanceBannerVM;
         private double _headerHeight;
         private ALVITIA.Native.ViewModels.Promotions.PromotionViewModel _strapPromotionViewModel;
-        private bool _shouldShowPromoStrap;
 
         /// <summary>
         /// Set by the main page from the feature flags when it loads.
@@ -186,14 +185,10 @@ namespace ALVITIA.Gaming.ViewModels
         public ALVITIA.Native.ViewModels.Promotions.PromotionViewModel StrapPromotionViewModel
         {
             get => _strapPromotionViewModel;
-            private set => SetProperty(ref _strapPromotionViewModel, value);
+            private set => SetProperty(ref _strapPromotionViewModel, value, onChanged: () => OnPropertyChanged(nameof(ShouldShowPromoStrap)));
         }
 
-        public bool ShouldShowPromoStrap
-        {
-            get => _shouldShowPromoStrap;
-            private set => SetProperty(ref _shouldShowPromoStrap, value);
-        }
+        public bool ShouldShowPromoStrap => StrapPromotionViewModel != null;
 
         public double HeaderHeight
         {
@@ -251,26 +246,28 @@ namespace ALVITIA.Gaming.ViewModels
             ListOfWidgets.Clear();
             adapter.FlattenedList?.ToList().ForEach(ListOfWidgets.Add);
             ZoneTabs = adapter.ZoneTabs?.Cast<ITabViewModel>().ToList() ?? new List<ITabViewModel>();
-            SetStraplinePromotion();
+            StrapPromotionViewModel = IsStraplineFeatureEnabled
+                ? StraplinePromotion(App.DependencyLocator.Get<IPromotionsStateRepository>(), StraplineZoneEnum.NativeHomeScreenZone, _navigationContext, _xamarinTracker)
+                : null;
             AreInitialWidgetsLoaded = true;
         }
 
         /// <summary>
-        /// With the strapline feature on for the home zone, the first of its straplines in the
-        /// promotions last fetched is shown; its taps are tracked.
+        /// The first of the zone's straplines in the promotions last fetched, as the strip over a
+        /// page shows it, its taps tracked; null when the zone has none.
         /// </summary>
-        private void SetStraplinePromotion()
+        internal static ALVITIA.Native.ViewModels.Promotions.PromotionViewModel StraplinePromotion(IPromotionsStateRepository promotionsStateRepository,
+            StraplineZoneEnum zone, IGamingNavigationContext navigationContext, IXamarinTracker xamarinTracker)
         {
-            var promo = IsStraplineFeatureEnabled
-                ? App.DependencyLocator.Get<IPromotionsStateRepository>().GetStraplinesForZone(StraplineZoneEnum.NativeHomeScreenZone).FirstOrDefault()
-                : null;
-            var strap = promo == null ? null : new ALVITIA.Native.ViewModels.Promotions.PromotionViewModel(promo, _navigationContext, false, "Strapline", "sportsbook", true);
-            if (strap != null)
+            var promo = promotionsStateRepository?.GetStraplinesForZone(zone).FirstOrDefault();
+            if (promo == null)
             {
-                strap.TrackClick += (_, click) => _xamarinTracker?.TrackEvent(click.eventName, click.props);
+                return null;
             }
-            StrapPromotionViewModel = strap;
-            ShouldShowPromoStrap = strap != null;
+
+            var strap = new ALVITIA.Native.ViewModels.Promotions.PromotionViewModel(promo, navigationContext, false, "Strapline", "sportsbook", true);
+            strap.TrackClick += (_, click) => xamarinTracker?.TrackEvent(click.eventName, click.props);
+            return strap;
         }
     }
 }

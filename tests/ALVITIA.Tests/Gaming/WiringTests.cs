@@ -30,15 +30,9 @@ namespace ALVITIA.Tests.Gaming
             int Fetches() => app.Backend.Received.Count(request => request == "GET /productconfig/productconfigs.json");
             var atStart = Fetches();
 
+            // GamingAppOnBackend's Dispose sends the closing one.
             SafeMessagingCenter.Send(Application.Current, MessagingCenterKeys.NativeModalWillAppear.ToString());
-            try
-            {
-                Assert.True(await HeaderTests.Eventually(() => Fetches() > atStart));
-            }
-            finally
-            {
-                SafeMessagingCenter.Send(Application.Current, MessagingCenterKeys.NativeModalWillDisappear.ToString());
-            }
+            Assert.True(await HeaderTests.Eventually(() => Fetches() > atStart));
         }
     }
 
