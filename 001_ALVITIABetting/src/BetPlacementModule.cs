@@ -62,10 +62,8 @@ namespace ALVITIA.Betting
                     ShouldLeaveBetSlipOpen = true
                 };
             }
-            // Both FailedGeolocation and None return null, so a null result does not tell the
-            // caller which of them occurred.
-            if (betPlacementRestriction == BetPlacementRestriction.FailedGeolocation ||
-                betPlacementRestriction == BetPlacementRestriction.None)
+            // A failed location check returns null; None (permitted) goes on to placement.
+            if (betPlacementRestriction == BetPlacementRestriction.FailedGeolocation)
             {
                 return null;
             }

@@ -136,6 +136,9 @@ namespace ALVITIA.Gaming
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "BetSlipMyRewardsLogin").DKHandleExceptionDefault());
             SafeMessagingCenter.Subscribe<Betting.MyBetsV2.Services.MyBetsService>(this, "MyBetsLogin",
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "MyBetsLogin").DKHandleExceptionDefault());
+            // The minimized bet slip asks the app to open the slip (where the M1 slip doesn't open itself).
+            SafeMessagingCenter.Subscribe<ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(this, DKGamingMessagingCenterKeys.OpeningBetslip.ToString(),
+                _ => BettingApp.Instance.BetSlipState.OpenBetSlip());
             // After a 401 the betting part asks for a new play span and waits until it is answered.
             SafeMessagingCenter.Subscribe<object, TaskCompletionSource<EventArgs>>(this, "create-playspan", (_, done) =>
                 DependencyLocator.Get<IUserSessionModule>().CreateOrUpdatePlayspan(this, "create-playspan", true).ContinueWith(_ => done.TrySetResult(EventArgs.Empty)));

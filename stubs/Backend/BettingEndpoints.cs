@@ -28,6 +28,20 @@ namespace ALVITIA.Backend
             ["1003"] = 3.00m,
         };
 
+        /// <summary>The open selections: the game lines the sports and featured endpoints offer, then WagerOffers.</summary>
+        private Dictionary<string, decimal> OpenOffers
+        {
+            get
+            {
+                var open = LeagueEvents.Append(new KeyValuePair<string, List<SportsEvent>>("featured", FeaturedEvents.Select(e => e.AsSportsEvent()).ToList()))
+                    .SelectMany(l => EventGroupJson(l.Key, null, l.Value).SelectTokens("$..outcomes[*]"))
+                    .ToDictionary(o => (string)o["providerOutcomeId"], o => (decimal)o["oddsDecimal"]);
+                foreach (var offer in WagerOffers)
+                    open[offer.Key] = offer.Value;
+                return open;
+            }
+        }
+
         /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
         public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
 
@@ -213,8 +227,8 @@ namespace ALVITIA.Backend
                 {
                     var legs = b.bet["selections"].OfType<JObject>().ToList();
                     var stake = (decimal)b.bet["stake"];
-                    var open = legs.All(l => WagerOffers.ContainsKey((string)l["id"]));
-                    var current = open ? (decimal)b.bet["trueOdds"] * Combined(legs.Select(l => WagerOffers[(string)l["id"]] / (decimal)l["trueOdds"])) : 0m;
+                    var open = legs.All(l => OpenOffers.ContainsKey((string)l["id"]));
+                    var current = open ? (decimal)b.bet["trueOdds"] * Combined(legs.Select(l => OpenOffers[(string)l["id"]] / (decimal)l["trueOdds"])) : 0m;
                     var status = b.result ?? "open";
                     return new JObject
                     {
@@ -343,7 +357,7 @@ namespace ALVITIA.Backend
             if (bets.Count == 0 || selections.Count == 0)
                 return Declined("InvalidRequest", "InvalidRequest", "No bets or selections");
 
-            var closed = selections.Select(s => (string)s["id"]).FirstOrDefault(id => id == null || !WagerOffers.ContainsKey(id));
+            var closed = selections.Select(s => (string)s["id"]).FirstOrDefault(id => id == null || !OpenOffers.ContainsKey(id));
             if (closed != null)
                 return Declined("PurchaseNotAccepted", "OfferClosed", "Selection " + closed + " is closed");
             if (bets.Any(b => (string)b["type"] == "Teaser" && !WagerTeasers.ContainsKey((float?)b.SelectToken("teaserOptions[0].points") ?? -1f)))
@@ -430,7 +444,7 @@ namespace ALVITIA.Backend
         }
 
         /// <summary>The price a bet is placed at: the trader's new offer for the selection, else its odds.</summary>
-        private decimal Price(string id) => WagerNewOffers.TryGetValue(id, out var offer) ? offer : WagerOffers[id];
+        private decimal Price(string id) => WagerNewOffers.TryGetValue(id, out var offer) ? offer : OpenOffers[id];
 
         /// <summary>
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
@@ -446,12 +460,12 @@ namespace ALVITIA.Backend
                 .GroupBy(s => (long?)s["yourBetGroup"] ?? 0)
                 .Select(g => g.Select(s => (string)s["id"]).ToList())
                 .ToList();
-            bool IsOpen(string id) => id != null && WagerOffers.ContainsKey(id);
+            bool IsOpen(string id) => id != null && OpenOffers.ContainsKey(id);
             JObject Priced(string type, List<string> legs) => new JObject
             {
                 ["type"] = type,
-                ["trueOdds"] = Combined(legs.Select(id => WagerOffers[id])),
-                ["displayOdds"] = American(Combined(legs.Select(id => WagerOffers[id]))),
+                ["trueOdds"] = Combined(legs.Select(id => OpenOffers[id])),
+                ["displayOdds"] = American(Combined(legs.Select(id => OpenOffers[id]))),
                 ["numberOfBets"] = 1,
                 ["selectionsMapped"] = new JArray(legs.Select(id => new JObject { ["id"] = id })),
                 // Each bet may take the player's open free bets, named by their bonus id.
@@ -488,7 +502,7 @@ namespace ALVITIA.Backend
                 {
                     ["id"] = id,
                     ["status"] = IsOpen(id) ? "Open" : "Closed",
-                    ["trueOdds"] = IsOpen(id) ? WagerOffers[id] : (decimal?)null,
+                    ["trueOdds"] = IsOpen(id) ? OpenOffers[id] : (decimal?)null,
                 })),
             });
         }

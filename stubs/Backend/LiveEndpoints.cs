@@ -1,7 +1,8 @@
 // The sportsbook's featured live endpoint in the backend replacement: the In-Game tab's display
 // groups (FeaturedBetOffersApiClient, api/v4/featured/live), each sport's featured subcategories
 // with their events and each event's state, in the shapes of 006's LiveDisplayGroupsResponse, from
-// the store below. A test or the host may add or start events.
+// the store below, each subcategory with its game lines for each league (as the league endpoints
+// give them). A test or the host may add or start events.
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -21,6 +22,19 @@ namespace ALVITIA.Backend
             public int SubcategoryId = 1;
             /// <summary>NOT_STARTED before the game, STARTED while it is played.</summary>
             public string State = "NOT_STARTED";
+            /// <summary>The event's game lines, as a league's events have them.</summary>
+            public List<(string Label, decimal? Line, string FirstOdds, string SecondOdds)> GameLines = new List<(string, decimal?, string, string)>
+            {
+                ("Spread", 1.5m, "-110", "-110"), ("Total", 40.5m, "-115", "-105"), ("Moneyline", null, "+130", "-150"),
+            };
+
+            public SportsEvent AsSportsEvent()
+            {
+                var teams = Name.Split(" @ ");
+                var sportsEvent = new SportsEvent { EventId = EventId, Away = teams[0], Home = teams.Last() };
+                sportsEvent.GameLines.AddRange(GameLines);
+                return sportsEvent;
+            }
         }
 
         public List<FeaturedEvent> FeaturedEvents { get; } = new List<FeaturedEvent>
@@ -42,6 +56,13 @@ namespace ALVITIA.Backend
                     {
                         ["subcategoryId"] = sub.Key.SubcategoryId,
                         ["subcategoryName"] = sub.Key.SubcategoryName,
+                        ["featuredEventGroupSubcategories"] = new JArray(sub.GroupBy(e => e.EventGroupId).Select(league =>
+                        {
+                            var offers = (JObject)EventGroupJson(league.Key, null, league.Select(e => e.AsSportsEvent()).ToList()).SelectToken("offerCategories[0].offerSubcategoryDescriptors[0].offerSubcategory");
+                            offers["eventGroupId"] = league.Key;
+                            offers["eventGroupName"] = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(g => g.Id == league.Key).Name;
+                            return offers;
+                        })),
                         ["events"] = new JArray(sub.Select(e => new JObject
                         {
                             ["eventId"] = e.EventId,

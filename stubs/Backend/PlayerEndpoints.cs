@@ -59,7 +59,7 @@ namespace ALVITIA.Backend
         {
             var coupon = wrapper["requestCoupon"] as JObject ?? new JObject();
             var outcomes = (coupon["outcomeIds"] as JArray ?? new JArray()).SelectMany(row => row.Values<string>()).ToList();
-            var closed = outcomes.Where(id => !WagerOffers.ContainsKey(id)).ToList();
+            var closed = outcomes.Where(id => !OpenOffers.ContainsKey(id)).ToList();
             var reply = new JObject { ["status"] = 200, ["requestCoupon"] = coupon };
             if (closed.Count > 0 || outcomes.Count == 0 || outcomes.Distinct().Count() != outcomes.Count)
             {
@@ -85,7 +85,7 @@ namespace ALVITIA.Backend
                     ["stake"] = (long)(stake * 100),
                     ["placedDate"] = DateTime.UtcNow.ToString("o"),
                     ["currency"] = "USD",
-                    ["odds"] = (int)(outcomes.Aggregate(1m, (odds, o) => odds * WagerOffers[o]) * 1000),
+                    ["odds"] = (int)(outcomes.Aggregate(1m, (odds, o) => odds * OpenOffers[o]) * 1000),
                 };
                 reply["couponId"] = id;
             }

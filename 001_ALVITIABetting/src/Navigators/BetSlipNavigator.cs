@@ -3,19 +3,23 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using ALVITIA.Betting.Api.Social;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Pages;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
+using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Interfaces;
+using Xamarin.Forms;
 
 namespace ALVITIA.Betting.Navigators
 {
     /// <summary>
     /// The app's bet slip navigator: the bet slip page and the action required cards are modal
     /// pages on the app's navigation context, and so is the My Rewards page over the slip. The
-    /// receipt, rewards list, PBA info, teasers list, info and settings overlays have no page in
-    /// this part, so opening one only records what is open and closing it clears that.
+    /// receipt, rewards list, PBA info, teasers list, info and settings pages are modal pages too;
+    /// closing one pops it when it is on top.
     /// </summary>
     public class BetSlipNavigator : IBetSlipNavigator
     {
@@ -23,6 +27,7 @@ namespace ALVITIA.Betting.Navigators
         private BetSlipPage _betSlipPage;
         private ActionRequiredPage _actionRequiredPage;
         private BetSlipMyRewardsPage _myRewardsPage;
+        private ReceiptPage _receiptPage;
 
         public BetSlipNavigator(INavigationContext navigationContext)
         {
@@ -106,41 +111,78 @@ namespace ALVITIA.Betting.Navigators
             _actionRequiredPage = null;
         }
 
-        public Task OpenReceipt(ReceiptPageViewModel receiptPageViewModel,
+        /// <summary>
+        /// Shows the receipt; where the bets may be shared (a social receipt is given) it offers
+        /// the share action on the placed bets.
+        /// </summary>
+        public async Task OpenReceipt(ReceiptPageViewModel receiptPageViewModel,
             Func<List<object>, Task<BetSlipRAFOfferViewModel>> getRAFOffer,
             SocialReceiptModel socialReceipt)
         {
             IsReceiptOpen = receiptPageViewModel != null;
-            return Task.CompletedTask;
+            if (receiptPageViewModel == null)
+            {
+                return;
+            }
+
+            BetSlipSocialShareViewModel share = null;
+            if (socialReceipt != null)
+            {
+                var locator = BettingApp.Instance.DependencyLocator;
+                var items = receiptPageViewModel.ReceiptItems.Append(socialReceipt).ToList();
+                share = new BetSlipSocialShareViewModel(await getRAFOffer(receiptPageViewModel.ReceiptItems), locator.Get<IGamingNetworkEngine>(),
+                    locator.Get<IGamingNavigationContext>(), locator.Get<ISocialApiClient>(), items, items.Any(item => item is SGPReceiptItemViewModel), false);
+            }
+            _receiptPage = new ReceiptPage(receiptPageViewModel, share);
+            await _navigationContext.PushModalAsync(_receiptPage);
         }
 
-        public Task CloseReceipt(bool requestStoreReview = true)
+        /// <summary>
+        /// Pops the receipt; with keep picks on, its open picks go back into the slip.
+        /// </summary>
+        public async Task CloseReceipt(bool requestStoreReview = true)
         {
             IsReceiptOpen = false;
-            return Task.CompletedTask;
+            var page = _receiptPage;
+            _receiptPage = null;
+            await Close(page);
+            if (page?.BindingContext is ReceiptPageViewModel receipt && receipt.IsKeepPicksEnabled)
+            {
+                receipt.GetPicksToAddBackToReceipt().ForEach(pick => BettingApp.Instance.BetSlipState.ProposeAddition(pick));
+            }
         }
 
-        public Task OpenRewardsList(RewardsListPageViewModel rewardsListPageViewModel) => Task.CompletedTask;
+        public Task OpenRewardsList(RewardsListPageViewModel rewardsListPageViewModel) => Open(new BetSlipInfoPage(rewardsListPageViewModel));
 
-        public Task CloseRewardsList() => Task.CompletedTask;
+        public Task CloseRewardsList() => CloseInfoPage();
 
-        public Task OpenPbaInfo(PbaInfoPageViewModel pbaInfoPageViewModel) => Task.CompletedTask;
+        public Task OpenPbaInfo(PbaInfoPageViewModel pbaInfoPageViewModel) => Open(new BetSlipInfoPage(pbaInfoPageViewModel));
 
-        public Task ClosePbaInfo() => Task.CompletedTask;
+        public Task ClosePbaInfo() => CloseInfoPage();
 
-        public Task OpenTeasersList(TeasersListPageViewModel teasersListPageViewModel) => Task.CompletedTask;
+        public Task OpenTeasersList(TeasersListPageViewModel teasersListPageViewModel) => Open(new BetSlipInfoPage(teasersListPageViewModel));
 
-        public Task CloseTeasersList() => Task.CompletedTask;
+        public Task CloseTeasersList() => CloseInfoPage();
 
-        public Task OpenInfoPage(string title, string body) => Task.CompletedTask;
+        public Task OpenInfoPage(string title, string body) => Open(new BetSlipInfoPage(title, body));
 
-        public Task OpenInfoPage(string title, string body, string link, string linkText) => Task.CompletedTask;
+        public Task OpenInfoPage(string title, string body, string link, string linkText) => Open(new BetSlipInfoPage(title, body, linkText ?? link));
 
-        public Task CloseInfoPage() => Task.CompletedTask;
+        public Task CloseInfoPage() => Close(_navigationContext.ModalStack.LastOrDefault() as BetSlipInfoPage);
 
-        public Task OpenBetSlipSettingsPage() => Task.CompletedTask;
+        public Task OpenBetSlipSettingsPage() => Open(new BetSlipSettingsPage());
 
-        public Task CloseBetSlipSettingsPage() => Task.CompletedTask;
+        public Task CloseBetSlipSettingsPage() => Close(_navigationContext.ModalStack.LastOrDefault() as BetSlipSettingsPage);
+
+        private Task Open(Page page) => _navigationContext.PushModalAsync(page);
+
+        private async Task Close(Page page)
+        {
+            if (page != null && _navigationContext.ModalStack.LastOrDefault() == page)
+            {
+                await _navigationContext.PopModalAsync();
+            }
+        }
 
         /// <summary>
         /// The My Rewards page slides up over the slip; an open one is not pushed twice.

@@ -7,8 +7,9 @@ using Xamarin.Forms;
 namespace ALVITIA.Betting.Pages
 {
     /// <summary>
-    /// The bet slip as a page: the slip's view (bound to the bet slip's binding context) in a
-    /// scroll view that brings the bet whose stake has focus into sight once the keyboard opens.
+    /// The bet slip as a page: its header (clear all, settings) over the slip's view (bound to the
+    /// bet slip's binding context) in a scroll view that brings the bet whose stake has focus into
+    /// sight once the keyboard opens.
     /// </summary>
     public class BetSlipPage : ContentPage
     {
@@ -17,7 +18,7 @@ namespace ALVITIA.Betting.Pages
         public BetSlipPage()
         {
             _scroller = new ScrollView { Content = new BetSlipView() };
-            Content = _scroller;
+            Content = new StackLayout { Spacing = 0, Children = { new BetSlipHeaderView(), _scroller } };
         }
 
         public void ScrollToFocusedBet()

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace ALVITIA.Betting.Views
 {
     /// <summary>
-    /// The bet slip's header: its title and the clear-all button. Clear all first asks for
+    /// The bet slip's header: its title, the settings and the clear-all button. Clear all first asks for
     /// confirmation (the confirmation row, which the Show/HideClearAllButtons actions also toggle);
     /// confirming removes every pick from the slip.
     /// </summary>
@@ -16,6 +16,7 @@ namespace ALVITIA.Betting.Views
         {
             RowSpacing = 0;
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
+            ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
@@ -35,9 +36,12 @@ namespace ALVITIA.Betting.Views
             _confirmation = new StackLayout { Orientation = StackOrientation.Horizontal, IsVisible = false, Children = { confirm, cancel } };
 
             Children.Add(title, 0, 0);
-            Children.Add(clearAll, 1, 0);
+            var settings = new Button { Text = "Settings", AutomationId = "button_betslip-settings" };
+            settings.Clicked += async (sender, e) => await BettingApp.Instance.BetSlipNavigator.OpenBetSlipSettingsPage();
+            Children.Add(settings, 1, 0);
+            Children.Add(clearAll, 2, 0);
             Children.Add(_confirmation, 0, 1);
-            SetColumnSpan(_confirmation, 2);
+            SetColumnSpan(_confirmation, 3);
         }
 
         public void SetClearAllConfirmationButtonVisibility(bool isVisible)

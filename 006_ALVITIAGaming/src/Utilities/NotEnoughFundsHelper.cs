@@ -71,6 +71,8 @@ namespace ALVITIA.Gaming.Utilities
             // Reached when the client check is skipped or the cached balance falls short. Fresh
             // balances are fetched before deciding.
             var updatedUserProfile = await _userProfileModule.UpdateAndGetUserInfoAsync();
+            if (updatedUserProfile.UserProfileStatus == UserProfileStatus.LoggedOut)
+                return NotEnoughFundsResult.NotLoggedIn;
 
             var sportsbookPlayableBalance =
                 (updatedUserProfile.CashBalanceOptional ?? 0) + (updatedUserProfile.XdkBalanceOptional ?? 0);

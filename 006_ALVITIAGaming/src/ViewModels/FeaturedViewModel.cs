@@ -3,7 +3,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Betting.Misc;
+using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Api.BetOfferApi;
+using ALVITIA.Gaming.Builders;
+using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Api.LiveBetOffers;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.Networking;
@@ -19,8 +23,9 @@ namespace ALVITIA.Gaming.ViewModels
 {
     /// <summary>
     /// The live in-play tab's view model: the featured live display groups from the sportsbook,
-    /// one list group per featured subcategory with its live events, and what the page shows
-    /// (loading, the games, or the no-live-games text).
+    /// one bet component per featured subcategory and league with its live events (built as the
+    /// league page builds its own), the tabs of the sports and subcategories, and what the page
+    /// shows (loading, the games, or the no-live-games text).
     /// </summary>
     public partial class FeaturedViewModel : BaseViewModel
     {
@@ -40,6 +45,7 @@ namespace ALVITIA.Gaming.ViewModels
         private readonly IXamarinTracker _xamarinTracker;
         private readonly IGamingNavigationContext _navigationContext;
         private readonly IPromotionsStateRepository _promotionsStateRepository;
+        private readonly IAppStorage _appStorage;
         private LiveInPlayPageStatus _pageStatus = LiveInPlayPageStatus.Loading;
         private bool _isInitialLoad = true;
         private bool _isRefreshing;
@@ -64,6 +70,7 @@ namespace ALVITIA.Gaming.ViewModels
             _xamarinTracker = xamarinTracker;
             _navigationContext = navigationContext;
             _promotionsStateRepository = promotionsStateRepository;
+            _appStorage = appStorage;
             RefreshCommand = new Command(async () => await RefreshAsync());
         }
 
@@ -136,15 +143,16 @@ namespace ALVITIA.Gaming.ViewModels
         public Command NoOffersButtonCommand => RefreshCommand;
 
         /// <summary>
-        /// The tabs over the list; the list shows every live group, so none are built.
+        /// The tabs over the list: the sports with live games, and under them their subcategories.
         /// </summary>
         public ScrollingTabsViewModel ScrollingTabsViewModel { get; private set; }
 
+        public ScrollingTabsViewModel SecondaryScrollingTabsViewModel { get; private set; }
+
         /// <summary>
-        /// One group per featured subcategory, holding its live events; the group's name is the
-        /// subcategory's.
+        /// One bet component per featured subcategory and league, holding its live events' offers.
         /// </summary>
-        public ObservableCollection<LiveEventsGroup> MasterList { get; } = new ObservableCollection<LiveEventsGroup>();
+        public ObservableCollection<BetComponent> MasterList { get; } = new ObservableCollection<BetComponent>();
 
         public int TotalLiveEvents { get; private set; }
 
@@ -160,20 +168,37 @@ namespace ALVITIA.Gaming.ViewModels
                     return;
                 }
 
-                var groups = (response.FeaturedDisplayGroups ?? new List<FeaturedDisplayGroup>())
-                    .SelectMany(displayGroup => displayGroup.FeaturedSubcategories ?? new List<FeaturedSubcategory>())
-                    .Where(subcategory => subcategory.Events?.Any(e => e.EventStatus?.State == LIVE_EVENT_STATE) == true)
-                    .Select(subcategory => new LiveEventsGroup(subcategory.SubcategoryName, subcategory.Events.Where(e => e.EventStatus?.State == LIVE_EVENT_STATE)))
+                var sports = (response.FeaturedDisplayGroups ?? new List<FeaturedDisplayGroup>())
+                    .Select(displayGroup => (displayGroup.Name, Subcategories: (displayGroup.FeaturedSubcategories ?? new List<FeaturedSubcategory>())
+                        .Where(subcategory => subcategory.Events?.Any(e => e.EventStatus?.State == LIVE_EVENT_STATE) == true).ToList()))
+                    .Where(sport => sport.Subcategories.Count > 0)
                     .ToList();
+                var subcategories = sports.SelectMany(sport => sport.Subcategories).ToList();
 
-                MasterList.Clear();
-                foreach (var group in groups)
+                foreach (var old in MasterList)
                 {
-                    MasterList.Add(group);
+                    old.Dispose();
                 }
-                TotalLiveEvents = groups.Sum(group => group.Count);
+                MasterList.Clear();
+                foreach (var subcategory in subcategories)
+                {
+                    foreach (var offers in subcategory.FeaturedEventGroupSubcategories ?? new List<FeaturedEventGroupSubcategory>())
+                    {
+                        var component = BuildBetComponent(subcategory, offers);
+                        if (component != null)
+                        {
+                            MasterList.Add(component);
+                        }
+                    }
+                }
+                ScrollingTabsViewModel = new ScrollingTabsViewModel(sports.Select(sport => sport.Name).ToList(), Color.Default, gamingNavigationContext: _navigationContext);
+                SecondaryScrollingTabsViewModel = new ScrollingTabsViewModel(sports.FirstOrDefault().Subcategories?.Select(subcategory => subcategory.SubcategoryName).ToList(),
+                    Color.Default, areSecondaryTabs: true, gamingNavigationContext: _navigationContext);
+                OnPropertyChanged(nameof(ScrollingTabsViewModel));
+                OnPropertyChanged(nameof(SecondaryScrollingTabsViewModel));
+                TotalLiveEvents = subcategories.Sum(subcategory => subcategory.Events.Count(e => e.EventStatus?.State == LIVE_EVENT_STATE));
                 OnPropertyChanged(nameof(TotalLiveEvents));
-                PageStatus = groups.Count > 0 ? LiveInPlayPageStatus.LiveGames : LiveInPlayPageStatus.NoLiveGames;
+                PageStatus = MasterList.Count > 0 ? LiveInPlayPageStatus.LiveGames : LiveInPlayPageStatus.NoLiveGames;
             }
             catch (Exception e)
             {
@@ -194,6 +219,31 @@ namespace ALVITIA.Gaming.ViewModels
         }
 
         /// <summary>
+        /// The component of one league's offers in a featured subcategory, over its live events;
+        /// null when none of them is live.
+        /// </summary>
+        private BetComponent BuildBetComponent(FeaturedSubcategory subcategory, FeaturedEventGroupSubcategory offers)
+        {
+            var events = subcategory.Events.Where(e => e.EventStatus?.State == LIVE_EVENT_STATE && e.EventGroupId == offers.EventGroupId).ToList();
+            if (events.Count == 0)
+            {
+                return null;
+            }
+
+            var eventGroup = new EventGroup { eventGroupId = offers.EventGroupId, name = offers.EventGroupName, events = events };
+            var trackingData = new AdditionalBetslipTrackingData
+            {
+                SubcategoryName = subcategory.SubcategoryName,
+                MappedComponentId = offers.ComponentId,
+                PageId = offers.EventGroupId
+            };
+            var component = BetComponentBuilderFactory.Create(offers.ComponentId).BuildBetComponent(eventGroup, offers, _navigationContext,
+                _appStorage, _xamarinTracker, BetButtonHostPage.LivePage, trackingData);
+            component.SetViewModel(SportListMemberFactory.CreateBetComponentViewModel(null, new Tuple<string, string>(offers.EventGroupId, subcategory.SubcategoryName)));
+            return component;
+        }
+
+        /// <summary>
         /// With the strapline feature on for the In-Game zone, its first strapline shows over the
         /// tabs.
         /// </summary>
@@ -205,18 +255,5 @@ namespace ALVITIA.Gaming.ViewModels
             OnPropertyChanged(nameof(StrapPromotionViewModel));
             OnPropertyChanged(nameof(ShouldShowPromoStrap));
         }
-    }
-
-    /// <summary>
-    /// The live events of one featured subcategory, as one group of the In-Game list.
-    /// </summary>
-    public class LiveEventsGroup : List<ALVITIA.Native.Api.SportingEvents.Contracts.Event>
-    {
-        public LiveEventsGroup(string name, IEnumerable<ALVITIA.Native.Api.SportingEvents.Contracts.Event> events) : base(events)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
     }
 }

@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Api.LiveBetOffers;
-using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Native.Interfaces;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -15,17 +12,20 @@ namespace ALVITIA.Tests.Gaming
     public class LiveInPlayTests
     {
         [Fact]
-        public async Task TheInGameTabListsOnlyTheGamesInPlay()
+        public async Task TheInGameTabListsOnlyTheGamesInPlayWithTheirPrices()
         {
             using var app = new GamingAppOnBackend();
-            var viewModel = new FeaturedViewModel(app.Get<IFeaturedBetOffersApiClient>(), null, app.Get<IGamingNavigationContext>(), null,
-                FeaturedBetOffersApiClient.DisplayGroupsRequest.Live, null, null, null, null, null, null, null);
+            app.Driver.Start();
+            var viewModel = app.Get<MainPageViewModel>().LiveInPlayPageViewModel.Value;
 
             viewModel.RefreshCommand.Execute(null);
             await viewModel.HasDataBeenLoaded.Task;
 
             Assert.Equal(LiveInPlayPageStatus.LiveGames, viewModel.PageStatus);
-            Assert.Equal(new[] { "BUF Bills @ NY Jets" }, viewModel.MasterList.SelectMany(group => group).Select(e => e.Name));
+            var rows = viewModel.MasterList.SelectMany(component => component).OfType<ParlayCardTopRowViewModel>().ToList();
+            Assert.Equal(new[] { ("180001", "+130") }, rows.Select(row => (row.EventId, row.ThirdColumn.HighlightedText)));
+            Assert.Equal(new[] { "FOOTBALL" }, viewModel.ScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name.ToUpperInvariant()));
+            Assert.Equal(new[] { "GAME LINES" }, viewModel.SecondaryScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name.ToUpperInvariant()));
             Assert.False(viewModel.IsInitialLoad);
 
             app.Backend.FeaturedEvents.ForEach(e => e.State = "NOT_STARTED");

@@ -1,0 +1,124 @@
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Betting;
+using ALVITIA.Betting.Pages;
+using ALVITIA.Gaming;
+using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Gaming.ViewModels.MinimizedBetSlip;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Tests.Gaming;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Betting
+{
+    /// <summary>
+    /// Betting as a user does it in the gaming app the host starts: prices on the In-Game tab add
+    /// picks to the app's slip, the minimized bar opens it, and a stake placed from it goes through
+    /// the app's own permission, funds and wager modules to the backend.
+    /// </summary>
+    [Collection("BetSlip")]
+    public class BettingFromTheAppTests
+    {
+        /// <summary>The In-Game tab's game (Jets @ Bills, live): its away moneyline and its total's over.</summary>
+        private static async Task<(BetButtonViewModel Moneyline, BetButtonViewModel Over)> InGamePrices(GamingAppOnBackend app)
+        {
+            app.Driver.Start();
+            var inGame = app.Get<MainPageViewModel>().LiveInPlayPageViewModel.Value;
+            inGame.RefreshCommand.Execute(null);
+            await inGame.HasDataBeenLoaded.Task;
+            var row = inGame.MasterList.SelectMany(component => component).OfType<ParlayCardTopRowViewModel>().Single();
+            return (row.ThirdColumn, row.SecondColumn);
+        }
+
+        private static Task<bool> Picks(int count) => HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == count);
+
+        private static async Task OpenFromTheBar(GamingAppOnBackend app)
+        {
+            StubPlatform.Invoke(() => ((MinimizedBetslipViewModel)app.Get<IMinimizedBetslipViewModel>()).OpenBetslip.Execute(false));
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage), app.Driver.Show());
+        }
+
+        [Fact]
+        public async Task TwoPricesMakeTwoPicksOneIsRemovedTheBarOpensTheSlipAndClearAllEmptiesIt()
+        {
+            using var app = new GamingAppOnBackend();
+            var (moneyline, over) = await InGamePrices(app);
+
+            StubPlatform.Invoke(() => moneyline.OnClick.Execute(null));
+            StubPlatform.Invoke(() => over.OnClick.Execute(null));
+            Assert.True(await Picks(2));
+            StubPlatform.Invoke(() => over.OnClick.Execute(null));
+            Assert.True(await Picks(1));
+            Assert.Equal("180001-moneyline-0", BettingApp.Instance.BetSlipState.SelectedOutcomes.Single().OutcomeId);
+            StubPlatform.Invoke(() => over.OnClick.Execute(null));
+            Assert.True(await Picks(2));
+
+            await OpenFromTheBar(app);
+            app.Driver.Tap("button_clear-all");
+            app.Driver.Tap("button_clear-all-confirm");
+
+            Assert.True(await Picks(0));
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is not BetSlipPage));
+            Assert.False(moneyline.IsSelected);
+        }
+
+        /// <summary>A pick of the In-Game game in the slip, opened from the bar, with the stake typed.</summary>
+        private static async Task<System.Windows.Input.ICommand> Stake(GamingAppOnBackend app, string stake)
+        {
+            var (moneyline, _) = await InGamePrices(app);
+            StubPlatform.Invoke(() => moneyline.OnClick.Execute(null));
+            Assert.True(await Picks(1));
+            await OpenFromTheBar(app);
+            var input = BettingApp.Instance.BetSlipState.BetSlipBindingContext.SingleBets.Single().SlipBetViewModel.InputStake;
+            StubPlatform.Invoke(() => input.SetInputText(stake));
+            Assert.Equal(decimal.Parse(stake) * 2.3m, input.ToPayAmount);
+            return BettingApp.Instance.BetSlipState.BetSlipBindingContext.PlaceBetButton.ButtonCommand;
+        }
+
+        private static Task<bool> Placed(GamingAppOnBackend app) =>
+            HeaderTests.Eventually(() => app.Backend.Received.Contains("POST /geolocations/v2/geolocations/verify") && !BettingApp.Instance.IsPlacingBet);
+
+        [Fact]
+        public async Task AStakeShowsItsPayoutTheSignInGatesItAndAStakeAboveTheBalanceOffersADeposit()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            var place = await Stake(app, "5000");
+
+            // Signed out, placing asks for the sign-in first and leaves the slip open.
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
+            Assert.IsType<BetSlipPage>(app.Driver.CurrentPage);
+
+            // Placed again, located, the stake is above the balance: the deposit is offered; declined, the
+            // wager service refuses the stake.
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
+            app.Driver.Tap("Not enough money modal decline");
+            Assert.True(await HeaderTests.Eventually(() => !BettingApp.Instance.IsPlacingBet));
+            Assert.Equal(100m, app.Backend.WagerBalance);
+        }
+
+        [Fact]
+        public async Task ACancelledSignInAndAMissingLocationStopThePlacementWithoutOfferingADeposit()
+        {
+            using var app = new GamingAppOnBackend();
+            var place = await Stake(app, "10");
+
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => !BettingApp.Instance.IsPlacingBet));
+            Assert.DoesNotContain("Not enough money", app.Driver.Show());
+
+            app.Credentials = ("demo", "Passw0rd1");
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await Placed(app));
+            Assert.DoesNotContain("Not enough money", app.Driver.Show());
+            Assert.IsType<BetSlipPage>(app.Driver.CurrentPage);
+            Assert.DoesNotContain("POST /api/wager/v1/placebets", app.Backend.Received);
+        }
+    }
+}
