@@ -382,6 +382,8 @@ namespace ALVITIA.Gaming
             AppOnSleep += slowNetworkHelper.AppOnSleep;
             AppResumed += slowNetworkHelper.AppOnResume;
 
+            // The betting part's analytics (cash out, bet slip) go to the app's handler.
+            Betting.Analytics.AnalyticTracker.AnalyticHandler = DependencyLocator.Get<Betting.Analytics.IAnalyticEventHandler>();
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
             var mainPageViewModel = DependencyLocator.Get<ViewModels.MainPageViewModel>();

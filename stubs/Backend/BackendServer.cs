@@ -167,7 +167,7 @@ namespace ALVITIA.Backend
 
         public static void Main(string[] args)
         {
-            using var server = new BackendServer(args.Length > 0 ? int.Parse(args[0]) : 5080).Start();
+            using var server = new BackendServer(args.Length > 0 ? int.Parse(args[0]) : 5080).Start().SeedBetting();
             Console.WriteLine($"backend on {server.BaseUri} (Ctrl+C to stop)");
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }

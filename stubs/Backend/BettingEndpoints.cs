@@ -33,14 +33,18 @@ namespace ALVITIA.Backend
         {
             get
             {
-                var open = LeagueEvents.Append(new KeyValuePair<string, List<SportsEvent>>("featured", FeaturedEvents.Select(e => e.AsSportsEvent()).ToList()))
-                    .SelectMany(l => EventGroupJson(l.Key, null, l.Value).SelectTokens("$..outcomes[*]"))
-                    .ToDictionary(o => (string)o["providerOutcomeId"], o => (decimal)o["oddsDecimal"]);
+                var open = OfferedOutcomes().ToDictionary(o => (string)o.Outcome["providerOutcomeId"], o => (decimal)o.Outcome["oddsDecimal"]);
                 foreach (var offer in WagerOffers)
                     open[offer.Key] = offer.Value;
                 return open;
             }
         }
+
+        /// <summary>Each outcome of the game lines the sports and featured endpoints offer, with its league and event.</summary>
+        private IEnumerable<(string League, SportsEvent Event, JObject Outcome)> OfferedOutcomes() =>
+            LeagueEvents.SelectMany(l => l.Value.Select(e => (League: l.Key, Event: e)))
+                .Concat(FeaturedEvents.Select(e => (League: e.EventGroupId, Event: e.AsSportsEvent())))
+                .SelectMany(x => EventGroupJson(x.League, null, new List<SportsEvent> { x.Event }).SelectTokens("$..outcomes[*]").Select(o => (x.League, x.Event, (JObject)o)));
 
         /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
         public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
@@ -98,6 +102,70 @@ namespace ALVITIA.Backend
                 ? BackendResponse.Ok(new JObject { ["url"] = url })
                 : new BackendResponse { Status = 404 });
             Map("GET", "/sportsdata/v2/stream/prepacks", req => PrePackStream(req.Query("eventId"), req.Query("inGameState")));
+            // Cash out: each open bet's value (its stake at the odds moved since placing), taken by
+            // POST cashout at that value, which settles the bet and pays it; the two cash-out streams
+            // send no updates.
+            Map("GET", "/api/cashout/v1/cashoutinformation", req => BackendResponse.Ok(new JArray(OpenBets().Select(bet => new JObject
+            {
+                ["betId"] = bet["betId"], ["purchaseId"] = bet["purchaseId"], ["cashOutEnabled"] = CashOutValue(bet) > 0,
+                ["partialCashOutEnabled"] = false, ["fullReturn"] = CashOutValue(bet), ["cashOutStatus"] = CashOutValue(bet) > 0 ? "Enabled" : "Suspended",
+            }))));
+            Map("GET", "/api/cashout/v1/stream/(cashoutinformation|cashoutoperations)", req => BackendResponse.Ok(": no updates\n\n"));
+            Map("POST", "/api/wager/v1/cashout", req =>
+            {
+                var request = req.JsonObject();
+                var bet = OpenBets().FirstOrDefault(b => (string)b["betId"] == (string)request.SelectToken("cashOutInformation.betId"));
+                var amount = (decimal?)request["cashOutAmount"] ?? 0m;
+                if (bet == null || amount <= 0 || amount != CashOutValue(bet))
+                    return BackendResponse.Ok(new JObject { ["status"] = "Declined", ["declineReason"] = new JObject { ["reason"] = bet == null ? "BetNotOpen" : "ValueChanged" } });
+                WagerResults[(string)bet["betId"]] = "cashedout";
+                WagerCashOuts[(string)bet["betId"]] = amount;
+                WagerBalance += amount;
+                return BackendResponse.Ok(new JObject { ["status"] = "Accepted", ["statusCode"] = "Success", ["cashOutOperation"] = new JObject
+                {
+                    ["cashOutAmount"] = amount, ["cashOutInformation"] = new JObject { ["betId"] = bet["betId"], ["purchaseId"] = bet["purchaseId"] },
+                } });
+            });
+        }
+
+        /// <summary>
+        /// The seed of a run (the host's and the backend's own start; tests start empty): a 6-point
+        /// teaser, a trader's new offer on the Eagles' moneyline, an open free bet, a settled (won)
+        /// single on the Jets' moneyline and an open single on the Cowboys game's total.
+        /// </summary>
+        public BackendServer SeedBetting()
+        {
+            WagerTeasers[6f] = 1.83m;
+            WagerNewOffers["e-102-moneyline-1"] = 1.65m;
+            PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["freeBet"] = new JObject() });
+            var placed = (JObject)PlaceWager(new JObject
+            {
+                ["selections"] = new JArray(new JObject { ["id"] = "e-101-moneyline-0" }),
+                ["bets"] = new JArray(new JObject { ["type"] = "Single", ["stake"] = 5m }),
+            }).Body;
+            WagerResults[(string)placed["bets"][0]["betId"]] = "won";
+            PlaceWager(new JObject
+            {
+                ["selections"] = new JArray(new JObject { ["id"] = "e-102-total-0" }),
+                ["bets"] = new JArray(new JObject { ["type"] = "Single", ["stake"] = 10m }),
+            });
+            return this;
+        }
+
+        /// <summary>What each cashed-out bet paid, by bet id.</summary>
+        public Dictionary<string, decimal> WagerCashOuts { get; } = new Dictionary<string, decimal>();
+
+        private IEnumerable<JObject> OpenBets() => WagerPurchases.Values.SelectMany(purchase => purchase["bets"].OfType<JObject>())
+            .Where(bet => !WagerResults.ContainsKey((string)bet["betId"]));
+
+        /// <summary>An open bet's cash-out value: its stake at the odds its picks have moved to; 0 while one is closed.</summary>
+        private decimal CashOutValue(JObject bet)
+        {
+            var legs = bet["selections"].OfType<JObject>().ToList();
+            if (!legs.All(l => OpenOffers.ContainsKey((string)l["id"])))
+                return 0m;
+            var current = (decimal)bet["trueOdds"] * Combined(legs.Select(l => OpenOffers[(string)l["id"]] / (decimal)l["trueOdds"]));
+            return Math.Round((decimal)bet["stake"] * (int)bet["numberOfBets"] * (decimal)bet["trueOdds"] / current, 2);
         }
 
         /// <summary>
@@ -156,7 +224,7 @@ namespace ALVITIA.Backend
             var fromDate = (DateTime?)request.SelectToken("pagination.fromDate");
             var toDate = (DateTime?)request.SelectToken("pagination.toDate");
             string Result(JObject bet) => WagerResults.TryGetValue((string)bet["betId"], out var result) ? result : null;
-            string Settlement(JObject bet) => Result(bet) == "won" ? "Won" : Result(bet) == "lost" ? "Lost" : "Open";
+            string Settlement(JObject bet) => Result(bet) == "won" ? "Won" : Result(bet) == "lost" ? "Lost" : Result(bet) == "cashedout" ? "CashOut" : "Open";
             var bets = WagerPurchases.Values
                 .SelectMany(purchase => purchase["bets"].OfType<JObject>())
                 .Where(bet => status == "all" || (Result(bet) == null ? status == "unsettled" || status == "cashout" : status == "settled" || status == Result(bet)))
@@ -165,6 +233,9 @@ namespace ALVITIA.Backend
                 .OrderByDescending(bet => (DateTime)bet["placementDate"])
                 .ToList();
             var page = bets.Take(count).ToList();
+            var offered = OfferedOutcomes().ToDictionary(o => (string)o.Outcome["providerOutcomeId"]);
+            var picks = page.SelectMany(bet => bet["selections"].Select(s => (string)s["id"])).Distinct()
+                .ToDictionary(id => id, id => offered.TryGetValue(id, out var o) ? o : default, StringComparer.Ordinal);
             return new JObject
             {
                 ["bets"] = new JArray(page.Select(bet => new JObject
@@ -181,7 +252,7 @@ namespace ALVITIA.Backend
                     ["placementDate"] = bet["placementDate"],
                     ["stake"] = (decimal)bet["stake"] * (int)bet["numberOfBets"],
                     ["potentialReturns"] = bet["potentialReturns"],
-                    ["returns"] = Result(bet) == null ? null : Result(bet) == "won" ? bet["potentialReturns"] : (JToken)0m,
+                    ["returns"] = Result(bet) == null ? null : Result(bet) == "won" ? bet["potentialReturns"] : WagerCashOuts.TryGetValue((string)bet["betId"], out var paid) ? paid : (JToken)0m,
                     ["combinations"] = ((string)bet["type"]).StartsWith("System") ? new JArray(Combinations(bet["selections"].Select(s => (string)s["id"]).ToList(), RoundRobinSize((string)bet["type"])).Select((c, i) => new JObject
                     {
                         ["id"] = i + 1,
@@ -192,16 +263,19 @@ namespace ALVITIA.Backend
                     ["selections"] = new JArray(bet["selections"].OfType<JObject>().Select(s => new JObject
                     {
                         ["selectionId"] = s["id"],
-                        ["eventId"] = "ev" + (string)s["id"],
-                        ["marketId"] = "m" + (string)s["id"],
-                        ["selectionDisplayName"] = "Selection " + (string)s["id"],
+                        ["eventId"] = picks[(string)s["id"]].Event?.EventId ?? "ev" + (string)s["id"],
+                        ["marketId"] = (string)picks[(string)s["id"]].Outcome?["providerOfferId"] ?? "m" + (string)s["id"],
+                        ["selectionDisplayName"] = (string)picks[(string)s["id"]].Outcome?["label"] ?? "Selection " + (string)s["id"],
                         ["status"] = "Open",
                         ["settlementStatus"] = "Open",
                         ["displayOdds"] = American((decimal)s["trueOdds"]),
                     })),
                 })),
-                ["events"] = new JObject(page.SelectMany(bet => bet["selections"].OfType<JObject>()).Select(s => "ev" + (string)s["id"]).Distinct()
-                    .Select(id => new JProperty(id, new JObject { ["eventId"] = id, ["sportId"] = 1, ["eventDisplayName"] = "Event " + id.Substring(2), ["status"] = "NotStarted" }))),
+                // A pick of the sports endpoints names its game, its league and teams; any other its own event.
+                ["events"] = new JObject(picks.GroupBy(p => p.Value.Event?.EventId ?? "ev" + p.Key).Select(g => new JProperty(g.Key, g.First().Value.Event is SportsEvent e
+                    ? new JObject { ["eventId"] = g.Key, ["sportId"] = 1, ["leagueId"] = g.First().Value.League, ["eventDisplayName"] = e.Away + " @ " + e.Home,
+                        ["awayTeamName"] = e.Away, ["homeTeamName"] = e.Home, ["eventStartDate"] = e.StartDate, ["status"] = "NotStarted" }
+                    : new JObject { ["eventId"] = g.Key, ["sportId"] = 1, ["eventDisplayName"] = "Event " + g.Key.Substring(2), ["status"] = "NotStarted" }))),
                 ["nextToDate"] = bets.Count > page.Count ? page.Last()["placementDate"] : null,
             };
         }

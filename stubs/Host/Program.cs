@@ -85,7 +85,7 @@ namespace ALVITIA.Host
             }
             try
             {
-                new BackendServer(5080).Start();
+                new BackendServer(5080).Start().SeedBetting();
             }
             catch (HttpListenerException)
             {

@@ -108,6 +108,8 @@ namespace ALVITIA.Gaming.Networking
                 {
                     _enterpriseSafeHarborApi = _enterpriseJsonClientFactory.GetEnterpriseJsonClient(NativeApp.Instance.DependencyLocator.Get<IEnterpriseJWTProvider>());
                     _enterpriseSafeHarborApi.BaseUri = _configuration.ApiUri;
+                    // The cash-out and selection streams are served from the same API.
+                    _enterpriseSafeHarborApi.BaseHttpSportsApi = _configuration.ApiUri;
                 }
 
                 return _enterpriseSafeHarborApi;

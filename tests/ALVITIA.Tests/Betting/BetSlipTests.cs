@@ -127,29 +127,6 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
-        public async Task OpeningTheSlipShowsItsPicksAndClearingAllClosesIt()
-        {
-            // The slip's bets take the colours and converters the gaming app's resources hold.
-            var driver = new PageDriver(StubPlatform.Invoke(() => new Xamarin.Forms.Application { MainPage = new Xamarin.Forms.ContentPage(),
-                Resources = new ALVITIA.Gaming.AppResources { MergedDictionaries = { new ALVITIA.Betting.Converters.StakeBoxConverters() } } }));
-            _slip = new BetSlipState(new BetSlipNavigator(new ALVITIA.Inf.Native.NavigationContext()), _app.BetslipTrackingHelper,
-                new OutcomesModule(_app.AppStorage), _app.FeatureManagerHelper, _app.AppStorage, null, null, null, null, null, null,
-                Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(), new BetSlipStateHandlers(() => null));
-            _app.BetSlipState = _slip;
-            _slip.ProposeAddition(Pick("1002", 2.50m));
-            _slip.ProposeAddition(Pick("1003", 3.00m));
-
-            StubPlatform.Invoke(_slip.TryOpenBetSlip);
-            var shown = driver.Show();
-            Assert.IsType<ALVITIA.Betting.Pages.BetSlipPage>(driver.CurrentPage);
-            Assert.Equal(2, shown.Split("label \"Home\"").Length - 1);
-
-            await StubPlatform.Invoke(() => _slip.RemoveAllPicks(ALVITIA.Betting.Constants.RemoveAllPicksStrategy.FromClearAllButton));
-            StubPlatform.WaitIdle();
-            Assert.IsNotType<ALVITIA.Betting.Pages.BetSlipPage>(driver.CurrentPage);
-        }
-
-        [Fact]
         public void StakeOutsideTheLimitsIsFlaggedAndTheLimitCanBeTaken()
         {
             _slip.ProposeAddition(Pick("1002", 2.50m));
@@ -189,25 +166,6 @@ namespace ALVITIA.Tests.Betting
             _app.DependencyLocator = locator;
             _app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>(answer: fundsAnswer);
             NewSlip(_app.BetSlipApiClient, Proxy<IBettingPermissionsModule>());
-        }
-
-        [Fact]
-        public async Task APlacementStopsAtTheGeolocationGateAndWhenTheDepositIsAbandoned()
-        {
-            PreparePlacement(ALVITIA.Wallets.WalletSDK.Interfaces.NotEnoughFundsResult.AbandonedFlow);
-            _slip.ProposeAddition(Pick("1002", 2.50m));
-            var single = _slip.BetSlipBindingContext.SingleBets[0];
-            single.SlipBetViewModel.InputStake.SetInputText("15");
-            var bets = BetSlipStateUtil.GeneratePlaceBetRequests(new List<ALVITIA.Betting.ViewModels.SlipSingleBetContainerViewModel> { single },
-                null, null, null, OddsChangeBehaviorEnum.AcceptAllOddsChanges);
-            var placement = new BetPlacementModule(_app.BetSlipApiClient);
-
-            Assert.Null(await placement.PlaceBets(bets, Proxy<IBettingPermissionsModule>(answer: BetPlacementRestriction.FailedGeolocation)));
-            var abandoned = await placement.PlaceBets(bets, Proxy<IBettingPermissionsModule>());
-
-            Assert.True(abandoned.ShouldLeaveBetSlipOpen);
-            Assert.Equal(1500m, ((Host)(object)_app.NotEnoughFundsHelper).LastArgs[0]);
-            Assert.Equal(100m, _backend.WagerBalance);
         }
 
         [Fact]

@@ -120,5 +120,26 @@ namespace ALVITIA.Tests.Betting
             Assert.IsType<BetSlipPage>(app.Driver.CurrentPage);
             Assert.DoesNotContain("POST /api/wager/v1/placebets", app.Backend.Received);
         }
+
+        [Fact]
+        public async Task MyBetsListsTheOpenAndSettledBetsAndCashesTheOpenOneOut()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+
+            app.Driver.Tap("My Bets");
+            var myBets = Assert.IsType<ALVITIA.Betting.MyBetsV2.ViewModels.MyBetsViewModel>(app.Driver.CurrentPage.BindingContext);
+            Assert.True(await HeaderTests.Eventually(() => myBets.Content?.Bets?.Count() == 2), app.Driver.Show());
+            var open = myBets.Content.Bets.Single(bet => bet.CashOutViewModel?.PlaceCommand != null).CashOutViewModel;
+            StubPlatform.Invoke(() => open.PlaceCommand.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => open.CashOutButtonStatus == ALVITIA.Native.MyBetsV2.ViewModels.Bets.CashOutButtonStatus.Confirm));
+            StubPlatform.Invoke(() => open.PlaceCommand.Execute(null));
+
+            Assert.True(await HeaderTests.Eventually(() => app.Backend.WagerCashOuts.Count == 1), string.Join("\n", app.Backend.Received));
+            Assert.Equal(95m, app.Backend.WagerBalance);
+        }
     }
 }
