@@ -231,6 +231,14 @@ namespace ALVITIA.Gaming.Droid
                 locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<IGamingNetworkEngine>(),
                 locator.Get<ALVITIA.Casino.Coordinators.ICasinoGameDetailsCoordinator>(), locator.Get<ALVITIA.Casino.DataStores.AppDataStore.IAppDataStore>(),
                 locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>()));
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoLobbyEventsProvider>(() => new Com.Mirilor.Xit.Gaming.Casino.Init.CasinoLobbyEventHandler());
+            locator.RegisterSingle<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoLobbyProvider>(() => new XitCasinoLobbyProvider(
+                locator.Get<ALVITIA.Casino.Coordinators.ILobbyCoordinator>(), locator.Get<ALVITIA.Casino.Services.IEventTrackingService>(),
+                locator.Get<ALVITIA.Casino.Coordinators.ICasinoGameDetailsCoordinator>(), locator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoLobbyEventsProvider>(),
+                locator.Get<ALVITIA.Casino.DataStores.IGameDataStore>(), locator.Get<IAppInformation>(), locator.Get<IGamingNetworkEngine>()));
+            locator.RegisterSingle<ALVITIA.AccountPlatform.StandIn.IAccountPlatformSDK>(() => new DroidAccountPlatformSDK(this,
+                locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>(), locator.Get<IAppInformation>(), locator.Get<IGamingNetworkEngine>()));
+            locator.RegisterSingle<ITouchFeedbackService>(() => new ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService(this));
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Xamarin.Forms Android renderers the app's own Android code derives from. A
 // renderer keeps its element and raises OnElementChanged when one is set; its native control
-// is an Android view, which can't be made to draw here.
+// is an Android view, which can't be made to draw here. The export attributes (renderers, with
+// their priority, and image source handlers) name each Android class for its Forms type.
 using System;
 using Android.Content;
 using Java.Interop;
@@ -11,6 +12,23 @@ namespace Xamarin.Forms
     public sealed class ExportRendererAttribute : Attribute
     {
         public ExportRendererAttribute(Type handler, Type target)
+        {
+            Handler = handler;
+            Target = target;
+        }
+
+        public Type Handler { get; }
+        public Type Target { get; }
+
+        /// <summary>Of two exports for one view, the higher priority is the one the registrar keeps.</summary>
+        public short Priority { get; set; }
+    }
+
+    /// <summary>Names the Android loader of an image source type, as ExportRendererAttribute does for views.</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportImageSourceHandlerAttribute : Attribute
+    {
+        public ExportImageSourceHandlerAttribute(Type handler, Type target)
         {
             Handler = handler;
             Target = target;

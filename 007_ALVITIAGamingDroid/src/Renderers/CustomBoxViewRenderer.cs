@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.BoxView), typeof(ALVITIA.Gaming.Droid.Renderers.CustomBoxViewRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomBoxViewRenderer : BoxRenderer

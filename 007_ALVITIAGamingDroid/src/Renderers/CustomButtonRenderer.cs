@@ -8,6 +8,8 @@ using Xamarin.Forms.Platform.Android;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Button), typeof(ALVITIA.Gaming.Droid.Renderers.CustomButtonRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomButtonRenderer : ButtonRenderer

@@ -9,6 +9,8 @@ using Xamarin.Forms.Platform.Android;
 using EntryDaig = Xamarin.Forms.Entry;
 using EntryRendererDaig = Xamarin.Forms.Platform.Android.EntryRenderer;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Entry), typeof(ALVITIA.Gaming.Droid.Renderers.CustomEntryRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomEntryRenderer : EntryRendererDaig

@@ -5,6 +5,8 @@ using Xamarin.Forms.Platform.Android;
 using Context = Android.Content.Context;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Image), typeof(ALVITIA.Gaming.Droid.Renderers.CustomImageRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomImageRenderer : ALVITIA.Native.Android.Glide.ImageRenderer

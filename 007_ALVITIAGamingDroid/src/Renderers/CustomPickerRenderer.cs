@@ -17,6 +17,8 @@ using AView = Android.Views.View;
 using Color = Android.Graphics.Color;
 using ALVITIA.Inf.Native.Misc;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Picker), typeof(ALVITIA.Gaming.Droid.Renderers.CustomPickerRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomPickerRenderer : PickerRenderer

@@ -2,6 +2,8 @@ using Plugin.CrossPlatformTintedImage.Android;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Plugin.CrossPlatformTintedImage.Abstractions.TintedImage), typeof(ALVITIA.Gaming.Droid.Renderers.CustomTintedImageRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomTintedImageRenderer : TintedImageRenderer

@@ -3,6 +3,8 @@ using ALVITIA.Native.Android.Glide;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.ImageLoading.TintedImage), typeof(ALVITIA.Gaming.Droid.Renderers.CustomTintedImageRenderer2), Priority = 1)]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
     public class CustomTintedImageRenderer2 : TintedImageRenderer

@@ -13,6 +13,8 @@ using AndroidX.AppCompat.Widget;
 using Android.App;
 using Android.Widget;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.ContentPage), typeof(ALVITIA.Gaming.Droid.Renderers.DroidContentPageRenderer))]
+
 namespace ALVITIA.Gaming.Droid.Renderers
 {
 	public class DroidContentPageRenderer: PageRenderer

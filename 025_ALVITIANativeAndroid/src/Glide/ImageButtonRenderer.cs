@@ -4,6 +4,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.ImageButton), typeof(ALVITIA.Native.Android.Glide.ImageButtonRenderer))]
+
 namespace ALVITIA.Native.Android.Glide;
 
 public class ImageButtonRenderer : global::Xamarin.Forms.Platform.Android.ImageButtonRenderer, IGlideRenderer

@@ -6,6 +6,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Container = Android.Content;
 
+[assembly: ExportImageSourceHandler(typeof(FileImageSource), typeof(ALVITIA.Native.Android.Glide.ImageViewHandler))]
+[assembly: ExportImageSourceHandler(typeof(UriImageSource), typeof(ALVITIA.Native.Android.Glide.ImageViewHandler))]
+[assembly: ExportImageSourceHandler(typeof(ALVITIA.Native.ImageLoading.UriImageSource2), typeof(ALVITIA.Native.Android.Glide.ImageViewHandler))]
+
 namespace ALVITIA.Native.Android.Glide;
 
 /// <summary>

@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 
 using static Xamarin.Essentials.DeviceInfo;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Views.AndroidDynamicLabel), typeof(ALVITIA.Native.Android.Renderers.AndroidDynamicLabelRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers
 {
 	internal class AndroidDynamicLabelRenderer : CustomLabelRenderer

@@ -1,5 +1,5 @@
 // Stand-in for the Mono.Android device members that the app's own Android code calls: system
-// services (connectivity, telephony), bundles, the log, layout inflation and the files folder.
+// services (connectivity, telephony, the audio manager's key sounds), bundles, the log, layout inflation and the files folder.
 // There is no Android runtime here: each member that would reach Java throws
 // JniUnavailableException.
 using System;
@@ -12,6 +12,7 @@ namespace Android.Content
 		public const string ConnectivityService = "connectivity";
 		public const string TelephonyService = "phone";
 		public const string InputMethodService = "input_method";
+		public const string AudioService = "audio";
 		public virtual Java.Lang.Object GetSystemService (string name) => throw new JniUnavailableException ("Context.GetSystemService");
 		public virtual Java.IO.File FilesDir => throw new JniUnavailableException ("Context.FilesDir");
 		public virtual Context BaseContext => throw new JniUnavailableException ("ContextWrapper.BaseContext");
@@ -212,5 +213,20 @@ namespace Android.Telephony
 	{
 		public static SmsMessage CreateFromPdu (byte [] pdu, string format) => throw new JniUnavailableException ("SmsMessage.CreateFromPdu");
 		public string MessageBody => throw new JniUnavailableException ("SmsMessage.MessageBody");
+	}
+}
+
+namespace Android.Media
+{
+	public enum SoundEffect
+	{
+		KeypressStandard = 5,
+		KeypressSpacebar = 6,
+		KeypressDelete = 7,
+	}
+
+	public partial class AudioManager : Java.Lang.Object
+	{
+		public virtual void PlaySoundEffect (SoundEffect effectType) => throw new JniUnavailableException ("AudioManager.PlaySoundEffect");
 	}
 }

@@ -55,6 +55,38 @@ namespace ALVITIA.Tests.Android
             Assert.Single(tapped);
         }
 
+        /// <summary>
+        /// What Forms' registrar makes of the Android parts' exports on a device, the app's part
+        /// read first: a view gets its export's renderer, a subclass its nearest base's, and of two
+        /// exports for one view the higher priority.
+        /// </summary>
+        [Fact]
+        public void TheFormsViewsAndImageSourcesGetTheRenderersAndImageLoaderTheAndroidPartsExport()
+        {
+            var registrar = new Xamarin.Forms.Internals.Registrar<IRegisterable>();
+            foreach (var assembly in new[] { typeof(CustomBoxViewRenderer).Assembly, typeof(ALVITIA.Native.Android.Glide.ImageViewHandler).Assembly })
+            {
+                foreach (var export in System.Reflection.CustomAttributeExtensions.GetCustomAttributes<ExportRendererAttribute>(assembly))
+                    registrar.Register(export.Handler, export.Target, null, export.Priority);
+                foreach (var export in System.Reflection.CustomAttributeExtensions.GetCustomAttributes<ExportImageSourceHandlerAttribute>(assembly))
+                    registrar.Register(export.Handler, export.Target);
+            }
+
+            Assert.Equal(typeof(CustomTintedImageRenderer2), registrar.GetHandlerType(typeof(ALVITIA.Native.ImageLoading.TintedImage)));
+            Assert.Equal(typeof(CustomTintedImageRenderer), registrar.GetHandlerType(typeof(Plugin.CrossPlatformTintedImage.Abstractions.TintedImage)));
+            Assert.Equal(typeof(CustomImageRenderer), registrar.GetHandlerType(typeof(Image)));
+            Assert.Equal(typeof(ALVITIA.Native.Android.Glide.ImageButtonRenderer), registrar.GetHandlerType(typeof(ImageButton)));
+            Assert.Equal(typeof(CustomButtonRenderer), registrar.GetHandlerType(typeof(Button)));
+            Assert.Equal(typeof(CustomEntryRenderer), registrar.GetHandlerType(typeof(Entry)));
+            Assert.Equal(typeof(CustomPickerRenderer), registrar.GetHandlerType(typeof(Picker)));
+            Assert.Equal(typeof(CustomBoxViewRenderer), registrar.GetHandlerType(typeof(BoxView)));
+            Assert.Equal(typeof(DroidContentPageRenderer), registrar.GetHandlerType(typeof(ALVITIA.Foundation.BaseContentPage)));
+            Assert.Equal(typeof(ALVITIA.Native.Android.Renderers.Content.DroidContentPageRenderer), registrar.GetHandlerType(typeof(ALVITIA.Native.Arena.ContentPage)));
+            Assert.Equal("AndroidDynamicLabelRenderer", registrar.GetHandlerType(typeof(ALVITIA.Native.Views.AndroidDynamicLabel)).Name);
+            Assert.Equal(typeof(ALVITIA.Native.Android.Glide.ImageViewHandler), registrar.GetHandlerType(typeof(ALVITIA.Native.ImageLoading.UriImageSource2)));
+            Assert.Equal(typeof(ALVITIA.Native.Android.Glide.ImageViewHandler), registrar.GetHandlerType(typeof(UriImageSource)));
+        }
+
         [Fact]
         public void AKotlinActionRunsItsCallbackAndAnswersTrue()
         {

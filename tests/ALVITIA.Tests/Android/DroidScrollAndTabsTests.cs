@@ -54,6 +54,7 @@ namespace ALVITIA.Tests.Android
         [Fact]
         public void TheBottomTabRendererPutsThePageTabsAtTheBottom()
         {
+            Xamarin.Forms.Platform.Stub.StubPlatform.Init();
             var page = new Xamarin.Forms.TabbedPage();
 
             new BottomTabbedPageRenderer(null).SetElement(page);

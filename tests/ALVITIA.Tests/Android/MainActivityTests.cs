@@ -90,6 +90,7 @@ namespace ALVITIA.Tests.Android
             Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
             Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
             Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
+            Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
 

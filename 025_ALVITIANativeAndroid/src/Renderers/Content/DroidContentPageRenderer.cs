@@ -11,6 +11,8 @@ using Xamarin.Forms.Platform.Android.AppCompat;
 using View = Android.Views.View;
 using TextView = Android.Widget.TextView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ALVITIA.Native.Arena.ContentPage), typeof(ALVITIA.Native.Android.Renderers.Content.DroidContentPageRenderer))]
+
 namespace ALVITIA.Native.Android.Renderers.Content
 {
     /// <summary>
