@@ -17,7 +17,7 @@ using IGeolocationService = ALVITIA.Casino.Services.IGeolocationService;
 
 namespace ALVITIA.Host
 {
-    static class HostPlatformServices
+    public static class HostPlatformServices
     {
         public static void Register(IDependencyLocator locator)
         {

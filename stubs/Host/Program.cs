@@ -12,6 +12,7 @@ using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Pools;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 
@@ -70,7 +71,8 @@ namespace ALVITIA.Host
         /// The gaming app reaches its backend through its settings (stubs/Host/gaming: the brand
         /// config and the stored environment point at 127.0.0.1:5080). Unless ALVITIA_BRAND_CONFIG
         /// and ALVITIA_APP_STORAGE name others, the host hands it those (the storage as a fresh
-        /// copy) and starts the backend replacement on that port, unless one already runs there.
+        /// copy). Where the stored environment points at this machine, the host starts the backend
+        /// replacement on that port, unless one already runs there.
         /// </summary>
         static void StartBackend()
         {
@@ -83,13 +85,17 @@ namespace ALVITIA.Host
                 File.Copy(Path.Combine(folder, "settings.json"), storage, true);
                 Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", storage);
             }
+            var settings = Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE");
+            var api = File.Exists(settings) ? (string)JObject.Parse(File.ReadAllText(settings)).SelectToken("NetworkConfiguration.ApiUri") : null;
+            if (!Uri.TryCreate(api, UriKind.Absolute, out var uri) || !uri.IsLoopback)
+                return;
             try
             {
-                new BackendServer(5080).Start();
+                new BackendServer(uri.Port).Start();
             }
             catch (HttpListenerException)
             {
-                Console.Error.WriteLine("A server already listens on 127.0.0.1:5080; the app uses it.");
+                Console.Error.WriteLine("A server already listens on " + uri.Authority + "; the app uses it.");
             }
         }
 
@@ -144,19 +150,20 @@ namespace ALVITIA.Host
         /// What the platform hands the gaming app: the pools part (which builds on the app), the
         /// device geolocation SDK and the account platform's sign-in. No sign-in screen runs here:
         /// it signs in with the credentials ALVITIA_LOGIN gives ("user:password", e.g.
-        /// "demo:Passw0rd1"), and is cancelled without them.
+        /// "demo:Passw0rd1"), and is cancelled without them. Tests start the app with these too,
+        /// handing in the credentials their user types.
         /// </summary>
-        static void PlatformRegistrations(IDependencyLocator locator)
+        public static void PlatformRegistrations(IDependencyLocator locator, Func<string> login)
         {
             PoolsApp.InitializeInstance(locator);
             HostPlatformServices.Register(locator);
             locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
             locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
             {
-                var login = Environment.GetEnvironmentVariable("ALVITIA_LOGIN")?.Split(':', 2);
-                if (login == null || login.Length != 2)
+                var typed = login()?.Split(':', 2);
+                if (typed == null || typed.Length != 2)
                     return null;
-                var result = await locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync(login[0], login[1]);
+                var result = await locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync(typed[0], typed[1]);
                 return result.Response != null && result.Response.ErrorStatus == null;
             }));
         }
@@ -167,7 +174,7 @@ namespace ALVITIA.Host
         static object[] Defaults(ConstructorInfo constructor, Exception failure)
             => constructor.GetParameters()
                 .Select(p => typeof(Exception).IsAssignableFrom(p.ParameterType) ? failure
-                    : p.ParameterType == typeof(Action<IDependencyLocator>) && constructor.DeclaringType.Assembly.GetName().Name == "ALVITIA.Gaming" ? (Action<IDependencyLocator>)PlatformRegistrations
+                    : p.ParameterType == typeof(Action<IDependencyLocator>) && constructor.DeclaringType.Assembly.GetName().Name == "ALVITIA.Gaming" ? (Action<IDependencyLocator>)(locator => PlatformRegistrations(locator, () => Environment.GetEnvironmentVariable("ALVITIA_LOGIN")))
                     : p.HasDefaultValue ? p.DefaultValue
                     : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)
                 .ToArray();

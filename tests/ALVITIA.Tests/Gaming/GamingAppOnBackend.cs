@@ -1,29 +1,28 @@
 using System;
+using System.IO;
+using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Gaming;
-using ALVITIA.AccountPlatform.StandIn;
-using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Ident.Location.Interfaces;
-using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Native.Misc;
+using ALVITIA.Host;
+using ALVITIA.Inf.Native.Api;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Pools;
+using Newtonsoft.Json;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// The gaming app started on the stand-in platform, its environment setting pointing at a
-    /// backend replacement of its own.
+    /// The gaming app started on the stand-in platform as the host starts it, its settings
+    /// pointing at a backend replacement of its own.
     /// </summary>
     public sealed class GamingAppOnBackend : IDisposable
     {
         public BackendServer Backend { get; } = new BackendServer().Start();
         public App App { get; }
         public PageDriver Driver { get; }
+        private readonly string _settings = Path.Combine(Path.GetTempPath(), "alvitia-test-" + Guid.NewGuid() + "-");
 
         /// <summary>
         /// What the user types into the sign-in screen; null cancels it.
@@ -32,35 +31,24 @@ namespace ALVITIA.Tests.Gaming
 
         public GamingAppOnBackend()
         {
-            // The brand config the platform hands in (the first one given wins in the process).
-            BrandConfigUtility.InitializeBrandConfig("{\"DeeplinkFormat\":\"exampleapp\",\"ApplicationInitials\":\"sb\",\"Urls\":{\"DomainProd\":\"example\"}}");
-            ProductConfigurationModule.ProductConfigApiEndpoint = Backend.BaseUri + "productconfig/productconfigs.json";
-            ProductConfigurationModule.DefaultSiteExperience = "US-NJ-SB";
+            // The host's settings (stubs/Host/gaming), pointed at this backend: a fresh copy of the
+            // brand config and the stored environment, handed in as the host does.
             var root = Backend.BaseUri.ToString();
+            foreach (var name in new[] { "brandconfig.json", "settings.json" })
+                File.WriteAllText(_settings + name, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "gaming", name)).Replace("http://127.0.0.1:5080/", root));
+            Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", _settings + "brandconfig.json");
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _settings + "settings.json");
+            // The brand config is read once in the process: the one read takes this copy's values.
+            var brand = File.ReadAllText(_settings + "brandconfig.json");
+            BrandConfigUtility.InitializeBrandConfig(brand);
+            JsonConvert.PopulateObject(brand, BrandConfigUtility.BrandConfig);
+            ProductConfigurationModule.ProductConfigApiEndpoint = BrandConfigUtility.BrandConfig.ProductConfigApiEndpoint;
+            ProductConfigurationModule.DefaultSiteExperience = BrandConfigUtility.GetDefaultSiteExperience();
 
             StubPlatform.Init();
-            App = StubPlatform.Invoke(() => new App(locator =>
-            {
-                // What the platform hands in: the pools part, the device geolocation SDK, the marketing
-                // events service (one that sends nothing) and the
-                // account platform's sign-in (here it signs in with the credentials the test sets).
-                PoolsApp.InitializeInstance(locator);
-                locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
-                locator.RegisterSingle<FendeFen.EventTracker.DependencyServices.IBrazeService>(() => new ALVITIA.Storybook.Dependencies.StorybookBrazeService());
-                // The device's tracer, Firebase jackpot feed, casino configuration and slider game host.
-                locator.RegisterSingle<ALVITIA.Gaming.Interfaces.IMiriLorTracer>(() => new StandInMiriLorTracer());
-                locator.RegisterSingle<ALVITIA.Native.Interfaces.IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
-                locator.RegisterSingle(System.Reflection.DispatchProxy.Create<ALVITIA.Casino.ICasinoConfiguration, Casino.CasinoStartTests.SignedInPlayer>());
-                locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
-                locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
-                {
-                    if (Credentials == null)
-                        return null;
-                    var result = await locator.Get<IAuthenticationModule>().LoginAsync(Credentials.Value.User, Credentials.Value.Password);
-                    return result.Response != null && result.Response.ErrorStatus == null;
-                }));
-                locator.Get<IAppStorage>().SetSetting(AppStorageSettingKey.NetworkConfiguration, new NetworkEngineConfiguration(root, root, root));
-            }));
+            // The host's registrations; the sign-in types the credentials the test sets.
+            App = StubPlatform.Invoke(() => new App(locator => Program.PlatformRegistrations(locator,
+                () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
             Driver = new PageDriver(App);
         }
 
@@ -76,6 +64,16 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.Invoke(() => PageDriver.HidePages(App.MainPage));
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Send<Xamarin.Forms.Application>(App, nameof(ALVITIA.Inf.Native.Misc.MessagingCenterKeys.NativeModalWillDisappear));
             Backend.Dispose();
+            // What the app listens to process-wide (its slow-network helper, the messages it
+            // answers with the current app's modules) doesn't outlive its test.
+            BaseApiClient.SlowInternetHandler = null;
+            MessagingCenter.Unsubscribe<object, TaskCompletionSource<EventArgs>>(App, "create-playspan");
+            MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(App, "BetSlipMyRewardsLogin");
+            MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(App, "MyBetsLogin");
+            Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
+            File.Delete(_settings + "brandconfig.json");
+            File.Delete(_settings + "settings.json");
         }
     }
 }

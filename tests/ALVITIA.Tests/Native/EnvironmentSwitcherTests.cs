@@ -74,10 +74,10 @@ namespace ALVITIA.Tests.Native
             answers.Accept = true;
             await switcher.ChangeEnvironmentAsync(SportsbookEnvironment.Preprod);
             Assert.Equal(SportsbookEnvironment.Preprod, switcher.ActiveEnvironment);
-            Assert.Equal(new Uri($"https://{brand.Urls["LegacySubdomain"]}example-preprod.com/"), engine.SportsbookBase.BaseUri);
-            Assert.Equal(new Uri("https://api.example-preprod.com/"), engine.ScoutApi.BaseUri);
+            Assert.Equal(new Uri($"https://{brand.Urls["LegacySubdomain"]}{brand.Urls["DomainPreprod"]}.com/"), engine.SportsbookBase.BaseUri);
+            Assert.Equal(new Uri($"https://api.{brand.Urls["DomainPreprod"]}.com/"), engine.ScoutApi.BaseUri);
             Assert.Equal(GamingNetworkEngine.PreprodEnvironment, engine.CurrentEnvironmentString);
-            Assert.Equal("https://api.example-preprod.com/", storage.GetSetting<NetworkEngineConfiguration>(AppStorageSettingKey.NetworkConfiguration).ApiUri.ToString());
+            Assert.Equal($"https://api.{brand.Urls["DomainPreprod"]}.com/", storage.GetSetting<NetworkEngineConfiguration>(AppStorageSettingKey.NetworkConfiguration).ApiUri.ToString());
             Assert.Equal(SportsbookEnvironment.Preprod, announced.Environment);
             Assert.Equal(1, exits);
 
