@@ -158,7 +158,7 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
-        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page,
+        /// casino and poker products (multi_prod/casino, multi_prod/poker); sport/{displayGroupId} opens that sport's page,
         /// league/{displayGroupId}/{eventGroupId} that league's page, and event/{id} pushes an
         /// event's page on the current tab. Web links go to the system.
         /// </summary>
@@ -183,7 +183,7 @@ namespace ALVITIA.Gaming
             if (first == "multi_prod")
             {
                 var product = path.Skip(1).FirstOrDefault();
-                var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : MultiProdTab.Sportsbook;
+                var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : product == MultiProdTab.Poker.TabId ? MultiProdTab.Poker : MultiProdTab.Sportsbook;
                 SetMultiProdTab(tab, path.Skip(2).ToList());
                 return;
             }

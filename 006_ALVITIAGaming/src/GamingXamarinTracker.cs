@@ -73,7 +73,7 @@ namespace ALVITIA.Gaming
             switch (index)
             {
                 case 0:
-                    return selectedTabId == Native.Misc.MultiProdTab.Casino.TabId ? RootPage.home_casino : RootPage.home;
+                    return selectedTabId == Native.Misc.MultiProdTab.Casino.TabId ? RootPage.home_casino : selectedTabId == Native.Misc.MultiProdTab.Poker.TabId ? RootPage.home_poker : RootPage.home;
                 case 1:
                     if (!casinoInBottomNav)
                         return RootPage.in_game;

@@ -163,6 +163,7 @@ namespace ALVITIA.Backend
             if (_listener.IsListening)
                 _listener.Stop();
             _listener.Close();
+            _blackjack?.Dispose();
         }
 
         public static void Main(string[] args)

@@ -162,6 +162,12 @@ namespace ALVITIA.Backend
             });
         }
 
+        /// <summary>The slider games of the product config: the seeded blackjack game, played against the blackjack server.</summary>
+        private Newtonsoft.Json.Linq.JObject CasinoSliderGamesConfig() => Newtonsoft.Json.Linq.JObject.FromObject(new
+        {
+            blackjack = new { guid = CasinoGames.First(g => g.Slug == "blackjack").Guid.ToString(), urlRules = BaseUri + "games/blackjack/rules", urlPaytable = BaseUri + "games/blackjack/paytable", gameInProgressKey = "blackjack-in-progress" },
+        });
+
         private object CasinoGameList(IEnumerable<CasinoGame> games) => new { Games = games.Select(CasinoGameJson).ToList() };
 
         [Routes]

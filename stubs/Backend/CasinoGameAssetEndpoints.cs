@@ -1,7 +1,11 @@
 // The casino game providers' asset host of the backend stand-in: a launched game's remote files
 // under /games/{slug}/. The game's client config names the asset root it loads from and the game
 // server it plays against (both on this host); any other file is not there. The game server
-// (/rgs/game) takes a round's bet off the launch token's balance and names the asset root.
+// (/rgs/game) takes a round's bet off the launch token's balance and names the asset root. The slider
+// blackjack reads its entry document at the same address (a GET, the blackjack protocol): this host
+// hands it to the blackjack server stand-in (stubs/BlackjackServer), whose links the game then follows.
+using System.Net.Http;
+
 namespace ALVITIA.Backend
 {
     public partial class BackendServer
@@ -9,9 +13,38 @@ namespace ALVITIA.Backend
         /// <summary>The game server's balance of each launch token; a token starts with 100.</summary>
         public System.Collections.Generic.Dictionary<string, int> CasinoRgsBalances { get; } = new System.Collections.Generic.Dictionary<string, int>();
 
+        private BlackjackServer.Server _blackjack;
+
+        /// <summary>The blackjack game's server the slider game plays against, started on first use.</summary>
+        public BlackjackServer.Server Blackjack
+        {
+            get
+            {
+                if (_blackjack == null)
+                {
+                    var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                    probe.Start();
+                    var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+                    probe.Stop();
+                    _blackjack = new BlackjackServer.Server(port);
+                    _blackjack.Start();
+                }
+                return _blackjack;
+            }
+        }
+
         [Routes]
         void CasinoGameAssetRoutes()
         {
+            Map("GET", "/rgs/game", req =>
+            {
+                using var client = new HttpClient();
+                using var request = new HttpRequestMessage(HttpMethod.Get, Blackjack.HostURL + req.Raw.Url.Query);
+                request.Headers.TryAddWithoutValidation("Authorization", req.Header("Authorization"));
+                using var response = client.Send(request);
+                return new BackendResponse { Status = (int)response.StatusCode, Body = response.Content.ReadAsStringAsync().Result };
+            });
+
             Map("GET", "/games/(?<slug>[^/]+)/assets/json/config.json", req => BackendResponse.Ok(new
             {
                 game = req["slug"],

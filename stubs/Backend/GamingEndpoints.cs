@@ -112,6 +112,7 @@ namespace ALVITIA.Backend
                     ["isCasinoEnabled"] = se.Value.IsCasinoEnabled,
                     ["geoCodeEmbeddedResourceId"] = se.Value.GeoCode,
                     ["kambiPlayerApiHost"] = BaseUri + "player/api/v2/",
+                    ["casinoSliderGamesConfig"] = CasinoSliderGamesConfig(),
                 }))),
                 ["currencyCodes"] = new JObject(CurrencyTemplates.Select(c => new JProperty(c.Key, new JObject
                 {

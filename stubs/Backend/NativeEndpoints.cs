@@ -50,6 +50,7 @@ namespace ALVITIA.Backend
                     username = user.Username,
                     displayName = user.DisplayName,
                     accountBalance = user.AccountBalance,
+                    canDeposit = true,
                 });
             });
 

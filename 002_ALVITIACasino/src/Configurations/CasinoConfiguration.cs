@@ -218,13 +218,13 @@ namespace ALVITIA.Casino.Configurations
             });
         }
         /// <summary>
-        /// Only the three listed lifecycle events can return true; every other event returns false.
-        /// On those events the Braze "PlayButtonTapped" event is always logged with the result.
+        /// The three listed lifecycle events continue only where the casino app is enabled; every
+        /// other event continues. On those events the Braze "PlayButtonTapped" event is always logged with the result.
         /// ActiveProductConfig must be non-null for them.
         /// </summary>
         public Task<bool> ShouldContinueExecutionAsync(GameLifeCycle gameLifeCycleEvent)
         {
-            var shouldContinueExecution = false;
+            var shouldContinueExecution = true;
             var isCasinoAppEnabled = false;
             var eventTrackingData = new Dictionary<string, object>();
 

@@ -294,6 +294,7 @@ namespace ALVITIA.Casino.Coordinators
             var viewModel = new GameSearchViewModel(((LobbyViewModel)sender).AllGames);
             viewModel.PlayButtonTapped += OnPlayButtonTapped;
             viewModel.DemoButtonTapped += OnDemoButtonTapped;
+            viewModel.GameInfoIconTapped += async (s, args) => await _casinoGameDetailsCoordinator.PresentGameInformationModalAsync(args.Game, args.Context, args.Properties);
             viewModel.CancelButtonTapped += async (s, args) => await _navigationService.PopPageAsync();
             var view = new GameSearchView { BindingContext = viewModel };
             viewModel.FocusSearchField += (s, args) => view.FocusSearch();

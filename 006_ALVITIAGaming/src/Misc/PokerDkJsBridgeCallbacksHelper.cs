@@ -120,7 +120,12 @@ namespace ALVITIA.Gaming.Misc
             }
 
             _webView?.RegisterNativeCallback(UPDATE_USER_BALANCE, OnUserBalanceUpdatedAsync);
+            _webView?.RegisterNativeCallback<PokerGameModel>(ALVITIA.Gaming.Views.PokerDkJsBridgeCallbackNames.OpenGameView, OnOpenPokerGameViewAsync);
         }
+
+        /// <summary>The lobby's table or tournament tap: the game client opens for the game it names.</summary>
+        async void OnOpenPokerGameViewAsync(PokerGameModel pokerGameModel) =>
+            await NativeApp.Instance.DependencyLocator.Get<IPokerGameCoordinator>().LaunchPokerGameClientAsync(pokerGameModel, PokerLobbyAction.GameLaunched);
 
         async void OnOpenAppDeeplinkFromHandHistory(string deeplink)
         {

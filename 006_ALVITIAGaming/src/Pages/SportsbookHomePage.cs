@@ -34,6 +34,7 @@ namespace ALVITIA.Gaming.Pages
         private readonly ContentView _contentHost;
         private readonly HomePageZones _zones;
         private MultiProdCasinoView _casinoView;
+        private PokerView _pokerView;
         private HomePageViewModel _viewModel;
 
         public SportsbookHomePage(IAppStorage appStorage, INavigationContext navigationContext, IGamingNetworkEngine networkEngine,
@@ -84,8 +85,17 @@ namespace ALVITIA.Gaming.Pages
         {
             if (tabId == MultiProdTab.Casino.TabId)
             {
-                _casinoView ??= new MultiProdCasinoView();
+                if (_casinoView == null)
+                {
+                    _casinoView = new MultiProdCasinoView();
+                    SetCasinoContentAsync(_casinoView);
+                }
                 HomepageContent = _casinoView;
+            }
+            else if (tabId == MultiProdTab.Poker.TabId)
+            {
+                _pokerView ??= new PokerView { BindingContext = new PokerViewModel(App.DependencyLocator.Get<ALVITIA.Native.Api.StaticResource.IStaticResourceApiClient>(), App.DependencyLocator.Get<ALVITIA.Poker.Services.IPokerEventTrackingService>()) };
+                HomepageContent = _pokerView;
             }
             else
             {
@@ -93,6 +103,10 @@ namespace ALVITIA.Gaming.Pages
             }
             _contentHost.Content = HomepageContent;
         }
+
+        /// <summary>The casino lobby replaces the casino view's spinner once it is built.</summary>
+        private static async void SetCasinoContentAsync(MultiProdCasinoView casinoView) =>
+            casinoView.SetContentView(await new MultiProdCasinoViewModel(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoModule>()).GetCasinoContentViewAsync());
 
         protected override void OnAppearing()
         {

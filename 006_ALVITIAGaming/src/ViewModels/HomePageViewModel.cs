@@ -78,6 +78,10 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 products.Add(MultiProdTab.Casino);
             }
+            if (FeatureManager.IsPokerEnabled())
+            {
+                products.Add(MultiProdTab.Poker);
+            }
             NetworkBarViewModel = new ScrollingTabsViewModel(products);
 
             ScrollingQuickLinksViewModel = new ScrollingQuickLinksViewModel(navigationContext);

@@ -10,6 +10,7 @@ namespace ALVITIA.Native.Misc
     {
         public static readonly MultiProdTab Sportsbook = new MultiProdTab("sportsbook", "Sportsbook", Color.FromHex("#53D337"));
         public static readonly MultiProdTab Casino = new MultiProdTab("casino", "Casino", Color.FromHex("#F2B53A"));
+        public static readonly MultiProdTab Poker = new MultiProdTab("poker", "Poker", Color.FromHex("#53D337"));
         public static readonly MultiProdTab EventSpace = new MultiProdTab("eventspace", "Events", Color.FromHex("#53D337"));
 
         public MultiProdTab(string tabId, string tabName, Color selectedTabColor, bool isNew = false, string eventSpaceKey = null)
