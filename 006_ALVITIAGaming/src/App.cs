@@ -168,7 +168,7 @@ namespace ALVITIA.Gaming
                 () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
 
             // PoolsApp (part 027 builds on this one) is started by whoever starts the app through
-            // configureDependency (the host does), which also hands in the casino's configuration.
+            // configureDependency (the host and the Android activity do), which also hands in the casino's configuration.
             dependencyLocator.AllowOverridingRegistrations = true;
             // The casino registers its services into the app's locator.
             new Casino.App(dependencyLocator);
@@ -366,12 +366,16 @@ namespace ALVITIA.Gaming
             // Without the product config the crisis page stands until the player taps refresh.
             while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
             {
-                var crisis = new ViewModels.CrisisPageViewModel(DependencyLocator.Get<INavigationContext>());
+                var crisis = new ViewModels.CrisisPageViewModel(DependencyLocator.Get<INavigationContext>()) { NetworkErrorCode = ProductConfigurationModule.LastErrorStatus.ToString() };
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
             // From here the daemon fetches the product config again every minute.
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
+            // The promotions client fills the offers' repository on each refresh it asks for; the
+            // repository filters them by the site experience sent here.
+            DependencyLocator.Get<IPromotionalOffersApiClient>();
+            SafeMessagingCenter.Send<Application, string>(this, MessagingCenterKeys.SiteExperienceFullyReady.ToString(), ProductConfigurationModule.ActiveSiteExperience);
             // The rewards status module's tracking events (a tier change) go to the app's tracker.
             DependencyLocator.Get<IRewardsStatusModule>().TrackEvent += (sender, e) => DependencyLocator.Get<IXamarinTracker>().TrackEvent(e.Item1, e.Item2);
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
@@ -381,6 +385,8 @@ namespace ALVITIA.Gaming
 
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
+            // The event rows' view models open their event through the navigation context.
+            EventViewModelFactory.Initialize(DependencyLocator.Get<INavigationContext>(), DependencyLocator.Get<IXamarinTracker>(), DependencyLocator.Get<Native.Repositories.ITeamLogosRepository>());
             var mainPageViewModel = DependencyLocator.Get<ViewModels.MainPageViewModel>();
             await mainPageViewModel.Load();
             ShowMainTabbedPage(mainPageViewModel);

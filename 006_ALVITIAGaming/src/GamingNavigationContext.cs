@@ -183,6 +183,12 @@ namespace ALVITIA.Gaming
             if (first == "multi_prod")
             {
                 var product = path.Skip(1).FirstOrDefault();
+                if (product == "pools")
+                {
+                    // Pools has no tab of the bar: the product switch names it and its part shows it.
+                    Inf.Native.Utilities.SafeMessagingCenter.Send(Application.Current, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), product);
+                    return;
+                }
                 var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : MultiProdTab.Sportsbook;
                 SetMultiProdTab(tab, path.Skip(2).ToList());
                 return;

@@ -133,6 +133,8 @@ namespace ALVITIA.Gaming.Droid
         /// </summary>
         public void RegisterPlatformServices(IDependencyLocator locator)
         {
+            // The pools part, which answers the product switch with its lobby.
+            ALVITIA.Pools.PoolsApp.InitializeInstance(locator);
             var logManager = new AndroidLogManager();
             locator.RegisterSingle<INativeLogManager>(logManager);
             locator.RegisterSingle<IGameHost>(() => new AndroidGameHost());

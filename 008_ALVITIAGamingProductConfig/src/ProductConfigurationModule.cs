@@ -28,6 +28,12 @@ namespace ALVITIA.Gaming.ProductConfig
 
         public static Dictionary<string, CurrencyConfiguration> CurrencyCodes { get; private set; }
 
+        /// <summary>
+        /// The HTTP status of the last fetch that failed (0 when no answer came), which the crisis
+        /// page shows as its error code.
+        /// </summary>
+        public static int LastErrorStatus { get; private set; }
+
         public static ProductConfiguration ActiveProductConfig { get; set; }
 
         public static KeyValuePair<string, CurrencyConfiguration> ActiveCurrencyCode { get; set; }
@@ -76,6 +82,7 @@ namespace ALVITIA.Gaming.ProductConfig
             }
             catch (Exception e)
             {
+                LastErrorStatus = (int)((e as Inf.Native.Networking.HttpClientException)?.Response?.StatusCode ?? 0);
                 System.Diagnostics.Debug.WriteLine($"Product config ({context}): {e.Message}");
                 return false;
             }

@@ -1,4 +1,15 @@
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Api.MarketingOfferApi;
+using ALVITIA.Gaming.Networking;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.NetworkMonitor;
 using ALVITIA.Inf.Native.ServiceLocator;
+using ALVITIA.Inf.Native.Utilities;
+using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
+using ALVITIA.Pools.Pages;
+using ALVITIA.Pools.ViewModels;
+using Xamarin.Forms;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Misc.Renderers;
@@ -44,7 +55,32 @@ namespace ALVITIA.Pools
             dependencyLocator.RegisterSingle<IPickSetRendering, PickSetRendering>();
             dependencyLocator.RegisterSingle<IPoolsPusherClient, PoolsPusherClient>();
 
+            // The product switch names the product it shows; pools has its lobby shown here.
+            SafeMessagingCenter.Unsubscribe<Application, string>(typeof(PoolsApp), nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged));
+            SafeMessagingCenter.Subscribe<Application, string>(typeof(PoolsApp), nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), (_, tabId) =>
+            {
+                if (tabId == PoolsTabId)
+                    Instance.ShowLobbyAsync().DKHandleExceptionDefault();
+            });
+
             return Instance;
+        }
+
+        /// <summary>
+        /// The id the product switch names pools by.
+        /// </summary>
+        public const string PoolsTabId = "pools";
+
+        /// <summary>
+        /// Pushes the lobby on the current tab, its view model made from the app's services.
+        /// </summary>
+        private Task ShowLobbyAsync()
+        {
+            var navigationContext = DependencyLocator.Get<IGamingNavigationContext>();
+            var lobby = new LobbyPageViewModel(navigationContext, DependencyLocator.Get<IMarketingOfferApiClient>(), DependencyLocator.Get<IGamingNetworkEngine>(),
+                DependencyLocator.Get<IAppStorage>(), DependencyLocator.Get<ISportCustomizer>(), DependencyLocator.Get<IPickSetRendering>(), false, true,
+                DependencyLocator.Get<INetworkMonitor>());
+            return navigationContext.PushInnerAsync(new LobbyPage { BindingContext = lobby });
         }
     }
 }

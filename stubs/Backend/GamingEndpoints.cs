@@ -45,9 +45,11 @@ namespace ALVITIA.Backend
         /// <summary>Per recommendation context: the quick link rows, each a list of name and deeplink.</summary>
         public Dictionary<string, List<List<(string Name, string Deeplink)>>> QuickLinks { get; } = new Dictionary<string, List<List<(string Name, string Deeplink)>>>
         {
-            ["home"] = new List<List<(string Name, string Deeplink)>>
+            // The home feed's two rows, as the Android app asks for them.
+            ["sbandroidquicklinks"] = new List<List<(string Name, string Deeplink)>>
             {
-                new List<(string Name, string Deeplink)> { ("NFL", "sb/league/88808"), ("Casino", "multi_prod/casino"), ("Pools", "multi_prod/pools") },
+                new List<(string Name, string Deeplink)> { ("NFL", "exampleapp://sb/league/88670561/88808"), ("Casino", "exampleapp://sb/multi_prod/casino"), ("Pools", "exampleapp://sb/multi_prod/pools") },
+                new List<(string Name, string Deeplink)> { ("Football", "exampleapp://sb/sport/88670561"), ("Basketball", "exampleapp://sb/sport/88670846") },
             },
         };
 

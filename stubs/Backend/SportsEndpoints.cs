@@ -43,7 +43,7 @@ namespace ALVITIA.Backend
         /// events' ("IslandEvent", with the event id) game lines.
         /// </summary>
         public List<(string Type, string Key, string Zone, string Title, int Rank, string EventGroupId, string EventId)> HomeBetOffersWidgets { get; } =
-            new List<(string, string, string, string, int, string, string)>();
+            new List<(string, string, string, string, int, string, string)> { ("IslandEvent", "W-game", "featured", "Jets at Bills", 1, "88808", "e-101") };
 
         JArray BetOffersWidgetsJson(string page, string type) => new JArray(HomeBetOffersWidgets.Where(w => page == "home" && w.Type == type).Select(w => new JObject
         {

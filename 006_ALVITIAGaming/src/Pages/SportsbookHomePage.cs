@@ -14,6 +14,7 @@ using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Inf.Native.Utilities;
 using FendeFen.EventTracker.DependencyServices;
 using Xamarin.Forms;
 
@@ -31,8 +32,8 @@ namespace ALVITIA.Gaming.Pages
         private readonly IBrazeService _brazeService;
         private readonly IOnboardingManager _onboardingManager;
         private readonly IXamarinTracker _tracker;
-        private readonly ContentView _contentHost;
         private readonly HomePageZones _zones;
+        private readonly Grid _contentGrid;
         private MultiProdCasinoView _casinoView;
         private HomePageViewModel _viewModel;
 
@@ -46,19 +47,19 @@ namespace ALVITIA.Gaming.Pages
             _onboardingManager = onboardingManager;
             _tracker = tracker;
 
-            var productBar = new PrimaryScrollingTabs { AutomationId = "HomePageProductBar" };
+            var productBar = new PrimaryScrollingTabs { AutomationId = "HomePageProductBar", ShouldSelectWithTabController = true };
             productBar.SetBinding(ScrollingTabs.TabsItemsSourceProperty, $"{nameof(HomePageViewModel.NetworkBarViewModel)}.{nameof(ScrollingTabsViewModel.TabsItemsSource)}");
             productBar.SetBinding(ScrollingTabs.TabControllerProperty, $"{nameof(HomePageViewModel.NetworkBarViewModel)}.{nameof(ScrollingTabsViewModel.TabController)}");
 
             _zones = new HomePageZones();
-            _contentHost = new ContentView { Content = _zones };
+            _contentGrid = new Grid { Children = { _zones } };
             HomepageContent = _zones;
 
             var grid = new Grid { RowSpacing = 0 };
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             grid.Children.Add(productBar, 0, 0);
-            grid.Children.Add(_contentHost, 0, 1);
+            grid.Children.Add(_contentGrid, 0, 1);
             Content = grid;
         }
 
@@ -78,20 +79,24 @@ namespace ALVITIA.Gaming.Pages
         }
 
         /// <summary>
-        /// The product bar's casino tab shows the casino in place of the feed; any other tab the feed.
+        /// The product bar's casino tab shows the casino over the feed; any other tab the feed. Both
+        /// stay in the page (a feed taken out of it lets go of its list). The switch tells the
+        /// other parts the product shown.
         /// </summary>
         private void OnProductSelected(object sender, string tabId)
         {
-            if (tabId == MultiProdTab.Casino.TabId)
+            if (tabId == MultiProdTab.Casino.TabId && _casinoView == null)
             {
-                _casinoView ??= new MultiProdCasinoView();
-                HomepageContent = _casinoView;
+                _casinoView = new MultiProdCasinoView();
+                _contentGrid.Children.Add(_casinoView);
             }
-            else
+            HomepageContent = tabId == MultiProdTab.Casino.TabId ? _casinoView : _zones;
+            _zones.IsVisible = HomepageContent == _zones;
+            if (_casinoView != null)
             {
-                HomepageContent = _zones;
+                _casinoView.IsVisible = HomepageContent == _casinoView;
             }
-            _contentHost.Content = HomepageContent;
+            SafeMessagingCenter.Send(Application.Current, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), tabId);
         }
 
         protected override void OnAppearing()

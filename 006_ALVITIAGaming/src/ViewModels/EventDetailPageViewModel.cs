@@ -520,11 +520,9 @@ namespace ALVITIA.Gaming.ViewModels
                 {
                     try
                     {
-                        // The modal is closed before the page is popped, and both steps run on the
-                        // main thread. Failures are swallowed so that the Go Back button cannot
-                        // crash the app.
+                        // Closing the modal pops the page (below). Failures are swallowed so that
+                        // the Go Back button cannot crash the app.
                         await Modal.CloseModalAsync(modal);
-                        await _navigationContext.PopInnerAsync();
                     }
                     catch { }
                 });
@@ -533,8 +531,9 @@ namespace ALVITIA.Gaming.ViewModels
             modal.PrimaryCommand = goBackCommand;
 
             // Launching is queued to the main thread and not awaited, so the caller returns at
-            // once.
-            Device.BeginInvokeOnMainThread(async () => await Modal.LaunchModalAsync(modal, null, false));
+            // once. However the modal is closed, the page without an event goes with it, once the
+            // modal is gone.
+            Device.BeginInvokeOnMainThread(async () => await Modal.LaunchModalAsync(modal, () => _navigationContext.PopInnerAsync().DKHandleExceptionDefault(), true));
         }
 
         /// <summary>

@@ -91,7 +91,6 @@ namespace ALVITIA.Native.Arena
             var style = new Style(typeof(Xamarin.Forms.Label));
             style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontSizeProperty, Value = fontSize });
             style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontAttributesProperty, Value = bold ? FontAttributes.Bold : FontAttributes.None });
-            style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.LineHeightProperty, Value = 1.2 });
             style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.TextColorProperty, Value = ArenaColors.Get(ColorName.White) });
             if (font != LabelFont.System)
             {
@@ -209,7 +208,9 @@ namespace ALVITIA.Native.Arena
                     newStyle.Setters.Add(new Setter { Property = Label.LineBreakModeProperty, Value = LineBreakMode.TailTruncation });
                     return newStyle;
                 }
-                return labelStyle;
+                // The keyed styles leave the line height out, as the pages also put them on buttons
+                // (a button has no line height); a multi-line label gets it here.
+                return isSpan ? labelStyle : new Style(typeof(Xamarin.Forms.Label)) { BasedOn = labelStyle, Setters = { new Setter { Property = Label.LineHeightProperty, Value = 1.2 } } };
             }
 
             return null;

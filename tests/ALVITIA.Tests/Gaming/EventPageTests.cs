@@ -4,6 +4,7 @@ using ALVITIA.Gaming.DataStructures;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Pages;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -38,6 +39,25 @@ namespace ALVITIA.Tests.Gaming
             var away = game.OfType<EventPageParlayCardTopRowViewModel>().Single();
             Assert.Equal(new[] { "-110", "-105", "+150" }, new[] { away.FirstColumn, away.SecondColumn, away.ThirdColumn }.Select(b => b.Outcome.OddsAmerican));
             Assert.Contains("NY JETS @ BUF BILLS", shown);
+        }
+
+        /// <summary>
+        /// A link to an event the server does not know shows the not-found modal; however the modal
+        /// is closed (here its background is tapped), the empty event page goes with it.
+        /// </summary>
+        [Fact]
+        public async Task AnUnknownEventsLinkLeavesNoEventPageBehind()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Tap("All Sports");
+
+            StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("dksb://sb/event/nope-999", true));
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("\"Event not found modal title\"")));
+            var modal = Assert.IsType<CloseBackgroundModalPage>(app.Driver.CurrentPage);
+            await StubPlatform.Invoke(() => modal.Dismiss());
+
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AllSportsPage));
         }
     }
 }

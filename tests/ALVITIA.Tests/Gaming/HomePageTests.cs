@@ -28,14 +28,6 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var rows = new List<List<(string Name, string Deeplink)>>
-            {
-                new List<(string, string)> { ("Seeded League", "sb/league/1") },
-                new List<(string, string)> { ("Seeded Sport", "sb/sport/2") },
-            };
-            app.Backend.QuickLinks["sbandroidquicklinks"] = rows;
-            app.Backend.QuickLinks["sbiosquicklinks"] = rows;
-            app.Backend.HomeBetOffersWidgets.Add(("IslandEvent", "W-game", "featured", "Jets at Bills", 1, "88808", "e-101"));
             FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "SB_HomePageQuickLinks_Enabled", "HomePageWidgets_Enabled", "HomePageMerchandisingWidget_Enabled" }
                 .Select(name => new FeatureFlag { Feature = name, State = 1 }));
             try
@@ -48,8 +40,8 @@ namespace ALVITIA.Tests.Gaming
                 Assert.True(viewModel.AreInitialWidgetsLoaded);
                 Assert.True(viewModel.AreQuickLinksVisible);
                 var links = viewModel.ScrollingQuickLinksViewModel;
-                Assert.Equal(new[] { "Seeded League" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
-                Assert.Equal(new[] { "Seeded Sport" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
+                Assert.Equal(new[] { "NFL" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
+                Assert.Equal(new[] { "Football", "Basketball" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
                 Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
 
                 // The feed lists the backend's home widgets under their zone tabs: the seeded

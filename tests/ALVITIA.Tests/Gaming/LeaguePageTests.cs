@@ -12,7 +12,8 @@ namespace ALVITIA.Tests.Gaming
     {
         /// <summary>
         /// A league's header on the sport page opens that league's page, which lists the league's
-        /// events with their game lines (here each away team's moneyline) from the backend.
+        /// events with their game lines (here each away team's moneyline) from the backend; an
+        /// event's row opens the event's page.
         /// </summary>
         [Fact]
         public async Task ALeaguesHeaderOnTheSportPageOpensTheLeaguePage()
@@ -35,6 +36,10 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "e-101", "e-102" }, rows.Select(row => row.EventId));
             Assert.Equal(new[] { "+150", "+120" }, rows.Select(row => row.ThirdColumn.HighlightedText));
             Assert.Contains("POST /api/v5/eventgroup/88808/full", app.Backend.Received);
+
+            // A tap on an event's row (the row binds its event's NavigateToEventPage) opens its page.
+            StubPlatform.Invoke(() => rows[1].EventViewModel.NavigateToEventPage.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is EventPage page && page.Title == "DAL Cowboys @ PHI Eagles"));
         }
     }
 }

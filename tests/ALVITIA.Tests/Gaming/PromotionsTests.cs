@@ -4,6 +4,8 @@ using System.Threading.Tasks;
 using ALVITIA.Gaming.Api.PromotionalOfferApi;
 using ALVITIA.Gaming.Repositories;
 using ALVITIA.Native.Misc;
+using ALVITIA.Native.ViewModels.Promotions;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -35,6 +37,23 @@ namespace ALVITIA.Tests.Gaming
             await state.OptInPromo(state.GetPromotionById(502));
             Assert.False(state.GetPromotionById(502).OptedIn);
             Assert.Null(told);
+        }
+
+        /// <summary>
+        /// The Promotions tab lists the offers the app fetched for its site experience (the
+        /// strapline stays out of the list).
+        /// </summary>
+        [Fact]
+        public async Task ThePromotionsTabListsTheOffers()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Tap("Promotions");
+
+            var rewards = (ALVITIA.Gaming.ViewModels.RewardsViewModel)app.Driver.CurrentPage.BindingContext;
+            var promotions = StubPlatform.Invoke(() => rewards.Segments.OfType<PromotionsPageViewModel>().Single());
+            Assert.True(await HeaderTests.Eventually(() => promotions.Promotions.Count > 0));
+            Assert.Equal(new[] { "Odds boost" }, StubPlatform.Invoke(() => promotions.Promotions.Select(p => p.Promotion.PromoHeadline).ToList()));
         }
     }
 }

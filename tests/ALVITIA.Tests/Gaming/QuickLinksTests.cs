@@ -22,11 +22,11 @@ namespace ALVITIA.Tests.Gaming
             try
             {
                 FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "Pools_Enabled", State = 1 } };
-                var links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
+                var links = (await quickLinks.GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
                 Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
 
                 FeatureSwitchManager.FeatureFlagLookupDict.Add(new FeatureFlag { Feature = "Casino_Enabled", State = 1 });
-                links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
+                links = (await quickLinks.GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
                 Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
             }
             finally

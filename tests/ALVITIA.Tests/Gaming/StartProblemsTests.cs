@@ -36,7 +36,9 @@ namespace ALVITIA.Tests.Gaming
             {
                 app.Driver.Start();
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is CrisisPage));
-                Assert.Contains("\"Five hundred error page header text\"", app.Driver.Show());
+                var shown = app.Driver.Show();
+                Assert.Contains("\"Five hundred error page header text\"", shown);
+                Assert.Contains("\"Error Code: 404\"", shown);
             }
             finally
             {

@@ -28,7 +28,6 @@ namespace ALVITIA.Tests.Sports
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            app.Backend.HomeBetOffersWidgets.Add(("IslandEvent", "W-game", "featured", "Jets at Bills", 1, "88808", "e-101"));
             FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "HomePageWidgets_Enabled", "HomePageMerchandisingWidget_Enabled" }
                 .Select(name => new FeatureFlag { Feature = name, State = 1 }));
             try
