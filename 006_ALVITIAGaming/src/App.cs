@@ -137,8 +137,13 @@ namespace ALVITIA.Gaming
             SafeMessagingCenter.Subscribe<Betting.MyBetsV2.Services.MyBetsService>(this, "MyBetsLogin",
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "MyBetsLogin").DKHandleExceptionDefault());
             // After a 401 the betting part asks for a new play span and waits until it is answered.
+            // Only the running app answers: an app started before it in the same process (a test's)
+            // would answer from the locator this one set.
             SafeMessagingCenter.Subscribe<object, TaskCompletionSource<EventArgs>>(this, "create-playspan", (_, done) =>
-                DependencyLocator.Get<IUserSessionModule>().CreateOrUpdatePlayspan(this, "create-playspan", true).ContinueWith(_ => done.TrySetResult(EventArgs.Empty)));
+            {
+                if (Current == this)
+                    DependencyLocator.Get<IUserSessionModule>().CreateOrUpdatePlayspan(this, "create-playspan", true).ContinueWith(_ => done.TrySetResult(EventArgs.Empty));
+            });
             Betting.Utilities.OddsConverter.Init();
             SportingEventsApp.InitializeInstance(dependencyLocator);
             PokerApp.InitializeInstance(
@@ -232,6 +237,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
             dependencyLocator.RegisterSingle<ILoginKPIEventTracker, LoginKPIEventTracker>();
             dependencyLocator.RegisterSingle<IPhoneVerificationModule, PhoneVerificationModule>();
+            dependencyLocator.RegisterSingle<IRecognizedDevicesModule, RecognizedDevicesModule>();
             dependencyLocator.RegisterSingle<IPermissionKPITracker, PermissionKPITracker>();
             dependencyLocator.RegisterSingle<IFixPermissionFlow, FixPermissionFlow>();
             dependencyLocator.RegisterSingle<IPlaySpanApiClient, PlaySpanApiClient>();

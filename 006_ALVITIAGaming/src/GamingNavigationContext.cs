@@ -206,6 +206,19 @@ namespace ALVITIA.Gaming
                 return;
             }
 
+            // The social home (the rest of the path, the query and the #fragment go to its address)
+            // and Instant Tennis ({eventGroupId}/{eventId}).
+            if (first == "social" || first == "instanttennis")
+            {
+                var items = path.Skip(1).Concat(new[] { uri.Query, uri.Fragment }.Where(item => item.Length > 0)).ToList();
+                var locator = App.DependencyLocator;
+                PushInnerAsync(first == "social" ? ALVITIA.Social.SocialApp.GetSocialHome(items)
+                    : locator.Get<ALVITIA.Betting.Api.Social.IInstantTennisService>().GetInstantTennisPage(locator.Get<Networking.IGamingNetworkEngine>(),
+                        locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>(),
+                        (sender, e) => locator.Get<IUserSessionModule>().AttemptLogin(Application.Current as App, "InstantTennis").DKHandleExceptionDefault(), items));
+                return;
+            }
+
             BottomTabType? bottomTab = first switch
             {
                 "home" => BottomTabType.Home,

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using ALVITIA.AccountPlatform.StandIn;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.ProductConfig.Utilities;
+using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Ident.Native.Verification.Flows;
 using ALVITIA.Ident.Native.Verification.Models;
@@ -28,6 +29,7 @@ namespace ALVITIA.Gaming
         private readonly ILoginKPIEventTracker _loginKpiEventTracker;
         private readonly IFixPermissionFlow _fixPermissionFlow;
         private readonly IGamingNetworkEngine _networkEngine;
+        private readonly IGeoLocationModule _geoLocationModule;
         private CancellationTokenSource _currentSessionTask = new CancellationTokenSource();
         private PlaySpanSessionMode _playSpanSessionMode = PlaySpanSessionMode.Uninitalized;
         private string _lastPermission = string.Empty;
@@ -35,7 +37,8 @@ namespace ALVITIA.Gaming
 
         public UserSessionModule(IAuthenticationModule authenticationModule, IPlaySpanModule playSpanModule,
             INavigationContext navigationContext, IAppStorage appStorage, IAccountPlatformSDK accountPlatformSdk,
-            ILoginKPIEventTracker loginKpiEventTracker, IFixPermissionFlow fixPermissionFlow, IGamingNetworkEngine networkEngine)
+            ILoginKPIEventTracker loginKpiEventTracker, IFixPermissionFlow fixPermissionFlow, IGamingNetworkEngine networkEngine,
+            IGeoLocationModule geoLocationModule)
         {
             _authenticationModule = authenticationModule;
             _playSpanModule = playSpanModule;
@@ -45,6 +48,7 @@ namespace ALVITIA.Gaming
             _loginKpiEventTracker = loginKpiEventTracker;
             _fixPermissionFlow = fixPermissionFlow;
             _networkEngine = networkEngine;
+            _geoLocationModule = geoLocationModule;
             _authenticationModule.LoggedOut += (sender, e) => PlaySpanSessionMode = PlaySpanSessionMode.Uninitalized;
         }
 
@@ -113,7 +117,8 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// An already signed-in user counts as signed in; otherwise the login flow runs and
-        /// UserLoggedIn is raised when it ends with an identity.
+        /// UserLoggedIn is raised when it ends with an identity, and the new session starts: its
+        /// play span and location, then the play permission's fixes (such as the phone check).
         /// </summary>
         public async Task<bool> AttemptLogin(App app, string loginFlowTyoe, bool forceSignUp = false)
         {
@@ -130,6 +135,8 @@ namespace ALVITIA.Gaming
             }
 
             UserLoggedIn?.Invoke(this, true);
+            await CreateOrUpdatePlayspan(app, loginFlowTyoe, true);
+            await CheckPlayPermission(app, FixPermissionContext.POST_AUTH, loginFlowTyoe);
             return true;
         }
 
@@ -142,13 +149,14 @@ namespace ALVITIA.Gaming
         public void AttemptGetEnterpriseJWT() => _ = _authenticationModule.RefreshIdentity(true);
 
         /// <summary>
-        /// The play span is created (shouldCreate) or only extended; the session counts as normal
-        /// sportsbook play once the servers grant it.
+        /// The play span is created (shouldCreate) or only extended, and the location checked; the
+        /// session counts as normal sportsbook play once the servers grant the play span.
         /// </summary>
         public async Task<bool> CreateOrUpdatePlayspan(App app, string context, bool shouldCreate = false)
         {
             PlaySpanSessionMode = PlaySpanSessionMode.CheckingLocation;
             var result = await _playSpanModule.UpdateUserSession(context, shouldCreate);
+            await _geoLocationModule.BeginGeoLocationChecking(context);
             var granted = result == GamingTaskEnum.Complete;
             PlaySpanSessionMode = granted ? PlaySpanSessionMode.NormalSportsbook : PlaySpanSessionMode.Uninitalized;
             return granted;

@@ -176,6 +176,8 @@ namespace ALVITIA.Ident.Native.Authentication
                 _strongAuthPageViewModel.StrongAuthSubmitted -= StrongAuthEnrollment;
                 _strongAuthPageViewModel.StrongAuthEnrollDevice -= StrongAuthEnrollDevice;
                 _strongAuthPageViewModel.ResendCodeEvent -= ResendCode;
+                // The number and code pages stand in one navigation modal, which closes with them.
+                await _navigationContext.PopNavigationModal(true);
                 // SetResult throws if the task already has a result, which unsubscribing just
                 // above is meant to prevent.
                 _task.SetResult(true);

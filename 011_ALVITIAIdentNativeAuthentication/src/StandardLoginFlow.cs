@@ -95,6 +95,12 @@ namespace ALVITIA.Ident.Native.Authentication
             }
             else
             {
+                // A refused sign-in (wrong or missing credentials) tells the user so; the caller
+                // is not held until the alert is closed.
+                if (result.Result == AccountPlatformSValraNixEnum.FAILED)
+                {
+                    _navigationContext.DisplayAlert(Strings.InvalidCredsAlertTitle, Strings.InvalidCredsAlertDesc, Strings.AlertAcknowlegeButton).DKHandleExceptionDefault();
+                }
                 _taskCompletionSource.TrySetResult(null);
             }
 

@@ -22,12 +22,15 @@ namespace ALVITIA.Backend
             public string VisitorId;
             public string Phone;
             public bool PhoneVerified;
+            public int UserId;
         }
 
         /// <summary>Seeded users by username.</summary>
         public Dictionary<string, IdentityUser> IdentityUsers { get; } = new Dictionary<string, IdentityUser>(StringComparer.OrdinalIgnoreCase)
         {
-            ["demo"] = new IdentityUser { Username = "demo", Password = "Passw0rd1", UserKey = "uk-1001", Email = "demo@example.test", VisitorId = "vid-1001", Phone = "+19785550100" },
+            ["demo"] = new IdentityUser { Username = "demo", Password = "Passw0rd1", UserKey = "uk-1001", Email = "demo@example.test", VisitorId = "vid-1001", Phone = "+19785550100", UserId = 1001 },
+            // A new player whose phone is not verified yet: sportsbook play waits for the SMS check.
+            ["newplayer"] = new IdentityUser { Username = "newplayer", Password = "Passw0rd1", UserKey = "uk-1002", Email = "new@example.test", VisitorId = "vid-1002", UserId = 1002 },
         };
 
         /// <summary>Users (by username) whose play-time limit is reached: no play span is granted.</summary>
@@ -41,9 +44,21 @@ namespace ALVITIA.Backend
         private readonly Dictionary<string, (string UserKey, DateTime Created, DateTime Expires)> _playSpans =
             new Dictionary<string, (string, DateTime, DateTime)>();
 
+        private readonly Dictionary<string, NativeUser> _nativeUsersByKey = new Dictionary<string, NativeUser>(); // user key -> dashes user
+
         [Routes]
         private void IdentityRoutes()
         {
+            // The session's enterprise token, which the dashes service accepts for the same user.
+            Map("GET", "/api/wager/v1/token", req =>
+            {
+                var native = SessionNativeUser(req);
+                if (native == null)
+                    return IdentityError(401, "NotLoggedIn", "no session");
+                var token = Guid.NewGuid().ToString("N");
+                NativeUsersByToken[token] = native;
+                return BackendResponse.Ok(new { token, expiresIn = 3600 });
+            });
             Map("POST", "/users/v[34]/providers/mirilor/logins", req =>
             {
                 var body = req.JsonObject();
@@ -138,6 +153,16 @@ namespace ALVITIA.Backend
                 if (user.UserKey == userKey)
                     return user;
             return null;
+        }
+
+        /// <summary>The session's user as the dashes service knows it (its balance the wallet's); null without a session.</summary>
+        private NativeUser SessionNativeUser(BackendRequest req)
+        {
+            var user = SessionUser(req);
+            if (user != null && !_nativeUsersByKey.ContainsKey(user.UserKey))
+                _nativeUsersByKey[user.UserKey] = new NativeUser { UserId = user.UserId, Username = user.Username, DisplayName = user.Username,
+                    AccountBalance = WalletUsers.TryGetValue(user.UserKey, out var wallet) ? wallet.Balance : 0m };
+            return user == null ? null : _nativeUsersByKey[user.UserKey];
         }
 
         private BackendResponse WithJws(BackendResponse response, IdentityUser user)
@@ -356,6 +381,7 @@ namespace ALVITIA.Backend
         {
             var code = RandomNumberGenerator.GetInt32(0, 1000000).ToString("D6", CultureInfo.InvariantCulture);
             SentSms.Add((phone, code));
+            Console.Error.WriteLine("SMS to " + phone + ": " + code);
             return code;
         }
     }

@@ -38,8 +38,9 @@ namespace ALVITIA.Backend
             {
                 var auth = req.Header("Authorization") ?? "";
                 const string bearer = "Bearer ";
-                if (!auth.StartsWith(bearer, StringComparison.Ordinal) ||
-                    !NativeUsersByToken.TryGetValue(auth.Substring(bearer.Length), out var user))
+                // The bearer token, else the signed-in session (the app's client sends its cookies).
+                if ((!auth.StartsWith(bearer, StringComparison.Ordinal) ||
+                    !NativeUsersByToken.TryGetValue(auth.Substring(bearer.Length), out var user)) && (user = SessionNativeUser(req)) == null)
                 {
                     return BackendResponse.Error(401, "a valid bearer token is required");
                 }
@@ -50,6 +51,7 @@ namespace ALVITIA.Backend
                     username = user.Username,
                     displayName = user.DisplayName,
                     accountBalance = user.AccountBalance,
+                    accounts = new[] { new { currencyCode = "USD", productBalance = user.AccountBalance } },
                 });
             });
 

@@ -25,7 +25,10 @@ namespace ALVITIA.Backend
 
         /// <summary>Restrictions by username and corrective action name.</summary>
         public Dictionary<(string Username, string CorrectiveAction), List<PermissionRestriction>> PermissionRestrictions { get; } =
-            new Dictionary<(string, string), List<PermissionRestriction>>();
+            new Dictionary<(string, string), List<PermissionRestriction>>
+            {
+                [("newplayer", "PlaySportsbook")] = new List<PermissionRestriction> { new PermissionRestriction { ShortReasonCode = "StrongAuthRequired", ActionCodes = new[] { "strongauth" } } },
+            };
 
         /// <summary>Where a user can register in person.</summary>
         public List<(string Name, string AddressLineOne, string AddressLineTwo)> OnPremLocations { get; } =

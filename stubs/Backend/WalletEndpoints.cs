@@ -23,7 +23,7 @@ namespace ALVITIA.Backend
         /// <summary>User key -> wallet and stored card.</summary>
         public Dictionary<string, WalletUser> WalletUsers { get; } = new Dictionary<string, WalletUser>
         {
-            ["user-1"] = new WalletUser { Balance = 5m, CardToken = "card-tok-1", CardLastDigits = "4242", Cvv = "123" },
+            ["uk-1001"] = new WalletUser { Balance = 5m, CardToken = "card-tok-1", CardLastDigits = "4242", Cvv = "123" },
         };
 
         /// <summary>Deposit amounts offered; the second is the default.</summary>
@@ -107,6 +107,8 @@ namespace ALVITIA.Backend
                     return BackendResponse.Ok(PaymentError("PMT-401", "CVV check failed"));
 
                 user.Balance += amount;
+                if (_nativeUsersByKey.TryGetValue(req["user"], out var native))
+                    native.AccountBalance = user.Balance;
                 return BackendResponse.Ok(new
                 {
                     PaymentReason = (string)payment["PaymentReason"],

@@ -65,6 +65,8 @@ namespace ALVITIA.Gaming.ViewModels
             _navigationContext = navigationContext;
             _promotionsStateRepository = promotionsStateRepository;
             RefreshCommand = new Command(async () => await RefreshAsync());
+            // The live games' pushes (scores, states) reach their rows through this channel.
+            betOffersPusherClient?.Subscribe(Utilities.BetOffersPusherClient.LiveChannel, nameof(FeaturedViewModel) + displayGroupsRequest);
         }
 
         public Command RefreshCommand { get; }

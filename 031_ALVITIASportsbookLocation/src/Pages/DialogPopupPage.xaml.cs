@@ -47,12 +47,13 @@ namespace ALVITIA.Sportsbook.Location.Pages
             }
             else if (DialogContent.Content is RestrictedLocationView restrictedContent && restrictedContent.BindingContext is RestrictedLocationViewModel viewModel)
             {
-                // Runs the view model's dismissal before the default back handling, so analytics
-                // are logged and the awaiting caller receives Acknowledged.
+                // Runs the view model's dismissal, so analytics are logged and the awaiting flow
+                // receives Acknowledged; the flow then removes this popup, so back is consumed.
                 if (viewModel.DismissPage != null &&
                     viewModel.DismissPage.CanExecute(null))
                 {
                     viewModel.DismissPage.Execute(null);
+                    return true;
                 }
             }
             return base.OnBackButtonPressed();

@@ -17,21 +17,38 @@ namespace ALVITIA.Tests.Gaming
     public class HeaderTests
     {
         /// <summary>
-        /// The header's log-in button signs the player in; the avatar opens the account page,
-        /// whose log-out button signs out and goes back to the home page.
+        /// The header's log-in button: an empty password is refused without a call and a wrong one
+        /// by the server, each with its message; the right one signs in and the header shows the
+        /// balance; the avatar opens the account page, whose log-out button signs out and goes back
+        /// to the home page.
         /// </summary>
         [Fact]
-        public async Task LoggingInFromTheHeaderAndOutFromTheAccountPage()
+        public async Task LoggingInFromTheHeaderShowsTheBalanceAndLoggingOutFromTheAccountPage()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             var header = MainTabbedPage.AccountBalanceViewModel;
             Assert.False(header.IsLoggedIn);
+            const string login = "POST /users/v3/providers/mirilor/logins";
+
+            app.Credentials = ("demo", "");
+            StubPlatform.Invoke(() => header.LogInCommand.Execute(null));
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Invalid creds alert desc")), app.Driver.Show());
+            Assert.DoesNotContain(login, app.Backend.Received);
+            app.Driver.Tap("Alert acknowlege button");
+
+            app.Credentials = ("demo", "not-the-password1");
+            StubPlatform.Invoke(() => header.LogInCommand.Execute(null));
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Invalid creds alert desc")), app.Driver.Show());
+            Assert.Contains(login, app.Backend.Received);
+            Assert.False(header.IsLoggedIn);
+            app.Driver.Tap("Alert acknowlege button");
 
             app.Credentials = ("demo", "Passw0rd1");
             StubPlatform.Invoke(() => header.LogInCommand.Execute(null));
             Assert.True(await Eventually(() => header.IsLoggedIn));
-            Assert.Contains("POST /users/v3/providers/mirilor/logins", app.Backend.Received);
+            Assert.True(await Eventually(() => header.AccountBalanceRow == 5m), header.AccountBalance + string.Join("\n", app.Backend.Received));
+            Assert.Contains("5.00", header.AccountBalance);
 
             StubPlatform.Invoke(() => header.AccountPageCommand.Execute(null));
             Assert.True(await Eventually(() => app.Driver.CurrentPage is AccountPage));
@@ -43,13 +60,13 @@ namespace ALVITIA.Tests.Gaming
 
         /// <summary>
         /// The header's deposit button signs a signed-out player in, then opens the wallet's
-        /// quick deposit with the player's stored card.
+        /// quick deposit with the player's stored card: an empty CVV is refused, a wrong one shows
+        /// the server's error, and the right one deposits.
         /// </summary>
         [Fact]
-        public async Task TheHeadersDepositButtonSignsInAndOpensTheQuickDeposit()
+        public async Task TheHeadersDepositButtonSignsInAndDepositsWithTheStoredCard()
         {
             using var app = new GamingAppOnBackend();
-            app.Backend.WalletUsers["uk-1001"] = new ALVITIA.Backend.BackendServer.WalletUser { Balance = 5m, CardToken = "card-tok-9", CardLastDigits = "1881", Cvv = "321" };
             app.Driver.Start();
             app.Credentials = ("demo", "Passw0rd1");
 
@@ -58,8 +75,21 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[DepositButton]")), app.Driver.Show());
             var dialog = app.Driver.Show();
             Assert.Contains("\"Add Funds\"", dialog);
-            Assert.Contains("1881", dialog);
+            Assert.Contains("4242", dialog);
             Assert.Contains("GET /payments/v2/users/uk-1001/quickPaymentOptions", app.Backend.Received);
+
+            app.Driver.Tap("DepositButton");
+            await Task.Delay(300);
+            Assert.DoesNotContain(app.Backend.Received, r => r.Contains("quickStoredCardPayment"));
+            app.Driver.Execute("type CVVEntry 999");
+            app.Driver.Tap("DepositButton");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("PMT-401")), app.Driver.Show());
+            Assert.Equal(5m, app.Backend.WalletUsers["uk-1001"].Balance);
+
+            app.Driver.Execute("type CVVEntry 123");
+            app.Driver.Tap("DepositButton");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[DepositConfirmationHeader]")), app.Driver.Show());
+            Assert.Equal(55m, app.Backend.WalletUsers["uk-1001"].Balance);
         }
 
         /// <summary>
@@ -70,7 +100,7 @@ namespace ALVITIA.Tests.Gaming
         public async Task TheDepositPagesLogoutCallSignsThePlayerOut()
         {
             using var app = new GamingAppOnBackend();
-            app.Backend.WalletUsers["uk-1001"] = new ALVITIA.Backend.BackendServer.WalletUser { Balance = 5m };
+            app.Backend.WalletUsers["uk-1001"].CardToken = null;
             app.Driver.Start();
             app.Credentials = ("demo", "Passw0rd1");
 

@@ -1,10 +1,19 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming;
+using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ProductConfig.Utilities;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Ident.Location.Models;
 using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Sportsbook.Location.ViewModels;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
+using static ALVITIA.Tests.Gaming.HeaderTests;
 
 namespace ALVITIA.Tests.Gaming
 {
@@ -15,28 +24,44 @@ namespace ALVITIA.Tests.Gaming
     public class UserSessionTests
     {
         /// <summary>
-        /// The header's log-in button runs the session module's login; a betting call's request for a
-        /// new play span (after a 401) is answered with one; signing out ends the session.
+        /// Signing in from the header starts the session: a play span and a location check. Without
+        /// a location the account page's strip opens the restricted-location popup with its reason
+        /// (back closes it); a recheck with a location verifies it. A betting call's request for a
+        /// new play span is answered with one; signing out ends the session.
         /// </summary>
         [Fact]
-        public async Task SigningInStartsTheSessionWithAPlaySpanAndSigningOutEndsIt()
+        public async Task SigningInStartsTheSessionWithAPlaySpanAndALocationCheckAndSigningOutEndsIt()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             var session = app.Get<IUserSessionModule>();
-            var signedIn = false;
-            session.UserLoggedIn = (sender, e) => signedIn = e;
-
-            app.Credentials = ("demo", "not-the-password1");
-            Assert.False(await session.AttemptLogin(app.App, "LoginButtonFlow"));
-            Assert.False(await session.VerifyUserSession(app.App, "SO1"));
-            Assert.False(signedIn);
+            var device = (StandInGeoLocationClient)app.Get<IGeoLocationClient>();
+            device.Location = null;
 
             app.Credentials = ("demo", "Passw0rd1");
-            Assert.True(await session.VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
-            Assert.True(signedIn);
-            Assert.Equal(PlaySpanSessionMode.NormalSportsbook, session.PlaySpanSessionMode);
+            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
+            Assert.True(await Eventually(() => session.PlaySpanSessionMode == PlaySpanSessionMode.NormalSportsbook));
             Assert.Contains("POST /users/v1/playspans", app.Backend.Received);
+            Assert.Contains("GET /geolocations/v2/licenses", app.Backend.Received);
+            var location = app.Get<IGeoLocationModule>();
+            Assert.True(await Eventually(() => location.CurrentGeolocationStatus.Context == GeolocationContext.RestrictedLocation));
+
+            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("See why location failed button")), app.Driver.Show());
+            RestrictedLocationViewModel Popup() => PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as RestrictedLocationViewModel;
+            app.Driver.Tap("See why location failed button");
+            Assert.True(await Eventually(() => Popup() != null));
+            Assert.Equal("NotEnoughInformation", StubPlatform.Invoke(() => Popup().LocationFailureReason));
+            app.Driver.Execute("back");
+            Assert.True(await Eventually(() => Popup() == null));
+
+            app.Driver.Tap("See why location failed button");
+            Assert.True(await Eventually(() => Popup() != null));
+            device.Location = "US-NJ";
+            StubPlatform.Invoke(() => Popup().RecheckLocationCommand.Execute(null));
+            Assert.True(await Eventually(() => location.CurrentGeolocationStatus.Context == GeolocationContext.VerifiedLocation));
+            Assert.True(await Eventually(() => Popup() == null));
+
             session.PlaySpanSessionMode = PlaySpanSessionMode.Uninitalized;
             await BettingPlayspanModule.CreatePlayspan(this).WaitAsync(TimeSpan.FromSeconds(10));
             Assert.Equal(PlaySpanSessionMode.NormalSportsbook, session.PlaySpanSessionMode);

@@ -5,52 +5,46 @@ using ALVITIA.Backend;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Ident.Native.Verification.Flows;
 using ALVITIA.Ident.Native.Verification.Models;
-using ALVITIA.Inf.Native;
 using ALVITIA.Native.Misc;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
-using Xamarin.Forms;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Identity
 {
+    /// <summary>
+    /// The fix permission flow of the gaming app as the host starts it.
+    /// </summary>
     [Collection("IdentityUi")]
     public class FixPermissionFlowTests : IDisposable
     {
-        private readonly IdentityFixture _app = new IdentityFixture();
-        private readonly NavigationContext _navigation = new NavigationContext();
+        private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
         private readonly PageDriver _driver;
-        private readonly FixPermissionFlow _flow;
+        private readonly IFixPermissionFlow _flow;
         private static readonly string Permission = DKPermissions.AppPermissionPlay(PermissionType.SportsBook);
         private static readonly string CorrectiveAction = DKPermissions.AppCorrectiveActionPlay(PermissionType.SportsBook);
 
         public FixPermissionFlowTests()
         {
-            StubPlatform.Init();
-            var application = StubPlatform.Invoke(() =>
-            {
-                var app = new Application { MainPage = new ContentPage { Title = "Home" } };
-                foreach (var key in new[] { "ACCOUNT_PAGES_BG", "CTA_BUTTON_BACKGROUND", "CTA_BUTTON_TEXT", "SECONDARY_TXT" })
-                    app.Resources[key] = Color.Gray;
-                return app;
-            });
-            _driver = new PageDriver(application);
+            _driver = _app.Driver;
             _driver.Start();
-            _flow = new FixPermissionFlow(_app.Engine, _navigation, _app.Authentication, new CorrectiveActionsTests.RecordingTracker(),
-                new PhoneVerificationModule(_navigation, _app.LoginApiClient));
+            _flow = _app.Get<IFixPermissionFlow>();
         }
 
         public void Dispose() => _app.Dispose();
 
+        private IAuthenticationModule Authentication => _app.Get<IAuthenticationModule>();
+
         private void Restrict(string shortReasonCode, string details, params string[] actionCodes) =>
-            _app.Server.PermissionRestrictions[("demo", CorrectiveAction)] = new List<BackendServer.PermissionRestriction>
+            _app.Backend.PermissionRestrictions[("demo", CorrectiveAction)] = new List<BackendServer.PermissionRestriction>
             {
                 new BackendServer.PermissionRestriction { ShortReasonCode = shortReasonCode, Details = details, ActionCodes = actionCodes }
             };
 
         private Task<bool> Start() => StubPlatform.Invoke(() =>
-            _flow.Start(_app.Server.BaseUri.ToString(), Permission, CorrectiveAction, true, FixPermissionContext.Betting, new List<string> { "Bet" }));
+            _flow.Start(_app.Backend.BaseUri.ToString(), Permission, CorrectiveAction, true, FixPermissionContext.Betting, new List<string> { "Bet" }));
 
         private async Task WaitForScreen(string text)
         {
@@ -60,28 +54,9 @@ namespace ALVITIA.Tests.Identity
         }
 
         [Fact]
-        public async Task APhoneCheckDenialIsLiftedByTheSmsCodeAndTheRefreshedIdentityHoldsThePermission()
-        {
-            Restrict("StrongAuthRequired", null, "strongauth");
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
-            Assert.False(_app.Authentication.Identity.HasPermission(Permission));
-
-            var fixedIt = Start();
-            await WaitForScreen("PhoneNumberEntry");
-            _driver.Execute("type PhoneNumberEntry 6175550123");
-            _driver.Tap("VerifyButton");
-            for (var i = 0; i < 100 && _app.Server.SentSms.Count == 0; i++)
-                await Task.Delay(50);
-            _driver.Execute("type CodeEntry " + _app.Server.SentSms[0].Code);
-
-            Assert.True(await fixedIt.WaitAsync(TimeSpan.FromSeconds(5)));
-            Assert.True(_app.Authentication.Identity.HasPermission(Permission));
-        }
-
-        [Fact]
         public async Task ABetaDenialShowsTheNotInBetaPopupAndAnUnknownActionShowsItsExplanation()
         {
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
+            await Authentication.LoginAsync("demo", "Passw0rd1");
             Restrict("SBBetaAccountFlag", null);
             var beta = Start();
             await WaitForScreen("AcknowledgeNotInBetaButton");
@@ -94,13 +69,13 @@ namespace ALVITIA.Tests.Identity
             await WaitForScreen("Call customer support");
             _driver.Tap("AcknowledgeErrorButton");
             Assert.False(await unknown.WaitAsync(TimeSpan.FromSeconds(5)));
-            Assert.True(_app.Authentication.IsLoggedIn);
+            Assert.True(Authentication.IsLoggedIn);
         }
 
         [Fact]
         public async Task AnOnPremDenialShowsWhereToRegisterUntilAcknowledged()
         {
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
+            await Authentication.LoginAsync("demo", "Passw0rd1");
             Assert.False(await _flow.IsOnPremRequired(CorrectiveAction));
 
             Restrict("OnPremRequired", null, "on-prem-verify");

@@ -1,104 +1,83 @@
 using System;
-using System.Collections.Generic;
 using System.Threading.Tasks;
+using ALVITIA.Gaming.Pages;
 using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Inf.Native;
-using Xamarin.Forms;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
+using static ALVITIA.Tests.Gaming.HeaderTests;
 
 namespace ALVITIA.Tests.Identity
 {
     /// <summary>
-    /// The SMS flows push their pages on the app's navigation and read Application.Current, which
-    /// is shared by the whole process, so these tests run on their own after the parallel ones.
+    /// The SMS checks in the gaming app as the host starts it.
     /// </summary>
     [CollectionDefinition("IdentityUi", DisableParallelization = true)]
     public class IdentityUiCollection { }
 
     [Collection("IdentityUi")]
-    public class SmsVerificationTests : IDisposable
+    public class SmsVerificationTests
     {
-        private readonly IdentityFixture _app = new IdentityFixture();
-        private readonly NavigationContext _navigation = new NavigationContext();
-        private readonly PageDriver _driver;
-        private readonly List<string> _events = new List<string>();
-
-        public SmsVerificationTests()
-        {
-            StubPlatform.Init();
-            var application = StubPlatform.Invoke(() =>
-            {
-                var app = new Application { MainPage = new ContentPage { Title = "Home" } };
-                foreach (var key in new[] { "ACCOUNT_PAGES_BG", "CTA_BUTTON_BACKGROUND", "CTA_BUTTON_TEXT", "SECONDARY_TXT" })
-                    app.Resources[key] = Color.Gray;
-                return app;
-            });
-            AuthenticationConfigApp.Instance.TrackEvent = (name, properties, _) =>
-            {
-                lock (_events) _events.Add(name + ":" + properties["Action"]);
-            };
-            _driver = new PageDriver(application);
-            _driver.Start();
-        }
-
-        public void Dispose() => _app.Dispose();
-
-        private static async Task WaitFor(Func<bool> condition)
-        {
-            for (var i = 0; i < 100 && !condition(); i++)
-                await Task.Delay(50);
-            Assert.True(condition());
-        }
-
-        private bool Tracked(string e) { lock (_events) return _events.Contains(e); }
-
         private static string Wrong(string code) => code == "000000" ? "111111" : "000000";
 
+        /// <summary>
+        /// A player whose sportsbook play waits for the phone check signs in from the header: the
+        /// number page, then the code page; a wrong code keeps it, the right one closes both pages
+        /// and the refreshed identity holds the play permission.
+        /// </summary>
         [Fact]
-        public async Task PhoneVerificationEnrollsTheTypedNumberOnceTheTextedCodeIsEntered()
+        public async Task SigningInWithAnUnverifiedPhoneAsksForTheNumberAndTheTextedCode()
         {
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
-            var module = new PhoneVerificationModule(_navigation, _app.LoginApiClient);
-            var verified = StubPlatform.Invoke(() => module.Start());
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Credentials = ("newplayer", "Passw0rd1");
+            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
 
-            _driver.Execute("type PhoneNumberEntry 6175550123");
-            Assert.Contains("(617) 555-0123", _driver.Show());
-            _driver.Tap("VerifyButton");
-            await WaitFor(() => _app.Server.SentSms.Count == 1);
-            var (phone, code) = _app.Server.SentSms[0];
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[PhoneNumberEntry]")), app.Driver.Show());
+            app.Driver.Execute("type PhoneNumberEntry 6175550123");
+            Assert.Contains("(617) 555-0123", app.Driver.Show());
+            app.Driver.Tap("VerifyButton");
+            Assert.True(await Eventually(() => app.Backend.SentSms.Count == 1 && app.Driver.ShowNow().Contains("[CodeEntry]")), app.Driver.Show());
+            var (phone, code) = app.Backend.SentSms[0];
             Assert.Equal("+16175550123", phone);
 
-            _driver.Execute("type CodeEntry " + Wrong(code));
-            await WaitFor(() => Tracked("PhoneVerification:StrongAuthIncorrect"));
-            Assert.False(verified.IsCompleted);
-            Assert.False(_app.Server.IdentityUsers["demo"].PhoneVerified);
+            app.Driver.Execute("type CodeEntry " + Wrong(code));
+            Assert.True(await Eventually(() => app.Backend.Received.Exists(r => r.StartsWith("PUT /authentications/v1/enrollments/"))));
+            await Task.Delay(200);
+            Assert.Contains("[CodeEntry]", app.Driver.Show());
+            Assert.False(app.Backend.IdentityUsers["newplayer"].PhoneVerified);
 
-            _driver.Execute("type CodeEntry " + code);
-            Assert.True(await verified.WaitAsync(TimeSpan.FromSeconds(5)));
-            Assert.True(_app.Server.IdentityUsers["demo"].PhoneVerified);
-            Assert.Equal("+16175550123", _app.Server.IdentityUsers["demo"].Phone);
+            app.Driver.Execute("type CodeEntry " + code);
+            Assert.True(await Eventually(() => !app.Driver.ShowNow().Contains("[CodeEntry]")), app.Driver.Show());
+            Assert.DoesNotContain("[PhoneNumberEntry]", app.Driver.Show());
+            Assert.True(app.Backend.IdentityUsers["newplayer"].PhoneVerified);
+            Assert.True(await Eventually(() => app.Get<IAuthenticationModule>().Identity.HasPermission("DKP-PlaySportsbook")));
         }
 
+        /// <summary>
+        /// The recognized-devices check (a call no screen of the tree makes) texts the number on
+        /// file and passes only with that code.
+        /// </summary>
         [Fact]
         public async Task StrongAuthTextsTheNumberOnFileAndPassesOnlyWithThatCode()
         {
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
-            var module = new RecognizedDevicesModule(_navigation, _app.LoginApiClient);
-            var passed = StubPlatform.Invoke(() => module.Start());
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
+            var passed = StubPlatform.Invoke(() => app.Get<IRecognizedDevicesModule>().Start());
 
-            await WaitFor(() => _app.Server.SentSms.Count == 1);
-            var (phone, code) = _app.Server.SentSms[0];
+            Assert.True(await Eventually(() => app.Backend.SentSms.Count == 1 && app.Driver.ShowNow().Contains("[CodeEntry]")), app.Driver.Show());
+            var (phone, code) = app.Backend.SentSms[0];
             Assert.Equal("+19785550100", phone);
-            Assert.Contains("+1 (978) 555-0100", _driver.Show());
+            Assert.Contains("+1 (978) 555-0100", app.Driver.Show());
 
-            _driver.Execute("type CodeEntry " + Wrong(code));
-            await WaitFor(() => Tracked("RecognizedDevices:StrongAuthIncorrect"));
+            app.Driver.Execute("type CodeEntry " + Wrong(code));
+            Assert.True(await Eventually(() => app.Backend.Received.Contains("POST /authentications/v1/challenges")));
+            await Task.Delay(200);
             Assert.False(passed.IsCompleted);
 
-            _driver.Execute("type CodeEntry " + code);
+            app.Driver.Execute("type CodeEntry " + code);
             Assert.True(await passed.WaitAsync(TimeSpan.FromSeconds(5)));
-            Assert.True(Tracked("RecognizedDevices:StrongAuthSuccess"));
         }
     }
 }
