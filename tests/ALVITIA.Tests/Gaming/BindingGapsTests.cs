@@ -59,6 +59,8 @@ namespace ALVITIA.Tests.Gaming
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             app.Credentials = ("demo", "Passw0rd1");
+            // The device is located: the session's location check passes.
+            ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
             StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage));
