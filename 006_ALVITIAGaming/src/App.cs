@@ -173,6 +173,7 @@ namespace ALVITIA.Gaming
             // The casino registers its services into the app's locator.
             new Casino.App(dependencyLocator);
             configureDependency?.Invoke(dependencyLocator);
+            LoadFeatureFlagsAsync().DKHandleExceptionDefault();
 
             MainPage = new NavigationPage(new LoadingSplashScreen());
         }

@@ -30,6 +30,7 @@ namespace ALVITIA.Host
                 locator.Get<IGatedActionUtility>()));
             locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
             locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
+            locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
         }
 
         class HostTouchFeedback : ITouchFeedbackService

@@ -15,7 +15,6 @@ using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities.Features;
 using ALVITIA.Native.ViewModels.Promotions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -78,10 +77,7 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheHomeAndInGameTabsShowTheirZonesStrapline()
         {
-            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled" }
-                .Select(name => new FeatureFlag { Feature = name, State = 1 }));
-            try
+            using (new SavedFeatureOverrides("StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled"))
             {
                 using var app = new GamingAppOnBackend();
                 app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
@@ -96,10 +92,6 @@ namespace ALVITIA.Tests.Gaming
                 var live = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
                 Assert.True(await HeaderTests.Eventually(() => live.IsVisible));
                 Assert.Equal(503, StubPlatform.Invoke(() => ((PromotionViewModel)live.BindingContext).Promotion.PromotionId));
-            }
-            finally
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = flags;
             }
         }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -54,24 +53,15 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public void TheCasinoLinkShowsTheCasinoOnTheHomePage()
         {
-            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "Casino_Enabled", State = 1 } };
-            try
-            {
-                using var app = new GamingAppOnBackend();
-                app.Driver.Start();
-                app.Driver.Tap("All Sports");
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Tap("All Sports");
 
-                Open(app, "dkapp://sb/multi_prod/casino");
+            Open(app, "dkapp://sb/multi_prod/casino");
 
-                var home = Assert.IsType<SportsbookHomePage>(app.Driver.CurrentPage);
-                Assert.IsType<ALVITIA.Gaming.Views.MultiProductBarViews.MultiProdCasinoView>(StubPlatform.Invoke(() => home.HomepageContent));
-                Assert.Equal(MultiProdTab.Casino.TabId, ((HomePageViewModel)home.BindingContext).NetworkBarViewModel.TabController.SelectedTabId);
-            }
-            finally
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = flags;
-            }
+            var home = Assert.IsType<SportsbookHomePage>(app.Driver.CurrentPage);
+            Assert.IsType<ALVITIA.Gaming.Views.MultiProductBarViews.MultiProdCasinoView>(StubPlatform.Invoke(() => home.HomepageContent));
+            Assert.Equal(MultiProdTab.Casino.TabId, ((HomePageViewModel)home.BindingContext).NetworkBarViewModel.TabController.SelectedTabId);
         }
 
         private static void Open(GamingAppOnBackend app, string link)

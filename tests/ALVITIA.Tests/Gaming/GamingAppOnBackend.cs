@@ -52,6 +52,7 @@ namespace ALVITIA.Tests.Gaming
                 locator.RegisterSingle<ALVITIA.Native.Interfaces.IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
                 locator.RegisterSingle(System.Reflection.DispatchProxy.Create<ALVITIA.Casino.ICasinoConfiguration, Casino.CasinoStartTests.SignedInPlayer>());
                 locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
+                locator.RegisterSingle<ALVITIA.Native.Interfaces.IRemoteConfigUtility>(() => new ALVITIA.Host.HostRemoteConfigUtility());
                 locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
                 {
                     if (Credentials == null)

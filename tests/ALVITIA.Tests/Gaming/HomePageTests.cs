@@ -10,7 +10,6 @@ using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -36,32 +35,23 @@ namespace ALVITIA.Tests.Gaming
             app.Backend.QuickLinks["sbandroidquicklinks"] = rows;
             app.Backend.QuickLinks["sbiosquicklinks"] = rows;
             app.Backend.HomeBetOffersWidgets.Add(("IslandEvent", "W-game", "featured", "Jets at Bills", 1, "88808", "e-101"));
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "SB_HomePageQuickLinks_Enabled", "HomePageWidgets_Enabled", "HomePageMerchandisingWidget_Enabled" }
-                .Select(name => new FeatureFlag { Feature = name, State = 1 }));
-            try
-            {
-                var viewModel = StubPlatform.Invoke(() => new HomePageViewModel(null, app.Get<ISportsModule>(), app.Get<IGamingNavigationContext>(),
-                    app.Get<IAppStorage>(), app.Get<IGamingNetworkEngine>(), app.Get<IXamarinTracker>(), app.Get<IBetOffersPusherClient>(), null,
-                    app.Get<ISiteMaintenanceBannerModule>(), null, new BetComponentWidgetModelBuilder(), null, null));
-                await viewModel.WaitForLoading();
+            var viewModel = StubPlatform.Invoke(() => new HomePageViewModel(null, app.Get<ISportsModule>(), app.Get<IGamingNavigationContext>(),
+                app.Get<IAppStorage>(), app.Get<IGamingNetworkEngine>(), app.Get<IXamarinTracker>(), app.Get<IBetOffersPusherClient>(), null,
+                app.Get<ISiteMaintenanceBannerModule>(), null, new BetComponentWidgetModelBuilder(), null, null));
+            await viewModel.WaitForLoading();
 
-                Assert.True(viewModel.AreInitialWidgetsLoaded);
-                Assert.True(viewModel.AreQuickLinksVisible);
-                var links = viewModel.ScrollingQuickLinksViewModel;
-                Assert.Equal(new[] { "Seeded League" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
-                Assert.Equal(new[] { "Seeded Sport" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
-                Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
+            Assert.True(viewModel.AreInitialWidgetsLoaded);
+            Assert.True(viewModel.AreQuickLinksVisible);
+            var links = viewModel.ScrollingQuickLinksViewModel;
+            Assert.Equal(new[] { "Seeded League" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
+            Assert.Equal(new[] { "Seeded Sport" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
+            Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
 
-                // The feed lists the backend's home widgets under their zone tabs: the seeded
-                // event's header and game lines among them.
-                Assert.Contains("featured", viewModel.ZoneTabs.Select(tab => tab.TabId));
-                Assert.Contains("Jets at Bills", viewModel.ListOfWidgets.OfType<WidgetHeaderViewModel>().Select(header => header.Headline));
-                Assert.Equal("e-101", viewModel.ListOfWidgets.OfType<ParlayCardTopRowViewModel>().Single().EventId);
-            }
-            finally
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = null;
-            }
+            // The feed lists the backend's home widgets under their zone tabs: the seeded
+            // event's header and game lines among them.
+            Assert.Contains("featured", viewModel.ZoneTabs.Select(tab => tab.TabId));
+            Assert.Contains("Jets at Bills", viewModel.ListOfWidgets.OfType<WidgetHeaderViewModel>().Select(header => header.Headline));
+            Assert.Equal("e-101", viewModel.ListOfWidgets.OfType<ParlayCardTopRowViewModel>().Single().EventId);
         }
     }
 

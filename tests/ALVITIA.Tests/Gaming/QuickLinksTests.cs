@@ -1,8 +1,9 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Interfaces;
-using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Inf.Native.Interfaces;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -19,20 +20,15 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend();
             var quickLinks = app.Get<IQuickLinkApiClient>();
-            try
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "Pools_Enabled", State = 1 } };
-                var links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
-                Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
+            var links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
+            Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
 
-                FeatureSwitchManager.FeatureFlagLookupDict.Add(new FeatureFlag { Feature = "Casino_Enabled", State = 1 });
-                links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
-                Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
-            }
-            finally
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = null;
-            }
+            // The casino turned off on the developer feature page.
+            var features = new FeatureSettingsViewModel(app.Get<IAppStorage>()) { SearchText = "Casino_Enabled" };
+            features.SearchFeatureSettingsCommand.Execute(null);
+            StubPlatform.Invoke(() => features.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
+            links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
+            Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
         }
     }
 }

@@ -7,7 +7,6 @@ using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities.Features;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -53,9 +52,8 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
-            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
             var slow = BaseApiClient.SlowRequestTime;
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "SlowNetworkPop_Enabled", State = 1 } };
+            using var overrides = new SavedFeatureOverrides("SlowNetworkPop_Enabled");
             try
             {
                 using var app = new GamingAppOnBackend();
@@ -70,7 +68,6 @@ namespace ALVITIA.Tests.Gaming
             finally
             {
                 BaseApiClient.SlowRequestTime = slow;
-                FeatureSwitchManager.FeatureFlagLookupDict = flags;
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities.Features;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -48,10 +47,7 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheCasinoTabLoadsTheLobby()
         {
-            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>(new[] { "Casino_Enabled", "CasinoInBottomNav_Enabled", "CasinoInBottomNavSecond_Enabled" }
-                .Select(name => new FeatureFlag { Feature = name, State = 1 }));
-            try
+            using (new SavedFeatureOverrides("CasinoInBottomNav_Enabled", "CasinoInBottomNavSecond_Enabled"))
             {
                 using var app = new GamingAppOnBackend();
                 app.Driver.Start();
@@ -64,10 +60,6 @@ namespace ALVITIA.Tests.Gaming
                 for (var i = 0; i < 100 && StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView); i++)
                     await Task.Delay(50);
                 Assert.False(StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView));
-            }
-            finally
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = flags;
             }
         }
 

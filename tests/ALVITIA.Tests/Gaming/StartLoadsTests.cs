@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Native.Utilities.Features;
+using Xamarin.Forms.Platform.Stub;
+using Xunit;
+
+namespace ALVITIA.Tests.Gaming
+{
+    /// <summary>
+    /// What the app's start loads for its screens to run on.
+    /// </summary>
+    [Collection("GamingFeatureFlags")]
+    public class StartLoadsTests
+    {
+        /// <summary>
+        /// The flags the app ships take the host's remote config states (the casino on the home
+        /// page, pools and poker on); the developer feature page lists them, and an override saved
+        /// there is in force when the app starts again on the same storage.
+        /// </summary>
+        [Fact]
+        public void TheFeatureFlagsAreLoadedAtStartAndAnOverrideSavedOnTheFeaturePageOutlivesARestart()
+        {
+            using (new SavedFeatureOverrides())
+            {
+                using (var app = new GamingAppOnBackend())
+                {
+                    Assert.Contains("label \"CASINO\"", app.Driver.Start());
+                    Assert.True(FeatureManager.IsPoolsEnabled() && FeatureManager.IsPokerEnabled());
+                    // As the developer settings' row opens it.
+                    var page = new FeatureSettingsPage();
+                    StubPlatform.Invoke(() => app.Get<INavigationContext>().PushAsync(page));
+                    var list = (FeatureSettingsViewModel)page.BindingContext;
+                    Assert.Contains(list.Items, flag => flag.Label == "Poker_Enabled" && flag.SubLabel == "Enabled");
+                    app.Driver.Execute("type Search Casino_Enabled");
+                    StubPlatform.Invoke(() => list.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
+                }
+                using (var app = new GamingAppOnBackend())
+                {
+                    Assert.DoesNotContain("label \"CASINO\"", app.Driver.Start());
+                    Assert.True(FeatureManager.IsPoolsEnabled());
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Overrides saved on the developer feature page, turning these flags on, in the stored
+    /// settings (ALVITIA_APP_STORAGE) that the apps started until disposed read.
+    /// </summary>
+    public sealed class SavedFeatureOverrides : IDisposable
+    {
+        private readonly string _stored = Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE");
+        private readonly string _path = Path.GetTempFileName();
+
+        public SavedFeatureOverrides(params string[] enabled)
+        {
+            File.WriteAllText(_path, Newtonsoft.Json.JsonConvert.SerializeObject(new Dictionary<string, object>
+            {
+                ["FeatureFlagOverrides"] = enabled.Select(feature => new FeatureFlag { Feature = feature, State = 1 })
+            }));
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _path);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _stored);
+            File.Delete(_path);
+        }
+    }
+}
