@@ -1,11 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Api.MarketingOfferApi;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Inf.Native.NetworkMonitor;
-using ALVITIA.Native.Interfaces;
-using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms.Platform.Stub;
@@ -14,20 +8,19 @@ using Xunit;
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// The pools lobby of the gaming app on the backend replacement: its filter modal lists the
-    /// sports of the lobby's pools, and applying one leaves only that sport's pools.
+    /// The pools lobby the gaming app's pools link opens: its tabs, and its filter modal, which
+    /// lists the sports of the lobby's pools; applying one leaves only that sport's pools.
     /// </summary>
     public class PoolsLobbyFilterTests
     {
         [Fact]
-        public async Task ASportFilterLeavesOnlyThatSportsPools()
+        public async Task ThePoolsLinkOpensTheLobbyWhoseSportFilterLeavesOnlyThatSportsPools()
         {
             using var app = await PoolsOnApp.Start();
             app.Backend.Pools["nba-free-night"].Details["eventCategoryId"] = 2;
             app.Backend.Pools["nba-free-night"].Details["eventCategoryName"] = "Basketball";
 
-            var lobby = StubPlatform.Invoke(() => new LobbyPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IMarketingOfferApiClient>(), app.Get<IGamingNetworkEngine>(),
-                app.Get<IAppStorage>(), app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), false, false, app.Get<INetworkMonitor>()));
+            var lobby = await PoolsOnApp.OpenLobby(app);
             Assert.True(await Eventually.True(() => lobby.ItemsSourceSummary?.Count == 2));
 
             StubPlatform.Invoke(() => lobby.FilterTapped.Execute(null));

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Api.MarketingOfferApi;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.NetworkMonitor;
@@ -36,8 +35,8 @@ namespace ALVITIA.Tests.Pools
             var pool = await app.Get<ILobbyApiClient>().GetPoolDetails("nfl-week-1");
             Assert.True((await app.Get<IEntryGroupApiClient>().NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 0) }, false)).Success);
 
-            var lobby = StubPlatform.Invoke(() => new LobbyPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IMarketingOfferApiClient>(), app.Get<IGamingNetworkEngine>(),
-                app.Get<IAppStorage>(), app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), false, false, app.Get<INetworkMonitor>(), LobbyNavigationViewModel.UPCOMING_TAB_ID));
+            var lobby = await PoolsOnApp.OpenLobby(app);
+            StubPlatform.Invoke(() => lobby.LobbyNavigationViewModel.UpcomingTab.OnClickCommand.Execute(null));
 
             Assert.True(await Eventually.True(() => lobby.CurrentlySelected == LobbyPageViewModel.SelectedTab.Upcoming && lobby.ItemsSourceSummary?.Count == 1));
             Assert.Equal("nfl-week-1", lobby.ItemsSourceSummary.Single().Pool.PoolKey);

@@ -1,5 +1,7 @@
 using System.Threading.Tasks;
 using ALVITIA.Gaming.ProductConfig;
+using ALVITIA.Pools.Pages;
+using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms;
@@ -28,6 +30,17 @@ namespace ALVITIA.Tests.Pools
             });
             await Eventually.True(() => ProductConfigurationModule.ActiveCurrencyCode.Value != null);
             return app;
+        }
+
+        /// <summary>
+        /// Opens the pools product as its link does (the product switch names it, PoolsApp shows its
+        /// lobby) and gives the lobby's view model once it is shown.
+        /// </summary>
+        public static async Task<LobbyPageViewModel> OpenLobby(GamingAppOnBackend app)
+        {
+            StubPlatform.Invoke(() => app.App.OnOpenUrl(new System.Uri("exampleapp://sb/multi_prod/pools")));
+            await Eventually.True(() => app.Driver.CurrentPage is LobbyPage);
+            return (LobbyPageViewModel)app.Driver.CurrentPage.BindingContext;
         }
     }
 }

@@ -4,8 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
-using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Gaming.ProductConfig.ProductConfigurations.Models;
+using ALVITIA.Tests.Gaming;
 using ALVITIA.Pools;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Interfaces;
@@ -18,34 +17,27 @@ namespace ALVITIA.Tests.Pools
 {
     /// <summary>
     /// Quick picks, import picks and live entry tracking, through the clients, renderer and pick
-    /// view models PoolsApp registers and the pick list builds, on the backend replacement.
+    /// view models PoolsApp registers in the started gaming app and the pick list builds.
     /// </summary>
-    public class PoolsPickingTests : IDisposable
+    public class PoolsPickingTests : IAsyncLifetime
     {
-        private readonly BackendServer _backend = new BackendServer().Start();
-        private readonly ILobbyApiClient _lobby;
-        private readonly IEntryGroupApiClient _entries;
+        private GamingAppOnBackend _app;
+        private BackendServer _backend => _app.Backend;
+        private ILobbyApiClient _lobby;
+        private IEntryGroupApiClient _entries;
 
-        public PoolsPickingTests()
+        public async Task InitializeAsync()
         {
-            StubPlatform.Init();
-            // The theme colours the app's resources hold (AppResources of 006 is not built yet).
-            StubPlatform.Invoke(() =>
-            {
-                var app = new Xamarin.Forms.Application();
-                foreach (var key in new[] { "FB_MONEY_TEXT", "FB_PRIMARY_BG", "FB_PRIMARY_BG_OPPOSITE", "FB_PRIMARY_TEXT", "FB_PRIMARY_TEXT_OPPOSITE", "GRAY_4", "POOL_SURVIVOR_ALREADY_PICKED", "FB_WON_TEXT", "FB_LOST_TEXT" })
-                    app.Resources[key] = Xamarin.Forms.Color.Gray;
-                Xamarin.Forms.Application.Current = app;
-            });
-            PoolsApp.InitializeInstance(PoolsPusherTests.HostLocator(_backend.BaseUri));
-            // The currency the product configuration would make active; standings rows show winnings in it.
-            if (ProductConfigurationModule.ActiveCurrencyCode.Value == null)
-                ProductConfigurationModule.ActiveCurrencyCode = new KeyValuePair<string, CurrencyConfiguration>("USD", new CurrencyConfiguration { DisplayCurrencyTemplate = "${0}" });
-            _lobby = PoolsApp.Instance.DependencyLocator.Get<ILobbyApiClient>();
-            _entries = PoolsApp.Instance.DependencyLocator.Get<IEntryGroupApiClient>();
+            _app = await PoolsOnApp.Start();
+            _lobby = _app.Get<ILobbyApiClient>();
+            _entries = _app.Get<IEntryGroupApiClient>();
         }
 
-        public void Dispose() => _backend.Dispose();
+        public Task DisposeAsync()
+        {
+            _app.Dispose();
+            return Task.CompletedTask;
+        }
 
         /// <summary>One pick row per match of the pick set, as the pick list makes them.</summary>
         private static List<OutcomeTeamPickViewModel> PickRows(PoolDetailsResponse pool)
