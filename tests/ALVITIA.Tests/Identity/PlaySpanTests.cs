@@ -2,19 +2,24 @@ using System;
 using System.Threading.Tasks;
 using ALVITIA.Identity.PlaySpans;
 using ALVITIA.Identity.PlaySpans.Api;
+using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Tests.Gaming;
 using ALVITIA.Native.Misc;
 using Xunit;
 
 namespace ALVITIA.Tests.Identity
 {
+    /// <summary>
+    /// The gaming app's play span module (signed in directly, so no session has started yet).
+    /// </summary>
     public class PlaySpanTests : IDisposable
     {
-        private readonly IdentityFixture _app = new IdentityFixture();
-        private readonly PlaySpanModule _module;
+        private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
+        private readonly IPlaySpanModule _module;
 
         public PlaySpanTests()
         {
-            _module = new PlaySpanModule(new PlaySpanApiClient(_app.Engine, null));
+            _module = _app.Get<IPlaySpanModule>();
         }
 
         public void Dispose() => _app.Dispose();
@@ -22,7 +27,7 @@ namespace ALVITIA.Tests.Identity
         [Fact]
         public async Task PlaySpanIsCreatedExtendedAndVerifiedForTheSignedInUser()
         {
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
+            await _app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
             PlaySpan created = null;
             var heartbeats = 0;
             _module.SessionPlaySpanCreated += (s, span) => created = span;
@@ -33,7 +38,7 @@ namespace ALVITIA.Tests.Identity
             Assert.InRange(created.TimeUntilExpirationSeconds, 1700, 1800);
             Assert.InRange(_module.UTCServerTime.Value, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
 
-            _app.Server.PlaySpanDuration = TimeSpan.FromHours(1);
+            _app.Backend.PlaySpanDuration = TimeSpan.FromHours(1);
             var (extended, extendedOk) = await _module.VerifyPlayspan(true, "Heartbeat");
             Assert.True(extendedOk);
             Assert.Equal(created.ClientKey, extended.PlaySpan.ClientKey);
@@ -47,13 +52,13 @@ namespace ALVITIA.Tests.Identity
         [Fact]
         public async Task LostPlaySpanIsClearedAndRecreatedAndAPlayLimitRestricts()
         {
-            await _app.Authentication.LoginAsync("demo", "Passw0rd1");
+            await _app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
             await _module.UpdateUserSession("Login");
             var first = _module.Playspan.ClientKey;
             var cleared = false;
             _module.SessionPlaySpanCleared += (s, e) => cleared = true;
 
-            _app.Server.ExpirePlaySpan(first);
+            _app.Backend.ExpirePlaySpan(first);
             Assert.False((await _module.VerifyPlayspan(false, "Resume")).Item2);
             Assert.True(cleared);
             Assert.False(_module.HasPlayspan);
@@ -63,7 +68,7 @@ namespace ALVITIA.Tests.Identity
             Assert.NotEqual(first, _module.Playspan.ClientKey);
 
             _module.ClearCurrentPlaySpan();
-            _app.Server.PlayLimitReachedUsers.Add("demo");
+            _app.Backend.PlayLimitReachedUsers.Add("demo");
             Assert.Equal(GamingTaskEnum.RestrictedPlayLimit, await _module.UpdateUserSession("Login"));
             Assert.True(_module.IsPlayspanRestricted);
         }
