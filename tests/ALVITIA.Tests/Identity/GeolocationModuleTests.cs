@@ -23,8 +23,7 @@ namespace ALVITIA.Tests.Identity
     [Collection("IdentityUi")]
     public class GeolocationModuleTests : IDisposable
     {
-        private readonly IdentityFixture _app = new IdentityFixture();
-        private readonly StandInGeoLocationClient _device = new StandInGeoLocationClient { Location = null };
+        private readonly ALVITIA.Tests.Gaming.GamingAppOnBackend _app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
 
         public void Dispose() => _app.Dispose();
 
@@ -44,12 +43,15 @@ namespace ALVITIA.Tests.Identity
 
         internal static int Verifies(IdentityFixture app) => app.Server.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
 
-        private int Verifies() => Verifies(_app);
+        private int Verifies() => _app.Backend.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
 
         [Fact]
         public async Task CheckEndsRestrictedWithTheReasonThenVerifiesAndRefreshesBeforeTheClearanceExpires()
         {
-            var module = JoinLocationModule(_app, _device, new NavigationContext()).Get<IGeoLocationModule>();
+            // The gaming app's location module on the host's device stand-in.
+            var module = _app.Get<IGeoLocationModule>();
+            var device = (StandInGeoLocationClient)_app.Get<IGeoLocationClient>();
+            device.Location = null;
             var contexts = new List<GeolocationContext>();
             module.GeolocationContextUpdated += (s, e) => { lock (contexts) contexts.Add(e.Context); };
 
@@ -59,10 +61,10 @@ namespace ALVITIA.Tests.Identity
             Assert.Null(module.Location);
 
             // A clearance of 62 s with the server's 60 s buffer: the refresh is due about 2 s in.
-            _app.Server.GeoClearanceLifetime = TimeSpan.FromSeconds(62);
-            _device.Location = "US-NJ";
+            _app.Backend.GeoClearanceLifetime = TimeSpan.FromSeconds(62);
+            device.Location = "US-NJ";
             await module.ForceRefreshGeoLocationAsync("Recheck");
-            _app.Server.GeoClearanceLifetime = TimeSpan.FromMinutes(10);
+            _app.Backend.GeoClearanceLifetime = TimeSpan.FromMinutes(10);
             Assert.Equal(GeolocationContext.Verified, module.CurrentGeolocationStatus.Context);
             Assert.Equal("US-NJ", module.Location);
             Assert.True(module.HasUnExpiredGCH);
