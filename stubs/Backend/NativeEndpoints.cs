@@ -51,6 +51,7 @@ namespace ALVITIA.Backend
                     username = user.Username,
                     displayName = user.DisplayName,
                     accountBalance = user.AccountBalance,
+                    canDeposit = true,
                     accounts = new[] { new { currencyCode = "USD", productBalance = user.AccountBalance } },
                 });
             });
