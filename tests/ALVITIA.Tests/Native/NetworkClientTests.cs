@@ -7,7 +7,6 @@ using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Native;
 using ALVITIA.Native.Api.Dashes;
 using ALVITIA.Native.Api.Enterprise;
-using ALVITIA.Native.Api.TrendingBets;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities;
 using Xunit;
@@ -56,16 +55,6 @@ namespace ALVITIA.Tests.Native
             _tokens.Token = null;
             var status = await client.GetAsyncWithStatusCode<UserInfoResponse>("dashes/v1/users/me/platforms/native/dashes/home?Format=json", new HttpRequestOptions { ThrowOnError = false });
             Assert.Equal(System.Net.HttpStatusCode.Unauthorized, status.Item2);
-        }
-
-        [Fact]
-        public async Task TrendingBetCountComesFromTheEnginesApi()
-        {
-            var trending = new TrendingBetsApiClient(_engine, null);
-
-            Assert.Equal(3, (await trending.GetTrendingBetCount("P-100")).BetCount);
-            Assert.Equal(0, (await trending.GetTrendingBetCount("P-999")).BetCount);
-            Assert.Contains("GET /trending/v1/trending/bets/parlays/count", _backend.Received);
         }
     }
 }

@@ -2,49 +2,26 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Backend;
-using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Native;
-using ALVITIA.Native.Api.Scout;
-using ALVITIA.Native.Api.Scout.Contracts;
-using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.ViewModels.PlayerPages.Navigation;
 using ALVITIA.Native.ViewModels.PlayerPages.News;
 using ALVITIA.Native.ViewModels.PlayerPages.Statistics;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Tests.Gaming;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
     /// <summary>
-    /// The player pages' view models loading players, statistics and news through the Scout API
-    /// client from the player-data service of the backend replacement.
+    /// The player pages' view models, in the started app, loading players, statistics and news
+    /// through its Scout API client from the player-data service of the backend replacement.
     /// </summary>
     public class PlayerPagesTests : IDisposable
     {
-        private class CardFactory : IPlayerNavigationViewModelFactory
-        {
-            public PlayerCardViewModel CreatePlayerCardViewModel(Player player, Team team, PlayerCardSize playerCardSize = PlayerCardSize.Small, int rank = -1,
-                bool isSelected = false, Action<string> onTap = null, string cardHeader = null, string leagueName = null, int zoneRank = -1) =>
-                new PlayerCardViewModel(player, team, playerCardSize, rank, isSelected, onTap);
-        }
+        private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
 
-        private readonly BackendServer _backend = new BackendServer().Start();
-        private readonly IScoutApiClient _scout;
+        public PlayerPagesTests() => _app.Driver.Start();
 
-        public PlayerPagesTests()
-        {
-            StubPlatform.Init();
-            TestBrand.Ensure();
-            _scout = new ScoutApiClient(TestGamingNetworkEngine.At(_backend.BaseUri), null);
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IScoutApiClient>(_scout);
-            locator.RegisterSingle<IPlayerNavigationViewModelFactory>(new CardFactory());
-            NativeApp.InitializeInstance(locator, () => "US-NJ");
-        }
-
-        public void Dispose() => _backend.Dispose();
+        public void Dispose() => _app.Dispose();
 
         [Fact]
         public async Task PickerLoadsThePlayersAndAPlayersPageItsStatsAndNews()

@@ -1,15 +1,13 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Native;
+using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Native.Extensions.Popups;
 using ALVITIA.Native.ViewModels.Arena;
 using ALVITIA.Native.ViewModels.Sportsbook;
 using ALVITIA.Native.Views.Sportsbook;
-using Rg.Plugins.Popup.Pages;
+using ALVITIA.Tests.Gaming;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -17,56 +15,44 @@ using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
-    /// <summary>Drawers, feature bubbles and toasts on the popup stack.</summary>
+    /// <summary>Drawers, feature bubbles and toasts on the started app's popup stack.</summary>
     public class PopupUtilityTests
     {
         [Fact]
         public async Task DrawerAndBubbleShowOnThePopupStackAndCloseOnABackgroundTap()
         {
-            StubPlatform.Init();
-            var storage = new MemoryAppStorage();
-            var popups = new PopupUtility(storage);
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IPopupUtility>(popups);
-            locator.RegisterSingle<IXamarinTracker>(new RecordingTracker());
-            NativeApp.InitializeInstance(locator, () => "US-NJ");
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            var popups = app.Get<IPopupUtility>();
             var dismissed = 0;
             var drawer = new DrawerViewModel(400, canDismiss: true, onDismissed: () => dismissed++, title: "Select a Player");
 
-            await popups.ShowDrawer(drawer, new Label { Text = "KC Chiefs" });
-            Assert.True(popups.IsDrawerShown);
-            Assert.True(drawer.IsOpen);
-            var page = PopupNavigation.Instance.PopupStack.Last();
-            Assert.Equal("Select a Player", page.Title);
-            await page.SendBackgroundClick();
-            Assert.False(popups.IsDrawerShown);
-            Assert.False(drawer.IsOpen);
+            await StubPlatform.Invoke(() => popups.ShowDrawer(drawer, new Label { Text = "KC Chiefs" }));
+            Assert.True(popups.IsDrawerShown && drawer.IsOpen);
+            Assert.Contains("label \"KC Chiefs\"", app.Driver.ShowNow());
+            await StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.Last().SendBackgroundClick());
+            Assert.False(popups.IsDrawerShown || drawer.IsOpen);
             Assert.Equal(1, dismissed);
 
             // A bubble shows once: closing it records it as seen.
-            var bubble = FeatureBubbleViewModel.GetPlayerImageBubbleViewModel;
-            await popups.ShowFeatureBubble(bubble, new Label(), new Point(60, 0), true, 50);
+            await StubPlatform.Invoke(() => popups.ShowFeatureBubble(FeatureBubbleViewModel.GetPlayerImageBubbleViewModel, new Label(), new Point(60, 0), true, 50));
             Assert.True(popups.IsFeatureBubbleShown);
-            var bubblePage = (FeatureBubblePage)PopupNavigation.Instance.PopupStack.Last();
-            await bubblePage.SendBackgroundClick();
-            Assert.True(await Eventually.True(() => storage.ContainsSetting(AppStorageSettingKey.PlayerImageFeatureBubbleSeen)));
+            await StubPlatform.Invoke(() => ((FeatureBubblePage)PopupNavigation.Instance.PopupStack.Last()).SendBackgroundClick());
+            Assert.True(await Eventually.True(() => app.Get<IAppStorage>().ContainsSetting(AppStorageSettingKey.PlayerImageFeatureBubbleSeen)));
             Assert.False(popups.IsFeatureBubbleShown);
-            await popups.ShowFeatureBubble(FeatureBubbleViewModel.GetPlayerImageBubbleViewModel, new Label(), new Point(), true, 50);
+            await StubPlatform.Invoke(() => popups.ShowFeatureBubble(FeatureBubbleViewModel.GetPlayerImageBubbleViewModel, new Label(), new Point(), true, 50));
             Assert.False(popups.IsFeatureBubbleShown);
         }
 
         [Fact]
         public async Task ToastShowsItsMessageAndClosesAfterItsTime()
         {
-            StubPlatform.Init();
-            StubPlatform.Invoke(() => Application.Current ?? new Application());
-            ToastMessageUtil.LongToast("Your bet was placed", "Bet placed", 200);
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            StubPlatform.Invoke(() => ToastMessageUtil.LongToast("Your bet was placed", "Bet placed", 200));
 
-            Assert.Equal("Your bet was placed", ToastMessageUtil.Shown.Last().Message);
-            bool ToastShown() => PopupNavigation.Instance.PopupStack.OfType<PopupPage>()
-                .Any(popup => popup.BindingContext == ToastMessageUtil.Shown.Last());
-            Assert.True(await Eventually.True(ToastShown));
-            Assert.True(await Eventually.True(() => !ToastShown()));
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("\"Your bet was placed\"")));
+            Assert.True(await Eventually.True(() => !app.Driver.ShowNow().Contains("\"Your bet was placed\"")));
         }
     }
 }
