@@ -137,8 +137,13 @@ namespace ALVITIA.Gaming
             SafeMessagingCenter.Subscribe<Betting.MyBetsV2.Services.MyBetsService>(this, "MyBetsLogin",
                 _ => DependencyLocator.Get<IUserSessionModule>().AttemptLogin(this, "MyBetsLogin").DKHandleExceptionDefault());
             // After a 401 the betting part asks for a new play span and waits until it is answered.
+            // Only the running app answers: an app started before it in the same process (a test's)
+            // would answer from the locator this one set.
             SafeMessagingCenter.Subscribe<object, TaskCompletionSource<EventArgs>>(this, "create-playspan", (_, done) =>
-                DependencyLocator.Get<IUserSessionModule>().CreateOrUpdatePlayspan(this, "create-playspan", true).ContinueWith(_ => done.TrySetResult(EventArgs.Empty)));
+            {
+                if (Current == this)
+                    DependencyLocator.Get<IUserSessionModule>().CreateOrUpdatePlayspan(this, "create-playspan", true).ContinueWith(_ => done.TrySetResult(EventArgs.Empty));
+            });
             Betting.Utilities.OddsConverter.Init();
             SportingEventsApp.InitializeInstance(dependencyLocator);
             PokerApp.InitializeInstance(
@@ -168,7 +173,7 @@ namespace ALVITIA.Gaming
                 () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
 
             // PoolsApp (part 027 builds on this one) is started by whoever starts the app through
-            // configureDependency (the host does), which also hands in the casino's configuration.
+            // configureDependency (the host and the Android activity do), which also hands in the casino's configuration.
             dependencyLocator.AllowOverridingRegistrations = true;
             // The casino registers its services into the app's locator.
             new Casino.App(dependencyLocator);
@@ -232,6 +237,7 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle<IAuthenticationModule, AuthenticationModule>();
             dependencyLocator.RegisterSingle<ILoginKPIEventTracker, LoginKPIEventTracker>();
             dependencyLocator.RegisterSingle<IPhoneVerificationModule, PhoneVerificationModule>();
+            dependencyLocator.RegisterSingle<IRecognizedDevicesModule, RecognizedDevicesModule>();
             dependencyLocator.RegisterSingle<IPermissionKPITracker, PermissionKPITracker>();
             dependencyLocator.RegisterSingle<IFixPermissionFlow, FixPermissionFlow>();
             dependencyLocator.RegisterSingle<IPlaySpanApiClient, PlaySpanApiClient>();
@@ -366,12 +372,16 @@ namespace ALVITIA.Gaming
             // Without the product config the crisis page stands until the player taps refresh.
             while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
             {
-                var crisis = new ViewModels.CrisisPageViewModel(DependencyLocator.Get<INavigationContext>());
+                var crisis = new ViewModels.CrisisPageViewModel(DependencyLocator.Get<INavigationContext>()) { NetworkErrorCode = ProductConfigurationModule.LastErrorStatus.ToString() };
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
             // From here the daemon fetches the product config again every minute.
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
+            // The promotions client fills the offers' repository on each refresh it asks for; the
+            // repository filters them by the site experience sent here.
+            DependencyLocator.Get<IPromotionalOffersApiClient>();
+            SafeMessagingCenter.Send<Application, string>(this, MessagingCenterKeys.SiteExperienceFullyReady.ToString(), ProductConfigurationModule.ActiveSiteExperience);
             // The rewards status module's tracking events (a tier change) go to the app's tracker.
             DependencyLocator.Get<IRewardsStatusModule>().TrackEvent += (sender, e) => DependencyLocator.Get<IXamarinTracker>().TrackEvent(e.Item1, e.Item2);
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
@@ -381,6 +391,8 @@ namespace ALVITIA.Gaming
 
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
+            // The event rows' view models open their event through the navigation context.
+            EventViewModelFactory.Initialize(DependencyLocator.Get<INavigationContext>(), DependencyLocator.Get<IXamarinTracker>(), DependencyLocator.Get<Native.Repositories.ITeamLogosRepository>());
             var mainPageViewModel = DependencyLocator.Get<ViewModels.MainPageViewModel>();
             await mainPageViewModel.Load();
             ShowMainTabbedPage(mainPageViewModel);

@@ -158,7 +158,7 @@ namespace ALVITIA.Gaming
 
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
-        /// casino product (multi_prod/casino); sport/{displayGroupId} opens that sport's page,
+        /// casino and poker products (multi_prod/casino, multi_prod/poker); sport/{displayGroupId} opens that sport's page,
         /// league/{displayGroupId}/{eventGroupId} that league's page, and event/{id} pushes an
         /// event's page on the current tab. Web links go to the system.
         /// </summary>
@@ -183,7 +183,13 @@ namespace ALVITIA.Gaming
             if (first == "multi_prod")
             {
                 var product = path.Skip(1).FirstOrDefault();
-                var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : MultiProdTab.Sportsbook;
+                if (product == "pools")
+                {
+                    // Pools has no tab of the bar: the product switch names it and its part shows it.
+                    Inf.Native.Utilities.SafeMessagingCenter.Send(Application.Current, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), product);
+                    return;
+                }
+                var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : product == MultiProdTab.Poker.TabId ? MultiProdTab.Poker : MultiProdTab.Sportsbook;
                 SetMultiProdTab(tab, path.Skip(2).ToList());
                 return;
             }
@@ -203,6 +209,19 @@ namespace ALVITIA.Gaming
             if (first == "league" && path.Count > 2)
             {
                 OpenLeaguePage(path[1], path[2], shouldPopInnerRoot).DKHandleExceptionDefault();
+                return;
+            }
+
+            // The social home (the rest of the path, the query and the #fragment go to its address)
+            // and Instant Tennis ({eventGroupId}/{eventId}).
+            if (first == "social" || first == "instanttennis")
+            {
+                var items = path.Skip(1).Concat(new[] { uri.Query, uri.Fragment }.Where(item => item.Length > 0)).ToList();
+                var locator = App.DependencyLocator;
+                PushInnerAsync(first == "social" ? ALVITIA.Social.SocialApp.GetSocialHome(items)
+                    : locator.Get<ALVITIA.Betting.Api.Social.IInstantTennisService>().GetInstantTennisPage(locator.Get<Networking.IGamingNetworkEngine>(),
+                        locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>(),
+                        (sender, e) => locator.Get<IUserSessionModule>().AttemptLogin(Application.Current as App, "InstantTennis").DKHandleExceptionDefault(), items));
                 return;
             }
 
