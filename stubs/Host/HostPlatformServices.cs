@@ -17,7 +17,7 @@ using IGeolocationService = ALVITIA.Casino.Services.IGeolocationService;
 
 namespace ALVITIA.Host
 {
-    static class HostPlatformServices
+    public static class HostPlatformServices
     {
         public static void Register(IDependencyLocator locator)
         {
@@ -30,6 +30,7 @@ namespace ALVITIA.Host
                 locator.Get<IGatedActionUtility>()));
             locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
             locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
+            locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
         }
 
         class HostTouchFeedback : ITouchFeedbackService

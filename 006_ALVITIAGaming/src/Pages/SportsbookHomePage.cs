@@ -14,6 +14,7 @@ using ALVITIA.Native.Arena;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Inf.Native.Utilities;
 using FendeFen.EventTracker.DependencyServices;
 using Xamarin.Forms;
 
@@ -31,9 +32,10 @@ namespace ALVITIA.Gaming.Pages
         private readonly IBrazeService _brazeService;
         private readonly IOnboardingManager _onboardingManager;
         private readonly IXamarinTracker _tracker;
-        private readonly ContentView _contentHost;
         private readonly HomePageZones _zones;
+        private readonly Grid _contentGrid;
         private MultiProdCasinoView _casinoView;
+        private PokerView _pokerView;
         private HomePageViewModel _viewModel;
 
         public SportsbookHomePage(IAppStorage appStorage, INavigationContext navigationContext, IGamingNetworkEngine networkEngine,
@@ -46,19 +48,19 @@ namespace ALVITIA.Gaming.Pages
             _onboardingManager = onboardingManager;
             _tracker = tracker;
 
-            var productBar = new PrimaryScrollingTabs { AutomationId = "HomePageProductBar" };
+            var productBar = new PrimaryScrollingTabs { AutomationId = "HomePageProductBar", ShouldSelectWithTabController = true };
             productBar.SetBinding(ScrollingTabs.TabsItemsSourceProperty, $"{nameof(HomePageViewModel.NetworkBarViewModel)}.{nameof(ScrollingTabsViewModel.TabsItemsSource)}");
             productBar.SetBinding(ScrollingTabs.TabControllerProperty, $"{nameof(HomePageViewModel.NetworkBarViewModel)}.{nameof(ScrollingTabsViewModel.TabController)}");
 
             _zones = new HomePageZones();
-            _contentHost = new ContentView { Content = _zones };
+            _contentGrid = new Grid { Children = { _zones } };
             HomepageContent = _zones;
 
             var grid = new Grid { RowSpacing = 0 };
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             grid.Children.Add(productBar, 0, 0);
-            grid.Children.Add(_contentHost, 0, 1);
+            grid.Children.Add(_contentGrid, 0, 1);
             Content = grid;
         }
 
@@ -78,21 +80,39 @@ namespace ALVITIA.Gaming.Pages
         }
 
         /// <summary>
-        /// The product bar's casino tab shows the casino in place of the feed; any other tab the feed.
+        /// The product bar's casino and poker tabs show their product over the feed; any other tab the feed. All
+        /// stay in the page (a feed taken out of it lets go of its list). The switch tells the
+        /// other parts the product shown.
         /// </summary>
         private void OnProductSelected(object sender, string tabId)
         {
-            if (tabId == MultiProdTab.Casino.TabId)
+            if (tabId == MultiProdTab.Casino.TabId && _casinoView == null)
             {
-                _casinoView ??= new MultiProdCasinoView();
-                HomepageContent = _casinoView;
+                _casinoView = new MultiProdCasinoView();
+                _contentGrid.Children.Add(_casinoView);
+                SetCasinoContentAsync(_casinoView);
             }
-            else
+            else if (tabId == MultiProdTab.Poker.TabId && _pokerView == null)
             {
-                HomepageContent = _zones;
+                _pokerView = new PokerView { BindingContext = new PokerViewModel(App.DependencyLocator.Get<ALVITIA.Native.Api.StaticResource.IStaticResourceApiClient>(), App.DependencyLocator.Get<ALVITIA.Poker.Services.IPokerEventTrackingService>()) };
+                _contentGrid.Children.Add(_pokerView);
             }
-            _contentHost.Content = HomepageContent;
+            HomepageContent = tabId == MultiProdTab.Casino.TabId ? _casinoView : tabId == MultiProdTab.Poker.TabId ? _pokerView : _zones;
+            _zones.IsVisible = HomepageContent == _zones;
+            if (_casinoView != null)
+            {
+                _casinoView.IsVisible = HomepageContent == _casinoView;
+            }
+            if (_pokerView != null)
+            {
+                _pokerView.IsVisible = HomepageContent == _pokerView;
+            }
+            SafeMessagingCenter.Send(Application.Current, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), tabId);
         }
+
+        /// <summary>The casino lobby replaces the casino view's spinner once it is built.</summary>
+        private static async void SetCasinoContentAsync(MultiProdCasinoView casinoView) =>
+            casinoView.SetContentView(await new MultiProdCasinoViewModel(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoModule>()).GetCasinoContentViewAsync());
 
         protected override void OnAppearing()
         {

@@ -7,7 +7,6 @@ using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities.Features;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -36,7 +35,9 @@ namespace ALVITIA.Tests.Gaming
             {
                 app.Driver.Start();
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is CrisisPage));
-                Assert.Contains("\"Five hundred error page header text\"", app.Driver.Show());
+                var shown = app.Driver.Show();
+                Assert.Contains("\"Five hundred error page header text\"", shown);
+                Assert.Contains("\"Error Code: 404\"", shown);
             }
             finally
             {
@@ -53,9 +54,8 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
-            var flags = FeatureSwitchManager.FeatureFlagLookupDict;
             var slow = BaseApiClient.SlowRequestTime;
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag> { new FeatureFlag { Feature = "SlowNetworkPop_Enabled", State = 1 } };
+            using var overrides = new SavedFeatureOverrides("SlowNetworkPop_Enabled");
             try
             {
                 using var app = new GamingAppOnBackend();
@@ -70,7 +70,6 @@ namespace ALVITIA.Tests.Gaming
             finally
             {
                 BaseApiClient.SlowRequestTime = slow;
-                FeatureSwitchManager.FeatureFlagLookupDict = flags;
             }
         }
     }
