@@ -33,12 +33,15 @@ namespace ALVITIA.Tests.Betting
             return (row.ThirdColumn, row.SecondColumn);
         }
 
+        /// <summary>The app's top modal page (a dialog left by an earlier test's app may stand over it).</summary>
+        private static Xamarin.Forms.Page TopPage(GamingAppOnBackend app) => app.App.MainPage.Navigation.ModalStack.LastOrDefault();
+
         private static Task<bool> Picks(int count) => HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == count);
 
         private static async Task OpenFromTheBar(GamingAppOnBackend app)
         {
             StubPlatform.Invoke(() => ((MinimizedBetslipViewModel)app.Get<IMinimizedBetslipViewModel>()).OpenBetslip.Execute(false));
-            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage), app.Driver.Show());
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipPage), app.Driver.Show());
         }
 
         [Fact]
@@ -61,7 +64,7 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Tap("button_clear-all-confirm");
 
             Assert.True(await Picks(0));
-            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is not BetSlipPage));
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is not BetSlipPage));
             Assert.False(moneyline.IsSelected);
         }
 
@@ -91,7 +94,7 @@ namespace ALVITIA.Tests.Betting
             // Signed out, placing asks for the sign-in first and leaves the slip open.
             StubPlatform.Invoke(() => place.Execute(null));
             Assert.True(await HeaderTests.Eventually(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
-            Assert.IsType<BetSlipPage>(app.Driver.CurrentPage);
+            Assert.IsType<BetSlipPage>(TopPage(app));
 
             // Placed again, located, the stake is above the balance: the deposit is offered; declined, the
             // wager service refuses the stake.
@@ -117,7 +120,7 @@ namespace ALVITIA.Tests.Betting
             StubPlatform.Invoke(() => place.Execute(null));
             Assert.True(await Placed(app));
             Assert.DoesNotContain("Not enough money", app.Driver.Show());
-            Assert.IsType<BetSlipPage>(app.Driver.CurrentPage);
+            Assert.IsType<BetSlipPage>(TopPage(app));
             Assert.DoesNotContain("POST /api/wager/v1/placebets", app.Backend.Received);
         }
 

@@ -70,6 +70,7 @@ namespace ALVITIA.Tests.Gaming
             MessagingCenter.Unsubscribe<object, TaskCompletionSource<EventArgs>>(App, "create-playspan");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(App, "BetSlipMyRewardsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(App, "MyBetsLogin");
+            MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(App, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
             Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
             File.Delete(_settings + "brandconfig.json");
