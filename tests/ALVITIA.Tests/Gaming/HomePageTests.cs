@@ -35,7 +35,7 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(viewModel.AreInitialWidgetsLoaded);
             Assert.True(viewModel.AreQuickLinksVisible);
             var links = viewModel.ScrollingQuickLinksViewModel;
-            Assert.Equal(new[] { "NFL" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
+            Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
             Assert.Equal(new[] { "Football", "Basketball" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
             Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
 
