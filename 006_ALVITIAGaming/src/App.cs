@@ -174,6 +174,8 @@ namespace ALVITIA.Gaming
             new Casino.App(dependencyLocator);
             configureDependency?.Invoke(dependencyLocator);
             LoadFeatureFlagsAsync().DKHandleExceptionDefault();
+            // The chosen colour theme's colours, which the pages read from the resources.
+            Styles.GamingColors.EnsureThemeLoaded();
 
             MainPage = new NavigationPage(new LoadingSplashScreen());
         }

@@ -1,5 +1,6 @@
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Arena;
+using ALVITIA.Native.Colors;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
@@ -26,9 +27,9 @@ namespace ALVITIA.Gaming.Styles
         public static void EnsureThemeLoaded()
         {
             var theme = ArenaLightDarkSwitcher.CurrentTheme;
-            // Only picks a theme when none is active yet, so calling this again keeps the current
-            // choice.
-            if (theme == null)
+            // Only picks a theme when none is active in the application yet, so calling this again
+            // keeps the current choice.
+            if (theme == null || !Application.Current.Resources.MergedDictionaries.Contains(theme))
             {
                 var manager = App.DependencyLocator.Get<IAppStorage>();
                 SwitchColorMode(null, manager);
@@ -46,14 +47,17 @@ namespace ALVITIA.Gaming.Styles
                     case "light":
                         IsLightModeOn = true;
                         ArenaLightDarkSwitcher.TurnOnLightTheme();
+                        LoadColors(new LightModeTheme());
                         return;
                     case "dark":
                         IsLightModeOn = false;
                         ArenaLightDarkSwitcher.TurnOnDarkTheme();
+                        LoadColors(new DarkModeTheme());
                         return;
                     case "old":
                         IsLightModeOn = false;
                         ArenaLightDarkSwitcher.TurnOnOldTheme();
+                        LoadColors(new OldColorMode());
                         return;
                 }
             }
@@ -64,16 +68,33 @@ namespace ALVITIA.Gaming.Styles
             {
                 IsLightModeOn = true;
                 ArenaLightDarkSwitcher.TurnOnLightTheme();
+                LoadColors(new LightModeTheme());
             }
             else if (FeatureManager.IsColorUpdateEnabled(true) || (appStorage.ContainsSetting(AppStorageSettingKey.DarkerModeEnabled) && appStorage.GetSetting<bool>(AppStorageSettingKey.DarkerModeEnabled)))
             {
                 IsLightModeOn = false;
                 ArenaLightDarkSwitcher.TurnOnDarkTheme();
+                LoadColors(new DarkModeTheme());
             }
             else
             {
                 IsLightModeOn = false;
                 ArenaLightDarkSwitcher.TurnOnOldTheme();
+                LoadColors(new OldColorMode());
+            }
+        }
+
+        /// <summary>
+        /// Puts the theme's colours into the application's resources under their IColorTheme
+        /// names; a theme gives each as a hex colour or as the key of a colour the resources hold.
+        /// </summary>
+        private static void LoadColors(IColorTheme theme)
+        {
+            var resources = Application.Current.Resources;
+            foreach (var property in _properties)
+            {
+                var value = (string)property.GetValue(theme);
+                resources[property.Name] = value.StartsWith("#") ? Color.FromHex(value) : resources[value];
             }
         }
     }

@@ -41,7 +41,7 @@ namespace ALVITIA.Tests.Android
         private static LaunchedActivity Launch()
         {
             // The brand config the platform hands in (the first one given wins in the process).
-            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
+            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"DomainProd\":\"example\"}}");
             StubPlatform.Init();
             StubPlatform.Invoke(() => Application.Current = null);
             var activity = new LaunchedActivity();

@@ -66,7 +66,7 @@ namespace ALVITIA.Tests.Native
     {
         public static BrandConfig Ensure()
         {
-            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"},\"ThirdPartyKeys\":{}}");
+            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"DomainProd\":\"example\"},\"ThirdPartyKeys\":{}}");
             var config = BrandConfigUtility.BrandConfig;
             if (config != null)
             {

@@ -22,7 +22,7 @@ namespace ALVITIA.Tests.Storybook
         public void TheDropdownStoryFilterOpensItsListAndTakesThePickedName()
         {
             StubPlatform.Init();
-            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
+            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
             var app = StubPlatform.Invoke(() => new App());
             new PageDriver(app); // closes the popups earlier tests left open
             // Opened as a tap on the chapter and then the story opens them (the driver would

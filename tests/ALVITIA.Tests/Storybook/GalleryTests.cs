@@ -17,7 +17,7 @@ namespace ALVITIA.Tests.Storybook
         {
             StubPlatform.Init();
             // As the host starts it: the platform hands the brand config and its window service in first.
-            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
+            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
             DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
             var app = StubPlatform.Invoke(() => new App());
             var driver = new PageDriver(app);
