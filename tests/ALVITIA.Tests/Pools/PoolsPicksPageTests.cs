@@ -1,49 +1,67 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Pools;
-using ALVITIA.Pools.Interfaces;
+using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
+using ALVITIA.Pools.Views;
+using ALVITIA.Tests.Gaming;
+using ALVITIA.Tests.Native;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// The picks screen's view model on a pool of the started gaming app: its rows, the submit
-    /// gate and quick picks.
+    /// Entries made from the lobby the gaming app's pools link opens: a pool's row opens its picks
+    /// screen (after the sign-in), which refuses an incomplete pick set; a paid pool's entry is
+    /// confirmed with the funds that pay for it, a free pool's is sent at once.
     /// </summary>
     public class PoolsPicksPageTests
     {
         [Fact]
-        public async Task AnIncompletePickSetCannotBeSubmittedUntilQuickPicksFillIt()
+        public async Task APaidAndAFreeEntryAreSubmittedFromTheLobbyButNotAnIncompleteOne()
         {
             using var app = await PoolsOnApp.Start();
-            var locator = PoolsApp.Instance.DependencyLocator;
-            var pool = (await locator.Get<ILobbyApiClient>().GetPoolDetails("nba-free-night")).PoolDetails;
-            var picks = StubPlatform.Invoke(() => new PicksPageViewModel(null, null, null, locator.Get<ISportCustomizer>(), locator.Get<IPickSetRendering>(), pool, PickPageCommonViewModel.WhereToGoWhenDone.BackOne));
-            for (var i = 0; i < 100 && picks.OutcomeTeamPicks.Count == 0; i++)
-                await Task.Delay(50);
+            app.Credentials = ("demo", "Passw0rd1");
+            var lobby = await PoolsOnApp.OpenLobby(app);
+
+            var paid = await OpenPicks(app, lobby, "nfl-week-1");
+            StubPlatform.Invoke(() =>
+            {
+                paid.OutcomeTeamPicks[0].SelectLeft();
+                paid.SubmitCommand.Execute(null);
+            });
+            Assert.Equal("1/2 Picks", paid.PickText);
+            Assert.Empty(app.Backend.PoolsEntryGroups);
 
             StubPlatform.Invoke(() =>
             {
-                var rows = picks.OutcomeTeamPicks;
-                Assert.Equal(3, rows.Count);
-                Assert.Equal(2, picks.ItemsSourceCount);
-                Assert.True(picks.SubmitDisabled);
-
-                rows[0].SelectLeft();
-                Assert.True(picks.SubmitDisabled);
-                Assert.Equal("1/3 Picks", picks.PickText);
-
-                picks.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.HomeTeam, false);
-                Assert.False(picks.SubmitDisabled);
-                Assert.Equal(new[] { rows[0].LeftOutcomeViewModel.Outcome.pickItemOutcomeId, rows[1].MatchPickItem.Outcomes[1].pickItemOutcomeId, rows[2].MatchPickItem.Outcomes[1].pickItemOutcomeId },
-                    rows.Select(row => Assert.Single(row.GetSelectedOutcomeIds())));
-
-                picks.ClearPicks();
-                Assert.True(picks.SubmitDisabled);
+                paid.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.HomeTeam, false);
+                paid.SubmitCommand.Execute(null);
             });
+            Assert.True(await Eventually.True(() => StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.LastOrDefault()) is ConfirmEntriesModal));
+            var confirm = (ConfirmEntriesModalViewModel)StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.Last().BindingContext);
+            StubPlatform.Invoke(() => confirm.ConfirmCommand.Execute(null));
+            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nfl-week-1" && group.Cost == 5m)));
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage));
+
+            var free = await OpenPicks(app, lobby, "nba-free-night");
+            StubPlatform.Invoke(() =>
+            {
+                free.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.AwayTeam, false);
+                free.SubmitCommand.Execute(null);
+            });
+            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nba-free-night")));
+        }
+
+        private static async Task<PicksPageViewModel> OpenPicks(GamingAppOnBackend app, LobbyPageViewModel lobby, string poolKey)
+        {
+            Assert.True(await Eventually.True(() => StubPlatform.Invoke(() => lobby.ItemsSourceSummary?.Any(cell => cell.Pool.PoolKey == poolKey) == true)));
+            StubPlatform.Invoke(() => lobby.ItemsSourceSummary.Single(cell => cell.Pool.PoolKey == poolKey).PoolCellTapped.Execute(null));
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is PicksPage));
+            var picks = (PicksPageViewModel)app.Driver.CurrentPage.BindingContext;
+            Assert.True(await Eventually.True(() => picks.OutcomeTeamPicks.Count > 0));
+            return picks;
         }
     }
 }
