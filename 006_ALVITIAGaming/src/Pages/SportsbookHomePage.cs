@@ -35,6 +35,7 @@ namespace ALVITIA.Gaming.Pages
         private readonly HomePageZones _zones;
         private readonly Grid _contentGrid;
         private MultiProdCasinoView _casinoView;
+        private PokerView _pokerView;
         private HomePageViewModel _viewModel;
 
         public SportsbookHomePage(IAppStorage appStorage, INavigationContext navigationContext, IGamingNetworkEngine networkEngine,
@@ -79,7 +80,7 @@ namespace ALVITIA.Gaming.Pages
         }
 
         /// <summary>
-        /// The product bar's casino tab shows the casino over the feed; any other tab the feed. Both
+        /// The product bar's casino and poker tabs show their product over the feed; any other tab the feed. All
         /// stay in the page (a feed taken out of it lets go of its list). The switch tells the
         /// other parts the product shown.
         /// </summary>
@@ -89,15 +90,29 @@ namespace ALVITIA.Gaming.Pages
             {
                 _casinoView = new MultiProdCasinoView();
                 _contentGrid.Children.Add(_casinoView);
+                SetCasinoContentAsync(_casinoView);
             }
-            HomepageContent = tabId == MultiProdTab.Casino.TabId ? _casinoView : _zones;
+            else if (tabId == MultiProdTab.Poker.TabId && _pokerView == null)
+            {
+                _pokerView = new PokerView { BindingContext = new PokerViewModel(App.DependencyLocator.Get<ALVITIA.Native.Api.StaticResource.IStaticResourceApiClient>(), App.DependencyLocator.Get<ALVITIA.Poker.Services.IPokerEventTrackingService>()) };
+                _contentGrid.Children.Add(_pokerView);
+            }
+            HomepageContent = tabId == MultiProdTab.Casino.TabId ? _casinoView : tabId == MultiProdTab.Poker.TabId ? _pokerView : _zones;
             _zones.IsVisible = HomepageContent == _zones;
             if (_casinoView != null)
             {
                 _casinoView.IsVisible = HomepageContent == _casinoView;
             }
+            if (_pokerView != null)
+            {
+                _pokerView.IsVisible = HomepageContent == _pokerView;
+            }
             SafeMessagingCenter.Send(Application.Current, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), tabId);
         }
+
+        /// <summary>The casino lobby replaces the casino view's spinner once it is built.</summary>
+        private static async void SetCasinoContentAsync(MultiProdCasinoView casinoView) =>
+            casinoView.SetContentView(await new MultiProdCasinoViewModel(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoModule>()).GetCasinoContentViewAsync());
 
         protected override void OnAppearing()
         {
