@@ -118,6 +118,8 @@ namespace ALVITIA.Storybook
             dependencyLocator.RegisterSingle<ISocialViewFactory, ALVITIA.Social.Utilities.SocialViewFactory>();
             dependencyLocator.RegisterSingle<ALVITIA.Social.Interfaces.ISocialDeeplinkContext, ALVITIA.Social.Utilities.SocialDeeplinkContext>();
             dependencyLocator.RegisterSingle<ALVITIA.Inf.WebViewIntegration.IConfigureBaseWebView, EmptyWebViewConfigurator>();
+            // The casino's stories open their drawers and notices through its navigation service.
+            dependencyLocator.RegisterSingle<ALVITIA.Casino.Services.INavigationService, ALVITIA.Casino.Services.NavigationService>();
             // The favorites story's page shows the favorites widget again through the app's storage.
             dependencyLocator.RegisterSingle<ALVITIA.Gaming.Interfaces.IFavoritesLocalStorageService, ALVITIA.Gaming.Utilities.FavoritesLocalStorageService>();
 
@@ -134,6 +136,10 @@ namespace ALVITIA.Storybook
             // callback is skipped.
             configureDependency?.Invoke(dependencyLocator);
 
+            // The builder scans the loaded parts, so the parts the gallery builds on (the casino's
+            // stories through the gaming part, for one) are loaded first.
+            LoadReferences(typeof(App).Assembly, new System.Collections.Generic.HashSet<string>());
+
             // Stories are built after the optional callback, so they are created once all
             // registrations are in place.
             var storybookPage = new StorybookPage
@@ -146,6 +152,17 @@ namespace ALVITIA.Storybook
             navPage.PushAsync(storybookPage);
 
             MainPage = navPage;
+        }
+
+        static void LoadReferences(System.Reflection.Assembly assembly, System.Collections.Generic.HashSet<string> loaded)
+        {
+            foreach (var name in assembly.GetReferencedAssemblies())
+            {
+                if (loaded.Add(name.Name))
+                {
+                    LoadReferences(System.Reflection.Assembly.Load(name), loaded);
+                }
+            }
         }
 
         protected override void OnStart()

@@ -48,10 +48,10 @@ namespace ALVITIA.Native.Arena
             BindableProperty.Create(nameof(Text), typeof(string), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b).UpdateText(n));
 
         public static readonly BindableProperty CommandProperty =
-            BindableProperty.Create(nameof(Command), typeof(System.Windows.Input.ICommand), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._formsButton.Command = (System.Windows.Input.ICommand)n);
+            BindableProperty.Create(nameof(Command), typeof(System.Windows.Input.ICommand), typeof(Button), null, propertyChanged: (b, o, n) => { ((Button)b).UpdateCommandParameter(); ((Button)b)._formsButton.Command = (System.Windows.Input.ICommand)n; });
 
         public static readonly BindableProperty CommandParameterProperty =
-            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b)._formsButton.CommandParameter = n);
+            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(Button), null, propertyChanged: (b, o, n) => ((Button)b).UpdateCommandParameter());
 
         public static readonly BindableProperty TextColorProperty =
             BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(Button), Color.Default, propertyChanged: (b, o, n) => ((Button)b).UpdateLabelColor());
@@ -142,6 +142,11 @@ namespace ALVITIA.Native.Arena
             get => GetValue(CommandParameterProperty);
             set => SetValue(CommandParameterProperty, value);
         }
+
+        // A Command<Button> with no parameter of its own is handed the tapped button (the modals'
+        // button commands close the modal around it; the loading buttons show their state on it).
+        private void UpdateCommandParameter() =>
+            _formsButton.CommandParameter = CommandParameter ?? (Command is Command<Button> ? this : null);
 
         public Color TextColor
         {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ALVITIA.Native.Pages;
+using ALVITIA.Native.Pages.Storybook.ModalPages;
 using ALVITIA.Native.Storybook;
 using ALVITIA.Native.Utilities;
 using ALVITIA.Storybook;
@@ -49,21 +51,28 @@ namespace ALVITIA.Tests.Storybook
             // carousel and the widgets' bet slip are among them.
             foreach (var title in new[] { "Dropdown", "Loading Animations", "Styles", "Merchandising Widget", "Merchandizing Widget" })
                 Assert.Contains(stories, story => story.Path == "Components Library / " + title);
+            // The casino part's stories are listed whatever ran before (the app loads the parts it builds on).
+            Assert.Contains(stories, story => story.Path == "Home / Casino Lobby / Game Advisor / In-Game Drawer");
+            Assert.Contains(stories, story => story.Path == "Main / Home / Casino Lobby / Gameplay / In-Game game mode switch popup / No Cash");
 
-            // Each story opens as a tap on it opens it: its page comes on top and appears, then
-            // goes back. (Some stories' loading animations never settle, so the screen is not
-            // redrawn for each, and a page's content is dropped when it goes, keeping the page's binding context: its loading boxes
+            // Each story opens as a tap on it opens it: its page comes on top and appears. A story
+            // page with an Open button opens its drawer or popup over it, and back closes that;
+            // back then leaves the story's page, as a person leaves it. (Some stories' loading
+            // animations never settle, so the screen is not redrawn for each, and a page's content
+            // is dropped once it has gone, keeping the page's binding context: its loading boxes
             // would pulse on and keep later tests' screens from settling.)
             // What the page's own work posts to the main thread and throws is printed there, as a
             // device would end the app on it.
             var mainThreadErrors = new System.IO.StringWriter();
             var stderr = Console.Error;
             Console.SetError(System.IO.TextWriter.Synchronized(mainThreadErrors));
+            bool Shows(Page page) => System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage == page, TimeSpan.FromSeconds(5));
             foreach (var (chapter, story, path) in stories)
             {
+                Page page = null;
                 try
                 {
-                    var page = StubPlatform.Invoke(() =>
+                    page = StubPlatform.Invoke(() =>
                     {
                         chapter.OpenCommand.Execute(story);
                         var top = app.MainPage.Navigation.NavigationStack.Last();
@@ -75,23 +84,41 @@ namespace ALVITIA.Tests.Storybook
                     if (page is ContentPage content)
                         Assert.True(System.Threading.SpinWait.SpinUntil(() => StubPlatform.Invoke(() => content.Content) != null, TimeSpan.FromSeconds(10)), "no content");
                     driver.ShowNow();
+                    if (page is ModalPageStorybookEntryPointPage)
+                    {
+                        driver.Tap("OpenModal");
+                        Assert.True(System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage != page, TimeSpan.FromSeconds(5)), "Open shows nothing");
+                        var opened = driver.CurrentPage;
+                        driver.Execute("back");
+                        // The in-game popups ask for a choice (they are not dismissable): back keeps
+                        // them, and Return to Lobby closes them with a notice.
+                        if (!Shows(page) && opened is CloseBackgroundModalPage { IsDismissable: false })
+                        {
+                            driver.Tap("Return to Lobby");
+                            Assert.True(System.Threading.SpinWait.SpinUntil(() => driver.ShowNow().Contains("Returned to lobby"), TimeSpan.FromSeconds(5)), "no notice");
+                            driver.Execute("back");
+                        }
+                        Assert.True(Shows(page), "back does not close " + opened.GetType().Name);
+                    }
                     // Pages' loading loops (pulsing boxes and the like) keep async work going, so the main thread
                     // seldom settles: the wait is kept short, and what throws later shows at the next story.
                     StubPlatform.WaitIdle(50, 300);
                     var thrown = mainThreadErrors.ToString();
                     mainThreadErrors.GetStringBuilder().Clear();
-                    Assert.True(thrown == "", thrown.Split('\n')[0]);
-                    StubPlatform.Invoke(() => { page.SendDisappearing(); if (page is ContentPage { Content: not null } shown) { shown.Content.BindingContext = shown.BindingContext; shown.Content = null; } return app.MainPage.Navigation.PopAsync(false); }).Wait(TimeSpan.FromSeconds(5));
-                    // A story that opens a popup (the feature bubble) leaves it to the person to close.
-                    StubPlatform.Invoke(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0 ? Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
+                    Assert.True(thrown == "", thrown);
+                    // A story that opens a popup (the feature bubble) closes it with the first back.
+                    for (var presses = 0; presses < 2 && StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Contains(page)); presses++)
+                        driver.Execute("back");
+                    Assert.True(System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage is StorybookPage, TimeSpan.FromSeconds(5)), "back does not leave the page");
                 }
                 catch (Exception e)
                 {
                     var error = (e as AggregateException)?.InnerException ?? e;
                     failed.Add(path + ": " + error.GetType().Name + " " + error.Message);
-                    StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Count > 1 && app.MainPage.Navigation.NavigationStack.Last() is not StorybookPage
-                        ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
+                    StubPlatform.Invoke(() => app.MainPage.Navigation.ModalStack.Count > 0 ? app.MainPage.Navigation.PopModalAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
+                    StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Last() == page ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
+                StubPlatform.Invoke(() => { page?.SendDisappearing(); if (page is ContentPage { Content: not null } gone) { gone.Content.BindingContext = gone.BindingContext; gone.Content = null; } });
             }
             Console.SetError(stderr);
             Assert.True(stories.Count > 10 && failed.Count == 0, stories.Count + " stories; these fail:\n" + string.Join("\n", failed));

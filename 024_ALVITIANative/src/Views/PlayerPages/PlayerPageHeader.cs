@@ -99,8 +99,14 @@ namespace ALVITIA.Native.Views.PlayerPages
             _statusLabel.IsVisible = !string.IsNullOrEmpty(PlayerStatus?.PlayerStatusLabel);
 
             _statsRow.Children.Clear();
+            // A missing statistic gets no box.
             foreach (var statistic in PlayerStatistics ?? new List<Statistic>())
             {
+                if (statistic == null)
+                {
+                    continue;
+                }
+
                 var box = new StackLayout
                 {
                     Padding = new Thickness(12, 8),
