@@ -2,7 +2,7 @@
 // tracer that records nothing, the Firebase jackpot feed (no database is connected), the casino's
 // configuration (the shared one, as the Android app's is; the min-app version check it reads the
 // update address from has no implementation yet), the slider game host and the touch feedback (no
-// speaker or vibration motor here).
+// speaker or vibration motor here); the casino's preferences store is HostAppDataStore.cs.
 using System.Collections.Generic;
 using ALVITIA.Casino.Configurations;
 using ALVITIA.Casino.Services;
@@ -21,6 +21,7 @@ namespace ALVITIA.Host
     {
         public static void Register(IDependencyLocator locator)
         {
+            locator.RegisterSingle<ALVITIA.Casino.DataStores.AppDataStore.IAppDataStore>(() => new HostAppDataStore(locator.Get<ALVITIA.Inf.Native.Interfaces.IAppStorage>(), locator.Get<ALVITIA.Casino.ICasinoConfiguration>()));
             locator.RegisterSingle<IMiriLorTracer>(() => new HostTracer());
             locator.RegisterSingle<IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
             locator.RegisterSingle<IBrazeService>(() => new ALVITIA.Storybook.Dependencies.StorybookBrazeService());

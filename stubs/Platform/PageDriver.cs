@@ -28,6 +28,9 @@ namespace Xamarin.Forms.Platform.Stub
         static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews =
             new ConditionalWeakTable<ItemsView, List<(object, View)>>();
 
+        static readonly ConditionalWeakTable<ListView, List<(object Item, Cell Cell)>> ListCells =
+            new ConditionalWeakTable<ListView, List<(object, Cell)>>();
+
         List<Page> _shown = new List<Page>();
 
         /// <summary>
@@ -72,8 +75,9 @@ namespace Xamarin.Forms.Platform.Stub
         }
 
         /// <summary>
-        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, show) and returns the page
-        /// shown after it, or a line that says why it could not run. quit returns null.
+        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, open LINK, sleep, resume,
+        /// show) and returns the page shown after it, or a line that says why it could not run.
+        /// quit returns null.
         /// </summary>
         public string Execute(string line)
         {
@@ -99,8 +103,19 @@ namespace Xamarin.Forms.Platform.Stub
                 case "back":
                     error = StubPlatform.Invoke(BackNow);
                     break;
+                // As the system does: a link opened from outside reaches the app's link entry, and
+                // the app is told when it goes to the background and comes back.
+                case "open":
+                    error = Uri.TryCreate(arg, UriKind.Absolute, out var link) ? StubPlatform.Invoke(() => { App.SendOnAppLinkRequestReceived(link); return (string)null; }) : "! not a link: '" + arg + "'";
+                    break;
+                case "sleep":
+                    error = StubPlatform.Invoke(() => { App.SendSleep(); return (string)null; });
+                    break;
+                case "resume":
+                    error = StubPlatform.Invoke(() => { App.SendResume(); return (string)null; });
+                    break;
                 default:
-                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, show, quit";
+                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, open LINK, sleep, resume, show, quit";
                     break;
             }
             var page = Settle();
@@ -236,6 +251,10 @@ namespace Xamarin.Forms.Platform.Stub
             foreach (var tabbed in chain.OfType<TabbedPage>())
                 foreach (var child in tabbed.Children)
                     nodes.Add(new Node { Kind = "tab", Text = child.Title, Extra = child == tabbed.CurrentPage ? "(selected)" : null, Element = child, Tap = () => tabbed.CurrentPage = child });
+            // The navigation bar's title view (where an app puts its header), above the page.
+            foreach (var page in chain.Where(p => NavigationPage.GetHasNavigationBar(p)))
+                if (NavigationPage.GetTitleView(page) is View title)
+                    Walk(title, 0, null, nodes);
             Walk(leaf, 0, null, nodes);
             foreach (var item in chain.SelectMany(p => p.ToolbarItems).Distinct())
                 nodes.Add(new Node { Kind = "toolbar", Text = item.Text, Element = item, Tap = ((IMenuItemController)item).Activate });
@@ -311,33 +330,72 @@ namespace Xamarin.Forms.Platform.Stub
                 parent = area;
                 depth++;
             }
-            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
-                Walk(child, depth, parent, nodes);
+            var children = ((IElementController)element).LogicalChildren.ToList();
+            // A text-less button that covers labels of its grid (a whole-area tap target) takes
+            // the taps on them, as a finger's would; the views it covers are shown under it.
+            var cover = element is Grid ? children.OfType<Button>().FirstOrDefault(c => c.IsVisible && string.IsNullOrEmpty(c.Text) && c.ImageSource == null) : null;
+            Node covering = null;
+            if (cover != null)
+            {
+                Walk(cover, depth, parent, nodes);
+                covering = nodes[nodes.Count - 1];
+                if (string.IsNullOrEmpty(cover.AutomationId))
+                    covering.Element = element;
+                children.Remove(cover);
+            }
+            foreach (var child in children)
+            {
+                if (covering != null && Covers(cover, child))
+                    Walk(child, depth + 1, covering, nodes);
+                else
+                    Walk(child, depth, parent, nodes);
+            }
         }
+
+        static bool Covers(View cover, BindableObject child)
+            => Grid.GetRow(child) >= Grid.GetRow(cover) && Grid.GetRow(child) < Grid.GetRow(cover) + Grid.GetRowSpan(cover)
+                && Grid.GetColumn(child) >= Grid.GetColumn(cover) && Grid.GetColumn(child) < Grid.GetColumn(cover) + Grid.GetColumnSpan(cover);
 
         void WalkListView(ListView list, int depth, Node parent, List<Node> nodes)
         {
             if (list.Header is View header)
                 Walk(header, depth, parent, nodes);
             var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            // A list that recycles its cells makes a new one at each read: as a renderer does,
+            // the driver keeps one cell per item while the item stays.
+            var made = ListCells.GetOrCreateValue(list);
+            var kept = new List<(object Item, Cell Cell)>();
+            Cell Keep(object item, Func<Cell> make)
+            {
+                var index = made.FindIndex(m => Equals(m.Item, item));
+                var cell = index >= 0 ? made[index].Cell : make();
+                if (index >= 0)
+                    made.RemoveAt(index);
+                kept.Add((item, cell));
+                return cell;
+            }
             for (var i = 0; i < cells.Count; i++)
             {
+                var index = i;
                 if (list.IsGroupingEnabled)
                 {
                     var group = cells.GetGroup(i);
-                    AddCell(list, cells[i], "group", depth, parent, nodes, null);
+                    AddCell(list, Keep(cells.ListProxy[i], () => cells[index]), "group", depth, parent, nodes, null);
                     for (var j = 0; j < group.Count; j++)
                     {
-                        var (groupIndex, inGroup) = (i, j);
-                        AddCell(list, group[j], "item", depth + 1, parent, nodes, () => list.NotifyRowTapped(groupIndex, inGroup, group[inGroup]));
+                        var inGroup = j;
+                        var cell = Keep(group.ListProxy[j], () => group[inGroup]);
+                        AddCell(list, cell, "item", depth + 1, parent, nodes, () => list.NotifyRowTapped(index, inGroup, cell));
                     }
                 }
                 else
                 {
-                    var index = i;
-                    AddCell(list, cells[i], "item", depth, parent, nodes, () => list.NotifyRowTapped(index, cells[index]));
+                    var cell = Keep(cells.ListProxy[i], () => cells[index]);
+                    AddCell(list, cell, "item", depth, parent, nodes, () => list.NotifyRowTapped(index, cell));
                 }
             }
+            made.Clear();
+            made.AddRange(kept);
             if (list.Footer is View footer)
                 Walk(footer, depth, parent, nodes);
         }
@@ -367,6 +425,11 @@ namespace Xamarin.Forms.Platform.Stub
                     nodes.Add(node);
                     return;
                 case ViewCell viewCell:
+                    // A cell that builds its view when the platform prepares it (a fast cell) is
+                    // prepared once, as its renderer does before showing it.
+                    var type = viewCell.GetType();
+                    if (type.GetProperty("IsInitialized")?.GetValue(viewCell) is false)
+                        type.GetMethod("PrepareCell", Type.EmptyTypes)?.Invoke(viewCell, null);
                     nodes.Add(node);
                     if (viewCell.View != null)
                         Walk(viewCell.View, depth + 1, node, nodes);
@@ -381,9 +444,14 @@ namespace Xamarin.Forms.Platform.Stub
             var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             if (source.Count == 0)
                 WalkHeader(items.EmptyView, items.EmptyViewTemplate, items, depth, parent, nodes);
+            // A grouped list shows each group's header (its header template), then its items.
+            var grouped = items is GroupableItemsView groupable && groupable.IsGrouped ? groupable : null;
+            var shown = grouped == null ? source.Select(item => (Item: item, Group: false)).ToList()
+                : source.SelectMany(group => new[] { (Item: group, Group: true) }.Where(_ => grouped.GroupHeaderTemplate != null)
+                    .Concat(((group as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>()).Select(item => (Item: item, Group: false)))).ToList();
             var made = ItemViews.GetOrCreateValue(items);
             var kept = new List<(object Item, View View)>();
-            foreach (var item in source)
+            foreach (var (item, group) in shown)
             {
                 var index = made.FindIndex(m => Equals(m.Item, item));
                 View view;
@@ -394,7 +462,7 @@ namespace Xamarin.Forms.Platform.Stub
                 }
                 else
                 {
-                    view = CreateItemView(items.ItemTemplate, item, items);
+                    view = CreateItemView(group ? grouped.GroupHeaderTemplate : items.ItemTemplate, item, items);
                     items.AddLogicalChild(view);
                 }
                 kept.Add((item, view));
@@ -405,10 +473,12 @@ namespace Xamarin.Forms.Platform.Stub
                 made.Remove(gone);
             }
             made.AddRange(kept);
-            foreach (var (item, view) in kept)
+            for (var i = 0; i < kept.Count; i++)
             {
-                var node = new Node { Kind = "item", Element = view, Depth = depth, Parent = parent };
-                if (items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
+                var (item, view) = kept[i];
+                var isGroup = shown[i].Group;
+                var node = new Node { Kind = isGroup ? "group" : "item", Element = view, Depth = depth + (grouped != null && !isGroup ? 1 : 0), Parent = parent };
+                if (!isGroup && items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
                 {
                     var chosen = item;
                     node.Tap = () =>
@@ -424,7 +494,7 @@ namespace Xamarin.Forms.Platform.Stub
                         node.Extra = "(selected)";
                 }
                 nodes.Add(node);
-                Walk(view, depth + 1, node, nodes);
+                Walk(view, node.Depth + 1, node, nodes);
             }
             WalkHeader(structured?.Footer, structured?.FooterTemplate, items, depth, parent, nodes);
         }

@@ -91,7 +91,6 @@ namespace ALVITIA.Native.Arena
             var style = new Style(typeof(Xamarin.Forms.Label));
             style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontSizeProperty, Value = fontSize });
             style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.FontAttributesProperty, Value = bold ? FontAttributes.Bold : FontAttributes.None });
-            style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.LineHeightProperty, Value = 1.2 });
             style.Setters.Add(new Setter { Property = Xamarin.Forms.Label.TextColorProperty, Value = ArenaColors.Get(ColorName.White) });
             if (font != LabelFont.System)
             {

@@ -17,7 +17,7 @@ namespace ALVITIA.Tests.Gaming
             var page = app.Driver.Start();
 
             Assert.IsType<ALVITIA.Gaming.Pages.MainTabbedPage>(Xamarin.Forms.Application.Current.MainPage);
-            Assert.Contains("tab (selected) [HomePage", page);
+            Assert.Contains("tab \"Home\" (selected) [HomePage", page);
             var engine = (GamingNetworkEngine)app.Get<IGamingNetworkEngine>();
             Assert.Equal(app.Backend.BaseUri, engine.SportsbookApi.BaseUri);
             for (var i = 0; i < 100 && ProductConfigurationModule.ActiveProductConfig?.SiteName != "Seeded Jersey"; i++)
