@@ -1,50 +1,70 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming;
 using ALVITIA.Gaming.BettingWidgets;
-using ALVITIA.Gaming.Interfaces;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.Utilities.SiteMaintenanceBanner;
+using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Native.Interfaces;
+using ALVITIA.Gaming.Views.HomePageViews;
+using ALVITIA.Gaming.Views.MultiProductBarViews;
 using ALVITIA.Native.Misc;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
 {
-    /// <summary>
-    /// The home tab's view model, built as the main page's view model builds it, against the
-    /// backend replacement.
-    /// </summary>
     [Collection("GamingFeatureFlags")]
     public class HomePageTests
     {
+        /// <summary>
+        /// The started app's home tab shows the backend's two rows of quick links and its widgets
+        /// under their zone tabs (the seeded event's header and game lines among them).
+        /// </summary>
         [Fact]
-        public async Task TheHomeFeedLoadsItsQuickLinksFromTheBackend()
+        public async Task TheHomeFeedShowsTheBackendsQuickLinksAndZones()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var viewModel = StubPlatform.Invoke(() => new HomePageViewModel(null, app.Get<ISportsModule>(), app.Get<IGamingNavigationContext>(),
-                app.Get<IAppStorage>(), app.Get<IGamingNetworkEngine>(), app.Get<IXamarinTracker>(), app.Get<IBetOffersPusherClient>(), null,
-                app.Get<ISiteMaintenanceBannerModule>(), null, new BetComponentWidgetModelBuilder(), null, null));
+            var viewModel = (HomePageViewModel)app.Driver.CurrentPage.BindingContext;
             await viewModel.WaitForLoading();
 
-            Assert.True(viewModel.AreInitialWidgetsLoaded);
             Assert.True(viewModel.AreQuickLinksVisible);
             var links = viewModel.ScrollingQuickLinksViewModel;
-            Assert.Equal(new[] { "NFL" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
+            Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
             Assert.Equal(new[] { "Football", "Basketball" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
-            Assert.Equal(MultiProdTab.Sportsbook.TabId, viewModel.NetworkBarViewModel.TabsItemsSource.First().TabId);
-
-            // The feed lists the backend's home widgets under their zone tabs: the seeded
-            // event's header and game lines among them.
             Assert.Contains("featured", viewModel.ZoneTabs.Select(tab => tab.TabId));
             Assert.Contains("Jets at Bills", viewModel.ListOfWidgets.OfType<WidgetHeaderViewModel>().Select(header => header.Headline));
             Assert.Equal("e-101", viewModel.ListOfWidgets.OfType<ParlayCardTopRowViewModel>().Single().EventId);
         }
+
+        /// <summary>
+        /// A tap on a product of the home page's bar selects it: the casino shows in place of the
+        /// feed, and the sportsbook brings the feed back as it was.
+        /// </summary>
+        [Fact]
+        public async Task TheProductBarSwitchesBetweenTheFeedAndTheCasino()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            var home = (SportsbookHomePage)app.Driver.CurrentPage;
+            var viewModel = (HomePageViewModel)home.BindingContext;
+            await viewModel.WaitForLoading();
+            var feed = app.Driver.Show();
+            string told = null;
+            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Subscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), (_, tabId) => told = tabId);
+
+            Tap(viewModel, MultiProdTab.Casino.TabId);
+            Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is MultiProdCasinoView));
+            Assert.Equal(MultiProdTab.Casino.TabId, viewModel.NetworkBarViewModel.TabController.SelectedTabId);
+            Assert.Equal(MultiProdTab.Casino.TabId, told);
+
+            Tap(viewModel, MultiProdTab.Sportsbook.TabId);
+            Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is HomePageZones));
+            Assert.Equal(feed, app.Driver.Show());
+            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged));
+        }
+
+        /// <summary>What a tap on the product's tab runs (its covering button binds it).</summary>
+        private static void Tap(HomePageViewModel viewModel, string tabId) =>
+            StubPlatform.Invoke(() => viewModel.NetworkBarViewModel.TabsItemsSource.Single(tab => tab.TabId == tabId).OnClickCommand.Execute(null));
     }
 
     /// <summary>
