@@ -32,9 +32,6 @@ namespace ALVITIA.Tests.Storybook
                 foreach (var item in chapter.Items)
                 {
                     var title = item is ChapterItem c ? c.Title : ((StoryItem)item).Title;
-                    // The builder also finds the Native tests' own chapter in this test assembly.
-                    if (title == "Test chapter")
-                        continue;
                     if (!shown.Contains("item \"" + title + "\""))
                         failed.Add(path + title + ": not listed");
                     else if (item is ChapterItem sub)
