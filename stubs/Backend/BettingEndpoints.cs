@@ -472,6 +472,7 @@ namespace ALVITIA.Backend
                     ["statusUpdateTime"] = DateTime.UtcNow,
                     ["placementDate"] = DateTime.UtcNow,
                     ["selections"] = new JArray(ids.Select(id => new JObject { ["id"] = id, ["trueOdds"] = Price(id) })),
+                    ["selectionsMapped"] = new JArray(ids.Select(id => new JObject { ["id"] = id })),
                 });
             }
 
