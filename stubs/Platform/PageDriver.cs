@@ -331,26 +331,29 @@ namespace Xamarin.Forms.Platform.Stub
                 depth++;
             }
             var children = ((IElementController)element).LogicalChildren.ToList();
-            // A text-less button that covers labels of its grid (a whole-area tap target) takes
-            // the taps on them, as a finger's would; the views it covers are shown under it.
-            var cover = element is Grid ? children.OfType<Button>().FirstOrDefault(c => c.IsVisible && string.IsNullOrEmpty(c.Text) && c.ImageSource == null) : null;
-            Node covering = null;
-            if (cover != null)
-            {
-                Walk(cover, depth, parent, nodes);
-                covering = nodes[nodes.Count - 1];
-                if (string.IsNullOrEmpty(cover.AutomationId))
-                    covering.Element = element;
-                children.Remove(cover);
-            }
+            // A text-less button that covers labels of its grid (a whole-area tap target, alone or
+            // in a grid of its own) takes the taps on them, as a finger's would; the views it
+            // covers are shown under it.
+            var covers = element is Grid ? children.OfType<View>().Where(IsCover).ToList() : new List<View>();
             foreach (var child in children)
             {
-                if (covering != null && Covers(cover, child))
-                    Walk(child, depth + 1, covering, nodes);
-                else
+                if (covers.Contains(child))
+                {
+                    Walk(child, depth, parent, nodes);
+                    var covering = nodes[nodes.Count - 1];
+                    if (covers.Count == 1 && string.IsNullOrEmpty(child.AutomationId))
+                        covering.Element = element;
+                    foreach (var covered in children.Where(c => !covers.Contains(c) && Covers((View)child, c)))
+                        Walk(covered, depth + 1, covering, nodes);
+                }
+                else if (!covers.Any(cover => Covers(cover, child)))
                     Walk(child, depth, parent, nodes);
             }
         }
+
+        static bool IsCover(View view)
+            => view.IsVisible && (view is Button button ? string.IsNullOrEmpty(button.Text) && button.ImageSource == null
+                : view is Grid grid && ((IElementController)grid).LogicalChildren.Count == 1 && ((IElementController)grid).LogicalChildren[0] is View only && IsCover(only));
 
         static bool Covers(View cover, BindableObject child)
             => Grid.GetRow(child) >= Grid.GetRow(cover) && Grid.GetRow(child) < Grid.GetRow(cover) + Grid.GetRowSpan(cover)
