@@ -208,7 +208,9 @@ namespace ALVITIA.Native.Arena
                     newStyle.Setters.Add(new Setter { Property = Label.LineBreakModeProperty, Value = LineBreakMode.TailTruncation });
                     return newStyle;
                 }
-                return labelStyle;
+                // The keyed styles leave the line height out, as the pages also put them on buttons
+                // (a button has no line height); a multi-line label gets it here.
+                return isSpan ? labelStyle : new Style(typeof(Xamarin.Forms.Label)) { BasedOn = labelStyle, Setters = { new Setter { Property = Label.LineHeightProperty, Value = 1.2 } } };
             }
 
             return null;

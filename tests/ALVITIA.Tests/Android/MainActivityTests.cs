@@ -41,7 +41,7 @@ namespace ALVITIA.Tests.Android
         private static LaunchedActivity Launch()
         {
             // The brand config the platform hands in (the first one given wins in the process).
-            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"DomainProd\":\"example\"}}");
+            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"DomainProd\":\"example\"}}");
             StubPlatform.Init();
             StubPlatform.Invoke(() => Application.Current = null);
             var activity = new LaunchedActivity();
@@ -90,6 +90,7 @@ namespace ALVITIA.Tests.Android
             Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
             Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
             Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
+            Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
             // No connectivity service answers here, so the monitor reports no details.
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
 
