@@ -5,6 +5,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
+using ALVITIA.Native.Utilities;
 using ALVITIA.Native.Utilities.Features;
 using Newtonsoft.Json;
 using Xamarin.Forms;
@@ -46,6 +47,37 @@ namespace ALVITIA.Gaming
                 FeatureSwitchManager.FeatureFlagLookupDict.Remove(saved);
                 FeatureSwitchManager.FeatureFlagLookupDict.Add(saved);
             }
+        }
+
+        /// <summary>
+        /// Starts the tracker on the brand's app id, has it track each page shown, and logs the
+        /// session's start.
+        /// </summary>
+        private static void StartTracking()
+        {
+            var tracker = DependencyLocator.Get<IXamarinTracker>();
+            tracker.Initialize(BrandConfigUtility.GetAppId());
+            tracker.AddTrackingBehaviors();
+            DependencyLocator.Get<IAnalyticsClient>().LogSessionOnStart();
+        }
+
+        private string _siteExperienceSent;
+
+        /// <summary>
+        /// Tells the parts that wait on the site experience which one is active, once the product
+        /// config has given it and again whenever it changes. The team logos, which load on it,
+        /// are made first so they hear it.
+        /// </summary>
+        internal void SendSiteExperienceUpdated()
+        {
+            var siteExperience = ProductConfig.ProductConfigurationModule.ActiveSiteExperience;
+            if (siteExperience == _siteExperienceSent)
+            {
+                return;
+            }
+            _siteExperienceSent = siteExperience;
+            DependencyLocator.Get<Native.Repositories.ITeamLogosRepository>();
+            MessagingCenter.Send<Application, string>(this, Inf.Native.Misc.MessagingCenterKeys.SiteExperienceUpdated.ToString(), siteExperience);
         }
     }
 }

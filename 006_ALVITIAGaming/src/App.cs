@@ -366,6 +366,7 @@ namespace ALVITIA.Gaming
         protected override async void OnStart()
         {
             base.OnStart();
+            StartTracking();
             // Without the product config the crisis page stands until the player taps refresh.
             while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
             {
@@ -373,6 +374,7 @@ namespace ALVITIA.Gaming
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
+            SendSiteExperienceUpdated();
             // From here the daemon fetches the product config again every minute.
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
             // The rewards status module's tracking events (a tier change) go to the app's tracker.

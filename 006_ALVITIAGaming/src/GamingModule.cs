@@ -7,7 +7,7 @@ namespace ALVITIA.Gaming
     /// <summary>
     /// Sets the gaming app up for the site experience (market) the network engine is on: the
     /// product config of that site experience becomes the active one. When it was not among the
-    /// loaded configs they are fetched again.
+    /// loaded configs they are fetched again. The app then tells a changed site experience.
     /// </summary>
     public class GamingModule
     {
@@ -34,10 +34,16 @@ namespace ALVITIA.Gaming
             if (ProductConfigurationModule.SiteExperienceToProductConfiguration.TryGetValue(ProductConfigurationModule.ActiveSiteExperience ?? "", out var productConfiguration))
             {
                 ProductConfigurationModule.ActiveProductConfig = productConfiguration;
+                (Xamarin.Forms.Application.Current as App)?.SendSiteExperienceUpdated();
                 return true;
             }
 
-            return await ProductConfigurationModule.GetProductConfigsAsync(_gamingNetworkEngine, "SiteExperienceChanged");
+            if (!await ProductConfigurationModule.GetProductConfigsAsync(_gamingNetworkEngine, "SiteExperienceChanged"))
+            {
+                return false;
+            }
+            (Xamarin.Forms.Application.Current as App)?.SendSiteExperienceUpdated();
+            return true;
         }
     }
 }

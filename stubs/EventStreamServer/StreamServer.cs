@@ -38,6 +38,7 @@ namespace EventStreamServer
         private readonly List<int> _batchSizes = new List<int>();
         private readonly List<string> _settingsRequests = new List<string>();
         private readonly Dictionary<string, string> _settings = new Dictionary<string, string>();
+        private string _defaultSettings;
         private long _sequence;
         private int _recordsToFail;
 
@@ -69,6 +70,12 @@ namespace EventStreamServer
         {
             lock (_lock) _recordsToFail = count;
         }
+
+        /// <summary>
+        /// The settings answered for an environment and app that none were stored for (none unless
+        /// set).
+        /// </summary>
+        public object DefaultSettings { set { lock (_lock) _defaultSettings = JsonConvert.SerializeObject(value); } }
 
         /// <summary>Stores the settings answered for one environment name and app id.</summary>
         public void SetSettings(string environment, string appId, object settings)
@@ -178,6 +185,7 @@ namespace EventStreamServer
                 _settingsRequests.Add(path);
                 if (segments.Length >= 2)
                     _settings.TryGetValue($"{segments[segments.Length - 2]}/{segments[segments.Length - 1]}", out settings);
+                settings ??= _defaultSettings;
             }
             if (settings == null)
                 Write(response, 404, "application/json", "{}");

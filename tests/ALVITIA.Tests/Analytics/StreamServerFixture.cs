@@ -22,11 +22,15 @@ namespace ALVITIA.Tests.Analytics
 
         public StreamServer Server { get; }
 
-        /// <summary>Stream settings for a new app id, as the settings service would answer.</summary>
-        public string NewApp(int maxEventsInQueue = 100, int maxWaitMs = 60000, int batchBytes = 262144, int retryCount = 3)
+        /// <summary>
+        /// Stream settings for a new app id (or the given one, in the given environment), as the
+        /// settings service would answer.
+        /// </summary>
+        public string NewApp(int maxEventsInQueue = 100, int maxWaitMs = 60000, int batchBytes = 262144, int retryCount = 3,
+            string appId = null, string environment = "Test")
         {
-            var appId = "app-" + Guid.NewGuid().ToString("N");
-            Server.SetSettings("Test", appId, new
+            appId ??= "app-" + Guid.NewGuid().ToString("N");
+            Server.SetSettings(environment, appId, new
             {
                 MaxWaitTimeInQueueInMs = maxWaitMs,
                 BatchMaxSizeInBytes = batchBytes,

@@ -39,11 +39,12 @@ namespace ALVITIA.Tests.Analytics
         public class OfferPage : ContentPage { }
 
         [Fact]
-        public void ATappedButtonReportsTheTrackedPropertiesOfItsViewModel()
+        public async Task ATappedButtonReportsTheTrackedPropertiesOfItsViewModel()
         {
-            var appId = _fixture.NewApp(maxWaitMs: 100);
-            var tracker = new XamarinTracker(new TrackingClient(), Environment.Test, "anon-5");
-            tracker.Initialize(appId);
+            // The gaming app's own tracker, which its start sets going on the brand's app id.
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: "example-gaming", environment: "Production");
+            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
+            app.Driver.Start();
             var button = new Button { AutomationId = "PlaceBet", BindingContext = new OfferViewModel() };
             new OfferPage { Content = new StackLayout { Children = { button } } };
 
@@ -51,7 +52,8 @@ namespace ALVITIA.Tests.Analytics
             FendeFen.EventTracker.Xamarin.Behaviors.SetTrackClick(button, true);
             ((IButtonController)button).SendClicked();
 
-            var tap = _fixture.EventsOf(appId, 1).Single();
+            Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => _fixture.EventsOf(appId, 0).Any(e => (string)e["ElementId"] == "PlaceBet")));
+            var tap = _fixture.EventsOf(appId, 0).Single(e => (string)e["ElementId"] == "PlaceBet");
             Assert.Equal("Tap", (string)tap["dk_etsdk_event"]);
             Assert.Equal("E-7", (string)tap["EventId"]);
             Assert.Equal("+150", (string)tap["Odds"]);

@@ -33,7 +33,7 @@ namespace ALVITIA.Tests.Gaming
         public GamingAppOnBackend()
         {
             // The brand config the platform hands in (the first one given wins in the process).
-            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"DeeplinkFormat\":\"exampleapp\",\"ApplicationInitials\":\"sb\",\"Urls\":{\"DomainProd\":\"example\"}}");
+            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"AppId\":\"example-gaming\",\"DeeplinkFormat\":\"exampleapp\",\"ApplicationInitials\":\"sb\",\"Urls\":{\"DomainProd\":\"example\"}}");
             ProductConfigurationModule.ProductConfigApiEndpoint = Backend.BaseUri + "productconfig/productconfigs.json";
             ProductConfigurationModule.DefaultSiteExperience = "US-NJ-SB";
             var root = Backend.BaseUri.ToString();

@@ -1,10 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Gaming;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Tests.Analytics;
-using FendeFen.EventTracker;
-using Xamarin.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
-using Environment = FendeFen.EventTracker.Models.Environment;
 
 namespace ALVITIA.Tests.Gaming
 {
@@ -15,29 +15,24 @@ namespace ALVITIA.Tests.Gaming
 
         public GamingTrackerTests(StreamServerFixture fixture) => _fixture = fixture;
 
+        /// <summary>
+        /// The tracker the app starts on its brand's app id sends the pages shown and the app's
+        /// events (a tab's tap) to the stream; the tab change sets the root page that crash
+        /// reports carry.
+        /// </summary>
         [Fact]
-        public void ATabChangeSetsTheRootPageThatEventsAndCrashReportsCarry()
+        public async Task TheAppsTrackerSendsItsPagesAndEventsToTheStream()
         {
-            var appId = _fixture.NewApp(maxWaitMs: 100);
-            var tracker = new GamingXamarinTracker(new TrackingClient(), Environment.Test, "anon-15");
-            tracker.Initialize(appId);
-            tracker.PlayspanId = "ps-1";
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: "example-gaming", environment: "Production");
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Tap("My Bets");
 
-            // My Bets is the third bottom tab.
-            tracker.HandleRootPageChange(new NavigationPage(new ContentPage()), 2);
-            tracker.HandleRootPageChange(new NavigationPage(new ContentPage()), 2);
-            tracker.TrackEvent("BetPlaced", shouldIncludeGCHProps: true);
-            tracker.TrackEvent("Other");
-
-            var events = _fixture.EventsOf(appId, 2);
-            var placed = events.Single(e => (string)e["dk_etsdk_event"] == "BetPlaced");
-            Assert.Equal("myBets", (string)placed["root_page"]);
-            Assert.Equal("ps-1", (string)placed["playspan_id"]);
-            Assert.Null(events.Single(e => (string)e["dk_etsdk_event"] == "Other")["root_page"]);
-
-            var crashInfo = tracker.CrashReportingTrackingInfo;
-            Assert.Equal("myBets", crashInfo["root_page"]);
-            Assert.Equal(2, crashInfo["root_page_screen_count"]);
+            Assert.True(await HeaderTests.Eventually(() => Events(appId).Any(e => (string)e["dk_etsdk_event"] == "Tap" && (string)e["Component"] == "My Bets")));
+            Assert.Contains(Events(appId), e => (string)e["dk_etsdk_pageName"] == "SportsbookHomePage");
+            Assert.Equal("myBets", app.Get<IGamingXamarinTracker>().CrashReportingTrackingInfo["root_page"]);
         }
+
+        private List<JObject> Events(string appId) => _fixture.EventsOf(appId, 0);
     }
 }

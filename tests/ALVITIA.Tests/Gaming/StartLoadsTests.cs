@@ -65,6 +65,18 @@ namespace ALVITIA.Tests.Gaming
 
             Assert.Contains("entry \"12\" [CodeEntry]", app.Driver.Execute("type CodeEntry 12"));
         }
+
+        /// <summary>
+        /// Once the product config has given the active site experience, the team logos load.
+        /// </summary>
+        [Fact]
+        public async Task TheTeamLogosAreRequestedOnceTheProductConfigGivesTheSiteExperience()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+
+            Assert.True(await HeaderTests.Eventually(() => app.Backend.Received.ToArray().Contains("GET /static/logos/provider/2/logos.json")));
+        }
     }
 
     /// <summary>

@@ -50,22 +50,10 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task ATierChangeReachesTheAppsTracker()
         {
-            // The app's tracker works on the production environment's stream settings.
-            var appId = "app-" + Guid.NewGuid().ToString("N");
-            _fixture.Server.SetSettings("Production", appId, new
-            {
-                MaxWaitTimeInQueueInMs = 100,
-                BatchMaxSizeInBytes = 262144,
-                MaxEventsInQueue = 100,
-                KinesisStreamName = "events_local",
-                KinesisIdentityPoolId = "us-east-1:local-pool",
-                AwsRegionEndpoint = "us-east-1",
-                AwsKinesisClientTimeoutInMs = 5000,
-                AwsKinesisClientRetryCount = 3
-            });
+            // The app's tracker works on the production environment's stream settings of its brand's app id.
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: "example-gaming", environment: "Production");
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            app.Get<IXamarinTracker>().Initialize(appId);
 
             app.Credentials = ("demo", "Passw0rd1");
             StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
