@@ -42,8 +42,8 @@ namespace ALVITIA.Tests.Analytics
         public async Task ATappedButtonReportsTheTrackedPropertiesOfItsViewModel()
         {
             // The gaming app's own tracker, which its start sets going on the brand's app id.
-            var appId = _fixture.NewApp(maxWaitMs: 100, appId: "example-gaming", environment: "Production");
             using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: ALVITIA.Native.Utilities.BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
             var button = new Button { AutomationId = "PlaceBet", BindingContext = new OfferViewModel() };
             new OfferPage { Content = new StackLayout { Children = { button } } };

@@ -58,6 +58,8 @@ namespace ALVITIA.Tests.Gaming
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             app.Credentials = ("demo", "Passw0rd1");
+            // The device is located: the session's location check passes.
+            ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
             StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage));
@@ -77,22 +79,19 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheHomeAndInGameTabsShowTheirZonesStrapline()
         {
-            using (new SavedFeatureOverrides("StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled"))
-            {
-                using var app = new GamingAppOnBackend();
-                app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
-                await app.Get<IPromotionalOffersApiClient>().GetPromotionalOffers();
-                app.Driver.Start();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled"));
+            app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
+            await app.Get<IPromotionalOffersApiClient>().GetPromotionalOffers();
+            app.Driver.Start();
 
-                var home = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
-                Assert.True(await HeaderTests.Eventually(() => home.IsVisible));
-                Assert.Equal(502, StubPlatform.Invoke(() => ((PromotionViewModel)home.BindingContext).Promotion.PromotionId));
+            var home = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
+            Assert.True(await HeaderTests.Eventually(() => home.IsVisible));
+            Assert.Equal(502, StubPlatform.Invoke(() => ((PromotionViewModel)home.BindingContext).Promotion.PromotionId));
 
-                app.Driver.Tap("In-Game");
-                var live = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
-                Assert.True(await HeaderTests.Eventually(() => live.IsVisible));
-                Assert.Equal(503, StubPlatform.Invoke(() => ((PromotionViewModel)live.BindingContext).Promotion.PromotionId));
-            }
+            app.Driver.Tap("In-Game");
+            var live = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
+            Assert.True(await HeaderTests.Eventually(() => live.IsVisible));
+            Assert.Equal(503, StubPlatform.Invoke(() => ((PromotionViewModel)live.BindingContext).Promotion.PromotionId));
         }
 
         /// <summary>

@@ -23,8 +23,8 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheAppsTrackerSendsItsPagesAndEventsToTheStream()
         {
-            var appId = _fixture.NewApp(maxWaitMs: 100, appId: "example-gaming", environment: "Production");
             using var app = new GamingAppOnBackend();
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: ALVITIA.Native.Utilities.BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
             app.Driver.Tap("My Bets");
 

@@ -20,14 +20,14 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend();
             var quickLinks = app.Get<IQuickLinkApiClient>();
-            var links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
+            var links = (await quickLinks.GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
             Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
 
             // The casino turned off on the developer feature page.
             var features = new FeatureSettingsViewModel(app.Get<IAppStorage>()) { SearchText = "Casino_Enabled" };
             features.SearchFeatureSettingsCommand.Execute(null);
             StubPlatform.Invoke(() => features.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
-            links = (await quickLinks.GetQuickLinks("home")).QuickLinks.Single();
+            links = (await quickLinks.GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
             Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
         }
     }

@@ -35,7 +35,9 @@ namespace ALVITIA.Tests.Gaming
             {
                 app.Driver.Start();
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is CrisisPage));
-                Assert.Contains("\"Five hundred error page header text\"", app.Driver.Show());
+                var shown = app.Driver.Show();
+                Assert.Contains("\"Five hundred error page header text\"", shown);
+                Assert.Contains("\"Error Code: 404\"", shown);
             }
             finally
             {
@@ -53,10 +55,9 @@ namespace ALVITIA.Tests.Gaming
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
             var slow = BaseApiClient.SlowRequestTime;
-            using var overrides = new SavedFeatureOverrides("SlowNetworkPop_Enabled");
             try
             {
-                using var app = new GamingAppOnBackend();
+                using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SlowNetworkPop_Enabled"));
                 app.Driver.Start();
                 Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 

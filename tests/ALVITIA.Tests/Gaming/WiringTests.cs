@@ -51,8 +51,8 @@ namespace ALVITIA.Tests.Gaming
         public async Task ATierChangeReachesTheAppsTracker()
         {
             // The app's tracker works on the production environment's stream settings of its brand's app id.
-            var appId = _fixture.NewApp(maxWaitMs: 100, appId: "example-gaming", environment: "Production");
             using var app = new GamingAppOnBackend();
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: ALVITIA.Native.Utilities.BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
 
             app.Credentials = ("demo", "Passw0rd1");
