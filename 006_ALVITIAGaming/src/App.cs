@@ -375,6 +375,7 @@ namespace ALVITIA.Gaming
         protected override async void OnStart()
         {
             base.OnStart();
+            StartTracking();
             // Without the product config the crisis page stands until the player taps refresh.
             while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
             {
@@ -382,6 +383,7 @@ namespace ALVITIA.Gaming
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
+            SendSiteExperienceUpdated();
             // From here the daemon fetches the product config again every minute.
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
             // The promotions client fills the offers' repository on each refresh it asks for; the
