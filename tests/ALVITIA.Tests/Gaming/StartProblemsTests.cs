@@ -55,7 +55,6 @@ namespace ALVITIA.Tests.Gaming
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
             var slow = BaseApiClient.SlowRequestTime;
-            using var overrides = new SavedFeatureOverrides("SlowNetworkPop_Enabled");
             try
             {
                 using var app = new GamingAppOnBackend();
