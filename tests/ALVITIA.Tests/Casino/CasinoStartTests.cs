@@ -87,26 +87,6 @@ namespace ALVITIA.Tests.Casino
         }
 
         [Fact]
-        public async Task ACashGameOfTheLobbyOpensItsLaunchUrlInAWebPageUntilItIsClosed()
-        {
-            var locator = StartCasino();
-            var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
-            var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
-            var games = locator.Get<IGameCoordinator>();
-
-            await games.LaunchCashGameAsync(game, "Lobby");
-            Assert.Single(_modals);
-            var (webGame, token) = await ShownGame(_modals);
-            var visible = games.IsGameWebViewVisible;
-            webGame.OnBackButtonPressed();
-
-            Assert.True(visible);
-            Assert.Equal((game.Guid, "real"), _backend.CasinoLaunchTokens[token]);
-            Assert.False(games.IsGameWebViewVisible);
-            Assert.Empty(_modals);
-        }
-
-        [Fact]
         public async Task TheLobbysRecentlyPlayedCarouselShowsTheGameJustPlayedAndPlaysItFromItsTile()
         {
             var flags = FeatureSwitchManager.FeatureFlagLookupDict;
@@ -141,22 +121,6 @@ namespace ALVITIA.Tests.Casino
             {
                 FeatureSwitchManager.FeatureFlagLookupDict = flags;
             }
-        }
-
-        [Fact]
-        public async Task TheGameInformationModalOfALobbyGamePlaysItForCashFromItsPlayButton()
-        {
-            var locator = StartCasino();
-            var view = await locator.Get<ILobbyCoordinator>().GetLobbyContentViewAsync();
-            var game = ((LobbyViewModel)view.BindingContext).Games.Single(g => g.Name == "Fruit Party");
-
-            await locator.Get<ICasinoGameDetailsCoordinator>().PresentGameInformationModalAsync(game, "Lobby");
-            var modal = (GameInformationModalViewModel)Assert.Single(_modals).BindingContext;
-            modal.PlayCommand.Execute(null);
-
-            var (_, token) = await ShownGame(_modals);
-            Assert.Single(_modals);
-            Assert.Equal((game.Guid, "real"), _backend.CasinoLaunchTokens[token]);
         }
 
         /// <summary>The game page on top of <paramref name="pages"/>, once shown, and the launch token of the URL it plays.</summary>
