@@ -79,22 +79,19 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheHomeAndInGameTabsShowTheirZonesStrapline()
         {
-            using (new SavedFeatureOverrides("StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled"))
-            {
-                using var app = new GamingAppOnBackend();
-                app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
-                await app.Get<IPromotionalOffersApiClient>().GetPromotionalOffers();
-                app.Driver.Start();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled"));
+            app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
+            await app.Get<IPromotionalOffersApiClient>().GetPromotionalOffers();
+            app.Driver.Start();
 
-                var home = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
-                Assert.True(await HeaderTests.Eventually(() => home.IsVisible));
-                Assert.Equal(502, StubPlatform.Invoke(() => ((PromotionViewModel)home.BindingContext).Promotion.PromotionId));
+            var home = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
+            Assert.True(await HeaderTests.Eventually(() => home.IsVisible));
+            Assert.Equal(502, StubPlatform.Invoke(() => ((PromotionViewModel)home.BindingContext).Promotion.PromotionId));
 
-                app.Driver.Tap("In-Game");
-                var live = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
-                Assert.True(await HeaderTests.Eventually(() => live.IsVisible));
-                Assert.Equal(503, StubPlatform.Invoke(() => ((PromotionViewModel)live.BindingContext).Promotion.PromotionId));
-            }
+            app.Driver.Tap("In-Game");
+            var live = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());
+            Assert.True(await HeaderTests.Eventually(() => live.IsVisible));
+            Assert.Equal(503, StubPlatform.Invoke(() => ((PromotionViewModel)live.BindingContext).Promotion.PromotionId));
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -8,6 +7,7 @@ using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -27,27 +27,27 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public void TheFeatureFlagsAreLoadedAtStartAndAnOverrideSavedOnTheFeaturePageOutlivesARestart()
         {
-            using (new SavedFeatureOverrides())
+            string saved;
+            using (var app = new GamingAppOnBackend())
             {
-                using (var app = new GamingAppOnBackend())
-                {
-                    Assert.Contains("label \"CASINO\"", app.Driver.Start());
-                    Assert.True(FeatureManager.IsPoolsEnabled() && FeatureManager.IsPokerEnabled());
-                    // As the developer settings' row opens it.
-                    var page = new FeatureSettingsPage();
-                    StubPlatform.Invoke(() => app.Get<INavigationContext>().PushAsync(page));
-                    var list = (FeatureSettingsViewModel)page.BindingContext;
-                    Assert.Contains(list.Items, flag => flag.Label == "Poker_Enabled" && flag.SubLabel == "Enabled");
-                    app.Driver.Execute("type Search Casino_Enabled");
-                    StubPlatform.Invoke(() => list.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
-                }
-                using (var app = new GamingAppOnBackend())
-                {
-                    Assert.DoesNotContain("label \"CASINO\"", app.Driver.Start());
-                    Assert.True(FeatureManager.IsPoolsEnabled());
-                }
+                Assert.Contains("label \"CASINO\"", app.Driver.Start());
+                Assert.True(FeatureManager.IsPoolsEnabled() && FeatureManager.IsPokerEnabled());
+                // As the developer settings' row opens it.
+                var page = new FeatureSettingsPage();
+                StubPlatform.Invoke(() => app.Get<INavigationContext>().PushAsync(page));
+                var list = (FeatureSettingsViewModel)page.BindingContext;
+                Assert.Contains(list.Items, flag => flag.Label == "Poker_Enabled" && flag.SubLabel == "Enabled");
+                app.Driver.Execute("type Search Casino_Enabled");
+                StubPlatform.Invoke(() => list.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
+                saved = new JObject { ["FeatureFlagOverrides"] = JObject.Parse(File.ReadAllText(Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE")))["FeatureFlagOverrides"] }.ToString();
+            }
+            using (var app = new GamingAppOnBackend(saved))
+            {
+                Assert.DoesNotContain("label \"CASINO\"", app.Driver.Start());
+                Assert.True(FeatureManager.IsPoolsEnabled());
             }
         }
+
         /// <summary>
         /// The chosen colour theme is in the app's resources from its start: the SMS code page
         /// (the phone verification the app's fix-permission flow opens) takes typed digits.
@@ -65,30 +65,24 @@ namespace ALVITIA.Tests.Gaming
 
             Assert.Contains("entry \"12\" [CodeEntry]", app.Driver.Execute("type CodeEntry 12"));
         }
-    }
 
-    /// <summary>
-    /// Overrides saved on the developer feature page, turning these flags on, in the stored
-    /// settings (ALVITIA_APP_STORAGE) that the apps started until disposed read.
-    /// </summary>
-    public sealed class SavedFeatureOverrides : IDisposable
-    {
-        private readonly string _stored = Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE");
-        private readonly string _path = Path.GetTempFileName();
-
-        public SavedFeatureOverrides(params string[] enabled)
+        /// <summary>
+        /// Once the product config has given the active site experience, the team logos load.
+        /// </summary>
+        [Fact]
+        public async Task TheTeamLogosAreRequestedOnceTheProductConfigGivesTheSiteExperience()
         {
-            File.WriteAllText(_path, Newtonsoft.Json.JsonConvert.SerializeObject(new Dictionary<string, object>
-            {
-                ["FeatureFlagOverrides"] = enabled.Select(feature => new FeatureFlag { Feature = feature, State = 1 })
-            }));
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _path);
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+
+            Assert.True(await HeaderTests.Eventually(() => app.Backend.Received.ToArray().Contains("GET /static/logos/provider/2/logos.json")));
         }
 
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _stored);
-            File.Delete(_path);
-        }
+        /// <summary>
+        /// Overrides saved on the developer feature page, turning these flags on, as settings a
+        /// started app finds stored.
+        /// </summary>
+        public static string SavedOverrides(params string[] enabled) =>
+            new JObject { ["FeatureFlagOverrides"] = JArray.FromObject(enabled.Select(feature => new FeatureFlag { Feature = feature, State = 1 })) }.ToString();
     }
 }

@@ -57,7 +57,7 @@ namespace ALVITIA.Tests.Gaming
             var slow = BaseApiClient.SlowRequestTime;
             try
             {
-                using var app = new GamingAppOnBackend();
+                using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SlowNetworkPop_Enabled"));
                 app.Driver.Start();
                 Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
