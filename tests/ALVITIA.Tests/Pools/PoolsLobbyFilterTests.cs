@@ -8,8 +8,8 @@ using Xunit;
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// The pools lobby the gaming app's pools link opens: its tabs, and its filter modal, which
-    /// lists the sports of the lobby's pools; applying one leaves only that sport's pools.
+    /// The pools lobby the gaming app's pools link opens: its filter modal lists the sports of the
+    /// lobby's pools, and applying one leaves only that sport's pools (its tabs: PoolsMyPoolsTests).
     /// </summary>
     public class PoolsLobbyFilterTests
     {

@@ -36,7 +36,7 @@ namespace ALVITIA.Tests.Pools
             Assert.True((await app.Get<IEntryGroupApiClient>().NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 0) }, false)).Success);
 
             var lobby = await PoolsOnApp.OpenLobby(app);
-            StubPlatform.Invoke(() => lobby.LobbyNavigationViewModel.UpcomingTab.OnClickCommand.Execute(null));
+            app.Driver.Tap("UPCOMING");
 
             Assert.True(await Eventually.True(() => lobby.CurrentlySelected == LobbyPageViewModel.SelectedTab.Upcoming && lobby.ItemsSourceSummary?.Count == 1));
             Assert.Equal("nfl-week-1", lobby.ItemsSourceSummary.Single().Pool.PoolKey);

@@ -9,7 +9,7 @@ namespace ALVITIA.Tests.Pools
 {
     /// <summary>
     /// A bracket's round tabs in the started gaming app, as their tab view models and the shared
-    /// tab controller join them (the lobby's tabs are tapped in PoolsLobbyFilterTests).
+    /// tab controller join them (the lobby's tabs are tapped in PoolsMyPoolsTests).
     /// </summary>
     public class PoolsTabsTests
     {
