@@ -176,7 +176,8 @@ namespace ALVITIA.Gaming
                 () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
 
             // PoolsApp (part 027 builds on this one) is started by whoever starts the app through
-            // configureDependency (the host and the Android activity do), which also hands in the casino's configuration.
+            // configureDependency (the host and the Android activity do), which also hands in the
+            // casino's configuration.
             dependencyLocator.AllowOverridingRegistrations = true;
             // The casino registers its services into the app's locator.
             new Casino.App(dependencyLocator);
