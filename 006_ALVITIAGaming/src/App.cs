@@ -365,6 +365,8 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle(() => (FendeFen.EventTracker.Xamarin.XamarinTracker)dependencyLocator.Get<IGamingXamarinTracker>());
             // The casino's location checks run on the app's geolocation module.
             dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
+            // Poker's (the poker tab's lobby checks its player's location with it).
+            dependencyLocator.RegisterSingle<Native.Interfaces.IGeolocationService, ALVITIA.Poker.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
         }
 
