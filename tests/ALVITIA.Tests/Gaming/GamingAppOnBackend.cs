@@ -8,6 +8,7 @@ using ALVITIA.Host;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Native.Utilities;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 
@@ -29,13 +30,21 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public (string User, string Password)? Credentials { get; set; }
 
-        public GamingAppOnBackend()
+        /// <param name="savedSettings">Settings an earlier run saved on the device (a JSON object, such
+        /// as the developer feature page's overrides), kept beside the stored environment.</param>
+        public GamingAppOnBackend(string savedSettings = null)
         {
             // The host's settings (stubs/Host/gaming), pointed at this backend: a fresh copy of the
             // brand config and the stored environment, handed in as the host does.
             var root = Backend.BaseUri.ToString();
             foreach (var name in new[] { "brandconfig.json", "settings.json" })
                 File.WriteAllText(_settings + name, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "gaming", name)).Replace("http://127.0.0.1:5080/", root));
+            if (savedSettings != null)
+            {
+                var stored = JObject.Parse(File.ReadAllText(_settings + "settings.json"));
+                stored.Merge(JObject.Parse(savedSettings));
+                File.WriteAllText(_settings + "settings.json", stored.ToString());
+            }
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", _settings + "brandconfig.json");
             Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _settings + "settings.json");
             // The brand config is read once in the process: the one read takes this copy's values.
@@ -70,6 +79,7 @@ namespace ALVITIA.Tests.Gaming
             MessagingCenter.Unsubscribe<object, TaskCompletionSource<EventArgs>>(App, "create-playspan");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(App, "BetSlipMyRewardsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(App, "MyBetsLogin");
+            MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(App, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
             Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
             File.Delete(_settings + "brandconfig.json");
