@@ -111,5 +111,15 @@ namespace ALVITIA.Tests.Casino
             Assert.Contains("label \"Fruit Party\" [GameInformationModalGameName]", modal);
             Assert.Equal(new[] { "Fruit Party" }, Launches("real"));
         }
+
+        [Fact]
+        public void APublishedServiceNoticeShowsAsTheLobbysBanner()
+        {
+            _app.Backend.CasinoNotifications.Add(new ALVITIA.Backend.BackendServer.PokerNotification { SiteExperiences = { "universal" }, Enabled = true, Mode = "warning", Message = "Slots are down for maintenance" });
+
+            var lobby = AtTheLobby(located: false);
+
+            Assert.Contains("Slots are down for maintenance", lobby);
+        }
     }
 }
