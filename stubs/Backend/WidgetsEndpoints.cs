@@ -51,9 +51,9 @@ namespace ALVITIA.Backend
             StoredContentCard Card(string key, string title, int sort, params (string, string, string, string)[] picks) =>
                 new StoredContentCard { Key = key, Title = title, Subtitle = title + " of the day", SortOrder = sort, Selections = picks.ToList() };
 
-            var nfl = ("S-1", "KC Chiefs ML", "E-1001", "88808");
-            var nba = ("S-2", "BOS Celtics -3.5", "E-2001", "42648");
-            var prop = ("S-3", "J. Tatum O 27.5 Points", "E-2001", "42648");
+            var nfl = ("1001", "KC Chiefs ML", "E-1001", "88808");
+            var nba = ("1002", "BOS Celtics -3.5", "E-2001", "42648");
+            var prop = ("1003", "J. Tatum O 27.5 Points", "E-2001", "42648");
             var home = new List<StoredWidget>
             {
                 new StoredWidget { Key = "W-hero", Zone = "hero", Title = "Top parlays", Rank = 1, Cards =

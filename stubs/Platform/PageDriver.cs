@@ -367,6 +367,11 @@ namespace Xamarin.Forms.Platform.Stub
                     nodes.Add(node);
                     return;
                 case ViewCell viewCell:
+                    // A cell that builds its view when the platform first lays it out (the app's
+                    // FastCell: PrepareCell, IsInitialized) is built here as its renderer does.
+                    var type = viewCell.GetType();
+                    if (type.GetProperty("IsInitialized")?.GetValue(viewCell) is false)
+                        type.GetMethod("PrepareCell", Type.EmptyTypes)?.Invoke(viewCell, null);
                     nodes.Add(node);
                     if (viewCell.View != null)
                         Walk(viewCell.View, depth + 1, node, nodes);
@@ -490,21 +495,27 @@ namespace Xamarin.Forms.Platform.Stub
 
         string TapNow(string target)
         {
-            var node = Find(Nodes(), target, n => Hit(n) != null);
+            var nodes = Nodes();
+            var node = Find(nodes, target, n => Hit(n, nodes) != null);
             if (node == null)
                 return "! nothing shown is named '" + target + "'";
-            var hit = Hit(node);
+            var hit = Hit(node, nodes);
             if (hit == null)
                 return "! '" + target + "' does nothing when tapped";
             hit.Tap();
             return null;
         }
 
-        // A tap lands on the nearest thing around the line that answers it.
-        static Node Hit(Node node)
+        // A tap lands on the nearest thing around the line that answers it: a text-less button
+        // beside it covers it (a tap area, drawn over its siblings as a device draws buttons).
+        static Node Hit(Node node, List<Node> nodes)
         {
             while (node != null && node.Tap == null)
-                node = node.Parent;
+            {
+                var parent = node.Parent;
+                var cover = parent == null ? null : nodes.FirstOrDefault(n => n.Parent == parent && n.Kind == "button" && n.Text == null && n.Extra == null);
+                node = cover ?? parent;
+            }
             return node;
         }
 

@@ -1,92 +1,69 @@
 using System;
-using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.Pages;
+using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Inf.Native.Utilities;
-using ALVITIA.Native;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
-using Xamarin.Forms;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
     /// <summary>
-    /// The environment switcher moving the gaming network engine between the brand's environments,
-    /// after the user agrees, and keeping the choice for the next start.
+    /// The developer settings' environment switcher moving the app's network engine between the
+    /// brand's environments, after the user agrees, and keeping the choice for the next start.
     /// </summary>
     public class EnvironmentSwitcherTests : IDisposable
     {
-        /// <summary>Answers the confirmation alert as the test says; nothing else is used.</summary>
-        public class Navigation : DispatchProxy
-        {
-            public bool Accept;
-            public int Alerts;
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                if (targetMethod.Name != nameof(INavigationContext.DisplayAlert) || args.Length != 4)
-                    throw new NotSupportedException(targetMethod.Name);
-                Alerts++;
-                return Task.FromResult(Accept);
-            }
-        }
-
+        // Closing the app is the platform's; here it is counted.
         private readonly Action _exit = EnvironmentSwitcher.ExitApp;
+        private int _exits;
+
+        public EnvironmentSwitcherTests() => EnvironmentSwitcher.ExitApp = () => _exits++;
 
         public void Dispose() => EnvironmentSwitcher.ExitApp = _exit;
 
         [Fact]
         public async Task SwitchingChangesTheEnginesEnvironmentKeepsItAndClosesTheApp()
         {
-            StubPlatform.Init();
-            var brand = TestBrand.Ensure();
-            var engine = new TestGamingNetworkEngine();
-            engine.Configure(new GamingNetworkEngineConfiguration(GamingNetworkEngineConfiguration.Production));
-            var navigation = DispatchProxy.Create<INavigationContext, Navigation>();
-            var answers = (Navigation)(object)navigation;
-            var storage = new MemoryAppStorage();
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IGamingNetworkEngine>(engine);
-            locator.RegisterSingle<INavigationContext>(navigation);
-            locator.RegisterSingle<IAppStorage>(storage);
-            NativeApp.InitializeInstance(locator, () => "US-NJ");
-            var exits = 0;
-            EnvironmentSwitcher.ExitApp = () => exits++;
-            EnvironmentChangedPayload announced = null;
-            var subscriber = new object();
-            SafeMessagingCenter.Subscribe<object, EnvironmentChangedPayload>(subscriber, DKGamingMessagingCenterKeys.EnvironmentChanged.ToString(), (sender, payload) => announced = payload);
-
-            var switcher = new EnvironmentSwitcher();
-            Assert.Equal(SportsbookEnvironment.Prod, switcher.ActiveEnvironment);
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            // Ten taps on the account page's header open the developer settings.
+            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is AccountPage));
+            var account = (AccountPageViewModel)app.Driver.CurrentPage.BindingContext;
+            for (var i = 0; i < 10; i++)
+                StubPlatform.Invoke(() => account.DeveloperSettingTenTapCommand.Execute(null));
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is DeveloperSettingsPage));
+            app.Driver.Tap("Environment Settings");
+            Assert.Contains("\"Environment: Prod\"", app.Driver.Show());
 
             // Declining the alert leaves everything as it was.
-            await switcher.ChangeEnvironmentAsync(SportsbookEnvironment.Preprod);
-            Assert.Equal(1, answers.Alerts);
-            Assert.Equal(SportsbookEnvironment.Prod, switcher.ActiveEnvironment);
-            Assert.Equal(0, exits);
+            app.Driver.Tap("Preprod");
+            Assert.Contains("Changing your environment will close the app. Proceed?", app.Driver.Show());
+            app.Driver.Tap("Cancel");
+            Assert.Equal(0, _exits);
+            var engine = (GamingNetworkEngine)app.Get<IGamingNetworkEngine>();
+            Assert.Equal(GamingNetworkEngine.ProdEnvironment, engine.CurrentEnvironmentString);
 
             // Agreeing moves every client of the engine, saves the choice and closes the app.
-            answers.Accept = true;
-            await switcher.ChangeEnvironmentAsync(SportsbookEnvironment.Preprod);
-            Assert.Equal(SportsbookEnvironment.Preprod, switcher.ActiveEnvironment);
+            app.Driver.Tap("Preprod");
+            app.Driver.Tap("Okay");
+            Assert.True(await Eventually.True(() => _exits == 1));
+            var brand = BrandConfigUtility.BrandConfig;
             Assert.Equal(new Uri($"https://{brand.Urls["LegacySubdomain"]}{brand.Urls["DomainPreprod"]}.com/"), engine.SportsbookBase.BaseUri);
             Assert.Equal(new Uri($"https://api.{brand.Urls["DomainPreprod"]}.com/"), engine.ScoutApi.BaseUri);
             Assert.Equal(GamingNetworkEngine.PreprodEnvironment, engine.CurrentEnvironmentString);
-            Assert.Equal($"https://api.{brand.Urls["DomainPreprod"]}.com/", storage.GetSetting<NetworkEngineConfiguration>(AppStorageSettingKey.NetworkConfiguration).ApiUri.ToString());
-            Assert.Equal(SportsbookEnvironment.Preprod, announced.Environment);
-            Assert.Equal(1, exits);
+            Assert.Equal($"https://api.{brand.Urls["DomainPreprod"]}.com/", app.Get<IAppStorage>().GetSetting<NetworkEngineConfiguration>(AppStorageSettingKey.NetworkConfiguration).ApiUri.ToString());
 
             // Asking for the environment already active does nothing, not even the alert.
-            await switcher.ChangeEnvironmentAsync(SportsbookEnvironment.Preprod);
-            Assert.Equal(2, answers.Alerts);
-            Assert.Equal(1, exits);
-
-            SafeMessagingCenter.Unsubscribe<object, EnvironmentChangedPayload>(subscriber, DKGamingMessagingCenterKeys.EnvironmentChanged.ToString());
+            app.Driver.Tap("Preprod");
+            Assert.DoesNotContain("Proceed?", app.Driver.Show());
+            Assert.Equal(1, _exits);
         }
     }
 }

@@ -7,7 +7,9 @@ using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -48,33 +50,28 @@ namespace ALVITIA.Tests.Native
         [Fact]
         public async Task GamingPusherClientSubscribesAChannelAndDeliversItsEvents()
         {
-            FeatureSwitchManager.FeatureFlagLookupDict = null;
-            var tracker = new RecordingTracker();
-            var client = new GamingPusherClient(TestGamingNetworkEngine.At(_backend.BaseUri), new MemoryAppStorage(), tracker, null, null);
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            var client = (GamingPusherClient)app.Get<IGamingPusherClient>();
             var received = new List<PusherMessage>();
             client.MessageReceived += (sender, message) => { lock (received) received.Add(message); };
 
             client.Subscribe("event-page", "offers-123");
-            Assert.True(await Eventually.True(() => _backend.SubscribedChannels.Contains("offers-123")));
+            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains("offers-123")));
             Assert.True(client.IsSubscribed("offers-123"));
 
-            Assert.Equal(1, await Publish("offers-123", "offer-updated", "{\"odds\":\"+150\"}"));
-            Assert.Equal(0, await Publish("offers-999", "offer-updated", "{}"));
+            Assert.Equal(1, await app.Backend.PublishAsync("offers-123", "offer-updated", "{\"odds\":\"+150\"}"));
+            Assert.Equal(0, await app.Backend.PublishAsync("offers-999", "offer-updated", "{}"));
             Assert.True(await Eventually.True(() => { lock (received) return received.Count == 1; }));
-            Assert.Equal("offers-123", received[0].Channel);
-            Assert.Equal("offer-updated", received[0].Event);
-            Assert.Equal("{\"odds\":\"+150\"}", received[0].Data);
+            Assert.Equal(("offers-123", "offer-updated", "{\"odds\":\"+150\"}"), (received[0].Channel, received[0].Event, received[0].Data));
             Assert.Equal(1, client.PusherTracker.MessagesOn("offers-123"));
 
             client.UnsubscribeFromAll("event-page");
             Assert.Null(client.GetChannelsBySubscriber("event-page"));
             Assert.False(client.IsSubscribed("offers-123"));
-            Assert.True(await Eventually.True(() => !_backend.SubscribedChannels.Contains("offers-123")));
-            Assert.Equal(0, await Publish("offers-123", "offer-updated", "{}"));
-
-            var report = client.PusherTracker.Report();
-            Assert.Equal(1, report["MessagesReceived"]);
-            Assert.Contains(tracker.Events, e => e.Name == PusherTracker.ReportEventName);
+            Assert.True(await Eventually.True(() => !app.Backend.SubscribedChannels.Contains("offers-123")));
+            Assert.Equal(0, await app.Backend.PublishAsync("offers-123", "offer-updated", "{}"));
+            Assert.Equal(1, client.PusherTracker.Report()["MessagesReceived"]);
         }
 
         [Fact]

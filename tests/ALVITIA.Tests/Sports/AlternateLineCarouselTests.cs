@@ -1,20 +1,16 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Backend;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
-using ALVITIA.Gaming.ProductConfig;
-using ALVITIA.Gaming.Utilities;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Gaming.Interfaces;
 using Xunit;
 
 namespace ALVITIA.Tests.Sports
@@ -23,23 +19,14 @@ namespace ALVITIA.Tests.Sports
     /// An alternate-line market pushed without a line closes that line's carousel item and its
     /// bet buttons, and the carousel moves off the closed line it was showing.
     /// </summary>
-    public class AlternateLineCarouselTests : IDisposable
+    public class AlternateLineCarouselTests
     {
-        private readonly BackendServer _backend = new BackendServer().Start();
-
-        public void Dispose() => _backend.Dispose();
-
         [Fact]
         public async Task ALineDroppedFromThePushedMarketClosesAndTheCarouselMovesOff()
         {
-            StubPlatform.Init();
-            if (Application.Current == null) Application.Current = new Application();
-            var brand = TestBrand.Ensure();
-            brand.ThirdPartyKeys["PusherAppKeyProd"] = "local-pusher-key";
-            brand.ThirdPartyKeys["PusherClusterProd"] = _backend.BaseUri.ToString();
-            ProductConfigurationModule.ActiveProductConfig ??= new ProductConfiguration();
-            var eventPusher = new BetOffersPusherClient(new RecordingTracker(),
-                new GamingPusherClient(TestGamingNetworkEngine.At(_backend.BaseUri), new MemoryAppStorage(), new RecordingTracker(), null, null), null, new MemoryAppStorage());
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            var eventPusher = app.Get<IBetOffersPusherClient>();
 
             var ids = new[] { "o1", "o2", "o3", "o4" };
             var offer = new Offer { ProviderOfferId = "9001", IsOpen = true,
@@ -52,10 +39,10 @@ namespace ALVITIA.Tests.Sports
             Assert.Equal("o3", carousel.MTLOddsButtonRow.OutcomeOne.OutcomeModel.providerOutcomeId);
 
             eventPusher.Subscribe("offer-9001", "event-page");
-            Assert.True(await Eventually.True(() => _backend.SubscribedChannels.Contains("offer-9001")));
+            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains("offer-9001")));
             var update = "{\"publishedAt\":1,\"data\":{\"providerOfferId\":\"9001\",\"isOpen\":true,\"isSuspended\":false,"
                 + "\"outcomes\":[{\"providerOutcomeId\":\"o1\",\"oddsAmerican\":\"-110\",\"oddsDecimal\":1.91},{\"providerOutcomeId\":\"o2\",\"oddsAmerican\":\"-110\",\"oddsDecimal\":1.91}]}}";
-            Assert.Equal(1, await _backend.PublishAsync("offer-9001", "offer-updated", update));
+            Assert.Equal(1, await app.Backend.PublishAsync("offer-9001", "offer-updated", update));
 
             Assert.True(await Eventually.True(() => items[1].CarouselItemState == CarouselState.Closed));
             Assert.Equal(0, carousel.DkCarouselViewModel.SelectedPosition);

@@ -5,7 +5,6 @@ using ALVITIA.Gaming.Api.MissionsApi;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -22,8 +21,6 @@ namespace ALVITIA.Tests.Sports
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            // The mission cards' colours, which the app's colour dictionary holds.
-            StubPlatform.Invoke(() => { foreach (var key in new[] { "CTA_BUTTON_BACKGROUND", "CTA_BUTTON_TEXT", "SECONDARY_TXT" }) app.App.Resources[key] = Color.Gray; });
             var missions = StubPlatform.Invoke(() => new MissionsViewModel());
             await missions.UpdateMissions();
             Assert.Empty(missions.UserMissions);
