@@ -182,6 +182,8 @@ namespace ALVITIA.Gaming
             new Casino.App(dependencyLocator);
             configureDependency?.Invoke(dependencyLocator);
             LoadFeatureFlagsAsync().DKHandleExceptionDefault();
+            // The chosen colour theme's colours, which the pages read from the resources.
+            Styles.GamingColors.EnsureThemeLoaded();
 
             MainPage = new NavigationPage(new LoadingSplashScreen());
         }
@@ -373,6 +375,7 @@ namespace ALVITIA.Gaming
         protected override async void OnStart()
         {
             base.OnStart();
+            StartTracking();
             // Without the product config the crisis page stands until the player taps refresh.
             while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
             {
@@ -380,6 +383,7 @@ namespace ALVITIA.Gaming
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
+            SendSiteExperienceUpdated();
             // From here the daemon fetches the product config again every minute.
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
             // The promotions client fills the offers' repository on each refresh it asks for; the
@@ -393,6 +397,8 @@ namespace ALVITIA.Gaming
             AppOnSleep += slowNetworkHelper.AppOnSleep;
             AppResumed += slowNetworkHelper.AppOnResume;
 
+            // The betting part's analytics (cash out, bet slip) go to the app's handler.
+            Betting.Analytics.AnalyticTracker.AnalyticHandler = DependencyLocator.Get<Betting.Analytics.IAnalyticEventHandler>();
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
             // The event rows' view models open their event through the navigation context.

@@ -91,7 +91,7 @@ namespace ALVITIA.Host
                 return;
             try
             {
-                new BackendServer(uri.Port).Start();
+                new BackendServer(uri.Port).Start().SeedBetting();
             }
             catch (HttpListenerException)
             {

@@ -47,20 +47,17 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task TheCasinoTabLoadsTheLobby()
         {
-            using (new SavedFeatureOverrides("CasinoInBottomNav_Enabled", "CasinoInBottomNavSecond_Enabled"))
-            {
-                using var app = new GamingAppOnBackend();
-                app.Driver.Start();
-                app.Driver.Tap("Casino");
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("CasinoInBottomNav_Enabled", "CasinoInBottomNavSecond_Enabled"));
+            app.Driver.Start();
+            app.Driver.Tap("Casino");
 
-                // The tab's root page (an alert raised meanwhile may stand over it).
-                var tab = StubPlatform.Invoke(() => (Xamarin.Forms.NavigationPage)((MainTabbedPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage);
-                Assert.Equal("Casino", tab.Title);
-                var casino = Assert.IsType<CasinoPage>(StubPlatform.Invoke(() => tab.RootPage));
-                for (var i = 0; i < 100 && StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView); i++)
-                    await Task.Delay(50);
-                Assert.False(StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView));
-            }
+            // The tab's root page (an alert raised meanwhile may stand over it).
+            var tab = StubPlatform.Invoke(() => (Xamarin.Forms.NavigationPage)((MainTabbedPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage);
+            Assert.Equal("Casino", tab.Title);
+            var casino = Assert.IsType<CasinoPage>(StubPlatform.Invoke(() => tab.RootPage));
+            for (var i = 0; i < 100 && StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView); i++)
+                await Task.Delay(50);
+            Assert.False(StubPlatform.Invoke(() => casino.Content is ALVITIA.Casino.Views.Lobby.CasinoLobbySkeletonView));
         }
 
         private static IEnumerable<string> Labels(SportsNavigationPageViewModel list) =>
