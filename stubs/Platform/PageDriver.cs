@@ -445,9 +445,6 @@ namespace Xamarin.Forms.Platform.Stub
             var structured = items as StructuredItemsView;
             WalkHeader(structured?.Header, structured?.HeaderTemplate, items, depth, parent, nodes);
             var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
-            // A grouped list shows each group's items.
-            if (items is GroupableItemsView grouped && grouped.IsGrouped)
-                source = source.SelectMany(group => ((System.Collections.IEnumerable)group).Cast<object>()).ToList();
             if (source.Count == 0)
                 WalkHeader(items.EmptyView, items.EmptyViewTemplate, items, depth, parent, nodes);
             // A grouped list shows each group's header (its header template), then its items.
