@@ -21,6 +21,7 @@ using Xunit;
 
 namespace ALVITIA.Tests.Betting
 {
+    [Collection("BetSlip")]
     public class RoundRobinAndNewOfferTests : IDisposable
     {
         private readonly BackendServer _backend = new BackendServer().Start();
