@@ -23,6 +23,7 @@ namespace ALVITIA.Tests.Gaming
         public App App { get; }
         public PageDriver Driver { get; }
         private readonly string _settings = Path.Combine(Path.GetTempPath(), "alvitia-test-" + Guid.NewGuid() + "-");
+        private readonly string _storage = Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE");
 
         /// <summary>
         /// What the user types into the sign-in screen; null cancels it.
@@ -37,7 +38,15 @@ namespace ALVITIA.Tests.Gaming
             foreach (var name in new[] { "brandconfig.json", "settings.json" })
                 File.WriteAllText(_settings + name, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "gaming", name)).Replace("http://127.0.0.1:5080/", root));
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", _settings + "brandconfig.json");
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _settings + "settings.json");
+            // A storage a test already names (kept across restarts) is used, as the host does,
+            // with this backend's address in it.
+            if (_storage != null)
+            {
+                var kept = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(_storage));
+                kept.Merge(Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(_settings + "settings.json")));
+                File.WriteAllText(_storage, kept.ToString());
+            }
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _storage ?? _settings + "settings.json");
             // The brand config is read once in the process: the one read takes this copy's values.
             var brand = File.ReadAllText(_settings + "brandconfig.json");
             BrandConfigUtility.InitializeBrandConfig(brand);
@@ -71,7 +80,7 @@ namespace ALVITIA.Tests.Gaming
             MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(App, "BetSlipMyRewardsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(App, "MyBetsLogin");
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _storage);
             File.Delete(_settings + "brandconfig.json");
             File.Delete(_settings + "settings.json");
         }
