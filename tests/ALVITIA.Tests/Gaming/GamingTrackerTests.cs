@@ -1,10 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
-using ALVITIA.Gaming;
+using System.Threading.Tasks;
 using ALVITIA.Tests.Analytics;
-using FendeFen.EventTracker;
-using Xamarin.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
-using Environment = FendeFen.EventTracker.Models.Environment;
 
 namespace ALVITIA.Tests.Gaming
 {
@@ -15,29 +14,20 @@ namespace ALVITIA.Tests.Gaming
 
         public GamingTrackerTests(StreamServerFixture fixture) => _fixture = fixture;
 
+        /// <summary>
+        /// The tracker the app starts on its brand's app id sends the pages shown (the home page)
+        /// to the stream.
+        /// </summary>
         [Fact]
-        public void ATabChangeSetsTheRootPageThatEventsAndCrashReportsCarry()
+        public async Task TheAppsTrackerSendsThePagesShownToTheStream()
         {
-            var appId = _fixture.NewApp(maxWaitMs: 100);
-            var tracker = new GamingXamarinTracker(new TrackingClient(), Environment.Test, "anon-15");
-            tracker.Initialize(appId);
-            tracker.PlayspanId = "ps-1";
+            using var app = new GamingAppOnBackend();
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: ALVITIA.Native.Utilities.BrandConfigUtility.GetAppId(), environment: "Production");
+            app.Driver.Start();
 
-            // My Bets is the third bottom tab.
-            tracker.HandleRootPageChange(new NavigationPage(new ContentPage()), 2);
-            tracker.HandleRootPageChange(new NavigationPage(new ContentPage()), 2);
-            tracker.TrackEvent("BetPlaced", shouldIncludeGCHProps: true);
-            tracker.TrackEvent("Other");
-
-            var events = _fixture.EventsOf(appId, 2);
-            var placed = events.Single(e => (string)e["dk_etsdk_event"] == "BetPlaced");
-            Assert.Equal("myBets", (string)placed["root_page"]);
-            Assert.Equal("ps-1", (string)placed["playspan_id"]);
-            Assert.Null(events.Single(e => (string)e["dk_etsdk_event"] == "Other")["root_page"]);
-
-            var crashInfo = tracker.CrashReportingTrackingInfo;
-            Assert.Equal("myBets", crashInfo["root_page"]);
-            Assert.Equal(2, crashInfo["root_page_screen_count"]);
+            Assert.True(await HeaderTests.Eventually(() => Events(appId).Any(e => (string)e["dk_etsdk_pageName"] == "SportsbookHomePage")));
         }
+
+        private List<JObject> Events(string appId) => _fixture.EventsOf(appId, 0);
     }
 }

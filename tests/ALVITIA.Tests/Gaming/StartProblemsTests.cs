@@ -55,10 +55,9 @@ namespace ALVITIA.Tests.Gaming
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
             var slow = BaseApiClient.SlowRequestTime;
-            using var overrides = new SavedFeatureOverrides("SlowNetworkPop_Enabled");
             try
             {
-                using var app = new GamingAppOnBackend();
+                using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SlowNetworkPop_Enabled"));
                 app.Driver.Start();
                 Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
