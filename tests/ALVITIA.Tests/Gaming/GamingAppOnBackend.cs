@@ -24,7 +24,6 @@ namespace ALVITIA.Tests.Gaming
         public App App { get; }
         public PageDriver Driver { get; }
         private readonly string _settings = Path.Combine(Path.GetTempPath(), "alvitia-test-" + Guid.NewGuid() + "-");
-        private readonly string _storage = Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE");
 
         /// <summary>
         /// What the user types into the sign-in screen; null cancels it.
@@ -47,15 +46,7 @@ namespace ALVITIA.Tests.Gaming
                 File.WriteAllText(_settings + "settings.json", stored.ToString());
             }
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", _settings + "brandconfig.json");
-            // A storage a test already names (kept across restarts) is used, as the host does,
-            // with this backend's address in it.
-            if (_storage != null)
-            {
-                var kept = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(_storage));
-                kept.Merge(Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(_settings + "settings.json")));
-                File.WriteAllText(_storage, kept.ToString());
-            }
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _storage ?? _settings + "settings.json");
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _settings + "settings.json");
             // The brand config is read once in the process: the one read takes this copy's values.
             var brand = File.ReadAllText(_settings + "brandconfig.json");
             BrandConfigUtility.InitializeBrandConfig(brand);
@@ -90,7 +81,7 @@ namespace ALVITIA.Tests.Gaming
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(App, "MyBetsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(App, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
             Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", _storage);
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
             File.Delete(_settings + "brandconfig.json");
             File.Delete(_settings + "settings.json");
         }
