@@ -24,25 +24,18 @@ namespace ALVITIA.Tests.Wallet
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             var helper = app.Get<INotEnoughFundsHelper>();
+            await app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
 
-            // 20.00 wagered with nothing playable: the user is asked; accepting goes to deposit,
-            // which first asks a signed-out user to sign in (here cancelled).
+            // 20.00 wagered against the 5.00 balance: the user is asked. Asking what is in the
+            // balance opens the account's balances page.
             var toDeposit = 0;
             var result = StubPlatform.Invoke(() => helper.HandleNotEnoughFundsSportsbookAsync(2000, true, (s, e) => toDeposit++));
-            Assert.Contains("Not enough money modal title", await Shown(app, "Not enough money modal accept"));
-            app.Driver.Tap("Not enough money modal accept");
-            Assert.Equal(NotEnoughFundsResult.Cancelled, await result);
-            Assert.Equal(1, toDeposit);
-
-            // Asking what is in the balance opens the account's balances page instead.
-            result = StubPlatform.Invoke(() => helper.HandleNotEnoughFundsSportsbookAsync(2000, true, (s, e) => toDeposit++));
-            await Shown(app, "Not enough money modal balance");
+            Assert.Contains("Not enough money modal title", await Shown(app, "Not enough money modal balance"));
             app.Driver.Tap("Not enough money modal balance");
             Assert.Equal(NotEnoughFundsResult.WhatsInBalance, await result);
             await Shown(app, "GenericWebViewPage (modal)");
             var balances = (IGenericWebViewPage)app.Driver.CurrentPage;
             Assert.EndsWith("/balances", StubPlatform.Invoke(() => ((UrlWebViewSource)balances.GetWebView().Source).Url));
-            Assert.Equal(1, toDeposit);
             await StubPlatform.Invoke(() => app.App.MainPage.Navigation.PopModalAsync());
 
             // Declining leaves the wager unplaced.
@@ -50,6 +43,14 @@ namespace ALVITIA.Tests.Wallet
             await Shown(app, "Not enough money modal decline");
             app.Driver.Tap("Not enough money modal decline");
             Assert.Equal(NotEnoughFundsResult.NotEnoughFunds, await result);
+            Assert.Equal(0, toDeposit);
+
+            // Accepting goes to deposit: the quick deposit with the stored card.
+            StubPlatform.Invoke(() => helper.HandleNotEnoughFundsSportsbookAsync(2000, true, (s, e) => toDeposit++));
+            await Shown(app, "Not enough money modal accept");
+            app.Driver.Tap("Not enough money modal accept");
+            await Shown(app, "[DepositButton]");
+            Assert.Equal(1, toDeposit);
         }
 
         private static async Task<string> Shown(GamingAppOnBackend app, string text)
