@@ -176,12 +176,15 @@ namespace ALVITIA.Gaming
                 () => Task.FromResult(!NativeApp.Instance.IsAppBackgrounded));
 
             // PoolsApp (part 027 builds on this one) is started by whoever starts the app through
-            // configureDependency (the host and the Android activity do), which also hands in the casino's configuration.
+            // configureDependency (the host and the Android activity do), which also hands in the
+            // casino's configuration.
             dependencyLocator.AllowOverridingRegistrations = true;
             // The casino registers its services into the app's locator.
             new Casino.App(dependencyLocator);
             configureDependency?.Invoke(dependencyLocator);
             LoadFeatureFlagsAsync().DKHandleExceptionDefault();
+            // The chosen colour theme's colours, which the pages read from the resources.
+            Styles.GamingColors.EnsureThemeLoaded();
 
             MainPage = new NavigationPage(new LoadingSplashScreen());
         }
@@ -363,6 +366,8 @@ namespace ALVITIA.Gaming
             dependencyLocator.RegisterSingle(() => (FendeFen.EventTracker.Xamarin.XamarinTracker)dependencyLocator.Get<IGamingXamarinTracker>());
             // The casino's location checks run on the app's geolocation module.
             dependencyLocator.RegisterSingle<Casino.Services.IGeolocationService, Casino.Services.GeolocationService>();
+            // Poker's (the poker tab's lobby checks its player's location with it).
+            dependencyLocator.RegisterSingle<Native.Interfaces.IGeolocationService, ALVITIA.Poker.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
         }
 
@@ -373,6 +378,7 @@ namespace ALVITIA.Gaming
         protected override async void OnStart()
         {
             base.OnStart();
+            StartTracking();
             // Without the product config the crisis page stands until the player taps refresh.
             while (!await ProductConfigurationModule.GetProductConfigsAsync(DependencyLocator.Get<IGamingNetworkEngine>(), "A"))
             {
@@ -380,6 +386,7 @@ namespace ALVITIA.Gaming
                 await DependencyLocator.Get<INavigationContext>().PushModalAsync(new CrisisPage { BindingContext = crisis });
                 await crisis.Start();
             }
+            SendSiteExperienceUpdated();
             // From here the daemon fetches the product config again every minute.
             _productConfigDaemon = new ProductConfig.ProductConfigurations.ProductConfigDaemon(DependencyLocator.Get<IGamingNetworkEngine>());
             // The promotions client fills the offers' repository on each refresh it asks for; the
@@ -393,6 +400,8 @@ namespace ALVITIA.Gaming
             AppOnSleep += slowNetworkHelper.AppOnSleep;
             AppResumed += slowNetworkHelper.AppOnResume;
 
+            // The betting part's analytics (cash out, bet slip) go to the app's handler.
+            Betting.Analytics.AnalyticTracker.AnalyticHandler = DependencyLocator.Get<Betting.Analytics.IAnalyticEventHandler>();
             // The main page's view models read the bet slip through SelectedOutcomesRepository.
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
             // The event rows' view models open their event through the navigation context.
