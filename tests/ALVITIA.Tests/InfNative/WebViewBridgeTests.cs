@@ -1,12 +1,17 @@
-using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Inf.WebViewIntegration;
+using ALVITIA.Native.Utilities;
+using ALVITIA.Tests.Analytics;
+using ALVITIA.Tests.Gaming;
+using ALVITIA.Tests.Native;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.InfNative
 {
+    [Collection("Analytics")]
     public class WebViewBridgeTests
     {
         public class BetSlip
@@ -15,29 +20,21 @@ namespace ALVITIA.Tests.InfNative
             public decimal Stake { get; set; }
         }
 
-        private class AppInformation : IAppInformation
-        {
-            public string AppVersion => "5.1";
-            public int Build => 51;
-        }
+        private readonly StreamServerFixture _fixture;
 
-        private class DeviceInfoProvider : IDeviceInfoProvider
-        {
-            public DeviceInfo DeviceInfo { get; } = new DeviceInfo { DeviceModel = "Pixel", SystemName = "Android" };
-        }
+        public WebViewBridgeTests(StreamServerFixture fixture) => _fixture = fixture;
 
+        /// <summary>
+        /// A web view of the started app hands a JS call to its registered callback, tracks a call
+        /// nothing handles, and tells the page the app's name, version and site experience.
+        /// </summary>
         [Fact]
-        public void RegisteredCallbackReceivesTheJsCallAndUnknownCallsAreTracked()
+        public async Task RegisteredCallbackReceivesTheJsCallAndUnknownCallsAreTracked()
         {
-            StubPlatform.Init();
-            var tracked = new List<string>();
-            var locator = new DependencyLocator();
-            WebViewModule.InitializeInstance(locator, (name, props) => tracked.Add((string)props["message"]),
-                () => "NJ", () => "sportsbook", () => "nj", null, null);
-            locator.RegisterSingle<IAppInformation, AppInformation>();
-            locator.RegisterSingle<IDeviceInfoProvider, DeviceInfoProvider>();
-
-            var webView = StubPlatform.Invoke(() => locator.Get<DKWebViewFactory>().CreateInstance());
+            using var app = new GamingAppOnBackend();
+            var appId = _fixture.NewApp(maxWaitMs: 100, appId: BrandConfigUtility.GetAppId(), environment: "Production");
+            app.Driver.Start();
+            var webView = StubPlatform.Invoke(() => app.Get<DKWebViewFactory>().CreateInstance());
             BetSlip received = null;
             webView.RegisterNativeCallback<BetSlip>("addToBetSlip", slip => received = slip);
 
@@ -45,12 +42,12 @@ namespace ALVITIA.Tests.InfNative
             webView.InvokeAction(new JsToNativeCall { Name = "removeFromBetSlip", PayloadJson = "{}" });
             StubPlatform.WaitIdle();
 
-            Assert.Equal("o-9", received.OutcomeId);
-            Assert.Equal(2.5m, received.Stake);
-            Assert.Contains(tracked, m => m.StartsWith("No JavaScript Handler registered for call with name removeFromBetSlip"));
+            Assert.Equal(("o-9", 2.5m), (received.OutcomeId, received.Stake));
+            Assert.True(await Eventually.True(() => _fixture.EventsOf(appId, 0).Any(e =>
+                ((string)e["message"])?.StartsWith("No JavaScript Handler registered for call with name removeFromBetSlip") == true)));
             var declaration = webView.AppHostProvider.GetAppHost(webView).GetAsGlobalJavascriptDeclaration();
-            Assert.StartsWith("window.dkAppContext = {\"contractVersion\":\"1.2.0\",\"name\":\"sportsbook\",\"version\":\"5.1\"", declaration);
-            Assert.Contains("\"userData\":{\"geolocation\":\"NJ\",\"siteExperience\":\"nj\"}", declaration);
+            Assert.StartsWith("window.dkAppContext = {\"contractVersion\":\"1.2.0\",\"name\":\"gaming\",\"version\":\"" + app.Get<IAppInformation>().AppVersion + "\"", declaration);
+            Assert.Contains("\"siteExperience\":\"US-NJ-SB\"", declaration);
         }
     }
 }

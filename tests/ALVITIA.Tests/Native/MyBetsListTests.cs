@@ -6,7 +6,7 @@ using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
 using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetsWrapper;
 using ALVITIA.Native.MyBetsV2.Views;
-using Xamarin.Forms;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -26,16 +26,11 @@ namespace ALVITIA.Tests.Native
         [Fact]
         public void BetsShowCollapsedOpenToTheirLegsAndNewBetsJoinTheList()
         {
-            StubPlatform.Init();
+            // The list's styles and converters are the started app's.
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
             StubPlatform.Invoke(() =>
             {
-                var app = Application.Current ?? new Application();
-                foreach (var key in new[] { "Saira-Display-Medium2", "Body-Medium", "Saira-Body" })
-                    if (!app.Resources.ContainsKey(key))
-                        app.Resources.Add(key, new Style(typeof(Label)));
-                if (!app.Resources.ContainsKey("InverseBooleanConverter"))
-                    app.Resources.Add("InverseBooleanConverter", new ALVITIA.Native.Converters.InverseBooleanConverter());
-
                 var bets = new ObservableCollection<IBetViewModel> { Bet("open-parlay", BetStatus.Open, 2) };
                 var view = new MyBetsViewV2
                 {
