@@ -50,6 +50,7 @@ namespace Xamarin.Forms.Platform.Stub
             StubDialogs.Subscribe();
             StubConnectivity.Start();
             StubBattery.Start();
+            StubMainThread.Start();
         }
 
         /// <summary>
