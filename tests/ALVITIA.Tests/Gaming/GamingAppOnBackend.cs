@@ -70,6 +70,9 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public void Dispose()
         {
+            // The app goes to the background as a closed app does (its own OnSleep), so its
+            // location refresh stops before its backend goes and asks no later test's page to retry.
+            StubPlatform.Invoke(() => App.SendSleep());
             StubPlatform.Invoke(() => PageDriver.HidePages(App.MainPage));
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Send<Xamarin.Forms.Application>(App, nameof(ALVITIA.Inf.Native.Misc.MessagingCenterKeys.NativeModalWillDisappear));
             Backend.Dispose();
