@@ -14,8 +14,9 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public void SleepAndResumeReachTheAppsListeners()
         {
-            StubPlatform.Init();
-            var app = StubPlatform.Invoke(() => new App());
+            // The app as the host starts it (its brand config, settings and registrations).
+            using var started = new GamingAppOnBackend();
+            var app = started.App;
             var slept = 0;
             var resumed = 0;
             var resumeMessages = 0;
