@@ -119,7 +119,8 @@ namespace ALVITIA.Backend
                     ["description"] = "Winner takes all",
                     ["totalPlacesPaid"] = 1,
                     ["isPercentagePayout"] = true,
-                    ["positions"] = new JArray(new JObject { ["positionDescription"] = "1st", ["payoutPercent"] = 100 }),
+                    ["positions"] = new JArray(new JObject { ["positionDescription"] = "1st", ["rankFrom"] = 1, ["rankTo"] = 1,
+                        ["positionPayoutItems"] = new JArray(new JObject { ["payoutPercent"] = "100%", ["payoutDescription"] = "Prize pool" }) }),
                 },
             };
             if (survivorSeries != null)

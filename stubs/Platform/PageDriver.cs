@@ -285,7 +285,7 @@ namespace Xamarin.Forms.Platform.Stub
                     b.Tap = button.IsEnabled ? button.SendClicked : (Action)(() => { });
                     return;
                 case ImageButton imageButton:
-                    var ib = Add("button", null);
+                    var ib = Add("button", AutomationProperties.GetName(imageButton));
                     ib.Extra = "(image)" + (imageButton.IsEnabled ? "" : " (disabled)");
                     ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)(() => { });
                     return;
@@ -325,7 +325,10 @@ namespace Xamarin.Forms.Platform.Stub
             }
             if (tapGesture != null)
             {
-                var area = Add("tap-area", null);
+                // A text-less tap area is named as a screen reader names it (AutomationProperties.Name),
+                // else by the name its page gives it (x:Name, StyleId).
+                var area = Add("tap-area", AutomationProperties.GetName(element));
+                area.Extra = area.Text == null && !string.IsNullOrEmpty(element.StyleId) ? "(" + element.StyleId + ")" : null;
                 area.Tap = tapGesture;
                 parent = area;
                 depth++;

@@ -49,8 +49,7 @@ namespace Xamarin.Forms.Platform.Stub
             DependencyService.Register<ISystemResourcesProvider, StubSystemResourcesProvider>();
             StubDialogs.Subscribe();
             StubConnectivity.Start();
-            StubBattery.Start();
-            StubMainThread.Start();
+            StubEssentials.Start();
         }
 
         /// <summary>

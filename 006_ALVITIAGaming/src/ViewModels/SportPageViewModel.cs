@@ -327,6 +327,7 @@ namespace ALVITIA.Gaming.ViewModels
 
                     component.SetViewModel(SportListMemberFactory.CreateBetComponentViewModel(null,
                             new Tuple<string, string>(eventGroup?.eventGroupId, eventGroup?.name ?? eventGroupDescriptor.name)));
+                    component.ViewModel.IsEventGroupHeader = true;
                     // A component holding more than one entry can be collapsed. RefreshCommand
                     // restores that collapsed state by member name after a rebuild.
                     if (component.Count > 1)
@@ -368,6 +369,7 @@ namespace ALVITIA.Gaming.ViewModels
                 {
                     var betComponent = new BetComponent(SportListMemberFactory.CreateBetComponentViewModel(null,
                             new Tuple<string, string>(eventGroup?.eventGroupId, eventGroup?.name ?? eventGroupDescriptor.name)));
+                    betComponent.ViewModel.IsEventGroupHeader = true;
                     
                     var leagueVm = new LeagueViewModel(eventGroupDescriptor.id, eventGroupDescriptor.name, _sport);
                     

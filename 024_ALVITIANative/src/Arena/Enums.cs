@@ -154,6 +154,7 @@ namespace ALVITIA.Native.Arena
         KYCFull = L,
         FullWidth = L,
         Large = L,
+        Normal = L,
         XSmall = XS
     }
 
@@ -182,7 +183,8 @@ namespace ALVITIA.Native.Arena
         Submit,
         PrimaryGreen,
         PrimaryLargePadding,
-        primary = Primary, secondary = Secondary, ghost = Ghost
+        primary = Primary, secondary = Secondary, ghost = Ghost,
+        Type0 = Primary
     }
 
     public enum ButtonWidthEnum

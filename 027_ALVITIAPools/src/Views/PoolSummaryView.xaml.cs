@@ -14,5 +14,10 @@ namespace ALVITIA.Pools.Views
 		/// Static, so one counter is shared by every instance; starts at one.
 		/// </summary>
 		private static int _automationIdCount = 1;
+
+		public PoolSummaryView()
+		{
+			InitializeComponent();
+		}
 	}
 }

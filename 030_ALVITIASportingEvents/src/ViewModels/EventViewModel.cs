@@ -78,6 +78,24 @@ namespace ALVITIA.SportingEvents.ViewModels
 
         public bool IsLive => _eventModel?.EventStatus?.State == LiveState;
 
+        /// <summary>
+        /// A parlay card's row names one team: the top row the first, the bottom row the second,
+        /// with that team's logo and, while the event is live, its score.
+        /// </summary>
+        private bool IsSecondTeamRow => ViewMode == EventViewMode.ParlayCardBottomRow || ViewMode == EventViewMode.H2HParlayCardBottomRow;
+
+        public string Label => IsSecondTeamRow ? TeamName2 : TeamName1;
+
+        public string LogoUrl => IsSecondTeamRow ? TeamLogo2 : TeamLogo1;
+
+        public bool HasLogo => LogoUrl != null;
+
+        public string Score => IsSecondTeamRow ? SecondTeamScore : FirstTeamScore;
+
+        public bool IsScoreVisible => IsLive;
+
+        public bool IsDisabled => _eventModel?.IsDisabled == true;
+
         public bool IsSameGameParlayEligible => _eventModel?.IsSameGameParlayEligible == true;
 
         public bool ShouldShowScorecard => IsLive && _eventModel?.EventScorecard?.MainScorecard != null;
@@ -166,6 +184,8 @@ namespace ALVITIA.SportingEvents.ViewModels
             OnPropertyChanged(nameof(TeamLogo1));
             OnPropertyChanged(nameof(TeamLogo2));
             OnPropertyChanged(nameof(HasBothLogos));
+            OnPropertyChanged(nameof(LogoUrl));
+            OnPropertyChanged(nameof(HasLogo));
         }
 
         public void Dispose()

@@ -11,9 +11,9 @@ namespace ALVITIA.Tests.Gaming
     public class LeaguePageTests
     {
         /// <summary>
-        /// A league's header on the sport page opens that league's page, which lists the league's
-        /// events with their game lines (here each away team's moneyline) from the backend; an
-        /// event's row opens the event's page.
+        /// A league's header on the sport page (its name) opens that league's page, which lists the
+        /// league's events with their game lines (here each away team's moneyline) from the
+        /// backend; a team's name on an event's row opens the event's page.
         /// </summary>
         [Fact]
         public async Task ALeaguesHeaderOnTheSportPageOpensTheLeaguePage()
@@ -26,7 +26,7 @@ namespace ALVITIA.Tests.Gaming
             var sport = (SportPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await HeaderTests.Eventually(() => sport.MasterList?.Count > 0));
 
-            StubPlatform.Invoke(() => sport.MasterList.Single().ViewModel.NavigateToLeaguePage.Execute(null));
+            app.Driver.Tap("NFL");
 
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
             var league = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
@@ -37,8 +37,8 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "+150", "+120" }, rows.Select(row => row.ThirdColumn.HighlightedText));
             Assert.Contains("POST /api/v5/eventgroup/88808/full", app.Backend.Received);
 
-            // A tap on an event's row (the row binds its event's NavigateToEventPage) opens its page.
-            StubPlatform.Invoke(() => rows[1].EventViewModel.NavigateToEventPage.Execute(null));
+            Assert.Contains("label \"DAL Cowboys\"", app.Driver.Show());
+            app.Driver.Tap("DAL Cowboys");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is EventPage page && page.Title == "DAL Cowboys @ PHI Eagles"));
         }
     }

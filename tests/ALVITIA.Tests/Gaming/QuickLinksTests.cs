@@ -1,9 +1,8 @@
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Interfaces;
-using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Inf.Native.Interfaces;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Native.Utilities.Features;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -18,17 +17,19 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task CasinoAndPoolsLinksShowOnlyWhileTheirFeaturesAreOn()
         {
-            using var app = new GamingAppOnBackend();
-            var quickLinks = app.Get<IQuickLinkApiClient>();
-            var links = (await quickLinks.GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
-            Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
+            using (var app = new GamingAppOnBackend())
+            {
+                var links = (await app.Get<IQuickLinkApiClient>().GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
+                Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
+            }
 
-            // The casino turned off on the developer feature page.
-            var features = new FeatureSettingsViewModel(app.Get<IAppStorage>()) { SearchText = "Casino_Enabled" };
-            features.SearchFeatureSettingsCommand.Execute(null);
-            StubPlatform.Invoke(() => features.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
-            links = (await quickLinks.GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
-            Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
+            // The casino turned off on the developer feature page (its saved override).
+            var casinoOff = new JObject { ["FeatureFlagOverrides"] = JArray.FromObject(new[] { new FeatureFlag { Feature = "Casino_Enabled", State = (int)ALVITIA.Inf.Native.FeatureState.Disabled } }) };
+            using (var app = new GamingAppOnBackend(casinoOff.ToString()))
+            {
+                var links = (await app.Get<IQuickLinkApiClient>().GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
+                Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
+            }
         }
     }
 }

@@ -21,8 +21,8 @@ namespace ALVITIA.Tests.Gaming
     {
         /// <summary>
         /// The flags the app ships take the host's remote config states (the casino on the home
-        /// page, pools and poker on); the developer feature page lists them, and an override saved
-        /// there is in force when the app starts again on the same storage.
+        /// page, pools and poker on); the developer feature page (from the header's avatar) lists
+        /// them, and an override saved there is in force when the app starts again on the same storage.
         /// </summary>
         [Fact]
         public void TheFeatureFlagsAreLoadedAtStartAndAnOverrideSavedOnTheFeaturePageOutlivesARestart()
@@ -32,10 +32,13 @@ namespace ALVITIA.Tests.Gaming
             {
                 Assert.Contains("label \"CASINO\"", app.Driver.Start());
                 Assert.True(FeatureManager.IsPoolsEnabled() && FeatureManager.IsPokerEnabled());
-                // As the developer settings' row opens it.
-                var page = new FeatureSettingsPage();
-                StubPlatform.Invoke(() => app.Get<INavigationContext>().PushAsync(page));
-                var list = (FeatureSettingsViewModel)page.BindingContext;
+                // The header's avatar opens the account page, ten taps on its header the developer
+                // settings, which list the features.
+                app.Driver.Tap("My Account");
+                for (var i = 0; i < 10; i++)
+                    app.Driver.Tap("SpacerBox");
+                app.Driver.Tap("Feature Settings");
+                var list = (FeatureSettingsViewModel)app.Driver.CurrentPage.BindingContext;
                 Assert.Contains(list.Items, flag => flag.Label == "Poker_Enabled" && flag.SubLabel == "Enabled");
                 app.Driver.Execute("type Search Casino_Enabled");
                 StubPlatform.Invoke(() => list.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);

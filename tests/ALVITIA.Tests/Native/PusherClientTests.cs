@@ -19,33 +19,9 @@ namespace ALVITIA.Tests.Native
     /// The app's pusher client against the backend replacement's push channels, reached through
     /// the brand config's pusher keys for the engine's environment.
     /// </summary>
-    public class PusherClientTests : IDisposable
+    [Collection("GamingFeatureFlags")]
+    public class PusherClientTests
     {
-        private readonly BackendServer _backend = new BackendServer().Start();
-        private readonly HttpClient _http = new HttpClient();
-
-        public PusherClientTests()
-        {
-            StubPlatform.Init();
-            var brand = TestBrand.Ensure();
-            brand.ThirdPartyKeys["PusherAppKeyProd"] = "local-pusher-key";
-            brand.ThirdPartyKeys["PusherClusterProd"] = _backend.BaseUri.ToString();
-        }
-
-        public void Dispose()
-        {
-            FeatureSwitchManager.FeatureFlagLookupDict = null;
-            _http.Dispose();
-            _backend.Dispose();
-        }
-
-        private async Task<int> Publish(string channel, string eventName, string data)
-        {
-            var body = $"{{\"name\":\"{eventName}\",\"channel\":\"{channel}\",\"data\":{Newtonsoft.Json.JsonConvert.SerializeObject(data)}}}";
-            var response = await _http.PostAsync(new Uri(_backend.BaseUri, "apps/1/events"), new StringContent(body, Encoding.UTF8, "application/json"));
-            response.EnsureSuccessStatusCode();
-            return (int)Newtonsoft.Json.Linq.JObject.Parse(await response.Content.ReadAsStringAsync())["delivered"];
-        }
 
         [Fact]
         public async Task GamingPusherClientSubscribesAChannelAndDeliversItsEvents()
@@ -77,24 +53,22 @@ namespace ALVITIA.Tests.Native
         [Fact]
         public async Task LazyClientConnectsOnTheFirstChannelAndLeavesAfterTheLast()
         {
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>
-            {
-                new FeatureFlag { Feature = "LazyConnectingPusherClient_Enabled", State = 1 },
-            };
-            var client = new GamingPusherClient(TestGamingNetworkEngine.At(_backend.BaseUri), new MemoryAppStorage(), new RecordingTracker(), null, null);
+            // The lazy client turned on on the developer feature page (its saved override).
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("LazyConnectingPusherClient_Enabled"));
+            var client = (GamingPusherClient)app.Get<IGamingPusherClient>();
             var received = new List<PusherMessage>();
             client.MessageReceived += (sender, message) => { lock (received) received.Add(message); };
 
             await Task.Delay(200);
-            Assert.Empty(_backend.PushConnections);
+            Assert.Empty(app.Backend.PushConnections);
 
             client.Subscribe("scoreboard", "event-42");
-            Assert.True(await Eventually.True(() => _backend.SubscribedChannels.Contains("event-42")));
-            Assert.Equal(1, await Publish("event-42", "score", "{\"home\":1,\"away\":0}"));
+            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains("event-42")));
+            Assert.Equal(1, await app.Backend.PublishAsync("event-42", "score", "{\"home\":1,\"away\":0}"));
             Assert.True(await Eventually.True(() => { lock (received) return received.Any(m => m.Event == "score"); }));
 
             client.Unsubscribe("scoreboard", "event-42");
-            Assert.True(await Eventually.True(() => _backend.PushConnections.IsEmpty));
+            Assert.True(await Eventually.True(() => app.Backend.PushConnections.IsEmpty));
         }
     }
 }

@@ -14,9 +14,10 @@ namespace ALVITIA.Tests.Pools
     /// </summary>
     public static class PoolsOnApp
     {
-        public static async Task<GamingAppOnBackend> Start()
+        /// <param name="savedSettings">Settings an earlier run saved on the device (GamingAppOnBackend's).</param>
+        public static async Task<GamingAppOnBackend> Start(string savedSettings = null)
         {
-            var app = new GamingAppOnBackend();
+            var app = new GamingAppOnBackend(savedSettings);
             app.Driver.Start();
             await Eventually.True(() => ProductConfigurationModule.ActiveCurrencyCode.Value != null);
             return app;

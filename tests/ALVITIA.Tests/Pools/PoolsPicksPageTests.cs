@@ -23,9 +23,9 @@ namespace ALVITIA.Tests.Pools
         {
             using var app = await PoolsOnApp.Start();
             app.Credentials = ("demo", "Passw0rd1");
-            var lobby = await PoolsOnApp.OpenLobby(app);
+            await PoolsOnApp.OpenLobby(app);
 
-            var paid = await OpenPicks(app, lobby, "nfl-week-1");
+            var paid = await OpenPicks(app, "NFL Week 1 Pick'em");
             StubPlatform.Invoke(() =>
             {
                 paid.OutcomeTeamPicks[0].SelectLeft();
@@ -45,7 +45,7 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nfl-week-1" && group.Cost == 5m)));
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage));
 
-            var free = await OpenPicks(app, lobby, "nba-free-night");
+            var free = await OpenPicks(app, "NBA Free Night");
             StubPlatform.Invoke(() =>
             {
                 free.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.AwayTeam, false);
@@ -54,10 +54,32 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nba-free-night")));
         }
 
-        private static async Task<PicksPageViewModel> OpenPicks(GamingAppOnBackend app, LobbyPageViewModel lobby, string poolKey)
+        /// <summary>
+        /// The pool's details open from its lobby card (after the sign-in): its entry fee and its
+        /// pay table from the backend.
+        /// </summary>
+        [Fact]
+        public async Task APoolsDetailsOpenFromItsLobbyCard()
         {
-            Assert.True(await Eventually.True(() => StubPlatform.Invoke(() => lobby.ItemsSourceSummary?.Any(cell => cell.Pool.PoolKey == poolKey) == true)));
-            StubPlatform.Invoke(() => lobby.ItemsSourceSummary.Single(cell => cell.Pool.PoolKey == poolKey).PoolCellTapped.Execute(null));
+            using var app = await PoolsOnApp.Start();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("button \"Details\"")));
+
+            app.Driver.Tap("Details");
+
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"100%\"")));
+            var details = app.Driver.Show();
+            Assert.Contains("== Pool Details (modal) ==", details);
+            Assert.Contains("label \"Entry Fee\"", details);
+            Assert.Contains("label \"$5\"", details);
+        }
+
+        /// <summary>Taps the pool's card in the lobby, by its name, and gives its picks screen.</summary>
+        private static async Task<PicksPageViewModel> OpenPicks(GamingAppOnBackend app, string poolName)
+        {
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + poolName + "\"")));
+            app.Driver.Tap(poolName);
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is PicksPage));
             var picks = (PicksPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await Eventually.True(() => picks.OutcomeTeamPicks.Count > 0));
