@@ -52,6 +52,10 @@ namespace ALVITIA.Backend
                     ["userBonusOfferOverviews"] = new JArray((missions ?? new List<Mission>()).Select(MissionJson)),
                 });
             });
+            // Refer-a-friend offers: this backend runs none, so a signed-in player is offered none.
+            Map("GET", "/bonusoffers/v3/rafbonusoffers", req => SessionUser(req) == null
+                ? BackendResponse.Error(401, "not signed in")
+                : BackendResponse.Ok(new JObject { ["bonusOffers"] = new JArray() }));
         }
 
         static JObject MissionJson(Mission m) => new JObject

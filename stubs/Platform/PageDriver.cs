@@ -510,7 +510,12 @@ namespace Xamarin.Forms.Platform.Stub
             if (content == null)
                 return;
             if (content is View view)
+            {
+                // As a renderer does, a header view joins the list (so it takes the list's binding context).
+                if (view.Parent == null)
+                    items.AddLogicalChild(view);
                 Walk(view, depth, parent, nodes);
+            }
             else if (template != null)
             {
                 var made = ItemViews.GetOrCreateValue(items);
