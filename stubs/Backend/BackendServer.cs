@@ -112,7 +112,35 @@ namespace ALVITIA.Backend
             }
         }
 
+        private int _serving;
+        private DateTime _lastServed = DateTime.UtcNow;
+
+        /// <summary>
+        /// Waits until no request is being answered and none came for quietMs (at most timeoutMs),
+        /// so what a closing app still asks for is answered before the server goes.
+        /// </summary>
+        public void WaitQuiet(int quietMs = 250, int timeoutMs = 3000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+            while ((System.Threading.Volatile.Read(ref _serving) > 0 || (DateTime.UtcNow - _lastServed).TotalMilliseconds < quietMs) && DateTime.UtcNow < end)
+                System.Threading.Thread.Sleep(20);
+        }
+
         private void Serve(HttpListenerContext context)
+        {
+            System.Threading.Interlocked.Increment(ref _serving);
+            try
+            {
+                ServeRequest(context);
+            }
+            finally
+            {
+                _lastServed = DateTime.UtcNow;
+                System.Threading.Interlocked.Decrement(ref _serving);
+            }
+        }
+
+        private void ServeRequest(HttpListenerContext context)
         {
             var path = Regex.Replace(context.Request.Url.AbsolutePath, "^/sites/[^/]+(?=/)", ""); // the API serves each site experience under /sites/{name}/
             if (context.Request.IsWebSocketRequest)

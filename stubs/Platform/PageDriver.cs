@@ -67,10 +67,19 @@ namespace Xamarin.Forms.Platform.Stub
         /// <summary>The page on top, as the person sees it.</summary>
         public Page CurrentPage => StubPlatform.Invoke(() => VisibleChain().LastOrDefault());
 
+        /// <summary>
+        /// True while the app is still starting (its splash screen shows as it loads); when set,
+        /// Start waits, up to 30 seconds, until it is false.
+        /// </summary>
+        public Func<bool> Starting { get; set; }
+
         /// <summary>Sends OnStart to the app, shows its first page and returns it as text.</summary>
         public string Start()
         {
             StubPlatform.Invoke(() => App.SendStart());
+            var until = DateTime.UtcNow.AddSeconds(30);
+            while (Starting != null && StubPlatform.Invoke(Starting) && DateTime.UtcNow < until)
+                System.Threading.Thread.Sleep(20);
             return Settle();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
@@ -6,6 +7,8 @@ using ALVITIA.Gaming;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Host;
 using ALVITIA.Inf.Native.Api;
+using ALVITIA.Inf.Native.Misc;
+using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -58,7 +61,11 @@ namespace ALVITIA.Tests.Gaming
             // The host's registrations; the sign-in types the credentials the test sets.
             App = StubPlatform.Invoke(() => new App(locator => Program.PlatformRegistrations(locator,
                 () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
-            Driver = new PageDriver(App);
+            // Its start ends when the splash screen makes way for the tabs (or the crisis page).
+            Driver = new PageDriver(App)
+            {
+                Starting = () => App.MainPage is NavigationPage splash && splash.CurrentPage is ALVITIA.Gaming.Pages.LoadingSplashScreen && splash.Navigation.ModalStack.Count == 0
+            };
         }
 
         public T Get<T>() where T : class => App.DependencyLocator.Get<T>();
@@ -75,7 +82,13 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.Invoke(() => App.SendSleep());
             StubPlatform.Invoke(() => PageDriver.HidePages(App.MainPage));
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Send<Xamarin.Forms.Application>(App, nameof(ALVITIA.Inf.Native.Misc.MessagingCenterKeys.NativeModalWillDisappear));
+            // What it still asks for (a lobby's refresh, a location check) is answered, so no
+            // failure of it raises an alert over a later test's app.
+            Backend.WaitQuiet();
             Backend.Dispose();
+            // Its parts no longer hear the lifecycle messages that every later app sends (resume,
+            // sleep, flags obtained, site experience ready, native modals), as a closed app's don't.
+            StubPlatform.Invoke(EndLifecycleSubscriptions);
             // What the app listens to process-wide (its slow-network helper, the messages it
             // answers with the current app's modules) doesn't outlive its test.
             BaseApiClient.SlowInternetHandler = null;
@@ -87,6 +100,22 @@ namespace ALVITIA.Tests.Gaming
             Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
             File.Delete(_settings + "brandconfig.json");
             File.Delete(_settings + "settings.json");
+        }
+
+        private static readonly string[] LifecycleMessages =
+        {
+            nameof(MessagingCenterKeys.AppResume), nameof(MessagingCenterKeys.OnAppResume), nameof(MessagingCenterKeys.AppResumed),
+            nameof(MessagingCenterKeys.AppSleep), nameof(DKGamingMessagingCenterKeys.GamingAppResumed), nameof(DKGamingMessagingCenterKeys.FeatureFlagsObtained),
+            nameof(MessagingCenterKeys.SiteExperienceFullyReady), nameof(MessagingCenterKeys.SiteExperienceUpdated),
+            nameof(MessagingCenterKeys.NativeModalWillAppear), nameof(MessagingCenterKeys.NativeModalWillDisappear),
+        };
+
+        private static void EndLifecycleSubscriptions()
+        {
+            var subscriptions = (System.Collections.IDictionary)typeof(MessagingCenter)
+                .GetField("_subscriptions", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(MessagingCenter.Instance);
+            foreach (var key in subscriptions.Keys.Cast<Tuple<string, Type, Type>>().Where(key => LifecycleMessages.Contains(key.Item1)).ToList())
+                subscriptions.Remove(key);
         }
     }
 }
