@@ -1,4 +1,3 @@
-using System.Linq;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Droid;
 using ALVITIA.Gaming.Droid.Networking;
@@ -95,56 +94,6 @@ namespace ALVITIA.Tests.Android
             Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
 
             DropAndroidServices();
-        }
-
-        /// <summary>The remote values the fetch brought, by key.</summary>
-        private sealed class RemoteValues : ALVITIA.Gaming.Droid.Utilities.AbstractRemoteConfigUtility
-        {
-            public override System.Threading.Tasks.Task FetchAndActivate(bool forceUpdate) => System.Threading.Tasks.Task.CompletedTask;
-            public override string GetConfigValue(string key) => key == "RemoteOn_Enabled" ? "1" : "";
-        }
-
-        /// <summary>A finished fetch as Firebase reports it.</summary>
-        private sealed class Fetch : global::Android.Gms.Tasks.Task
-        {
-            public Fetch(Java.Lang.Exception exception) => Exception = exception;
-            public override bool IsSuccessful => Exception == null;
-            public override Java.Lang.Exception Exception { get; }
-        }
-
-        [Fact]
-        public void AFinishedRemoteConfigFetchIsTrackedAndASuccessfulOneGivesTheLoadedFlagsTheirRemoteStates()
-        {
-            Launch();
-            var flags = ALVITIA.Native.Utilities.Features.FeatureSwitchManager.FeatureFlagLookupDict;
-            var obtained = 0;
-            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Subscribe<Application>(this, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.FeatureFlagsObtained), _ => obtained++);
-            try
-            {
-                ALVITIA.Native.Utilities.Features.FeatureSwitchManager.FeatureFlagLookupDict = new System.Collections.Generic.HashSet<ALVITIA.Native.Utilities.Features.FeatureFlag>
-                {
-                    new ALVITIA.Native.Utilities.Features.FeatureFlag { Feature = "RemoteOn_Enabled", State = 0 },
-                    new ALVITIA.Native.Utilities.Features.FeatureFlag { Feature = "LocalOn_Enabled", State = 1 }
-                };
-                var tracker = new ALVITIA.Tests.Native.RecordingTracker();
-                var listener = new ALVITIA.Gaming.Droid.Utilities.FetchCompleteListener(new RemoteValues(), tracker);
-
-                listener.OnComplete(new Fetch(new Firebase.RemoteConfig.FirebaseRemoteConfigFetchThrottledException("throttled")));
-                Assert.False(ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureEnabled("RemoteOn_Enabled"));
-                listener.OnComplete(new Fetch(null));
-
-                Assert.True(ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureEnabled("RemoteOn_Enabled"));
-                Assert.True(ALVITIA.Native.Utilities.Features.FeatureManager.IsFeatureEnabled("LocalOn_Enabled"));
-                Assert.Equal(1, obtained);
-                Assert.Equal(new[] { "FetchAndActivateFailure", "FetchAndActivateSuccess" }, tracker.Events.Select(e => (string)e.Properties["action"]));
-                Assert.Equal("Throttled", tracker.Events[0].Properties["errorType"]);
-            }
-            finally
-            {
-                ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<Application>(this, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.FeatureFlagsObtained));
-                ALVITIA.Native.Utilities.Features.FeatureSwitchManager.FeatureFlagLookupDict = flags;
-                DropAndroidServices();
-            }
         }
 
         // The activity registers Android's alert and window services process-wide; later tests

@@ -31,6 +31,9 @@ namespace ALVITIA.Gaming.Storybook.Pages
             // Builds the grouped, pull-to-refresh list from XAML. Its ItemsSource binds to
             // ComponentList, which has no data until a binding context is assigned.
             InitializeComponent();
+            // The story's components are event group headers on the event page (their view models
+            // say so), so each group's header is the event page's subcategory header.
+            ((ListView)((Grid)Content).Children[0]).GroupHeaderTemplate = new TemplateSelectors.BetComponentGroupTemplateSelector { IsEventPage = true };
 
             var mtlVm = new MTLStorybookViewModel();
             // The XAML declares x:DataType as MTLStorybookViewModel, so its compiled ComponentList
