@@ -69,6 +69,8 @@ namespace ALVITIA.Backend
                             ["eventGroupId"] = e.EventGroupId,
                             ["displayGroupId"] = e.DisplayGroupId,
                             ["name"] = e.Name,
+                            ["teamName1"] = e.AsSportsEvent().Away,
+                            ["teamName2"] = e.AsSportsEvent().Home,
                             ["eventStatus"] = new JObject { ["state"] = e.State },
                         })),
                     })),

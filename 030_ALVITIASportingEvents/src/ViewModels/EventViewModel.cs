@@ -13,7 +13,7 @@ namespace ALVITIA.SportingEvents.ViewModels
 {
     /// <summary>
     /// One event as shown in a row of the given view mode: names, logos, score and clock. It
-    /// follows the event's pushes ("event-" + EventId) and the team logo refreshes until disposed.
+    /// follows the event's pushes ("event-" + EventId) and the team logo refreshes while it lives.
     /// </summary>
     public partial class EventViewModel : PusherViewModel, IDisposable
     {
@@ -77,6 +77,18 @@ namespace ALVITIA.SportingEvents.ViewModels
         public string SecondTeamScore => _eventModel?.EventStatus?.SecondTeamScore;
 
         public bool IsLive => _eventModel?.EventStatus?.State == LiveState;
+
+        /// <summary>
+        /// A parlay card's row shows one team (the top row the first, the bottom row the second)
+        /// with its logo and, while the event is live, its score.
+        /// </summary>
+        private bool IsSecondTeamRow => ViewMode == EventViewMode.ParlayCardBottomRow || ViewMode == EventViewMode.H2HParlayCardBottomRow;
+        public string Label => IsSecondTeamRow ? TeamName2 : TeamName1;
+        public string Score => IsSecondTeamRow ? SecondTeamScore : FirstTeamScore;
+        public bool IsScoreVisible => IsLive && Score != null;
+        public string Rank => IsSecondTeamRow ? TeamRank2 : TeamRank1;
+        public string LogoUrl => IsSecondTeamRow ? TeamLogo2 : TeamLogo1;
+        public bool HasLogo => LogoUrl != null;
 
         public bool IsSameGameParlayEligible => _eventModel?.IsSameGameParlayEligible == true;
 
@@ -168,13 +180,13 @@ namespace ALVITIA.SportingEvents.ViewModels
             OnPropertyChanged(nameof(HasBothLogos));
         }
 
+        /// <summary>
+        /// The factory hands the same view model to every row that shows the event and mode, also
+        /// after a row is disposed (a refreshed list), so a row's dispose leaves its pushes and logo
+        /// refreshes on; they end with the view model (PusherViewModel's finalizer).
+        /// </summary>
         public void Dispose()
         {
-            MessagingCenter.Unsubscribe<Application, bool>(this, DKSportingEventsMessagingCenterKeys.TeamLogosUpdated.ToString());
-            if (_eventModel?.EventId != null)
-            {
-                UnsubscribeFromEvent(_eventModel.EventId);
-            }
         }
     }
 }

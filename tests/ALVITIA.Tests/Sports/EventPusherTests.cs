@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Utilities;
@@ -12,7 +13,8 @@ namespace ALVITIA.Tests.Sports
 {
     /// <summary>
     /// The app's event view-model cache hands out one view model per event and view mode, and a
-    /// live score pushed on the live channel, which the In-Game tab subscribes, reaches it.
+    /// live score pushed on the live channel, which the In-Game tab subscribes, reaches it and the
+    /// game's rows on that tab.
     /// </summary>
     public class EventPusherTests
     {
@@ -27,16 +29,19 @@ namespace ALVITIA.Tests.Sports
             Assert.Same(viewModel, App.EventViewModelFactory.GetViewModel(game, EventViewMode.Header));
             Assert.NotSame(viewModel, App.EventViewModelFactory.GetViewModel(game, EventViewMode.Condensed));
 
-            // The In-Game tab takes the live channel.
+            // The In-Game tab takes the live channel; the score pushed there shows on the game's
+            // rows, each team's beside its name.
             app.Driver.Tap("In-Game");
-            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains(BetOffersPusherClient.LiveChannel)));
+            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains(BetOffersPusherClient.LiveChannel)
+                && app.Driver.ShowNow().Contains("label \"BUF Bills\"")), app.Driver.Show());
+            Assert.DoesNotMatch("label \"BUF Bills\"\\s+label\\s+label \"", app.Driver.Show());
             var update = "[{\"eventGroupId\":88808,\"publishedAt\":1,\"data\":[{\"eventId\":\"180001\",\"providerId\":2,\"name\":\"BUF Bills @ NY Jets\","
                 + "\"teamName1\":\"BUF Bills\",\"teamName2\":\"NY Jets\",\"eventStatus\":{\"state\":\"STARTED\",\"homeTeamScore\":\"7\",\"awayTeamScore\":\"3\"}}]}]";
             Assert.Equal(1, await app.Backend.PublishAsync(BetOffersPusherClient.LiveChannel, "event-updated", update));
 
-            Assert.True(await Eventually.True(() => viewModel.FirstTeamScore == "7"));
-            Assert.Equal("3", viewModel.SecondTeamScore);
-            Assert.True(viewModel.IsLive);
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"BUF Bills\"\\s+label\\s+label \"7\"")), app.Driver.Show());
+            Assert.Matches("label \"NY Jets\"\\s+label\\s+label \"3\"", app.Driver.Show());
+            Assert.Equal("7", viewModel.FirstTeamScore);
             Assert.Same(viewModel, App.EventViewModelFactory.GetViewModelByEventId("180001"));
         }
     }
