@@ -325,7 +325,7 @@ namespace Xamarin.Forms.Platform.Stub
             }
             if (tapGesture != null)
             {
-                var area = Add("tap-area", null);
+                var area = Add("tap-area", AutomationProperties.GetName(element)); // named as a screen reader names it
                 area.Tap = tapGesture;
                 parent = area;
                 depth++;

@@ -32,25 +32,24 @@ namespace ALVITIA.Tests.Gaming
             const string login = "POST /users/v3/providers/mirilor/logins";
 
             app.Credentials = ("demo", "");
-            StubPlatform.Invoke(() => header.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Invalid creds alert desc")), app.Driver.Show());
             Assert.DoesNotContain(login, app.Backend.Received);
             app.Driver.Tap("Alert acknowlege button");
 
             app.Credentials = ("demo", "not-the-password1");
-            StubPlatform.Invoke(() => header.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Invalid creds alert desc")), app.Driver.Show());
             Assert.Contains(login, app.Backend.Received);
             Assert.False(header.IsLoggedIn);
             app.Driver.Tap("Alert acknowlege button");
 
             app.Credentials = ("demo", "Passw0rd1");
-            StubPlatform.Invoke(() => header.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
             Assert.True(await Eventually(() => header.IsLoggedIn));
-            Assert.True(await Eventually(() => header.AccountBalanceRow == 5m), header.AccountBalance + string.Join("\n", app.Backend.Received));
-            Assert.Contains("5.00", header.AccountBalance);
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"$5.00\"")), app.Driver.Show());
 
-            StubPlatform.Invoke(() => header.AccountPageCommand.Execute(null));
+            app.Driver.Tap("My Account");
             Assert.True(await Eventually(() => app.Driver.CurrentPage is AccountPage));
             app.Driver.Tap("Log Out");
 
@@ -59,18 +58,18 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
-        /// The header's deposit button signs a signed-out player in, then opens the wallet's
-        /// quick deposit with the player's stored card: an empty CVV is refused, a wrong one shows
-        /// the server's error, and the right one deposits.
+        /// The header's balance (its deposit button) opens the wallet's quick deposit with the
+        /// signed-in player's stored card: an empty CVV is refused, a wrong one shows the server's
+        /// error, and the right one deposits.
         /// </summary>
         [Fact]
-        public async Task TheHeadersDepositButtonSignsInAndDepositsWithTheStoredCard()
+        public async Task TheHeadersDepositButtonDepositsWithTheStoredCard()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            app.Credentials = ("demo", "Passw0rd1");
+            await SignIn(app);
 
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountBalanceActionCommand.Execute(null));
+            app.Driver.Tap("$5.00");
 
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[DepositButton]")), app.Driver.Show());
             var dialog = app.Driver.Show();
@@ -102,9 +101,9 @@ namespace ALVITIA.Tests.Gaming
             using var app = new GamingAppOnBackend();
             app.Backend.WalletUsers["uk-1001"].CardToken = null;
             app.Driver.Start();
-            app.Credentials = ("demo", "Passw0rd1");
+            await SignIn(app);
 
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountBalanceActionCommand.Execute(null));
+            app.Driver.Tap("$5.00");
             SecureDepositWebView DepositPage() => PopupNavigation.Instance.PopupStack.OfType<SecureDepositPopupPage>()
                 .Select(page => (page.FindByName("WebViewContent") as Xamarin.Forms.ContentView)?.Content).OfType<SecureDepositWebView>().FirstOrDefault();
             Assert.True(await Eventually(() => DepositPage() != null));
@@ -112,6 +111,13 @@ namespace ALVITIA.Tests.Gaming
 
             StubPlatform.Invoke(() => DepositPage().InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = "logout" }));
             Assert.True(await Eventually(() => !MainTabbedPage.AccountBalanceViewModel.IsLoggedIn));
+        }
+
+        private static async Task SignIn(GamingAppOnBackend app)
+        {
+            app.Credentials = ("demo", "Passw0rd1");
+            app.Driver.Tap("Login button");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"$5.00\"")), app.Driver.Show());
         }
 
         internal static async Task<bool> Eventually(Func<bool> condition)

@@ -31,7 +31,7 @@ namespace ALVITIA.Tests.Identity
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             app.Credentials = ("newplayer", "Passw0rd1");
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
 
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[PhoneNumberEntry]")), app.Driver.Show());
             app.Driver.Execute("type PhoneNumberEntry 6175550123");
