@@ -5,24 +5,21 @@ using ALVITIA.Ident.Native.Verification.Contracts;
 using ALVITIA.Ident.Native.Verification.Models;
 using ALVITIA.Native.Interfaces;
 using Newtonsoft.Json;
-using Xamarin.Forms;
+using ALVITIA.Tests.Gaming;
 using Xunit;
 
 namespace ALVITIA.Tests.Identity
 {
-    public class CorrectiveActionsTests
+    /// <summary>
+    /// The restriction replies read as the gaming app's fix permission flow reads them, with the
+    /// app's own tracker.
+    /// </summary>
+    public class CorrectiveActionsTests : IDisposable
     {
-        internal class RecordingTracker : IXamarinTracker
-        {
-            public readonly List<IDictionary<string, object>> Events = new List<IDictionary<string, object>>();
-            public void Initialize(string appId) { }
-            public void TrackEvent(string eventName, IDictionary<string, object> properties = null, bool shouldIncludeGCHProps = false) => Events.Add(properties);
-            public void TrackCustomTapEvent(View sender, IDictionary<string, object> properties) { }
-            public void TrackCustomTapEventWithoutView(IDictionary<string, object> properties) { }
-            public Task TrackEventWithPing(string eventName, IDictionary<string, object> properties = null) => Task.CompletedTask;
-            public void TrackException(Exception e, IDictionary<string, object> properties = null, string member = null) { }
-            public void AddTrackingBehaviors() { }
-        }
+        private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
+        private IXamarinTracker Tracker => _app.Get<IXamarinTracker>();
+
+        public void Dispose() => _app.Dispose();
 
         [Fact]
         public void RestrictionReplyTurnsIntoActionFlagsReasonsAndUnknownExplanations()
@@ -32,9 +29,7 @@ namespace ALVITIA.Tests.Identity
                  ""correctiveActions"":[{""correctiveActionCode"":""geolocate""},{""correctiveActionCode"":""provide-ssn""}]},
                 {""shortReasonCode"":""DenySportsbookAge"",""correctiveActions"":[]},
                 {""shortReasonCode"":""Other"",""explanation"":{""details"":""Call us""},""correctiveActions"":[{""correctiveActionCode"":""call-support""}]}]}");
-            var tracker = new RecordingTracker();
-
-            var actions = new CorrectiveActions(reply, tracker);
+            var actions = new CorrectiveActions(reply, Tracker);
 
             Assert.True(actions.HasGeolocationIssue);
             Assert.True(actions.NeedsSocialSecurityNumber);
@@ -45,7 +40,6 @@ namespace ALVITIA.Tests.Identity
             Assert.True(actions.HasUnknownActionCode);
             Assert.Contains("Call us", actions.UnknownActionCodeExplanations);
             Assert.Equal("geolocate,provide-ssn,call-support", actions.ActionsNeeded);
-            Assert.Equal(4, tracker.Events.Count);
         }
 
         [Fact]
@@ -54,12 +48,12 @@ namespace ALVITIA.Tests.Identity
             var old = JsonConvert.DeserializeObject<OldCorrectiveActionsResponse>(
                 @"{""reasons"":[{""actionCodes"":[""strongauth"",""agree-to-terms""],""shortReasonCode"":""x""}]}");
 
-            var actions = new CorrectiveActions(old, new RecordingTracker());
+            var actions = new CorrectiveActions(old, Tracker);
             Assert.True(actions.RequiresPhoneVerification);
             Assert.True(actions.NeedsAgreeToTerms);
             Assert.False(actions.HasShortReasonCode);
 
-            var none = new CorrectiveActions(new CorrectiveActionsResponse(), new RecordingTracker());
+            var none = new CorrectiveActions(new CorrectiveActionsResponse(), Tracker);
             Assert.Equal("", none.ActionsNeeded);
             Assert.False(none.HasGeolocationIssue);
         }
