@@ -497,6 +497,8 @@ namespace ALVITIA.Pools.ViewModels
                 new Command(async () => await _navigationContext.PopPopupAsync(true)),
                 _rendererStyle?.PickSetTypeId ?? PoolsPickSetTypes.GameWinners);
             await _navigationContext.PushPopupAsync(new QuickPicksView { BindingContext = quickPicks }, true);
+            // The popup shows its content once it is open, as the other pools popups do.
+            quickPicks.IsPageOpen = true;
         }
 
         /// <summary>

@@ -14,7 +14,8 @@ namespace ALVITIA.Tests.Pools
     /// <summary>
     /// Entries made from the lobby the gaming app's pools link opens: a pool's row opens its picks
     /// screen (after the sign-in), which refuses an incomplete pick set; a paid pool's entry is
-    /// confirmed with the funds that pay for it, a free pool's is sent at once.
+    /// confirmed with the funds that pay for it, a free pool's (its picks from the quick picks
+    /// popup) is sent at once.
     /// </summary>
     public class PoolsPicksPageTests
     {
@@ -46,11 +47,11 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage));
 
             var free = await OpenPicks(app, "NBA Free Night");
-            StubPlatform.Invoke(() =>
-            {
-                free.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.AwayTeam, false);
-                free.SubmitCommand.Execute(null);
-            });
+            // The quick picks popup fills the picks, as the user chooses.
+            app.Driver.Tap("Quick Picks");
+            app.Driver.Tap("Away Teams");
+            app.Driver.Tap("Complete Missing Picks");
+            app.Driver.Tap("Submit Selections");
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nba-free-night")));
         }
 
