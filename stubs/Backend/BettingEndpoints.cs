@@ -17,8 +17,17 @@ namespace ALVITIA.Backend
 {
     public partial class BackendServer
     {
-        /// <summary>The customer's cash balance that stakes are taken from.</summary>
-        public decimal WagerBalance { get; set; } = 100m;
+        /// <summary>The customer's cash balance that stakes are taken from: the demo player's wallet, which the app's header shows.</summary>
+        public decimal WagerBalance
+        {
+            get => WalletUsers["uk-1001"].Balance;
+            set
+            {
+                WalletUsers["uk-1001"].Balance = value;
+                if (_nativeUsersByKey.TryGetValue("uk-1001", out var native))
+                    native.AccountBalance = value;
+            }
+        }
 
         /// <summary>Open selections and their decimal odds; a selection not listed is closed.</summary>
         public Dictionary<string, decimal> WagerOffers { get; } = new Dictionary<string, decimal>
@@ -129,12 +138,13 @@ namespace ALVITIA.Backend
         }
 
         /// <summary>
-        /// The seed of a run (the host's and the backend's own start; tests start empty): a 6-point
+        /// The seed of a run (the host's and the backend's own start; tests start empty): 100 in the demo wallet, a 6-point
         /// teaser, a trader's new offer on the Eagles' moneyline, an open free bet, a settled (won)
         /// single on the Jets' moneyline and an open single on the Cowboys game's total.
         /// </summary>
         public BackendServer SeedBetting()
         {
+            WagerBalance = 100m;
             WagerTeasers[6f] = 1.83m;
             WagerNewOffers["e-102-moneyline-1"] = 1.65m;
             PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["freeBet"] = new JObject() });
@@ -483,7 +493,7 @@ namespace ALVITIA.Backend
                 ["statusCode"] = "Success",
                 ["creationDate"] = DateTime.UtcNow,
                 ["bets"] = placedBets,
-                ["selections"] = new JArray(selections),
+                ["selections"] = new JArray(selections.Select(s => new JObject(s) { ["displayOdds"] = American(Price((string)s["id"])) })),
             };
             if (offered)
             {

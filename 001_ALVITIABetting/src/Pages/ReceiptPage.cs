@@ -47,7 +47,7 @@ namespace ALVITIA.Betting.Pages
                 Children = { Bound(nameof(MultiplePickBetTitleViewModel.BetName)), Bound(nameof(MultiplePickBetTitleViewModel.Odds)) } });
             private readonly DataTemplate _sameGameParlay = new DataTemplate(() => new SGPReceiptItemView(false));
             private readonly DataTemplate _progressiveParlay = new DataTemplate(typeof(ProgressiveParlayReceiptItemView));
-            private readonly DataTemplate _pick = new DataTemplate(typeof(PickInfoView));
+            private readonly DataTemplate _pick = new DataTemplate(() => new PickInfoView());
 
             private static Label Bound(string path)
             {

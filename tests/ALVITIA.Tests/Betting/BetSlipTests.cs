@@ -55,7 +55,7 @@ namespace ALVITIA.Tests.Betting
             return proxy;
         }
 
-        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly BackendServer _backend = new BackendServer { WagerBalance = 100m }.Start();
         private readonly BettingApp _app;
         private readonly IGamingNetworkEngine _engine;
         private BetSlipState _slip;

@@ -102,7 +102,7 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal decline");
             Assert.True(await HeaderTests.Eventually(() => !BettingApp.Instance.IsPlacingBet));
-            Assert.Equal(100m, app.Backend.WagerBalance);
+            Assert.Equal(5m, app.Backend.WagerBalance);
         }
 
         [Fact]
@@ -125,24 +125,30 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
-        public async Task MyBetsListsTheOpenAndSettledBetsAndCashesTheOpenOneOut()
+        public async Task APlacedSingleShowsItsReceiptTakesTheStakeAndMyBetsListsItWithTheSettledBetsAndCashesItOut()
         {
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
-            app.Driver.Start();
+            var place = await Stake(app, "2");
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.Contains("1 of 1 bets placed", app.Driver.Show());
+            Assert.Equal(83m, app.Backend.WagerBalance);
+            app.Driver.Tap("button_receipt-done");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) == null));
 
             app.Driver.Tap("My Bets");
             var myBets = Assert.IsType<ALVITIA.Betting.MyBetsV2.ViewModels.MyBetsViewModel>(app.Driver.CurrentPage.BindingContext);
-            Assert.True(await HeaderTests.Eventually(() => myBets.Content?.Bets?.Count() == 2), app.Driver.Show());
-            var open = myBets.Content.Bets.Single(bet => bet.CashOutViewModel?.PlaceCommand != null).CashOutViewModel;
-            StubPlatform.Invoke(() => open.PlaceCommand.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => open.CashOutButtonStatus == ALVITIA.Native.MyBetsV2.ViewModels.Bets.CashOutButtonStatus.Confirm));
-            StubPlatform.Invoke(() => open.PlaceCommand.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => myBets.Content?.Bets?.Count() == 3), app.Driver.Show());
+            Assert.Contains("label \"WON\"", app.Driver.Show());
+            app.Driver.Tap("Cashout cashout v2$2.00");
+            app.Driver.Tap("Cashout confirm v2$2.00");
 
             Assert.True(await HeaderTests.Eventually(() => app.Backend.WagerCashOuts.Count == 1), string.Join("\n", app.Backend.Received));
-            Assert.Equal(95m, app.Backend.WagerBalance);
+            Assert.Equal(85m, app.Backend.WagerBalance);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace ALVITIA.Tests.Betting
             }
         }
 
-        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly BackendServer _backend = new BackendServer { WagerBalance = 100m }.Start();
         private readonly IGamingNetworkEngine _engine;
 
         private static T Fake<T>() => DispatchProxy.Create<T, Host>();

@@ -24,7 +24,7 @@ namespace ALVITIA.Tests.Betting
     [Collection("BetSlip")]
     public class RoundRobinAndNewOfferTests : IDisposable
     {
-        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly BackendServer _backend = new BackendServer { WagerBalance = 100m }.Start();
         private readonly BettingApp _app;
         private readonly BetSlipState _slip;
 

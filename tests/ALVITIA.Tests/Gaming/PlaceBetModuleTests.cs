@@ -40,7 +40,7 @@ namespace ALVITIA.Tests.Gaming
 
             var placed = await module.PlaceSingleBet(open, 500, null);
 
-            Assert.Equal(95m, app.Backend.WagerBalance);
+            Assert.Equal(0m, app.Backend.WagerBalance);
             Assert.Equal(500, (await module.CheckBet(placed.ResponseCoupon.CouponId)).HistoryCoupon.Stake);
         }
 
