@@ -277,6 +277,9 @@ namespace Xamarin.Forms.Platform.Stub
             {
                 case Label label:
                     Add("label", label.FormattedText != null ? label.FormattedText.ToString() : label.Text).Tap = tapGesture;
+                    // A link in the text (a span with a tap of its own) is shown and tapped on its own.
+                    foreach (var span in label.FormattedText?.Spans.Where(span => span.GestureRecognizers.Any()) ?? Enumerable.Empty<Span>())
+                        Add("link", span.Text).Tap = () => span.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(t => t.SendTapped(label));
                     return;
                 case Button button:
                     var b = Add("button", button.Text);

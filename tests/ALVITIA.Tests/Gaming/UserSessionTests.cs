@@ -39,14 +39,14 @@ namespace ALVITIA.Tests.Gaming
             device.Location = null;
 
             app.Credentials = ("demo", "Passw0rd1");
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
             Assert.True(await Eventually(() => session.PlaySpanSessionMode == PlaySpanSessionMode.NormalSportsbook));
             Assert.Contains("POST /users/v1/playspans", app.Backend.Received);
             Assert.Contains("GET /geolocations/v2/licenses", app.Backend.Received);
             var location = app.Get<IGeoLocationModule>();
             Assert.True(await Eventually(() => location.CurrentGeolocationStatus.Context == GeolocationContext.RestrictedLocation));
 
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
+            app.Driver.Tap("My Account");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("See why location failed button")), app.Driver.Show());
             RestrictedLocationViewModel Popup() => PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as RestrictedLocationViewModel;
             app.Driver.Tap("See why location failed button");
@@ -58,7 +58,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Tap("See why location failed button");
             Assert.True(await Eventually(() => Popup() != null));
             device.Location = "US-NJ";
-            StubPlatform.Invoke(() => Popup().RecheckLocationCommand.Execute(null));
+            app.Driver.Tap("recheck location");
             Assert.True(await Eventually(() => location.CurrentGeolocationStatus.Context == GeolocationContext.VerifiedLocation));
             Assert.True(await Eventually(() => Popup() == null));
 
