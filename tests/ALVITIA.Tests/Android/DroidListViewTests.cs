@@ -1,5 +1,4 @@
 using ALVITIA.Native.Android.Renderers;
-using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -20,25 +19,19 @@ namespace ALVITIA.Tests.Android
             protected override Cell GetCellForPosition(int position) => null;
         }
 
-        private sealed class ByKind : DataTemplateSelector, ILargeListViewTemplateSelector
-        {
-            private readonly DataTemplate _odd = new DataTemplate(typeof(TextCell));
-            private readonly DataTemplate _even = new DataTemplate(typeof(TextCell));
-            public int TemplateCount => 2;
-            protected override DataTemplate OnSelectTemplate(object item, BindableObject container) => (int)item % 2 == 0 ? _even : _odd;
-        }
-
         [Fact]
         public void ALargeListGivesEachTemplateItsOwnRowTypeWithinTheCount()
         {
             StubPlatform.Init();
-            var list = new Xamarin.Forms.ListView { ItemTemplate = new ByKind(), ItemsSource = new[] { 0, 1, 2 } };
+            // The app's bet component lists hand this renderer their member selector (31 templates).
+            var list = new Xamarin.Forms.ListView { ItemTemplate = new ALVITIA.Gaming.TemplateSelectors.BetComponentListMemberTemplateSelector(),
+                ItemsSource = new object[] { new ALVITIA.Gaming.ViewModels.StartOfListPaddingViewModel(), new ALVITIA.Gaming.ViewModels.EndOfListPaddingViewModel(), new ALVITIA.Gaming.ViewModels.StartOfListPaddingViewModel() } };
             var native = new LargeListView(null) { Element = list };
 
             native.Adapter = new Rows();
 
             var adapter = Assert.IsType<LargeListViewAdapter>(native.Adapter);
-            Assert.Equal(5, adapter.ViewTypeCount);
+            Assert.Equal(34, adapter.ViewTypeCount);
             Assert.Equal(3, adapter.GetItemViewType(0));
             Assert.Equal(4, adapter.GetItemViewType(1));
             Assert.Equal(3, adapter.GetItemViewType(2));
