@@ -26,6 +26,7 @@ namespace ALVITIA.Tests.Gaming
             var sport = (SportPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await HeaderTests.Eventually(() => sport.MasterList?.Count > 0));
 
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("button \"NFL\"")));
             app.Driver.Tap("NFL");
 
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
@@ -37,7 +38,7 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "+150", "+120" }, rows.Select(row => row.ThirdColumn.HighlightedText));
             Assert.Contains("POST /api/v5/eventgroup/88808/full", app.Backend.Received);
 
-            Assert.Contains("label \"DAL Cowboys\"", app.Driver.Show());
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"DAL Cowboys\"")));
             app.Driver.Tap("DAL Cowboys");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is EventPage page && page.Title == "DAL Cowboys @ PHI Eagles"));
         }
