@@ -32,12 +32,11 @@ namespace ALVITIA.Tests.Native
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            // Ten taps on the account page's header open the developer settings.
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
+            // The header's avatar opens the account page; ten taps on its header open the developer settings.
+            app.Driver.Tap("My Account");
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is AccountPage));
-            var account = (AccountPageViewModel)app.Driver.CurrentPage.BindingContext;
             for (var i = 0; i < 10; i++)
-                StubPlatform.Invoke(() => account.DeveloperSettingTenTapCommand.Execute(null));
+                app.Driver.Tap("SpacerBox");
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is DeveloperSettingsPage));
             app.Driver.Tap("Environment Settings");
             Assert.Contains("\"Environment: Prod\"", app.Driver.Show());
