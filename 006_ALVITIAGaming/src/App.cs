@@ -369,6 +369,9 @@ namespace ALVITIA.Gaming
             // Poker's (the poker tab's lobby checks its player's location with it).
             dependencyLocator.RegisterSingle<Native.Interfaces.IGeolocationService, ALVITIA.Poker.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
+            // The poker part's game page reads the app's services and registers the poker bridge
+            // callbacks on its web view (nothing calls its cookie setter or default domain).
+            ALVITIA.Poker.PokerApp.InitializeInstance(dependencyLocator, null, null, webView => new Misc.PokerDkJsBridgeCallbacksHelper(webView).RegisterPokerCallbacks());
         }
 
         /// <summary>
@@ -406,6 +409,17 @@ namespace ALVITIA.Gaming
             SelectedOutcomesRepository = BettingApp.Instance.BetSlipState;
             // The event rows' view models open their event through the navigation context.
             EventViewModelFactory.Initialize(DependencyLocator.Get<INavigationContext>(), DependencyLocator.Get<IXamarinTracker>(), DependencyLocator.Get<Native.Repositories.ITeamLogosRepository>());
+            // A casino launch that fails tells the player: one stopped at the location gate (no game,
+            // the gate's location and permission state) runs the app's location flows, as a refused
+            // bet does; another that asks for it shows an alert.
+            DependencyLocator.Get<Casino.ICasinoModule>().GameLaunchFailed += async (sender, e) =>
+            {
+                var permissions = DependencyLocator.Get<IPermissionStateHelper>();
+                if (e.Game == null && e.Properties?.ContainsKey("PermissionState") == true)
+                    await permissions.IsUserActionPermitted(permissions.GetState(PermissionType.Casino), "Casino", isForBetFailure: false, type: PermissionType.Casino);
+                else if (e.DoDisplayErrorAlert)
+                    await DependencyLocator.Get<INavigationContext>().DisplayAlert("Error Launching Game", e.Context, "Ok");
+            };
             var mainPageViewModel = DependencyLocator.Get<ViewModels.MainPageViewModel>();
             await mainPageViewModel.Load();
             ShowMainTabbedPage(mainPageViewModel);

@@ -116,6 +116,8 @@ namespace ALVITIA.Backend
                     ["kambiPlayerApiHost"] = BaseUri + "player/api/v2/",
                     ["enterpriseSafeHarborBaseWebSocketUrl"] = BaseUri.ToString().Replace("http", "ws"),
                     ["casinoSliderGamesConfig"] = CasinoSliderGamesConfig(),
+                    // The casino lobby's menus: the lobby takes the first menu, its suggested games the live dealer one.
+                    ["casinoDefaultMenuIdsAndroid"] = new JArray(null, null, 2),
                 }))),
                 ["currencyCodes"] = new JObject(CurrencyTemplates.Select(c => new JProperty(c.Key, new JObject
                 {

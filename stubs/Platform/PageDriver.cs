@@ -280,13 +280,15 @@ namespace Xamarin.Forms.Platform.Stub
                     return;
                 case Button button:
                     var b = Add("button", button.Text);
-                    b.Extra = button.IsEnabled ? null : "(disabled)";
+                    // A button that shows only its icon is named by the icon's file, as a device shows the icon.
+                    var icon = string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource file ? "(image " + file.File + ")" : null;
+                    b.Extra = button.IsEnabled ? icon : (icon + " (disabled)").Trim();
                     // A disabled button takes the tap and does nothing, as on a device.
                     b.Tap = button.IsEnabled ? button.SendClicked : (Action)(() => { });
                     return;
                 case ImageButton imageButton:
                     var ib = Add("button", null);
-                    ib.Extra = "(image)" + (imageButton.IsEnabled ? "" : " (disabled)");
+                    ib.Extra = (imageButton.Source is FileImageSource iconFile ? "(image " + iconFile.File + ")" : "(image)") + (imageButton.IsEnabled ? "" : " (disabled)");
                     ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)(() => { });
                     return;
                 case SearchBar search:

@@ -51,6 +51,7 @@ namespace Xamarin.Forms.Platform.Stub
             StubConnectivity.Start();
             StubBattery.Start();
             StubMainThread.Start();
+            StubDevicePlatform.Start();
         }
 
         /// <summary>

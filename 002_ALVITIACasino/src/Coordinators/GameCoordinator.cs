@@ -195,7 +195,9 @@ namespace ALVITIA.Casino.Coordinators
 
         private void OnPusherMessageReceived(object sender, PusherMessageReceivedEventArgs e)
         {
-            if (e.ChannelName == SelectedGame?.PusherChannel && FreeCreditEvent.TryGetFreeCreditEvent(e, out var freeCreditEvent) && freeCreditEvent != null)
+            // The push service names the channel with its environment's suffix ("{channel}-{environment}").
+            if (SelectedGame?.PusherChannel != null && e.ChannelName?.StartsWith(SelectedGame.PusherChannel + "-") == true
+                && FreeCreditEvent.TryGetFreeCreditEvent(e, out var freeCreditEvent) && freeCreditEvent != null)
                 _gameWebViewPageViewModel?.FreeCreditsToolbarViewModel?.Notify(freeCreditEvent);
         }
 

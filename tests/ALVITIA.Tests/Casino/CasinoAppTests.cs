@@ -1,6 +1,14 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Casino.Coordinators;
+using ALVITIA.Casino.DataStores;
+using ALVITIA.Casino.Models.Ppw;
+using ALVITIA.Casino.ViewModels.GameCarousel;
+using ALVITIA.Casino.ViewModels.Lobby;
+using ALVITIA.Casino.ViewModels.PPW;
+using ALVITIA.Inf.WebViewIntegration;
+using Xamarin.Forms;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Native.Interfaces;
@@ -20,27 +28,38 @@ namespace ALVITIA.Tests.Casino
     [Collection("Blackjack")]
     public class CasinoAppTests : IDisposable
     {
-        private readonly GamingAppOnBackend _app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+        private GamingAppOnBackend _app;
 
         public void Dispose()
         {
             PermissionsImplementation.Statuses.TryRemove(Permission.LocationWhenInUse, out _);
-            _app.Dispose();
+            _app?.Dispose();
         }
 
-        /// <summary>Signs in from My Bets, lets the device locate the player (or not) and opens the casino product.</summary>
-        private string AtTheLobby(bool located)
+        /// <summary>
+        /// Starts the app (with these features turned on as the developer feature page saves them,
+        /// and the backend's data set by <paramref name="seed"/>), signs in from My Bets, lets the
+        /// device locate the player (or not) and opens the casino product.
+        /// </summary>
+        private string AtTheLobby(bool located, Action<ALVITIA.Backend.BackendServer> seed = null, params string[] features)
         {
+            _app = new GamingAppOnBackend(features.Length > 0 ? ALVITIA.Tests.Gaming.StartLoadsTests.SavedOverrides(features) : null) { Credentials = ("demo", "Passw0rd1") };
+            seed?.Invoke(_app.Backend);
             _app.Driver.Start();
             if (located)
             {
                 PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
                 ((StandInGeoLocationClient)_app.Get<IGeoLocationClient>()).Location = "US-NJ";
             }
-            _app.Driver.Tap("My Bets");
-            _app.Driver.Tap("Bet not logged in button");
+            SignIn();
             StubPlatform.Invoke(() => _app.Get<IGamingNavigationContext>().OpenDeeplink("exampleapp://sb/multi_prod/casino"));
             return Eventually(page => page.Contains("[Fruit Party-play]"));
+        }
+
+        private void SignIn()
+        {
+            _app.Driver.Tap("My Bets");
+            _app.Driver.Tap("Bet not logged in button");
         }
 
         /// <summary>The page shown once it fulfils the condition, or after ten seconds.</summary>
@@ -78,16 +97,20 @@ namespace ALVITIA.Tests.Casino
         }
 
         [Fact]
-        public void WithoutLocationCashAndFreeCreditGamesStopAtTheLocationGateAndADemoPlays()
+        public void WithoutLocationCashAndFreeCreditGamesStopAtTheLocationGatesPopupAndADemoPlays()
         {
             AtTheLobby(located: false);
             _app.Driver.Tap("Fruit Party-play");
+            var gated = Eventually(page => page.Contains("[RestrictedLocationActionButton]"));
+            _app.Driver.Tap("RestrictedLocationActionButton");
             _app.Driver.Tap("Gold Rush-play");
-            var gated = _app.Driver.Show();
+            var freeCreditGated = Eventually(page => page.Contains("[RestrictedLocationActionButton]"));
+            _app.Driver.Tap("RestrictedLocationActionButton");
             _app.Driver.Tap("Fruit Party-demo");
             var demo = Eventually(page => page.Contains("== GameWebViewPage"));
 
-            Assert.Contains("[Fruit Party-play]", gated);
+            Assert.Contains("== DialogPopupPage (popup)", gated);
+            Assert.Contains("not enough information to locate the device", freeCreditGated);
             Assert.Empty(Launches("real").Concat(Launches("freecredit")));
             Assert.Contains("[GameWebViewCloseButton]", demo);
             Assert.Equal(new[] { "Fruit Party" }, Launches("demo"));
@@ -113,13 +136,181 @@ namespace ALVITIA.Tests.Casino
         }
 
         [Fact]
-        public void APublishedServiceNoticeShowsAsTheLobbysBanner()
+        public void APublishedServiceNoticeShowsAsTheLobbysBannerUntilClosedAndACategoryChipShowsItsGames()
         {
-            _app.Backend.CasinoNotifications.Add(new ALVITIA.Backend.BackendServer.PokerNotification { SiteExperiences = { "universal" }, Enabled = true, Mode = "warning", Message = "Slots are down for maintenance" });
+            var lobby = AtTheLobby(located: false, backend => backend.CasinoNotifications.Add(new ALVITIA.Backend.BackendServer.PokerNotification { SiteExperiences = { "universal" }, Enabled = true, Mode = "error", Message = "Slots are down for maintenance" }));
+            _app.Driver.Tap("CloseIcon");
+            var closed = _app.Driver.Show();
+            _app.Driver.Tap("Table Games");
+            var table = Eventually(page => page.Contains("[Blackjack-play]"));
 
-            var lobby = AtTheLobby(located: false);
+            Assert.Contains("label \"Slots are down for maintenance\"", lobby);
+            Assert.DoesNotContain("Slots are down for maintenance", closed);
+            Assert.Contains("label \"Roulette\"", table);
+            Assert.DoesNotContain("Fruit Party", table);
+        }
 
-            Assert.Contains("Slots are down for maintenance", lobby);
+        [Fact]
+        public void AGameJustPlayedShowsInTheRecentlyPlayedCarouselAndItsTilePlaysIt()
+        {
+            var lobby = AtTheLobby(located: true, null, "CasinoRecentlyPlayedGamesSection_Enabled");
+            _app.Driver.Tap("Fruit Party-play");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            _app.Driver.Tap("GameWebViewCloseButton");
+            var played = Eventually(page => page.Contains("Recently Played"));
+            _app.Driver.Tap("LIVE");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+
+            Assert.DoesNotContain("Recently Played", lobby);
+            Assert.Contains("[DK-Slots-fruit-party-info-button]", played);
+            Assert.Equal(new[] { "Fruit Party", "Fruit Party" }, Launches("real"));
+        }
+
+        /// <summary>
+        /// A jackpot the player pays into: the game information's opt in and play opts in and
+        /// launches the game; its opt out, opened again, takes the player out.
+        /// </summary>
+        [Fact]
+        public void TheGameInformationOptsIntoAPlayersJackpotAndPlaysAndOptsOut()
+        {
+            AtTheLobby(located: true, backend => { backend.CasinoJackpots[0].PlayerContributionPct = 1m; backend.CasinoJackpots[0].ContributionValue = 0.1m; },
+                "CasinoPlayerContributionJackpots_Enabled");
+            _app.Driver.Tap("LobbySearchButton");
+            _app.Driver.Execute("type HiddenCancelButtonSearchBar gold");
+            _app.Driver.Tap("i");
+            Eventually(page => page.Contains("[GameInformationModalOptInButton]"));
+            _app.Driver.Tap("GameInformationModalOptInButton");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            var optedIn = _app.Backend.CasinoJackpotOptIns.ToList();
+            _app.Driver.Tap("GameWebViewCloseButton");
+            _app.Driver.Tap("i");
+            Eventually(page => page.Contains("[GameInformationModalOptOutButton]"));
+            _app.Driver.Tap("GameInformationModalOptOutButton");
+            for (var i = 0; i < 100 && _app.Backend.CasinoJackpotOptIns.Count > 0; i++)
+                Task.Delay(50).Wait();
+
+            Assert.Equal(new[] { "Gold Rush" }, optedIn.Select(g => _app.Backend.CasinoMenus.SelectMany(m => m.Categories).SelectMany(c => c.Games).First(c => c.Guid == g).Name));
+            Assert.Equal(new[] { "Gold Rush" }, Launches("real"));
+            Assert.Empty(_app.Backend.CasinoJackpotOptIns);
+        }
+
+        /// <summary>
+        /// The jackpot values the lobby shows follow the pot and status messages the backend pushes
+        /// on the player's casino channel.
+        /// </summary>
+        [Fact]
+        public void TheLobbysJackpotFollowsThePotAndStatusMessagesOfThePlayersCasinoChannel()
+        {
+            AtTheLobby(located: true);
+            var gold = _app.Get<IGameDataStore>().GameCache.GetCachedGames().Single(g => g.Name == "Gold Rush");
+            var channel = Subscribed("casino-notifications-uk-1001");
+
+            Publish(channel, "PotStateChanged", "{\"gameId\":\"jp-gold\",\"potId\":\"grand\",\"progressive\":1300.5}");
+            Eventually(_ => gold.MiriLorJackpot.TryGetLargestPotAmount() == 1300.5m);
+            var amount = gold.MiriLorJackpot.TryGetLargestPotAmount();
+            Publish(channel, "GameStatusChanged", "{\"gameId\":\"jp-gold\",\"status\":\"Ended\"}");
+            Eventually(_ => !gold.MiriLorJackpot.IsValid);
+
+            Assert.Equal(1300.5m, amount);
+            Assert.False(gold.MiriLorJackpot.IsValid);
+        }
+
+        private void Publish(string channel, string eventName, string data) => _app.Backend.PublishAsync(channel, eventName, data).Wait();
+
+        /// <summary>The push channel the app subscribed under this name (with its environment's suffix).</summary>
+        private string Subscribed(string name)
+        {
+            for (var i = 0; i < 100 && !_app.Backend.SubscribedChannels.Any(c => c.StartsWith(name)); i++)
+                Task.Delay(50).Wait();
+            return _app.Backend.SubscribedChannels.FirstOrDefault(c => c.StartsWith(name));
+        }
+
+        /// <summary>
+        /// The casino rewards (PPW) cards over the lobby: the player's rollover bonus progress and
+        /// loyalty tier; the lobby's footer carries the suggested games menu (the product config's
+        /// live dealer menu) as a carousel.
+        /// </summary>
+        [Fact]
+        public void TheLobbyShowsThePlayersRolloverProgressLoyaltyTierAndSuggestedGames()
+        {
+            var lobby = AtTheLobby(located: true, backend =>
+            {
+                backend.LoyaltyTiers["uk-1001"] = "Gold";
+                backend.CasinoRolloverOffers["uk-1001"] = new System.Collections.Generic.List<ALVITIA.Backend.BackendServer.CasinoRolloverOffer> { new ALVITIA.Backend.BackendServer.CasinoRolloverOffer { Id = 7, OfferCopy = "Wager $50, get $10", Wagered = 20, Needed = 50 } };
+            });
+
+            var carousel = (GameCarouselViewModel)Assert.Single(Lobby().FooterItems);
+            Eventually(_ => carousel.Games.Any());
+
+            Assert.Contains("label \"Wager $50, get $10\"", lobby);
+            Assert.Contains("label \"40%\"", lobby);
+            Assert.Contains("label \"Gold\"", lobby);
+            Assert.Equal(new[] { "Blackjack", "Live Roulette" }, carousel.Games.Select(g => g.Name));
+            Assert.Equal("Live Blackjack", carousel.Title);
+        }
+
+        /// <summary>The view model of the lobby the casino product shows.</summary>
+        private LobbyViewModel Lobby() => StubPlatform.Invoke(() => LobbyOf(_app.Driver.CurrentPage));
+
+        private static LobbyViewModel LobbyOf(Element element) =>
+            element.BindingContext as LobbyViewModel ?? ((IElementController)element).LogicalChildren.Select(LobbyOf).FirstOrDefault(lobby => lobby != null);
+
+        /// <summary>
+        /// The PPW widget's daily rewards card, as the promotions server gives it: claiming opens the
+        /// promotion's daily rewards game in a page that the game closes through its native call;
+        /// the info button shows the offer's terms.
+        /// </summary>
+        [Fact]
+        public void ClaimingDailyRewardsOpensThePromotionsGameUntilItClosesItselfAndInfoShowsTheTerms()
+        {
+            AtTheLobby(located: true);
+            var widget = StubPlatform.Invoke(() => _app.Get<IPpwCoordinator>().BuildPpwViewModel(new System.Collections.Generic.List<PpwCardModel>
+            {
+                new PpwDailyRewardsReadyToRedeemCardModel { PromotionId = 42, Terms = "One claim a day." }
+            })).Result;
+            var card = widget.CardViewModelsList.OfType<PpwDailyRewardsReadyToRedeemCardViewModel>().Single();
+
+            StubPlatform.Invoke(() => card.CtaButtonTappedCommand.Execute(null));
+            Eventually(page => page.Contains("== GenericWebViewPage"));
+            var game = StubPlatform.Invoke(() => (GenericWebViewPage)_app.Driver.CurrentPage);
+            var url = StubPlatform.Invoke(() => ((UrlWebViewSource)((GenericWebViewViewModel)game.BindingContext).Source).Url);
+            StubPlatform.Invoke(() => ((BaseWebView)game.FindByName<ContentView>("WebViewWrapper").Content).InvokeAction(new JsToNativeCall { Name = "CLOSE_NATIVE_DAILY_REWARDS_GAME", PayloadJson = "{}" }));
+            var closed = Eventually(page => !page.Contains("== GenericWebViewPage"));
+            StubPlatform.Invoke(() => card.InfoIconTappedCommand.Execute(null));
+            var terms = Eventually(page => page.Contains("One claim a day."));
+
+            Assert.Equal(_app.Backend.BaseUri + "dailyrewards/42", url);
+            Assert.DoesNotContain("== GenericWebViewPage", closed);
+            Assert.Contains("One claim a day.", terms);
+        }
+
+        /// <summary>
+        /// The casino segment of My Rewards lists the player's free credit games; one plays with its
+        /// credits, and its toolbar adds up the wins the backend pushes on the game's own channel.
+        /// </summary>
+        [Fact]
+        public void MyRewardsCasinoCreditsPlayAGameWithItsCreditsAndItsToolbarAddsUpItsWins()
+        {
+            _app = new GamingAppOnBackend(ALVITIA.Tests.Gaming.StartLoadsTests.SavedOverrides("FreeCreditsV2_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            _app.Driver.Start();
+            PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
+            ((StandInGeoLocationClient)_app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            SignIn();
+            _app.Driver.Tap("Promotions");
+            _app.Driver.Tap("MY REWARDS TAB TITLE");
+            _app.Driver.Tap("CASINO");
+            var rewards = Eventually(page => page.Contains("[DK-Slots-gold-rush-play-button]"));
+            _app.Driver.Tap("DK-Slots-gold-rush-play-button");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            var token = _app.Backend.CasinoLaunchTokens.Single().Key;
+            var channel = Subscribed("freecredits-" + token);
+            Assert.True(channel != null, string.Join(", ", _app.Backend.SubscribedChannels));
+            Publish(channel, "FreeCreditTransaction", "{\"WinAmount\":1.5}");
+            var won = Eventually(page => page.Contains("1.5"));
+
+            Assert.Contains("label \"Game Exclusive Casino Credits\"", rewards);
+            Assert.Equal(new[] { "Gold Rush" }, Launches("freecredit"));
+            Assert.Contains("$1.5", won);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace ALVITIA.Tests.Casino
             var balanceReports = 0;
             StubPlatform.Init();
             var locator = new DependencyLocator();
-            locator.RegisterSingle(new DKWebViewFactory(DispatchProxy.Create<IConfigureBaseWebView, CasinoStartTests.HostService>()));
+            locator.RegisterSingle(new DKWebViewFactory(DispatchProxy.Create<IConfigureBaseWebView, Player>()));
             NativeApp.InitializeInstance(locator, () => null);
             ProductConfigurationModule.ActiveProductConfig = ProductConfigurationModule.ActiveProductConfig ?? new ProductConfiguration();
             ProductConfigurationModule.ActiveProductConfig.GeoCodeEmbeddedResourceId ??= "US-NJ";
@@ -127,10 +127,10 @@ namespace ALVITIA.Tests.Casino
             StubPlatform.Invoke(() => host.ClearGameCache());
         }
 
-        /// <summary>The signed-in player.</summary>
+        /// <summary>The signed-in player; as the platform's web view configuration it sets nothing up.</summary>
         public class Player : DispatchProxy
         {
-            protected override object Invoke(MethodInfo targetMethod, object[] args) => new Session { UserKey = "player-1" };
+            protected override object Invoke(MethodInfo targetMethod, object[] args) => targetMethod.ReturnType == typeof(Session) ? new Session { UserKey = "player-1" } : null;
         }
     }
 

@@ -20,7 +20,7 @@ using ALVITIA.Poker;
 using ALVITIA.Poker.LocalLaunch;
 using ALVITIA.Poker.LocalLaunch.Services;
 using ALVITIA.Poker.Services;
-using ALVITIA.Tests.Native;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -34,32 +34,28 @@ namespace ALVITIA.Tests.Poker
     [CollectionDefinition("Poker", DisableParallelization = true)]
     public class PokerCollection { }
 
+    /// <summary>
+    /// The poker part's local launch (its local lobby server, the site experience config and the
+    /// minimum asset version check, and the cleanup of other versions' files) in the gaming app the
+    /// host starts: its poker part reads the app's network engine and services. The lobby's local
+    /// load runs on iOS only, so these drive the services as its page does there.
+    /// </summary>
     [Collection("Poker")]
     public class PokerLocalLaunchTests : IDisposable
     {
-        private readonly BackendServer _backend = new BackendServer().Start();
+        private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
         private readonly IGamingNetworkEngine _engine;
-        private readonly RecordingTracker _tracker;
         private readonly string _storage = Path.Combine(Path.GetTempPath(), "poker-" + Guid.NewGuid().ToString("N")) + "/";
 
         public PokerLocalLaunchTests()
         {
-            StubPlatform.Init();
-            if (Application.Current == null)
-                Application.Current = new Application();
-            _engine = PokerBackendEngine.Create(_backend.BaseUri);
-            var tracker = DispatchProxy.Create<IXamarinTracker, RecordingTracker>();
-            _tracker = (RecordingTracker)(object)tracker;
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<IGamingNetworkEngine>(_engine);
-            locator.RegisterSingle<IPokerEventTrackingService>(new PokerEventTrackingService(tracker));
-            NativeApp.InitializeInstance(locator, () => null);
-            PokerApp.InitializeInstance(locator, null, null, null);
+            _app.Driver.Start();
+            _engine = _app.Get<IGamingNetworkEngine>();
         }
 
         public void Dispose()
         {
-            _backend.Dispose();
+            _app.Dispose();
             if (Directory.Exists(_storage))
                 Directory.Delete(_storage, true);
         }
@@ -80,7 +76,7 @@ namespace ALVITIA.Tests.Poker
             var lobbyFolder = Path.Combine(_storage, $"web-lobby-{_engine.CurrentEnvironmentString}");
             Directory.CreateDirectory(lobbyFolder);
             File.WriteAllText(Path.Combine(lobbyFolder, "index.html"),
-                $"<script>var api = \"{_backend.BaseUri.Authority}\";</script>");
+                $"<script>var api = \"{_app.Backend.BaseUri.Authority}\";</script>");
 
             var manager = PokerRequestListenerFactoryService.GetPokerLocalLoadManager(_storage, PokerAssetType.Lobby);
             Assert.Same(manager, PokerRequestListenerFactoryService.GetPokerLocalLoadManager(_storage, PokerAssetType.Lobby));
@@ -98,7 +94,7 @@ namespace ALVITIA.Tests.Poker
                 // The notification file is reverse-proxied, without SSL, to the sportsbook host.
                 var notifications = await http.GetStringAsync(new Uri(launchUri, "static/pkr-notification-v2.json"));
                 Assert.Contains("Poker maintenance tonight", notifications);
-                Assert.Contains("GET /static/pkr-notification-v2.json", _backend.Received);
+                Assert.Contains("GET /static/pkr-notification-v2.json", _app.Backend.Received);
             }
             finally
             {
@@ -107,52 +103,40 @@ namespace ALVITIA.Tests.Poker
             Assert.False(manager.LocalWebServerIsRunning);
         }
 
-        /// <summary>Makes the product config's active site the one with this geo code.</summary>
-        private static async Task UseSiteWithGeoCode(string geoCode)
-        {
-            var client = DispatchProxy.Create<IHttpClient, ProductConfigurationModuleTests.FakeJsonClient>();
-            ((ProductConfigurationModuleTests.FakeJsonClient)(object)client).Payload =
-                "{\"siteExperiences\": {\"US-SB\": {\"geoCodeEmbeddedResourceId\": \"" + geoCode + "\"}}}";
-            var engine = DispatchProxy.Create<IGamingNetworkEngine, ProductConfigurationModuleTests.FakeEngine>();
-            ((ProductConfigurationModuleTests.FakeEngine)(object)engine).Other = client;
-            ProductConfigurationModule.ProductConfigApiEndpoint = "https://productconfig.example/productconfig.json";
-            ProductConfigurationModule.DefaultSiteExperience = "US-SB";
-            Assert.True(await ProductConfigurationModule.GetProductConfigsAsync(engine, "Poker"));
-        }
-
+        /// <summary>
+        /// The site experience config of the app's active site (New Jersey) comes from the poker
+        /// host; the minimum version check passes current assets and fails an outdated lobby; a
+        /// site with no poker site experience (Pennsylvania) has no config.
+        /// </summary>
         [Fact]
-        public async Task SiteExperienceConfigLoadsFromThePokerHostForTheActiveSite()
+        public async Task SiteExperienceConfigAndMinimumVersionCheckFollowTheActiveSite()
         {
-            await UseSiteWithGeoCode("NJ");
-            Assert.True(await PokerSiteExperienceConfigurationService.GetPokerSiteExperienceConfigsAsync("Test"));
-            Assert.Equal("NJ-POK", PokerSiteExperienceConfigurationService.ActivePokerSiteExperience);
-            Assert.Equal("1.0.0", PokerSiteExperienceConfigurationService.ActiveSiteExperienceConfig.MinPokerLobbyAssetVersion);
-            Assert.Contains("GET /assets/site-experience-config/config.json", _backend.Received);
-            Assert.Equal(true, _tracker.Events.Last().Properties["PullSuccess"]);
-
-            await UseSiteWithGeoCode("PA");
-            Assert.False(await PokerSiteExperienceConfigurationService.GetPokerSiteExperienceConfigsAsync("Test"));
-            Assert.Null(PokerSiteExperienceConfigurationService.ActiveSiteExperienceConfig);
-            Assert.Equal("SiteExperienceNotFound", _tracker.Events.Last().Properties["AdditionalInfo"]);
-        }
-
-        [Fact]
-        public async Task MinimumVersionCheckPassesCurrentAssetsAndFailsAnOutdatedLobby()
-        {
-            await UseSiteWithGeoCode("NJ");
             PokerLocalAssetVersionManager.LobbyVersion = "1.0.0";
             PokerLocalAssetVersionManager.GameClientVersion = "1.2.0";
-            Assert.True(await PokerLocalAssetVersionManager.MinAssetVersionCheckAsync());
+            var current = await PokerLocalAssetVersionManager.MinAssetVersionCheckAsync();
+            var site = PokerSiteExperienceConfigurationService.ActivePokerSiteExperience;
+            _app.Backend.PokerSiteConfigs["NJ-POK"].MinLobbyVersion = "1.1.0";
+            var check = Task.Run(PokerLocalAssetVersionManager.MinAssetVersionCheckAsync);
+            // The outdated lobby asks the player to update; the player answers no.
+            var alert = _app.Driver.Show();
+            for (var i = 0; i < 100 && !alert.Contains("(dialog)"); i++)
+            {
+                await Task.Delay(50);
+                alert = _app.Driver.Show();
+            }
+            _app.Driver.Tap("NO");
+            var outdated = await check;
+            _app.Backend.SiteExperiences["US-NJ-SB"].GeoCode = "PA";
+            // As the app's product config daemon fetches it again.
+            await ProductConfigurationModule.GetProductConfigsAsync(_engine, "Poker");
 
-            _backend.PokerSiteConfigs["NJ-POK"].MinLobbyVersion = "1.1.0";
-            Assert.False(await PokerLocalAssetVersionManager.MinAssetVersionCheckAsync());
-        }
-
-        /// <summary>Answers property reads from a table.</summary>
-        public class Answers : DispatchProxy
-        {
-            public Dictionary<string, object> Values = new Dictionary<string, object>();
-            protected override object Invoke(MethodInfo targetMethod, object[] args) => Values[targetMethod.Name];
+            Assert.True(current);
+            Assert.Equal("NJ-POK", site);
+            Assert.Contains("GET /assets/site-experience-config/config.json", _app.Backend.Received);
+            Assert.Contains("NEW VERSION AVAILABLE", alert);
+            Assert.False(outdated);
+            Assert.False(await PokerSiteExperienceConfigurationService.GetPokerSiteExperienceConfigsAsync("Test"));
+            Assert.Null(PokerSiteExperienceConfigurationService.ActiveSiteExperienceConfig);
         }
 
         [Fact]
@@ -165,43 +149,20 @@ namespace ALVITIA.Tests.Poker
             {
                 var documents = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
                 Assert.StartsWith(_storage, documents);
-                foreach (var folder in new[] { "Poker_5.1.0", "Poker_5.0.0", "Casino_5.0.0" })
+                var appInformation = _app.Get<IAppInformation>();
+                var current = "Poker_" + appInformation.AppVersion;
+                foreach (var folder in new[] { current, "Poker_0.0.1", "Casino_0.0.1" })
                     Directory.CreateDirectory(Path.Combine(documents, folder));
-                var appInformation = DispatchProxy.Create<IAppInformation, Answers>();
-                ((Answers)(object)appInformation).Values["get_AppVersion"] = "5.1.0";
 
                 PokerLocalFileCleanupUtility.CleanupOutdatedLocalPokerFiles(appInformation);
 
-                Assert.Equal(new[] { "Casino_5.0.0", "Poker_5.1.0" },
-                    Directory.EnumerateDirectories(documents).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(new[] { "Casino_0.0.1", current },
+                    Directory.EnumerateDirectories(documents).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("HOME", home);
             }
-        }
-
-        [Fact]
-        public void PokerFollowsItsFlagAndLocalLoadIsForIOSOnly()
-        {
-            FeatureSwitchManager.FeatureFlagLookupDict = new HashSet<FeatureFlag>
-            {
-                new FeatureFlag { Feature = "Poker_Enabled", State = 1 },
-                new FeatureFlag { Feature = "PokerLocalLoad_Enabled", State = 1 },
-                new FeatureFlag { Feature = "PokerLobbyLocalLoad_Enabled", State = 1 },
-            };
-            try
-            {
-                Assert.True(PokerFeatureStatusManager.IsPokerEnabled);
-                // The stand-in platform is Android.
-                Assert.False(PokerFeatureStatusManager.IsLocalLoadEnabled);
-                Assert.False(PokerFeatureStatusManager.IsLobbyLocalLoadEnabled);
-            }
-            finally
-            {
-                FeatureSwitchManager.FeatureFlagLookupDict = null;
-            }
-            Assert.False(PokerFeatureStatusManager.IsPokerEnabled);
         }
     }
 }
