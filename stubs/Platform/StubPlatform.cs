@@ -49,9 +49,7 @@ namespace Xamarin.Forms.Platform.Stub
             DependencyService.Register<ISystemResourcesProvider, StubSystemResourcesProvider>();
             StubDialogs.Subscribe();
             StubConnectivity.Start();
-            StubBattery.Start();
-            StubMainThread.Start();
-            StubDevicePlatform.Start();
+            StubEssentials.Start();
         }
 
         /// <summary>
