@@ -150,5 +150,33 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => app.Backend.WagerCashOuts.Count == 1), string.Join("\n", app.Backend.Received));
             Assert.Equal(85m, app.Backend.WagerBalance);
         }
+
+        [Fact]
+        public async Task TwoSpreadsOfferTheirTeaserOnTheSlipsTabAndItIsPlacedAtTheTeasersOdds()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            foreach (var (link, price, picks) in new[] { ("e-101", "−110", 1), ("e-102", "−108", 2) })
+            {
+                app.Driver.Execute("open exampleapp://sb/event/" + link);
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"" + price + "\"")), app.Driver.Show());
+                app.Driver.Tap(price);
+                Assert.True(await Picks(picks));
+            }
+            await OpenFromTheBar(app);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("button \"Teasers\"")), app.Driver.Show());
+            app.Driver.Tap("Teasers");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Teaser\"")), app.Driver.Show());
+
+            var teaser = BettingApp.Instance.BetSlipState.BetSlipBindingContext.ParlayBet.SlipBetViewModel.InputStake;
+            StubPlatform.Invoke(() => teaser.SetInputText("3"));
+            StubPlatform.Invoke(() => BettingApp.Instance.BetSlipState.BetSlipBindingContext.PlaceBetButton.ButtonCommand.Execute(null));
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.Contains("label \"6 Point Teaser\"", app.Driver.Show());
+            Assert.Equal(82m, app.Backend.WagerBalance);
+        }
     }
 }
