@@ -1,10 +1,12 @@
-// Stand-in for the device behind Xamarin.Essentials' Battery and MainThread. The package's
-// netstandard build has no platform code, so reading the energy saver status or asking for the
-// main thread throws. The stand-in platform answers as the host machine is: it runs on mains power
-// with no energy saver (the status is Off), and its main thread is the one Xamarin.Forms' Device
-// dispatches to. The package's platform members are replaced at start (Lib.Harmony), as a device's
+// Stand-in for the device behind Xamarin.Essentials' Battery, MainThread and DeviceInfo. The
+// package's netstandard build has no platform code, so reading the energy saver status, asking for
+// the main thread or the device's model throws (its platform is unknown). The stand-in platform
+// answers as the host machine is: it runs on mains power with no energy saver (the status is Off),
+// its main thread is the one Xamarin.Forms' Device dispatches to, and it is a virtual Android phone
+// (as Device.RuntimePlatform says). The package's platform members are replaced at start (Lib.Harmony), as a device's
 // platform code would stand there.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using HarmonyLib;
 
@@ -15,12 +17,25 @@ namespace Xamarin.Forms.Platform.Stub
         const BindingFlags Private = BindingFlags.Static | BindingFlags.NonPublic;
         static bool _started;
 
-        /// <summary>Answers Battery's energy saver status and MainThread, where the app runs with Xamarin.Essentials.</summary>
+        /// <summary>What the device's DeviceInfo answers.</summary>
+        static readonly Dictionary<string, string> Device = new Dictionary<string, string>
+        {
+            ["GetPlatform"] = "Android",
+            ["GetIdiom"] = "Phone",
+            ["GetDeviceType"] = "Virtual",
+            ["GetModel"] = "Stand-in",
+            ["GetManufacturer"] = "Stand-in",
+            ["GetDeviceName"] = "Stand-in",
+            ["GetVersionString"] = "10",
+        };
+
+        /// <summary>Answers Battery's energy saver status, MainThread and DeviceInfo, where the app runs with Xamarin.Essentials.</summary>
         public static void Start()
         {
             var battery = Type.GetType("Xamarin.Essentials.Battery, Xamarin.Essentials");
             var mainThread = Type.GetType("Xamarin.Essentials.MainThread, Xamarin.Essentials");
-            if (battery == null || mainThread == null || _started)
+            var deviceInfo = Type.GetType("Xamarin.Essentials.DeviceInfo, Xamarin.Essentials");
+            if (battery == null || mainThread == null || deviceInfo == null || _started)
                 return;
             _started = true;
             var harmony = new Harmony("Xamarin.Forms.Platform.Stub");
@@ -28,6 +43,16 @@ namespace Xamarin.Forms.Platform.Stub
             Replace(battery.GetProperty("PlatformEnergySaverStatus", Private).GetMethod, nameof(EnergySaverOff));
             Replace(mainThread.GetProperty("PlatformIsMainThread", Private).GetMethod, nameof(IsMainThread));
             Replace(mainThread.GetMethod("PlatformBeginInvokeOnMainThread", Private), nameof(BeginInvoke));
+            foreach (var question in Device.Keys)
+                Replace(deviceInfo.GetMethod(question, Private), nameof(DeviceAnswer));
+        }
+
+        static bool DeviceAnswer(MethodBase __originalMethod, ref object __result)
+        {
+            var type = ((MethodInfo)__originalMethod).ReturnType;
+            var value = Device[__originalMethod.Name];
+            __result = type == typeof(string) ? value : type.IsEnum ? Enum.Parse(type, value) : type.GetProperty(value).GetValue(null);
+            return false;
         }
 
         static bool EnergySaverOff(MethodBase __originalMethod, ref object __result)
