@@ -178,5 +178,22 @@ namespace ALVITIA.Tests.Betting
             Assert.Contains("label \"6 Point Teaser\"", app.Driver.Show());
             Assert.Equal(82m, app.Backend.WagerBalance);
         }
+
+        [Fact]
+        public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
+        {
+            using var app = new GamingAppOnBackend();
+            await Stake(app, "1");
+            app.Driver.Tap("button_betslip-settings");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipSettingsPage), app.Driver.Show());
+            app.Driver.Execute("type picker_odds-format Decimal");
+            app.Driver.Tap("button_close");
+            StubPlatform.Invoke(() => app.App.MainPage.Navigation.PopModalAsync());
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) == null));
+
+            app.Driver.Execute("open exampleapp://sb/event/e-102");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"1.71\"")), app.Driver.Show());
+            Assert.DoesNotContain("label \"−140\"", app.Driver.Show());
+        }
     }
 }
