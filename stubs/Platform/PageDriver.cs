@@ -67,10 +67,19 @@ namespace Xamarin.Forms.Platform.Stub
         /// <summary>The page on top, as the person sees it.</summary>
         public Page CurrentPage => StubPlatform.Invoke(() => VisibleChain().LastOrDefault());
 
+        /// <summary>
+        /// True while the app is still starting (its splash screen shows as it loads); when set,
+        /// Start waits, up to 30 seconds, until it is false.
+        /// </summary>
+        public Func<bool> Starting { get; set; }
+
         /// <summary>Sends OnStart to the app, shows its first page and returns it as text.</summary>
         public string Start()
         {
             StubPlatform.Invoke(() => App.SendStart());
+            var until = DateTime.UtcNow.AddSeconds(30);
+            while (Starting != null && StubPlatform.Invoke(Starting) && DateTime.UtcNow < until)
+                System.Threading.Thread.Sleep(20);
             return Settle();
         }
 
@@ -277,16 +286,21 @@ namespace Xamarin.Forms.Platform.Stub
             {
                 case Label label:
                     Add("label", label.FormattedText != null ? label.FormattedText.ToString() : label.Text).Tap = tapGesture;
+                    // A link in the text (a span with a tap of its own) is shown and tapped on its own.
+                    foreach (var span in label.FormattedText?.Spans.Where(span => span.GestureRecognizers.Any()) ?? Enumerable.Empty<Span>())
+                        Add("link", span.Text).Tap = () => span.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(t => t.SendTapped(label));
                     return;
                 case Button button:
                     var b = Add("button", button.Text);
-                    b.Extra = button.IsEnabled ? null : "(disabled)";
+                    // A button that shows only its icon is named by the icon's file, as a device shows the icon.
+                    var icon = string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource file ? "(image " + file.File + ")" : null;
+                    b.Extra = button.IsEnabled ? icon : (icon + " (disabled)").Trim();
                     // A disabled button takes the tap and does nothing, as on a device.
                     b.Tap = button.IsEnabled ? button.SendClicked : (Action)(() => { });
                     return;
                 case ImageButton imageButton:
-                    var ib = Add("button", null);
-                    ib.Extra = "(image)" + (imageButton.IsEnabled ? "" : " (disabled)");
+                    var ib = Add("button", AutomationProperties.GetName(imageButton));
+                    ib.Extra = (imageButton.Source is FileImageSource iconFile ? "(image " + iconFile.File + ")" : "(image)") + (imageButton.IsEnabled ? "" : " (disabled)");
                     ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)(() => { });
                     return;
                 case SearchBar search:
@@ -325,7 +339,10 @@ namespace Xamarin.Forms.Platform.Stub
             }
             if (tapGesture != null)
             {
-                var area = Add("tap-area", null);
+                // A text-less tap area is named as a screen reader names it (AutomationProperties.Name),
+                // else by the name its page gives it (x:Name, StyleId).
+                var area = Add("tap-area", AutomationProperties.GetName(element));
+                area.Extra = area.Text == null && !string.IsNullOrEmpty(element.StyleId) ? "(" + element.StyleId + ")" : null;
                 area.Tap = tapGesture;
                 parent = area;
                 depth++;
@@ -507,7 +524,12 @@ namespace Xamarin.Forms.Platform.Stub
             if (content == null)
                 return;
             if (content is View view)
+            {
+                // As a renderer does, a header view joins the list (so it takes the list's binding context).
+                if (view.Parent == null)
+                    items.AddLogicalChild(view);
                 Walk(view, depth, parent, nodes);
+            }
             else if (template != null)
             {
                 var made = ItemViews.GetOrCreateValue(items);

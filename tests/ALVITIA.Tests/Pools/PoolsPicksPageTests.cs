@@ -14,7 +14,8 @@ namespace ALVITIA.Tests.Pools
     /// <summary>
     /// Entries made from the lobby the gaming app's pools link opens: a pool's row opens its picks
     /// screen (after the sign-in), which refuses an incomplete pick set; a paid pool's entry is
-    /// confirmed with the funds that pay for it, a free pool's is sent at once.
+    /// confirmed with the funds that pay for it, a free pool's (its picks from the quick picks
+    /// popup) is sent at once.
     /// </summary>
     public class PoolsPicksPageTests
     {
@@ -23,9 +24,9 @@ namespace ALVITIA.Tests.Pools
         {
             using var app = await PoolsOnApp.Start();
             app.Credentials = ("demo", "Passw0rd1");
-            var lobby = await PoolsOnApp.OpenLobby(app);
+            await PoolsOnApp.OpenLobby(app);
 
-            var paid = await OpenPicks(app, lobby, "nfl-week-1");
+            var paid = await OpenPicks(app, "NFL Week 1 Pick'em");
             StubPlatform.Invoke(() =>
             {
                 paid.OutcomeTeamPicks[0].SelectLeft();
@@ -45,19 +46,41 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nfl-week-1" && group.Cost == 5m)));
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage));
 
-            var free = await OpenPicks(app, lobby, "nba-free-night");
-            StubPlatform.Invoke(() =>
-            {
-                free.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.AwayTeam, false);
-                free.SubmitCommand.Execute(null);
-            });
+            var free = await OpenPicks(app, "NBA Free Night");
+            // The quick picks popup fills the picks, as the user chooses.
+            app.Driver.Tap("Quick Picks");
+            app.Driver.Tap("Away Teams");
+            app.Driver.Tap("Complete Missing Picks");
+            app.Driver.Tap("Submit Selections");
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nba-free-night")));
         }
 
-        private static async Task<PicksPageViewModel> OpenPicks(GamingAppOnBackend app, LobbyPageViewModel lobby, string poolKey)
+        /// <summary>
+        /// The pool's details open from its lobby card (after the sign-in): its entry fee and its
+        /// pay table from the backend.
+        /// </summary>
+        [Fact]
+        public async Task APoolsDetailsOpenFromItsLobbyCard()
         {
-            Assert.True(await Eventually.True(() => StubPlatform.Invoke(() => lobby.ItemsSourceSummary?.Any(cell => cell.Pool.PoolKey == poolKey) == true)));
-            StubPlatform.Invoke(() => lobby.ItemsSourceSummary.Single(cell => cell.Pool.PoolKey == poolKey).PoolCellTapped.Execute(null));
+            using var app = await PoolsOnApp.Start();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("button \"Details\"")));
+
+            app.Driver.Tap("Details");
+
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"100%\"")));
+            var details = app.Driver.Show();
+            Assert.Contains("== Pool Details (modal) ==", details);
+            Assert.Contains("label \"Entry Fee\"", details);
+            Assert.Contains("label \"$5\"", details);
+        }
+
+        /// <summary>Taps the pool's card in the lobby, by its name, and gives its picks screen.</summary>
+        private static async Task<PicksPageViewModel> OpenPicks(GamingAppOnBackend app, string poolName)
+        {
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + poolName + "\"")));
+            app.Driver.Tap(poolName);
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is PicksPage));
             var picks = (PicksPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await Eventually.True(() => picks.OutcomeTeamPicks.Count > 0));
