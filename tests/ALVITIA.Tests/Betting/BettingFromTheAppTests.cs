@@ -173,6 +173,7 @@ namespace ALVITIA.Tests.Betting
 
             var teaser = BettingApp.Instance.BetSlipState.BetSlipBindingContext.ParlayBet.SlipBetViewModel.InputStake;
             StubPlatform.Invoke(() => teaser.SetInputText("3"));
+            Assert.Equal(5.49m, teaser.ToPayAmount);
             StubPlatform.Invoke(() => BettingApp.Instance.BetSlipState.BetSlipBindingContext.PlaceBetButton.ButtonCommand.Execute(null));
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("label \"6 Point Teaser\"", app.Driver.Show());

@@ -128,25 +128,6 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
-        public async Task ATeaserChosenOnTheSlipIsPlacedAtTheTeasersOddsNotTheParlays()
-        {
-            _backend.WagerTeasers[6f] = 2.60m;
-            _slip.ProposeAddition(Pick("1001", 1.91m));
-            _slip.ProposeAddition(Pick("1002", 2.50m));
-            await _slip.ValidateBets(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, false);
-            var parlay = _slip.BetSlipBindingContext.ParlayBet;
-            parlay.AreTeasersSelected = true;
-            parlay.SlipTeaserViewModel.InputStake.SetInputText("10");
-
-            var button = _slip.BetSlipBindingContext.PlaceBetButton;
-            _slip.PlaceBetsAction(button.BetsToPlace, button);
-            await WaitForBalance(90m);
-            var placed = _backend.WagerPurchases.Values.Single()["bets"].Single();
-            Assert.Equal("Teaser", (string)placed["type"]);
-            Assert.Equal(26m, (decimal)placed["potentialReturns"]);
-        }
-
-        [Fact]
         public async Task ABetAnsweredWithANewOfferIsPlacedAtTheOfferedOddsOnceAccepted()
         {
             _backend.WagerNewOffers["1002"] = 2.20m;
