@@ -87,6 +87,8 @@ namespace ALVITIA.Backend
             Map("POST", "/api/wager/v1/placebets", req => PlaceWager(req.JsonObject()));
             Map("POST", "/api/wager/v1/calculatebets", req => CalculateWager(req.JsonObject()));
             Map("POST", "/api/wager/v1/purchases/(?<id>[^/]+)/accept", req => AcceptOffer(req["id"]));
+            // The customer rejects a new offer: the waiting purchase is dropped, nothing is staked.
+            Map("POST", "/api/wager/v1/purchases/(?<id>[^/]+)/decline", req => WaitingPurchases.Remove(req["id"]) ? BackendResponse.Ok(new JObject()) : Declined("InvalidWaitingBetId", "InvalidWaitingBetId", "No purchase " + req["id"] + " waits for an answer"));
             Map("POST", "/api/wager/v1/calculatebets/sgpx", req => CalculateWager(req.JsonObject()));
             Map("GET", "/api/wager/v1/purchases", req =>
             {
@@ -502,7 +504,7 @@ namespace ALVITIA.Backend
                 purchase["statusCode"] = null;
                 purchase["waitingBetId"] = purchaseId;
                 purchase["newOfferId"] = "offer" + purchaseId;
-                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]) }));
+                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]), ["displayOdds"] = American(Price((string)s["id"])) }));
                 WaitingPurchases[purchaseId] = purchase;
                 return BackendResponse.Ok(purchase);
             }

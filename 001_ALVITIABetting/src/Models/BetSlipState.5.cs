@@ -365,8 +365,9 @@ namespace ALVITIA.Betting.Models
 
             // HANDLE ACTION REQUIRED CARDS
 
+            // With no cards shown, the first-time store is the temporary store, so a card stands in it twice.
             var newCompletedCards = BetSlipBindingContext.TempActionRequiredStore?
-                                    .Where(actionRequiredCard => actionRequiredCard.CardStatus == ActionRequiredCardViewModel.Status.Completed);
+                                    .Where(actionRequiredCard => actionRequiredCard.CardStatus == ActionRequiredCardViewModel.Status.Completed).Distinct();
 
             Task newACRCardsDisplayTask = Task.CompletedTask;
             // Completed cards are shown in a new store only when the user had no cards before. The

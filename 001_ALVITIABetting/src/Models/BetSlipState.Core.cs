@@ -372,7 +372,8 @@ namespace ALVITIA.Betting.Models
             _outcomesModule?.SaveOutcomesForNextSession(SelectedOutcomes.Where(outcome => outcome.SGPModel == null && !outcome.IsProgressiveParlay).ToList());
             UpdatePlaceBetButtonState();
 
-            if (clearErrors)
+            // A placement reads the cards of its failed bets after it removes the picks.
+            if (clearErrors && !_isPlacingBet)
             {
                 BetSlipBindingContext.TempActionRequiredStore?.Clear();
             }

@@ -90,13 +90,17 @@ namespace ALVITIA.Betting.ViewModels
             SlipButtonViewModel button = null;
             button = new SlipButtonViewModel(
                 () => CloseCard(false),
-                () => _failedBetContainer?.SlipBetViewModel?.SlipOdds?.AcceptOddsChange(),
+                // Accepting a change works the button out again (as the slip's own button does), so
+                // accept-and-place places the bet at the accepted odds.
+                () => { _failedBetContainer?.SlipBetViewModel?.SlipOdds?.AcceptOddsChange(); UpdateSlipButton(button); },
                 (bets, slipButton) => betSlipState.PlaceBetsAction(bets, slipButton),
                 () => CloseCard(true),
                 () => UpdateSlipButton(button),
-                () => _failedBetContainer?.SlipBetViewModel?.SlipLine?.AcceptLineChange(),
+                () => { _failedBetContainer?.SlipBetViewModel?.SlipLine?.AcceptLineChange(); UpdateSlipButton(button); },
                 true,
                 onButtonPressed: customTapAction);
+            // The button shows its bet's state from the start.
+            UpdateSlipButton(button);
             return button;
         }
 

@@ -239,8 +239,8 @@ namespace ALVITIA.Betting.ViewModels
             Completed,
         }
 
-        /// <summary>Completed once the card's bet went through.</summary>
-        public Status CardStatus { get; set; }
+        /// <summary>Completed once built, so the slip shows it after a placement.</summary>
+        public Status CardStatus { get; set; } = Status.Completed;
 
         /// <summary>The outcome id of the card's single pick (null for other bets).</summary>
         public string SelectionId => (SlipBetContainer as SlipSingleBetContainerViewModel)?.GetSlipSingle()?.SelectedOutcomeModel?.OutcomeId;

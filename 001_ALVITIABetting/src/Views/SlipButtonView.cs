@@ -11,9 +11,20 @@ namespace ALVITIA.Betting.Views
 
     public partial class SlipButtonView : TapGrid
     {
+        public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(System.Windows.Input.ICommand),
+            typeof(SlipButtonView), propertyChanged: (view, oldValue, newValue) => ((TapGrid)view).TapCommand = (System.Windows.Input.ICommand)newValue);
+
+        /// <summary>The command a tap runs (the grid's tap command).</summary>
+        public System.Windows.Input.ICommand Command
+        {
+            get => (System.Windows.Input.ICommand)GetValue(CommandProperty);
+            set => SetValue(CommandProperty, value);
+        }
+
         public SlipButtonView()
         {
             InitializeComponent();
+            PrimaryLabel.SetBinding(Label.TextProperty, nameof(SlipButtonViewModel.PrimaryLabel));
         }
 
         protected override void OnBindingContextChanged()

@@ -181,6 +181,43 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
+        public async Task ABetAnsweredWithANewOfferShowsItsCardRejectedNothingIsStakedAcceptedItIsPlacedAtTheOfferedOdds()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Execute("open exampleapp://sb/event/e-102");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−140\"")), app.Driver.Show());
+
+            // The trader answers a stake of 2 on the seeded price with new odds: a card offers them.
+            async Task PlaceAtTheOffer()
+            {
+                app.Driver.Tap("−140");
+                Assert.True(await Picks(1));
+                await OpenFromTheBar(app);
+                var input = BettingApp.Instance.BetSlipState.BetSlipBindingContext.SingleBets.Single().SlipBetViewModel.InputStake;
+                StubPlatform.Invoke(() => input.SetInputText("2"));
+                app.Driver.Tap("betslip-place-bet");
+                Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ActionRequiredPage && app.Driver.ShowNow().Contains("label \"Odds changed\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
+            }
+
+            await PlaceAtTheOffer();
+            app.Driver.Execute("back");
+            Assert.True(await HeaderTests.Eventually(() => app.Backend.Received.Any(request => request.EndsWith("/decline"))), string.Join("\n", app.Backend.Received));
+            Assert.Equal(85m, app.Backend.WagerBalance);
+
+            await PlaceAtTheOffer();
+            // The card's own button places the bet at the offer (the slip is closed: it is the only one).
+            app.Driver.Tap("Place bet");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.Contains("label \"-154\"", app.Driver.Show());
+            Assert.Equal(83m, app.Backend.WagerBalance);
+            Assert.Contains(app.Backend.WagerPurchases.Values, purchase => (decimal)purchase["bets"][0]["potentialReturns"] == 3.30m);
+        }
+
+        [Fact]
         public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
         {
             using var app = new GamingAppOnBackend();

@@ -126,26 +126,5 @@ namespace ALVITIA.Tests.Betting
             Assert.Null(ALVITIA.Betting.MyBetsV2.ShelbyBetExtension.GetValidationError(listed, history.Events));
             Assert.Equal((ALVITIA.Betting.Api.Shelby.Contracts.BetType.RoundRobin, 3, 15m), (listed.Type, listed.Combinations.Length, listed.Stake));
         }
-
-        [Fact]
-        public async Task ABetAnsweredWithANewOfferIsPlacedAtTheOfferedOddsOnceAccepted()
-        {
-            _backend.WagerNewOffers["1002"] = 2.20m;
-            _slip.ProposeAddition(Pick("1002", 2.50m));
-            var single = _slip.BetSlipBindingContext.SingleBets[0];
-            single.SlipBetViewModel.InputStake.SetInputText("10");
-            PlaceBetRequestModel Bets() => BetSlipStateUtil.GeneratePlaceBetRequests(new List<ALVITIA.Betting.ViewModels.SlipSingleBetContainerViewModel> { single },
-                null, null, null, OddsChangeBehaviorEnum.AcceptAllOddsChanges);
-
-            _slip.PlaceBetsAction(Bets(), _slip.BetSlipBindingContext.PlaceBetButton);
-            for (var waited = 0; _slip.IsPlacingBet() && waited < 100; waited++)
-                await Task.Delay(50);
-            Assert.Equal(2.20m, single.NewOffer.TrueOdds);
-            Assert.Equal(100m, _backend.WagerBalance);
-
-            _slip.PlaceBetsAction(Bets(), _slip.BetSlipBindingContext.PlaceBetButton);
-            await WaitForBalance(90m);
-            Assert.Equal(22m, (decimal)_backend.WagerPurchases.Values.Single()["bets"].Single()["potentialReturns"]);
-        }
     }
 }
