@@ -56,7 +56,24 @@ namespace ALVITIA.Backend
         public Uri BaseUri { get; }
 
         /// <summary>Every request received, as "METHOD /path", for tests to read.</summary>
-        public List<string> Received { get; } = new List<string>();
+        public RequestLog Received { get; } = new RequestLog();
+
+        /// <summary>
+        /// The requests received, which tests read while the server adds to them: each read takes
+        /// a copy.
+        /// </summary>
+        public sealed class RequestLog : IEnumerable<string>
+        {
+            private readonly List<string> _requests = new List<string>();
+
+            public int Count { get { lock (_requests) return _requests.Count; } }
+            public void Add(string request) { lock (_requests) _requests.Add(request); }
+            public string[] ToArray() { lock (_requests) return _requests.ToArray(); }
+            public bool Contains(string request) => ToArray().Contains(request);
+            public bool Exists(Predicate<string> match) => Array.Exists(ToArray(), match);
+            public IEnumerator<string> GetEnumerator() => ((IEnumerable<string>)ToArray()).GetEnumerator();
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        }
 
         public BackendServer(int port = 0)
         {

@@ -445,8 +445,6 @@ namespace ALVITIA.Backend
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
 
             var offered = selections.Any(s => WagerNewOffers.ContainsKey((string)s["id"]));
-            if (!offered)
-                WagerBalance -= totalStake;
             var purchaseId = (_nextWagerId++).ToString(CultureInfo.InvariantCulture);
             var placedBets = new JArray();
             foreach (var bet in bets)
@@ -496,6 +494,8 @@ namespace ALVITIA.Backend
                 WaitingPurchases[purchaseId] = purchase;
                 return BackendResponse.Ok(purchase);
             }
+            // The stake is taken as the purchase is recorded, so whoever sees the one sees the other.
+            WagerBalance -= totalStake;
             WagerPurchases[purchaseId] = purchase;
             return BackendResponse.Ok(purchase);
         }
