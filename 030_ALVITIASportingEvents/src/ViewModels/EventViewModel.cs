@@ -89,6 +89,7 @@ namespace ALVITIA.SportingEvents.ViewModels
         public string Rank => IsSecondTeamRow ? TeamRank2 : TeamRank1;
         public string LogoUrl => IsSecondTeamRow ? TeamLogo2 : TeamLogo1;
         public bool HasLogo => LogoUrl != null;
+        public bool IsDisabled => _eventModel?.IsDisabled == true;
 
         public bool IsSameGameParlayEligible => _eventModel?.IsSameGameParlayEligible == true;
 
@@ -178,6 +179,8 @@ namespace ALVITIA.SportingEvents.ViewModels
             OnPropertyChanged(nameof(TeamLogo1));
             OnPropertyChanged(nameof(TeamLogo2));
             OnPropertyChanged(nameof(HasBothLogos));
+            OnPropertyChanged(nameof(LogoUrl));
+            OnPropertyChanged(nameof(HasLogo));
         }
 
         /// <summary>
