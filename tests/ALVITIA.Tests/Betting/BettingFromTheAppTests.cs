@@ -53,9 +53,12 @@ namespace ALVITIA.Tests.Betting
             StubPlatform.Invoke(() => moneyline.OnClick.Execute(null));
             StubPlatform.Invoke(() => over.OnClick.Execute(null));
             Assert.True(await Picks(2));
+            Assert.True(await HeaderTests.Eventually(() => over.IsSelected));
             StubPlatform.Invoke(() => over.OnClick.Execute(null));
             Assert.True(await Picks(1));
             Assert.Equal("180001-moneyline-0", BettingApp.Instance.BetSlipState.SelectedOutcomes.Single().OutcomeId);
+            // The button learns on the main thread that it is no longer picked, before a user taps it again.
+            Assert.True(await HeaderTests.Eventually(() => !over.IsSelected));
             StubPlatform.Invoke(() => over.OnClick.Execute(null));
             Assert.True(await Picks(2));
 
