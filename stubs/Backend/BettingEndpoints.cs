@@ -411,6 +411,18 @@ namespace ALVITIA.Backend
             ? new[] { new List<string>() }
             : Enumerable.Range(0, ids.Count - size + 1).SelectMany(i => Combinations(ids.Skip(i + 1).ToList(), size - 1).Select(rest => rest.Prepend(ids[i]).ToList()));
 
+        /// <summary>Odds in the format a request names ("decimal", "fractional"), else American.</summary>
+        private static string Shown(decimal odds, string style)
+        {
+            if (style == "decimal")
+                return (Math.Truncate(odds * 100) / 100).ToString("0.00", CultureInfo.InvariantCulture);
+            if (style != "fractional")
+                return American(odds);
+            var profit = (long)Math.Round((odds - 1) * 100, MidpointRounding.AwayFromZero);
+            var divisor = (long)System.Numerics.BigInteger.GreatestCommonDivisor(profit, 100);
+            return profit / divisor + "/" + 100 / divisor;
+        }
+
         private static string American(decimal odds) => odds >= 2
             ? "+" + Math.Round((odds - 1) * 100, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture)
             : Math.Round(-100 / (odds - 1), MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture);
@@ -475,7 +487,7 @@ namespace ALVITIA.Backend
                     ["stake"] = stake,
                     ["numberOfBets"] = NumberOfBets(bet),
                     ["trueOdds"] = odds,
-                    ["displayOdds"] = American(odds),
+                    ["displayOdds"] = Shown(odds, (string)request["oddsStyle"]),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
                     ["status"] = offered ? "NewOffer" : "Open",
                     ["delayPeriod"] = offered ? 15 : (int?)null,
@@ -537,7 +549,7 @@ namespace ALVITIA.Backend
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
         /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), one "Combo"
         /// over everything once there are two or more legs (picks and groups), a round robin
-        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered. A group
+        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered; the display odds are in the "oddsStyle" asked for. A group
         /// with a closed pick gets no bet, and neither does the combo.
         /// </summary>
         private BackendResponse CalculateWager(JObject request)
@@ -552,7 +564,7 @@ namespace ALVITIA.Backend
             {
                 ["type"] = type,
                 ["trueOdds"] = Combined(legs.Select(id => OpenOffers[id])),
-                ["displayOdds"] = American(Combined(legs.Select(id => OpenOffers[id]))),
+                ["displayOdds"] = Shown(Combined(legs.Select(id => OpenOffers[id])), (string)request["oddsStyle"]),
                 ["numberOfBets"] = 1,
                 ["selectionsMapped"] = new JArray(legs.Select(id => new JObject { ["id"] = id })),
                 // Each bet may take the player's open free bets, named by their bonus id.
@@ -569,7 +581,7 @@ namespace ALVITIA.Backend
             if (ids.Count > 1 && groups.Count == 0 && open.Count == ids.Count && WagerTeasers.Count > 0)
             {
                 var teaser = Priced("Teaser", ids);
-                teaser["teaserOptions"] = new JArray(WagerTeasers.Select(t => new JObject { ["points"] = t.Key, ["trueOdds"] = t.Value, ["displayOdds"] = American(t.Value) }));
+                teaser["teaserOptions"] = new JArray(WagerTeasers.Select(t => new JObject { ["points"] = t.Key, ["trueOdds"] = t.Value, ["displayOdds"] = Shown(t.Value, (string)request["oddsStyle"]) }));
                 bets.Add(teaser);
             }
             // Three or more plain picks may also be bet as round robins of each smaller size.
@@ -578,7 +590,7 @@ namespace ALVITIA.Backend
                 var system = Priced("System " + size + "/" + ids.Count, ids);
                 system["numberOfBets"] = Combinations(ids, size).Count();
                 system["trueOdds"] = Odds((string)system["type"], ids);
-                system["displayOdds"] = American((decimal)system["trueOdds"]);
+                system["displayOdds"] = Shown((decimal)system["trueOdds"], (string)request["oddsStyle"]);
                 bets.Add(system);
             }
             return BackendResponse.Ok(new JObject
@@ -590,6 +602,7 @@ namespace ALVITIA.Backend
                     ["id"] = id,
                     ["status"] = IsOpen(id) ? "Open" : "Closed",
                     ["trueOdds"] = IsOpen(id) ? OpenOffers[id] : (decimal?)null,
+                    ["displayOdds"] = IsOpen(id) ? Shown(OpenOffers[id], (string)request["oddsStyle"]) : null,
                 })),
             });
         }

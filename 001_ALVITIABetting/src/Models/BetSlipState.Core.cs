@@ -19,6 +19,7 @@ using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models.MerchandizingWidget;
 using ALVITIA.SportingEvents.Utilities;
@@ -92,6 +93,9 @@ namespace ALVITIA.Betting.Models
                 PlaceBetsAction, LeaveInBetSlip, UpdatePlaceBetButtonState, AcceptAllLineChanges, false);
             BetSlipViewModel = new BetSlipViewModel(BetSlipBindingContext);
             _calculateBetsTask = new CalculateBetsTask(ValidateBets);
+            // A switch of the odds format prices the picks again, shown in the new format.
+            SafeMessagingCenter.Subscribe<object, OddsType>(this, DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged.ToString(),
+                (sender, oddsType) => RequestValidateBets(CalculateBetsCaller.BetSlipState_OddsDisplayPreferenceChanged));
         }
 
         #region Picks

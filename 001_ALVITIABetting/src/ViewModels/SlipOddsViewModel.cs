@@ -238,7 +238,8 @@ namespace ALVITIA.Betting.ViewModels
         }
 
         /// <summary>
-        /// New odds from the wager service; a move in the true odds is kept as a change to accept.
+        /// New odds from the wager service; a move in the true odds is kept as a change to accept,
+        /// the same odds (in another format) are shown at once unless a change or boost is shown.
         /// </summary>
         public virtual void UpdateEnterpriseOdds(string displayOdds, decimal? trueOddsOptional)
         {
@@ -247,7 +248,7 @@ namespace ALVITIA.Betting.ViewModels
                 OddsChangeState = trueOddsOptional > TrueOdds ? DataStateEnum.Increased : DataStateEnum.Decreased;
                 ChangedOdds = displayOdds;
             }
-            else if (NormalOdds == null)
+            else if (NormalOdds == null || ChangedOdds == null && UnboostedOdds == null)
             {
                 NormalOdds = displayOdds;
                 NormalSelectionOdds = displayOdds;

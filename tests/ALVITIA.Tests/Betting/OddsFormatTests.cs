@@ -1,15 +1,21 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ALVITIA.Betting;
-using ALVITIA.Betting.Misc;
+using ALVITIA.Betting.Pages;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Tests.Gaming;
 using Xunit;
 
 namespace ALVITIA.Tests.Betting
 {
+    /// <summary>
+    /// The odds format chosen on the slip's settings: a pick already in the slip is priced again
+    /// and shown in it, as are the odds the app converts itself (American by default).
+    /// </summary>
+    [Collection("BetSlip")]
     public class OddsFormatTests
     {
+        /// <summary>Settings kept in memory, for the tests that start no app (MyBetsTests, TeaserRewardAndReceiptTests, RoundRobinAndNewOfferTests).</summary>
         internal class MemoryStorage : IAppStorage
         {
             private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
@@ -20,24 +26,28 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
-        public async Task OddsAreShownInTheChosenFormatAndAmericanByDefault()
+        public async Task APickInTheSlipFollowsTheFormatChosenOnTheSlipsSettings()
         {
-            var storage = new MemoryStorage();
-            BettingApp.InitializeInstance(null).AppStorage = storage;
-            OddsConverter.Init();
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−105\"")), app.Driver.Show());
+            app.Driver.Tap("−105");
+            app.Driver.Tap("Minimized betslip title text");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage && app.Driver.ShowNow().Contains("label \"-105\"")), app.Driver.Show());
+            Assert.Equal(("+150", "-200", "american"), (OddsConverter.GetOddsLabel(2.5m), OddsConverter.GetOddsLabel(1.5m), OddsConverter.GetEnterpriseDisplayOddsFormat()));
 
-            Assert.Equal("+150", OddsConverter.GetOddsLabel(2.5m));
-            Assert.Equal("-200", OddsConverter.GetOddsLabel(1.5m));
-            Assert.Equal("american", OddsConverter.GetEnterpriseDisplayOddsFormat());
-
-            await storage.SetSetting(AppStorageSettingKey.OddsType, OddsType.FractionalOdds);
-            Assert.Equal("6/4", OddsConverter.GetOddsLabel(2.5m));
-            Assert.Equal("2/1", OddsConverter.GetOddsLabel(3m));
-            Assert.Equal("13/10", OddsConverter.GetOddsLabel(2.3m));
-
-            await storage.SetSetting(AppStorageSettingKey.OddsType, OddsType.DecimalOdds);
-            Assert.Equal("1.99", OddsConverter.GetOddsLabel(1.999m));
-            Assert.Equal("decimal", OddsConverter.GetEnterpriseDisplayOddsFormat());
+            foreach (var (format, shown) in new[] { ("Fractional", "19/20"), ("Decimal", "1.95") })
+            {
+                app.Driver.Tap("button_betslip-settings");
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipSettingsPage), app.Driver.Show());
+                app.Driver.Execute("type picker_odds-format " + format);
+                app.Driver.Tap("button_close");
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage && app.Driver.ShowNow().Contains("label \"" + shown + "\"")), app.Driver.Show());
+                if (format == "Fractional")
+                    Assert.Equal(("6/4", "2/1", "13/10"), (OddsConverter.GetOddsLabel(2.5m), OddsConverter.GetOddsLabel(3m), OddsConverter.GetOddsLabel(2.3m)));
+            }
+            Assert.Equal(("1.99", "decimal"), (OddsConverter.GetOddsLabel(1.999m), OddsConverter.GetEnterpriseDisplayOddsFormat()));
         }
     }
 }

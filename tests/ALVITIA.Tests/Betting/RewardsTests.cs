@@ -18,28 +18,26 @@ using Xunit;
 
 namespace ALVITIA.Tests.Betting
 {
-    public class RewardsTests : IDisposable
+    /// <summary>The signed-in user's open bonuses are the gaming app's available rewards.</summary>
+    [Collection("BetSlip")]
+    public class RewardsTests
     {
-        private readonly BackendServer _backend = new BackendServer().Start();
-
-        public void Dispose() => _backend.Dispose();
-
         [Fact]
         public async Task TheOpenBonusesAreTheAvailableRewardsWithTheirPicksAndBoost()
         {
+            using var app = new GamingAppOnBackend();
             JObject Bonus(int id, string status, string kind, JObject body) => new JObject { ["playerBonusId"] = id, ["status"] = status, [kind] = body };
-            _backend.PlayerRewards.Add(Bonus(1, "opened", "freeBet", new JObject
+            app.Backend.PlayerRewards.Add(Bonus(1, "opened", "freeBet", new JObject
             {
                 ["useConditions"] = JArray.Parse("[{\"preMatchLive\":\"live\",\"selectionIds\":{\"op\":\"in\",\"values\":[\"1002\",\"1003\"]}},{\"eventIds\":{\"op\":\"notIn\",\"values\":[\"ev9\"]}}]"),
             }));
-            _backend.PlayerRewards.Add(Bonus(2, "opened", "betBoost", JObject.Parse("{\"calculation\":{\"calculationType\":\"percentOfNetProfit\",\"calculationValue\":0.25},\"amountMaxWinning\":500}")));
-            _backend.PlayerRewards.Add(Bonus(3, "placed", "freeBet", new JObject()));
-            _backend.PlayerRewards.Add(Bonus(4, "expired", "freeBet", new JObject()));
-            ALVITIA.Tests.Native.TestBrand.Ensure();
-            var engine = ALVITIA.Tests.Native.TestGamingNetworkEngine.At(_backend.BaseUri);
-            var rewards = new RewardsModule(new EnterpriseBonusApiClient(engine, null, null, DispatchProxy.Create<IAuthenticationModule, MyBetsTests.Host>()));
+            app.Backend.PlayerRewards.Add(Bonus(2, "opened", "betBoost", JObject.Parse("{\"calculation\":{\"calculationType\":\"percentOfNetProfit\",\"calculationValue\":0.25},\"amountMaxWinning\":500}")));
+            app.Backend.PlayerRewards.Add(Bonus(3, "placed", "freeBet", new JObject()));
+            app.Backend.PlayerRewards.Add(Bonus(4, "expired", "freeBet", new JObject()));
+            app.Driver.Start();
+            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
 
-            var response = await rewards.GetRewards(true);
+            var response = await app.Get<IRewardsModule>().GetRewards(true);
 
             Assert.Equal(new[] { "1", "2" }, response.AvailableRewards.Select(r => r.RewardId));
             var freeBet = response.AvailableRewards[0];
