@@ -149,7 +149,8 @@ namespace ALVITIA.Backend
             WagerBalance = 100m;
             WagerTeasers[6f] = 1.83m;
             WagerNewOffers["e-102-moneyline-1"] = 1.65m;
-            PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["freeBet"] = new JObject() });
+            PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["dateExpiration"] = DateTime.UtcNow.AddDays(7),
+                ["bonus"] = new JObject { ["bonusExternalName"] = "Free $5 Bet" }, ["freeBet"] = new JObject() });
             var placed = (JObject)PlaceWager(new JObject
             {
                 ["selections"] = new JArray(new JObject { ["id"] = "e-101-moneyline-0" }),
@@ -465,6 +466,9 @@ namespace ALVITIA.Backend
             var totalStake = bets.Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
             if (totalStake <= 0)
                 return Declined("PurchaseNotAccepted", "StakeTooLow", "Stake must be above zero");
+            // A bet on an open free bet is staked by it: the free bet is used, its stake is not taken from the balance.
+            var freeBets = PlayerRewards.Where(r => (string)r["status"] == "opened" && bets.Any(b => (string)b.SelectToken("freeBet.freeBetToken") == (string)r["playerBonusId"])).ToList();
+            totalStake -= bets.Where(b => freeBets.Any(r => (string)r["playerBonusId"] == (string)b.SelectToken("freeBet.freeBetToken"))).Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
             if (totalStake > WagerBalance)
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
 
@@ -520,6 +524,7 @@ namespace ALVITIA.Backend
             }
             // The stake is taken as the purchase is recorded, so whoever sees the one sees the other.
             WagerBalance -= totalStake;
+            freeBets.ForEach(r => r["status"] = "placed");
             WagerPurchases[purchaseId] = purchase;
             return BackendResponse.Ok(purchase);
         }

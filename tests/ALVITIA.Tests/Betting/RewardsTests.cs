@@ -1,18 +1,9 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ALVITIA.Backend;
 using ALVITIA.Betting;
-using ALVITIA.Betting.Api.EnterpriseBonusApi;
-using ALVITIA.Betting.Api.Wager;
-using ALVITIA.Betting.Models;
-using ALVITIA.Native.Api.BetOffers.Contracts;
-using ALVITIA.Native.Api.Bookie.Contracts;
-using ALVITIA.Native.Api.SportingEvents.Contracts;
-using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Betting.Pages;
 using ALVITIA.Ident.Native.Authentication;
+using ALVITIA.Tests.Gaming;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -53,43 +44,38 @@ namespace ALVITIA.Tests.Betting
     }
 
     /// <summary>
-    /// From the open slip, the My Rewards page lists the player's free bet; applying it puts it
-    /// on the slip's bet.
+    /// From the open slip, the My Rewards page lists the seeded free bet; applied, it shows on the
+    /// slip's bet, and the bet placed on it shows its receipt, uses the free bet and takes nothing
+    /// from the balance.
     /// </summary>
     [Collection("BetSlip")]
     public class MyRewardsPageTests
     {
         [Fact]
-        public async Task AFreeBetAppliedOnMyRewardsShowsOnTheSlipsBet()
+        public async Task AFreeBetAppliedOnMyRewardsIsPlacedWithTheSlipsBet()
         {
-            using var app = new GamingAppOnBackend();
-            app.Backend.PlayerRewards.Add(JObject.Parse("{\"playerBonusId\":7,\"status\":\"opened\",\"bonus\":{\"bonusExternalName\":\"Free $5 Bet\"},\"freeBet\":{}}"));
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SeedBetting();
             app.Driver.Start();
-            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
-            var slip = BettingApp.Instance.BetSlipState;
-            StubPlatform.Invoke(() => slip.ProposeAddition(new BetSlipSelectedOutcomeModel(
-                new Offer { ProviderOfferId = "m1002", Label = "Moneyline", IsOpen = true },
-                new Event { EventId = "ev1002", Name = "Home @ Away", EventGroupId = "nfl" },
-                new Outcome { ProviderOutcomeId = "1002", Label = "Home", OddsDecimal = 2.50m, OddsAmerican = "+150" }, null)));
-            await slip.ValidateBets(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, false);
-            StubPlatform.Invoke(slip.TryOpenBetSlip);
+            Assert.True(await app.Get<ALVITIA.Gaming.IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−105\"")), app.Driver.Show());
+            app.Driver.Tap("−105");
+            app.Driver.Tap("Minimized betslip title text");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage), app.Driver.Show());
 
             app.Driver.Tap("betslip-my-rewards");
-            var shown = app.Driver.Show();
-            for (var waited = 0; !shown.Contains("\"Apply\"") && waited < 100; waited++)
-            {
-                await Task.Delay(50);
-                shown = app.Driver.Show();
-            }
-            Assert.IsType<ALVITIA.Betting.Pages.BetSlipMyRewardsPage>(app.Driver.CurrentPage);
-            Assert.Contains("\"Free $5 Bet\"", shown);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipMyRewardsPage && app.Driver.ShowNow().Contains("\"Free $5 Bet\"")), app.Driver.Show());
             app.Driver.Tap("Apply");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage && app.Driver.ShowNow().Contains("label \"Free $5 Bet\"")), app.Driver.Show());
+            app.Driver.Tap("Wager");
+            app.Driver.Tap("2");
+            app.Driver.Tap("betslip-place-bet");
 
-            for (var waited = 0; app.Driver.CurrentPage is ALVITIA.Betting.Pages.BetSlipMyRewardsPage && waited < 100; waited++)
-                await Task.Delay(50);
-            Assert.IsType<ALVITIA.Betting.Pages.BetSlipPage>(app.Driver.CurrentPage);
-            Assert.Contains("label \"Free $5 Bet\"", app.Driver.Show());
-            Assert.Equal("7", slip.BetSlipBindingContext.SingleBets[0].SlipBetViewModel.AppliedReward.Id);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is ReceiptPage), app.Driver.Show());
+            Assert.Contains("1 of 1 bets placed", app.Driver.Show());
+            Assert.Equal(("placed", 85m), ((string)app.Backend.PlayerRewards[0]["status"], app.Backend.WagerBalance));
         }
     }
 }
