@@ -1,9 +1,4 @@
-using System;
-using System.Reflection;
-using System.Threading.Tasks;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Networking;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -12,26 +7,6 @@ namespace ALVITIA.Tests.Betting
     /// <summary>Rules of a stake and its odds, with the odds and limits given.</summary>
     public class BetSlipTests
     {
-        /// <summary>The host's parts the slip only calls into (RoundRobinAndNewOfferTests' fakes): each call does nothing and answers the default.</summary>
-        public class Host : DispatchProxy
-        {
-            public INetworkEngine Engine;
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                if (targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.BetPlacementApi)
-                    || targetMethod.Name == "get_" + nameof(IGamingNetworkEngine.EnterpriseSafeHarborApi))
-                    return Engine.Api;
-                var type = targetMethod.ReturnType;
-                if (type == typeof(Task))
-                    return Task.CompletedTask;
-                var isTask = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>);
-                var result = isTask ? type.GetGenericArguments()[0] : type;
-                var value = result.IsValueType && result != typeof(void) ? Activator.CreateInstance(result) : null;
-                return isTask ? typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result).Invoke(null, new[] { value }) : value;
-            }
-        }
-
         /// <summary>A stake's odds as the wager service priced them.</summary>
         private static InputStakeViewModel Stake(out SlipOddsViewModel odds)
         {

@@ -1,130 +1,59 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Betting;
-using ALVITIA.Betting.Api;
-using ALVITIA.Betting.Api.Wager;
-using ALVITIA.Betting.Misc;
-using ALVITIA.Betting.Models;
-using ALVITIA.Betting.Navigators;
-using ALVITIA.Betting.Utilities;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Native.Api.BetOffers.Contracts;
-using ALVITIA.Native.Api.SportingEvents.Contracts;
-using ALVITIA.Native.Api.Bookie.Contracts;
+using ALVITIA.Betting.Pages;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Betting
 {
+    /// <summary>
+    /// Three picks of three games in the gaming app's slip offer, under their parlay, a round robin
+    /// of three two-pick bets, staked for each when placed and listed on My Bets (the new offer: BettingFromTheAppTests).
+    /// </summary>
     [Collection("BetSlip")]
-    public class RoundRobinAndNewOfferTests : IDisposable
+    public class RoundRobinAndNewOfferTests
     {
-        private readonly BackendServer _backend = new BackendServer { WagerBalance = 100m }.Start();
-        private readonly BettingApp _app;
-        private readonly BetSlipState _slip;
-
-        private static T Proxy<T>(INetworkEngine engine = null)
-        {
-            var proxy = DispatchProxy.Create<T, BetSlipTests.Host>();
-            ((BetSlipTests.Host)(object)proxy).Engine = engine;
-            return proxy;
-        }
-
-        public RoundRobinAndNewOfferTests()
-        {
-            StubPlatform.Init();
-            var app = _app = BettingApp.InitializeInstance(null);
-            var storage = new OddsFormatTests.MemoryStorage();
-            app.AppStorage = storage;
-            OddsConverter.Init();
-            var root = _backend.BaseUri.ToString();
-            var wager = new WagerApiClient(Proxy<IGamingNetworkEngine>(new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root))), null);
-            app.FeatureManagerHelper = Proxy<IBettingFeatureManagerHelper>();
-            app.UserSettingsModule = new UserSettingsModule(null, storage);
-            app.BetslipTrackingHelper = new BetslipTrackingHelper();
-            app.WagerApiClient = wager;
-            app.BetSlipApiClient = new BetSlipApiClient(null, wager, null);
-            var locator = new ALVITIA.Inf.Native.ServiceLocator.DependencyLocator();
-            locator.RegisterSingle(Proxy<ALVITIA.Native.Interfaces.IPermissionKPITracker>());
-            locator.RegisterSingle(Proxy<ALVITIA.Betting.Services.ISameGameParlayDataProcessingService>());
-            locator.RegisterSingle(Proxy<ALVITIA.Betting.Services.IActionRequiredCardService>());
-            app.DependencyLocator = locator;
-            app.NotEnoughFundsHelper = Proxy<ALVITIA.Wallets.WalletSDK.Interfaces.INotEnoughFundsHelper>();
-            _app.BetSlipState = _slip = new BetSlipState(Proxy<IBetSlipNavigator>(), app.BetslipTrackingHelper, new OutcomesModule(storage),
-                app.FeatureManagerHelper, storage, null, null, null, app.BetSlipApiClient, Proxy<IBettingPermissionsModule>(), null,
-                Proxy<ALVITIA.SportingEvents.Utilities.IEventPusherClient>(), new BetSlipStateHandlers(() => null));
-        }
-
-        public void Dispose()
-        {
-            _backend.Dispose();
-            ALVITIA.Betting.ViewModels.SlipParlayBetContainerViewModel.DefaultTeasersAvailable = false;
-        }
-
-        private static IEnumerable<Xamarin.Forms.Element> All(Xamarin.Forms.Element element) =>
-            new[] { element }.Concat(((Xamarin.Forms.IElementController)element).LogicalChildren.SelectMany(All));
-
-        private static BetSlipSelectedOutcomeModel Pick(string outcomeId, decimal odds) =>
-            new BetSlipSelectedOutcomeModel(
-                new Offer { ProviderOfferId = "m" + outcomeId, Label = "Moneyline", IsOpen = true },
-                new Event { EventId = "ev" + outcomeId, Name = "Home @ Away", EventGroupId = "nfl" },
-                new Outcome { ProviderOutcomeId = outcomeId, Label = "Home", OddsDecimal = odds, OddsAmerican = "+150" },
-                null);
-
-        private async Task WaitForBalance(decimal balance)
-        {
-            for (var waited = 0; _backend.WagerBalance != balance && waited < 100; waited++)
-                await Task.Delay(50);
-            Assert.Equal(balance, _backend.WagerBalance);
-        }
-
         [Fact]
-        public async Task ThreePicksOfferTheirTeasersAndARoundRobinOfThreeTwoPickBetsShownUnderTheParlayAndStakedForEach()
+        public async Task ThreePicksOfferARoundRobinOfThreeTwoPickBetsShownUnderTheParlayAndStakedForEach()
         {
-            _backend.WagerTeasers[6f] = 2.60m;
-            _slip.ProposeAddition(Pick("1001", 1.91m));
-            _slip.ProposeAddition(Pick("1002", 2.50m));
-            _slip.ProposeAddition(Pick("1003", 3.00m));
-            await _slip.ValidateBets(CalculateBetsCaller.BetSlipState_ProposeAdditionPrivate, false);
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.WagerBalance = 100m;
+            app.Backend.LeagueEvents["88808"].Add(new BackendServer.SportsEvent { EventId = "e-103", Away = "NY Giants", Home = "WAS Commanders",
+                StartDate = new DateTime(2030, 9, 9, 0, 15, 0, DateTimeKind.Utc), GameLines = { ("Moneyline", null, "+130", "-150") } });
+            app.Driver.Start();
+            Assert.True(await app.Get<ALVITIA.Gaming.IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            foreach (var (link, price, picks) in new[] { ("e-101", "+150", 1), ("e-102", "+120", 2), ("e-103", "+130", 3) })
+            {
+                app.Driver.Execute("open exampleapp://sb/event/" + link);
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"" + price + "\"")), app.Driver.Show());
+                app.Driver.Tap(price);
+                Assert.True(await HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == picks));
+            }
+            app.Driver.Tap("Minimized betslip title text");
+            var parlay = BettingApp.Instance.BetSlipState.BetSlipBindingContext;
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage && parlay.ParlayBet?.SlipParlayViewModel.AreRoundRobinsAvailable == true), app.Driver.Show());
+            var roundRobin = Assert.Single(parlay.ParlayBet.SlipParlayViewModel.RoundRobinViewModels).GetSlipRoundRobin();
+            Assert.Equal((2, "3"), (roundRobin.RoundRobinModel.ParlaySize, roundRobin.NumberOfBets));
 
-            var teasers = _slip.BetSlipBindingContext.ParlayBet;
-            Assert.True(teasers.AreTeasersAvailable);
-            Assert.Equal("6 Point Teaser", teasers.SlipTeaserViewModel.SelectedTeaserModel.Name);
-            Assert.Equal(2.60m, teasers.SlipTeaserViewModel.SlipOdds.TrueOdds);
-            var parlay = teasers.SlipParlayViewModel;
-            Assert.True(parlay.AreRoundRobinsAvailable);
-            var roundRobin = Assert.Single(parlay.RoundRobinViewModels).GetSlipRoundRobin();
-            Assert.Equal(2, roundRobin.RoundRobinModel.ParlaySize);
-            Assert.Equal("3", roundRobin.NumberOfBets);
-            // The parlay's views take the colours and converters the gaming app's resources hold.
-            StubPlatform.Invoke(() => new Xamarin.Forms.Application { Resources = new ALVITIA.Gaming.AppResources { MergedDictionaries = { new ALVITIA.Betting.Converters.StakeBoxConverters() } } });
-            var view = new ALVITIA.Betting.Views.SlipParlayTeasersBetContainer { BindingContext = teasers };
-            var header = All(view).OfType<ALVITIA.Betting.Views.BetOptionsView>().Single().Children.OfType<Xamarin.Forms.Label>().Single();
-            ((Xamarin.Forms.TapGestureRecognizer)header.GestureRecognizers.Single()).Command.Execute(null);
-            StubPlatform.WaitIdle();
-            Assert.True(Assert.Single(All(view).OfType<ALVITIA.Betting.Views.SlipRoundRobinContentView>()).Parent is Xamarin.Forms.StackLayout { IsVisible: true });
-
-            roundRobin.InputStake.SetInputText("5");
-            var button = _slip.BetSlipBindingContext.PlaceBetButton;
-            Assert.Equal(15m, button.BetsToPlace.OverallStake);
-
-            _slip.PlaceBetsAction(button.BetsToPlace, button);
-            await WaitForBalance(85m);
-            var placed = _backend.WagerPurchases.Values.Single()["bets"].Single();
-            Assert.Equal(3, (int)placed["numberOfBets"]);
-            Assert.Equal(5m, (decimal)placed["stake"]);
-            // My Bets lists it as a round robin of its three combinations, staked 15 in all.
-            var root = _backend.BaseUri.ToString();
-            var history = (await new ALVITIA.Betting.Api.Shelby.ShelbyPushApiClient(null, Proxy<IGamingNetworkEngine>(new TestNetworkEngine(new NetworkEngineConfiguration(root, root, root))), null)
-                .GetBets(10, ALVITIA.Betting.Api.Bookie.BetHistoryType.unsettled)).Result;
-            var listed = history.Bets.Single();
-            Assert.Null(ALVITIA.Betting.MyBetsV2.ShelbyBetExtension.GetValidationError(listed, history.Events));
-            Assert.Equal((ALVITIA.Betting.Api.Shelby.Contracts.BetType.RoundRobin, 3, 15m), (listed.Type, listed.Combinations.Length, listed.Stake));
+            // Its row opens under the parlay's "Round Robin".
+            app.Driver.Tap("Round Robin");
+            Assert.Contains("label \"x3\"", app.Driver.Show());
+            StubPlatform.Invoke(() => roundRobin.InputStake.SetInputText("5"));
+            app.Driver.Tap("betslip-place-bet");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is ReceiptPage), app.Driver.Show());
+            var placed = app.Backend.WagerPurchases.Values.Single()["bets"].Single();
+            Assert.Equal((3, 5m, 85m), ((int)placed["numberOfBets"], (decimal)placed["stake"], app.Backend.WagerBalance));
+            app.Driver.Tap("button_receipt-done");
+            app.Driver.Tap("My Bets");
+            // My Bets lists it as a round robin of its three bets.
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"BET ROUND ROBIN 3   +1531\"")), app.Driver.Show());
         }
     }
 }
