@@ -19,6 +19,8 @@ namespace ALVITIA.Betting.Views
         public InputStakeView()
         {
             InitializeComponent();
+            // A tap on the stake box selects its stake for the slip's keyboard.
+            this.SetBinding(TapCommandProperty, nameof(InputStakeViewModel.OnFocusCommand));
 
             //Fix for binding not working on iOS
             Resources["StakeBackgroundColor"] = Color.White;

@@ -1,5 +1,4 @@
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Native.Accessibility;
 using Xamarin.Forms;
 
 namespace ALVITIA.Betting.Views
@@ -24,7 +23,6 @@ namespace ALVITIA.Betting.Views
             odds.SetBinding(BindingContextProperty, nameof(SlipSingleViewModel.SlipOdds));
             var stake = new InputStakeView();
             stake.SetBinding(BindingContextProperty, nameof(SlipSingleViewModel.InputStake));
-            stake.SetBinding(TapGrid.TapCommandProperty, nameof(InputStakeViewModel.OnFocusCommand));
             Children.Add(line, 0, 0);
             Children.Add(odds, 1, 0);
             Children.Add(eventName, 0, 1);
