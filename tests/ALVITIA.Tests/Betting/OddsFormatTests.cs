@@ -15,7 +15,7 @@ namespace ALVITIA.Tests.Betting
     [Collection("BetSlip")]
     public class OddsFormatTests
     {
-        /// <summary>Settings kept in memory, for the tests that start no app (MyBetsTests, TeaserRewardAndReceiptTests).</summary>
+        /// <summary>Settings kept in memory, for the tests that start no app (MyBetsTests).</summary>
         internal class MemoryStorage : IAppStorage
         {
             private readonly Dictionary<string, object> _values = new Dictionary<string, object>();

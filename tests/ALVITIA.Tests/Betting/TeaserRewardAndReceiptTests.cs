@@ -13,14 +13,9 @@ using WagerTeaserOption = ALVITIA.Betting.Api.Wager.Contracts.TeaserOption;
 
 namespace ALVITIA.Tests.Betting
 {
+    [Collection("BetSlip")]
     public class TeaserRewardAndReceiptTests
     {
-        public TeaserRewardAndReceiptTests()
-        {
-            BettingApp.InitializeInstance(null).AppStorage = new OddsFormatTests.MemoryStorage();
-            OddsConverter.Init();
-        }
-
         private static BetSlipSelectedOutcomeModel Pick(string outcomeId, string label, decimal line, bool isOpen = true) =>
             new BetSlipSelectedOutcomeModel(
                 new Offer { ProviderOfferId = "offer-" + outcomeId, Label = "Total Points", IsOpen = isOpen },
@@ -31,6 +26,9 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public void TeasersMoveEachLineByTheirPointsAndNameTheBigOnes()
         {
+            // The picks' odds show in the format of the gaming app's settings.
+            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
+            app.Driver.Start();
             var over = Pick("o1", "Over", 45.5m);
             var spread = Pick("s1", "Home", -3m);
 
