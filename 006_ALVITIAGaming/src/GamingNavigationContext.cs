@@ -206,6 +206,13 @@ namespace ALVITIA.Gaming
                 return;
             }
 
+            // My Bets' older bets (its "view old bets" link): the legacy bets page.
+            if (first == "oldBets")
+            {
+                PushInnerAsync(new Builders.OldBetsFactory().BuildPage(new Routing.OldBetsRoute()));
+                return;
+            }
+
             if (first == "league" && path.Count > 2)
             {
                 OpenLeaguePage(path[1], path[2], shouldPopInnerRoot).DKHandleExceptionDefault();

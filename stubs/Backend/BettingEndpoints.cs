@@ -61,6 +61,13 @@ namespace ALVITIA.Backend
         /// <summary>Teasers offered on a parlay of plain picks: the points each moves the lines by, with its decimal odds.</summary>
         public Dictionary<float, decimal> WagerTeasers { get; } = new Dictionary<float, decimal>();
 
+        /// <summary>Seconds a trader holds a bet on a selection (an in-play one) before taking it: the
+        /// placement is answered LiveDelay and the purchase is accepted once the time is up.</summary>
+        public Dictionary<string, int> WagerLiveDelays { get; } = new Dictionary<string, int>();
+
+        /// <summary>When each held purchase (in WaitingPurchases) is taken.</summary>
+        private Dictionary<string, DateTime> HeldUntil { get; } = new Dictionary<string, DateTime>();
+
         /// <summary>Purchases waiting for the customer to accept a new offer, by their id.</summary>
         private Dictionary<string, JObject> WaitingPurchases { get; } = new Dictionary<string, JObject>();
 
@@ -93,6 +100,11 @@ namespace ALVITIA.Backend
             Map("GET", "/api/wager/v1/purchases", req =>
             {
                 var ids = (req.Query("ids") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (var id in ids.Where(id => HeldUntil.TryGetValue(id, out var due) && due <= DateTime.UtcNow))
+                {
+                    HeldUntil.Remove(id);
+                    AcceptOffer(id);
+                }
                 // A purchase still waiting for the customer's answer to a new offer is found as well.
                 var found = ids.Select(id => WagerPurchases.TryGetValue(id, out var purchase) || WaitingPurchases.TryGetValue(id, out purchase) ? purchase : null).Where(p => p != null).ToList();
                 return BackendResponse.Ok(new JObject { ["purchases"] = new JArray(found) });
@@ -141,7 +153,7 @@ namespace ALVITIA.Backend
 
         /// <summary>
         /// The seed of a run (the host's and the backend's own start; tests start empty): 100 in the demo wallet, a 6-point
-        /// teaser, a trader's new offer on the Eagles' moneyline, an open free bet, a settled (won)
+        /// teaser, a trader's new offer on the Eagles' moneyline, a live delay on the In-Game game's spread, an open free bet, a settled (won)
         /// single on the Jets' moneyline and an open single on the Cowboys game's total.
         /// </summary>
         public BackendServer SeedBetting()
@@ -149,6 +161,7 @@ namespace ALVITIA.Backend
             WagerBalance = 100m;
             WagerTeasers[6f] = 1.83m;
             WagerNewOffers["e-102-moneyline-1"] = 1.65m;
+            WagerLiveDelays["180001-spread-0"] = WagerLiveDelays["180001-spread-1"] = 3;
             PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["freeBet"] = new JObject() });
             var placed = (JObject)PlaceWager(new JObject
             {
@@ -457,6 +470,7 @@ namespace ALVITIA.Backend
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
 
             var offered = selections.Any(s => WagerNewOffers.ContainsKey((string)s["id"]));
+            var delay = offered ? 0 : selections.Max(s => WagerLiveDelays.TryGetValue((string)s["id"], out var seconds) ? seconds : 0);
             var purchaseId = (_nextWagerId++).ToString(CultureInfo.InvariantCulture);
             var placedBets = new JArray();
             foreach (var bet in bets)
@@ -477,8 +491,8 @@ namespace ALVITIA.Backend
                     ["trueOdds"] = odds,
                     ["displayOdds"] = American(odds),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
-                    ["status"] = offered ? "NewOffer" : "Open",
-                    ["delayPeriod"] = offered ? 15 : (int?)null,
+                    ["status"] = offered ? "NewOffer" : delay > 0 ? "LiveDelay" : "Open",
+                    ["delayPeriod"] = offered ? 15 : delay > 0 ? delay : (int?)null,
                     ["statusUpdateTime"] = DateTime.UtcNow,
                     ["placementDate"] = DateTime.UtcNow,
                     ["selections"] = new JArray(ids.Select(id => new JObject { ["id"] = id, ["trueOdds"] = Price(id) })),
@@ -504,6 +518,16 @@ namespace ALVITIA.Backend
                 purchase["newOfferId"] = "offer" + purchaseId;
                 purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]), ["displayOdds"] = American(Price((string)s["id"])) }));
                 WaitingPurchases[purchaseId] = purchase;
+                return BackendResponse.Ok(purchase);
+            }
+            if (delay > 0)
+            {
+                // Held: the stake is taken when the delay is up and the purchase is asked for again.
+                purchase["status"] = "LiveDelay";
+                purchase["statusCode"] = null;
+                purchase["waitingBetId"] = purchaseId;
+                WaitingPurchases[purchaseId] = purchase;
+                HeldUntil[purchaseId] = DateTime.UtcNow.AddSeconds(delay);
                 return BackendResponse.Ok(purchase);
             }
             // The stake is taken as the purchase is recorded, so whoever sees the one sees the other.

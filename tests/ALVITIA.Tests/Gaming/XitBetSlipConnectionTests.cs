@@ -1,7 +1,7 @@
-using System.Reflection;
+using System.Collections.Generic;
+using System.Linq;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Misc;
-using ALVITIA.Gaming;
 using ALVITIA.Gaming.Xit;
 using ALVITIA.Gaming.Xit.Models;
 using ALVITIA.Native.Api.Bookie.Contracts;
@@ -12,55 +12,39 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// An embedded sportsbook page hands its pick to the app through the Xit bet slip connection.
+    /// An embedded sportsbook page hands its pick to the gaming app's slip through the Xit bet slip
+    /// connection (on the app's own tracker and rewards), and hears the slip's picks back.
     /// </summary>
     [Collection("BetSlip")]
     public class XitBetSlipConnectionTests
     {
         [Fact]
-        public void AnEmbeddedPagesPickGoesIntoTheSlipWithItsOfferAndOdds()
+        public async System.Threading.Tasks.Task AnEmbeddedPagesPickGoesIntoTheAppsSlipWithItsOfferAndOddsAndThePageHearsIt()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var slip = DispatchProxy.Create<ISelectedOutcomesRepository, BetButtonTests.Slip>();
-            var property = typeof(App).GetProperty(nameof(App.SelectedOutcomesRepository));
-            var before = property.GetValue(null);
-            property.SetValue(null, slip);
-            try
-            {
-                var connection = new XitBetSlipConnection(app.Get<IXamarinTracker>(), DispatchProxy.Create<IRewardsModule, NoRewards>());
-                connection.ProposeUpdate(new XitSelectedOutcomeModel
-                {
-                    Event = new Event { EventId = "e7", Name = "Jets @ Bills" },
-                    Outcome = new Outcome { ProviderOutcomeId = "o7", ProviderOfferId = "of7", Participant = "Jets", OddsAmerican = "-110", OddsDecimal = 1.91m },
-                    IsSelected = true,
-                    BetButtonLabel = "Jets -110",
-                    OfferLabel = "Moneyline",
-                    BetOfferTypeId = 2,
-                    SubcategoryId = 4518,
-                });
+            var connection = new XitBetSlipConnection(app.Get<IXamarinTracker>(), app.Get<IRewardsModule>());
+            var heard = new List<string>();
+            connection.SelectedOutcomeIdsChanged += (s, e) => heard = e.SelectedOutcomeIds.ToList();
 
-                var pick = Assert.Single(((BetButtonTests.Slip)(object)slip).Picks);
-                Assert.Equal("o7", pick.OutcomeId);
-                Assert.Equal("of7", pick.ProviderOfferId);
-                Assert.Equal("e7", pick.EventId);
-                Assert.Equal("Moneyline", pick.OfferLabel);
-                Assert.Equal(4518, pick.OfferSubcategoryId);
-                Assert.Equal("Jets", pick.OutcomeLabel);
-                Assert.Equal(1.91m, pick.DecimalOdds);
-                // The splash screen is no page the connection knows.
-                Assert.Equal(BetButtonHostPage.Unknown, pick.HostPage);
-            }
-            finally
+            Xamarin.Forms.Platform.Stub.StubPlatform.Invoke(() => connection.ProposeUpdate(new XitSelectedOutcomeModel
             {
-                property.SetValue(null, before);
-            }
-        }
+                Event = new Event { EventId = "180001", Name = "BUF Bills @ NY Jets" },
+                Outcome = new Outcome { ProviderOutcomeId = "180001-moneyline-0", ProviderOfferId = "180001-moneyline", Participant = "BUF Bills", OddsAmerican = "+130", OddsDecimal = 2.30m },
+                IsSelected = true,
+                BetButtonLabel = "BUF Bills +130",
+                OfferLabel = "Moneyline",
+                BetOfferTypeId = 2,
+                SubcategoryId = 4518,
+            }));
 
-        /// <summary>Rewards that never change.</summary>
-        public class NoRewards : DispatchProxy
-        {
-            protected override object Invoke(MethodInfo targetMethod, object[] args) => null;
+            Assert.True(await HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == 1));
+            var pick = BettingApp.Instance.BetSlipState.SelectedOutcomes.Single();
+            Assert.Equal(("180001-moneyline-0", "180001-moneyline", "180001"), (pick.OutcomeId, pick.ProviderOfferId, pick.EventId));
+            Assert.Equal(("Moneyline", 4518, "BUF Bills", 2.30m), (pick.OfferLabel, pick.OfferSubcategoryId, pick.OutcomeLabel, pick.DecimalOdds));
+            // The home page is no page the connection knows.
+            Assert.Equal(BetButtonHostPage.Unknown, pick.HostPage);
+            Assert.True(await HeaderTests.Eventually(() => heard.SequenceEqual(new[] { "180001-moneyline-0" })));
         }
     }
 }
