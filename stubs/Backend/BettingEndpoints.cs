@@ -113,6 +113,8 @@ namespace ALVITIA.Backend
             MapWebSocket("/shelby/api/v1/websocket", ServeBetHistorySocketAsync);
             // The bookie's history is the punter's: it needs a valid player session (PlayerEndpoints) as "jsessionid".
             Map("GET", "/api/betting/v1/bets/?", req => !IsPlayerSession(req.Query("jsessionid")) ? new BackendResponse { Status = 401 } : LegacyBetHistory(req.Query("types") ?? "all", int.TryParse(req.Query("size"), out var size) ? size : 50));
+            // Whether the punter has bets in that history (My Bets then offers its older bets).
+            Map("GET", "/api/betting/v1/UserHasKambiBets", req => BackendResponse.Ok(new JObject { ["isExist"] = WagerPurchases.Count > 0 }));
             // The current rewards are those not yet closed, expired or cancelled; the history holds the rest.
             Map("GET", "/api/bonus/v1/playerRewards(?<history>History)?", req => BackendResponse.Ok(new JObject
             {

@@ -16,7 +16,7 @@ using static ALVITIA.Tests.Gaming.HeaderTests;
 namespace ALVITIA.Tests.Betting
 {
     /// <summary>
-    /// My Bets' older bets (the legacy bets page its "view old bets" link opens) in the gaming app.
+    /// My Bets' older bets (the legacy bets page its "View Older Bets" link opens) in the gaming app.
     /// </summary>
     public class MyBetsTests
     {
@@ -58,7 +58,9 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Start();
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
 
-            app.Driver.Execute("open exampleapp://sb/oldBets");
+            app.Driver.Tap("My Bets");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"View Older Bets\"")), app.Driver.Show());
+            app.Driver.Tap("View Older Bets");
             Assert.True(await Eventually(() => app.Driver.CurrentPage is ALVITIA.Betting.Pages.MyBetsPage), app.Driver.Show());
             var viewModel = (MyBetsPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await Eventually(() => viewModel.ListOfBets.OfType<BetStartViewModel>().Count() == 3), app.Driver.Show());
@@ -74,6 +76,23 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(2, legs.Count);
             foreach (var leg in legs)
                 Assert.Contains("label \"" + leg.BetOutcomeViewModel.PrimaryLabel + "\"", shown);
+        }
+
+        [Fact]
+        public async Task MyBetsSettledTabShowsTheSettledBetTheOpenTabTheOpenOneAndAnEmptyTabSaysSo()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Tap("My Bets");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"WON\"") && app.Driver.ShowNow().Contains("\"OPEN\"")), app.Driver.Show());
+
+            foreach (var (tab, shown, hidden) in new[] { ("Settled", "\"WON\"", "\"OPEN\""), ("Open", "\"OPEN\"", "\"WON\""), ("Lost", "\"Bet no lost bets description\"", "\"WON\"") })
+            {
+                app.Driver.Tap(tab);
+                Assert.True(await Eventually(() => app.Driver.ShowNow().Contains(shown) && !app.Driver.ShowNow().Contains(hidden)), tab + "\n" + app.Driver.Show());
+            }
         }
     }
 }

@@ -27,10 +27,10 @@ namespace ALVITIA.Native.MyBetsV2.ViewModels
         NotLoggedIn,
         NoBets,
         Error,
-        // The chosen tab holds no bets.
-        NoDataFound,
         Login = NotLoggedIn,
-        Empty = NoBets
+        Empty = NoBets,
+        // The chosen tab holds no bets.
+        NoDataFound = NoBets
     }
 
     /// <summary>
