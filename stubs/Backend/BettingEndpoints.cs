@@ -322,6 +322,9 @@ namespace ALVITIA.Backend
                 .OrderByDescending(b => (DateTime)b.bet["placementDate"])
                 .Take(size)
                 .ToList();
+            // A pick of the sports endpoints names its outcome and its game.
+            var offered = OfferedOutcomes().ToDictionary(o => (string)o.Outcome["providerOutcomeId"]);
+            string EventId(JObject leg) => offered.TryGetValue((string)leg["id"], out var o) ? o.Event.EventId : "ev" + (string)leg["id"];
             return BackendResponse.Ok(new JObject
             {
                 ["bets"] = new JArray(bets.Select(b =>
@@ -356,21 +359,21 @@ namespace ALVITIA.Backend
                             ["totalCurrentOddsDecimal"] = b.bet["trueOdds"],
                             ["totalCurrentOddsAmerican"] = b.bet["displayOdds"],
                         }),
-                        ["events"] = new JArray(legs.Select(l => new JObject
+                        ["events"] = new JArray(legs.GroupBy(EventId).Select(g => g.First()).Select(l => new JObject
                         {
-                            ["eventId"] = "ev" + (string)l["id"],
+                            ["eventId"] = EventId(l),
                             ["eventGroupId"] = "nfl",
-                            ["name"] = "Event " + (string)l["id"],
+                            ["name"] = offered.TryGetValue((string)l["id"], out var o) ? o.Event.Away + " @ " + o.Event.Home : "Event " + (string)l["id"],
                             ["startDate"] = b.bet["placementDate"],
                         })),
                         ["combinationOutcomes"] = new JArray(legs.Select(l => new JObject
                         {
                             ["providerOutcomeId"] = l["id"],
                             ["providerOfferId"] = "m" + (string)l["id"],
-                            ["eventId"] = "ev" + (string)l["id"],
+                            ["eventId"] = EventId(l),
                             ["providerId"] = 2,
                             ["status"] = status,
-                            ["outcomeLabel"] = "Selection " + (string)l["id"],
+                            ["outcomeLabel"] = offered.TryGetValue((string)l["id"], out var o) ? (string)o.Outcome["label"] : "Selection " + (string)l["id"],
                             ["playedOddsDecimal"] = l["trueOdds"],
                             ["playedOddsAmerican"] = American((decimal)l["trueOdds"]),
                             ["enterpriseDisplayOdds"] = American((decimal)l["trueOdds"]),
