@@ -528,7 +528,7 @@ namespace ALVITIA.Backend
                 ["statusCode"] = "Success",
                 ["creationDate"] = DateTime.UtcNow,
                 ["bets"] = placedBets,
-                ["selections"] = new JArray(selections.Select(s => new JObject(s) { ["displayOdds"] = American(Price((string)s["id"])) })),
+                ["selections"] = new JArray(selections.Select(s => new JObject(s) { ["displayOdds"] = Shown(Price((string)s["id"]), (string)request["oddsStyle"]) })),
             };
             if (offered)
             {
@@ -537,7 +537,7 @@ namespace ALVITIA.Backend
                 purchase["statusCode"] = null;
                 purchase["waitingBetId"] = purchaseId;
                 purchase["newOfferId"] = "offer" + purchaseId;
-                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]), ["displayOdds"] = American(Price((string)s["id"])) }));
+                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]), ["displayOdds"] = Shown(Price((string)s["id"]), (string)request["oddsStyle"]) }));
                 WaitingPurchases[purchaseId] = purchase;
                 return BackendResponse.Ok(purchase);
             }
