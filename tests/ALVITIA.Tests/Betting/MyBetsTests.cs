@@ -20,32 +20,6 @@ namespace ALVITIA.Tests.Betting
     /// </summary>
     public class MyBetsTests
     {
-        /// <summary>The signed-in user and the default for anything else (RewardsTests fakes the bonus client's sign-in with it).</summary>
-        public class Host : DispatchProxy
-        {
-            /// <summary>The player session the bet placement module holds.</summary>
-            public static string SessionId;
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                if (targetMethod.Name == "get_" + nameof(IAuthenticationModule.IsLoggedIn))
-                    return true;
-                if (targetMethod.Name == nameof(IPlaceBetModule.GetSessionId))
-                    return SessionId;
-                if (targetMethod.Name == nameof(IBettingFeatureManagerHelper.IsJsessionQueryParamEnabled))
-                    return true;
-                foreach (var parameter in targetMethod.GetParameters().Where(p => p.IsOut && p.ParameterType.GetElementType().IsValueType))
-                    args[parameter.Position] = Activator.CreateInstance(parameter.ParameterType.GetElementType());
-                var type = targetMethod.ReturnType;
-                if (type == typeof(Task))
-                    return Task.CompletedTask;
-                var isTask = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>);
-                var result = isTask ? type.GetGenericArguments()[0] : type;
-                var value = result.IsValueType && result != typeof(void) ? Activator.CreateInstance(result) : null;
-                return isTask ? typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result).Invoke(null, new[] { value }) : value;
-            }
-        }
-
         [Fact]
         public async Task TheOlderBetsPageListsEachBetWithItsCashOutAndATapOnAParlayShowsItsLegs()
         {

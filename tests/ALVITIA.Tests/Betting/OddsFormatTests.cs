@@ -15,16 +15,6 @@ namespace ALVITIA.Tests.Betting
     [Collection("BetSlip")]
     public class OddsFormatTests
     {
-        /// <summary>Settings kept in memory, for the tests that start no app (MyBetsTests).</summary>
-        internal class MemoryStorage : IAppStorage
-        {
-            private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
-            public T GetSetting<T>(IAppStorageSettingKey key) => (T)_values[key.Key];
-            public bool ContainsSetting(IAppStorageSettingKey key) => _values.ContainsKey(key.Key);
-            public Task SetSetting<T>(IAppStorageSettingKey key, T value) { _values[key.Key] = value; return Task.CompletedTask; }
-            public Task RemoveSetting(IAppStorageSettingKey key) { _values.Remove(key.Key); return Task.CompletedTask; }
-        }
-
         [Fact]
         public async Task APickInTheSlipFollowsTheFormatChosenOnTheSlipsSettings()
         {
