@@ -85,7 +85,7 @@ namespace ALVITIA.Backend
 
         private static List<CasinoMenu> SeedCasino()
         {
-            var blackjack = new CasinoGame { Name = "Blackjack", Slug = "blackjack", GameType = "Table" };
+            var blackjack = new CasinoGame { Name = "Blackjack", Slug = "american-blackjack", GameType = "Table" };
             var roulette = new CasinoGame { Name = "Roulette", Slug = "roulette", GameType = "Table" };
             var gold = new CasinoGame { Name = "Gold Rush", Slug = "gold-rush", FreeCredits = 10m, HasJackpot = true };
             var fruit = new CasinoGame { Name = "Fruit Party", Slug = "fruit-party" };
@@ -165,7 +165,7 @@ namespace ALVITIA.Backend
         /// <summary>The slider games of the product config: the seeded blackjack game, played against the blackjack server.</summary>
         private Newtonsoft.Json.Linq.JObject CasinoSliderGamesConfig() => Newtonsoft.Json.Linq.JObject.FromObject(new
         {
-            blackjack = new { guid = CasinoGames.First(g => g.Slug == "blackjack").Guid.ToString(), urlRules = BaseUri + "games/blackjack/rules", urlPaytable = BaseUri + "games/blackjack/paytable", gameInProgressKey = "blackjack-in-progress" },
+            blackjack = new { guid = CasinoGames.First(g => g.Slug == "american-blackjack").Guid.ToString(), urlRules = BaseUri + "games/blackjack/rules", urlPaytable = BaseUri + "games/blackjack/paytable", gameInProgressKey = "blackjack-in-progress" },
         });
 
         private object CasinoGameList(IEnumerable<CasinoGame> games) => new { Games = games.Select(CasinoGameJson).ToList() };

@@ -30,6 +30,8 @@ namespace ALVITIA.Host
                 locator.Get<IGeolocationService>(), locator.Get<IGamingNavigationContext>(), locator.Get<IBrazeService>(),
                 locator.Get<IGatedActionUtility>()));
             locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
+            // The slider game's canvas shows what the game draws (HostGameCanvas.cs).
+            Xamarin.Forms.Platform.Stub.PageDriver.Drawn = HostGameCanvas.Drawn;
             locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
             locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
         }

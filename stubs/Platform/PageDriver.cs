@@ -24,6 +24,13 @@ namespace Xamarin.Forms.Platform.Stub
         /// <summary>Closes the top popup (by default PopupNavigation.Instance.PopAsync()).</summary>
         public static Func<Task> PopPopup = PopTopPopup;
 
+        /// <summary>
+        /// What a view that draws its own content (a game's canvas) shows on the screen, as lines
+        /// under the view: each drawn thing's kind (button, label, image), its name or text, and
+        /// what a finger's tap on it does (null: nothing). Null, or null for a view: nothing drawn.
+        /// </summary>
+        public static Func<View, IEnumerable<(string Kind, string Text, Action Tap)>> Drawn;
+
         // The views made for each list's items, headers and footers, kept while the item stays.
         static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews =
             new ConditionalWeakTable<ItemsView, List<(object, View)>>();
@@ -54,12 +61,16 @@ namespace Xamarin.Forms.Platform.Stub
         // app's pages go off screen (hidden), so work that runs only while they show stops.
         static Application _lastApp;
 
-        /// <summary>Hides a page and the pages it holds (children, modal pages).</summary>
+        /// <summary>
+        /// Hides a page and the pages it holds (children, modal pages); those that showed go off
+        /// the screen (OnDisappearing), as a closed app's pages do.
+        /// </summary>
         public static void HidePages(Element element)
         {
             if (!(element is Page page) || !page.IsVisible)
                 return;
             page.IsVisible = false;
+            page.SendDisappearing();
             foreach (var child in ((IElementController)page).LogicalChildren.Concat(page.Navigation.ModalStack).ToList())
                 HidePages(child);
         }
@@ -159,6 +170,7 @@ namespace Xamarin.Forms.Platform.Stub
             var chain = VisibleChain();
             foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p)))
                 page.SendDisappearing();
+            var popups = PopupStack?.Invoke();
             foreach (var page in chain.Where(p => !_shown.Contains(p)))
             {
                 // A shown page is live: its waiting alerts and sheets are sent now.
@@ -166,6 +178,28 @@ namespace Xamarin.Forms.Platform.Stub
                 page.SendAppearing();
             }
             _shown = chain;
+            // A popup is laid out over the screen, as the popup platform does: each view on it gets
+            // its renderer (is platform-enabled) and its size, and views that come later theirs
+            // when they show. The other pages are not laid out here.
+            foreach (var popup in chain.Where(p => popups != null && popups.Contains(p)))
+                if (EnablePlatform(popup) || popup.Width <= 0)
+                {
+                    if (popup.Width <= 0)
+                        popup.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
+                    else
+                        popup.ForceLayout();
+                }
+        }
+
+        // True when a visual element of the tree had no renderer yet.
+        static bool EnablePlatform(Element element)
+        {
+            var made = element is VisualElement visual && !visual.IsPlatformEnabled;
+            if (made)
+                ((VisualElement)element).IsPlatformEnabled = true;
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                made |= EnablePlatform(child);
+            return made;
         }
 
         /// <summary>
@@ -337,6 +371,9 @@ namespace Xamarin.Forms.Platform.Stub
                     WalkItemsView(items, depth, parent, nodes);
                     return;
             }
+            if (element is View canvas && Drawn?.Invoke(canvas) is IEnumerable<(string Kind, string Text, Action Tap)> drawn)
+                foreach (var line in drawn)
+                    Add(line.Kind, line.Text).Tap = line.Tap;
             if (tapGesture != null)
             {
                 // A text-less tap area is named as a screen reader names it (AutomationProperties.Name),

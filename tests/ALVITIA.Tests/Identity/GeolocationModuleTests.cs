@@ -27,22 +27,6 @@ namespace ALVITIA.Tests.Identity
 
         public void Dispose() => _app.Dispose();
 
-        /// <summary>The location module as the app's start joins it, on the device stand-in.</summary>
-        internal static DependencyLocator JoinLocationModule(IdentityFixture app, IGeoLocationClient device, INavigationContext navigation)
-        {
-            var locator = new DependencyLocator();
-            locator.RegisterSingle<INetworkEngine>(app.Engine);
-            locator.RegisterSingle<INavigationContext>(navigation);
-            locator.RegisterSingle<IAppStorage>(new MockAppStorage());
-            locator.RegisterSingle<IAuthenticationModule>(app.Authentication);
-            locator.RegisterSingle<IGeoLocationClient>(device);
-            locator.RegisterSingle<IXamarinTracker>(DispatchProxy.Create<IXamarinTracker, RecordingTracker>());
-            LocationApp.InitializeInstance(locator, e => { }, () => true, () => Task.FromResult(true));
-            return locator;
-        }
-
-        internal static int Verifies(IdentityFixture app) => app.Server.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
-
         private int Verifies() => _app.Backend.Received.ToArray().Count(r => r == "POST /geolocations/v2/geolocations/verify");
 
         [Fact]
