@@ -190,6 +190,10 @@ namespace ALVITIA.Gaming
                     return;
                 }
                 var tab = product == MultiProdTab.Casino.TabId ? MultiProdTab.Casino : product == MultiProdTab.Poker.TabId ? MultiProdTab.Poker : MultiProdTab.Sportsbook;
+                if (shouldPopInnerRoot && Tabs != null)
+                {
+                    PopToInnerRootAsync(false);
+                }
                 SetMultiProdTab(tab, path.Skip(2).ToList());
                 return;
             }

@@ -47,14 +47,15 @@ namespace ALVITIA.Tests.Gaming
 
         /// <summary>
         /// multi_prod/casino selects the casino on the home page's product bar, which shows the
-        /// casino in place of the feed.
+        /// casino in place of the feed, also from a page opened on top of the home page.
         /// </summary>
         [Fact]
-        public void TheCasinoLinkShowsTheCasinoOnTheHomePage()
+        public async System.Threading.Tasks.Task TheCasinoLinkShowsTheCasinoOnTheHomePage()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            app.Driver.Tap("All Sports");
+            Open(app, "dksb://sb/league/88670561/88808");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
 
             Open(app, "dkapp://sb/multi_prod/casino");
 

@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
@@ -23,15 +21,12 @@ namespace ALVITIA.Tests.Pools
             var lobby = await PoolsOnApp.OpenLobby(app);
             Assert.True(await Eventually.True(() => lobby.ItemsSourceSummary?.Count == 2));
 
-            StubPlatform.Invoke(() => lobby.FilterTapped.Execute(null));
-            var options = lobby.PoolsFilterOptionsViewModel;
-            var sports = options.GroupSource.Single(group => group.GroupName == "Sport").Cast<PoolsFilterOptionCellViewModel>().ToList();
-            Assert.Equal(new[] { "Football", "Basketball" }, sports.Select(cell => cell.DisplayText));
-            StubPlatform.Invoke(() =>
-            {
-                sports[1].FilterTapped.Execute(null);
-                options.TwoButtonViewModel.RightCustomButton.Tapped.Execute(null);
-            });
+            // As a user does: the filter modal lists the sports (each group under its header), one is
+            // picked and applied.
+            app.Driver.Tap("Filter");
+            Assert.Matches("label \"SPORT\"\\s+item\\s+tap-area\\s+label \"Football\"[^=]*label \"Basketball\"", app.Driver.Show());
+            app.Driver.Tap("Basketball");
+            app.Driver.Tap("Apply");
 
             Assert.True(await Eventually.True(() => lobby.ItemsSourceSummary?.Count == 1));
             Assert.Equal("nba-free-night", lobby.ItemsSourceSummary.Single().Pool.PoolKey);

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace ALVITIA.Pools.Views
+namespace ALVITIA.Gaming.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SimpleGroupHeaderView : ContentView
