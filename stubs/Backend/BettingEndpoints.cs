@@ -142,7 +142,7 @@ namespace ALVITIA.Backend
         /// <summary>
         /// The seed of a run (the host's and the backend's own start; tests start empty): 100 in the demo wallet, a 6-point
         /// teaser, a trader's new offer on the Eagles' moneyline, an open free bet, a settled (won)
-        /// single on the Jets' moneyline and an open single on the Cowboys game's total.
+        /// single on the Jets' moneyline, an open single on the Cowboys game's total and a pool under way.
         /// </summary>
         public BackendServer SeedBetting()
         {
@@ -161,6 +161,7 @@ namespace ALVITIA.Backend
                 ["selections"] = new JArray(new JObject { ["id"] = "e-102-total-0" }),
                 ["bets"] = new JArray(new JObject { ["type"] = "Single", ["stake"] = 10m }),
             });
+            SeedLivePool();
             return this;
         }
 

@@ -59,6 +59,28 @@ namespace ALVITIA.Backend
         }
 
         /// <summary>
+        /// A run's seed (the host's and the backend's own start; tests start without it): a pool
+        /// under way, its first match settled, holding two of the user's entries (one picked the
+        /// winner), so the lobby's Live tab lists it with its standings.
+        /// </summary>
+        public void SeedLivePool()
+        {
+            var pool = AddPool("nfl-kickoff", "NFL Kickoff Pick'em", 5m, false, 3, new[] { ("Chiefs", "Ravens"), ("Cowboys", "Giants") }, 3000);
+            pool.Details["poolStartTime"] = DateTime.UtcNow.AddHours(-2);
+            pool.Details["poolStatusId"] = 2;
+            foreach (var item in pool.PickSet["matchOutcomePickItems"])
+                item["matchStartTime"] = item["lockTime"] = DateTime.UtcNow.AddHours(-2);
+            pool.PickSet["matchOutcomePickItems"][0]["matchStatus"] = "Final";
+            PoolsResults[3000] = 30001;
+            foreach (var (key, outcome) in new[] { ("eg-seed-1", 1), ("eg-seed-2", 2) })
+                PoolsEntryGroups[key] = new PoolsEntryGroup
+                {
+                    Key = key, PoolKey = "nfl-kickoff", NumberOfEntries = 1, Cost = 5m, EntryDate = DateTime.UtcNow.AddDays(-1),
+                    Picks = { [3000] = new List<long> { 30000 + outcome }, [3001] = new List<long> { 30010 + outcome } },
+                };
+        }
+
+        /// <summary>
         /// Adds a pool whose pick items are the given matches (away, home): a GameWinners pool, or
         /// with a survivor series a week of that survivor pool (pick set type 6, one team a week).
         /// </summary>
@@ -180,7 +202,7 @@ namespace ALVITIA.Backend
             Map("GET", "/api/pools/v1/lobby\\.json", req => BackendResponse.Ok(new JObject
             {
                 ["success"] = true,
-                ["poolList"] = new JArray(Pools.Values.Where(p => !p.Private).Select(PoolDetails)),
+                ["poolList"] = new JArray(Pools.Values.Where(p => !p.Private && (DateTime)p.Details["poolStartTime"] > DateTime.UtcNow).Select(PoolDetails)),
                 ["banners"] = new JArray(),
             }));
 
@@ -327,7 +349,7 @@ namespace ALVITIA.Backend
                         {
                             ["totalNumberOfEntries"] = PoolsEntryGroups.Values.Where(g => g.PoolKey == k).Sum(g => g.NumberOfEntries),
                             ["totalEntryCost"] = PoolsEntryGroups.Values.Where(g => g.PoolKey == k).Sum(g => g.Cost),
-                            ["entryResults"] = EntryRankings(k),
+                            ["entryResults"] = EntryRankings(k, SessionUser(req)?.Username),
                         },
                     })),
             }));
@@ -339,7 +361,7 @@ namespace ALVITIA.Backend
                         ["success"] = true,
                         ["poolDetails"] = PoolDetails(pool),
                         ["poolResultsSummary"] = PoolResultsSummary(req["pool"]),
-                        ["entryRankings"] = EntryRankings(req["pool"]),
+                        ["entryRankings"] = EntryRankings(req["pool"], SessionUser(req)?.Username),
                         ["liveUpdatesChannelName"] = "pools-pool-" + req["pool"],
                     }));
 
@@ -595,9 +617,10 @@ namespace ALVITIA.Backend
 
         /// <summary>
         /// Every entry of the pool, best score first; entries with the same score share a rank. The
-        /// entry key is the group key and the entry's place in the group.
+        /// entry key is the group key and the entry's place in the group; the entries are the
+        /// signed-in user's.
         /// </summary>
-        private JArray EntryRankings(string poolKey)
+        private JArray EntryRankings(string poolKey, string userName)
         {
             var resulted = PoolItems(poolKey).Count(PoolsResults.ContainsKey);
             var entries = PoolsEntryGroups.Values.Where(g => g.PoolKey == poolKey)
@@ -613,6 +636,7 @@ namespace ALVITIA.Backend
                     ["numberOfCorrectPicks"] = e.Score,
                     ["numberOfIncorrectPicks"] = resulted - e.Score,
                     ["rank"] = 1 + entries.Count(other => other.Score > e.Score),
+                    ["userName"] = userName ?? "",
                 };
                 if (Pools[poolKey].SurvivorSeries != null && e.Group.Picks.Count == 1)
                 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
@@ -42,25 +43,26 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal("nfl-week-1", lobby.ItemsSourceSummary.Single().Pool.PoolKey);
         }
 
+        /// <summary>
+        /// The run's pool under way (its first match settled, two of the user's entries) is listed
+        /// on the lobby's Live tab; its Standings rank the entries by score, and the score
+        /// distribution counts the entries of each score.
+        /// </summary>
         [Fact]
-        public async Task TheScoreDistributionTabShowsEachScoreOfTheSettledMatchesWithItsEntries()
+        public async Task ALivePoolsStandingsRankTheEntriesAndCountEachScore()
         {
             using var app = await PoolsOnApp.Start();
-            var entries = app.Get<IEntryGroupApiClient>();
-            var pool = await app.Get<ILobbyApiClient>().GetPoolDetails("nfl-week-1");
-            var items = pool.PickSetDisplayDetails.MatchOutcomePickItems;
-            await entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 0) }, false);
-            await entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 1) }, false);
-            app.Backend.PoolsResults[items[0].PickItemId] = items[0].Outcomes[0].pickItemOutcomeId;
-            var live = (await entries.GetMyLiveEntries()).PoolResults.Single();
+            app.Backend.SeedLivePool();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
 
-            var standings = StubPlatform.Invoke(() => new StandingsPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IGamingNetworkEngine>(), app.Get<IUserProfileModule>(), entries,
-                app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), app.Get<IAppStorage>(), "nfl-week-1", pool.PoolDetails.PickSetTypeId, live, true, "", app.Get<INetworkMonitor>()));
-            StubPlatform.Invoke(() => standings.CurrentlySelected = StandingsPageViewModel.SelectedTab.ScoreDistribution);
+            app.Driver.Tap("LIVE");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"NFL Kickoff Pick'em\"")), app.Driver.Show());
+            app.Driver.Tap("Standings");
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"1\"\\s+label \"demo\"\\s+label \"1/1\"[^=]*label \"2\"\\s+label \"demo\"\\s+label \"0/1\"")), app.Driver.Show());
 
-            Assert.True(await Eventually.True(() => standings.GroupSource?.Count == 1 && standings.CurrentlySelected == StandingsPageViewModel.SelectedTab.ScoreDistribution));
-            Assert.Equal(new[] { ("1/1", "CORRECT", "1"), ("0/1", "CORRECT", "1") },
-                standings.GroupSource.Single().Cast<PoolScoreSummaryViewModel>().Select(row => (row.Score, row.ScoreBottom, row.TotalEntries)));
+            app.Driver.Tap("SCORE DISTRIBUTION");
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"1/1\"\\s+label \"CORRECT\"[^=]*label \"0/1\"\\s+label \"CORRECT\"")), app.Driver.Show());
         }
 
         [Fact]
