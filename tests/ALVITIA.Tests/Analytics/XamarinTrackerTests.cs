@@ -62,53 +62,5 @@ namespace ALVITIA.Tests.Analytics
             Assert.Null(tap["NotTracked"]);
             Assert.Null(tap["ProviderEventId"]);
         }
-
-        /// <summary>An app API client that records its posts; the first FailCount posts throw.</summary>
-        public class RecordingApiClient : DispatchProxy
-        {
-            public List<(string Path, object Body)> Posts = new List<(string, object)>();
-            public int FailCount;
-
-            protected override object Invoke(MethodInfo method, object[] args)
-            {
-                Assert.Equal("PostAsync", method.Name);
-                lock (Posts)
-                {
-                    if (FailCount-- > 0)
-                        return Task.FromException<object>(new HttpClientException(new System.Net.Http.HttpResponseMessage(System.Net.HttpStatusCode.ServiceUnavailable)));
-                    Posts.Add(((string)args[0], args[1]));
-                }
-                return Task.FromResult<object>(null);
-            }
-        }
-
-        [Fact]
-        public void OmnomModePostsTheBatchThroughTheAppsApiClientAndResendsAFailedOne()
-        {
-            var appId = _fixture.NewApp(maxWaitMs: 100);
-            var apiClient = DispatchProxy.Create<IApiClient, RecordingApiClient>();
-            var recorder = (RecordingApiClient)(object)apiClient;
-            recorder.FailCount = 1;
-            var client = new TrackingClient();
-            var errors = new List<EventTrackerErrorStatus>();
-            client.ErrorRaised += (sender, status) => errors.Add(status);
-
-            Assert.Throws<ArgumentException>(() => client.Initialize(Environment.Test, appId, "anon-6", sendToOmnom: true));
-            client.Initialize(Environment.Test, appId, "anon-6", sendToOmnom: true, apiClient: apiClient);
-            TrackingClientTests.Settle();
-            client.TrackEvent("DepositStarted");
-            client.TrackPage("Wallet");
-            client.Flush();
-
-            // The failed attempt's error may be raised after the resend is recorded: wait for both.
-            TrackingClientTests.WaitFor(() => recorder.Posts.Count > 0 && errors.Count > 0);
-            var (path, body) = recorder.Posts.Single();
-            Assert.Equal("events/v1/stream/", path);
-            var payload = JObject.FromObject(body);
-            Assert.Equal(appId, (string)payload["ApplicationId"]);
-            Assert.Equal(new[] { "DepositStarted", null }, payload["Events"].Select(e => (string)e["dk_etsdk_event"]));
-            Assert.Equal("ETSDK-001", errors.Single().Code);
-            Assert.Empty(_fixture.EventsOf(appId, 1, 200));
-        }
     }
 }

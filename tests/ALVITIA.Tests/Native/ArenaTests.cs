@@ -11,11 +11,11 @@ namespace ALVITIA.Tests.Native
         [Fact]
         public void ThemeSwitchChangesTheLookOfNewButtonsAndStylesResolve()
         {
-            StubPlatform.Init();
+            // On the gaming app as the host starts it (its theme merged into its resources).
+            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
+            app.Driver.Start();
             StubPlatform.Invoke(() =>
             {
-                if (Application.Current == null)
-                    new Application();
                 ArenaLightDarkSwitcher.TurnOnDarkTheme();
                 Assert.IsType<ArenaDark>(ArenaLightDarkSwitcher.CurrentTheme);
                 var dark = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };

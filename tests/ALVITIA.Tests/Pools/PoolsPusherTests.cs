@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
@@ -15,17 +13,6 @@ namespace ALVITIA.Tests.Pools
     [Collection("GamingFeatureFlags")]
     public class PoolsPusherTests
     {
-        /// <summary>Answers every call with the default of its type; the network is up.</summary>
-        public class Quiet : DispatchProxy
-        {
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                if (targetMethod.Name == "get_IsNetworkAvailable")
-                    return true;
-                return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void) ? Activator.CreateInstance(targetMethod.ReturnType) : null;
-            }
-        }
-
         [Fact]
         public async Task LobbyUpdatesFromThePoolsChannelReachTheLobbysPoolCard()
         {
