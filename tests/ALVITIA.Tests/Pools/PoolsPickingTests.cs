@@ -89,9 +89,13 @@ namespace ALVITIA.Tests.Pools
             Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w1", Picks = Pick(week1, 0, 0) }, true)).Success);
             _backend.PoolsResults[3000] = week1.PickSetDisplayDetails.MatchOutcomePickItems[0].Outcomes[1].pickItemOutcomeId;
 
-            var rankings = await _entries.GetLiveEntryRankings("survivor-w1");
-            var row = StubPlatform.Invoke(() => new EntryRankingsViewModel(null, null, null, null, null, null, null, null, rankings.EntryRankings.Single(), rankings.PoolDetails, null, false, null));
-            Assert.Equal(("JETS", "Out"), (row.Record, row.PR));
+            // Its standings, from the lobby's Live tab.
+            await PoolsOnApp.OpenLobby(_app);
+            _app.Driver.Tap("LIVE");
+            Assert.True(await Eventually.True(() => _app.Driver.ShowNow().Contains("label \"Survivor Week 1\"")), _app.Driver.Show());
+            _app.Driver.Tap("Standings");
+            Assert.True(await Eventually.True(() => _app.Driver.ShowNow().Contains("label \"JETS\"")), _app.Driver.Show());
+            Assert.Contains("label \"Out\"", _app.Driver.Show());
         }
     }
 }
