@@ -36,7 +36,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Tap("All Sports");
             var sports = Assert.IsType<AllSportsPage>(app.Driver.CurrentPage);
             var list = (SportsNavigationPageViewModel)sports.BindingContext;
-            Assert.Equal(new[] { "Football:AZ sports view all 1", "Basketball:AZ sports view all 2" }, Labels(list));
+            Assert.Equal(new[] { "Football:View All (1)", "Basketball:View All (2)" }, Labels(list));
             app.Driver.Execute("type search_bar-all_sports-search Basket");
             Assert.Equal(new[] { ":NBA,NCAAB" }, Labels(list));
         }
