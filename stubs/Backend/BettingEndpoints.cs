@@ -176,7 +176,7 @@ namespace ALVITIA.Backend
                 ["selections"] = new JArray(new JObject { ["id"] = "e-102-total-0" }),
                 ["bets"] = new JArray(new JObject { ["type"] = "Single", ["stake"] = 10m }),
             });
-            SeedLivePool();
+            SeedRunPools();
             return this;
         }
 

@@ -61,10 +61,12 @@ namespace ALVITIA.Backend
         /// <summary>
         /// A run's seed (the host's and the backend's own start; tests start without it): a pool
         /// under way, its first match settled, holding two of the user's entries (one picked the
-        /// winner), so the lobby's Live tab lists it with its standings.
+        /// winner), so the lobby's Live tab lists it with its standings; and a free private pool that
+        /// its code (office-pool) joins.
         /// </summary>
-        public void SeedLivePool()
+        public void SeedRunPools()
         {
+            AddPool("office-pool", "Office Pool", 0m, true, 1, new[] { ("Jets", "Bills") }, 5000, isPrivate: true);
             var pool = AddPool("nfl-kickoff", "NFL Kickoff Pick'em", 5m, false, 3, new[] { ("Chiefs", "Ravens"), ("Cowboys", "Giants") }, 3000);
             pool.Details["poolStartTime"] = DateTime.UtcNow.AddHours(-2);
             pool.Details["poolStatusId"] = 2;

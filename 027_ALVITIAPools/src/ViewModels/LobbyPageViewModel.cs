@@ -140,7 +140,8 @@ namespace ALVITIA.Pools.ViewModels
                             BindingContext = new PrivatePoolsHomePageViewModel(_navigationContext, _lobbyApiClient, _sportCustomizer, _pickSetRendering, null, _gamingNetworkEngine, _appStorage)
                         };
 
-                        await _navigationContext.PushInnerAsync(poolsPage);
+                        // Shown as a modal: its view model closes it as one on each way out (a join, a pool opened).
+                        await _navigationContext.PushModalAsync(poolsPage);
                     },
                     "PoolsPrivatePoolsFlow");
                 }));

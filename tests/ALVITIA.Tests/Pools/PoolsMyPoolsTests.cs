@@ -9,6 +9,7 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Models;
+using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms;
@@ -52,7 +53,7 @@ namespace ALVITIA.Tests.Pools
         public async Task ALivePoolsStandingsRankTheEntriesAndCountEachScore()
         {
             using var app = await PoolsOnApp.Start();
-            app.Backend.SeedLivePool();
+            app.Backend.SeedRunPools();
             app.Credentials = ("demo", "Passw0rd1");
             await PoolsOnApp.OpenLobby(app);
 
@@ -69,22 +70,19 @@ namespace ALVITIA.Tests.Pools
         public async Task APrivatePoolIsJoinedByTheCodeTypedOnThePrivatePoolsHome()
         {
             using var app = await PoolsOnApp.Start();
-            var lobbyClient = app.Get<ILobbyApiClient>();
-            var created = await lobbyClient.CreatePrivatePool(new PrivatePoolCreate { Name = "Office pool", PickSetId = 100, EntryFee = 0 });
-            Assert.True((await lobbyClient.UnJoinPrivatePool(created.PoolKey)).Success);
-            var navigation = app.Get<IGamingNavigationContext>();
-            var home = StubPlatform.Invoke(() => new PrivatePoolsHomePageViewModel(navigation, lobbyClient, app.Get<ISportCustomizer>(),
-                app.Get<IPickSetRendering>(), null, app.Get<IGamingNetworkEngine>(), app.Get<IAppStorage>()));
-            // The home is shown as a modal, which a successful join closes.
-            var modal = new ContentPage { BindingContext = home };
-            await StubPlatform.Invoke(() => navigation.PushModalAsync(modal));
-            Assert.True(await Eventually.True(() => home.GroupSource?.Count > 0 && !home.IsLoading));
+            app.Backend.AddPool("office-pool", "Office Pool", 0m, true, 1, new[] { ("Jets", "Bills") }, 5000, isPrivate: true);
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
 
-            var code = home.GroupSource.SelectMany(g => g).OfType<PrivatePoolsStepsDataEntryViewModel>().Single();
-            StubPlatform.Invoke(() => code.ButtonTapped.Execute(created.PoolKey));
+            // The lobby's Private Pools opens the home (a modal), where the code is typed.
+            app.Driver.Tap("Private Pools");
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is PrivatePoolsHomePage && app.Driver.ShowNow().Contains("Enter Join Code")), app.Driver.Show());
+            var home = app.Driver.CurrentPage;
+            app.Driver.Execute("type Join office-pool");
+            app.Driver.Tap("Submit");
 
-            Assert.True(await Eventually.True(() => app.Backend.PoolsPrivateJoins.Contains(created.PoolKey)));
-            Assert.True(await Eventually.True(() => !navigation.ModalStack.Contains(modal)));
+            Assert.True(await Eventually.True(() => app.Backend.PoolsPrivateJoins.Contains("office-pool")));
+            Assert.True(await Eventually.True(() => !app.App.MainPage.Navigation.ModalStack.Contains(home) && app.Driver.CurrentPage != home), app.Driver.Show());
         }
     }
 }
