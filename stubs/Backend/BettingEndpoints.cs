@@ -164,7 +164,8 @@ namespace ALVITIA.Backend
             WagerTeasers[6f] = 1.83m;
             WagerNewOffers["e-102-moneyline-1"] = 1.65m;
             WagerLiveDelays["180001-spread-0"] = WagerLiveDelays["180001-spread-1"] = 3;
-            PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["freeBet"] = new JObject() });
+            PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["dateExpiration"] = DateTime.UtcNow.AddDays(7),
+                ["bonus"] = new JObject { ["bonusExternalName"] = "Free $5 Bet" }, ["freeBet"] = new JObject() });
             var placed = (JObject)PlaceWager(new JObject
             {
                 ["selections"] = new JArray(new JObject { ["id"] = "e-101-moneyline-0" }),
@@ -430,6 +431,18 @@ namespace ALVITIA.Backend
             ? new[] { new List<string>() }
             : Enumerable.Range(0, ids.Count - size + 1).SelectMany(i => Combinations(ids.Skip(i + 1).ToList(), size - 1).Select(rest => rest.Prepend(ids[i]).ToList()));
 
+        /// <summary>Odds in the format a request names ("decimal", "fractional"), else American.</summary>
+        private static string Shown(decimal odds, string style)
+        {
+            if (style == "decimal")
+                return (Math.Truncate(odds * 100) / 100).ToString("0.00", CultureInfo.InvariantCulture);
+            if (style != "fractional")
+                return American(odds);
+            var profit = (long)Math.Round((odds - 1) * 100, MidpointRounding.AwayFromZero);
+            var divisor = (long)System.Numerics.BigInteger.GreatestCommonDivisor(profit, 100);
+            return profit / divisor + "/" + 100 / divisor;
+        }
+
         private static string American(decimal odds) => odds >= 2
             ? "+" + Math.Round((odds - 1) * 100, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture)
             : Math.Round(-100 / (odds - 1), MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture);
@@ -472,6 +485,9 @@ namespace ALVITIA.Backend
             var totalStake = bets.Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
             if (totalStake <= 0)
                 return Declined("PurchaseNotAccepted", "StakeTooLow", "Stake must be above zero");
+            // A bet on an open free bet is staked by it: the free bet is used, its stake is not taken from the balance.
+            var freeBets = PlayerRewards.Where(r => (string)r["status"] == "opened" && bets.Any(b => (string)b.SelectToken("freeBet.freeBetToken") == (string)r["playerBonusId"])).ToList();
+            totalStake -= bets.Where(b => freeBets.Any(r => (string)r["playerBonusId"] == (string)b.SelectToken("freeBet.freeBetToken"))).Sum(b => ((decimal?)b["stake"] ?? 0m) * NumberOfBets(b));
             if (totalStake > WagerBalance)
                 return Declined("PurchaseNotAccepted", "InsufficientFunds", "Balance " + WagerBalance.ToString(CultureInfo.InvariantCulture) + " is below the stake");
 
@@ -495,7 +511,7 @@ namespace ALVITIA.Backend
                     ["stake"] = stake,
                     ["numberOfBets"] = NumberOfBets(bet),
                     ["trueOdds"] = odds,
-                    ["displayOdds"] = American(odds),
+                    ["displayOdds"] = Shown(odds, (string)request["oddsStyle"]),
                     ["potentialReturns"] = Math.Round(stake * odds, 2),
                     ["status"] = offered ? "NewOffer" : delay > 0 ? "LiveDelay" : "Open",
                     ["delayPeriod"] = offered ? 15 : delay > 0 ? delay : (int?)null,
@@ -513,7 +529,7 @@ namespace ALVITIA.Backend
                 ["statusCode"] = "Success",
                 ["creationDate"] = DateTime.UtcNow,
                 ["bets"] = placedBets,
-                ["selections"] = new JArray(selections.Select(s => new JObject(s) { ["displayOdds"] = American(Price((string)s["id"])) })),
+                ["selections"] = new JArray(selections.Select(s => new JObject(s) { ["displayOdds"] = Shown(Price((string)s["id"]), (string)request["oddsStyle"]) })),
             };
             if (offered)
             {
@@ -522,7 +538,7 @@ namespace ALVITIA.Backend
                 purchase["statusCode"] = null;
                 purchase["waitingBetId"] = purchaseId;
                 purchase["newOfferId"] = "offer" + purchaseId;
-                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]), ["displayOdds"] = American(Price((string)s["id"])) }));
+                purchase["selections"] = new JArray(selections.Select(s => new JObject { ["id"] = s["id"], ["trueOdds"] = Price((string)s["id"]), ["displayOdds"] = Shown(Price((string)s["id"]), (string)request["oddsStyle"]) }));
                 WaitingPurchases[purchaseId] = purchase;
                 return BackendResponse.Ok(purchase);
             }
@@ -538,6 +554,7 @@ namespace ALVITIA.Backend
             }
             // The stake is taken as the purchase is recorded, so whoever sees the one sees the other.
             WagerBalance -= totalStake;
+            freeBets.ForEach(r => r["status"] = "placed");
             WagerPurchases[purchaseId] = purchase;
             return BackendResponse.Ok(purchase);
         }
@@ -567,7 +584,7 @@ namespace ALVITIA.Backend
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
         /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), one "Combo"
         /// over everything once there are two or more legs (picks and groups), a round robin
-        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered. A group
+        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered; the display odds are in the "oddsStyle" asked for. A group
         /// with a closed pick gets no bet, and neither does the combo.
         /// </summary>
         private BackendResponse CalculateWager(JObject request)
@@ -582,7 +599,7 @@ namespace ALVITIA.Backend
             {
                 ["type"] = type,
                 ["trueOdds"] = Combined(legs.Select(id => OpenOffers[id])),
-                ["displayOdds"] = American(Combined(legs.Select(id => OpenOffers[id]))),
+                ["displayOdds"] = Shown(Combined(legs.Select(id => OpenOffers[id])), (string)request["oddsStyle"]),
                 ["numberOfBets"] = 1,
                 ["selectionsMapped"] = new JArray(legs.Select(id => new JObject { ["id"] = id })),
                 // Each bet may take the player's open free bets, named by their bonus id.
@@ -599,7 +616,7 @@ namespace ALVITIA.Backend
             if (ids.Count > 1 && groups.Count == 0 && open.Count == ids.Count && WagerTeasers.Count > 0)
             {
                 var teaser = Priced("Teaser", ids);
-                teaser["teaserOptions"] = new JArray(WagerTeasers.Select(t => new JObject { ["points"] = t.Key, ["trueOdds"] = t.Value, ["displayOdds"] = American(t.Value) }));
+                teaser["teaserOptions"] = new JArray(WagerTeasers.Select(t => new JObject { ["points"] = t.Key, ["trueOdds"] = t.Value, ["displayOdds"] = Shown(t.Value, (string)request["oddsStyle"]) }));
                 bets.Add(teaser);
             }
             // Three or more plain picks may also be bet as round robins of each smaller size.
@@ -608,7 +625,7 @@ namespace ALVITIA.Backend
                 var system = Priced("System " + size + "/" + ids.Count, ids);
                 system["numberOfBets"] = Combinations(ids, size).Count();
                 system["trueOdds"] = Odds((string)system["type"], ids);
-                system["displayOdds"] = American((decimal)system["trueOdds"]);
+                system["displayOdds"] = Shown((decimal)system["trueOdds"], (string)request["oddsStyle"]);
                 bets.Add(system);
             }
             return BackendResponse.Ok(new JObject
@@ -620,6 +637,7 @@ namespace ALVITIA.Backend
                     ["id"] = id,
                     ["status"] = IsOpen(id) ? "Open" : "Closed",
                     ["trueOdds"] = IsOpen(id) ? OpenOffers[id] : (decimal?)null,
+                    ["displayOdds"] = IsOpen(id) ? Shown(OpenOffers[id], (string)request["oddsStyle"]) : null,
                 })),
             });
         }
