@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
@@ -8,6 +9,7 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Pools.Api;
 using ALVITIA.Pools.Interfaces;
 using ALVITIA.Pools.Models;
+using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms;
@@ -42,47 +44,45 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal("nfl-week-1", lobby.ItemsSourceSummary.Single().Pool.PoolKey);
         }
 
+        /// <summary>
+        /// The run's pool under way (its first match settled, two of the user's entries) is listed
+        /// on the lobby's Live tab; its Standings rank the entries by score, and the score
+        /// distribution counts the entries of each score.
+        /// </summary>
         [Fact]
-        public async Task TheScoreDistributionTabShowsEachScoreOfTheSettledMatchesWithItsEntries()
+        public async Task ALivePoolsStandingsRankTheEntriesAndCountEachScore()
         {
             using var app = await PoolsOnApp.Start();
-            var entries = app.Get<IEntryGroupApiClient>();
-            var pool = await app.Get<ILobbyApiClient>().GetPoolDetails("nfl-week-1");
-            var items = pool.PickSetDisplayDetails.MatchOutcomePickItems;
-            await entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 0) }, false);
-            await entries.NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 1) }, false);
-            app.Backend.PoolsResults[items[0].PickItemId] = items[0].Outcomes[0].pickItemOutcomeId;
-            var live = (await entries.GetMyLiveEntries()).PoolResults.Single();
+            app.Backend.SeedRunPools();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
 
-            var standings = StubPlatform.Invoke(() => new StandingsPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IGamingNetworkEngine>(), app.Get<IUserProfileModule>(), entries,
-                app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), app.Get<IAppStorage>(), "nfl-week-1", pool.PoolDetails.PickSetTypeId, live, true, "", app.Get<INetworkMonitor>()));
-            StubPlatform.Invoke(() => standings.CurrentlySelected = StandingsPageViewModel.SelectedTab.ScoreDistribution);
+            app.Driver.Tap("LIVE");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"NFL Kickoff Pick'em\"")), app.Driver.Show());
+            app.Driver.Tap("Standings");
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"1\"\\s+label \"demo\"\\s+label \"1/1\"[^=]*label \"2\"\\s+label \"demo\"\\s+label \"0/1\"")), app.Driver.Show());
 
-            Assert.True(await Eventually.True(() => standings.GroupSource?.Count == 1 && standings.CurrentlySelected == StandingsPageViewModel.SelectedTab.ScoreDistribution));
-            Assert.Equal(new[] { ("1/1", "CORRECT", "1"), ("0/1", "CORRECT", "1") },
-                standings.GroupSource.Single().Cast<PoolScoreSummaryViewModel>().Select(row => (row.Score, row.ScoreBottom, row.TotalEntries)));
+            app.Driver.Tap("SCORE DISTRIBUTION");
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"1/1\"\\s+label \"CORRECT\"[^=]*label \"0/1\"\\s+label \"CORRECT\"")), app.Driver.Show());
         }
 
         [Fact]
         public async Task APrivatePoolIsJoinedByTheCodeTypedOnThePrivatePoolsHome()
         {
             using var app = await PoolsOnApp.Start();
-            var lobbyClient = app.Get<ILobbyApiClient>();
-            var created = await lobbyClient.CreatePrivatePool(new PrivatePoolCreate { Name = "Office pool", PickSetId = 100, EntryFee = 0 });
-            Assert.True((await lobbyClient.UnJoinPrivatePool(created.PoolKey)).Success);
-            var navigation = app.Get<IGamingNavigationContext>();
-            var home = StubPlatform.Invoke(() => new PrivatePoolsHomePageViewModel(navigation, lobbyClient, app.Get<ISportCustomizer>(),
-                app.Get<IPickSetRendering>(), null, app.Get<IGamingNetworkEngine>(), app.Get<IAppStorage>()));
-            // The home is shown as a modal, which a successful join closes.
-            var modal = new ContentPage { BindingContext = home };
-            await StubPlatform.Invoke(() => navigation.PushModalAsync(modal));
-            Assert.True(await Eventually.True(() => home.GroupSource?.Count > 0 && !home.IsLoading));
+            app.Backend.AddPool("office-pool", "Office Pool", 0m, true, 1, new[] { ("Jets", "Bills") }, 5000, isPrivate: true);
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
 
-            var code = home.GroupSource.SelectMany(g => g).OfType<PrivatePoolsStepsDataEntryViewModel>().Single();
-            StubPlatform.Invoke(() => code.ButtonTapped.Execute(created.PoolKey));
+            // The lobby's Private Pools opens the home (a modal), where the code is typed.
+            app.Driver.Tap("Private Pools");
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is PrivatePoolsHomePage && app.Driver.ShowNow().Contains("Enter Join Code")), app.Driver.Show());
+            var home = app.Driver.CurrentPage;
+            app.Driver.Execute("type Join office-pool");
+            app.Driver.Tap("Submit");
 
-            Assert.True(await Eventually.True(() => app.Backend.PoolsPrivateJoins.Contains(created.PoolKey)));
-            Assert.True(await Eventually.True(() => !navigation.ModalStack.Contains(modal)));
+            Assert.True(await Eventually.True(() => app.Backend.PoolsPrivateJoins.Contains("office-pool")));
+            Assert.True(await Eventually.True(() => !app.App.MainPage.Navigation.ModalStack.Contains(home) && app.Driver.CurrentPage != home), app.Driver.Show());
         }
     }
 }
