@@ -96,10 +96,12 @@ namespace ALVITIA.Tests.Android
             DropAndroidServices();
         }
 
-        // The activity registers Android's alert and window services process-wide; later tests
-        // run on the host's platform, so they are taken out again.
+        // The activity's app is stopped as a closed app is, and the activity registers Android's
+        // alert and window services process-wide; later tests run on the host's platform, so they
+        // are taken out again.
         private static void DropAndroidServices()
         {
+            ALVITIA.Tests.Gaming.GamingAppOnBackend.Stop((App)Application.Current);
             const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
             var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
             var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);

@@ -77,29 +77,38 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public void Dispose()
         {
+            Stop(App, Backend);
+            Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
+            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
+            File.Delete(_settings + "brandconfig.json");
+            File.Delete(_settings + "settings.json");
+        }
+
+        /// <summary>
+        /// Stops a gaming app as a closed app stops, whoever started it (this harness or the
+        /// Android activity); its backend, if given, answers what it still asks for, then goes.
+        /// </summary>
+        public static void Stop(App app, BackendServer backend = null)
+        {
             // The app goes to the background as a closed app does (its own OnSleep), so its
             // location refresh stops before its backend goes and asks no later test's page to retry.
-            StubPlatform.Invoke(() => App.SendSleep());
-            StubPlatform.Invoke(() => PageDriver.HidePages(App.MainPage));
-            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Send<Xamarin.Forms.Application>(App, nameof(ALVITIA.Inf.Native.Misc.MessagingCenterKeys.NativeModalWillDisappear));
+            StubPlatform.Invoke(() => app.SendSleep());
+            StubPlatform.Invoke(() => PageDriver.HidePages(app.MainPage));
+            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Send<Xamarin.Forms.Application>(app, nameof(ALVITIA.Inf.Native.Misc.MessagingCenterKeys.NativeModalWillDisappear));
             // What it still asks for (a lobby's refresh, a location check) is answered, so no
             // failure of it raises an alert over a later test's app.
-            Backend.WaitQuiet();
-            Backend.Dispose();
+            backend?.WaitQuiet();
+            backend?.Dispose();
             // Its parts no longer hear the lifecycle messages that every later app sends (resume,
             // sleep, flags obtained, site experience ready, native modals), as a closed app's don't.
             StubPlatform.Invoke(EndLifecycleSubscriptions);
             // What the app listens to process-wide (its slow-network helper, the messages it
             // answers with the current app's modules) doesn't outlive its test.
             BaseApiClient.SlowInternetHandler = null;
-            MessagingCenter.Unsubscribe<object, TaskCompletionSource<EventArgs>>(App, "create-playspan");
-            MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(App, "BetSlipMyRewardsLogin");
-            MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(App, "MyBetsLogin");
-            MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(App, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
-            Environment.SetEnvironmentVariable("ALVITIA_BRAND_CONFIG", null);
-            Environment.SetEnvironmentVariable("ALVITIA_APP_STORAGE", null);
-            File.Delete(_settings + "brandconfig.json");
-            File.Delete(_settings + "settings.json");
+            MessagingCenter.Unsubscribe<object, TaskCompletionSource<EventArgs>>(app, "create-playspan");
+            MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(app, "BetSlipMyRewardsLogin");
+            MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(app, "MyBetsLogin");
+            MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(app, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
         }
 
         private static readonly string[] LifecycleMessages =
