@@ -56,9 +56,10 @@ namespace ALVITIA.Tests.Pools
 
             var standings = StubPlatform.Invoke(() => new StandingsPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IGamingNetworkEngine>(), app.Get<IUserProfileModule>(), entries,
                 app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), app.Get<IAppStorage>(), "nfl-week-1", pool.PoolDetails.PickSetTypeId, live, true, "", app.Get<INetworkMonitor>()));
+            Assert.True(await Eventually.True(() => standings.GroupSource?.Count == 1 && !standings.IsLoading));
             StubPlatform.Invoke(() => standings.CurrentlySelected = StandingsPageViewModel.SelectedTab.ScoreDistribution);
 
-            Assert.True(await Eventually.True(() => standings.GroupSource?.Count == 1 && standings.CurrentlySelected == StandingsPageViewModel.SelectedTab.ScoreDistribution));
+            Assert.True(await Eventually.True(() => standings.GroupSource?.SingleOrDefault()?.FirstOrDefault() is PoolScoreSummaryViewModel && standings.CurrentlySelected == StandingsPageViewModel.SelectedTab.ScoreDistribution));
             Assert.Equal(new[] { ("1/1", "CORRECT", "1"), ("0/1", "CORRECT", "1") },
                 standings.GroupSource.Single().Cast<PoolScoreSummaryViewModel>().Select(row => (row.Score, row.ScoreBottom, row.TotalEntries)));
         }

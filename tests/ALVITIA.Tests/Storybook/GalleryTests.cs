@@ -26,6 +26,14 @@ namespace ALVITIA.Tests.Storybook
             var failed = new List<string>();
             var stories = new List<(StorybookViewModel Chapter, StorybookItem Story, string Path)>();
 
+            // A chapter's screen is read once its page has come on top (a busy main thread can keep
+            // the tap's or back's screen from settling in time).
+            string Reach(string command, StorybookViewModel chapter)
+            {
+                var shown = driver.Execute(command);
+                return System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage?.BindingContext == chapter, TimeSpan.FromSeconds(10)) ? driver.Show() : shown;
+            }
+
             // Each chapter's screen lists its sub-chapters and stories.
             void Walk(StorybookViewModel chapter, string shown, string path)
             {
@@ -36,8 +44,8 @@ namespace ALVITIA.Tests.Storybook
                         failed.Add(path + title + ": not listed");
                     else if (item is ChapterItem sub)
                     {
-                        Walk(sub.Content, driver.Execute("tap " + title), path + title + " / ");
-                        driver.Execute("back");
+                        Walk(sub.Content, Reach("tap " + title, sub.Content), path + title + " / ");
+                        Reach("back", chapter);
                     }
                     else
                         stories.Add((chapter, item, path + title));
