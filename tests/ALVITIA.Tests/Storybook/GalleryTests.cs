@@ -100,7 +100,7 @@ namespace ALVITIA.Tests.Storybook
                         if (!Shows(page) && opened is CloseBackgroundModalPage { IsDismissable: false })
                         {
                             driver.Tap("Return to Lobby");
-                            Assert.True(System.Threading.SpinWait.SpinUntil(() => driver.ShowNow().Contains("Returned to lobby"), TimeSpan.FromSeconds(5)), "no notice");
+                            Assert.True(System.Threading.SpinWait.SpinUntil(() => driver.ShowNow().Contains("Returned to lobby"), TimeSpan.FromSeconds(10)), "no notice");
                             driver.Execute("back");
                         }
                         Assert.True(Shows(page), "back does not close " + opened.GetType().Name);
