@@ -1,10 +1,5 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using ALVITIA.Betting;
-using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Native.Interfaces;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Gaming;
 using ALVITIA.Native.MyBetsV2.ViewModels;

@@ -1,8 +1,6 @@
-using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Betting.Pages;
 using ALVITIA.Betting.Utilities;
-using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Tests.Gaming;
 using Xunit;
 
