@@ -125,12 +125,18 @@ namespace ALVITIA.Backend
                 HttpListenerContext context;
                 try { context = await _listener.GetContextAsync(); }
                 catch (Exception) { return; }
+                // A request counts as being answered from when it comes, not only once a thread
+                // takes it up (under load that can be a while).
+                System.Threading.Interlocked.Increment(ref _serving);
                 _ = Task.Run(() => Serve(context));
             }
         }
 
         private int _serving;
         private DateTime _lastServed = DateTime.UtcNow;
+
+        /// <summary>How long no request has been answered or waited for an answer.</summary>
+        public TimeSpan Quiet => System.Threading.Volatile.Read(ref _serving) > 0 ? TimeSpan.Zero : DateTime.UtcNow - _lastServed;
 
         /// <summary>
         /// Waits until no request is being answered and none came for quietMs (at most timeoutMs),
@@ -139,13 +145,12 @@ namespace ALVITIA.Backend
         public void WaitQuiet(int quietMs = 250, int timeoutMs = 3000)
         {
             var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-            while ((System.Threading.Volatile.Read(ref _serving) > 0 || (DateTime.UtcNow - _lastServed).TotalMilliseconds < quietMs) && DateTime.UtcNow < end)
+            while (Quiet.TotalMilliseconds < quietMs && DateTime.UtcNow < end)
                 System.Threading.Thread.Sleep(20);
         }
 
         private void Serve(HttpListenerContext context)
         {
-            System.Threading.Interlocked.Increment(ref _serving);
             try
             {
                 ServeRequest(context);
@@ -203,8 +208,13 @@ namespace ALVITIA.Backend
             context.Response.Close();
         }
 
+        private bool _disposed;
+
         public void Dispose()
         {
+            if (_disposed)
+                return;
+            _disposed = true;
             if (_listener.IsListening)
                 _listener.Stop();
             _listener.Close();

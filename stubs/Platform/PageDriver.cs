@@ -437,24 +437,43 @@ namespace Xamarin.Forms.Platform.Stub
                 if (list.IsGroupingEnabled)
                 {
                     var group = cells.GetGroup(i);
-                    AddCell(list, Keep(cells.ListProxy[i], () => cells[index]), "group", depth, parent, nodes, null);
+                    Draw(nodes, depth, parent, () => AddCell(list, Keep(cells.ListProxy[index], () => cells[index]), "group", depth, parent, nodes, null));
                     for (var j = 0; j < group.Count; j++)
                     {
                         var inGroup = j;
-                        var cell = Keep(group.ListProxy[j], () => group[inGroup]);
-                        AddCell(list, cell, "item", depth + 1, parent, nodes, () => list.NotifyRowTapped(index, inGroup, cell));
+                        Draw(nodes, depth + 1, parent, () =>
+                        {
+                            var cell = Keep(group.ListProxy[inGroup], () => group[inGroup]);
+                            AddCell(list, cell, "item", depth + 1, parent, nodes, () => list.NotifyRowTapped(index, inGroup, cell));
+                        });
                     }
                 }
                 else
-                {
-                    var cell = Keep(cells.ListProxy[i], () => cells[index]);
-                    AddCell(list, cell, "item", depth, parent, nodes, () => list.NotifyRowTapped(index, cell));
-                }
+                    Draw(nodes, depth, parent, () =>
+                    {
+                        var cell = Keep(cells.ListProxy[index], () => cells[index]);
+                        AddCell(list, cell, "item", depth, parent, nodes, () => list.NotifyRowTapped(index, cell));
+                    });
             }
             made.Clear();
             made.AddRange(kept);
             if (list.Footer is View footer)
                 Walk(footer, depth, parent, nodes);
+        }
+
+        // A cell or item that fails to draw (its template, its bindings) shows as a "!" line with
+        // the error, as the host shows a failed command; the rest of the page still shows.
+        static void Draw(List<Node> nodes, int depth, Node parent, Action draw)
+        {
+            try
+            {
+                draw();
+            }
+            catch (Exception e)
+            {
+                var error = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                nodes.Add(new Node { Kind = "!", Text = error.GetType().Name + ": " + error.Message, Depth = depth, Parent = parent });
+            }
         }
 
         void AddCell(ListView list, Cell cell, string kind, int depth, Node parent, List<Node> nodes, Action tap)
@@ -519,7 +538,10 @@ namespace Xamarin.Forms.Platform.Stub
                 }
                 else
                 {
-                    view = CreateItemView(group ? grouped.GroupHeaderTemplate : items.ItemTemplate, item, items);
+                    view = null;
+                    Draw(nodes, depth + 1, parent, () => view = CreateItemView(group ? grouped.GroupHeaderTemplate : items.ItemTemplate, item, items));
+                    if (view == null)
+                        continue;
                     items.AddLogicalChild(view);
                 }
                 kept.Add((item, view));
@@ -533,7 +555,7 @@ namespace Xamarin.Forms.Platform.Stub
             for (var i = 0; i < kept.Count; i++)
             {
                 var (item, view) = kept[i];
-                var isGroup = shown[i].Group;
+                var isGroup = shown.First(shownItem => Equals(shownItem.Item, item)).Group;
                 var node = new Node { Kind = isGroup ? "group" : "item", Element = view, Depth = depth + (grouped != null && !isGroup ? 1 : 0), Parent = parent };
                 if (!isGroup && items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
                 {

@@ -85,7 +85,20 @@ namespace ALVITIA.Tests.Betting
         }
 
         private static Task<bool> Placed(GamingAppOnBackend app) =>
-            HeaderTests.Eventually(() => app.Backend.Received.Contains("POST /geolocations/v2/geolocations/verify") && !BettingApp.Instance.IsPlacingBet);
+            Placement(() => app.Backend.Received.Contains("POST /geolocations/v2/geolocations/verify") && !BettingApp.Instance.IsPlacingBet);
+
+        /// <summary>
+        /// Waits up to thirty seconds for what a placement ends in: it takes the sign-in or location
+        /// check, the wager token, the bet's calculation and the placement, each a round trip to the
+        /// backend and back to the main thread, which under load (other builds and suites on the
+        /// machine) take longer than the ten seconds of a plain wait.
+        /// </summary>
+        internal static async Task<bool> Placement(System.Func<bool> condition)
+        {
+            for (var clock = System.Diagnostics.Stopwatch.StartNew(); clock.Elapsed < System.TimeSpan.FromSeconds(30) && !StubPlatform.Invoke(condition);)
+                await Task.Delay(50);
+            return StubPlatform.Invoke(condition);
+        }
 
         [Fact]
         public async Task AStakeShowsItsPayoutTheSignInGatesItAndAStakeAboveTheBalanceOffersADeposit()
@@ -96,15 +109,15 @@ namespace ALVITIA.Tests.Betting
 
             // Signed out, placing asks for the sign-in first and leaves the slip open.
             StubPlatform.Invoke(() => place.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
+            Assert.True(await Placement(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
             Assert.IsType<BetSlipPage>(TopPage(app));
 
             // Placed again, located, the stake is above the balance: the deposit is offered; declined, the
             // wager service refuses the stake.
             StubPlatform.Invoke(() => place.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
+            Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal decline");
-            Assert.True(await HeaderTests.Eventually(() => !BettingApp.Instance.IsPlacingBet));
+            Assert.True(await Placement(() => !BettingApp.Instance.IsPlacingBet));
             Assert.Equal(5m, app.Backend.WagerBalance);
         }
 
@@ -115,7 +128,7 @@ namespace ALVITIA.Tests.Betting
             var place = await Stake(app, "10");
 
             StubPlatform.Invoke(() => place.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => !BettingApp.Instance.IsPlacingBet));
+            Assert.True(await Placement(() => !BettingApp.Instance.IsPlacingBet));
             Assert.DoesNotContain("Not enough money", app.Driver.Show());
 
             app.Credentials = ("demo", "Passw0rd1");
@@ -137,7 +150,7 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
 
             StubPlatform.Invoke(() => place.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("1 of 1 bets placed", app.Driver.Show());
             Assert.Equal(83m, app.Backend.WagerBalance);
             app.Driver.Tap("button_receipt-done");
@@ -178,7 +191,7 @@ namespace ALVITIA.Tests.Betting
             StubPlatform.Invoke(() => teaser.SetInputText("3"));
             Assert.Equal(5.49m, teaser.ToPayAmount);
             StubPlatform.Invoke(() => BettingApp.Instance.BetSlipState.BetSlipBindingContext.PlaceBetButton.ButtonCommand.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("label \"6 Point Teaser\"", app.Driver.Show());
             Assert.Equal(82m, app.Backend.WagerBalance);
         }
@@ -203,7 +216,7 @@ namespace ALVITIA.Tests.Betting
                 var input = BettingApp.Instance.BetSlipState.BetSlipBindingContext.SingleBets.Single().SlipBetViewModel.InputStake;
                 StubPlatform.Invoke(() => input.SetInputText("2"));
                 app.Driver.Tap("betslip-place-bet");
-                Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ActionRequiredPage && app.Driver.ShowNow().Contains("label \"Odds changed\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
+                Assert.True(await Placement(() => TopPage(app) is ActionRequiredPage && app.Driver.ShowNow().Contains("label \"Odds changed\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
             }
 
             await PlaceAtTheOffer();
@@ -214,7 +227,7 @@ namespace ALVITIA.Tests.Betting
             await PlaceAtTheOffer();
             // The card's own button places the bet at the offer (the slip is closed: it is the only one).
             app.Driver.Tap("Place bet");
-            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("label \"-154\"", app.Driver.Show());
             Assert.Equal(83m, app.Backend.WagerBalance);
             Assert.Contains(app.Backend.WagerPurchases.Values, purchase => (decimal)purchase["bets"][0]["potentialReturns"] == 3.30m);

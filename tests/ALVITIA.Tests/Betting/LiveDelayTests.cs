@@ -28,6 +28,9 @@ namespace ALVITIA.Tests.Betting
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
+            // The trader holds the bet ten seconds (the seeded three can be over under load before
+            // the slip's processing button is seen, and the stake is taken then).
+            app.Backend.WagerLiveDelays["180001-spread-0"] = 10;
             app.Driver.Start();
             Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
             var inGame = app.Get<MainPageViewModel>().LiveInPlayPageViewModel.Value;
@@ -43,9 +46,9 @@ namespace ALVITIA.Tests.Betting
 
             app.Driver.Tap("betslip-place-bet");
 
-            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"Place bet processing\"")), app.Driver.Show());
+            Assert.True(await BettingFromTheAppTests.Placement(() => app.Driver.ShowNow().Contains("\"Place bet processing\"")), app.Driver.Show());
             Assert.Equal(85m, app.Backend.WagerBalance);
-            Assert.True(await Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is ReceiptPage), app.Driver.Show());
+            Assert.True(await BettingFromTheAppTests.Placement(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is ReceiptPage), app.Driver.Show());
             Assert.Contains("1 of 1 bets placed", app.Driver.Show());
             Assert.Equal(83m, app.Backend.WagerBalance);
         }

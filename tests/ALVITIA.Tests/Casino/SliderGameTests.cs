@@ -66,12 +66,16 @@ namespace ALVITIA.Tests.Casino
 
             var start = _app.Backend.Blackjack.GetBalance(token);
             _app.Driver.Tap("btn_Bet_25");
+            // Each tap waits until the table shows what the last one did and takes input again.
+            Eventually(page => page.Contains("label \"$25\""));
+            WaitFor(BlackjackGame.Phase.InitialBet);
             _app.Driver.Tap("btn_Deal");
+            Eventually(page => page.Contains("card_h10") && page.Contains("btn_Hit"));
             WaitFor(BlackjackGame.Phase.PlayRound);
             var dealt = _app.Backend.Blackjack.GetBalance(token);
             var table = _app.Driver.Show();
             _app.Driver.Tap("btn_Hit");
-            Thread.Sleep(1000);
+            Eventually(page => page.Contains("card_s5"));
             WaitFor(BlackjackGame.Phase.PlayRound);
             _app.Driver.Tap("btn_Stand");
             var played = Eventually(page => page.Contains("uiHandValue_17") && page.Contains("card_d8"));

@@ -98,7 +98,7 @@ namespace ALVITIA.Tests.Gaming
             // What it still asks for (a lobby's refresh, a location check) is answered, so no
             // failure of it raises an alert over a later test's app.
             backend?.WaitQuiet();
-            backend?.Dispose();
+            Retire(backend);
             // Its parts no longer hear the lifecycle messages that every later app sends (resume,
             // sleep, flags obtained, site experience ready, native modals), as a closed app's don't.
             StubPlatform.Invoke(EndLifecycleSubscriptions);
@@ -109,6 +109,26 @@ namespace ALVITIA.Tests.Gaming
             MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(app, "BetSlipMyRewardsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(app, "MyBetsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(app, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
+        }
+
+        // The backends of stopped apps. A server doesn't go when an app closes: what a closed app
+        // asked for late (the verify after a location check's license, a retry) is still
+        // answered, as a refused one ends in a network error alert over a later test's app. A
+        // backend goes once it has been quiet for a while.
+        private static readonly System.Collections.Generic.List<BackendServer> Retired = new System.Collections.Generic.List<BackendServer>();
+
+        private static void Retire(BackendServer backend)
+        {
+            lock (Retired)
+            {
+                foreach (var quiet in Retired.Where(server => server.Quiet > TimeSpan.FromSeconds(10)).ToList())
+                {
+                    quiet.Dispose();
+                    Retired.Remove(quiet);
+                }
+                if (backend != null)
+                    Retired.Add(backend);
+            }
         }
 
         private static readonly string[] LifecycleMessages =

@@ -75,6 +75,7 @@ namespace ALVITIA.Tests.Pools
             await PoolsOnApp.OpenLobby(app);
 
             // The lobby's Private Pools opens the home (a modal), where the code is typed.
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("Private Pools")), app.Driver.Show());
             app.Driver.Tap("Private Pools");
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is PrivatePoolsHomePage && app.Driver.ShowNow().Contains("Enter Join Code")), app.Driver.Show());
             var home = app.Driver.CurrentPage;
