@@ -126,8 +126,8 @@ namespace ALVITIA.Gaming
             Register(dependencyLocator);
 
             GamingApp.InitializeInstance(dependencyLocator);
-            // The device's region comes from the location app once it is started here.
-            NativeApp.InitializeInstance(dependencyLocator, null);
+            // The device's region is the one the location app (started below) last verified.
+            NativeApp.InitializeInstance(dependencyLocator, () => dependencyLocator.Get<Ident.Location.Interfaces.IGeoLocationModule>().Location);
             BettingApp.InitializeInstance(dependencyLocator);
             // The bet slip tells its changes to the betting part; the app's screens listen on App.
             BettingApp.Instance.SelectedOutcomesChanged += (sender, e) => SelectedOutcomesChanged?.Invoke(sender, e);

@@ -99,7 +99,8 @@ namespace ALVITIA.Host
             }
         }
 
-        static Application Create(string name)
+        /// <summary>The named app as the host starts it (tests start the storybook app with it too).</summary>
+        public static Application Create(string name)
         {
             if (name == "storybook")
             {

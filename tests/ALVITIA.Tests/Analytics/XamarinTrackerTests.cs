@@ -41,16 +41,15 @@ namespace ALVITIA.Tests.Analytics
         [Fact]
         public async Task ATappedButtonReportsTheTrackedPropertiesOfItsViewModel()
         {
-            // The gaming app's own tracker, which its start sets going on the brand's app id.
+            // The gaming app's own tracker, which its start sets going on the brand's app id; the
+            // app's Button style has it track each tap.
             using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
             var appId = _fixture.NewApp(maxWaitMs: 100, appId: ALVITIA.Native.Utilities.BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
-            var button = new Button { AutomationId = "PlaceBet", BindingContext = new OfferViewModel() };
-            new OfferPage { Content = new StackLayout { Children = { button } } };
+            var page = new OfferPage { BindingContext = new OfferViewModel(), Content = new StackLayout { Children = { new Button { Text = "Place", AutomationId = "PlaceBet" } } } };
+            await Xamarin.Forms.Platform.Stub.StubPlatform.Invoke(() => app.App.MainPage.Navigation.PushModalAsync(page));
 
-            // As the app's Button style sets it.
-            FendeFen.EventTracker.Xamarin.Behaviors.SetTrackClick(button, true);
-            ((IButtonController)button).SendClicked();
+            app.Driver.Tap("PlaceBet");
 
             Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => _fixture.EventsOf(appId, 0).Any(e => (string)e["ElementId"] == "PlaceBet")));
             var tap = _fixture.EventsOf(appId, 0).Single(e => (string)e["ElementId"] == "PlaceBet");

@@ -21,20 +21,27 @@ namespace ALVITIA.Tests.Android
         [Fact]
         public void ThePickedMenuItemGoesToTheButtonThatOfferedTheMenu()
         {
-            var activity = new MainActivity();
-            Xamarin.Essentials.Platform.Init(activity, null);
-            var first = new ContextButton { ContextItemsSource = new[] { new Item { Title = "Share" } } };
-            var second = new ContextButton { ContextItemsSource = new[] { new Item { Title = "Hide" }, new Item { Title = "Report" } } };
-            new ContextButtonRenderer(activity).SetElement(first);
-            new ContextButtonRenderer(activity).SetElement(second);
+            var app = MainActivityTests.OnBackend();
+            try
+            {
+                var activity = MainActivity.Instance;
+                var first = new ContextButton { ContextItemsSource = new[] { new Item { Title = "Share" } } };
+                var second = new ContextButton { ContextItemsSource = new[] { new Item { Title = "Hide" }, new Item { Title = "Report" } } };
+                new ContextButtonRenderer(activity).SetElement(first);
+                new ContextButtonRenderer(activity).SetElement(second);
 
-            Assert.True(activity.OnContextItemSelected(new MenuItem { ItemId = 1 }));
-            Assert.Equal("Report", second.ContextSelectedItem.Title);
-            Assert.Null(first.ContextSelectedItem);
+                Assert.True(activity.OnContextItemSelected(new MenuItem { ItemId = 1 }));
+                Assert.Equal("Report", second.ContextSelectedItem.Title);
+                Assert.Null(first.ContextSelectedItem);
 
-            // A button whose items are gone withdraws its menu.
-            second.ContextItemsSource = null;
-            Assert.False(activity.OnContextItemSelected(new MenuItem { ItemId = 0 }));
+                // A button whose items are gone withdraws its menu.
+                second.ContextItemsSource = null;
+                Assert.False(activity.OnContextItemSelected(new MenuItem { ItemId = 0 }));
+            }
+            finally
+            {
+                MainActivityTests.Stop(app);
+            }
         }
     }
 }

@@ -1,40 +1,41 @@
-using System;
 using System.Threading.Tasks;
-using ALVITIA.Backend;
+using ALVITIA.Gaming.Droid.Networking;
+using ALVITIA.Gaming.Networking;
 using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Ident.Native.Authentication.Api;
-using ALVITIA.Ident.Native.Authentication.Contracts.Login;
-using ALVITIA.Inf.Native.Networking;
-using ALVITIA.Inf.Native.Networking.Droid;
-using ALVITIA.Inf.Native.ServiceLocator;
+using Android.Webkit;
 using Xunit;
 
 namespace ALVITIA.Tests.Android
 {
-    public sealed class DroidNetworkEngineTests : IDisposable
+    public class DroidNetworkEngineTests
     {
-        private readonly BackendServer _server = new BackendServer().Start();
-
-        public void Dispose() => _server.Dispose();
-
+        /// <summary>
+        /// The Android app's engine keeps the sign-in's cookies in the web view store (which its
+        /// web pages share) and sends them back: the refreshed JWS replaces the first.
+        /// </summary>
         [Fact]
         public async Task SignInStoresTheSessionCookieInTheWebViewStoreAndSendsItBack()
         {
-            var root = _server.BaseUri.ToString();
-            var engine = new DroidNetworkEngine(new NetworkEngineConfiguration(root, root, root));
-            AuthenticationConfigApp.InitializeInstance(new DependencyLocator(), false, (name, props, _) => { }, false, false, false,
-                _ => { }, _ => Task.CompletedTask, (_, _, _) => { }, () => { }, () => "", () => false, () => { },
-                () => Task.CompletedTask, () => Task.FromResult(false));
-            var login = new LoginApiClient(engine, null);
+            var app = MainActivityTests.OnBackend();
+            try
+            {
+                var engine = Assert.IsType<DroidGamingNetworkEngine>(app.Get<IGamingNetworkEngine>());
+                var authentication = app.Get<IAuthenticationModule>();
 
-            var result = await login.Login(new LoginRequest { Username = "demo", Password = "Passw0rd1" });
-            var jws = engine.Api.Cookies["jws"];
-            await login.RefreshJWS();
+                await authentication.LoginAsync("demo", "Passw0rd1");
+                var jws = engine.Api.Cookies["jws"];
+                await Task.Delay(5);
+                await authentication.RefreshIdentity(true);
 
-            Assert.NotNull(result.Response);
-            Assert.NotEqual("", jws);
-            Assert.NotEqual(jws, engine.Api.Cookies["jws"]);
-            Assert.Equal("", engine.Api.Cookies["session"]);
+                Assert.True(authentication.IsLoggedIn);
+                Assert.False(string.IsNullOrEmpty(jws));
+                Assert.NotEqual(jws, engine.Api.Cookies["jws"]);
+                Assert.Contains("jws=" + engine.Api.Cookies["jws"], CookieManager.Instance.GetCookie(app.Backend.BaseUri.ToString()));
+            }
+            finally
+            {
+                MainActivityTests.Stop(app);
+            }
         }
     }
 }

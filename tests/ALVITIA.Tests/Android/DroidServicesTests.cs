@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using ALVITIA.Casino.Android.Utilities;
-using ALVITIA.Inf.Native.ServiceLocator;
-using ALVITIA.Native;
+using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Gaming.Droid;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
+using FendeFen.EventTracker.DependencyServices;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -14,7 +18,8 @@ namespace ALVITIA.Tests.Android
 {
     public class DroidServicesTests
     {
-        private sealed class AppContext : ContextWrapper
+        // The device's package manager, answering the manifest's meta-data of a Play Store build.
+        private sealed class PlayStoreActivity : MainActivityTests.LaunchedActivity
         {
             public override PackageManager PackageManager { get; } = new Packages();
             public override string PackageName => "com.droid.test";
@@ -32,26 +37,40 @@ namespace ALVITIA.Tests.Android
             }
         }
 
+        /// <summary>
+        /// The Android app's Braze service holds back what is logged while tracking is off, and
+        /// sends it, with the device's verified region, once it turns on.
+        /// </summary>
         [Fact]
-        public void BrazeEventsLoggedWhileTrackingIsOffAreSentWhenItTurnsOn()
+        public async Task BrazeEventsLoggedWhileTrackingIsOffAreSentWhenItTurnsOn()
         {
-            NativeApp.InitializeInstance(new DependencyLocator(), () => "US-NJ");
-            var context = new AppContext();
-            var service = new DroidBrazeService(context);
-            var braze = Com.Braze.Braze.GetInstance(context);
+            var app = MainActivityTests.OnBackend(() => new PlayStoreActivity());
+            try
+            {
+                ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+                await app.Get<IGeoLocationModule>().ForceRefreshGeoLocationAsync("Test");
+                var service = Assert.IsType<DroidBrazeService>(app.Get<IBrazeService>());
+                var braze = Com.Braze.Braze.GetInstance(MainActivity.Instance);
+                int Deposits() { lock (braze.LoggedEvents) return braze.LoggedEvents.Count(e => e.Name == "DepositMade"); }
 
-            service.TurnBrazeTrackingOff();
-            service.LogCustomEvent("DepositMade", new Dictionary<string, object> { { "amount", 25 }, { "currencyCode", "EUR" }, { "when", DateTime.UtcNow } });
-            var whileOff = braze.LoggedEvents.Count;
-            service.TurnBrazeTrackingOn();
+                service.TurnBrazeTrackingOff();
+                service.LogCustomEvent("DepositMade", new Dictionary<string, object> { { "amount", 25 }, { "currencyCode", "EUR" }, { "when", DateTime.UtcNow } });
+                var whileOff = Deposits();
+                service.TurnBrazeTrackingOn();
 
-            Assert.Equal(0, whileOff);
-            var (name, properties) = Assert.Single(braze.LoggedEvents);
-            Assert.Equal("DepositMade", name);
-            Assert.Equal("25", properties.Properties["amount"]);
-            Assert.Equal("EUR", properties.Properties["currencyCode"]);
-            Assert.Equal(true, properties.Properties["isGooglePlayVersion"]);
-            Assert.False(properties.Properties.ContainsKey("when"));
+                Assert.Equal(0, whileOff);
+                Assert.Equal(1, Deposits());
+                var properties = braze.LoggedEvents.Single(e => e.Name == "DepositMade").Properties;
+                Assert.Equal("25", properties.Properties["amount"]);
+                Assert.Equal("EUR", properties.Properties["currencyCode"]);
+                Assert.Equal("US-NJ", properties.Properties["user_geo_location"]);
+                Assert.Equal(true, properties.Properties["isGooglePlayVersion"]);
+                Assert.False(properties.Properties.ContainsKey("when"));
+            }
+            finally
+            {
+                MainActivityTests.Stop(app);
+            }
         }
 
         [Fact]

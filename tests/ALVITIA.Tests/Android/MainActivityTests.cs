@@ -3,6 +3,8 @@ using ALVITIA.Gaming.Droid;
 using ALVITIA.Gaming.Droid.Networking;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Tests.Gaming;
+using System;
 using Dorvitro.Hosting;
 using Dorvitro.Hosting.Android;
 using FendeFen.EventTracker.DependencyServices;
@@ -15,7 +17,7 @@ namespace ALVITIA.Tests.Android
 {
     public class MainActivityTests
     {
-        private sealed class LaunchedActivity : MainActivity
+        internal class LaunchedActivity : MainActivity
         {
             public readonly System.Collections.Generic.List<(global::Android.Content.Intent Intent, int Code)> Started = new();
             public void Launch() => OnCreate(null);
@@ -35,6 +37,23 @@ namespace ALVITIA.Tests.Android
         {
             public readonly System.Collections.Generic.List<Java.Lang.Object> Answers = new();
             public void OnReceiveValue(Java.Lang.Object value) => Answers.Add(value);
+        }
+
+        /// <summary>
+        /// The activity's gaming app on the settings the host hands in, pointed at a backend
+        /// replacement of its own; stop it with Stop.
+        /// </summary>
+        internal static GamingAppOnBackend OnBackend(Func<LaunchedActivity> activity = null) => new GamingAppOnBackend(start: () =>
+        {
+            Application.Current = null;
+            (activity?.Invoke() ?? new LaunchedActivity()).Launch();
+            return (App)Application.Current;
+        });
+
+        internal static void Stop(GamingAppOnBackend app)
+        {
+            app.Dispose();
+            DropAndroidServices(stop: false);
         }
 
         private static LaunchedActivity Launch()
@@ -99,9 +118,10 @@ namespace ALVITIA.Tests.Android
         // The activity's app is stopped as a closed app is, and the activity registers Android's
         // alert and window services process-wide; later tests run on the host's platform, so they
         // are taken out again.
-        private static void DropAndroidServices()
+        private static void DropAndroidServices(bool stop = true)
         {
-            ALVITIA.Tests.Gaming.GamingAppOnBackend.Stop((App)Application.Current);
+            if (stop)
+                GamingAppOnBackend.Stop((App)Application.Current);
             const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
             var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
             var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.Native.Networking.Droid;
 using Xunit;
 
 namespace ALVITIA.Tests.Foundation
@@ -34,7 +35,7 @@ namespace ALVITIA.Tests.Foundation
 
         public void Dispose() => _listener.Close();
 
-        private TestNetworkEngine CreateEngine() => new TestNetworkEngine(new NetworkEngineConfiguration(_root + "api/", _root + "secure/", _root + "legacy/"));
+        private DroidNetworkEngine CreateEngine() => new DroidNetworkEngine(new NetworkEngineConfiguration(_root + "api/", _root + "secure/", _root + "legacy/"));
 
         /// <summary>Answers one request with the given status and body, returning what was asked.</summary>
         private async Task<(string Method, string Path, string Body)> AnswerAsync(int status, string body, string cookie = null)

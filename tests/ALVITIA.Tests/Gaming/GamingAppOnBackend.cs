@@ -35,7 +35,8 @@ namespace ALVITIA.Tests.Gaming
 
         /// <param name="savedSettings">Settings an earlier run saved on the device (a JSON object, such
         /// as the developer feature page's overrides), kept beside the stored environment.</param>
-        public GamingAppOnBackend(string savedSettings = null)
+        /// <param name="start">Another start of the app on these settings (the Android activity's).</param>
+        public GamingAppOnBackend(string savedSettings = null, Func<App> start = null)
         {
             // The host's settings (stubs/Host/gaming), pointed at this backend: a fresh copy of the
             // brand config and the stored environment, handed in as the host does.
@@ -59,7 +60,7 @@ namespace ALVITIA.Tests.Gaming
 
             StubPlatform.Init();
             // The host's registrations; the sign-in types the credentials the test sets.
-            App = StubPlatform.Invoke(() => new App(locator => Program.PlatformRegistrations(locator,
+            App = StubPlatform.Invoke(() => start?.Invoke() ?? new App(locator => Program.PlatformRegistrations(locator,
                 () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
             // Its start ends when the splash screen makes way for the tabs (or the crisis page).
             Driver = new PageDriver(App)

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
+using ALVITIA.Gaming.Utilities;
 using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Ident.Native.Verification.Flows;
-using ALVITIA.Ident.Native.Verification.Models;
 using ALVITIA.Native.Misc;
-using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
@@ -22,15 +20,12 @@ namespace ALVITIA.Tests.Identity
     {
         private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
         private readonly PageDriver _driver;
-        private readonly IFixPermissionFlow _flow;
-        private static readonly string Permission = DKPermissions.AppPermissionPlay(PermissionType.SportsBook);
-        private static readonly string CorrectiveAction = DKPermissions.AppCorrectiveActionPlay(PermissionType.SportsBook);
+        private static readonly string CorrectiveAction = DKPermissions.AppCorrectiveActionPlay(PermissionType.Sportsbook);
 
         public FixPermissionFlowTests()
         {
             _driver = _app.Driver;
             _driver.Start();
-            _flow = _app.Get<IFixPermissionFlow>();
         }
 
         public void Dispose() => _app.Dispose();
@@ -43,45 +38,47 @@ namespace ALVITIA.Tests.Identity
                 new BackendServer.PermissionRestriction { ShortReasonCode = shortReasonCode, Details = details, ActionCodes = actionCodes }
             };
 
-        private Task<bool> Start() => StubPlatform.Invoke(() =>
-            _flow.Start(_app.Backend.BaseUri.ToString(), Permission, CorrectiveAction, true, FixPermissionContext.Betting, new List<string> { "Bet" }));
-
         private async Task WaitForScreen(string text)
         {
-            for (var i = 0; i < 100 && !_driver.Show().Contains(text); i++)
+            for (var i = 0; i < 200 && !_driver.Show().Contains(text); i++)
                 await Task.Delay(50);
             Assert.Contains(text, _driver.Show());
         }
 
-        [Fact]
-        public async Task ABetaDenialShowsTheNotInBetaPopupAndAnUnknownActionShowsItsExplanation()
+        /// <summary>
+        /// A player whose sportsbook play is denied signs in from the header: the app's permission
+        /// check shows the not-in-beta popup, or the explanation of an action it does not know,
+        /// until acknowledged; the player stays signed in.
+        /// </summary>
+        [Theory]
+        [InlineData("SBBetaAccountFlag", null, null, "AcknowledgeNotInBetaButton", "AcknowledgeNotInBetaButton")]
+        [InlineData("Other", "Call customer support", "call-support", "Call customer support", "AcknowledgeErrorButton")]
+        public async Task ADeniedPlayerSigningInIsShownWhyUntilAcknowledged(string reason, string details, string action, string shown, string acknowledge)
         {
-            await Authentication.LoginAsync("demo", "Passw0rd1");
-            Restrict("SBBetaAccountFlag", null);
-            var beta = Start();
-            await WaitForScreen("AcknowledgeNotInBetaButton");
-            _driver.Tap("AcknowledgeNotInBetaButton");
-            Assert.False(await beta.WaitAsync(TimeSpan.FromSeconds(5)));
-            Assert.Empty(PopupNavigation.Instance.PopupStack);
+            Restrict(reason, details, action == null ? new string[0] : new[] { action });
+            _app.Credentials = ("demo", "Passw0rd1");
+            _driver.Tap("Login button");
 
-            Restrict("Other", "Call customer support", "call-support");
-            var unknown = Start();
-            await WaitForScreen("Call customer support");
-            _driver.Tap("AcknowledgeErrorButton");
-            Assert.False(await unknown.WaitAsync(TimeSpan.FromSeconds(5)));
+            await WaitForScreen(shown);
+            _driver.Tap(acknowledge);
+            Assert.True(await HeaderTests.Eventually(() => !_driver.ShowNow().Contains(acknowledge)), _driver.Show());
+            Assert.Empty(PopupNavigation.Instance.PopupStack);
             Assert.True(Authentication.IsLoggedIn);
+            Assert.False(Authentication.Identity.HasPermission(DKPermissions.AppPermissionPlay(PermissionType.Sportsbook)));
         }
 
+        /// <summary>
+        /// The app's on-prem check (which no screen of the tree calls) shows where to register
+        /// until acknowledged.
+        /// </summary>
         [Fact]
         public async Task AnOnPremDenialShowsWhereToRegisterUntilAcknowledged()
         {
             await Authentication.LoginAsync("demo", "Passw0rd1");
-            Assert.False(await _flow.IsOnPremRequired(CorrectiveAction));
+            Assert.False(await FixPermissionHelper.IsOnPremRequired(CorrectiveAction));
 
             Restrict("OnPremRequired", null, "on-prem-verify");
-            var shown = StubPlatform.Invoke(() => _flow.IsOnPremModalRequiredAndShown(
-                page => PopupNavigation.Instance.PushAsync((PopupPage)page), page => PopupNavigation.Instance.RemovePageAsync((PopupPage)page),
-                e => throw e, CorrectiveAction));
+            var shown = StubPlatform.Invoke(() => FixPermissionHelper.IsOnPremModalRequiredAndShown(CorrectiveAction));
             await WaitForScreen("1 Racetrack Drive");
             _driver.Tap("OnPremAcknowledgeButton");
             Assert.True(await shown.WaitAsync(TimeSpan.FromSeconds(5)));

@@ -3,6 +3,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ALVITIA.Inf.Native.Experiment;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Inf.Native.Networking.Droid;
 using Xunit;
 
 namespace ALVITIA.Tests.InfNative
@@ -19,7 +20,7 @@ namespace ALVITIA.Tests.InfNative
         [Fact]
         public async Task ModuleBuildsAssignmentsFromTheMappingAndPostsATouch()
         {
-            var engine = new TestNetworkEngine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
+            var engine = new DroidNetworkEngine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
             var module = new ExperimentModule(null, engine);
 
             var mapping = module.SetExperimentMappings("nj");
@@ -42,7 +43,7 @@ namespace ALVITIA.Tests.InfNative
         [Fact]
         public async Task FailedMappingDownloadLeavesAssignmentsEmpty()
         {
-            var engine = new TestNetworkEngine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
+            var engine = new DroidNetworkEngine(new NetworkEngineConfiguration(_server.Root + "api/", _server.Root + "secure/", _server.Root + "legacy/"));
             var module = new ExperimentModule(null, engine);
 
             var mapping = module.SetExperimentMappings("nj");

@@ -1,5 +1,3 @@
-using ALVITIA.Native.Utilities;
-using ALVITIA.Storybook;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -11,12 +9,8 @@ namespace ALVITIA.Tests.Storybook
         [Fact]
         public void TheDropdownStoryFilterOpensItsListAndTakesThePickedName()
         {
-            StubPlatform.Init();
-            // As the host starts it: the platform hands the brand config and its window service in first.
-            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
-            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
-            var app = StubPlatform.Invoke(() => new App());
-            var driver = new PageDriver(app);
+            using var storybook = new StorybookOnHost();
+            var driver = storybook.Driver;
             driver.Start();
             driver.Tap("Components Library");
             var page = driver.Execute("tap Dropdown");

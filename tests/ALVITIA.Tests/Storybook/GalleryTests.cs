@@ -4,8 +4,6 @@ using System.Linq;
 using ALVITIA.Native.Pages;
 using ALVITIA.Native.Pages.Storybook.ModalPages;
 using ALVITIA.Native.Storybook;
-using ALVITIA.Native.Utilities;
-using ALVITIA.Storybook;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -17,12 +15,9 @@ namespace ALVITIA.Tests.Storybook
         [Fact]
         public void EveryChapterListsItsStoriesAndEveryStoryOpensItsPage()
         {
-            StubPlatform.Init();
-            // As the host starts it: the platform hands the brand config and its window service in first.
-            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
-            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
-            var app = StubPlatform.Invoke(() => new App());
-            var driver = new PageDriver(app);
+            using var storybook = new StorybookOnHost();
+            var app = storybook.App;
+            var driver = storybook.Driver;
             var failed = new List<string>();
             var stories = new List<(StorybookViewModel Chapter, StorybookItem Story, string Path)>();
 

@@ -1,7 +1,5 @@
 using System;
 using System.Threading;
-using ALVITIA.Native.Utilities;
-using ALVITIA.Storybook;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -13,11 +11,8 @@ namespace ALVITIA.Tests.Storybook
         [Fact]
         public void ThePlayerPageShowsThePlayerAndTheSummaryStatisticsItHasOnceLoaded()
         {
-            StubPlatform.Init();
-            BrandConfigUtility.InitializeBrandConfig("{\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
-            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
-            var app = StubPlatform.Invoke(() => new App());
-            var driver = new PageDriver(app);
+            using var storybook = new StorybookOnHost();
+            var driver = storybook.Driver;
             driver.Start();
             var mainThreadErrors = new System.IO.StringWriter();
             var stderr = Console.Error;

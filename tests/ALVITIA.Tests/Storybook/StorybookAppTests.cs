@@ -1,5 +1,4 @@
 using ALVITIA.Native;
-using ALVITIA.Storybook;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
@@ -10,9 +9,9 @@ namespace ALVITIA.Tests.Storybook
         [Fact]
         public void AppOpensOnTheChapterListAndSleepAndResumeFlipTheBackgroundedFlag()
         {
-            StubPlatform.Init();
-            var app = StubPlatform.Invoke(() => new App());
-            var driver = new PageDriver(app);
+            using var storybook = new StorybookOnHost();
+            var app = storybook.App;
+            var driver = storybook.Driver;
 
             var page = driver.Start();
             Assert.Contains("== Storybook ==", page);

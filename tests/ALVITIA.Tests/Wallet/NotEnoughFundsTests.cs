@@ -1,11 +1,9 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Gaming.Utilities;
-using ALVITIA.Inf.WebViewIntegration;
-using ALVITIA.Native.Interfaces;
+using ALVITIA.Betting.Pages;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Tests.Gaming;
-using ALVITIA.Wallets.WalletSDK.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
@@ -13,56 +11,42 @@ using Xunit;
 namespace ALVITIA.Tests.Wallet
 {
     /// <summary>
-    /// A wager the user's balance does not cover: the app's not-enough-funds helper asks, and
-    /// sends the user to deposit or to the balances page.
+    /// A wager the user's balance does not cover, placed from the slip of the gaming app the host
+    /// starts: the app's not-enough-funds check asks, and sends the user to deposit (a decline:
+    /// BettingFromTheAppTests).
     /// </summary>
     public class NotEnoughFundsTests
     {
         [Fact]
         public async Task AShortBalanceOffersADepositAndAcceptingSendsTheUserToDeposit()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Driver.Start();
-            var helper = app.Get<INotEnoughFundsHelper>();
-            await app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
+            app.Driver.Tap("Login button");
+            await Shown(app, "\"$5.00\"");
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            await Shown(app, "−105");
+            app.Driver.Tap("−105");
+            await Shown(app, "Minimized betslip title text");
+            app.Driver.Tap("Minimized betslip title text");
+            await Shown(app, "betslip-place-bet");
+            foreach (var key in new[] { "Wager", "2", "0" })
+                app.Driver.Tap(key);
 
-            // 20.00 wagered against the 5.00 balance: the user is asked. Asking what is in the
-            // balance opens the account's balances page.
-            var toDeposit = 0;
-            var result = StubPlatform.Invoke(() => helper.HandleNotEnoughFundsSportsbookAsync(2000, true, (s, e) => toDeposit++));
-            Assert.Contains("Not enough money modal title", await Shown(app, "Not enough money modal balance"));
-            app.Driver.Tap("Not enough money modal balance");
-            Assert.Equal(NotEnoughFundsResult.WhatsInBalance, await result);
-            await Shown(app, "GenericWebViewPage (modal)");
-            var balances = (IGenericWebViewPage)app.Driver.CurrentPage;
-            Assert.EndsWith("/balances", StubPlatform.Invoke(() => ((UrlWebViewSource)balances.GetWebView().Source).Url));
-            await StubPlatform.Invoke(() => app.App.MainPage.Navigation.PopModalAsync());
-
-            // Declining leaves the wager unplaced.
-            result = StubPlatform.Invoke(() => helper.HandleNotEnoughFundsCasinoAsync(null));
-            await Shown(app, "Not enough money modal decline");
-            app.Driver.Tap("Not enough money modal decline");
-            Assert.Equal(NotEnoughFundsResult.NotEnoughFunds, await result);
-            Assert.Equal(0, toDeposit);
-
-            // Accepting goes to deposit: the quick deposit with the stored card.
-            StubPlatform.Invoke(() => helper.HandleNotEnoughFundsSportsbookAsync(2000, true, (s, e) => toDeposit++));
+            // 20.00 wagered against the 5.00 balance: the user is asked. Accepting closes the
+            // slip and goes to deposit: the quick deposit with the stored card.
+            app.Driver.Tap("betslip-place-bet");
             await Shown(app, "Not enough money modal accept");
             app.Driver.Tap("Not enough money modal accept");
             await Shown(app, "[DepositButton]");
-            Assert.Equal(1, toDeposit);
+            Assert.DoesNotContain(Modals(app), page => page is BetSlipPage);
+            Assert.Equal(5m, app.Backend.WagerBalance);
         }
 
-        private static async Task<string> Shown(GamingAppOnBackend app, string text)
-        {
-            var shown = "";
-            for (var i = 0; i < 400 && !shown.Contains(text); i++)
-            {
-                await Task.Delay(50);
-                shown = app.Driver.Show();
-            }
-            Assert.Contains(text, shown);
-            return shown;
-        }
+        private static Page[] Modals(GamingAppOnBackend app) => StubPlatform.Invoke(() => app.App.MainPage.Navigation.ModalStack.ToArray());
+
+        private static async Task Shown(GamingAppOnBackend app, string text) =>
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains(text)), app.Driver.Show());
     }
 }
