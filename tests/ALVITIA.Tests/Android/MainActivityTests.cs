@@ -50,27 +50,27 @@ namespace ALVITIA.Tests.Android
             return (App)Application.Current;
         });
 
+        // The activity's app is stopped as a closed app is, and the activity registers Android's
+        // alert and window services process-wide; later tests run on the host's platform, so they
+        // are taken out again.
         internal static void Stop(GamingAppOnBackend app)
         {
             app.Dispose();
-            DropAndroidServices(stop: false);
-        }
-
-        private static LaunchedActivity Launch()
-        {
-            // The brand config the platform hands in (the first one given wins in the process).
-            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"DomainProd\":\"example\"}}");
-            StubPlatform.Init();
-            StubPlatform.Invoke(() => Application.Current = null);
-            var activity = new LaunchedActivity();
-            StubPlatform.Invoke(activity.Launch);
-            return activity;
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
+            var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);
+            foreach (var service in new[] { typeof(ALVITIA.Inf.Native.Interfaces.IAlertService), typeof(ALVITIA.Native.Interfaces.IWindowService) })
+            {
+                implementations.Remove(service);
+                types.Remove(service);
+            }
         }
 
         [Fact]
         public void AWebPageFileChooserGetsThePickersAnswerOnceAndANewRequestAnswersThePendingOne()
         {
-            var activity = Launch();
+            var app = OnBackend();
+            var activity = (LaunchedActivity)MainActivity.Instance;
             var first = new Chooser();
             var second = new Chooser();
             try
@@ -86,49 +86,36 @@ namespace ALVITIA.Tests.Android
             }
             finally
             {
-                DropAndroidServices();
+                Stop(app);
             }
         }
 
         [Fact]
         public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
         {
-            var activity = Launch();
-
-            var app = Assert.IsType<App>(Application.Current);
-            Assert.Same(activity, MainActivity.Instance);
-            Assert.Same(activity, Forms.Context);
-            Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
-            Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
-            Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
-            Assert.IsType<FendeFen.EventTracker.Android.DroidDeviceFingerprinter>(App.DependencyLocator.Get<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>());
-            Assert.IsType<ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider>(App.DependencyLocator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>());
-            Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
-            Assert.IsType<ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener>(App.DependencyLocator.Get<ALVITIA.Inf.Native.IAppOpener>());
-            Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
-            Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
-            Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
-            Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
-            // No connectivity service answers here, so the monitor reports no details.
-            Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
-
-            DropAndroidServices();
-        }
-
-        // The activity's app is stopped as a closed app is, and the activity registers Android's
-        // alert and window services process-wide; later tests run on the host's platform, so they
-        // are taken out again.
-        private static void DropAndroidServices(bool stop = true)
-        {
-            if (stop)
-                GamingAppOnBackend.Stop((App)Application.Current);
-            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
-            var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
-            var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);
-            foreach (var service in new[] { typeof(ALVITIA.Inf.Native.Interfaces.IAlertService), typeof(ALVITIA.Native.Interfaces.IWindowService) })
+            var app = OnBackend();
+            try
             {
-                implementations.Remove(service);
-                types.Remove(service);
+                Assert.Same(app.App, Application.Current);
+                Assert.IsType<LaunchedActivity>(MainActivity.Instance);
+                Assert.Same(MainActivity.Instance, Forms.Context);
+                Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
+                Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
+                Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
+                Assert.IsType<FendeFen.EventTracker.Android.DroidDeviceFingerprinter>(App.DependencyLocator.Get<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>());
+                Assert.IsType<ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider>(App.DependencyLocator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>());
+                Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
+                Assert.IsType<ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener>(App.DependencyLocator.Get<ALVITIA.Inf.Native.IAppOpener>());
+                Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
+                Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
+                Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
+                Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
+                // No connectivity service answers here, so the monitor reports no details.
+                Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
+            }
+            finally
+            {
+                Stop(app);
             }
         }
     }
