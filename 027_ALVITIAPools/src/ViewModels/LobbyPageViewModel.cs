@@ -140,8 +140,9 @@ namespace ALVITIA.Pools.ViewModels
                             BindingContext = new PrivatePoolsHomePageViewModel(_navigationContext, _lobbyApiClient, _sportCustomizer, _pickSetRendering, null, _gamingNetworkEngine, _appStorage)
                         };
 
-                        // Shown as a modal: its view model closes it as one on each way out (a join, a pool opened).
-                        await _navigationContext.PushModalAsync(poolsPage);
+                        // Shown as a modal: its view model closes it as one on each way out (a join, a pool opened),
+                        // and the create pool steps push onto it, so it is a navigation modal.
+                        await _navigationContext.PushIntoNavigationModal(poolsPage);
                     },
                     "PoolsPrivatePoolsFlow");
                 }));
@@ -772,7 +773,8 @@ namespace ALVITIA.Pools.ViewModels
                             entryGroupSet1, 
                             isLive,
                             new Command<PoolResults>(LivePoolCellTapped), 
-                            new Command<PoolResults>(OpenStandingsPage));
+                            new Command<PoolResults>(OpenStandingsPage),
+                            showViewStandings: true);
 
                         itemsSource.Add(viewModel);
                     }

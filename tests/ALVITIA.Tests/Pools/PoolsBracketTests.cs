@@ -1,10 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Native.Interfaces;
-using ALVITIA.Pools.Interfaces;
-using ALVITIA.Pools.Models;
+using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
 using Xamarin.Forms.Platform.Stub;
@@ -14,8 +10,8 @@ namespace ALVITIA.Tests.Pools
 {
     /// <summary>
     /// The picks screen of the gaming app's pools part on a bracket pool of the backend
-    /// replacement: picked winners move on to the championship, which completes the bracket, and
-    /// the bracket's picks make an entry.
+    /// replacement, opened from its lobby card: picked winners move on to the championship, which
+    /// completes the bracket, and the bracket's picks make an entry.
     /// </summary>
     public class PoolsBracketTests
     {
@@ -23,11 +19,13 @@ namespace ALVITIA.Tests.Pools
         public async Task PickedWinnersMoveOnAndTheChampionCompletesTheBracket()
         {
             using var app = await PoolsOnApp.Start();
+            app.Credentials = ("demo", "Passw0rd1");
             app.Backend.AddBracketPool("final-four", "Final Four", new[] { ("Duke", "Kansas"), ("Gonzaga", "Purdue") }, 5000);
-            var pool = (await app.Get<ILobbyApiClient>().GetPoolDetails("final-four")).PoolDetails;
-            var picks = StubPlatform.Invoke(() => new PicksPageViewModel(app.Get<IGamingNavigationContext>(), app.Get<IGamingNetworkEngine>(), app.Get<IAppStorage>(),
-                app.Get<ISportCustomizer>(), app.Get<IPickSetRendering>(), pool, PickPageCommonViewModel.WhereToGoWhenDone.BackOne));
-            Assert.True(await Eventually.True(() => picks.BracketOutcomePicks.Count == 3 && picks.PickText != null));
+            await PoolsOnApp.OpenLobby(app);
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Final Four\"")), app.Driver.Show());
+            app.Driver.Tap("Final Four");
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage?.BindingContext is PicksPageViewModel page && page.BracketOutcomePicks?.Count == 3 && page.PickText != null), app.Driver.Show());
+            var picks = (PicksPageViewModel)app.Driver.CurrentPage.BindingContext;
 
             StubPlatform.Invoke(() =>
             {
@@ -39,10 +37,12 @@ namespace ALVITIA.Tests.Pools
 
                 cells[2].BottomClicked.Execute(null);
                 Assert.False(picks.SubmitDisabled);
+                picks.SubmitCommand.Execute(null);
             });
-            var entry = picks.BracketOutcomePicks.Select(cell => new PoolPick { PickItemId = cell.PickItem.PickItemId, PickItemOutcomeIds = cell.GetSelectedOutcomeIds(picks.BracketFullViewModel.TeamPickOutcomeIdLookup) }).ToList();
-            Assert.Equal(new[] { 50001L, 50012L, 50012L }, entry.Select(pick => pick.PickItemOutcomeIds.Single()));
-            Assert.True((await app.Get<IEntryGroupApiClient>().NewPoolEntry(new NewPoolEntry { PoolKey = "final-four", Picks = entry }, true)).Success);
+
+            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "final-four")), app.Driver.Show());
+            var entry = app.Backend.PoolsEntryGroups.Values.Single(group => group.PoolKey == "final-four");
+            Assert.Equal(new[] { 50001L, 50012L, 50012L }, entry.Picks.OrderBy(pick => pick.Key).Select(pick => pick.Value.Single()));
         }
     }
 }

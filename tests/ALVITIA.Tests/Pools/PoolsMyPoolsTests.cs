@@ -82,7 +82,7 @@ namespace ALVITIA.Tests.Pools
             app.Driver.Tap("Submit");
 
             Assert.True(await Eventually.True(() => app.Backend.PoolsPrivateJoins.Contains("office-pool")));
-            Assert.True(await Eventually.True(() => !app.App.MainPage.Navigation.ModalStack.Contains(home) && app.Driver.CurrentPage != home), app.Driver.Show());
+            Assert.True(await Eventually.True(() => app.App.MainPage.Navigation.ModalStack.Count == 0 && app.Driver.CurrentPage != home), app.Driver.Show());
         }
     }
 }

@@ -5,8 +5,7 @@ using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Analytics;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Pools.Pages;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
@@ -26,23 +25,28 @@ namespace ALVITIA.Tests.Pools
         [Fact]
         public async Task OnboardingRunsFromTheWelcomeCardThroughTheSlidesAndCloses()
         {
-            using var app = new GamingAppOnBackend();
+            // The onboarding turned on on the developer feature page (its saved override).
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("PoolsOnboarding_Enabled"));
             var appId = _fixture.NewApp(maxWaitMs: 100, appId: BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
-            var closed = 0;
-            var onboarding = StubPlatform.Invoke(() => new PoolsOnboardingViewModel(new Command(() => closed++)));
+            await PoolsOnApp.OpenLobby(app);
+
+            // As a user does: the lobby's banner opens the welcome card, whose button starts the slides.
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("New to Pools?")), app.Driver.Show());
+            app.Driver.Tap("New to Pools?");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("WELCOME TO POOLS")), app.Driver.Show());
+            var onboarding = (PoolsOnboardingViewModel)app.Driver.CurrentPage.BindingContext;
+            app.Driver.Tap("Let's Start!");
+            Assert.True(onboarding.IsCarouselVisible);
             var slides = onboarding.PoolsOnboardingCarouselViewModel;
             Assert.True(await Eventually.True(() => slides.ItemsSource?.Count == 3));
+            app.Driver.Tap("Next");
+            app.Driver.Tap("Next");
+            Assert.Equal(("Let's Go!", 2), (slides.RightButtonText, slides.Position));
 
-            StubPlatform.Invoke(() => onboarding.LetsStart.Execute(null));
-            Assert.True(onboarding.IsCarouselVisible);
-            StubPlatform.Invoke(() => slides.RightButtonCommand.Execute(null));
-            StubPlatform.Invoke(() => slides.RightButtonCommand.Execute(null));
-            Assert.Equal(("Let's Go!", 2, 0), (slides.RightButtonText, slides.Position, closed));
-
-            StubPlatform.Invoke(() => slides.RightButtonCommand.Execute(null));
-            Assert.Equal(1, closed);
-            var expected = new[] { "load_lobby", "continue_slides", "continue_slides", "finished_slides" };
+            app.Driver.Tap("Let's Go!");
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage), app.Driver.Show());
+            var expected = new[] { "load_lobby", "open_lobby_banner", "load_lobby", "continue_slides", "continue_slides", "finished_slides" };
             Assert.True(await Eventually.True(() => Steps(appId).SequenceEqual(expected)), string.Join(", ", Steps(appId)));
         }
 

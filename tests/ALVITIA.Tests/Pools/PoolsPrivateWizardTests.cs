@@ -1,22 +1,14 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Networking;
-using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Native.Interfaces;
-using ALVITIA.Pools.Interfaces;
-using ALVITIA.Pools.Pages;
-using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
     /// The private pools wizard of the gaming app's pools part on the backend replacement: from
-    /// the private pools home's Create Pool button through sport, pool type, date, entry fee,
-    /// prizing and name to the finished pool.
+    /// the lobby's Private Pools and the home's Create Pool button through sport, pool type, date,
+    /// entry fee, prizing and name to the finished pool.
     /// </summary>
     public class PoolsPrivateWizardTests
     {
@@ -24,44 +16,29 @@ namespace ALVITIA.Tests.Pools
         public async Task TheWizardCreatesAPrivatePoolOnTheChosenPickSet()
         {
             using var app = await PoolsOnApp.Start();
-            var home = StubPlatform.Invoke(() => new PrivatePoolsHomePageViewModel(app.Get<IGamingNavigationContext>(), app.Get<ILobbyApiClient>(), app.Get<ISportCustomizer>(),
-                app.Get<IPickSetRendering>(), null, app.Get<IGamingNetworkEngine>(), app.Get<IAppStorage>()));
-            NavigationPage wizard = null;
-            home.NextPage = new Command<Page>(page => wizard = new NavigationPage(page));
-            Assert.True(await Eventually.True(() => home.GroupSource != null));
-            StubPlatform.Invoke(() => home.GroupSource.SelectMany(g => g).OfType<OneColumnButtonViewModel>().Single(b => b.ButtonText == "Create Pool").ButtonTapped.Execute(null));
-            Assert.True(await Eventually.True(() => wizard != null));
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
+            app.Driver.Tap("Private Pools");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("button \"Create Pool\"")), app.Driver.Show());
 
-            async Task<PrivatePoolsStepsPageViewModel> Step(int depth)
+            // As a user does: each step's row is tapped, the name typed, then confirmed.
+            app.Driver.Tap("Create Pool");
+            foreach (var row in new[] { "Football", "Pick'em", "NFL Week 1 Pick'em", "Free", "Winner takes all" })
             {
-                Assert.True(await Eventually.True(() => wizard.Navigation.NavigationStack.Count == depth
-                    && (wizard.CurrentPage.BindingContext as PrivatePoolsStepsPageViewModel)?.GroupSource?.Count > 0));
-                return (PrivatePoolsStepsPageViewModel)wizard.CurrentPage.BindingContext;
+                Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + row + "\"")), app.Driver.Show());
+                app.Driver.Tap(row);
             }
-            async Task Choose(int depth, string row)
-            {
-                var step = await Step(depth);
-                StubPlatform.Invoke(() => step.SelectorSelected(step.GroupSource.SelectMany(g => g).OfType<PrivatePoolsStepsSelectorViewModel>().First(s => s.DescriptionText == row)));
-            }
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"POOL NAME\"")), app.Driver.Show());
+            app.Driver.Execute("type demo's Office pool");
+            app.Driver.Tap("Next");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Pool Name: Office pool\"")), app.Driver.Show());
+            app.Driver.Tap("Submit");
 
-            await Choose(1, "Football");
-            await Choose(2, "Pick'em");
-            await Choose(3, "NFL Week 1 Pick'em");
-            await Choose(4, "Free");
-            await Choose(5, "Winner takes all");
-            var name = await Step(6);
-            StubPlatform.Invoke(() =>
-            {
-                name.GroupSource.SelectMany(g => g).OfType<PrivatePoolsStepsDataEntryViewModel>().Single().EntryChanged.Execute("Office pool");
-                name.SubmitPool.ButtonTapped.Execute(null);
-            });
-            var confirm = await Step(7);
-            StubPlatform.Invoke(() => confirm.SubmitPool.ButtonTapped.Execute(null));
-
-            Assert.True(await Eventually.True(() => wizard.CurrentPage is PrivatePoolsFinishPage));
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("Your pool is ready.")), app.Driver.Show());
             var created = app.Backend.Pools.Values.Single(p => p.Private);
             Assert.Equal(("Office pool", 0m, 100L), ((string)created.Details["name"], (decimal)created.Details["entryFee"], (long)created.PickSet["pickSetId"]));
             Assert.Contains((string)created.Details["poolKey"], app.Backend.PoolsPrivateJoins);
+            Assert.Contains("Share code: " + created.Details["poolKey"], app.Driver.Show());
         }
     }
 }

@@ -8,8 +8,9 @@ using Xunit;
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// A bracket's round tabs in the started gaming app, as their tab view models and the shared
-    /// tab controller join them (the lobby's tabs are tapped in PoolsMyPoolsTests).
+    /// A bracket's round tabs in the started gaming app, in the colour the live entry gives them
+    /// from the app's theme, as their tab view models and the shared tab controller join them (the
+    /// lobby's tabs are tapped in PoolsMyPoolsTests).
     /// </summary>
     public class PoolsTabsTests
     {
@@ -19,7 +20,7 @@ namespace ALVITIA.Tests.Pools
             using var app = await PoolsOnApp.Start();
             StubPlatform.Invoke(() =>
             {
-                var rounds = new BracketRoundSelectorViewModel(new List<string> { "Round 1", "Sweet 16", "Final" }, new List<long> { 1, 2, 8 }, Color.Green);
+                var rounds = new BracketRoundSelectorViewModel(new List<string> { "Round 1", "Sweet 16", "Final" }, new List<long> { 1, 2, 8 }, (Color)Application.Current.Resources["FB_MONEY_TEXT"]);
                 var tabs = rounds.BracketTabsItemsSource;
                 Assert.Equal(new[] { "1 PT", "2 PTS", "8 PTS" }, tabs.ConvertAll(tab => tab.Points));
                 Assert.True(tabs[0].IsSelected);
