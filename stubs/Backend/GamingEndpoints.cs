@@ -112,6 +112,8 @@ namespace ALVITIA.Backend
                     ["siteName"] = se.Value.SiteName,
                     ["defaultCurrencyCode"] = se.Value.CurrencyCode,
                     ["isCasinoEnabled"] = se.Value.IsCasinoEnabled,
+                    // The rewards page's missions, which this backend serves (RewardsEndpoints).
+                    ["isMissionsEnabled"] = true,
                     ["geoCodeEmbeddedResourceId"] = se.Value.GeoCode,
                     ["kambiPlayerApiHost"] = BaseUri + "player/api/v2/",
                     ["enterpriseSafeHarborBaseWebSocketUrl"] = BaseUri.ToString().Replace("http", "ws"),

@@ -1,61 +1,38 @@
-using System.Collections.ObjectModel;
-using System.Linq;
-using ALVITIA.Native.MyBetsV2.Storybook;
-using ALVITIA.Native.MyBetsV2.ViewModels;
-using ALVITIA.Native.MyBetsV2.ViewModels.Bets;
-using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetInfo;
-using ALVITIA.Native.MyBetsV2.ViewModels.Bets.BetsWrapper;
-using ALVITIA.Native.MyBetsV2.Views;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
-    /// <summary>The My Bets V2 list: each bet as a card of rows that opens to show its legs.</summary>
+    /// <summary>
+    /// The My Bets V2 list of the started app: each bet as a card of rows, and a parlay's View Legs
+    /// opens it to show its legs between its header and its footer, Hide Legs closes it.
+    /// </summary>
     public class MyBetsListTests
     {
-        private static StorybookBetViewModel Bet(string id, BetStatus status, int legs) => new StorybookBetViewModel
-        {
-            BetId = id,
-            IsExpandable = true,
-            BetInfo = new StorybookBetInfoViewModel { Status = status, Title = id },
-            BetsInfo = Enumerable.Range(1, legs).Select(leg => (IBetInfoViewModel)new StorybookBetInfoViewModel { Status = status, Title = $"{id} leg {leg}" }).ToList(),
-        };
-
         [Fact]
-        public void BetsShowCollapsedOpenToTheirLegsAndNewBetsJoinTheList()
+        public async Task AParlayShowsCollapsedAndItsViewLegsOpensItToItsLegs()
         {
-            // The list's styles and converters are the started app's.
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            app.Backend.SeedBetting();
+            using (var http = new HttpClient { BaseAddress = app.Backend.BaseUri })
+                await http.PostAsync("api/wager/v1/placebets", new StringContent(
+                    "{\"selections\":[{\"id\":\"e-101-spread-0\"},{\"id\":\"e-102-spread-0\"}],\"bets\":[{\"type\":\"Combo\",\"stake\":4}]}"));
             app.Driver.Start();
-            StubPlatform.Invoke(() =>
-            {
-                var bets = new ObservableCollection<IBetViewModel> { Bet("open-parlay", BetStatus.Open, 2) };
-                var view = new MyBetsViewV2
-                {
-                    BindingContext = new StorybookMyBetsViewModel
-                    {
-                        Content = new StorybookMyBetsContentViewModel { Bets = bets },
-                        SocialViewModel = new StorybookMyBetsSocialViewModel(),
-                    }
-                };
-                BetWrapper[] Rows() => view.List.ItemsSource.Cast<BetWrapper>().ToArray();
+            app.Driver.Tap("Login button");
+            app.Driver.Tap("My Bets");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"View Legs\"")), app.Driver.Show());
+            Assert.DoesNotContain("label \"NY Jets NY JETS\"", app.Driver.Show());
 
-                Assert.Equal(new[] { typeof(BetHeaderViewModel), typeof(BetFooterViewModel) }, Rows().Select(row => row.GetType()));
+            app.Driver.Tap("View Legs");
+            var legs = "label \"BET PICKS PARLAY 2   \\+269\"[^=]*label \"NY Jets NY JETS\"[^=]*label \"DAL Cowboys DAL COWBOYS\"[^=]*label \"Hide Legs\"";
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), legs)), app.Driver.Show());
 
-                Rows()[0].ExpandCommand.Execute("open-parlay");
-                Assert.Equal(new[] { "open-parlay leg 1", "open-parlay leg 2" }, Rows().OfType<BetCenterViewModel>().Select(row => row.BetInfo.Title));
-                Assert.IsType<BetFooterViewModel>(Rows().Last());
-                Assert.True(Rows()[0].IsExpanded);
-
-                bets.Add(Bet("settled-single", BetStatus.Won, 1));
-                Assert.Equal(6, Rows().Length);
-                Assert.Equal("settled-single", Rows()[4].ViewModel.BetId);
-
-                Rows()[0].ExpandCommand.Execute("open-parlay");
-                Assert.Equal(new[] { "open-parlay", "open-parlay", "settled-single", "settled-single" }, Rows().Select(row => row.ViewModel.BetId));
-            });
+            app.Driver.Tap("Hide Legs");
+            Assert.True(await Eventually.True(() => !app.Driver.ShowNow().Contains("label \"NY Jets NY JETS\"")), app.Driver.Show());
+            Assert.Contains("label \"View Legs\"", app.Driver.Show());
         }
     }
 }

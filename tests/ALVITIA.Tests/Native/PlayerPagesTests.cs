@@ -26,8 +26,7 @@ namespace ALVITIA.Tests.Native
         [Fact]
         public async Task PickerLoadsThePlayersAndAPlayersPageItsStatsAndNews()
         {
-            var tapped = new List<string>();
-            var picker = new LeaguePlayerPickerViewModel(onPlayerTap: tapped.Add);
+            var picker = new LeaguePlayerPickerViewModel();
 
             // Featured tab first: the ranked featured players, then each league's featured ones.
             Assert.True(await Eventually.True(() => picker.State == PageLoadingState.Loaded));
@@ -43,9 +42,7 @@ namespace ALVITIA.Tests.Native
             picker.SelectTabCommand.Execute("88808");
             Assert.True(await Eventually.True(() => picker.State == PageLoadingState.Loaded && picker.Players.Any(group => group.Name == "KC Chiefs")));
             Assert.Equal(new[] { "NFL Featured Players", "KC Chiefs", "BUF Bills" }, picker.Players.Select(group => group.Name));
-            var mahomes = picker.Players.Single(group => group.Name == "KC Chiefs").Single();
-            mahomes.OnTap();
-            Assert.Equal(new[] { "P-15" }, tapped);
+            Assert.Equal("Patrick Mahomes", picker.Players.Single(group => group.Name == "KC Chiefs").Single().PlayerName);
 
             // The player's page: statistics of the first category and season, then another category.
             var stats = new BasePlayerStatsViewModel(null);

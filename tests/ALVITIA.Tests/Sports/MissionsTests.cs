@@ -1,18 +1,15 @@
-using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using ALVITIA.Gaming;
-using ALVITIA.Gaming.Api.MissionsApi;
-using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Tests.Native;
 using Xunit;
 
 namespace ALVITIA.Tests.Sports
 {
     /// <summary>
-    /// The rewards page's missions tab lists the signed-in user's missions from the backend, each
-    /// in the state the user has it, with its progress; signed out there are none.
+    /// The rewards page's missions tab (the product config turns it on) lists the signed-in user's
+    /// missions from the backend, each under the state the user has it, with its progress; signed
+    /// out there are none.
     /// </summary>
     public class MissionsTests
     {
@@ -21,26 +18,21 @@ namespace ALVITIA.Tests.Sports
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var missions = StubPlatform.Invoke(() => new MissionsViewModel());
-            await missions.UpdateMissions();
-            Assert.Empty(missions.UserMissions);
-            Assert.True(missions.IsAvailableEmptyState);
+            app.Driver.Tap("Promotions");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"MISSION TAB TITLE\"")), app.Driver.Show());
+            app.Driver.Tap("MISSION TAB TITLE");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("Empty active missions logged out")), app.Driver.Show());
+            Assert.DoesNotContain("label \"Three bets\"", app.Driver.Show());
 
+            // Signing in reloads the tab by itself; the expired mission is left out.
             app.Credentials = ("demo", "Passw0rd1");
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
-            // Signing in reloads the tab by itself.
-            for (var i = 0; i < 200 && missions.UserMissions.Count == 0; i++)
-                await Task.Delay(50);
-
-            // The expired mission is left out.
-            Assert.Equal(new[] { ("Three bets", MissionState.Assigned), ("First casino play", MissionState.Available), ("Welcome bet", MissionState.Completed) },
-                missions.UserMissions.Select(m => (m.Title, m.MissionState)));
-            Assert.Equal(1, missions.AvailableMissionCount);
-            Assert.True(missions.IsActiveMissionsVisible && missions.IsCompletedMissionsVisible);
-            var assigned = missions.UserMissions[0];
-            Assert.Equal((2, 3), (assigned.Progress, assigned.Goal));
-            Assert.Equal((1, 1), (missions.UserMissions[2].Progress, missions.UserMissions[2].Goal));
-            Assert.NotNull(missions.UserMissions[1].BonusOfferViewCTACommand);
+            app.Driver.Tap("Login button");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Welcome bet\"")), app.Driver.Show());
+            var shown = app.Driver.Show();
+            Assert.Matches(new Regex("label \"Active missions header\"\\s+tap-area\\s+label \"2/3\"\\s+label \"Three bets\"[^=]*"
+                + "label \"Available missions header\"\\s+tap-area\\s+label \"First casino play\"[^=]*button \"Opt in button\"[^=]*"
+                + "label \"Completed missions header\"\\s+tap-area\\s+label \"1/1\"\\s+label \"Welcome bet\""), shown);
+            Assert.DoesNotContain("label \"Expired\"", shown);
         }
     }
 }
