@@ -1,37 +1,36 @@
-using ALVITIA.Native.Arena;
-using ALVITIA.Native.Views;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using ALVITIA.Native.Utilities;
+using ALVITIA.Storybook;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
-    /// <summary>The design system's composite button, as a promotion's opt-in button.</summary>
+    /// <summary>
+    /// The design system's composite button, as the storybook's promotions show it: a promotion's
+    /// opt-in button taps by its text and then shows opted in without the button, the other
+    /// promotions' buttons untouched.
+    /// </summary>
     public class ArenaButtonTests
     {
         [Fact]
-        public void PromotionOptInButtonTapsByItsTextAndShowsOptedInWithoutTheButton()
+        public async Task PromotionOptInButtonTapsByItsTextAndShowsOptedInWithoutTheButton()
         {
             StubPlatform.Init();
-            var taps = 0;
-            PromoButton button = null;
-            var app = StubPlatform.Invoke(() =>
-            {
-                var application = new Application();
-                button = new PromoButton { Text = "Opt in", Command = new Command(() => taps++) };
-                application.MainPage = new Xamarin.Forms.ContentPage { Content = new InlinePromotion { Text = "Bet 5 get 20", OptInButton = button } };
-                return application;
-            });
-            var driver = new PageDriver(app);
-            Assert.Contains("label \"BET 5 GET 20\"", driver.Start());
+            // As the host starts it: the platform hands the brand config and its window service in first.
+            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
+            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
+            var driver = new PageDriver(StubPlatform.Invoke(() => new App()));
+            driver.Start();
+            driver.Tap("Components Library");
+            Assert.Equal(3, Regex.Matches(driver.Execute("tap Promotions UI"), "button \"OPT IN\"").Count);
 
-            driver.Tap("opt in");
-            Assert.Equal(1, taps);
-
-            StubPlatform.Invoke(() => button.IsOptedIn = true);
-            var shown = driver.Show();
-            Assert.Contains("label \"OPTED IN\"", shown);
-            Assert.DoesNotContain("button \"", shown);
+            driver.Tap("OPT IN");
+            Assert.True(await Eventually.True(() => driver.ShowNow().Contains("label \"OPTED IN\"")), driver.Show());
+            Assert.Equal(2, Regex.Matches(driver.Show(), "button \"OPT IN\"").Count);
+            driver.Execute("back");
         }
     }
 }

@@ -4,7 +4,6 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Misc;
 using ALVITIA.Native.Utilities;
-using ALVITIA.Native.ViewModels.Arena;
 using ALVITIA.Native.ViewModels.Sportsbook;
 using ALVITIA.Native.Views.Sportsbook;
 using ALVITIA.Tests.Gaming;
@@ -15,24 +14,18 @@ using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
-    /// <summary>Drawers, feature bubbles and toasts on the started app's popup stack.</summary>
+    /// <summary>
+    /// Feature bubbles and toasts on the started app's popup stack (its league drawer:
+    /// LeagueDrawerTests).
+    /// </summary>
     public class PopupUtilityTests
     {
         [Fact]
-        public async Task DrawerAndBubbleShowOnThePopupStackAndCloseOnABackgroundTap()
+        public async Task ABubbleShowsOnThePopupStackOnceAndClosesOnABackgroundTap()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             var popups = app.Get<IPopupUtility>();
-            var dismissed = 0;
-            var drawer = new DrawerViewModel(400, canDismiss: true, onDismissed: () => dismissed++, title: "Select a Player");
-
-            await StubPlatform.Invoke(() => popups.ShowDrawer(drawer, new Label { Text = "KC Chiefs" }));
-            Assert.True(popups.IsDrawerShown && drawer.IsOpen);
-            Assert.Contains("label \"KC Chiefs\"", app.Driver.ShowNow());
-            await StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.Last().SendBackgroundClick());
-            Assert.False(popups.IsDrawerShown || drawer.IsOpen);
-            Assert.Equal(1, dismissed);
 
             // A bubble shows once: closing it records it as seen.
             await StubPlatform.Invoke(() => popups.ShowFeatureBubble(FeatureBubbleViewModel.GetPlayerImageBubbleViewModel, new Label(), new Point(60, 0), true, 50));
