@@ -642,7 +642,11 @@ namespace Xamarin.Forms.Platform.Stub
 
         string TypeNow(string target, string text)
         {
-            var node = Find(Nodes(), target, n => n.Type != null);
+            var nodes = Nodes();
+            var node = Find(nodes, target, n => n.Type != null);
+            // A list row's nameless picker or entry is named by the row's label, as a reader says it.
+            if (node != null && node.Type == null && node.Parent?.Kind == "item")
+                node = nodes.FirstOrDefault(n => n.Type != null && n.Parent == node.Parent) ?? node;
             if (node?.Type == null)
                 return "! no entry is named '" + target + "'";
             node.Type(text);

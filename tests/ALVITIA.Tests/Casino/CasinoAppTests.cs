@@ -11,7 +11,6 @@ using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Forms;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
-using ALVITIA.Native.Interfaces;
 using ALVITIA.Tests.Gaming;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
@@ -37,13 +36,12 @@ namespace ALVITIA.Tests.Casino
         }
 
         /// <summary>
-        /// Starts the app (with these features turned on as the developer feature page saves them,
-        /// and the backend's data set by <paramref name="seed"/>), signs in from My Bets, lets the
-        /// device locate the player (or not) and opens the casino product.
+        /// Starts the app (the backend's data set by <paramref name="seed"/>), signs in from My Bets,
+        /// lets the device locate the player (or not) and opens the home page's casino product tab.
         /// </summary>
-        private string AtTheLobby(bool located, Action<ALVITIA.Backend.BackendServer> seed = null, params string[] features)
+        private string AtTheLobby(bool located, Action<ALVITIA.Backend.BackendServer> seed = null)
         {
-            _app = new GamingAppOnBackend(features.Length > 0 ? ALVITIA.Tests.Gaming.StartLoadsTests.SavedOverrides(features) : null) { Credentials = ("demo", "Passw0rd1") };
+            _app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             seed?.Invoke(_app.Backend);
             _app.Driver.Start();
             if (located)
@@ -52,7 +50,8 @@ namespace ALVITIA.Tests.Casino
                 ((StandInGeoLocationClient)_app.Get<IGeoLocationClient>()).Location = "US-NJ";
             }
             SignIn();
-            StubPlatform.Invoke(() => _app.Get<IGamingNavigationContext>().OpenDeeplink("exampleapp://sb/multi_prod/casino"));
+            _app.Driver.Tap("Home");
+            _app.Driver.Tap("CASINO");
             return Eventually(page => page.Contains("[Fruit Party-play]"));
         }
 
@@ -153,7 +152,7 @@ namespace ALVITIA.Tests.Casino
         [Fact]
         public void AGameJustPlayedShowsInTheRecentlyPlayedCarouselAndItsTilePlaysIt()
         {
-            var lobby = AtTheLobby(located: true, null, "CasinoRecentlyPlayedGamesSection_Enabled");
+            var lobby = AtTheLobby(located: true);
             _app.Driver.Tap("Fruit Party-play");
             Eventually(page => page.Contains("== GameWebViewPage"));
             _app.Driver.Tap("GameWebViewCloseButton");
@@ -173,8 +172,7 @@ namespace ALVITIA.Tests.Casino
         [Fact]
         public void TheGameInformationOptsIntoAPlayersJackpotAndPlaysAndOptsOut()
         {
-            AtTheLobby(located: true, backend => { backend.CasinoJackpots[0].PlayerContributionPct = 1m; backend.CasinoJackpots[0].ContributionValue = 0.1m; },
-                "CasinoPlayerContributionJackpots_Enabled");
+            AtTheLobby(located: true, backend => { backend.CasinoJackpots[0].PlayerContributionPct = 1m; backend.CasinoJackpots[0].ContributionValue = 0.1m; });
             _app.Driver.Tap("LobbySearchButton");
             _app.Driver.Execute("type HiddenCancelButtonSearchBar gold");
             _app.Driver.Tap("i");
@@ -291,7 +289,7 @@ namespace ALVITIA.Tests.Casino
         [Fact]
         public void MyRewardsCasinoCreditsPlayAGameWithItsCreditsAndItsToolbarAddsUpItsWins()
         {
-            _app = new GamingAppOnBackend(ALVITIA.Tests.Gaming.StartLoadsTests.SavedOverrides("FreeCreditsV2_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            _app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             _app.Driver.Start();
             PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
             ((StandInGeoLocationClient)_app.Get<IGeoLocationClient>()).Location = "US-NJ";
