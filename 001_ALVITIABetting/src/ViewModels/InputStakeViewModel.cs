@@ -47,7 +47,7 @@ namespace ALVITIA.Betting.ViewModels
         /// Payout rule from the calculate-bets response (trunc, floor, ceiling or rounded); until
         /// one is set the payout is odds times stake, truncated to cents.
         /// </summary>
-        public Func<decimal, decimal, decimal> CalculateToPayAmount { get; set; }
+        public Func<decimal, decimal, decimal> CalculateToPayAmount { get; set; } = (odds, stake) => Math.Truncate(odds * stake * 100m) / 100m;
 
         public decimal? MaxStake { get; set; }
         public decimal? MinStake { get; set; }

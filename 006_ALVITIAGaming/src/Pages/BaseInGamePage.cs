@@ -24,6 +24,16 @@ namespace ALVITIA.Gaming.Pages
             sliderGamesButton.BindingContext = App.DependencyLocator.Get<ISliderGamesButtonViewModel>();
         }
 
+        /// <summary>
+        /// Each time the page appears (a page pushed over it popped too), the slider games button
+        /// is shown or hidden for it before the base appearing logic runs, as LeagueSelectionPage does.
+        /// </summary>
+        protected override void OnAppearing()
+        {
+            Utilities.SliderGamesButtonUtil.ShouldShowOrHide(this, App.DependencyLocator.Get<Inf.Native.Interfaces.INavigationContext>());
+            base.OnAppearing();
+        }
+
         protected void StartTrackingFrames(string pageName, IXamarinTracker tracker)
         {
             _frameRateTracker = DependencyService.Get<AbstractFrameRateTracker>();

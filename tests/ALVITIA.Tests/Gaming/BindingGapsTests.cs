@@ -95,20 +95,22 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
-        /// The In-Game page's slider games button shows only while a page asks for it.
+        /// The In-Game page's slider games button shows while the page is on top, goes while an
+        /// event page that doesn't offer it is pushed over it, and is back once that is left.
         /// </summary>
         [Fact]
-        public void TheInGamePagesSliderGamesButtonShowsOnlyWhenAsked()
+        public async Task TheInGamePagesSliderGamesButtonShowsOnlyWhileThePageIsOnTop()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
             app.Driver.Tap("In-Game");
             var image = StubPlatform.Invoke(() => ((LiveInPlayPage)app.Driver.CurrentPage).SliderGamesButton.FindByName<Image>("sliderButtonView"));
+            Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => image.IsVisible)));
 
-            StubPlatform.Invoke(() => SafeMessagingCenter.Send<Page>(new Page(), DKGamingMessagingCenterKeys.HideSliderGamesButton.ToString()));
-            Assert.False(StubPlatform.Invoke(() => image.IsVisible));
-            StubPlatform.Invoke(() => SafeMessagingCenter.Send<Page>(new Page(), DKGamingMessagingCenterKeys.ShowSliderGamesButton.ToString()));
-            Assert.True(StubPlatform.Invoke(() => image.IsVisible));
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await HeaderTests.Eventually(() => !StubPlatform.Invoke(() => image.IsVisible)), app.Driver.Show());
+            app.Driver.Execute("back");
+            Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => image.IsVisible)));
         }
 
         private static IEnumerable<Element> All(Element element) =>

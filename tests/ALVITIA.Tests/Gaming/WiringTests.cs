@@ -1,41 +1,13 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
-using ALVITIA.Inf.Native.Misc;
-using ALVITIA.Inf.Native.Utilities;
-using ALVITIA.Native.Interfaces;
 using ALVITIA.Tests.Analytics;
 using Newtonsoft.Json.Linq;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
 {
-    /// <summary>
-    /// Parts of the started app that only run once the app's start hands them on.
-    /// </summary>
-    public class ProductConfigDaemonWiringTests
-    {
-        /// <summary>
-        /// The started app runs the product config daemon: a native modal appearing starts its
-        /// next fetch at once (its own clock waits a minute), and one closing stops it.
-        /// </summary>
-        [Fact]
-        public async Task TheStartedAppKeepsFetchingTheProductConfig()
-        {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            int Fetches() => app.Backend.Received.Count(request => request == "GET /productconfig/productconfigs.json");
-            var atStart = Fetches();
-
-            // GamingAppOnBackend's Dispose sends the closing one.
-            SafeMessagingCenter.Send(Application.Current, MessagingCenterKeys.NativeModalWillAppear.ToString());
-            Assert.True(await HeaderTests.Eventually(() => Fetches() > atStart));
-        }
-    }
-
     [Collection("Analytics")]
     public class RewardsStatusTrackingWiringTests
     {

@@ -47,4 +47,10 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(await HeaderTests.Eventually(() => heard.SequenceEqual(new[] { "180001-moneyline-0" })));
         }
     }
+
+    /// <summary>The app's slip is a static: tests that set it run alone.</summary>
+    [CollectionDefinition("BetSlip", DisableParallelization = true)]
+    public class BetSlipCollection
+    {
+    }
 }
