@@ -1,9 +1,5 @@
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using ALVITIA.Native.Utilities;
-using ALVITIA.Storybook;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
@@ -18,11 +14,8 @@ namespace ALVITIA.Tests.Native
         [Fact]
         public async Task PromotionOptInButtonTapsByItsTextAndShowsOptedInWithoutTheButton()
         {
-            StubPlatform.Init();
-            // As the host starts it: the platform hands the brand config and its window service in first.
-            BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"LegacySubdomain\":\"www.\",\"DomainProd\":\"exampleapp\"}}");
-            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
-            var driver = new PageDriver(StubPlatform.Invoke(() => new App()));
+            using var storybook = new ALVITIA.Tests.Storybook.StorybookOnHost();
+            var driver = storybook.Driver;
             driver.Start();
             driver.Tap("Components Library");
             Assert.Equal(3, Regex.Matches(driver.Execute("tap Promotions UI"), "button \"OPT IN\"").Count);
@@ -30,7 +23,6 @@ namespace ALVITIA.Tests.Native
             driver.Tap("OPT IN");
             Assert.True(await Eventually.True(() => driver.ShowNow().Contains("label \"OPTED IN\"")), driver.Show());
             Assert.Equal(2, Regex.Matches(driver.Show(), "button \"OPT IN\"").Count);
-            driver.Execute("back");
         }
     }
 }
