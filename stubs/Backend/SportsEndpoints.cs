@@ -38,6 +38,9 @@ namespace ALVITIA.Backend
             },
         };
 
+        /// <summary>The events whose page also offers an alternate spread (AlternateSpread).</summary>
+        public HashSet<string> AlternateSpreadEvents { get; } = new HashSet<string>();
+
         /// <summary>
         /// Bet offer widgets of the home page's configuration: a league's ("League") or one of its
         /// events' ("IslandEvent", with the event id) game lines.
@@ -125,6 +128,10 @@ namespace ALVITIA.Backend
                 var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == found.Group).Name;
                 var group = EventGroupJson(found.Group, name, new List<SportsEvent> { found.Event });
                 var category = group["offerCategories"][0];
+                var offers = new JArray(category["offerSubcategoryDescriptors"].Select(d => d["offerSubcategory"]));
+                var spread = found.Event.GameLines.FirstOrDefault(l => l.Label == "Spread");
+                if (spread.Line != null && AlternateSpreadEvents.Contains(found.Event.EventId))
+                    offers.Add(AlternateSpread(found.Group, found.Event, spread.Line.Value));
                 return BackendResponse.Ok(new JObject
                 {
                     ["event"] = group["events"][0],
@@ -132,10 +139,38 @@ namespace ALVITIA.Backend
                     {
                         ["categoryId"] = category["offerCategoryId"],
                         ["name"] = category["name"],
-                        ["componentizedOffers"] = new JArray(category["offerSubcategoryDescriptors"].Select(d => d["offerSubcategory"])),
+                        ["componentizedOffers"] = offers,
                     }),
                 });
             });
+        }
+
+        /// <summary>
+        /// The event page's alternate spread (component 240, the move-the-line carousel): the
+        /// spread a point lower, then the main spread, each an away/home pair
+        /// ("{eventId}-alt-spread-0" to "-3").
+        /// </summary>
+        static JObject AlternateSpread(string group, SportsEvent e, decimal line)
+        {
+            var offerId = $"{e.EventId}-alt-spread";
+            var lines = new[] { line - 1, line };
+            return new JObject
+            {
+                ["name"] = "Alternate Spread",
+                ["subcategoryId"] = 13195,
+                ["componentId"] = 240,
+                ["offers"] = new JArray { new JArray { new JObject
+                {
+                    ["providerOfferId"] = offerId, ["eventId"] = e.EventId, ["eventGroupId"] = group, ["offerSubcategoryId"] = 13195, ["label"] = "Alternate Spread",
+                    ["isOpen"] = true, ["isSuspended"] = false,
+                    ["outcomes"] = new JArray(Enumerable.Range(0, 4).Select(i => new JObject
+                    {
+                        ["providerOutcomeId"] = $"{offerId}-{i}", ["providerOfferId"] = offerId, ["providerId"] = 1, ["eventId"] = e.EventId,
+                        ["label"] = i % 2 == 0 ? e.Away : e.Home, ["line"] = i % 2 == 0 ? lines[i / 2] : -lines[i / 2], ["main"] = i >= 2,
+                        ["oddsAmerican"] = i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110"), ["oddsDecimal"] = OddsDecimal(i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110")),
+                    })),
+                } } },
+            };
         }
 
         static JObject EventGroupJson(string id, string name, List<SportsEvent> events)

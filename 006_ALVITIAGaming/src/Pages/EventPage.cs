@@ -19,5 +19,18 @@ namespace ALVITIA.Gaming.Pages
         }
 
         public View SliderGamesButton { get; set; }
+
+        // Its view model listens to the update channels only while the page is shown.
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            (Content.BindingContext as EventDetailPageViewModel)?.ReconnectToUpdateChannels(false);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            (Content?.BindingContext as EventDetailPageViewModel)?.UnsubscribeFromUpdateChannels();
+        }
     }
 }

@@ -259,6 +259,10 @@ namespace ALVITIA.Gaming.ViewModels
             DisplayGroupId = anEvent.DisplayGroupId;
             SGPViewModel.IsSGPButtonVisible = FeatureManager.IsSameGameParlayEnabled() && _eventViewModel.IsSameGameParlayEligible;
             _pusherChannelName = $"eventgroupv2-{anEvent.EventGroupId}";
+            // A shown page listens to its league's channel from the first load on (its page
+            // reconnects it each time it shows again).
+            if (IsConnectedToUpdateChannels && !FeatureManager.IsRealTimeUpdatesSystemEventPageEnabled())
+                _pusherClient?.Subscribe(_pusherChannelName, _subscriberKey);
 
             var categories = response.EventCategories ?? new List<EventCategories>();
             var tabIds = categories.Select(category => category.CategoryId.ToString()).ToList();
