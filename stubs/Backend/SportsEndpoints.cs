@@ -24,6 +24,8 @@ namespace ALVITIA.Backend
             /// <summary>Spread, total and moneyline: (label, line, away/over odds, home/under odds).</summary>
             public List<(string Label, decimal? Line, string FirstOdds, string SecondOdds)> GameLines { get; } =
                 new List<(string, decimal?, string, string)>();
+            /// <summary>Boosted outcomes, by provider outcome id: the odds they had before the boost.</summary>
+            public Dictionary<string, string> Unboosted { get; } = new Dictionary<string, string>();
         }
 
         /// <summary>Each league's events, by event group id.</summary>
@@ -150,6 +152,8 @@ namespace ALVITIA.Backend
                 ["line"] = line == null ? null : (JToken)(label == "Over" || label == "Under" || index == 0 ? line : -line),
                 ["oddsAmerican"] = odds,
                 ["oddsDecimal"] = OddsDecimal(odds),
+                ["unboostedOutcome"] = e.Unboosted.TryGetValue($"{offerId}-{index}", out var was)
+                    ? new JObject { ["providerOutcomeId"] = $"{offerId}-{index}", ["label"] = label, ["oddsAmerican"] = was, ["oddsDecimal"] = OddsDecimal(was) } : null,
             };
             JObject Offer(SportsEvent e, (string Label, decimal? Line, string FirstOdds, string SecondOdds) gameLine)
             {

@@ -103,6 +103,7 @@ namespace ALVITIA.Betting.ViewModels
             NormalOdds = DisplayOdds;
             NormalSelectionOdds = DisplayOdds;
             UnboostedOdds = selectedOutcome.UnboostedOutcome == null ? null : OddsConverter.GetOddsLabel(selectedOutcome.UnboostedOutcome);
+            _unboostedTrueOdds = selectedOutcome.UnboostedOutcome?.oddsDecimal ?? 0m;
             UpdateState();
         }
 

@@ -1,10 +1,6 @@
+using System.Threading.Tasks;
 using ALVITIA.Betting;
-using ALVITIA.Betting.Models;
-using ALVITIA.Native.Api.BetOffers.Contracts;
-using ALVITIA.Native.Api.Bookie.Contracts;
-using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Betting
@@ -17,17 +13,17 @@ namespace ALVITIA.Tests.Betting
     public class StakeBoxTests
     {
         [Fact]
-        public void AStakeTypedOnTheSlipsKeyboardShowsInTheStakeBoxWithItsPayout()
+        public async Task AStakeTypedOnTheSlipsKeyboardShowsInTheStakeBoxWithItsPayout()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var slip = BettingApp.Instance.BetSlipState;
-            StubPlatform.Invoke(() => slip.ProposeAddition(new BetSlipSelectedOutcomeModel(
-                new Offer { ProviderOfferId = "m1002", Label = "Moneyline", IsOpen = true },
-                new Event { EventId = "ev1002", Name = "Home @ Away", EventGroupId = "nfl" },
-                new Outcome { ProviderOutcomeId = "1002", Label = "Home", OddsDecimal = 2.50m, OddsAmerican = "+150" }, null)));
-            StubPlatform.Invoke(slip.TryOpenBetSlip);
-            Assert.IsType<ALVITIA.Betting.Pages.BetSlipPage>(app.Driver.CurrentPage);
+            // The Jets' moneyline: +150.
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+150\"")), app.Driver.Show());
+            app.Driver.Tap("+150");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("Minimized betslip title text")), app.Driver.Show());
+            app.Driver.Tap("Minimized betslip title text");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is ALVITIA.Betting.Pages.BetSlipPage), app.Driver.Show());
 
             Assert.Contains($"label \"{Strings.BVM_WagerLabel}\"", app.Driver.Show());
             app.Driver.Tap(Strings.Keyboard_Next);

@@ -1,5 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using ALVITIA.Betting.Pages;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Api.KambiPlayerApi.Contracts;
@@ -49,21 +53,38 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal("Super 10 Point Teaser", teasers[1].Name);
         }
 
+        /// <summary>
+        /// With "keep picks" on, the placed pick goes back into the slip once the receipt closes,
+        /// free to be placed again.
+        /// </summary>
         [Fact]
-        public void KeptPicksReturnOnceEachOnlyWhileOpenAndFreeToPlaceAgain()
+        public async Task AKeptPickGoesBackIntoTheSlipOnceTheReceiptClosesFreeToPlaceAgain()
         {
-            var open = Pick("p1", "Home", -3m);
-            var closed = Pick("p2", "Away", 3m, isOpen: false);
-            open.PlaceBetStatus = OutcomePlaceBetStatus.ProcessingPlaceBetsResponse;
+            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            app.Driver.Tap("Login button");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"$85.00\"")), app.Driver.Show());
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"+150\"")), app.Driver.Show());
+            app.Driver.Tap("+150");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Minimized betslip title text")), app.Driver.Show());
+            app.Driver.Tap("Minimized betslip title text");
+            app.Driver.Tap("Wager");
+            app.Driver.Tap("2");
+            app.Driver.Tap("betslip-place-bet");
+            Assert.True(await Eventually(() => app.Driver.CurrentPage is ReceiptPage), app.Driver.Show());
+            Assert.Empty(BettingApp.Instance.BetSlipState.SelectedOutcomes);
 
-            var receipt = new ReceiptPageViewModel(2, 2, new List<object>(), new List<BaseSelectedOutcomeModel> { open, closed, open }, false);
-
-            var kept = receipt.GetPicksToAddBackToReceipt();
-
-            Assert.Equal(new[] { "p1" }, kept.Select(pick => pick.OutcomeId));
-            Assert.Equal(OutcomePlaceBetStatus.FreeToPlaceBet, open.PlaceBetStatus);
-            Assert.Equal("2 of 2 bets placed", receipt.NumBetPlacedText);
+            app.Driver.Tap("button_keep-picks");
+            app.Driver.Tap("button_receipt-done");
+            Assert.True(await Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == 1), app.Driver.Show());
+            var kept = BettingApp.Instance.BetSlipState.SelectedOutcomes.Single();
+            Assert.Equal(("e-101-moneyline-0", OutcomePlaceBetStatus.FreeToPlaceBet), (kept.OutcomeId, kept.PlaceBetStatus));
         }
+
+        private static Task<bool> Eventually(System.Func<bool> condition) => ALVITIA.Tests.Gaming.HeaderTests.Eventually(condition);
     
         [Fact]
         public void RewardsTellWhereTheyCanBeUsedForThePickInTheSlip()

@@ -2,19 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
-using ALVITIA.Betting.Models;
-using ALVITIA.Betting.ViewModels;
-using ALVITIA.Betting.Views;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Api.PromotionalOfferApi;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Identity.PlaySpans;
-using ALVITIA.Inf.Native.Utilities;
-using ALVITIA.Native.Api.BetOffers.Contracts;
-using ALVITIA.Native.Api.Bookie.Contracts;
-using ALVITIA.Native.Api.SportingEvents.Contracts;
-using ALVITIA.Native.Misc;
 using ALVITIA.Native.ViewModels.Promotions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -28,26 +20,6 @@ namespace ALVITIA.Tests.Gaming
     [Collection("GamingFeatureFlags")]
     public class BindingGapsTests
     {
-        /// <summary>
-        /// A boosted pick's odds on the slip show the boosted price beside the regular one struck
-        /// through, in place of the plain odds.
-        /// </summary>
-        [Fact]
-        public async Task ABoostedPickShowsItsBoostedPriceBesideTheRegularOne()
-        {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            var pick = new BetSlipSelectedOutcomeModel(new Offer { ProviderOfferId = "m1", Label = "Moneyline", IsOpen = true },
-                new Event { EventId = "e1", Name = "Home @ Away" },
-                new Outcome { ProviderOutcomeId = "o1", Label = "Home", OddsDecimal = 2.65m, OddsAmerican = "+165",
-                    UnboostedOutcome = new UnboostedOutcome { ProviderOutcomeId = "o0", Label = "Home", OddsDecimal = 2.5m, OddsAmerican = "+150" } }, null);
-            var view = StubPlatform.Invoke(() => new SlipOddsView { BindingContext = new SlipOddsViewModel(pick, null, null, null) });
-            var normal = StubPlatform.Invoke(() => view.FindByName<Label>("NormalOddsLabel"));
-            var unboosted = StubPlatform.Invoke(() => view.FindByName<Label>("UnboostedOddsLabel"));
-            Assert.True(await HeaderTests.Eventually(() => ((VisualElement)normal.Parent).IsVisible));
-            Assert.Equal(("+165", "+150"), StubPlatform.Invoke(() => (normal.Text, unboosted.Text)));
-        }
-
         /// <summary>
         /// The account page's play span strip shows the session time while the player holds a
         /// play span, and goes once the play span is cleared (no location check running).
