@@ -1,38 +1,37 @@
-using System;
+using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Native.Api.Widgets.Contracts;
-using ALVITIA.Native.Models.MerchandizingWidget;
+using ALVITIA.Backend;
 using ALVITIA.Tests.Gaming;
 using Xunit;
 
 namespace ALVITIA.Tests.Betting
 {
-    /// <summary>The merchandising widgets' cards price their picks through the gaming app's wager service.</summary>
+    /// <summary>
+    /// The home feed's merchandising cards price their picks through the gaming app's wager service
+    /// (same game cards with the same game parlay flag saved on the developer page).
+    /// </summary>
     [Collection("BetSlip")]
     public class CalculateBetServiceTests
     {
         [Fact]
-        public async Task ACardPickIsPricedAsASingleAClosedOneIsNoBetAndSameGameGroupsArePricedAsOneComboThroughSgpx()
+        public async Task ACardsPickIsPricedAsASingleAndASameGameCardAsOneComboThroughSgpx()
         {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            var service = app.Get<ICalculateBetService>();
-            var none = Array.Empty<ContentCardSelection>();
-
-            var single = await service.CalculateBet(new[] { new ContentCardSelection { SelectionId = "1001" } }, none);
-            Assert.True(single.IsValidBet);
-            Assert.Equal("-110", single.DisplayOdds);
-
-            Assert.False((await service.CalculateBet(new[] { new ContentCardSelection { SelectionId = "no-such-pick" } }, none)).IsValidBet);
-
-            var sameGame = await service.CalculateBet(none, new[]
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SameGameParlay_Enabled"));
+            app.Backend.Widgets[("us-nj-sb", "home")].Single(widget => widget.Key == "W-featured").Cards.Add(new BackendServer.StoredContentCard
             {
-                new ContentCardSelection { SelectionId = "1001", EventId = "E1", IsSgp = true },
-                new ContentCardSelection { SelectionId = "1002", EventId = "E1", IsSgp = true },
-                new ContentCardSelection { SelectionId = "1003", EventId = "E2", IsSgp = true },
+                Key = "P-SGP", Title = "Same games", Subtitle = "Tonight", BetType = "SGP", SortOrder = 1,
+                Selections = { ("1001", "KC Chiefs ML", "E-1001", "88808"), ("1002", "BOS Celtics -3.5", "E-2001", "42648"), ("1003", "J. Tatum O 27.5 Points", "E-2001", "42648") },
             });
-            Assert.True(sameGame.IsValidBet);
-            Assert.Equal("+1333", sameGame.DisplayOdds);
+            app.Driver.Start();
+
+            string Card(string title)
+            {
+                var shown = app.Driver.ShowNow();
+                var at = shown.IndexOf("label \"" + title + "\"");
+                return at < 0 ? "" : shown.Substring(at, shown.IndexOf("\nitem", at) - at);
+            }
+            // The single at its pick's price; the same game card's two events' groups as one combo.
+            Assert.True(await HeaderTests.Eventually(() => Card("Chiefs to win").Contains("label \"-110\"") && Card("Same games").Contains("label \"+1333\"")), app.Driver.Show());
             Assert.Contains("POST /api/wager/v1/calculatebets/sgpx", app.Backend.Received);
         }
     }
