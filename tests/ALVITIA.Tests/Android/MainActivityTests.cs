@@ -3,6 +3,8 @@ using ALVITIA.Gaming.Droid;
 using ALVITIA.Gaming.Droid.Networking;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Tests.Gaming;
+using System;
 using Dorvitro.Hosting;
 using Dorvitro.Hosting.Android;
 using FendeFen.EventTracker.DependencyServices;
@@ -15,7 +17,7 @@ namespace ALVITIA.Tests.Android
 {
     public class MainActivityTests
     {
-        private sealed class LaunchedActivity : MainActivity
+        internal class LaunchedActivity : MainActivity
         {
             public readonly System.Collections.Generic.List<(global::Android.Content.Intent Intent, int Code)> Started = new();
             public void Launch() => OnCreate(null);
@@ -37,21 +39,38 @@ namespace ALVITIA.Tests.Android
             public void OnReceiveValue(Java.Lang.Object value) => Answers.Add(value);
         }
 
-        private static LaunchedActivity Launch()
+        /// <summary>
+        /// The activity's gaming app on the settings the host hands in, pointed at a backend
+        /// replacement of its own; stop it with Stop.
+        /// </summary>
+        internal static GamingAppOnBackend OnBackend(Func<LaunchedActivity> activity = null) => new GamingAppOnBackend(start: () =>
         {
-            // The brand config the platform hands in (the first one given wins in the process).
-            ALVITIA.Native.Utilities.BrandConfigUtility.InitializeBrandConfig("{\"BrandName\":\"Example\",\"Urls\":{\"DomainProd\":\"example\"}}");
-            StubPlatform.Init();
-            StubPlatform.Invoke(() => Application.Current = null);
-            var activity = new LaunchedActivity();
-            StubPlatform.Invoke(activity.Launch);
-            return activity;
+            Application.Current = null;
+            (activity?.Invoke() ?? new LaunchedActivity()).Launch();
+            return (App)Application.Current;
+        });
+
+        // The activity's app is stopped as a closed app is, and the activity registers Android's
+        // alert and window services process-wide; later tests run on the host's platform, so they
+        // are taken out again.
+        internal static void Stop(GamingAppOnBackend app)
+        {
+            app.Dispose();
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
+            var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);
+            foreach (var service in new[] { typeof(ALVITIA.Inf.Native.Interfaces.IAlertService), typeof(ALVITIA.Native.Interfaces.IWindowService) })
+            {
+                implementations.Remove(service);
+                types.Remove(service);
+            }
         }
 
         [Fact]
         public void AWebPageFileChooserGetsThePickersAnswerOnceAndANewRequestAnswersThePendingOne()
         {
-            var activity = Launch();
+            var app = OnBackend();
+            var activity = (LaunchedActivity)MainActivity.Instance;
             var first = new Chooser();
             var second = new Chooser();
             try
@@ -67,48 +86,36 @@ namespace ALVITIA.Tests.Android
             }
             finally
             {
-                DropAndroidServices();
+                Stop(app);
             }
         }
 
         [Fact]
         public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
         {
-            var activity = Launch();
-
-            var app = Assert.IsType<App>(Application.Current);
-            Assert.Same(activity, MainActivity.Instance);
-            Assert.Same(activity, Forms.Context);
-            Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
-            Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
-            Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
-            Assert.IsType<FendeFen.EventTracker.Android.DroidDeviceFingerprinter>(App.DependencyLocator.Get<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>());
-            Assert.IsType<ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider>(App.DependencyLocator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>());
-            Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
-            Assert.IsType<ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener>(App.DependencyLocator.Get<ALVITIA.Inf.Native.IAppOpener>());
-            Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
-            Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
-            Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
-            Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
-            // No connectivity service answers here, so the monitor reports no details.
-            Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
-
-            DropAndroidServices();
-        }
-
-        // The activity's app is stopped as a closed app is, and the activity registers Android's
-        // alert and window services process-wide; later tests run on the host's platform, so they
-        // are taken out again.
-        private static void DropAndroidServices()
-        {
-            ALVITIA.Tests.Gaming.GamingAppOnBackend.Stop((App)Application.Current);
-            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
-            var implementations = (System.Collections.IDictionary)typeof(DependencyService).GetField("DependencyImplementations", Static).GetValue(null);
-            var types = (System.Collections.Generic.List<System.Type>)typeof(DependencyService).GetField("DependencyTypes", Static).GetValue(null);
-            foreach (var service in new[] { typeof(ALVITIA.Inf.Native.Interfaces.IAlertService), typeof(ALVITIA.Native.Interfaces.IWindowService) })
+            var app = OnBackend();
+            try
             {
-                implementations.Remove(service);
-                types.Remove(service);
+                Assert.Same(app.App, Application.Current);
+                Assert.IsType<LaunchedActivity>(MainActivity.Instance);
+                Assert.Same(MainActivity.Instance, Forms.Context);
+                Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
+                Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
+                Assert.IsType<DroidBrazeService>(App.DependencyLocator.Get<IBrazeService>());
+                Assert.IsType<FendeFen.EventTracker.Android.DroidDeviceFingerprinter>(App.DependencyLocator.Get<FendeFen.EventTracker.Xamarin.IDeviceFingerprinter>());
+                Assert.IsType<ALVITIA.Casino.Android.Xit.XitCasinoConfigProvider>(App.DependencyLocator.Get<Com.Mirilor.Xit.Gaming.Casino.Init.ICasinoConfigProvider>());
+                Assert.IsType<ALVITIA.Native.Android.Glide.GlideImageService>(ALVITIA.Native.ImageLoading.ImageService.Instance);
+                Assert.IsType<ALVITIA.Gaming.Droid.Utilities.AndroidAppOpener>(App.DependencyLocator.Get<ALVITIA.Inf.Native.IAppOpener>());
+                Assert.IsType<ALVITIA.Casino.Android.Configurations.AndroidCasinoConfiguration>(App.DependencyLocator.Get<ALVITIA.Casino.ICasinoConfiguration>());
+                Assert.IsType<AndroidKeyboardHelper>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.IKeyboardHelper>());
+                Assert.IsType<ALVITIA.Casino.Android.AndroidHWSLocalGameManager>(App.DependencyLocator.Get<ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager.IHWSLocalGameManager>());
+                Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
+                // No connectivity service answers here, so the monitor reports no details.
+                Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
+            }
+            finally
+            {
+                Stop(app);
             }
         }
     }
