@@ -40,8 +40,11 @@ namespace ALVITIA.Backend
             public decimal ContributionValue;
         }
 
-        /// <summary>The jackpots the lobby's categories carry; each covers the seeded jackpot games.</summary>
-        public List<CasinoJackpot> CasinoJackpots { get; } = new List<CasinoJackpot> { new CasinoJackpot { Id = "jp-gold", Title = "Gold Jackpot", Pot = 1250m } };
+        /// <summary>
+        /// The jackpots the lobby's categories carry; each covers the seeded jackpot games. A player
+        /// opts into the gold jackpot and pays into it (1% of a bet, at least $0.10).
+        /// </summary>
+        public List<CasinoJackpot> CasinoJackpots { get; } = new List<CasinoJackpot> { new CasinoJackpot { Id = "jp-gold", Title = "Gold Jackpot", Pot = 1250m, PlayerContributionPct = 1m, ContributionValue = 0.1m } };
 
         public sealed class CasinoCategory
         {

@@ -364,6 +364,10 @@ namespace Xamarin.Forms.Platform.Stub
                     p.Extra = string.IsNullOrEmpty(picker.Title) ? null : "title \"" + picker.Title + "\"";
                     p.Type = value => picker.SelectedIndex = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase)));
                     return;
+                case WebView web:
+                    // No page is drawn here: a web view shows the address it loads.
+                    Add("web", (web.Source as UrlWebViewSource)?.Url);
+                    return;
                 case ListView list:
                     WalkListView(list, depth, parent, nodes);
                     return;

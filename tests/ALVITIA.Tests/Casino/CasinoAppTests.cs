@@ -172,7 +172,7 @@ namespace ALVITIA.Tests.Casino
         [Fact]
         public void TheGameInformationOptsIntoAPlayersJackpotAndPlaysAndOptsOut()
         {
-            AtTheLobby(located: true, backend => { backend.CasinoJackpots[0].PlayerContributionPct = 1m; backend.CasinoJackpots[0].ContributionValue = 0.1m; });
+            AtTheLobby(located: true);
             _app.Driver.Tap("LobbySearchButton");
             _app.Driver.Execute("type HiddenCancelButtonSearchBar gold");
             _app.Driver.Tap("i");

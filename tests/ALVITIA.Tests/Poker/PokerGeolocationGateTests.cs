@@ -6,8 +6,6 @@ using ALVITIA.Native.Interfaces;
 using ALVITIA.Tests.Gaming;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
-using Rg.Plugins.Popup.Services;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Poker
@@ -39,7 +37,7 @@ namespace ALVITIA.Tests.Poker
             PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
             await module.BeginGeoLocationChecking("Poker");
             var open = Task.Run(() => gate.StartAsync());
-            for (var i = 0; i < 100 && StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.Count) == 0; i++)
+            for (var i = 0; i < 100 && !_app.Driver.Show().Contains("[RestrictedLocationActionButton]"); i++)
                 await Task.Delay(50);
             _app.Driver.Tap("RestrictedLocationActionButton");
             Assert.False(await open.WaitAsync(TimeSpan.FromSeconds(5)));
