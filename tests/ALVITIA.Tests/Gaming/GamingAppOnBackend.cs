@@ -35,7 +35,8 @@ namespace ALVITIA.Tests.Gaming
 
         /// <param name="savedSettings">Settings an earlier run saved on the device (a JSON object, such
         /// as the developer feature page's overrides), kept beside the stored environment.</param>
-        public GamingAppOnBackend(string savedSettings = null)
+        /// <param name="start">Another start of the app on these settings (the Android activity's).</param>
+        public GamingAppOnBackend(string savedSettings = null, Func<App> start = null)
         {
             // The host's settings (stubs/Host/gaming), pointed at this backend: a fresh copy of the
             // brand config and the stored environment, handed in as the host does.
@@ -59,7 +60,7 @@ namespace ALVITIA.Tests.Gaming
 
             StubPlatform.Init();
             // The host's registrations; the sign-in types the credentials the test sets.
-            App = StubPlatform.Invoke(() => new App(locator => Program.PlatformRegistrations(locator,
+            App = StubPlatform.Invoke(() => start?.Invoke() ?? new App(locator => Program.PlatformRegistrations(locator,
                 () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
             // Its start ends when the splash screen makes way for the tabs (or the crisis page).
             Driver = new PageDriver(App)
@@ -98,7 +99,7 @@ namespace ALVITIA.Tests.Gaming
             // What it still asks for (a lobby's refresh, a location check) is answered, so no
             // failure of it raises an alert over a later test's app.
             backend?.WaitQuiet();
-            backend?.Dispose();
+            Retire(backend);
             // Its parts no longer hear the lifecycle messages that every later app sends (resume,
             // sleep, flags obtained, site experience ready, native modals), as a closed app's don't.
             StubPlatform.Invoke(EndLifecycleSubscriptions);
@@ -109,6 +110,26 @@ namespace ALVITIA.Tests.Gaming
             MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(app, "BetSlipMyRewardsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(app, "MyBetsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Gaming.ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(app, nameof(ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.OpeningBetslip));
+        }
+
+        // The backends of stopped apps. A server doesn't go when an app closes: what a closed app
+        // asked for late (the verify after a location check's license, a retry) is still
+        // answered, as a refused one ends in a network error alert over a later test's app. A
+        // backend goes once it has been quiet for a while.
+        private static readonly System.Collections.Generic.List<BackendServer> Retired = new System.Collections.Generic.List<BackendServer>();
+
+        private static void Retire(BackendServer backend)
+        {
+            lock (Retired)
+            {
+                foreach (var quiet in Retired.Where(server => server.Quiet > TimeSpan.FromSeconds(10)).ToList())
+                {
+                    quiet.Dispose();
+                    Retired.Remove(quiet);
+                }
+                if (backend != null)
+                    Retired.Add(backend);
+            }
         }
 
         private static readonly string[] LifecycleMessages =
