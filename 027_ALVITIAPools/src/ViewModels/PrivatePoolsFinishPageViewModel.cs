@@ -151,10 +151,10 @@ namespace ALVITIA.Pools.ViewModels
 
             findGroup.Add(stepTwoHeader);
             findGroup.Add(stepTwoButton);
-            // Returns to the inner root without awaiting, so the tap handler finishes before
-            // navigation completes.
+            // Closes the private pools modal (the lobby is under it, as MyPoolTappedAsync expects)
+            // without awaiting, so the tap handler finishes before navigation completes.
             var closeBtn = new OneColumnButtonViewModel("Back to Lobby", new Command(() => {
-                _navigationContext.PopToInnerRootAsync();
+                _navigationContext.PopModalAsync();
             }), ButtonStyleEnum.Link);
 
             closeBtn.ViewMargin = new Thickness(40, 10, 40, 10);

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using ALVITIA.Pools.Pages;
 using ALVITIA.Tests.Native;
 using Xunit;
 
@@ -8,7 +9,7 @@ namespace ALVITIA.Tests.Pools
     /// <summary>
     /// The private pools wizard of the gaming app's pools part on the backend replacement: from
     /// the lobby's Private Pools and the home's Create Pool button through sport, pool type, date,
-    /// entry fee, prizing and name to the finished pool.
+    /// entry fee, prizing and name to the finished pool, whose Back to Lobby closes the wizard.
     /// </summary>
     public class PoolsPrivateWizardTests
     {
@@ -39,6 +40,9 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal(("Office pool", 0m, 100L), ((string)created.Details["name"], (decimal)created.Details["entryFee"], (long)created.PickSet["pickSetId"]));
             Assert.Contains((string)created.Details["poolKey"], app.Backend.PoolsPrivateJoins);
             Assert.Contains("Share code: " + created.Details["poolKey"], app.Driver.Show());
+
+            app.Driver.Tap("Back to Lobby");
+            Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage), app.Driver.Show());
         }
     }
 }
