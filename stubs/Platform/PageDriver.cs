@@ -531,6 +531,7 @@ namespace Xamarin.Forms.Platform.Stub
                     .Concat(((group as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>()).Select(item => (Item: item, Group: false)))).ToList();
             var made = ItemViews.GetOrCreateValue(items);
             var kept = new List<(object Item, View View)>();
+            var keptGroups = new List<bool>();
             foreach (var (item, group) in shown)
             {
                 var index = made.FindIndex(m => Equals(m.Item, item));
@@ -549,6 +550,7 @@ namespace Xamarin.Forms.Platform.Stub
                     items.AddLogicalChild(view);
                 }
                 kept.Add((item, view));
+                keptGroups.Add(group);
             }
             foreach (var gone in made.Where(m => !(m.Item is DataTemplate)).ToList())
             {
@@ -559,7 +561,7 @@ namespace Xamarin.Forms.Platform.Stub
             for (var i = 0; i < kept.Count; i++)
             {
                 var (item, view) = kept[i];
-                var isGroup = shown.First(shownItem => Equals(shownItem.Item, item)).Group;
+                var isGroup = keptGroups[i];
                 var node = new Node { Kind = isGroup ? "group" : "item", Element = view, Depth = depth + (grouped != null && !isGroup ? 1 : 0), Parent = parent };
                 if (!isGroup && items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
                 {
