@@ -3,7 +3,7 @@
 // user's notifications (NotificationsApiClient: counts, list, acknowledge and delete, one or many)
 // and loyalty status tier (RewardsApiClient), and the home feed's quick links per recommendation
 // context (QuickLinkApiClient), and the promotions with the player's opt-ins
-// (PromotionalOffersApiClient, OptInApiClient) and the site maintenance notices
+// (PromotionalOffersApiClient, OptInApiClient; the casino PPW widget's daily rewards, PpwApiClient) and the site maintenance notices
 // (SiteMaintenanceBannerModule), served from the stores below.
 using System;
 using System.Collections.Generic;
@@ -58,6 +58,9 @@ namespace ALVITIA.Backend
         {
             new Promotion { Id = 501, Headline = "Odds boost", SortOrder = 2, CanOptIn = true },
             new Promotion { Id = 502, Headline = "Home strapline", SortOrder = 1, StraplineZone = "NativeHomeScreenZone" },
+            // The casino's daily rewards game, ready for the player to claim (the PPW widget's card).
+            new Promotion { Id = 42, Headline = "Daily Spin", SortOrder = 3, ProductName = "Casino", TypeName = "Gamified Rewards", StatusId = 6,
+                Description = "Spin once a day for a prize", CtaText = "Spin Now", Terms = "One claim a day.", ExpirationDate = DateTime.UtcNow.Date.AddDays(30) },
         };
 
         /// <summary>The ids of the promotions the player has opted into.</summary>
@@ -81,6 +84,14 @@ namespace ALVITIA.Backend
             public int SortOrder;
             public bool CanOptIn;
             public string StraplineZone;
+            public string ProductName = "Sportsbook";
+            public string TypeName;
+            /// <summary>The player's status in it (6: ready to claim).</summary>
+            public int StatusId;
+            public string Description;
+            public string CtaText;
+            public string Terms;
+            public DateTime? ExpirationDate;
         }
 
         public class Notification
@@ -164,16 +175,24 @@ namespace ALVITIA.Backend
 
             Map("GET", "/api/promotions/v2/promotions/details", req => BackendResponse.Ok(new JObject
             {
-                ["userPromotionDetails"] = new JArray(Promotions.Select(p => new JObject
+                // A product's promotions, of the type asked for (if any).
+                ["userPromotionDetails"] = new JArray(Promotions.Where(p => p.ProductName == (req.Query("ProductName") ?? p.ProductName)
+                    && (req.Query("PromotionTypeName") ?? p.TypeName) == p.TypeName).Select(p => new JObject
                 {
                     ["isOptedIn"] = OptedInPromotionIds.Contains(p.Id),
+                    ["UserPromotionStatusId"] = p.StatusId,
                     ["Promotion"] = new JObject
                     {
                         ["promotionId"] = p.Id,
                         ["promotionHeadline"] = p.Headline,
+                        ["promotionDescription"] = p.Description,
+                        ["claimableCtaText"] = p.CtaText,
+                        ["terms"] = p.Terms,
+                        ["expirationDate"] = p.ExpirationDate,
+                        ["promotionTypeName"] = p.TypeName,
                         ["sortOrder"] = p.SortOrder,
                         ["optIn"] = p.CanOptIn,
-                        ["productName"] = "Sportsbook",
+                        ["productName"] = p.ProductName,
                         ["isStraplinePromotion"] = p.StraplineZone != null,
                         ["nativeStraplineZone"] = p.StraplineZone,
                         ["siteExperience"] = new JArray(req.Query("SiteExperience") ?? ""),

@@ -650,7 +650,12 @@ namespace Xamarin.Forms.Platform.Stub
 
         string TapNow(string target)
         {
-            var node = Find(Nodes(), target, n => Hit(n) != null);
+            var nodes = Nodes();
+            var node = Find(nodes, target, n => Hit(n) != null);
+            // Where a page shows the same text several times (each card's "i"), "i#3" is the third.
+            var nth = System.Text.RegularExpressions.Regex.Match(target, "^(.+)#([1-9][0-9]*)$");
+            if (nth.Success && (node == null || node.Text != target))
+                node = nodes.Where(n => string.Equals(n.Text, nth.Groups[1].Value, StringComparison.OrdinalIgnoreCase)).Skip(int.Parse(nth.Groups[2].Value) - 1).FirstOrDefault();
             if (node == null)
                 return "! nothing shown is named '" + target + "'";
             var hit = Hit(node);

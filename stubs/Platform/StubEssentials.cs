@@ -1,13 +1,17 @@
-// Stand-in for the device behind Xamarin.Essentials' Battery, MainThread and DeviceInfo. The
+// Stand-in for the device behind Xamarin.Essentials' Battery, MainThread, DeviceInfo and Permissions. The
 // package's netstandard build has no platform code, so reading the energy saver status, asking for
 // the main thread or the device's model throws (its platform is unknown). The stand-in platform
 // answers as the host machine is: it runs on mains power with no energy saver (the status is Off),
 // its main thread is the one Xamarin.Forms' Device dispatches to, and it is a virtual Android phone
-// (as Device.RuntimePlatform says). The package's platform members are replaced at start (Lib.Harmony), as a device's
+// (as Device.RuntimePlatform says); its permissions answer as the host's permission stand-in
+// (Plugin.Permissions' statuses) does. The package's platform members are replaced at start (Lib.Harmony), as a device's
 // platform code would stand there.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using HarmonyLib;
 
 namespace Xamarin.Forms.Platform.Stub
@@ -45,6 +49,23 @@ namespace Xamarin.Forms.Platform.Stub
             Replace(mainThread.GetMethod("PlatformBeginInvokeOnMainThread", Private), nameof(BeginInvoke));
             foreach (var question in Device.Keys)
                 Replace(deviceInfo.GetMethod(question, Private), nameof(DeviceAnswer));
+            var permission = Type.GetType("Xamarin.Essentials.Permissions+BasePlatformPermission, Xamarin.Essentials");
+            Replace(permission.GetMethod("CheckStatusAsync"), nameof(PermissionAnswer));
+            Replace(permission.GetMethod("RequestAsync"), nameof(PermissionAnswer));
+        }
+
+        /// <summary>
+        /// A permission is granted where the host's permission stand-in grants the one of that name
+        /// (PLUGIN_PERMISSIONS_GRANTED), else denied; no prompt is shown, so a request answers with
+        /// the status as it stands.
+        /// </summary>
+        static bool PermissionAnswer(object __instance, ref object __result)
+        {
+            var statuses = (IDictionary)Type.GetType("Plugin.Permissions.PermissionsImplementation, Plugin.Permissions")?.GetProperty("Statuses").GetValue(null);
+            var granted = statuses?.Keys.Cast<object>().Any(key => key.ToString() == __instance.GetType().Name && statuses[key].ToString() == "Granted") == true;
+            var status = Type.GetType("Xamarin.Essentials.PermissionStatus, Xamarin.Essentials");
+            __result = typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(status).Invoke(null, new[] { Enum.Parse(status, granted ? "Granted" : "Denied") });
+            return false;
         }
 
         static bool DeviceAnswer(MethodBase __originalMethod, ref object __result)

@@ -1,13 +1,19 @@
 using ALVITIA.Gaming.Droid;
-using ALVITIA.WebViewIntegration;
-using Android.Content.PM;
+using ALVITIA.Inf.WebViewIntegration.Droid;
 using Android.Webkit;
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
 using Xunit;
 
 namespace ALVITIA.Tests.Android
 {
+    /// <summary>
+    /// A web page of the Android app asks for the device's location: its web view's chrome client
+    /// asks for the location permission, and the device's answer to that request answers the page.
+    /// </summary>
     public class PermissionAnswerTests
     {
+        // The web page's side of the prompt (the platform web view's callback).
         private sealed class Page : Java.Lang.Object, GeolocationPermissions.ICallback
         {
             public string Answer;
@@ -15,20 +21,40 @@ namespace ALVITIA.Tests.Android
         }
 
         [Fact]
-        public void TheAnswerToTheLocationRequestOfAWebPagePromptAnswersThatPageOnce()
+        public void AWebPagesLocationPromptIsAnsweredOnceByTheDevicesAnswerOrAtOnceWhenGranted()
         {
-            var page = new Page();
-            WebViewDroidModule.GeolocationOrigin = "https://id.example";
-            WebViewDroidModule.GeolocationCallback = page;
-            var activity = new MainActivity();
+            var app = MainActivityTests.OnBackend();
+            var activity = MainActivity.Instance;
+            // The chrome client the app's web view renderer gives each web view.
+            var client = new MyDocUploadFormsWebviewRendererClient(activity);
+            var asking = new Page();
+            var granted = new Page();
+            try
+            {
+                PermissionsImplementation.Statuses.TryRemove(Permission.LocationWhenInUse, out _);
+                client.OnGeolocationPermissionsShowPrompt("https://id.example", asking);
+                var before = asking.Answer;
+                activity.OnRequestPermissionsResult(7, new[] { "android.permission.CAMERA" }, new[] { global::Android.Content.PM.Permission.Granted });
+                var afterCamera = asking.Answer;
+                activity.OnRequestPermissionsResult(8, new[] { "android.permission.ACCESS_FINE_LOCATION", "android.permission.ACCESS_COARSE_LOCATION" },
+                    new[] { global::Android.Content.PM.Permission.Denied, global::Android.Content.PM.Permission.Granted });
+                var answered = asking.Answer;
+                activity.OnRequestPermissionsResult(9, new[] { "android.permission.ACCESS_FINE_LOCATION" }, new[] { global::Android.Content.PM.Permission.Denied });
 
-            activity.OnRequestPermissionsResult(7, new[] { "android.permission.CAMERA" }, new[] { Permission.Granted });
-            Assert.Null(page.Answer);
-            activity.OnRequestPermissionsResult(8, new[] { "android.permission.ACCESS_FINE_LOCATION", "android.permission.ACCESS_COARSE_LOCATION" },
-                new[] { Permission.Denied, Permission.Granted });
+                PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
+                client.OnGeolocationPermissionsShowPrompt("https://other.example", granted);
 
-            Assert.Equal("https://id.example True False", page.Answer);
-            Assert.Null(WebViewDroidModule.GeolocationCallback);
+                Assert.Null(before);
+                Assert.Null(afterCamera);
+                Assert.Equal("https://id.example True False", answered);
+                Assert.Equal("https://id.example True False", asking.Answer);
+                Assert.Equal("https://other.example True False", granted.Answer);
+            }
+            finally
+            {
+                PermissionsImplementation.Statuses.TryRemove(Permission.LocationWhenInUse, out _);
+                MainActivityTests.Stop(app);
+            }
         }
     }
 }

@@ -1,12 +1,9 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Casino.Coordinators;
 using ALVITIA.Casino.DataStores;
-using ALVITIA.Casino.Models.Ppw;
 using ALVITIA.Casino.ViewModels.GameCarousel;
 using ALVITIA.Casino.ViewModels.Lobby;
-using ALVITIA.Casino.ViewModels.PPW;
 using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Forms;
 using ALVITIA.GeoLocation.StandIn;
@@ -254,30 +251,28 @@ namespace ALVITIA.Tests.Casino
             element.BindingContext as LobbyViewModel ?? ((IElementController)element).LogicalChildren.Select(LobbyOf).FirstOrDefault(lobby => lobby != null);
 
         /// <summary>
-        /// The PPW widget's daily rewards card, as the promotions server gives it: claiming opens the
-        /// promotion's daily rewards game in a page that the game closes through its native call;
-        /// the info button shows the offer's terms.
+        /// The lobby's PPW widget shows the daily rewards game the promotions server offers the
+        /// player: claiming opens the promotion's game in a page that the game closes through its
+        /// native call; the info button shows the offer's terms.
         /// </summary>
         [Fact]
         public void ClaimingDailyRewardsOpensThePromotionsGameUntilItClosesItselfAndInfoShowsTheTerms()
         {
             AtTheLobby(located: true);
-            var widget = StubPlatform.Invoke(() => _app.Get<IPpwCoordinator>().BuildPpwViewModel(new System.Collections.Generic.List<PpwCardModel>
-            {
-                new PpwDailyRewardsReadyToRedeemCardModel { PromotionId = 42, Terms = "One claim a day." }
-            })).Result;
-            var card = widget.CardViewModelsList.OfType<PpwDailyRewardsReadyToRedeemCardViewModel>().Single();
+            var lobby = Eventually(page => page.Contains("Spin Now"));
 
-            StubPlatform.Invoke(() => card.CtaButtonTappedCommand.Execute(null));
-            Eventually(page => page.Contains("== GenericWebViewPage"));
+            _app.Driver.Tap("Spin Now");
+            var shown = Eventually(page => page.Contains("== GenericWebViewPage"));
             var game = StubPlatform.Invoke(() => (GenericWebViewPage)_app.Driver.CurrentPage);
-            var url = StubPlatform.Invoke(() => ((UrlWebViewSource)((GenericWebViewViewModel)game.BindingContext).Source).Url);
+            // The game's page calls the app through its web view's bridge.
             StubPlatform.Invoke(() => ((BaseWebView)game.FindByName<ContentView>("WebViewWrapper").Content).InvokeAction(new JsToNativeCall { Name = "CLOSE_NATIVE_DAILY_REWARDS_GAME", PayloadJson = "{}" }));
             var closed = Eventually(page => !page.Contains("== GenericWebViewPage"));
-            StubPlatform.Invoke(() => card.InfoIconTappedCommand.Execute(null));
+            // The card's own info button (each PPW card has one).
+            _app.Driver.Tap("i#" + (System.Text.RegularExpressions.Regex.Matches(closed.Substring(0, closed.IndexOf("Daily Spin")), "label \"i\"").Count + 1));
             var terms = Eventually(page => page.Contains("One claim a day."));
 
-            Assert.Equal(_app.Backend.BaseUri + "dailyrewards/42", url);
+            Assert.Contains("label \"Daily Spin\"", lobby);
+            Assert.Contains("web \"" + _app.Backend.BaseUri + "dailyrewards/42\"", shown);
             Assert.DoesNotContain("== GenericWebViewPage", closed);
             Assert.Contains("One claim a day.", terms);
         }
