@@ -75,14 +75,21 @@ namespace ALVITIA.Backend
             System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
         }
 
+        private static readonly HashSet<int> PortsTaken = new HashSet<int>();
+
         public BackendServer(int port = 0)
         {
-            if (port == 0)
+            // A free port that no earlier server of this process had: an app that outlived its
+            // server (a push reconnect, a late post) must not reach a later one's.
+            while (port == 0)
             {
                 var probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
                 port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
+                lock (PortsTaken)
+                    if (!PortsTaken.Add(port))
+                        port = 0;
             }
             BaseUri = new Uri($"http://127.0.0.1:{port}/");
             _listener.Prefixes.Add(BaseUri.ToString());
