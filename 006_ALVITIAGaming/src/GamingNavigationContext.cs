@@ -217,6 +217,20 @@ namespace ALVITIA.Gaming
                 return;
             }
 
+            // The player pickers (the featured players' links): leaguePicker[/{sportId}/{leagueId}]
+            // and teamPicker/{teamId}/{sportId}/{leagueId}/{leagueName}.
+            if (first == "leaguePicker")
+            {
+                PushInnerAsync(new Pages.PlayerPages.LeaguePickerPage { BindingContext = new ALVITIA.Native.ViewModels.PlayerPages.Navigation.LeaguePlayerPickerViewModel(path.Skip(1).FirstOrDefault(), path.Skip(2).FirstOrDefault()) });
+                return;
+            }
+
+            if (first == "teamPicker" && path.Count > 3 && int.TryParse(path[1], out var teamId))
+            {
+                PushInnerAsync(new Pages.PlayerPages.TeamPickerPage(path.Skip(4).FirstOrDefault()) { BindingContext = new ALVITIA.Native.ViewModels.PlayerPages.Navigation.TeamPlayerPickerViewModel(teamId, path[2], path[3]) });
+                return;
+            }
+
             if (first == "league" && path.Count > 2)
             {
                 OpenLeaguePage(path[1], path[2], shouldPopInnerRoot).DKHandleExceptionDefault();

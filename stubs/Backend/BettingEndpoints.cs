@@ -178,6 +178,7 @@ namespace ALVITIA.Backend
                 ["bets"] = new JArray(new JObject { ["type"] = "Single", ["stake"] = 10m }),
             });
             SeedRunPools();
+            SeedRunPlayers();
             return this;
         }
 

@@ -61,7 +61,8 @@ namespace ALVITIA.Backend
         /// <summary>
         /// A run's seed (the host's and the backend's own start; tests start without it): a pool
         /// under way, its first match settled, holding two of the user's entries (one picked the
-        /// winner), so the lobby's Live tab lists it with its standings; and a free private pool that
+        /// winner), so the lobby's Live tab lists it with its standings; a bracket under way with the
+        /// user's entry (its round tabs); and a free private pool that
         /// its code (office-pool) joins.
         /// </summary>
         public void SeedRunPools()
@@ -80,6 +81,17 @@ namespace ALVITIA.Backend
                     Key = key, PoolKey = "nfl-kickoff", NumberOfEntries = 1, Cost = 5m, EntryDate = DateTime.UtcNow.AddDays(-1),
                     Picks = { [3000] = new List<long> { 30000 + outcome }, [3001] = new List<long> { 30010 + outcome } },
                 };
+            // A bracket under way, its first match settled, with the user's entry: each top team to the final, Duke champion.
+            var bracket = AddBracketPool("hoops-bracket", "Hoops Bracket", new[] { ("Duke", "Kansas"), ("Gonzaga", "Purdue"), ("Houston", "Auburn"), ("Alabama", "Tennessee") }, 6000);
+            bracket.Details["poolStartTime"] = DateTime.UtcNow.AddHours(-2);
+            bracket.Details["poolStatusId"] = 2;
+            bracket.PickSet["matchBracketPickItems"][0]["matchStatus"] = "Final";
+            PoolsResults[6000] = 60001;
+            PoolsEntryGroups["eg-seed-3"] = new PoolsEntryGroup
+            {
+                Key = "eg-seed-3", PoolKey = "hoops-bracket", NumberOfEntries = 1, EntryDate = DateTime.UtcNow.AddDays(-1),
+                Picks = new[] { 60001L, 60011, 60021, 60031, 60001, 60021, 60001 }.Select((outcome, i) => (Item: 6000L + i, Outcome: outcome)).ToDictionary(p => p.Item, p => new List<long> { p.Outcome }),
+            };
         }
 
         /// <summary>
@@ -356,6 +368,29 @@ namespace ALVITIA.Backend
                     })),
             }));
 
+            // The signed-in user's entries in a pool under way, and one entry's picks with its results.
+            Map("GET", "/api/pools/v1/poolentries/live/pools/(?<pool>[^/]+)\\.json", req =>
+                !Pools.TryGetValue(req["pool"], out var pool) ? PoolsRefused(404, "PoolNotFound", "No such pool")
+                    : BackendResponse.Ok(new JObject
+                    {
+                        ["poolResults"] = new JObject
+                        {
+                            ["poolDetails"] = PoolDetails(pool),
+                            ["poolResultsSummary"] = PoolResultsSummary(req["pool"]),
+                            ["entryResultsForCurrentUser"] = new JObject { ["entryResults"] = EntryRankings(req["pool"], SessionUser(req)?.Username) },
+                        },
+                        ["liveUpdatesChannelName"] = "pools-pool-" + req["pool"],
+                    }));
+
+            Map("GET", "/api/pools/v1/(?<pool>[^/]+)/results/entries/(?<entry>[^/]+)\\.json", req =>
+            {
+                var entry = Pools.ContainsKey(req["pool"]) ? EntryRankings(req["pool"], SessionUser(req)?.Username).FirstOrDefault(e => (string)e["entryKey"] == req["entry"]) : null;
+                if (entry == null)
+                    return PoolsRefused(404, "EntryNotFound", "No such entry");
+                entry["pickItemDetails"] = EntryGroup(PoolsEntryGroups[(string)entry["entryGroupKey"]])["pickItemDetails"];
+                return BackendResponse.Ok(new JObject { ["success"] = true, ["entryResult"] = entry });
+            });
+
             Map("GET", "/api/pools/v1/(?<pool>[^/]+)/results/entryrankings\\.json", req =>
                 !Pools.TryGetValue(req["pool"], out var pool) ? PoolsRefused(404, "PoolNotFound", "No such pool")
                     : BackendResponse.Ok(new JObject
@@ -426,7 +461,7 @@ namespace ALVITIA.Backend
         private JObject EntryGroup(PoolsEntryGroup group)
         {
             var picks = (JObject)Pools[group.PoolKey].PickSet.DeepClone();
-            foreach (var item in picks["matchOutcomePickItems"])
+            foreach (var item in picks["matchOutcomePickItems"].Concat(picks["matchBracketPickItems"] ?? new JArray()))
             {
                 group.Picks.TryGetValue((long)item["pickItemId"], out var picked);
                 foreach (var outcome in item["matchOutcomePickItemOutcomes"])
@@ -588,7 +623,7 @@ namespace ALVITIA.Backend
             };
         }
 
-        private List<long> PoolItems(string poolKey) => Pools[poolKey].PickSet["matchOutcomePickItems"].Select(i => (long)i["pickItemId"]).ToList();
+        private List<long> PoolItems(string poolKey) => Pools[poolKey].PickSet["matchOutcomePickItems"].Concat(Pools[poolKey].PickSet["matchBracketPickItems"] ?? new JArray()).Select(i => (long)i["pickItemId"]).ToList();
 
         private JObject PoolResultsSummary(string poolKey)
         {

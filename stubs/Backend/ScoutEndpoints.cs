@@ -25,17 +25,18 @@ namespace ALVITIA.Backend
             public List<(DateTime Date, string Summary, string Description)> News = new List<(DateTime, string, string)>();
         }
 
+        /// <summary>The leagues; a league's sport is its sport's display group (the app's links pass one for the other).</summary>
         public List<ScoutLeague> ScoutLeagues { get; } = new List<ScoutLeague>
         {
-            new ScoutLeague { LeagueId = "88808", LeagueName = "NFL", SportId = "1" },
-            new ScoutLeague { LeagueId = "42648", LeagueName = "NBA", SportId = "2" },
+            new ScoutLeague { LeagueId = "88808", LeagueName = "NFL", SportId = "88670561" },
+            new ScoutLeague { LeagueId = "42648", LeagueName = "NBA", SportId = "88670846" },
         };
 
         public List<ScoutTeam> ScoutTeams { get; } = new List<ScoutTeam>
         {
-            new ScoutTeam { TeamId = 10, TeamName = "KC Chiefs", LeagueId = "88808", SportId = "1", Color = "#E31837" },
-            new ScoutTeam { TeamId = 11, TeamName = "BUF Bills", LeagueId = "88808", SportId = "1", Color = "#00338D" },
-            new ScoutTeam { TeamId = 20, TeamName = "BOS Celtics", LeagueId = "42648", SportId = "2", Color = "#007A33" },
+            new ScoutTeam { TeamId = 10, TeamName = "KC Chiefs", LeagueId = "88808", SportId = "88670561", Color = "#E31837" },
+            new ScoutTeam { TeamId = 11, TeamName = "BUF Bills", LeagueId = "88808", SportId = "88670561", Color = "#00338D" },
+            new ScoutTeam { TeamId = 20, TeamName = "BOS Celtics", LeagueId = "42648", SportId = "88670846", Color = "#007A33" },
         };
 
         /// <summary>The statistic categories and seasons the service knows.</summary>
@@ -47,19 +48,25 @@ namespace ALVITIA.Backend
 
         private static List<ScoutPlayer> SeedScoutPlayers()
         {
-            var mahomes = new ScoutPlayer { PlayerId = "P-15", FirstName = "Patrick", LastName = "Mahomes", Position = "QB", Number = 15, TeamId = 10, LeagueId = "88808", SportId = "1", Featured = true };
+            var mahomes = new ScoutPlayer { PlayerId = "P-15", FirstName = "Patrick", LastName = "Mahomes", Position = "QB", Number = 15, TeamId = 10, LeagueId = "88808", SportId = "88670561", Featured = true };
             mahomes.Statistics[("passing", 2024)] = new List<(string, string, string)> { ("Passing Yards", "YDS", "3928"), ("Touchdowns", "TD", "26") };
             mahomes.Statistics[("passing", 2023)] = new List<(string, string, string)> { ("Passing Yards", "YDS", "4183"), ("Touchdowns", "TD", "27") };
             mahomes.Statistics[("rushing", 2024)] = new List<(string, string, string)> { ("Rushing Yards", "YDS", "307") };
             mahomes.News.Add((new DateTime(2024, 12, 1, 0, 0, 0, DateTimeKind.Utc), "Mahomes limited in practice", "Ankle; expected to play Sunday."));
             mahomes.News.Add((new DateTime(2024, 12, 8, 0, 0, 0, DateTimeKind.Utc), "Mahomes throws for three scores", "Chiefs clinch the division."));
-            var allen = new ScoutPlayer { PlayerId = "P-17", FirstName = "Josh", LastName = "Allen", Position = "QB", Number = 17, TeamId = 11, LeagueId = "88808", SportId = "1", Featured = true };
+            var allen = new ScoutPlayer { PlayerId = "P-17", FirstName = "Josh", LastName = "Allen", Position = "QB", Number = 17, TeamId = 11, LeagueId = "88808", SportId = "88670561", Featured = true };
             allen.Statistics[("passing", 2024)] = new List<(string, string, string)> { ("Passing Yards", "YDS", "3731"), ("Touchdowns", "TD", "28") };
-            var kelce = new ScoutPlayer { PlayerId = "P-87", FirstName = "Travis", LastName = "Kelce", Position = "TE", Number = 87, TeamId = 10, LeagueId = "88808", SportId = "1" };
-            var tatum = new ScoutPlayer { PlayerId = "P-0", FirstName = "Jayson", LastName = "Tatum", Position = "F", Number = 0, TeamId = 20, LeagueId = "42648", SportId = "2", Featured = true };
+            var kelce = new ScoutPlayer { PlayerId = "P-87", FirstName = "Travis", LastName = "Kelce", Position = "TE", Number = 87, TeamId = 10, LeagueId = "88808", SportId = "88670561" };
+            var tatum = new ScoutPlayer { PlayerId = "P-0", FirstName = "Jayson", LastName = "Tatum", Position = "F", Number = 0, TeamId = 20, LeagueId = "42648", SportId = "88670846", Featured = true };
             tatum.Statistics[("scoring", 2024)] = new List<(string, string, string)> { ("Points", "PTS", "26.9") };
             return new List<ScoutPlayer> { mahomes, allen, kelce, tatum };
         }
+
+        /// <summary>
+        /// A run's seed: the home page's NFL league widget, whose featured players (the league's
+        /// from the service) open a player's page and the player pickers.
+        /// </summary>
+        public void SeedRunPlayers() => HomeBetOffersWidgets.Add(("League", "W-nfl", "featured", "NFL", 2, "88808", null));
 
         private object LeagueJson(string leagueId) =>
             ScoutLeagues.Where(l => l.LeagueId == leagueId).Select(l => new { leagueId = l.LeagueId, leagueName = l.LeagueName, sportId = l.SportId, enabled = true }).FirstOrDefault();

@@ -19,5 +19,16 @@ namespace ALVITIA.Pools.Views
 		{
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// A live or finished pool's cell is handed its entries' page as ViewEntries (its
+		/// PoolCellTapped runs nothing); other cells run their PoolCellTapped.
+		/// </summary>
+		protected override void OnBindingContextChanged()
+		{
+			base.OnBindingContextChanged();
+			var cell = BindingContext as PoolSummaryCellViewModel;
+			TapCommand = cell?.ViewEntries ?? cell?.PoolCellTapped;
+		}
 	}
 }

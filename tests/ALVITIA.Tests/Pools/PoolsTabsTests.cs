@@ -1,36 +1,41 @@
-using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Pools.ViewModels;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
+using ALVITIA.Tests.Native;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// A bracket's round tabs in the started gaming app, in the colour the live entry gives them
-    /// from the app's theme, as their tab view models and the shared tab controller join them (the
-    /// lobby's tabs are tapped in PoolsMyPoolsTests).
+    /// A live bracket entry's round tabs, opened from the lobby's Live tab of the started gaming
+    /// app: each round with its points, the first selected; a tapped round's tab is selected and
+    /// the bracket moves to it (the lobby's tabs are tapped in PoolsMyPoolsTests).
     /// </summary>
     public class PoolsTabsTests
     {
         [Fact]
-        public async Task BracketRoundTabsShowTheirPointsAndFollowTheSelectedRound()
+        public async Task ALiveBracketsRoundTabsShowTheirPointsAndFollowTheTappedRound()
         {
             using var app = await PoolsOnApp.Start();
-            StubPlatform.Invoke(() =>
-            {
-                var rounds = new BracketRoundSelectorViewModel(new List<string> { "Round 1", "Sweet 16", "Final" }, new List<long> { 1, 2, 8 }, (Color)Application.Current.Resources["FB_MONEY_TEXT"]);
-                var tabs = rounds.BracketTabsItemsSource;
-                Assert.Equal(new[] { "1 PT", "2 PTS", "8 PTS" }, tabs.ConvertAll(tab => tab.Points));
-                Assert.True(tabs[0].IsSelected);
+            app.Backend.SeedRunPools();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
 
-                tabs[2].OnClickCommand.Execute(null);
+            app.Driver.Tap("LIVE");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Hoops Bracket\"")), app.Driver.Show());
+            app.Driver.Tap("Hoops Bracket");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"CHAMPIONSHIP\"")), app.Driver.Show());
+            var shown = app.Driver.Show();
+            Assert.Matches("label \"ROUND 1\"\\s+label \"1 PT\"\\s+.*label \"ROUND 2\"\\s+label \"2 PTS\"\\s+.*label \"CHAMPIONSHIP\"\\s+label \"3 PTS\"", shown.Replace("\n", " "));
+            var entry = (LiveEntryViewModel)app.Driver.CurrentPage.BindingContext;
+            var tabs = entry.BracketRoundSelectorViewModel.BracketTabsItemsSource;
+            Assert.True(tabs[0].IsSelected);
 
-                Assert.Equal("2", rounds.TabController.SelectedTabId);
-                Assert.True(tabs[2].IsSelected);
-                Assert.False(tabs[0].IsSelected);
-            });
+            app.Driver.Tap("CHAMPIONSHIP");
+
+            Assert.True(await Eventually.True(() => tabs[2].IsSelected && !tabs[0].IsSelected), app.Driver.Show());
+            Assert.Equal("2", entry.BracketRoundSelectorViewModel.TabController.SelectedTabId);
+            Assert.True(await Eventually.True(() => entry.BracketFullViewModel?.GetCurrentShowingRound() == 3), app.Driver.Show());
         }
     }
 }

@@ -5,7 +5,8 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation.Components
 {
     /// <summary>
     /// The players of a picker as a grid of cards, two to a row, one section per PlayerGroup;
-    /// with showGroupHeaders each section starts with the group's name.
+    /// with showGroupHeaders each section starts with the group's name, which runs the group's
+    /// CtaCommand (a team's row opens its team picker).
     /// </summary>
     public class PlayerGrid : CollectionView
     {
@@ -32,6 +33,9 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation.Components
                 {
                     var header = new Xamarin.Forms.Label { Margin = new Thickness(0, 16, 0, 8) };
                     header.SetBinding(Xamarin.Forms.Label.TextProperty, nameof(PlayerGroup.Name));
+                    var open = new TapGestureRecognizer();
+                    open.SetBinding(TapGestureRecognizer.CommandProperty, nameof(PlayerGroup.CtaCommand));
+                    header.GestureRecognizers.Add(open);
                     return header;
                 });
             }
