@@ -64,9 +64,15 @@ namespace ALVITIA.Backend
 
         /// <summary>
         /// A run's seed: the home page's NFL league widget, whose featured players (the league's
-        /// from the service) open a player's page and the player pickers.
+        /// from the service) open a player's page and the player pickers; and a player prop on the
+        /// page of e-101 (Josh Allen's passing yards), in a league with player images.
         /// </summary>
-        public void SeedRunPlayers() => HomeBetOffersWidgets.Add(("League", "W-nfl", "featured", "NFL", 2, "88808", null));
+        public void SeedRunPlayers()
+        {
+            HomeBetOffersWidgets.Add(("League", "W-nfl", "featured", "NFL", 2, "88808", null));
+            EventPlayerProps["e-101"] = new List<(string, string, string, decimal, string, string)> { ("P-17", "Josh Allen", "Passing Yards", 245.5m, "+104", "-128") };
+            SetPlayerImages("88808", true);
+        }
 
         private object LeagueJson(string leagueId) =>
             ScoutLeagues.Where(l => l.LeagueId == leagueId).Select(l => new { leagueId = l.LeagueId, leagueName = l.LeagueName, sportId = l.SportId, enabled = true }).FirstOrDefault();

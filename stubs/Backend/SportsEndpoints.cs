@@ -134,6 +134,8 @@ namespace ALVITIA.Backend
                 var spread = found.Event.GameLines.FirstOrDefault(l => l.Label == "Spread");
                 if (spread.Line != null && AlternateSpreadEvents.Contains(found.Event.EventId))
                     offers.Add(AlternateSpread(found.Group, found.Event, spread.Line.Value));
+                if (EventPlayerProps.ContainsKey(found.Event.EventId))
+                    offers.Add(PlayerPropsJson(found.Group, found.Event.EventId));
                 return BackendResponse.Ok(new JObject
                 {
                     ["event"] = group["events"][0],

@@ -24,7 +24,7 @@ namespace ALVITIA.Gaming.TemplateSelectors
         public bool IsEventPage { get; set; }
         public bool IsEventSpace { get; set; }
 
-        public int TemplateCount => 31;
+        public int TemplateCount => 33;
 
         private readonly DataTemplate _emptyCell = new DataTemplate(typeof(EmptyCell));
         private readonly DataTemplate _startOfListPadding = new DataTemplate(typeof(StartOfListPadding));
@@ -50,6 +50,8 @@ namespace ALVITIA.Gaming.TemplateSelectors
         private readonly DataTemplate _oneButtonSplitRowWithLabel = new DataTemplate(typeof(OneButtonSplitRowWithLabel));
         private readonly DataTemplate _oneButtonSplitRowWithLabelExpandable = new DataTemplate(typeof(OneButtonSplitRowWithLabelExpandable));
         private readonly DataTemplate _twoButtonSplitRowWithLabelExpandable = new DataTemplate(typeof(TwoButtonSplitRowWithLabelExpandable));
+        private readonly DataTemplate _twoButtonSplitRowWithLabel = new DataTemplate(typeof(TwoButtonSplitRowWithLabel));
+        private readonly DataTemplate _threeButtonSplitRowWithLabel = new DataTemplate(typeof(ThreeButtonSplitRowWithLabel));
         private readonly DataTemplate _oneWayPlayerProps = new DataTemplate(typeof(OneWayPlayerPropsView));
         private readonly DataTemplate _viewMore = new DataTemplate(typeof(ViewMoreCell));
         private readonly DataTemplate _unsupportedComponent = new DataTemplate(typeof(UnsupportedComponentMessageCell));
@@ -116,6 +118,10 @@ namespace ALVITIA.Gaming.TemplateSelectors
                     return _oneButtonSplitRowWithLabel;
                 case TwoButtonSplitRowWithLabelExpandableViewModel _:
                     return _twoButtonSplitRowWithLabelExpandable;
+                case TwoButtonSplitRowWithLabelViewModel _:
+                    return _twoButtonSplitRowWithLabel;
+                case ThreeButtonSplitRowWithLabelViewModel _:
+                    return _threeButtonSplitRowWithLabel;
                 case OneWayPlayerPropsViewModel _:
                     return _oneWayPlayerProps;
                 case ViewMoreBetComponentViewModel _:
