@@ -23,7 +23,7 @@ namespace ALVITIA.Tests.Android
         public void ALargeListGivesEachTemplateItsOwnRowTypeWithinTheCount()
         {
             StubPlatform.Init();
-            // The app's bet component lists hand this renderer their member selector (31 templates).
+            // The app's bet component lists hand this renderer their member selector (33 templates).
             var list = new Xamarin.Forms.ListView { ItemTemplate = new ALVITIA.Gaming.TemplateSelectors.BetComponentListMemberTemplateSelector(),
                 ItemsSource = new object[] { new ALVITIA.Gaming.ViewModels.StartOfListPaddingViewModel(), new ALVITIA.Gaming.ViewModels.EndOfListPaddingViewModel(), new ALVITIA.Gaming.ViewModels.StartOfListPaddingViewModel() } };
             var native = new LargeListView(null) { Element = list };
@@ -31,7 +31,7 @@ namespace ALVITIA.Tests.Android
             native.Adapter = new Rows();
 
             var adapter = Assert.IsType<LargeListViewAdapter>(native.Adapter);
-            Assert.Equal(34, adapter.ViewTypeCount);
+            Assert.Equal(36, adapter.ViewTypeCount);
             Assert.Equal(3, adapter.GetItemViewType(0));
             Assert.Equal(4, adapter.GetItemViewType(1));
             Assert.Equal(3, adapter.GetItemViewType(2));
