@@ -31,6 +31,7 @@ namespace ALVITIA.Tests.Gaming
             // -105 and -140: 1.952 x 1.714.
             Assert.True(await HeaderTests.Eventually(() => bar.IsVisible && bar.OddsString == "+233"), bar.OddsString);
             Assert.EndsWith(" +233", bar.DescriptionText);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"$10 pays $33.")), app.Driver.Show());
 
             app.Driver.Tap("Minimized betslip title text");
             Assert.True(await HeaderTests.Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is BetSlipPage), app.Driver.Show());
