@@ -81,9 +81,13 @@ namespace ALVITIA.Betting
                 // The helper receives the amount times 100, so 6 becomes 600.
                 var resultOfMakeSure = await BettingApp.Instance.NotEnoughFundsHelper.HandleNotEnoughFundsSportsbookAsync(newAmount * 100, true, CloseBetSlip);
 
+                // The helper names a left flow Cancelled (a deposit closed) or WhatsInBalance (the
+                // balances page opened instead).
                 if (resultOfMakeSure == NotEnoughFundsResult.NotLoggedIn || 
                     resultOfMakeSure == NotEnoughFundsResult.AddedCashAtDepositOverlay || 
-                    resultOfMakeSure == NotEnoughFundsResult.AbandonedFlow)
+                    resultOfMakeSure == NotEnoughFundsResult.AbandonedFlow ||
+                    resultOfMakeSure == NotEnoughFundsResult.Cancelled ||
+                    resultOfMakeSure == NotEnoughFundsResult.WhatsInBalance)
                 {
                     return new MultiplePlaceBetResponses
                     {

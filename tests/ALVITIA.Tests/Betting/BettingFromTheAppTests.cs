@@ -122,6 +122,30 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
+        public async Task AStakeAboveTheBalanceIsNotPlacedWhenTheBalancesPageIsOpenedOrTheDepositClosed()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            var place = await Stake(app, "200");
+            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal balance")), app.Driver.Show());
+            app.Driver.Tap("Not enough money modal balance");
+            Assert.True(await Placement(() => app.Driver.ShowNow().Contains("/balances\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
+            app.Driver.Execute("back");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipPage), app.Driver.Show());
+
+            StubPlatform.Invoke(() => place.Execute(null));
+            Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
+            app.Driver.Tap("Not enough money modal accept");
+            Assert.True(await Placement(() => app.Driver.ShowNow().Contains("[QuickDepositClose]")), app.Driver.Show());
+            app.Driver.Tap("QuickDepositClose");
+            Assert.True(await Placement(() => TopPage(app) is BetSlipPage && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
+            Assert.DoesNotContain("POST /api/wager/v1/placebets", app.Backend.Received);
+        }
+
+        [Fact]
         public async Task ACancelledSignInAndAMissingLocationStopThePlacementWithoutOfferingADeposit()
         {
             using var app = new GamingAppOnBackend();
