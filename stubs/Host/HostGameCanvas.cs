@@ -1,7 +1,8 @@
 // What the embedded game draws on its canvas (the CocosSharp view of 057's game), as the page
 // driver shows it in place of a device's drawing: the game's visible buttons by the names the game
-// gives them, its labels' text and its images by their pictures (cards, hand values); a tap on a
-// button is a finger's touch, down and up, on the game view at the button's place.
+// gives them, its labels' text and its images by their pictures (cards, hand values); a tap on an
+// enabled button is a finger's touch, down and up, on the game view at the button's place, and a
+// disabled button does nothing when tapped (the page driver shows it so).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +25,7 @@ namespace ALVITIA.Host
         static (string Kind, string Text, Action Tap) Line(UIElement element, CCGameView view)
         {
             if (element is UIButton button)
-                return ("button", button.Name, button.Enabled ? () => Touch(view, button) : (Action)(() => { }));
+                return ("button", button.Name, button.Enabled ? () => Touch(view, button) : (Action)null);
             if (element is UILabel label)
                 return ("label", label.Label, null);
             return ("image", (element as UIImage)?.ImageAssetId ?? element.Name, null);

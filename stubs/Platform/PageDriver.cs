@@ -377,7 +377,13 @@ namespace Xamarin.Forms.Platform.Stub
             }
             if (element is View canvas && Drawn?.Invoke(canvas) is IEnumerable<(string Kind, string Text, Action Tap)> drawn)
                 foreach (var line in drawn)
-                    Add(line.Kind, line.Text).Tap = line.Tap;
+                {
+                    var d = Add(line.Kind, line.Text);
+                    // A drawn button that does nothing when tapped is disabled (greyed on a device):
+                    // it takes the tap and does nothing, as a disabled button above does.
+                    d.Extra = line.Kind == "button" && line.Tap == null ? "(disabled)" : null;
+                    d.Tap = line.Tap ?? (d.Extra != null ? () => { } : (Action)null);
+                }
             if (tapGesture != null)
             {
                 // A text-less tap area is named as a screen reader names it (AutomationProperties.Name),

@@ -73,10 +73,12 @@ namespace ALVITIA.Tests.Casino
             Eventually(page => page.Contains("card_h10") && page.Contains("btn_Hit"));
             WaitFor(BlackjackGame.Phase.PlayRound);
             var dealt = _app.Backend.Blackjack.GetBalance(token);
-            var table = _app.Driver.Show();
+            // As a player waits until a button shows enabled before tapping it.
+            var table = Eventually(page => Enabled(page, "btn_Hit"));
             _app.Driver.Tap("btn_Hit");
             Eventually(page => page.Contains("card_s5"));
             WaitFor(BlackjackGame.Phase.PlayRound);
+            Eventually(page => Enabled(page, "btn_Stand"));
             _app.Driver.Tap("btn_Stand");
             var played = Eventually(page => page.Contains("uiHandValue_17") && page.Contains("card_d8"));
             var over = Eventually(page => page.Contains("btn_Rebet"));
@@ -96,14 +98,19 @@ namespace ALVITIA.Tests.Casino
             Assert.DoesNotContain("(popup)", closed);
         }
 
-        /// <summary>The page shown once it fulfils the condition, or after twenty seconds.</summary>
+        /// <summary>The page shown once it fulfils the condition; fails after twenty seconds.</summary>
         private string Eventually(Func<string, bool> condition)
         {
             var page = _app.Driver.Show();
             for (var clock = Stopwatch.StartNew(); !condition(page) && clock.Elapsed < TimeSpan.FromSeconds(20); page = _app.Driver.Show())
                 Thread.Sleep(100);
+            Assert.True(condition(page), "not shown within 20 s:\n" + page);
             return page;
         }
+
+        /// <summary>Whether the page shows the drawn button enabled (not greyed).</summary>
+        private static bool Enabled(string page, string button)
+            => page.Split('\n').Any(line => line.Trim() == "button \"" + button + "\"");
 
         /// <summary>Waits until the game takes the player's input in that phase.</summary>
         private static void WaitFor(BlackjackGame.Phase phase)
