@@ -1,10 +1,7 @@
 using System.Threading.Tasks;
-using ALVITIA.Betting;
 using ALVITIA.Betting.Pages;
-using ALVITIA.Betting.ViewModels;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Betting
@@ -20,11 +17,16 @@ namespace ALVITIA.Tests.Betting
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−105\"")), app.Driver.Show());
+            app.Driver.Tap("−105");
+            app.Driver.Tap("Minimized betslip title text");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage), app.Driver.Show());
+            app.Driver.Tap("betslip-my-rewards");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipMyRewardsPage), app.Driver.Show());
             app.Credentials = ("demo", "Passw0rd1");
-            StubPlatform.Invoke(() => BettingApp.Instance.BetSlipNavigator.OpenBetSlipMyRewardsPage());
-            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipMyRewardsPage));
 
-            StubPlatform.Invoke(() => ((BetSlipMyRewardsViewModel)app.Driver.CurrentPage.BindingContext).LogInCommand.Execute(null));
+            app.Driver.Tap("Log In");
 
             Assert.True(await HeaderTests.Eventually(() => MainTabbedPage.AccountBalanceViewModel.IsLoggedIn));
             Assert.Contains("POST /users/v3/providers/mirilor/logins", app.Backend.Received);

@@ -22,12 +22,13 @@ namespace ALVITIA.Tests.Gaming
             Assert.False(widget.ShouldShow);
 
             app.Credentials = ("demo", "Passw0rd1");
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
             Assert.True(await HeaderTests.Eventually(() => widget.ShouldShow));
+            // The widget's dismiss button is drawn by the Android renderer, which calls this.
             StubPlatform.Invoke(() => widget.DismissWidget());
             Assert.False(widget.ShouldShow);
 
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
+            app.Driver.Tap("My Account");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage));
             Assert.True(StubPlatform.Invoke(() => ((AccountPage)app.Driver.CurrentPage).ShowFavorites));
             Assert.Contains("\"My Favorites\"", app.Driver.Show());

@@ -51,20 +51,16 @@ namespace ALVITIA.Tests.Gaming
             string told = null;
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Subscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), (_, tabId) => told = tabId);
 
-            Tap(viewModel, MultiProdTab.Casino.TabId);
+            app.Driver.Tap("CASINO");
             Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is MultiProdCasinoView));
             Assert.Equal(MultiProdTab.Casino.TabId, viewModel.NetworkBarViewModel.TabController.SelectedTabId);
             Assert.Equal(MultiProdTab.Casino.TabId, told);
 
-            Tap(viewModel, MultiProdTab.Sportsbook.TabId);
+            app.Driver.Tap("SPORTSBOOK");
             Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is HomePageZones));
             Assert.Equal(feed, app.Driver.Show());
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged));
         }
-
-        /// <summary>What a tap on the product's tab runs (its covering button binds it).</summary>
-        private static void Tap(HomePageViewModel viewModel, string tabId) =>
-            StubPlatform.Invoke(() => viewModel.NetworkBarViewModel.TabsItemsSource.Single(tab => tab.TabId == tabId).OnClickCommand.Execute(null));
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Utilities.Features;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -8,28 +8,24 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// The home feed's quick links, through the client the app registers: links into a product
-    /// whose feature is off are dropped.
+    /// The home feed's quick links: links into a product whose feature is off are dropped (with
+    /// every feature on, the feed lists them all: HomePageTests).
     /// </summary>
     [Collection("GamingFeatureFlags")]
     public class QuickLinksTests
     {
         [Fact]
-        public async Task CasinoAndPoolsLinksShowOnlyWhileTheirFeaturesAreOn()
+        public async Task TheCasinoLinkIsLeftOutOfTheHomeFeedWhileTheCasinoIsOff()
         {
-            using (var app = new GamingAppOnBackend())
-            {
-                var links = (await app.Get<IQuickLinkApiClient>().GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
-                Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.Select(l => l.Name));
-            }
-
             // The casino turned off on the developer feature page (its saved override).
             var casinoOff = new JObject { ["FeatureFlagOverrides"] = JArray.FromObject(new[] { new FeatureFlag { Feature = "Casino_Enabled", State = (int)ALVITIA.Inf.Native.FeatureState.Disabled } }) };
-            using (var app = new GamingAppOnBackend(casinoOff.ToString()))
-            {
-                var links = (await app.Get<IQuickLinkApiClient>().GetQuickLinks("sbandroidquicklinks")).QuickLinks[0];
-                Assert.Equal(new[] { "NFL", "Pools" }, links.Select(l => l.Name));
-            }
+            using var app = new GamingAppOnBackend(casinoOff.ToString());
+            app.Driver.Start();
+            var home = (HomePageViewModel)app.Driver.CurrentPage.BindingContext;
+            await home.WaitForLoading();
+
+            Assert.True(home.AreQuickLinksVisible);
+            Assert.Equal(new[] { "NFL", "Pools" }, home.ScrollingQuickLinksViewModel.QuickLinksItemsSourceOdds.Select(l => l.Name));
         }
     }
 }

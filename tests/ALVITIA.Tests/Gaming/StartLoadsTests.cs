@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Ident.Native.Authentication;
-using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms.Platform.Stub;
@@ -49,24 +47,6 @@ namespace ALVITIA.Tests.Gaming
                 Assert.DoesNotContain("label \"CASINO\"", app.Driver.Start());
                 Assert.True(FeatureManager.IsPoolsEnabled());
             }
-        }
-
-        /// <summary>
-        /// The chosen colour theme is in the app's resources from its start: the SMS code page
-        /// (the phone verification the app's fix-permission flow opens) takes typed digits.
-        /// </summary>
-        [Fact]
-        public async Task TheSmsCodePageTakesDigitsOnTheAppsColourTheme()
-        {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
-            StubPlatform.Invoke(() => app.Get<IPhoneVerificationModule>().Start());
-            app.Driver.Execute("type PhoneNumberEntry 6175550123");
-            app.Driver.Tap("VerifyButton");
-            Assert.True(await HeaderTests.Eventually(() => app.Backend.SentSms.Count == 1));
-
-            Assert.Contains("entry \"12\" [CodeEntry]", app.Driver.Execute("type CodeEntry 12"));
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Pages;
 using ALVITIA.Tests.Analytics;
 using Newtonsoft.Json.Linq;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -28,7 +26,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Start();
 
             app.Credentials = ("demo", "Passw0rd1");
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.LogInCommand.Execute(null));
+            app.Driver.Tap("Login button");
 
             JObject TierChange() => _fixture.Server.Records.Select(record => JObject.Parse(record.Text))
                 .FirstOrDefault(e => (string)e["dk_etsdk_appId"] == appId && (string)e["dk_etsdk_event"] == "LoyaltyStatusTierChanged");

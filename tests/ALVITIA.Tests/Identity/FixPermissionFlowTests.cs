@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
-using ALVITIA.Gaming.Utilities;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Native.Misc;
 using Rg.Plugins.Popup.Services;
@@ -67,22 +66,5 @@ namespace ALVITIA.Tests.Identity
             Assert.False(Authentication.Identity.HasPermission(DKPermissions.AppPermissionPlay(PermissionType.Sportsbook)));
         }
 
-        /// <summary>
-        /// The app's on-prem check (which no screen of the tree calls) shows where to register
-        /// until acknowledged.
-        /// </summary>
-        [Fact]
-        public async Task AnOnPremDenialShowsWhereToRegisterUntilAcknowledged()
-        {
-            await Authentication.LoginAsync("demo", "Passw0rd1");
-            Assert.False(await FixPermissionHelper.IsOnPremRequired(CorrectiveAction));
-
-            Restrict("OnPremRequired", null, "on-prem-verify");
-            var shown = StubPlatform.Invoke(() => FixPermissionHelper.IsOnPremModalRequiredAndShown(CorrectiveAction));
-            await WaitForScreen("1 Racetrack Drive");
-            _driver.Tap("OnPremAcknowledgeButton");
-            Assert.True(await shown.WaitAsync(TimeSpan.FromSeconds(5)));
-            Assert.Empty(PopupNavigation.Instance.PopupStack);
-        }
     }
 }

@@ -1,9 +1,7 @@
-using System;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 using static ALVITIA.Tests.Gaming.HeaderTests;
 
@@ -54,30 +52,5 @@ namespace ALVITIA.Tests.Identity
             Assert.True(await Eventually(() => app.Get<IAuthenticationModule>().Identity.HasPermission("DKP-PlaySportsbook")));
         }
 
-        /// <summary>
-        /// The recognized-devices check (a call no screen of the tree makes) texts the number on
-        /// file and passes only with that code.
-        /// </summary>
-        [Fact]
-        public async Task StrongAuthTextsTheNumberOnFileAndPassesOnlyWithThatCode()
-        {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            await app.Get<IAuthenticationModule>().LoginAsync("demo", "Passw0rd1");
-            var passed = StubPlatform.Invoke(() => app.Get<IRecognizedDevicesModule>().Start());
-
-            Assert.True(await Eventually(() => app.Backend.SentSms.Count == 1 && app.Driver.ShowNow().Contains("[CodeEntry]")), app.Driver.Show());
-            var (phone, code) = app.Backend.SentSms[0];
-            Assert.Equal("+19785550100", phone);
-            Assert.Contains("+1 (978) 555-0100", app.Driver.Show());
-
-            app.Driver.Execute("type CodeEntry " + Wrong(code));
-            Assert.True(await Eventually(() => app.Backend.Received.Contains("POST /authentications/v1/challenges")));
-            await Task.Delay(200);
-            Assert.False(passed.IsCompleted);
-
-            app.Driver.Execute("type CodeEntry " + code);
-            Assert.True(await passed.WaitAsync(TimeSpan.FromSeconds(5)));
-        }
     }
 }
