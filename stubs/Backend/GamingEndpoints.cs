@@ -57,7 +57,7 @@ namespace ALVITIA.Backend
         public List<Promotion> Promotions { get; } = new List<Promotion>
         {
             new Promotion { Id = 501, Headline = "Odds boost", SortOrder = 2, CanOptIn = true },
-            new Promotion { Id = 502, Headline = "Home strapline", SortOrder = 1, StraplineZone = "NativeHomeScreenZone" },
+            new Promotion { Id = 502, Headline = "Home strapline", SortOrder = 1, StraplineZone = "NativeHomeScreenZone", Description = "Boosted odds on today's home picks" },
             // The casino's daily rewards game, ready for the player to claim (the PPW widget's card).
             new Promotion { Id = 42, Headline = "Daily Spin", SortOrder = 3, ProductName = "Casino", TypeName = "Gamified Rewards", StatusId = 6,
                 Description = "Spin once a day for a prize", CtaText = "Spin Now", Terms = "One claim a day.", ExpirationDate = DateTime.UtcNow.Date.AddDays(30) },

@@ -89,6 +89,8 @@ namespace ALVITIA.Gaming.ViewModels
                 App.DependencyLocator.Get<IAuthenticationModule>(),
                 App.DependencyLocator.Get<IFavoritesLocalStorageService>(),
                 true);
+            // The promotions load beside the feed: a strapline fetched after it shows once it is in.
+            App.DependencyLocator.Get<IPromotionsStateRepository>().Updated += (_, __) => Device.BeginInvokeOnMainThread(SetStraplinePromotion);
             ZoneTabController = new TabController();
             ZoneTabController.TabSelected += (_, tabId) => SelectedTabId = tabId;
             RefreshCommand = new Command(async () =>
@@ -250,11 +252,13 @@ namespace ALVITIA.Gaming.ViewModels
             ListOfWidgets.Clear();
             adapter.FlattenedList?.ToList().ForEach(ListOfWidgets.Add);
             ZoneTabs = adapter.ZoneTabs?.Cast<ITabViewModel>().ToList() ?? new List<ITabViewModel>();
-            StrapPromotionViewModel = IsStraplineFeatureEnabled
-                ? StraplinePromotion(App.DependencyLocator.Get<IPromotionsStateRepository>(), StraplineZoneEnum.NativeHomeScreenZone, _navigationContext, _xamarinTracker)
-                : null;
+            SetStraplinePromotion();
             AreInitialWidgetsLoaded = true;
         }
+
+        private void SetStraplinePromotion() => StrapPromotionViewModel = IsStraplineFeatureEnabled
+            ? StraplinePromotion(App.DependencyLocator.Get<IPromotionsStateRepository>(), StraplineZoneEnum.NativeHomeScreenZone, _navigationContext, _xamarinTracker)
+            : null;
 
         /// <summary>
         /// The first of the zone's straplines in the promotions last fetched, as the strip over a

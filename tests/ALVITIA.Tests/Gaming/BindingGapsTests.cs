@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Gaming;
-using ALVITIA.Gaming.Api.PromotionalOfferApi;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Identity.PlaySpans;
@@ -53,7 +52,6 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("StraplinePromotion_NativeHomeScreenZone_Enabled", "StraplinePromotion_NativeLiveInGameZone_Enabled"));
             app.Backend.Promotions.Add(new BackendServer.Promotion { Id = 503, Headline = "Live strapline", SortOrder = 1, StraplineZone = "NativeLiveInGameZone" });
-            await app.Get<IPromotionalOffersApiClient>().GetPromotionalOffers();
             app.Driver.Start();
 
             var home = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<StraplinePromotionView>().Single());

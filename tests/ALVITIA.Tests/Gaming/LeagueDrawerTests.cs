@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
@@ -18,19 +17,20 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri("dksb://sb/sport/88670561")));
-            app.Driver.Show();
+            app.Driver.Execute("open dksb://sb/sport/88670561");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is SportPage));
             var sport = (SportPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await HeaderTests.Eventually(() => sport.LeagueNavigationItems.Count > 0));
 
+            // The app header's title (drawn by the platform's navigation bar, which no view of the
+            // tree stands for) runs its page's title command.
             StubPlatform.Invoke(() => sport.TitleCommand.Execute(null));
             Assert.Single(PageDriver.PopupStack());
             Assert.Contains("== Football (popup) ==", app.Driver.Show());
             var item = Assert.Single(sport.LeagueNavigationItems);
             Assert.Equal("NFL", item.Label);
 
-            StubPlatform.Invoke(() => item.NavigationCommand.Execute(null));
+            app.Driver.Tap("NFL");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
             Assert.Empty(PageDriver.PopupStack());
             var league = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
