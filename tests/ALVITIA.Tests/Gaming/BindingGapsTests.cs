@@ -5,7 +5,6 @@ using ALVITIA.Backend;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.Views;
-using ALVITIA.Identity.PlaySpans;
 using ALVITIA.Native.ViewModels.Promotions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -20,27 +19,36 @@ namespace ALVITIA.Tests.Gaming
     public class BindingGapsTests
     {
         /// <summary>
-        /// The account page's play span strip shows the session time while the player holds a
-        /// play span, and goes once the play span is cleared (no location check running).
+        /// The account page's play span strip: hidden for a located player the server gives no play
+        /// span (the play limit reached); signed in again without the limit, it shows the session time.
         /// </summary>
         [Fact]
         public async Task TheAccountPagesPlaySpanStripShowsOnlyWhileItHasSomethingToShow()
         {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            app.Credentials = ("demo", "Passw0rd1");
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            app.Backend.PlayLimitReachedUsers.Add("demo");
             // The device is located: the session's location check passes.
             ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
-            StubPlatform.Invoke(() => MainTabbedPage.AccountBalanceViewModel.AccountPageCommand.Execute(null));
-            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage));
-            var strip = StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<PlaySpanSessionView>().Single());
+            app.Driver.Start();
+            async Task<PlaySpanSessionView> Strip()
+            {
+                app.Driver.Tap("Login button");
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("\"$5.00\"")), app.Driver.Show());
+                app.Driver.Tap("My Account");
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage), app.Driver.Show());
+                return StubPlatform.Invoke(() => All(app.Driver.CurrentPage).OfType<PlaySpanSessionView>().Single());
+            }
+
+            var strip = await Strip();
+            Assert.True(await HeaderTests.Eventually(() => app.Backend.Received.Contains("POST /geolocations/v2/geolocations/verify") && !strip.IsVisible), app.Driver.Show());
+            Assert.DoesNotContain("\"Session Time:\"", app.Driver.Show());
+
+            app.Backend.PlayLimitReachedUsers.Clear();
+            app.Driver.Tap("Log Out");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is SportsbookHomePage), app.Driver.Show());
+            strip = await Strip();
             Assert.True(await HeaderTests.Eventually(() => strip.IsVisible));
             Assert.Contains("\"Session Time:\"", app.Driver.Show());
-
-            StubPlatform.Invoke(() => app.Get<IPlaySpanModule>().ClearCurrentPlaySpan());
-            Assert.True(await HeaderTests.Eventually(() => !strip.IsVisible));
-            Assert.DoesNotContain("\"Session Time:\"", app.Driver.Show());
         }
 
         /// <summary>
