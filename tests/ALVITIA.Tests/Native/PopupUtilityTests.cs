@@ -1,51 +1,51 @@
-using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Inf.Native.Interfaces;
-using ALVITIA.Native.Interfaces;
-using ALVITIA.Native.Misc;
-using ALVITIA.Native.Utilities;
-using ALVITIA.Native.ViewModels.Sportsbook;
-using ALVITIA.Native.Views.Sportsbook;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Tests.Gaming;
-using Rg.Plugins.Popup.Services;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
     /// <summary>
-    /// Feature bubbles and toasts on the started app's popup stack (its league drawer:
-    /// LeagueDrawerTests).
+    /// Feature bubbles and toasts on the popup stack (the league drawer: LeagueDrawerTests).
     /// </summary>
     public class PopupUtilityTests
     {
+        /// <summary>
+        /// The storybook's feature bubble story shows its bubble through the app's popup utility;
+        /// closed, it is recorded as seen and does not show again.
+        /// </summary>
         [Fact]
-        public async Task ABubbleShowsOnThePopupStackOnceAndClosesOnABackgroundTap()
+        public async Task ABubbleShowsOnThePopupStackUntilClosedAndNotOnceSeen()
         {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            var popups = app.Get<IPopupUtility>();
+            using var storybook = new ALVITIA.Tests.Storybook.StorybookOnHost();
+            var driver = storybook.Driver;
+            driver.Start();
+            driver.Tap("Components Library");
+            Assert.Contains("== FeatureBubblePage (popup) ==", driver.Execute("tap Feature Bubble"));
 
-            // A bubble shows once: closing it records it as seen.
-            await StubPlatform.Invoke(() => popups.ShowFeatureBubble(FeatureBubbleViewModel.GetPlayerImageBubbleViewModel, new Label(), new Point(60, 0), true, 50));
-            Assert.True(popups.IsFeatureBubbleShown);
-            await StubPlatform.Invoke(() => ((FeatureBubblePage)PopupNavigation.Instance.PopupStack.Last()).SendBackgroundClick());
-            Assert.True(await Eventually.True(() => app.Get<IAppStorage>().ContainsSetting(AppStorageSettingKey.PlayerImageFeatureBubbleSeen)));
-            Assert.False(popups.IsFeatureBubbleShown);
-            await StubPlatform.Invoke(() => popups.ShowFeatureBubble(FeatureBubbleViewModel.GetPlayerImageBubbleViewModel, new Label(), new Point(), true, 50));
-            Assert.False(popups.IsFeatureBubbleShown);
+            // The bubble's close button shows its icon font's glyph.
+            driver.Tap("\uE906");
+            Assert.True(await Eventually.True(() => !driver.ShowNow().Contains("(popup)")), driver.Show());
+            driver.Execute("back");
+
+            Assert.DoesNotContain("(popup)", driver.Execute("tap Feature Bubble"));
         }
 
+        /// <summary>
+        /// With the location debug toasts saved on in the developer settings, a located sign-in's
+        /// location check shows its toast, which closes after its time.
+        /// </summary>
         [Fact]
         public async Task ToastShowsItsMessageAndClosesAfterItsTime()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend("{\"GCHToastTrackingEnabled\":true}") { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Driver.Start();
-            StubPlatform.Invoke(() => ToastMessageUtil.LongToast("Your bet was placed", "Bet placed", 200));
+            app.Driver.Tap("Login button");
 
-            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("\"Your bet was placed\"")));
-            Assert.True(await Eventually.True(() => !app.Driver.ShowNow().Contains("\"Your bet was placed\"")));
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("\"ScheduleRefresh: geolocateInMilliseconds-")), app.Driver.Show());
+            Assert.True(await Eventually.True(() => !app.Driver.ShowNow().Contains("\"ScheduleRefresh: geolocateInMilliseconds-")), app.Driver.Show());
         }
     }
 }
