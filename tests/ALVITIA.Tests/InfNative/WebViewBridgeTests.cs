@@ -14,35 +14,25 @@ namespace ALVITIA.Tests.InfNative
     [Collection("Analytics")]
     public class WebViewBridgeTests
     {
-        public class BetSlip
-        {
-            public string OutcomeId { get; set; }
-            public decimal Stake { get; set; }
-        }
-
         private readonly StreamServerFixture _fixture;
 
         public WebViewBridgeTests(StreamServerFixture fixture) => _fixture = fixture;
 
         /// <summary>
-        /// A web view of the started app hands a JS call to its registered callback, tracks a call
-        /// nothing handles, and tells the page the app's name, version and site experience.
+        /// A web view of the started app tracks a call nothing handles, and tells the page the
+        /// app's name, version and site experience (a call its page's own callbacks handle: the
+        /// poker lobby's, PokerGameCoordinatorTests; the deposit page's, HeaderTests).
         /// </summary>
         [Fact]
-        public async Task RegisteredCallbackReceivesTheJsCallAndUnknownCallsAreTracked()
+        public async Task UnknownCallsAreTrackedAndThePageIsToldTheApp()
         {
             using var app = new GamingAppOnBackend();
             var appId = _fixture.NewApp(maxWaitMs: 100, appId: BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
             var webView = StubPlatform.Invoke(() => app.Get<DKWebViewFactory>().CreateInstance());
-            BetSlip received = null;
-            webView.RegisterNativeCallback<BetSlip>("addToBetSlip", slip => received = slip);
-
-            webView.InvokeAction(new JsToNativeCall { Name = "addToBetSlip", PayloadJson = "{\"outcomeId\":\"o-9\",\"stake\":2.5}" });
             webView.InvokeAction(new JsToNativeCall { Name = "removeFromBetSlip", PayloadJson = "{}" });
             StubPlatform.WaitIdle();
 
-            Assert.Equal(("o-9", 2.5m), (received.OutcomeId, received.Stake));
             Assert.True(await Eventually.True(() => _fixture.EventsOf(appId, 0).Any(e =>
                 ((string)e["message"])?.StartsWith("No JavaScript Handler registered for call with name removeFromBetSlip") == true)));
             var declaration = webView.AppHostProvider.GetAppHost(webView).GetAsGlobalJavascriptDeclaration();

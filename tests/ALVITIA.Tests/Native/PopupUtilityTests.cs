@@ -33,8 +33,8 @@ namespace ALVITIA.Tests.Native
         }
 
         /// <summary>
-        /// With the location debug toasts saved on in the developer settings, a located sign-in's
-        /// location check shows its toast, which closes after its time.
+        /// With the location debug toasts saved on the device (a developer setting), the location
+        /// refresh a located sign-in schedules shows its toast, which closes after its time.
         /// </summary>
         [Fact]
         public async Task ToastShowsItsMessageAndClosesAfterItsTime()
