@@ -11,7 +11,8 @@ using static ALVITIA.Tests.Gaming.HeaderTests;
 namespace ALVITIA.Tests.Betting
 {
     /// <summary>
-    /// My Bets' older bets (the legacy bets page its "View Older Bets" link opens) in the gaming app.
+    /// My Bets' older bets (the legacy bets page its "View Older Bets" link opens) in the gaming app,
+    /// fetched again on a new play span once the server has ended the player's.
     /// </summary>
     public class MyBetsTests
     {
@@ -29,10 +30,16 @@ namespace ALVITIA.Tests.Betting
 
             app.Driver.Tap("My Bets");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"View Older Bets\"")), app.Driver.Show());
+            // The server has ended the player's play span: the history answers 401, the betting part
+            // asks the app for a new play span and asks again.
+            app.Backend.ExpirePlaySpan(app.Get<ALVITIA.Identity.PlaySpans.IPlaySpanModule>().Playspan.ClientKey);
+            int PlaySpans() => app.Backend.Received.Count(request => request == "POST /users/v1/playspans");
+            var playSpans = PlaySpans();
             app.Driver.Tap("View Older Bets");
             Assert.True(await Eventually(() => app.Driver.CurrentPage is ALVITIA.Betting.Pages.MyBetsPage), app.Driver.Show());
             var viewModel = (MyBetsPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await Eventually(() => viewModel.ListOfBets.OfType<BetStartViewModel>().Count() == 3), app.Driver.Show());
+            Assert.Equal(playSpans + 1, PlaySpans());
             var starts = StubPlatform.Invoke(() => viewModel.ListOfBets.OfType<BetStartViewModel>().Select(s => s.BetViewModel).ToList());
             var shown = app.Driver.Show();
             foreach (var bet in starts)

@@ -1,14 +1,11 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Betting.Misc;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ProductConfig.Utilities;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Ident.Location.Models;
-using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Sportsbook.Location.ViewModels;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms.Platform.Stub;
@@ -26,8 +23,8 @@ namespace ALVITIA.Tests.Gaming
         /// <summary>
         /// Signing in from the header starts the session: a play span and a location check. Without
         /// a location the account page's strip opens the restricted-location popup with its reason
-        /// (back closes it); a recheck with a location verifies it. A betting call's request for a
-        /// new play span is answered with one; signing out ends the session.
+        /// (back closes it); a recheck with a location verifies it; signing out ends the session (a
+        /// betting call's request for a new play span: MyBetsTests).
         /// </summary>
         [Fact]
         public async Task SigningInStartsTheSessionWithAPlaySpanAndALocationCheckAndSigningOutEndsIt()
@@ -62,12 +59,8 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(await Eventually(() => location.CurrentGeolocationStatus.Context == GeolocationContext.VerifiedLocation));
             Assert.True(await Eventually(() => Popup() == null));
 
-            session.PlaySpanSessionMode = PlaySpanSessionMode.Uninitalized;
-            await BettingPlayspanModule.CreatePlayspan(this).WaitAsync(TimeSpan.FromSeconds(10));
-            Assert.Equal(PlaySpanSessionMode.NormalSportsbook, session.PlaySpanSessionMode);
-
-            await app.Get<IAuthenticationModule>().LogoutAsync("Header", null, false, LogoutReasonEnum.SignOut);
-            Assert.Equal(PlaySpanSessionMode.Uninitalized, session.PlaySpanSessionMode);
+            app.Driver.Tap("Log Out");
+            Assert.True(await Eventually(() => session.PlaySpanSessionMode == PlaySpanSessionMode.Uninitalized), app.Driver.Show());
             Assert.False(await session.VerifyUserSession(app.App, "SO1"));
         }
     }
