@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.Api.NotificationsApi;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.Api;
@@ -61,8 +60,9 @@ namespace ALVITIA.Tests.Gaming
                 app.Driver.Start();
                 Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
+                // Every answer counts as slow from here (the network is the device's).
                 BaseApiClient.SlowRequestTime = TimeSpan.Zero;
-                await app.Get<INotificationsApiClient>().GetNotificationCount("uk-1001");
+                app.Driver.Execute("open exampleapp://sb/event/e-101");
 
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) ==")));
             }
