@@ -6,8 +6,7 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// The In-Game tab's view model, built as the main page's view model builds it, listing the
-    /// games the backend replacement has in play.
+    /// The In-Game tab, listing the games the backend replacement has in play.
     /// </summary>
     public class LiveInPlayTests
     {
@@ -16,9 +15,8 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var viewModel = app.Get<MainPageViewModel>().LiveInPlayPageViewModel.Value;
-
-            viewModel.RefreshCommand.Execute(null);
+            app.Driver.Tap("In-Game");
+            var viewModel = (FeaturedViewModel)app.Driver.CurrentPage.BindingContext;
             await viewModel.HasDataBeenLoaded.Task;
 
             Assert.Equal(LiveInPlayPageStatus.LiveGames, viewModel.PageStatus);
@@ -29,7 +27,8 @@ namespace ALVITIA.Tests.Gaming
             Assert.False(viewModel.IsInitialLoad);
 
             app.Backend.FeaturedEvents.ForEach(e => e.State = "NOT_STARTED");
-            viewModel.RefreshCommand.Execute(null);
+            // The list pulled again (the platform's pull-to-refresh runs its refresh command).
+            Xamarin.Forms.Platform.Stub.StubPlatform.Invoke(() => viewModel.RefreshCommand.Execute(null));
             for (var i = 0; i < 100 && viewModel.PageStatus != LiveInPlayPageStatus.NoLiveGames; i++)
                 await Task.Delay(50);
 
