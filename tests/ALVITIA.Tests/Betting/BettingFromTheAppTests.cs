@@ -2,10 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Pages;
-using ALVITIA.Gaming;
-using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Gaming.ViewModels.MinimizedBetSlip;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Tests.Gaming;
@@ -22,15 +19,26 @@ namespace ALVITIA.Tests.Betting
     [Collection("BetSlip")]
     public class BettingFromTheAppTests
     {
-        /// <summary>The In-Game tab's game (Jets @ Bills, live): its away moneyline and its total's over.</summary>
+        /// <summary>
+        /// The In-Game tab's game (Bills @ Jets, live), opened with a tap: its first team's
+        /// moneyline (+130) and its total's over (−115).
+        /// </summary>
         private static async Task<(BetButtonViewModel Moneyline, BetButtonViewModel Over)> InGamePrices(GamingAppOnBackend app)
         {
-            app.Driver.Start();
-            var inGame = app.Get<MainPageViewModel>().LiveInPlayPageViewModel.Value;
-            inGame.RefreshCommand.Execute(null);
+            app.Driver.Tap("In-Game");
+            var inGame = (FeaturedViewModel)app.Driver.CurrentPage.BindingContext;
             await inGame.HasDataBeenLoaded.Task;
             var row = inGame.MasterList.SelectMany(component => component).OfType<ParlayCardTopRowViewModel>().Single();
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+130\"")), app.Driver.Show());
             return (row.ThirdColumn, row.SecondColumn);
+        }
+
+        private const string Moneyline = "+130", Over = "−115";
+
+        private static async Task SignIn(GamingAppOnBackend app)
+        {
+            app.Driver.Tap("Login button");
+            Assert.True(await HeaderTests.Eventually(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn), app.Driver.Show());
         }
 
         /// <summary>The app's top modal page (a dialog left by an earlier test's app may stand over it).</summary>
@@ -40,7 +48,7 @@ namespace ALVITIA.Tests.Betting
 
         private static async Task OpenFromTheBar(GamingAppOnBackend app)
         {
-            StubPlatform.Invoke(() => ((MinimizedBetslipViewModel)app.Get<IMinimizedBetslipViewModel>()).OpenBetslip.Execute(false));
+            app.Driver.Tap("Minimized betslip title text");
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipPage), app.Driver.Show());
         }
 
@@ -48,18 +56,19 @@ namespace ALVITIA.Tests.Betting
         public async Task TwoPricesMakeTwoPicksOneIsRemovedTheBarOpensTheSlipAndClearAllEmptiesIt()
         {
             using var app = new GamingAppOnBackend();
+            app.Driver.Start();
             var (moneyline, over) = await InGamePrices(app);
 
-            StubPlatform.Invoke(() => moneyline.OnClick.Execute(null));
-            StubPlatform.Invoke(() => over.OnClick.Execute(null));
+            app.Driver.Tap(Moneyline);
+            app.Driver.Tap(Over);
             Assert.True(await Picks(2));
             Assert.True(await HeaderTests.Eventually(() => over.IsSelected));
-            StubPlatform.Invoke(() => over.OnClick.Execute(null));
+            app.Driver.Tap(Over);
             Assert.True(await Picks(1));
             Assert.Equal("180001-moneyline-0", BettingApp.Instance.BetSlipState.SelectedOutcomes.Single().OutcomeId);
             // The button learns on the main thread that it is no longer picked, before a user taps it again.
             Assert.True(await HeaderTests.Eventually(() => !over.IsSelected));
-            StubPlatform.Invoke(() => over.OnClick.Execute(null));
+            app.Driver.Tap(Over);
             Assert.True(await Picks(2));
 
             await OpenFromTheBar(app);
@@ -71,18 +80,27 @@ namespace ALVITIA.Tests.Betting
             Assert.False(moneyline.IsSelected);
         }
 
-        /// <summary>A pick of the In-Game game in the slip, opened from the bar, with the stake typed.</summary>
-        private static async Task<System.Windows.Input.ICommand> Stake(GamingAppOnBackend app, string stake)
+        /// <summary>A pick of the In-Game game in the slip, opened from the bar, with the stake typed on its keyboard.</summary>
+        private static async Task Stake(GamingAppOnBackend app, string stake)
         {
-            var (moneyline, _) = await InGamePrices(app);
-            StubPlatform.Invoke(() => moneyline.OnClick.Execute(null));
+            await InGamePrices(app);
+            app.Driver.Tap(Moneyline);
             Assert.True(await Picks(1));
             await OpenFromTheBar(app);
+            Type(app, stake);
             var input = BettingApp.Instance.BetSlipState.BetSlipBindingContext.SingleBets.Single().SlipBetViewModel.InputStake;
-            StubPlatform.Invoke(() => input.SetInputText(stake));
             Assert.Equal(decimal.Parse(stake) * 2.3m, input.ToPayAmount);
-            return BettingApp.Instance.BetSlipState.BetSlipBindingContext.PlaceBetButton.ButtonCommand;
         }
+
+        /// <summary>The slip's stake box tapped (the first, or the one named) and the stake typed on the slip's keyboard.</summary>
+        private static void Type(GamingAppOnBackend app, string stake, string box = "Wager")
+        {
+            app.Driver.Tap(box);
+            foreach (var key in stake)
+                app.Driver.Tap(key.ToString());
+        }
+
+        private static void Place(GamingAppOnBackend app) => app.Driver.Tap("betslip-place-bet");
 
         private static Task<bool> Placed(GamingAppOnBackend app) =>
             Placement(() => app.Backend.Received.Contains("POST /geolocations/v2/geolocations/verify") && !BettingApp.Instance.IsPlacingBet);
@@ -105,16 +123,17 @@ namespace ALVITIA.Tests.Betting
         {
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
-            var place = await Stake(app, "5000");
+            app.Driver.Start();
+            await Stake(app, "5000");
 
             // Signed out, placing asks for the sign-in first and leaves the slip open.
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
             Assert.IsType<BetSlipPage>(TopPage(app));
 
             // Placed again, located, the stake is above the balance: the deposit is offered; declined, the
             // wager service refuses the stake.
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal decline");
             Assert.True(await Placement(() => !BettingApp.Instance.IsPlacingBet));
@@ -126,17 +145,18 @@ namespace ALVITIA.Tests.Betting
         {
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
-            var place = await Stake(app, "200");
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Start();
+            await SignIn(app);
+            await Stake(app, "200");
 
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal balance")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal balance");
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("/balances\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
             app.Driver.Execute("back");
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipPage), app.Driver.Show());
 
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal accept");
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("[QuickDepositClose]")), app.Driver.Show());
@@ -149,15 +169,19 @@ namespace ALVITIA.Tests.Betting
         public async Task ACancelledSignInAndAMissingLocationStopThePlacementWithoutOfferingADeposit()
         {
             using var app = new GamingAppOnBackend();
-            var place = await Stake(app, "10");
+            app.Driver.Start();
+            await Stake(app, "10");
 
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => !BettingApp.Instance.IsPlacingBet));
             Assert.DoesNotContain("Not enough money", app.Driver.Show());
 
+            // Placed again with the sign-in answered: it signs in and leaves the slip open; placed
+            // once more, the device is not located.
             app.Credentials = ("demo", "Passw0rd1");
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
+            Assert.True(await Placement(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
+            Place(app);
             Assert.True(await Placed(app));
             Assert.DoesNotContain("Not enough money", app.Driver.Show());
             Assert.IsType<BetSlipPage>(TopPage(app));
@@ -170,10 +194,11 @@ namespace ALVITIA.Tests.Betting
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
-            var place = await Stake(app, "2");
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Start();
+            await SignIn(app);
+            await Stake(app, "2");
 
-            StubPlatform.Invoke(() => place.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("1 of 1 bets placed", app.Driver.Show());
             Assert.Equal(83m, app.Backend.WagerBalance);
@@ -198,7 +223,7 @@ namespace ALVITIA.Tests.Betting
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            await SignIn(app);
             foreach (var (link, price, picks) in new[] { ("e-101", "−110", 1), ("e-102", "−108", 2) })
             {
                 app.Driver.Execute("open exampleapp://sb/event/" + link);
@@ -211,10 +236,11 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Tap("Teasers");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Teaser\"")), app.Driver.Show());
 
+            // The teaser's box, under the two singles'.
+            Type(app, "3", "Wager#3");
             var teaser = BettingApp.Instance.BetSlipState.BetSlipBindingContext.ParlayBet.SlipBetViewModel.InputStake;
-            StubPlatform.Invoke(() => teaser.SetInputText("3"));
             Assert.Equal(5.49m, teaser.ToPayAmount);
-            StubPlatform.Invoke(() => BettingApp.Instance.BetSlipState.BetSlipBindingContext.PlaceBetButton.ButtonCommand.Execute(null));
+            Place(app);
             Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("label \"6 Point Teaser\"", app.Driver.Show());
             Assert.Equal(82m, app.Backend.WagerBalance);
@@ -227,7 +253,7 @@ namespace ALVITIA.Tests.Betting
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            await SignIn(app);
             app.Driver.Execute("open exampleapp://sb/event/e-102");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−140\"")), app.Driver.Show());
 
@@ -237,9 +263,8 @@ namespace ALVITIA.Tests.Betting
                 app.Driver.Tap("−140");
                 Assert.True(await Picks(1));
                 await OpenFromTheBar(app);
-                var input = BettingApp.Instance.BetSlipState.BetSlipBindingContext.SingleBets.Single().SlipBetViewModel.InputStake;
-                StubPlatform.Invoke(() => input.SetInputText("2"));
-                app.Driver.Tap("betslip-place-bet");
+                Type(app, "2");
+                Place(app);
                 Assert.True(await Placement(() => TopPage(app) is ActionRequiredPage && app.Driver.ShowNow().Contains("label \"Odds changed\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
             }
 
@@ -261,12 +286,13 @@ namespace ALVITIA.Tests.Betting
         public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
         {
             using var app = new GamingAppOnBackend();
+            app.Driver.Start();
             await Stake(app, "1");
             app.Driver.Tap("button_betslip-settings");
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipSettingsPage), app.Driver.Show());
             app.Driver.Execute("type picker_odds-format Decimal");
             app.Driver.Tap("button_close");
-            StubPlatform.Invoke(() => app.App.MainPage.Navigation.PopModalAsync());
+            app.Driver.Execute("back");
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) == null));
 
             app.Driver.Execute("open exampleapp://sb/event/e-102");

@@ -2,14 +2,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Pages;
-using ALVITIA.Gaming;
-using ALVITIA.Gaming.Interfaces;
-using ALVITIA.Gaming.ViewModels;
-using ALVITIA.Gaming.ViewModels.MinimizedBetSlip;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 using static ALVITIA.Tests.Gaming.HeaderTests;
 
@@ -32,17 +27,18 @@ namespace ALVITIA.Tests.Betting
             // the slip's processing button is seen, and the stake is taken then).
             app.Backend.WagerLiveDelays["180001-spread-0"] = 10;
             app.Driver.Start();
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
-            var inGame = app.Get<MainPageViewModel>().LiveInPlayPageViewModel.Value;
-            inGame.RefreshCommand.Execute(null);
-            await inGame.HasDataBeenLoaded.Task;
-            var spread = inGame.MasterList.SelectMany(component => component).OfType<ParlayCardTopRowViewModel>().Single().FirstColumn;
-            StubPlatform.Invoke(() => spread.OnClick.Execute(null));
+            app.Driver.Tap("Login button");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"$85.00\"")), app.Driver.Show());
+            // The In-Game game's first team's spread (the first of its −110s).
+            app.Driver.Tap("In-Game");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"−110\"")), app.Driver.Show());
+            app.Driver.Tap("−110");
             Assert.True(await Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == 1));
-            StubPlatform.Invoke(() => ((MinimizedBetslipViewModel)app.Get<IMinimizedBetslipViewModel>()).OpenBetslip.Execute(false));
+            Assert.Equal("180001-spread-0", BettingApp.Instance.BetSlipState.SelectedOutcomes.Single().OutcomeId);
+            app.Driver.Tap("Minimized betslip title text");
             Assert.True(await Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is BetSlipPage), app.Driver.Show());
-            var input = BettingApp.Instance.BetSlipState.BetSlipBindingContext.SingleBets.Single().SlipBetViewModel.InputStake;
-            StubPlatform.Invoke(() => input.SetInputText("2"));
+            app.Driver.Tap("Wager");
+            app.Driver.Tap("2");
 
             app.Driver.Tap("betslip-place-bet");
 
