@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Betting.ViewModels;
-using ALVITIA.Gaming;
 using ALVITIA.Native.MyBetsV2.ViewModels;
 using ALVITIA.Tests.Gaming;
 using Xamarin.Forms.Platform.Stub;
@@ -26,7 +25,8 @@ namespace ALVITIA.Tests.Betting
                 await http.PostAsync("api/wager/v1/placebets", new System.Net.Http.StringContent(
                     "{\"selections\":[{\"id\":\"e-101-spread-0\"},{\"id\":\"e-102-spread-0\"}],\"bets\":[{\"type\":\"Combo\",\"stake\":4}]}"));
             app.Driver.Start();
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Tap("Login button");
+            Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => ALVITIA.Gaming.Pages.MainTabbedPage.AccountBalanceViewModel.IsLoggedIn), app.Driver.Show());
 
             app.Driver.Tap("My Bets");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"View Older Bets\"")), app.Driver.Show());
@@ -60,7 +60,8 @@ namespace ALVITIA.Tests.Betting
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
             app.Backend.SeedBetting();
             app.Driver.Start();
-            Assert.True(await app.Get<IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Tap("Login button");
+            Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => ALVITIA.Gaming.Pages.MainTabbedPage.AccountBalanceViewModel.IsLoggedIn), app.Driver.Show());
             app.Driver.Tap("My Bets");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"WON\"") && app.Driver.ShowNow().Contains("\"OPEN\"")), app.Driver.Show());
 

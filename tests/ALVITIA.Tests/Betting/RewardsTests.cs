@@ -58,7 +58,8 @@ namespace ALVITIA.Tests.Betting
             ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();
-            Assert.True(await app.Get<ALVITIA.Gaming.IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Tap("Login button");
+            Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => ALVITIA.Gaming.Pages.MainTabbedPage.AccountBalanceViewModel.IsLoggedIn), app.Driver.Show());
             app.Driver.Execute("open exampleapp://sb/event/e-101");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−105\"")), app.Driver.Show());
             app.Driver.Tap("−105");

@@ -28,7 +28,8 @@ namespace ALVITIA.Tests.Betting
             app.Backend.LeagueEvents["88808"].Add(new BackendServer.SportsEvent { EventId = "e-103", Away = "NY Giants", Home = "WAS Commanders",
                 StartDate = new DateTime(2030, 9, 9, 0, 15, 0, DateTimeKind.Utc), GameLines = { ("Moneyline", null, "+130", "-150") } });
             app.Driver.Start();
-            Assert.True(await app.Get<ALVITIA.Gaming.IUserSessionModule>().VerifyUserSession(app.App, "LoginButtonFlow", forceLogin: true));
+            app.Driver.Tap("Login button");
+            Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => ALVITIA.Gaming.Pages.MainTabbedPage.AccountBalanceViewModel.IsLoggedIn), app.Driver.Show());
             foreach (var (link, price, picks) in new[] { ("e-101", "+150", 1), ("e-102", "+120", 2), ("e-103", "+130", 3) })
             {
                 app.Driver.Execute("open exampleapp://sb/event/" + link);
