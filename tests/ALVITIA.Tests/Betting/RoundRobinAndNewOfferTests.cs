@@ -46,7 +46,10 @@ namespace ALVITIA.Tests.Betting
             // Its row opens under the parlay's "Round Robin".
             app.Driver.Tap("Round Robin");
             Assert.Contains("label \"x3\"", app.Driver.Show());
-            StubPlatform.Invoke(() => roundRobin.InputStake.SetInputText("5"));
+            // Its stake box, under the three singles' and the parlay's.
+            app.Driver.Tap("Wager#5");
+            app.Driver.Tap("5");
+            Assert.True(await HeaderTests.Eventually(() => roundRobin.InputStake.StakeAmount == 5m), app.Driver.Show());
             app.Driver.Tap("betslip-place-bet");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is ReceiptPage), app.Driver.Show());
             var placed = app.Backend.WagerPurchases.Values.Single()["bets"].Single();
