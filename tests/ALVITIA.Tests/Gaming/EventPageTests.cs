@@ -22,7 +22,7 @@ namespace ALVITIA.Tests.Gaming
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
 
-            StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("dksb://sb/event/e-101", true));
+            app.Driver.Execute("open dksb://sb/event/e-101");
             var page = Assert.IsType<EventPage>(app.Driver.CurrentPage);
             var viewModel = Assert.IsType<EventDetailPageViewModel>(page.Content.BindingContext);
             for (var i = 0; i < 100 && viewModel.IsLoading; i++)
@@ -52,7 +52,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Start();
             app.Driver.Tap("All Sports");
 
-            StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("dksb://sb/event/nope-999", true));
+            app.Driver.Execute("open dksb://sb/event/nope-999");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("\"Event not found modal title\"")));
             var modal = Assert.IsType<CloseBackgroundModalPage>(app.Driver.CurrentPage);
             await StubPlatform.Invoke(() => modal.Dismiss());

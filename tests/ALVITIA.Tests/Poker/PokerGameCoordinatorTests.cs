@@ -35,7 +35,7 @@ namespace ALVITIA.Tests.Poker
                 ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
                 app.Driver.Tap("My Bets");
                 app.Driver.Tap("Bet not logged in button");
-                StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("exampleapp://sb/multi_prod/poker"));
+                app.Driver.Execute("open exampleapp://sb/multi_prod/poker");
                 PokerView lobby = null;
                 for (var i = 0; i < 100 && lobby?.WebView == null; i++)
                 {

@@ -20,7 +20,7 @@ namespace ALVITIA.Tests.Poker
             using var app = new GamingAppOnBackend();
             app.Backend.PokerNotifications.Add(new ALVITIA.Backend.BackendServer.PokerNotification { Mode = "error", Message = "Pennsylvania only", SiteExperiences = { "PA-POK" } });
             app.Driver.Start();
-            StubPlatform.Invoke(() => app.Get<IGamingNavigationContext>().OpenDeeplink("exampleapp://sb/multi_prod/poker"));
+            app.Driver.Execute("open exampleapp://sb/multi_prod/poker");
             var shown = app.Driver.Show();
             for (var i = 0; i < 100 && !shown.Contains("Poker maintenance tonight"); i++)
             {
