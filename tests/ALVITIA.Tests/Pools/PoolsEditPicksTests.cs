@@ -23,8 +23,11 @@ namespace ALVITIA.Tests.Pools
             using var app = await PoolsOnApp.Start();
             app.Credentials = ("demo", "Passw0rd1");
             app.Backend.AddPool("survivor-w1", "Survivor Week 1", 0m, true, 1, new[] { ("Jets", "Bills"), ("Giants", "Eagles") }, 3000, survivorSeries: "nfl-survivor");
-            var jets = new PoolPick { PickItemId = 3000, PickItemOutcomeIds = new List<long> { 30001 } };
-            var entry = await app.Get<IEntryGroupApiClient>().NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w1", Picks = new List<PoolPick> { jets } }, true);
+            // The player's entry, the Jets picked (entered earlier: PoolsPicksPageTests).
+            app.Backend.PoolsEntryGroups["eg-survivor"] = new ALVITIA.Backend.BackendServer.PoolsEntryGroup
+            {
+                Key = "eg-survivor", PoolKey = "survivor-w1", NumberOfEntries = 1, EntryDate = System.DateTime.UtcNow, Picks = { [3000] = new List<long> { 30001 } },
+            };
 
             await PoolsOnApp.OpenLobby(app);
             app.Driver.Tap("UPCOMING");
@@ -42,7 +45,7 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal(new[] { 0, 1 }, rows.Select(row => row.GetSelectedOutcomeIds().Count));
             app.Driver.Tap("Edit Selections");
 
-            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups[entry.EntryGroupKey].Picks.Values.SelectMany(ids => ids).SequenceEqual(new long[] { 30012 })));
+            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups["eg-survivor"].Picks.Values.SelectMany(ids => ids).SequenceEqual(new long[] { 30012 })));
             Assert.True(await Eventually.True(() => !(app.Driver.CurrentPage is PicksPage)), app.Driver.Show());
             Assert.Single(app.Backend.Received, request => request.StartsWith("PUT /api/pools/v1/ftp/poolentries"));
         }

@@ -19,31 +19,12 @@ using Xunit;
 namespace ALVITIA.Tests.Pools
 {
     /// <summary>
-    /// The player's own pools in the gaming app's pools part on the backend replacement: the
-    /// lobby's Upcoming tab, a pool's score distribution and private pools joined by code.
+    /// The player's own pools in the gaming app's pools part on the backend replacement: a pool's
+    /// standings and score distribution and private pools joined by code (the lobby's Upcoming
+    /// tab: PoolsEditPicksTests).
     /// </summary>
     public class PoolsMyPoolsTests
     {
-        /// <summary>Picks the given outcome (0 away, 1 home) of every pick item of the pool.</summary>
-        private static List<PoolPick> Picks(PoolDetailsResponse pool, int outcome) => pool.PickSetDisplayDetails.MatchOutcomePickItems
-            .Select(item => new PoolPick { PickItemId = item.PickItemId, PickItemOutcomeIds = new List<long> { item.Outcomes[outcome].pickItemOutcomeId } })
-            .ToList();
-
-        [Fact]
-        public async Task AnEnteredPoolShowsOnTheLobbysUpcomingTabOnceSignedIn()
-        {
-            using var app = await PoolsOnApp.Start();
-            app.Credentials = ("demo", "Passw0rd1");
-            var pool = await app.Get<ILobbyApiClient>().GetPoolDetails("nfl-week-1");
-            Assert.True((await app.Get<IEntryGroupApiClient>().NewPoolEntry(new NewPoolEntry { PoolKey = "nfl-week-1", Picks = Picks(pool, 0) }, false)).Success);
-
-            var lobby = await PoolsOnApp.OpenLobby(app);
-            app.Driver.Tap("UPCOMING");
-
-            Assert.True(await Eventually.True(() => lobby.CurrentlySelected == LobbyPageViewModel.SelectedTab.Upcoming && lobby.ItemsSourceSummary?.Count == 1));
-            Assert.Equal("nfl-week-1", lobby.ItemsSourceSummary.Single().Pool.PoolKey);
-        }
-
         /// <summary>
         /// The run's pool under way (its first match settled, two of the user's entries) is listed
         /// on the lobby's Live tab; its Standings rank the entries by score, and the score
