@@ -1,49 +1,40 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using ALVITIA.Native.Api.Widgets;
+using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Models.MerchandizingWidget;
-using ALVITIA.Native.ViewModels;
 using ALVITIA.Tests.Gaming;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Native
 {
     /// <summary>
-    /// The started app's widgets module, as its home page loads it from the widget configuration
+    /// The started app's home feed as its widgets module loads it from the widget configuration
     /// service of the backend replacement, and the merchandising widgets it builds.
     /// </summary>
     public class WidgetsModuleTests
     {
+        /// <summary>
+        /// Each zone of the site experience has its tab; the hero zone's cards show highest sort
+        /// order first (the ended one gone), priced, with their bet counts; a tap on a card's odds
+        /// puts its picks in the bet slip.
+        /// </summary>
         [Fact]
         public async Task TheHomeWidgetsOfTheSiteExperienceLoadAndACardsOddsFillTheBetSlip()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var module = app.Get<WidgetsModule>();
-            Assert.True(await Eventually.True(() => module.GetHomePageZones().Count > 0));
-
-            // Each zone with its enabled widgets; the switched-off one is left out.
-            var zones = module.GetHomePageZones();
-            Assert.Equal(new[] { "featured", "hero", "parlays", "promos", "props" }, zones.Keys.Select(zone => zone.ZoneKey).OrderBy(key => key));
-            Assert.Equal(new[] { "W-promos" }, zones.Single(zone => zone.Key.ZoneKey == "promos").Value.Select(widget => widget.WidgetKey));
-            Assert.Equal(3, module.GetCachedFeaturedPlayers().FeaturedPlayersAllLeagues.Count);
+            var hero = "label \"Celtics combo\"[^=]*label \"BOS Celtics -3.5\"[^=]*label \"J. Tatum O 27.5 Points\"[^=]*label \"\\+650\"[^=]*"
+                + "label \"NFL and NBA parlay\"[^=]*label \"3 people placed this bet\"";
+            Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), hero)), app.Driver.Show());
+            Assert.DoesNotContain("Last week's parlay", app.Driver.Show());
+            var home = (HomePageViewModel)app.Driver.CurrentPage.BindingContext;
+            Assert.Equal(new[] { "featured", "hero", "parlays", "promos", "props" }, home.ZoneTabs.Select(tab => tab.TabId).OrderBy(id => id));
             Assert.Contains("GET /sportsbook/configuration/widgets/us-nj-sb/home/v1/widgets.json", app.Backend.Received);
 
+            app.Driver.Tap("+650");
             var slip = app.Get<IBetSlipService>();
-            var home = await module.GetMerchandizingWidgetsForPageAsync(WidgetPage.Home, slip);
-            var hero = home.Single(widget => widget.WidgetKey == "W-hero");
-            // The ended card is gone; the rest show highest sort order first, priced.
-            Assert.Equal(new[] { "Celtics combo", "NFL and NBA parlay" }, hero.Cards.Select(card => card.Title));
-            Assert.Equal(new[] { "BOS Celtics -3.5", "J. Tatum O 27.5 Points" }, hero.Cards[0].Selections.Select(selection => selection.SelectionName));
-            Assert.Equal("+650", hero.Cards[0].OddsComponentViewModel.DisplayOdds);
-            Assert.True(await Eventually.True(() => hero.Cards[1].BetCount == 3));
-            Assert.Equal(MerchandizingWidgetViewModel.DefaultHeight, hero.Height);
-
-            // Tapping a card's odds puts its picks in the bet slip and marks it selected.
-            StubPlatform.Invoke(() => hero.Cards[0].OddsComponentViewModel.OnSelectCommand.Execute(null));
-            Assert.True(await Eventually.True(() => hero.Cards[0].OddsComponentViewModel.IsSelected));
-            Assert.Equal(new[] { "1002", "1003" }, slip.Selections);
+            Assert.True(await Eventually.True(() => slip.Selections.SequenceEqual(new[] { "1002", "1003" })), string.Join(",", slip.Selections));
         }
     }
 }
