@@ -41,7 +41,7 @@ namespace Xamarin.Forms.Platform.Stub
         List<Page> _shown = new List<Page>();
 
         /// <summary>
-        /// Drives the app's pages. Popups and dialogs an earlier app left open are closed first,
+        /// Drives the app's pages. Popups and dialogs that earlier apps raised are closed first,
         /// so the new app's screen starts clean.
         /// </summary>
         public PageDriver(Application app)
@@ -50,9 +50,7 @@ namespace Xamarin.Forms.Platform.Stub
             if (_lastApp != null && _lastApp != app)
                 StubPlatform.Invoke(() => HidePages(_lastApp.MainPage));
             _lastApp = app;
-            for (var left = PopupStack?.Invoke()?.Count ?? 0; left > 0; left--)
-                StubPlatform.Invoke(() => PopPopup?.Invoke() ?? Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
-            StubPlatform.Invoke(() => StubDialogs.Open.Clear());
+            StubPlatform.Invoke(() => CloseRaisedBy(other => other != app)).Wait(TimeSpan.FromSeconds(5));
         }
 
         public Application App { get; }
@@ -69,11 +67,30 @@ namespace Xamarin.Forms.Platform.Stub
         {
             if (!(element is Page page) || !page.IsVisible)
                 return;
+            // An app's main page going: the app closes, and the dialogs and popups it raised go with it.
+            if (page.Parent is Application app && app.MainPage == page)
+                CloseRaisedBy(raiser => raiser == app);
             page.IsVisible = false;
             page.SendDisappearing();
             foreach (var child in ((IElementController)page).LogicalChildren.Concat(page.Navigation.ModalStack).ToList())
                 HidePages(child);
         }
+
+        // The dialogs and popups the process holds are shared by every app started in it (only
+        // tests start more than one): each belongs to the app that raised it (a popup to the app
+        // it was pushed over) and shows over that app alone.
+        static readonly HashSet<Page> Closing = new HashSet<Page>();
+
+        static Task CloseRaisedBy(Func<Application, bool> raiser)
+        {
+            StubDialogs.Open.RemoveAll(dialog => raiser(dialog.App));
+            var popups = (PopupStack?.Invoke() ?? new List<Page>()).Where(popup => raiser(popup.Parent as Application) && Closing.Add(popup)).Reverse();
+            return Task.WhenAll(popups.Select(popup => RemovePopup(popup).ContinueWith(done => StubPlatform.Post(() => Closing.Remove(popup)))).ToList());
+        }
+
+        List<Page> Dialogs => StubDialogs.Of(App).Cast<Page>().ToList();
+
+        List<Page> Popups => PopupStack?.Invoke()?.Where(popup => popup.Parent == App).ToList();
 
         /// <summary>The page on top, as the person sees it.</summary>
         public Page CurrentPage => StubPlatform.Invoke(() => VisibleChain().LastOrDefault());
@@ -170,7 +187,7 @@ namespace Xamarin.Forms.Platform.Stub
             var chain = VisibleChain();
             foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p)))
                 page.SendDisappearing();
-            var popups = PopupStack?.Invoke();
+            var popups = Popups;
             foreach (var page in chain.Where(p => !_shown.Contains(p)))
             {
                 // A shown page is live: its waiting alerts and sheets are sent now.
@@ -209,8 +226,8 @@ namespace Xamarin.Forms.Platform.Stub
         List<Page> VisibleChain()
         {
             var chain = new List<Page>();
-            var popups = PopupStack?.Invoke();
-            var page = StubDialogs.Open.LastOrDefault();
+            var popups = Popups;
+            var page = Dialogs.LastOrDefault();
             if (page == null && popups != null && popups.Count > 0)
                 page = popups[popups.Count - 1];
             if (page == null && App.MainPage != null)
@@ -253,8 +270,8 @@ namespace Xamarin.Forms.Platform.Stub
             var leaf = chain[chain.Count - 1];
             var text = new StringBuilder();
             var title = string.IsNullOrEmpty(leaf.Title) ? leaf.GetType().Name : leaf.Title;
-            var popups = PopupStack?.Invoke();
-            var where = StubDialogs.Open.Count > 0 ? " (dialog)"
+            var popups = Popups;
+            var where = Dialogs.Count > 0 ? " (dialog)"
                 : popups != null && popups.Count > 0 ? " (popup)"
                 : App.MainPage?.Navigation.ModalStack.Count > 0 ? " (modal)" : "";
             text.Append("== ").Append(title).Append(where).Append(" ==");
@@ -696,12 +713,12 @@ namespace Xamarin.Forms.Platform.Stub
         // page or the main page, which pops its own navigation or modal page.
         string BackNow()
         {
-            if (StubDialogs.Open.Count > 0)
+            if (Dialogs.Count > 0)
             {
-                StubDialogs.Open.Last().SendBackButtonPressed();
+                Dialogs.Last().SendBackButtonPressed();
                 return null;
             }
-            var popups = PopupStack?.Invoke();
+            var popups = Popups;
             if (popups != null && popups.Count > 0)
             {
                 if (!popups[popups.Count - 1].SendBackButtonPressed())
@@ -728,6 +745,13 @@ namespace Xamarin.Forms.Platform.Stub
             var navigation = PopupNavigation();
             var stack = navigation?.GetType().GetProperty("PopupStack")?.GetValue(navigation) as IEnumerable;
             return stack?.OfType<Page>().ToList();
+        }
+
+        static Task RemovePopup(Page page)
+        {
+            var navigation = PopupNavigation();
+            var remove = navigation?.GetType().GetMethods().FirstOrDefault(m => m.Name == "RemovePageAsync");
+            return remove?.Invoke(navigation, new object[] { page, false }) as Task ?? Task.CompletedTask;
         }
 
         static Task PopTopPopup()
