@@ -64,7 +64,7 @@ namespace ALVITIA.Tests.Gaming
                 BaseApiClient.SlowRequestTime = TimeSpan.Zero;
                 app.Driver.Execute("open exampleapp://sb/event/e-101");
 
-                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) ==")));
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) ==")), app.Driver.Show());
             }
             finally
             {
