@@ -21,9 +21,6 @@ namespace Xamarin.Forms.Platform.Stub
         /// </summary>
         public static Func<IReadOnlyList<Page>> PopupStack = ReadPopupStack;
 
-        /// <summary>Closes the top popup (by default PopupNavigation.Instance.PopAsync()).</summary>
-        public static Func<Task> PopPopup = PopTopPopup;
-
         /// <summary>
         /// What a view that draws its own content (a game's canvas) shows on the screen, as lines
         /// under the view: each drawn thing's kind (button, label, image), its name or text, and
@@ -85,7 +82,7 @@ namespace Xamarin.Forms.Platform.Stub
         {
             StubDialogs.Open.RemoveAll(dialog => raiser(dialog.App));
             var popups = (PopupStack?.Invoke() ?? new List<Page>()).Where(popup => raiser(popup.Parent as Application) && Closing.Add(popup)).Reverse();
-            return Task.WhenAll(popups.Select(popup => RemovePopup(popup).ContinueWith(done => StubPlatform.Post(() => Closing.Remove(popup)))).ToList());
+            return Task.WhenAll(popups.Select(popup => RemovePopup(popup, false).ContinueWith(done => StubPlatform.Post(() => Closing.Remove(popup)))).ToList());
         }
 
         List<Page> Dialogs => StubDialogs.Of(App).Cast<Page>().ToList();
@@ -722,7 +719,7 @@ namespace Xamarin.Forms.Platform.Stub
             if (popups != null && popups.Count > 0)
             {
                 if (!popups[popups.Count - 1].SendBackButtonPressed())
-                    PopPopup?.Invoke();
+                    RemovePopup(popups[popups.Count - 1], true);
                 return null;
             }
             var root = App.MainPage?.Navigation.ModalStack.LastOrDefault() ?? App.MainPage;
@@ -747,21 +744,11 @@ namespace Xamarin.Forms.Platform.Stub
             return stack?.OfType<Page>().ToList();
         }
 
-        static Task RemovePopup(Page page)
+        static Task RemovePopup(Page page, bool animate)
         {
             var navigation = PopupNavigation();
             var remove = navigation?.GetType().GetMethods().FirstOrDefault(m => m.Name == "RemovePageAsync");
-            return remove?.Invoke(navigation, new object[] { page, false }) as Task ?? Task.CompletedTask;
-        }
-
-        static Task PopTopPopup()
-        {
-            var navigation = PopupNavigation();
-            var pop = navigation?.GetType().GetMethods().FirstOrDefault(m => m.Name == "PopAsync");
-            if (pop == null)
-                return Task.CompletedTask;
-            var args = pop.GetParameters().Select(a => a.HasDefaultValue ? a.DefaultValue : (object)true).ToArray();
-            return pop.Invoke(navigation, args) as Task ?? Task.CompletedTask;
+            return remove?.Invoke(navigation, new object[] { page, animate }) as Task ?? Task.CompletedTask;
         }
     }
 }
