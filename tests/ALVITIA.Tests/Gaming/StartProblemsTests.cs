@@ -60,11 +60,14 @@ namespace ALVITIA.Tests.Gaming
                 app.Driver.Start();
                 Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
-                // Every answer counts as slow from here (the network is the device's).
+                // Every answer counts as slow from here (the network is the device's). The popup
+                // closes itself after 5 seconds, which the link's page can take to settle under
+                // load, so it is looked for while the link opens.
                 BaseApiClient.SlowRequestTime = TimeSpan.Zero;
+                var popup = HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) =="));
                 app.Driver.Execute("open exampleapp://sb/event/e-101");
 
-                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) ==")), app.Driver.Show());
+                Assert.True(await popup, app.Driver.Show());
             }
             finally
             {
