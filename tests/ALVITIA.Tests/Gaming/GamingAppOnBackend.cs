@@ -101,7 +101,8 @@ namespace ALVITIA.Tests.Gaming
             backend?.WaitQuiet();
             Retire(backend);
             // Its parts no longer hear the lifecycle messages that every later app sends (resume,
-            // sleep, flags obtained, site experience ready, native modals), as a closed app's don't.
+            // sleep, flags obtained, site experience ready, native modals) nor a later odds format
+            // change (its slip would price its picks again), as a closed app's don't.
             StubPlatform.Invoke(EndLifecycleSubscriptions);
             // What the app listens to process-wide (its slow-network helper, the messages it
             // answers with the current app's modules) doesn't outlive its test.
@@ -138,6 +139,7 @@ namespace ALVITIA.Tests.Gaming
             nameof(MessagingCenterKeys.AppSleep), nameof(DKGamingMessagingCenterKeys.GamingAppResumed), nameof(DKGamingMessagingCenterKeys.FeatureFlagsObtained),
             nameof(MessagingCenterKeys.SiteExperienceFullyReady), nameof(MessagingCenterKeys.SiteExperienceUpdated),
             nameof(MessagingCenterKeys.NativeModalWillAppear), nameof(MessagingCenterKeys.NativeModalWillDisappear),
+            nameof(ALVITIA.Betting.Misc.DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged),
         };
 
         private static void EndLifecycleSubscriptions()
