@@ -24,9 +24,10 @@ namespace Xamarin.Forms.Platform.Stub
         /// <summary>
         /// What a view that draws its own content (a game's canvas) shows on the screen, as lines
         /// under the view: each drawn thing's kind (button, label, image), its name or text, and
-        /// what a finger's tap on it does (null: nothing). Null, or null for a view: nothing drawn.
+        /// how it shows (e.g. "(disabled)", or null) and what a finger's tap on it does (null: it
+        /// takes no tap). Null, or null for a view: nothing drawn.
         /// </summary>
-        public static Func<View, IEnumerable<(string Kind, string Text, Action Tap)>> Drawn;
+        public static Func<View, IEnumerable<(string Kind, string Text, string State, Action Tap)>> Drawn;
 
         // The views made for each list's items, headers and footers, kept while the item stays.
         static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews =
@@ -389,14 +390,12 @@ namespace Xamarin.Forms.Platform.Stub
                     WalkItemsView(items, depth, parent, nodes);
                     return;
             }
-            if (element is View canvas && Drawn?.Invoke(canvas) is IEnumerable<(string Kind, string Text, Action Tap)> drawn)
+            if (element is View canvas && Drawn?.Invoke(canvas) is IEnumerable<(string Kind, string Text, string State, Action Tap)> drawn)
                 foreach (var line in drawn)
                 {
                     var d = Add(line.Kind, line.Text);
-                    // A drawn button that does nothing when tapped is disabled (greyed on a device):
-                    // it takes the tap and does nothing, as a disabled button above does.
-                    d.Extra = line.Kind == "button" && line.Tap == null ? "(disabled)" : null;
-                    d.Tap = line.Tap ?? (d.Extra != null ? () => { } : (Action)null);
+                    d.Extra = line.State;
+                    d.Tap = line.Tap;
                 }
             if (tapGesture != null)
             {

@@ -65,22 +65,26 @@ namespace ALVITIA.Tests.Casino
             new System.Net.Http.HttpClient().Send(force);
 
             var start = _app.Backend.Blackjack.GetBalance(token);
+            // As a player waits until a button shows enabled and in its place before tapping it.
+            Eventually(page => Enabled(page, "btn_Bet_25"));
             _app.Driver.Tap("btn_Bet_25");
             // Each tap waits until the table shows what the last one did and takes input again.
             Eventually(page => page.Contains("label \"$25\""));
             WaitFor(BlackjackGame.Phase.InitialBet);
+            Eventually(page => Enabled(page, "btn_Deal"));
             _app.Driver.Tap("btn_Deal");
             Eventually(page => page.Contains("card_h10") && page.Contains("btn_Hit"));
             WaitFor(BlackjackGame.Phase.PlayRound);
             var dealt = _app.Backend.Blackjack.GetBalance(token);
-            // As a player waits until a button shows enabled before tapping it.
             var table = Eventually(page => Enabled(page, "btn_Hit"));
             _app.Driver.Tap("btn_Hit");
             Eventually(page => page.Contains("card_s5"));
             WaitFor(BlackjackGame.Phase.PlayRound);
             Eventually(page => Enabled(page, "btn_Stand"));
             _app.Driver.Tap("btn_Stand");
-            var played = Eventually(page => page.Contains("uiHandValue_17") && page.Contains("card_d8"));
+            // The settled round shows for a second and a half of the game's time, then the table
+            // is cleared: it is read as shown, without waiting for the app to go quiet.
+            var played = Eventually(page => page.Contains("uiHandValue_17") && page.Contains("card_d8"), _app.Driver.ShowNow);
             var over = Eventually(page => page.Contains("btn_Rebet"));
             _app.Driver.Execute("back");
             var closed = _app.Driver.Show();
@@ -98,17 +102,21 @@ namespace ALVITIA.Tests.Casino
             Assert.DoesNotContain("(popup)", closed);
         }
 
-        /// <summary>The page shown once it fulfils the condition; fails after twenty seconds.</summary>
-        private string Eventually(Func<string, bool> condition)
+        /// <summary>
+        /// The page shown (settled, unless another way to show it is given) once it fulfils the
+        /// condition; fails after twenty seconds.
+        /// </summary>
+        private string Eventually(Func<string, bool> condition, Func<string> show = null)
         {
-            var page = _app.Driver.Show();
-            for (var clock = Stopwatch.StartNew(); !condition(page) && clock.Elapsed < TimeSpan.FromSeconds(20); page = _app.Driver.Show())
+            show = show ?? _app.Driver.Show;
+            var page = show();
+            for (var clock = Stopwatch.StartNew(); !condition(page) && clock.Elapsed < TimeSpan.FromSeconds(20); page = show())
                 Thread.Sleep(100);
             Assert.True(condition(page), "not shown within 20 s:\n" + page);
             return page;
         }
 
-        /// <summary>Whether the page shows the drawn button enabled (not greyed).</summary>
+        /// <summary>Whether the page shows the drawn button enabled (not greyed) and at rest.</summary>
         private static bool Enabled(string page, string button)
             => page.Split('\n').Any(line => line.Trim() == "button \"" + button + "\"");
 
