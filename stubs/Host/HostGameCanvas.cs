@@ -3,8 +3,8 @@
 // gives them, its labels' text and its images by their pictures (cards, hand values); a tap on an
 // enabled button is a finger's touch, down and up, on the game view at the button's place, and a
 // disabled button does nothing when tapped (shown "(disabled)", greyed on a device). A button the
-// game is still sliding or scaling into place is shown "(moving)": a finger's touch lands where it
-// is now, and the game takes it a frame later, where the button may have gone on.
+// game is still sliding or scaling into place is shown "(moving)": a touch at it lands where it is
+// now, which may be on a button it passes over (a chip sliding up over Options).
 using System;
 using System.Collections.Generic;
 using System.Linq;
