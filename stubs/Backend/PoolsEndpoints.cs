@@ -62,12 +62,13 @@ namespace ALVITIA.Backend
         /// A run's seed (the host's and the backend's own start; tests start without it): a pool
         /// under way, its first match settled, holding two of the user's entries (one picked the
         /// winner), so the lobby's Live tab lists it with its standings; a bracket under way with the
-        /// user's entry (its round tabs); and a free private pool that
+        /// user's entry (its round tabs); an upcoming bracket to pick; and a free private pool that
         /// its code (office-pool) joins.
         /// </summary>
         public void SeedRunPools()
         {
             AddPool("office-pool", "Office Pool", 0m, true, 1, new[] { ("Jets", "Bills") }, 5000, isPrivate: true);
+            AddBracketPool("final-four", "Final Four", new[] { ("Duke", "Kansas"), ("Gonzaga", "Purdue") }, 7000);
             var pool = AddPool("nfl-kickoff", "NFL Kickoff Pick'em", 5m, false, 3, new[] { ("Chiefs", "Ravens"), ("Cowboys", "Giants") }, 3000);
             pool.Details["poolStartTime"] = DateTime.UtcNow.AddHours(-2);
             pool.Details["poolStatusId"] = 2;

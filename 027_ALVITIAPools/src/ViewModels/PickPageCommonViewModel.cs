@@ -273,6 +273,12 @@ namespace ALVITIA.Pools.ViewModels
             // round the bracket's rounds mark as such, as the live entry screen builds them.
             var rounds = BracketUtility.GetBracketRoundsFromPickItemsDetails(pickSetDisplay);
             var selectedRow = 2;
+            if (_rendererStyle.PickSetTypeId == PoolsPickSetTypes.Brackets || _rendererStyle.PickSetTypeId == PoolsPickSetTypes.GenericBrackets)
+            {
+                // A bracket shows under its round tabs (the page shows both while they are set).
+                ScrollingTabsViewModel = new BracketRoundSelectorViewModel(rounds.Select(x => x.RoundName).ToList(), rounds.Select(x => x.RoundPoints).ToList(), (Color)Application.Current.Resources["FB_MONEY_TEXT"], "0");
+                OnPropertyChanged(nameof(ScrollingTabsVisible));
+            }
             if (_rendererStyle.PickSetTypeId == PoolsPickSetTypes.Brackets)
             {
                 ListViewVisible = false;

@@ -160,6 +160,7 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal accept");
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("[QuickDepositClose]")), app.Driver.Show());
+            Assert.IsNotType<BetSlipPage>(TopPage(app));
             app.Driver.Tap("QuickDepositClose");
             Assert.True(await Placement(() => TopPage(app) is BetSlipPage && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
             Assert.DoesNotContain("POST /api/wager/v1/placebets", app.Backend.Received);

@@ -64,6 +64,8 @@ namespace ALVITIA.Tests.Blackjack
 			};
 			if( forceCards != null ) parameters["forcestring"] = forceCards;
 
+			try
+			{
 			// The casino's slider game view model starts the game over the casino's host once it is shown and sized.
 			var sliderGame = new SliderGameViewModel( parameters, GameHost, InProgressReports.Add, () => BalanceReports++ );
 			sliderGame.OnAppearing();
@@ -76,6 +78,13 @@ namespace ALVITIA.Tests.Blackjack
 			View = cocosView.GameView;
 			RunUntil( () => Embedded.Initialized && Game?.CurrentPhase != BlackjackGame.Phase.None && Game.CurrentPhase != BlackjackGame.Phase.Loading && Game.IsInteractive );
 			Run( 0.5f );
+			}
+			catch
+			{
+				// A table that doesn't start goes as a finished one does.
+				Dispose();
+				throw;
+			}
 		}
 
 		/// <summary>Steps frames until the condition holds; fails after ten real seconds.</summary>

@@ -112,6 +112,31 @@ namespace ALVITIA.Tests.Casino
             Assert.Equal(new[] { "Fruit Party" }, Launches("demo"));
         }
 
+        /// <summary>
+        /// The location gate a cash launch takes (the poker view's too): without the location
+        /// permission the launch stops at the restricted-location popup; its recheck, the device
+        /// now permitted and located, verifies the location, and the game then opens.
+        /// </summary>
+        [Fact]
+        public void WithoutThePermissionALaunchStopsAtTheLocationPopupWhoseRecheckLetsTheGameOpen()
+        {
+            AtTheLobby(located: false);
+            PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Denied;
+            _app.Driver.Tap("Fruit Party-play");
+            var gated = Eventually(page => page.Contains("[RestrictedLocationActionButton]"));
+            PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
+            ((StandInGeoLocationClient)_app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            _app.Driver.Tap("recheck location");
+            var rechecked = Eventually(page => !page.Contains("(popup)"));
+            _app.Driver.Tap("Fruit Party-play");
+            var game = Eventually(page => page.Contains("== GameWebViewPage"));
+
+            Assert.Contains("not enough information to locate the device", gated);
+            Assert.DoesNotContain("(popup)", rechecked);
+            Assert.Contains("== GameWebViewPage", game);
+            Assert.Equal(new[] { "Fruit Party" }, Launches("real"));
+        }
+
         [Fact]
         public void SearchListsTheMatchingGameOrSaysNoneMatchesAndItsInfoIconOpensTheGameInformationToPlayIt()
         {

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
@@ -9,7 +8,7 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// Links opened from outside reach the started app through App.OnOpenUrl.
+    /// Links opened from outside (the host's open) reach the started app.
     /// </summary>
     [Collection("GamingFeatureFlags")]
     public class DeeplinkTests
@@ -64,10 +63,6 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(MultiProdTab.Casino.TabId, ((HomePageViewModel)home.BindingContext).NetworkBarViewModel.TabController.SelectedTabId);
         }
 
-        private static void Open(GamingAppOnBackend app, string link)
-        {
-            StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri(link)));
-            app.Driver.Show();
-        }
+        private static void Open(GamingAppOnBackend app, string link) => app.Driver.Execute("open " + link);
     }
 }

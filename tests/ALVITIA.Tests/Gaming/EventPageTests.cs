@@ -5,7 +5,6 @@ using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Pages;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -43,7 +42,7 @@ namespace ALVITIA.Tests.Gaming
 
         /// <summary>
         /// A link to an event the server does not know shows the not-found modal; however the modal
-        /// is closed (here its background is tapped), the empty event page goes with it.
+        /// is closed (here with the device's back), the empty event page goes with it.
         /// </summary>
         [Fact]
         public async Task AnUnknownEventsLinkLeavesNoEventPageBehind()
@@ -54,8 +53,8 @@ namespace ALVITIA.Tests.Gaming
 
             app.Driver.Execute("open dksb://sb/event/nope-999");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("\"Event not found modal title\"")));
-            var modal = Assert.IsType<CloseBackgroundModalPage>(app.Driver.CurrentPage);
-            await StubPlatform.Invoke(() => modal.Dismiss());
+            Assert.IsType<CloseBackgroundModalPage>(app.Driver.CurrentPage);
+            app.Driver.Execute("back");
 
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AllSportsPage));
         }

@@ -92,11 +92,12 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
-        /// Without a stored card the deposit opens the wallet's deposit page, whose "logout" call
-        /// signs the player out.
+        /// Without a stored card the deposit opens the wallet's deposit page, whose "refreshCookies"
+        /// call refreshes the identity (a new JWS, still signed in) and whose "logout" call signs
+        /// the player out.
         /// </summary>
         [Fact]
-        public async Task TheDepositPagesLogoutCallSignsThePlayerOut()
+        public async Task TheDepositPagesRefreshCookiesCallRenewsTheJwsAndItsLogoutCallSignsThePlayerOut()
         {
             using var app = new GamingAppOnBackend();
             app.Backend.WalletUsers["uk-1001"].CardToken = null;
@@ -107,6 +108,13 @@ namespace ALVITIA.Tests.Gaming
             SecureDepositWebView DepositPage() => PopupNavigation.Instance.PopupStack.OfType<SecureDepositPopupPage>()
                 .Select(page => (page.FindByName("WebViewContent") as Xamarin.Forms.ContentView)?.Content).OfType<SecureDepositWebView>().FirstOrDefault();
             Assert.True(await Eventually(() => DepositPage() != null));
+            Assert.True(MainTabbedPage.AccountBalanceViewModel.IsLoggedIn);
+            var cookies = app.Get<ALVITIA.Gaming.Networking.IGamingNetworkEngine>().Api.Cookies;
+            var jws = cookies["jws"];
+
+            StubPlatform.Invoke(() => DepositPage().InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = "refreshCookies" }));
+            Assert.True(await Eventually(() => cookies["jws"] != jws), string.Join("\n", app.Backend.Received));
+            Assert.Contains("GET /users/v1/tokens/jws", app.Backend.Received);
             Assert.True(MainTabbedPage.AccountBalanceViewModel.IsLoggedIn);
 
             StubPlatform.Invoke(() => DepositPage().InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = "logout" }));

@@ -50,16 +50,21 @@ namespace ALVITIA.Tests.Gaming
             var feed = app.Driver.Show();
             string told = null;
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Subscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged), (_, tabId) => told = tabId);
+            try
+            {
+                app.Driver.Tap("CASINO");
+                Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is MultiProdCasinoView));
+                Assert.Equal(MultiProdTab.Casino.TabId, viewModel.NetworkBarViewModel.TabController.SelectedTabId);
+                Assert.Equal(MultiProdTab.Casino.TabId, told);
 
-            app.Driver.Tap("CASINO");
-            Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is MultiProdCasinoView));
-            Assert.Equal(MultiProdTab.Casino.TabId, viewModel.NetworkBarViewModel.TabController.SelectedTabId);
-            Assert.Equal(MultiProdTab.Casino.TabId, told);
-
-            app.Driver.Tap("SPORTSBOOK");
-            Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is HomePageZones));
-            Assert.Equal(feed, app.Driver.Show());
-            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged));
+                app.Driver.Tap("SPORTSBOOK");
+                Assert.True(await HeaderTests.Eventually(() => StubPlatform.Invoke(() => home.HomepageContent) is HomePageZones));
+                Assert.Equal(feed, app.Driver.Show());
+            }
+            finally
+            {
+                ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<Xamarin.Forms.Application, string>(this, nameof(DKGamingMessagingCenterKeys.MultiProdTabChanged));
+            }
         }
     }
 

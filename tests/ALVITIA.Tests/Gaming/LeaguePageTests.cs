@@ -1,9 +1,7 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -20,8 +18,7 @@ namespace ALVITIA.Tests.Gaming
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            StubPlatform.Invoke(() => app.App.OnOpenUrl(new Uri("dksb://sb/sport/88670561")));
-            app.Driver.Show();
+            app.Driver.Execute("open dksb://sb/sport/88670561");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is SportPage));
             var sport = (SportPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await HeaderTests.Eventually(() => sport.MasterList?.Count > 0));

@@ -6,7 +6,6 @@ using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Native.Utilities.Features;
 using Newtonsoft.Json.Linq;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -38,8 +37,7 @@ namespace ALVITIA.Tests.Gaming
                 app.Driver.Tap("Feature Settings");
                 var list = (FeatureSettingsViewModel)app.Driver.CurrentPage.BindingContext;
                 Assert.Contains(list.Items, flag => flag.Label == "Poker_Enabled" && flag.SubLabel == "Enabled");
-                app.Driver.Execute("type Search Casino_Enabled");
-                StubPlatform.Invoke(() => list.Items.Single().SelectedIndex = (int)ALVITIA.Inf.Native.FeatureState.Disabled);
+                app.Driver.Execute("type Casino_Enabled Disabled");
                 saved = new JObject { ["FeatureFlagOverrides"] = JObject.Parse(File.ReadAllText(Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE")))["FeatureFlagOverrides"] }.ToString();
             }
             using (var app = new GamingAppOnBackend(saved))

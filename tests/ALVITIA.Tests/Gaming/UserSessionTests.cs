@@ -61,7 +61,7 @@ namespace ALVITIA.Tests.Gaming
 
             app.Driver.Tap("Log Out");
             Assert.True(await Eventually(() => session.PlaySpanSessionMode == PlaySpanSessionMode.Uninitalized), app.Driver.Show());
-            Assert.False(await session.VerifyUserSession(app.App, "SO1"));
+            Assert.False(MainTabbedPage.AccountBalanceViewModel.IsLoggedIn);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace ALVITIA.Tests.Identity
             Assert.True(module.HasUnExpiredGCH);
 
             Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => Verifies() == verifies + 1));
-            Assert.Equal(GeolocationContext.Verified, module.CurrentGeolocationStatus.Context);
+            Assert.True(await ALVITIA.Tests.Gaming.HeaderTests.Eventually(() => module.CurrentGeolocationStatus.Context == GeolocationContext.Verified));
         }
     }
 }

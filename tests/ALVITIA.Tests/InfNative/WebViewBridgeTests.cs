@@ -19,9 +19,9 @@ namespace ALVITIA.Tests.InfNative
         public WebViewBridgeTests(StreamServerFixture fixture) => _fixture = fixture;
 
         /// <summary>
-        /// A web view of the started app tracks a call nothing handles, and tells the page the
-        /// app's name, version and site experience (a call its page's own callbacks handle: the
-        /// poker lobby's, PokerGameCoordinatorTests; the deposit page's, HeaderTests).
+        /// The poker lobby's web view (the home page's poker product) tracks a call nothing
+        /// handles, and tells the page the app's name, version and site experience (a call its
+        /// page's own callbacks handle: PokerGameCoordinatorTests; the deposit page's, HeaderTests).
         /// </summary>
         [Fact]
         public async Task UnknownCallsAreTrackedAndThePageIsToldTheApp()
@@ -29,9 +29,10 @@ namespace ALVITIA.Tests.InfNative
             using var app = new GamingAppOnBackend();
             var appId = _fixture.NewApp(maxWaitMs: 100, appId: BrandConfigUtility.GetAppId(), environment: "Production");
             app.Driver.Start();
-            var webView = StubPlatform.Invoke(() => app.Get<DKWebViewFactory>().CreateInstance());
-            webView.InvokeAction(new JsToNativeCall { Name = "removeFromBetSlip", PayloadJson = "{}" });
-            StubPlatform.WaitIdle();
+            app.Driver.Execute("open exampleapp://sb/multi_prod/poker");
+            BaseWebView webView = null;
+            Assert.True(await Eventually.True(() => (webView = StubPlatform.Invoke(() => ((app.Driver.CurrentPage as ALVITIA.Gaming.Pages.SportsbookHomePage)?.HomepageContent as ALVITIA.Gaming.Views.PokerView)?.WebView)) != null), app.Driver.Show());
+            StubPlatform.Invoke(() => webView.InvokeAction(new JsToNativeCall { Name = "removeFromBetSlip", PayloadJson = "{}" }));
 
             Assert.True(await Eventually.True(() => _fixture.EventsOf(appId, 0).Any(e =>
                 ((string)e["message"])?.StartsWith("No JavaScript Handler registered for call with name removeFromBetSlip") == true)));

@@ -6,7 +6,6 @@ using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Inf.WebViewIntegration;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Poker.Pages;
-using ALVITIA.Poker.ViewModels;
 using ALVITIA.Tests.Gaming;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
@@ -19,7 +18,7 @@ namespace ALVITIA.Tests.Poker
     /// <summary>
     /// The home page's poker product in the gaming app the host starts: its lobby page asks the
     /// app (OPEN_POKER_GAME_VIEW) to open a table, and the game client opens for the active site on
-    /// the poker host until its close button closes it.
+    /// the poker host until the device's back closes it.
     /// </summary>
     [Collection("Poker")]
     public class PokerGameCoordinatorTests
@@ -48,7 +47,8 @@ namespace ALVITIA.Tests.Poker
                     await Task.Delay(50);
                 var page = Assert.IsType<PokerGameWebViewPage>(app.Driver.CurrentPage);
                 var url = StubPlatform.Invoke(() => ((UrlWebViewSource)page.WebView.Source).Url);
-                StubPlatform.Invoke(() => ((PokerGameWebViewPageViewModel)page.BindingContext).CashAndDemoToolbarViewModel.CloseButtonViewModel.CloseCommand.Execute(null));
+                // The page draws no close button of its own: the device's back closes it.
+                app.Driver.Execute("back");
                 for (var i = 0; i < 100 && app.Driver.CurrentPage is PokerGameWebViewPage; i++)
                     await Task.Delay(50);
 

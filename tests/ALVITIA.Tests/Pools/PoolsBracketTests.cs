@@ -26,7 +26,11 @@ namespace ALVITIA.Tests.Pools
             app.Driver.Tap("Final Four");
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage?.BindingContext is PicksPageViewModel page && page.BracketOutcomePicks?.Count == 3 && page.PickText != null), app.Driver.Show());
             var picks = (PicksPageViewModel)app.Driver.CurrentPage.BindingContext;
+            // The bracket shows under its round tabs.
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"ROUND 1\"") && app.Driver.ShowNow().Contains("\"-- NO TEAM SELECTED --\"")), app.Driver.Show());
 
+            // The host lays out no bracket (its cells are drawn where the bracket scrolls to): the
+            // cells' taps run as the cells run them.
             StubPlatform.Invoke(() =>
             {
                 var cells = picks.BracketOutcomePicks;

@@ -4,7 +4,6 @@ using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms.Platform.Stub;
 
 namespace ALVITIA.Tests.Pools
 {
@@ -29,7 +28,7 @@ namespace ALVITIA.Tests.Pools
         /// </summary>
         public static async Task<LobbyPageViewModel> OpenLobby(GamingAppOnBackend app)
         {
-            StubPlatform.Invoke(() => app.App.OnOpenUrl(new System.Uri("exampleapp://sb/multi_prod/pools")));
+            app.Driver.Execute("open exampleapp://sb/multi_prod/pools");
             await Eventually.True(() => app.Driver.CurrentPage is LobbyPage);
             return (LobbyPageViewModel)app.Driver.CurrentPage.BindingContext;
         }

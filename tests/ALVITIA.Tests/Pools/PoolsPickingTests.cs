@@ -6,11 +6,7 @@ using ALVITIA.Backend;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
 using ALVITIA.Pools.Pages;
-using ALVITIA.Pools.Api;
-using ALVITIA.Pools.Interfaces;
-using ALVITIA.Pools.Models;
 using ALVITIA.Pools.ViewModels;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
@@ -23,15 +19,11 @@ namespace ALVITIA.Tests.Pools
     {
         private GamingAppOnBackend _app;
         private BackendServer _backend => _app.Backend;
-        private ILobbyApiClient _lobby;
-        private IEntryGroupApiClient _entries;
 
         public async Task InitializeAsync()
         {
             _app = await PoolsOnApp.Start();
             _app.Credentials = ("demo", "Passw0rd1");
-            _lobby = _app.Get<ILobbyApiClient>();
-            _entries = _app.Get<IEntryGroupApiClient>();
         }
 
         public Task DisposeAsync()
@@ -52,42 +44,37 @@ namespace ALVITIA.Tests.Pools
             return picks.OutcomeTeamPicks;
         }
 
-        /// <summary>A survivor entry's one pick: the given outcome (0 away, 1 home) of the given match.</summary>
-        private static List<PoolPick> Pick(PoolDetailsResponse pool, int match, int outcome)
+        /// <summary>The player's week one entry (entered earlier: PoolsPicksPageTests), the Jets (30001) picked.</summary>
+        private void EnteredWeekOne() => _backend.PoolsEntryGroups["eg-week1"] = new BackendServer.PoolsEntryGroup
         {
-            var item = pool.PickSetDisplayDetails.MatchOutcomePickItems[match];
-            return new List<PoolPick> { new PoolPick { PickItemId = item.PickItemId, PickItemOutcomeIds = new List<long> { item.Outcomes[outcome].pickItemOutcomeId } } };
-        }
-
-        private static List<PoolPick> Picks(IEnumerable<OutcomeTeamPickViewModel> rows) =>
-            rows.Select(row => new PoolPick { PickItemId = row.MatchPickItem.PickItemId, PickItemOutcomeIds = row.GetSelectedOutcomeIds() }).ToList();
+            Key = "eg-week1", PoolKey = "survivor-w1", NumberOfEntries = 1, EntryDate = DateTime.UtcNow, Picks = { [3000] = new List<long> { 30001 } },
+        };
 
         [Fact]
         public async Task ASurvivorTeamPickedInAnEarlierWeekCannotBePickedAgain()
         {
             _backend.AddPool("survivor-w1", "Survivor Week 1", 0m, true, 1, new[] { ("Jets", "Bills"), ("Giants", "Eagles") }, 3000, survivorSeries: "nfl-survivor");
             _backend.AddPool("survivor-w2", "Survivor Week 2", 0m, true, 1, new[] { ("Bills", "Giants"), ("Eagles", "Jets") }, 4000, survivorSeries: "nfl-survivor");
-            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w1", Picks = Pick(await _lobby.GetPoolDetails("survivor-w1"), 0, 0) }, true)).Success);
+            EnteredWeekOne();
 
             var week2 = await PickRows("Survivor Week 2");
-            var jets = week2[1].RightOutcomeViewModel;
-            StubPlatform.Invoke(() => jets.ViewClicked.Execute(null));
-            Assert.True(jets.IsPreviouslySelected);
+            _app.Driver.Tap("Jets");
+            Assert.True(week2[1].RightOutcomeViewModel.IsPreviouslySelected);
             Assert.Empty(week2[1].GetSelectedOutcomeIds());
 
-            StubPlatform.Invoke(() => week2[0].LeftOutcomeViewModel.ViewClicked.Execute(null));
-            var bills = Picks(week2).Where(p => p.PickItemOutcomeIds.Count > 0).ToList();
-            Assert.Equal(week2[0].LeftOutcomeViewModel.Outcome.pickItemOutcomeId, Assert.Single(bills).PickItemOutcomeIds.Single());
-            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w2", Picks = bills }, true)).Success);
+            _app.Driver.Tap("Bills");
+            _app.Driver.Tap("Submit Selections");
+            Assert.True(await Eventually.True(() => _backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "survivor-w2")), _app.Driver.Show());
+            Assert.Equal(new long[] { 40001 }, _backend.PoolsEntryGroups.Values.Single(group => group.PoolKey == "survivor-w2").Picks.Values.SelectMany(ids => ids));
         }
 
         [Fact]
         public async Task ASurvivorStandingShowsTheTeamPickedAndIsOutOnceItLoses()
         {
             _backend.AddPool("survivor-w1", "Survivor Week 1", 0m, true, 1, new[] { ("Jets", "Bills") }, 3000, survivorSeries: "nfl-survivor");
-            var week1 = await _lobby.GetPoolDetails("survivor-w1");
-            Assert.True((await _entries.NewPoolEntry(new NewPoolEntry { PoolKey = "survivor-w1", Picks = Pick(week1, 0, 0) }, true)).Success);
-            _backend.PoolsResults[3000] = week1.PickSetDisplayDetails.MatchOutcomePickItems[0].Outcomes[1].pickItemOutcomeId;
+            EnteredWeekOne();
+            // The Bills (30002) win.
+            _backend.PoolsResults[3000] = 30002;
 
             // Its standings, from the lobby's Live tab.
             await PoolsOnApp.OpenLobby(_app);

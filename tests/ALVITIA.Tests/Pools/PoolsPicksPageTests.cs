@@ -2,11 +2,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Pools.Pages;
 using ALVITIA.Pools.ViewModels;
-using ALVITIA.Pools.Views;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
-using Rg.Plugins.Popup.Services;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
@@ -27,22 +24,19 @@ namespace ALVITIA.Tests.Pools
             await PoolsOnApp.OpenLobby(app);
 
             var paid = await OpenPicks(app, "NFL Week 1 Pick'em");
-            StubPlatform.Invoke(() =>
-            {
-                paid.OutcomeTeamPicks[0].SelectLeft();
-                paid.SubmitCommand.Execute(null);
-            });
+            // The first game's away team alone: the pick set is incomplete.
+            app.Driver.Tap("Jets");
+            app.Driver.Tap("Submit Selections");
             Assert.Equal("1/2 Picks", paid.PickText);
             Assert.Empty(app.Backend.PoolsEntryGroups);
 
-            StubPlatform.Invoke(() =>
-            {
-                paid.ApplyQuickPicks(QuickPicksViewModel.QuickPickType.HomeTeam, false);
-                paid.SubmitCommand.Execute(null);
-            });
-            Assert.True(await Eventually.True(() => StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.LastOrDefault()) is ConfirmEntriesModal));
-            var confirm = (ConfirmEntriesModalViewModel)StubPlatform.Invoke(() => PopupNavigation.Instance.PopupStack.Last().BindingContext);
-            StubPlatform.Invoke(() => confirm.ConfirmCommand.Execute(null));
+            // The quick picks fill the missing pick with the home team; the entry's funds confirmed.
+            app.Driver.Tap("Quick Picks");
+            app.Driver.Tap("Home Teams");
+            app.Driver.Tap("Complete Missing Picks");
+            app.Driver.Tap("Submit Selections");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("button \"Submit | $5.00\"")), app.Driver.Show());
+            app.Driver.Tap("Submit | $5.00");
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nfl-week-1" && group.Cost == 5m)));
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage));
 
