@@ -32,6 +32,9 @@ namespace ALVITIA.Host
             locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
             // The slider game's canvas shows what the game draws (HostGameCanvas.cs).
             Xamarin.Forms.Platform.Stub.PageDriver.Drawn = HostGameCanvas.Drawn;
+            // The design system's app header: its title runs its page's title command when tapped.
+            Xamarin.Forms.Platform.Stub.PageDriver.Header = page => page.BindingContext is ALVITIA.Native.Arena.IHasAppHeader { TitleCommand: { } command } header
+                ? (header.Title, () => command.Execute(null)) : null;
             locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
             locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
         }

@@ -28,6 +28,12 @@ namespace Xamarin.Forms.Platform.Stub
         /// </summary>
         public static Func<View, IEnumerable<(string Kind, string Text, Action Tap)>> Drawn;
 
+        /// <summary>
+        /// The title a page's app header shows in the navigation bar, which no view of its tree
+        /// stands for, and what a tap on it does (null: the page has no such header).
+        /// </summary>
+        public static Func<Page, (string Title, Action Tap)?> Header;
+
         // The views made for each list's items, headers and footers, kept while the item stays.
         static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews =
             new ConditionalWeakTable<ItemsView, List<(object, View)>>();
@@ -109,7 +115,7 @@ namespace Xamarin.Forms.Platform.Stub
         }
 
         /// <summary>
-        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, open LINK, sleep, resume,
+        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK, sleep, resume,
         /// show) and returns the page shown after it, or a line that says why it could not run.
         /// quit returns null.
         /// </summary>
@@ -137,6 +143,15 @@ namespace Xamarin.Forms.Platform.Stub
                 case "back":
                     error = StubPlatform.Invoke(BackNow);
                     break;
+                // As a finger pulls the page's list down: the first list that refreshes so starts it.
+                case "pull":
+                    error = StubPlatform.Invoke(() =>
+                    {
+                        var list = Tree(VisibleChain().LastOrDefault()).OfType<ListView>().FirstOrDefault(l => l.IsVisible && l.IsPullToRefreshEnabled && l.RefreshAllowed);
+                        list?.BeginRefresh();
+                        return list == null ? "! no list to pull" : null;
+                    });
+                    break;
                 // As the system does: a link opened from outside reaches the app's link entry, and
                 // the app is told when it goes to the background and comes back.
                 case "open":
@@ -149,7 +164,7 @@ namespace Xamarin.Forms.Platform.Stub
                     error = StubPlatform.Invoke(() => { App.SendResume(); return (string)null; });
                     break;
                 default:
-                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, open LINK, sleep, resume, show, quit";
+                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK, sleep, resume, show, quit";
                     break;
             }
             var page = Settle();
@@ -204,6 +219,9 @@ namespace Xamarin.Forms.Platform.Stub
                         popup.ForceLayout();
                 }
         }
+
+        static IEnumerable<Element> Tree(Element element) => element == null ? Enumerable.Empty<Element>()
+            : new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
 
         // True when a visual element of the tree had no renderer yet.
         static bool EnablePlatform(Element element)
@@ -312,6 +330,8 @@ namespace Xamarin.Forms.Platform.Stub
             foreach (var page in chain.Where(p => NavigationPage.GetHasNavigationBar(p)))
                 if (NavigationPage.GetTitleView(page) is View title)
                     Walk(title, 0, null, nodes);
+            if (Header?.Invoke(leaf) is { } header)
+                nodes.Add(new Node { Kind = "title", Text = header.Title, Tap = header.Tap });
             Walk(leaf, 0, null, nodes);
             foreach (var item in chain.SelectMany(p => p.ToolbarItems).Distinct())
                 nodes.Add(new Node { Kind = "toolbar", Text = item.Text, Element = item, Tap = ((IMenuItemController)item).Activate });

@@ -22,9 +22,8 @@ namespace ALVITIA.Tests.Gaming
             var sport = (SportPageViewModel)app.Driver.CurrentPage.BindingContext;
             Assert.True(await HeaderTests.Eventually(() => sport.LeagueNavigationItems.Count > 0));
 
-            // The app header's title (drawn by the platform's navigation bar, which no view of the
-            // tree stands for) runs its page's title command.
-            StubPlatform.Invoke(() => sport.TitleCommand.Execute(null));
+            // The app header's title.
+            app.Driver.Tap("Football");
             Assert.Single(PageDriver.PopupStack());
             Assert.Contains("== Football (popup) ==", app.Driver.Show());
             var item = Assert.Single(sport.LeagueNavigationItems);

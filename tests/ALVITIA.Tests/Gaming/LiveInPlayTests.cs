@@ -27,8 +27,8 @@ namespace ALVITIA.Tests.Gaming
             Assert.False(viewModel.IsInitialLoad);
 
             app.Backend.FeaturedEvents.ForEach(e => e.State = "NOT_STARTED");
-            // The list pulled again (the platform's pull-to-refresh runs its refresh command).
-            Xamarin.Forms.Platform.Stub.StubPlatform.Invoke(() => viewModel.RefreshCommand.Execute(null));
+            // The list pulled again.
+            Assert.StartsWith("==", app.Driver.Execute("pull"));
             for (var i = 0; i < 100 && viewModel.PageStatus != LiveInPlayPageStatus.NoLiveGames; i++)
                 await Task.Delay(50);
 

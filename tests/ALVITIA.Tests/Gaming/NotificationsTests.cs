@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -35,7 +34,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Tap("Welcome");
             Assert.True(await HeaderTests.Eventually(() => first.IsRead));
             // The list pulled again.
-            StubPlatform.Invoke(() => page.RefreshCommand.Execute(null));
+            Assert.StartsWith("==", app.Driver.Execute("pull"));
             Assert.True(await HeaderTests.Eventually(() => page.ItemsSource.Count == 2));
 
             Assert.Contains("PUT /notifications/v2/users/uk-1001/n-1", app.Backend.Received);

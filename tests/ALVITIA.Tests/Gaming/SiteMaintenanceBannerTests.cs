@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using ALVITIA.Backend;
 using ALVITIA.Gaming.ViewModels;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -30,7 +29,7 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Tap("\uE906");
             Assert.False(home.IsSiteMaintenanceBannerVisible);
             // The feed pulled again keeps the closed notice away.
-            StubPlatform.Invoke(() => home.RefreshCommand.Execute(null));
+            Assert.StartsWith("==", app.Driver.Execute("pull"));
             Assert.True(await HeaderTests.Eventually(() => !home.IsRefreshing));
             Assert.False(home.IsSiteMaintenanceBannerVisible);
         }
