@@ -17,7 +17,8 @@ namespace Android.Content
 
 	public abstract partial class Context
 	{
-		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter) => throw new JniUnavailableException ("Context.RegisterReceiver");
+		// No system broadcast is sent on this device, so a receiver is registered and never called.
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter) => null;
 		public virtual void SendBroadcast (Intent intent) => throw new JniUnavailableException ("Context.SendBroadcast");
 	}
 }

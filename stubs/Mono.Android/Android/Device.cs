@@ -13,7 +13,8 @@ namespace Android.Content
 		public const string TelephonyService = "phone";
 		public const string InputMethodService = "input_method";
 		public const string AudioService = "audio";
-		public virtual Java.Lang.Object GetSystemService (string name) => throw new JniUnavailableException ("Context.GetSystemService");
+		// No system service runs on this device.
+		public virtual Java.Lang.Object GetSystemService (string name) => null;
 		public virtual Java.IO.File FilesDir => throw new JniUnavailableException ("Context.FilesDir");
 		public virtual Context BaseContext => throw new JniUnavailableException ("ContextWrapper.BaseContext");
 	}
@@ -174,7 +175,7 @@ namespace Android.App
 {
 	public partial class Activity
 	{
-		public Activity () { }
+		public Activity () { Application.Started = this; }
 	}
 }
 

@@ -1,6 +1,7 @@
 // Stand-in for more Mono.Android framework members that the app's own Android code calls
 // (application context, package information). No Android runtime here: each member that would
-// reach Java throws JniUnavailableException.
+// reach Java throws JniUnavailableException. The application context is the activity started last
+// (one app, one activity here).
 using System;
 using Java.Interop;
 
@@ -8,7 +9,9 @@ namespace Android.App
 {
 	public partial class Application
 	{
-		public static Android.Content.Context Context => throw new JniUnavailableException ("Application.Context");
+		internal static Android.Content.Context Started;
+
+		public static Android.Content.Context Context => Started ?? throw new JniUnavailableException ("Application.Context");
 	}
 }
 
@@ -16,8 +19,43 @@ namespace Android.Content
 {
 	public abstract partial class Context
 	{
-		public virtual Android.Content.PM.PackageManager PackageManager => throw new JniUnavailableException ("Context.PackageManager");
-		public virtual string PackageName => throw new JniUnavailableException ("Context.PackageName");
+		// The one app installed here is the activity's: its package is named after the assembly of
+		// its [Activity] (no manifest names another) and has that assembly's version.
+		public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.InstalledPackage (PackageName, App.Assembly.GetName ().Version);
+		public virtual string PackageName => App.Assembly.GetName ().Name.ToLowerInvariant ();
+
+		Type App {
+			get {
+				var type = GetType ();
+				while (type.BaseType != null && !type.IsDefined (typeof (Android.App.ActivityAttribute), false))
+					type = type.BaseType;
+				return type.BaseType == null ? GetType () : type;
+			}
+		}
+	}
+}
+
+namespace Android.Content.PM
+{
+	sealed class InstalledPackage : PackageManager
+	{
+		readonly string name;
+		readonly Version version;
+
+		internal InstalledPackage (string name, Version version) : base (IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		{
+			this.name = name;
+			this.version = version ?? new Version (1, 0);
+		}
+
+		public override PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags) => packageName == name
+			? new PackageInfo { VersionName = $"{version.Major}.{version.Minor}.{Math.Max (version.Build, 0)}", VersionCode = Math.Max (version.Revision, 0) }
+			: throw new NameNotFoundException ();
+
+		// The manifest holds no meta-data.
+		public override ApplicationInfo GetApplicationInfo (string packageName, PackageInfoFlags flags) => packageName == name
+			? new ApplicationInfo { MetaData = new Android.OS.Bundle () }
+			: throw new NameNotFoundException ();
 	}
 }
 
@@ -77,7 +115,8 @@ namespace Android.OS
 	{
 		public static class VERSION
 		{
-			public static BuildVersionCodes SdkInt => throw new JniUnavailableException ("Build.VERSION.SdkInt");
+			// The device here runs Android 13.
+			public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
 		}
 	}
 }

@@ -24,12 +24,14 @@ namespace ALVITIA.Tests.Android
             public override void StartActivityForResult(global::Android.Content.Intent intent, int requestCode) => Started.Add((intent, requestCode));
             public void Return(int requestCode, global::Android.App.Result result) => OnActivityResult(requestCode, result, null);
 
-            // No Android geolocation client stands in the tree: the device's geolocation SDK is
-            // handed in as the host does, so what asks for the location resolves.
+            // No Android geolocation client nor Firebase jackpot feed stands in the tree: the
+            // device's geolocation SDK and the feed are handed in as the host does, so what asks
+            // for them resolves.
             protected override Application CreateApplication() => new App(locator =>
             {
                 RegisterPlatformServices(locator);
                 locator.RegisterSingle<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>(() => new ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient());
+                locator.RegisterSingle<ALVITIA.Native.Interfaces.IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
             });
         }
 
