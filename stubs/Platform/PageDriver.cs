@@ -208,6 +208,10 @@ namespace Xamarin.Forms.Platform.Stub
                 page.SendAppearing();
             }
             _shown = chain;
+            // The app's main page fills the screen, as a device's window gives it its size (a view
+            // that places its content by the page's size, such as a bracket's cards, reads it).
+            if (App.MainPage != null && App.MainPage.Width <= 0)
+                App.MainPage.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
             // A popup is laid out over the screen, as the popup platform does: each view on it gets
             // its renderer (is platform-enabled) and its size, and views that come later theirs
             // when they show. The other pages are not laid out here.

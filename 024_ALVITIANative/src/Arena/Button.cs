@@ -102,12 +102,20 @@ namespace ALVITIA.Native.Arena
             _formsButton.Clicked += (sender, e) => Clicked?.Invoke(this, e);
             _formsButton.Pressed += (sender, e) => Pressed?.Invoke(this, e);
             _formsButton.Released += (sender, e) => Released?.Invoke(this, e);
-            // A command that cannot run disables the inner button; the outer one shows it.
+            // A command that cannot run disables the inner button; the outer one shows it. A
+            // disabled button stays so when a command that can run is set.
             _formsButton.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == IsEnabledProperty.PropertyName && IsEnabled != _formsButton.IsEnabled)
                 {
-                    IsEnabled = _formsButton.IsEnabled;
+                    if (IsDisabled)
+                    {
+                        _formsButton.IsEnabled = false;
+                    }
+                    else
+                    {
+                        IsEnabled = _formsButton.IsEnabled;
+                    }
                 }
             };
             _label = new Xamarin.Forms.Label

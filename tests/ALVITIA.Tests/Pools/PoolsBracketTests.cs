@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Pools.Pages;
-using ALVITIA.Pools.ViewModels;
 using ALVITIA.Tests.Native;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Pools
@@ -24,29 +21,26 @@ namespace ALVITIA.Tests.Pools
             await PoolsOnApp.OpenLobby(app);
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Final Four\"")), app.Driver.Show());
             app.Driver.Tap("Final Four");
-            Assert.True(await Eventually.True(() => app.Driver.CurrentPage?.BindingContext is PicksPageViewModel page && page.BracketOutcomePicks?.Count == 3 && page.PickText != null), app.Driver.Show());
-            var picks = (PicksPageViewModel)app.Driver.CurrentPage.BindingContext;
-            // The bracket shows under its round tabs.
-            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"ROUND 1\"") && app.Driver.ShowNow().Contains("\"-- NO TEAM SELECTED --\"")), app.Driver.Show());
+            // The bracket shows under its round tabs, its first round's teams on their cards.
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"ROUND 1\"") && app.Driver.ShowNow().Contains("\"-- NO TEAM SELECTED --\"")
+                && app.Driver.ShowNow().Contains("label \"Kansas\"") && app.Driver.ShowNow().Contains("label \"0/3 Picks\"")), app.Driver.Show());
 
-            // The host lays out no bracket (its cells are drawn where the bracket scrolls to): the
-            // cells' taps run as the cells run them.
-            StubPlatform.Invoke(() =>
-            {
-                var cells = picks.BracketOutcomePicks;
-                cells[0].TopClicked.Execute(null);
-                cells[1].BottomClicked.Execute(null);
-                Assert.Equal(("Duke", "Purdue"), (cells[2].TopTeamName, cells[2].BottomTeamName));
-                Assert.True(picks.SubmitDisabled);
+            app.Driver.Tap("Duke");
+            app.Driver.Tap("Purdue");
+            // The winners move on to the championship's card; the bracket waits for its pick.
+            Assert.True(await Eventually.True(() => Count(app.Driver.ShowNow(), "label \"Duke\"") == 2 && Count(app.Driver.ShowNow(), "label \"Purdue\"") == 2
+                && app.Driver.ShowNow().Contains("label \"2/3 Picks\"")), app.Driver.Show());
+            Assert.Contains("button \"Submit Selections\" (disabled)", app.Driver.Show());
 
-                cells[2].BottomClicked.Execute(null);
-                Assert.False(picks.SubmitDisabled);
-                picks.SubmitCommand.Execute(null);
-            });
+            app.Driver.Tap("Purdue#2");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"3/3 Picks\"") && app.Driver.ShowNow().Contains("button \"Submit Selections\"\n")), app.Driver.Show());
+            app.Driver.Tap("Submit Selections");
 
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "final-four")), app.Driver.Show());
             var entry = app.Backend.PoolsEntryGroups.Values.Single(group => group.PoolKey == "final-four");
             Assert.Equal(new[] { 50001L, 50012L, 50012L }, entry.Picks.OrderBy(pick => pick.Key).Select(pick => pick.Value.Single()));
         }
+
+        static int Count(string page, string line) => page.Split('\n').Count(shown => shown.Trim() == line);
     }
 }
