@@ -1,7 +1,8 @@
 // Drives a running Application on the stand-in platform the way a person does on a device, in
 // plain text: shows the page on top (dialogs, popups, modal pages, then the main page) as its visual
 // tree's labels, buttons, entries, switches and list items, and taps, types and goes back. There
-// is no layout and no drawing. The host program and the tests use it.
+// is no drawing; the main page and popups are laid out at the screen's size. The host program and
+// the tests use it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -214,7 +215,7 @@ namespace Xamarin.Forms.Platform.Stub
                 App.MainPage.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
             // A popup is laid out over the screen, as the popup platform does: each view on it gets
             // its renderer (is platform-enabled) and its size, and views that come later theirs
-            // when they show. The other pages are not laid out here.
+            // when they show.
             foreach (var popup in chain.Where(p => popups != null && popups.Contains(p)))
                 if (EnablePlatform(popup) || popup.Width <= 0)
                 {
