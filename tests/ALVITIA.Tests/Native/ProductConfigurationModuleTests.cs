@@ -22,6 +22,8 @@ namespace ALVITIA.Tests.Native
             Assert.Equal(app.Backend.CurrencyTemplates["USD"], ProductConfigurationModule.ActiveCurrencyCode.Value.DisplayCurrencyTemplate);
 
             app.Backend.Dispose();
+            // The daemon's refresh: on the host it runs only a real minute after start (no native
+            // modal opens there, and resume doesn't refresh), so the test makes its call.
             Assert.False(await ProductConfigurationModule.GetProductConfigsAsync(app.Get<IGamingNetworkEngine>(), "D"));
             Assert.Same(config, ProductConfigurationModule.ActiveProductConfig);
             Assert.Equal("USD", ProductConfigurationModule.ActiveCurrencyCode.Key);

@@ -12,7 +12,6 @@ using ALVITIA.Inf.Native.ServiceLocator;
 using ALVITIA.Native;
 using ALVITIA.Native.Interfaces;
 using System.Collections.Generic;
-using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Utilities.Features;
@@ -43,15 +42,9 @@ namespace ALVITIA.Tests.Poker
     [Collection("Poker")]
     public class PokerLocalLaunchTests : IDisposable
     {
+        // Each test starts it, on the site its backend serves.
         private readonly GamingAppOnBackend _app = new GamingAppOnBackend();
-        private readonly IGamingNetworkEngine _engine;
         private readonly string _storage = Path.Combine(Path.GetTempPath(), "poker-" + Guid.NewGuid().ToString("N")) + "/";
-
-        public PokerLocalLaunchTests()
-        {
-            _app.Driver.Start();
-            _engine = _app.Get<IGamingNetworkEngine>();
-        }
 
         public void Dispose()
         {
@@ -72,8 +65,9 @@ namespace ALVITIA.Tests.Poker
         [Fact]
         public async Task LobbyServerServesThePackagedPageRedirectsProxiesAndPointsHostsAtLocalhost()
         {
+            _app.Driver.Start();
             PokerRequestListenerFactoryService.LobbyPort = FreePort();
-            var lobbyFolder = Path.Combine(_storage, $"web-lobby-{_engine.CurrentEnvironmentString}");
+            var lobbyFolder = Path.Combine(_storage, $"web-lobby-{_app.Get<IGamingNetworkEngine>().CurrentEnvironmentString}");
             Directory.CreateDirectory(lobbyFolder);
             File.WriteAllText(Path.Combine(lobbyFolder, "index.html"),
                 $"<script>var api = \"{_app.Backend.BaseUri.Authority}\";</script>");
@@ -105,12 +99,12 @@ namespace ALVITIA.Tests.Poker
 
         /// <summary>
         /// The site experience config of the app's active site (New Jersey) comes from the poker
-        /// host; the minimum version check passes current assets and fails an outdated lobby; a
-        /// site with no poker site experience (Pennsylvania) has no config.
+        /// host; the minimum version check passes current assets and fails an outdated lobby.
         /// </summary>
         [Fact]
         public async Task SiteExperienceConfigAndMinimumVersionCheckFollowTheActiveSite()
         {
+            _app.Driver.Start();
             PokerLocalAssetVersionManager.LobbyVersion = "1.0.0";
             PokerLocalAssetVersionManager.GameClientVersion = "1.2.0";
             var current = await PokerLocalAssetVersionManager.MinAssetVersionCheckAsync();
@@ -126,22 +120,34 @@ namespace ALVITIA.Tests.Poker
             }
             _app.Driver.Tap("NO");
             var outdated = await check;
-            _app.Backend.SiteExperiences["US-NJ-SB"].GeoCode = "PA";
-            // As the app's product config daemon fetches it again.
-            await ProductConfigurationModule.GetProductConfigsAsync(_engine, "Poker");
 
             Assert.True(current);
             Assert.Equal("NJ-POK", site);
             Assert.Contains("GET /assets/site-experience-config/config.json", _app.Backend.Received);
             Assert.Contains("NEW VERSION AVAILABLE", alert);
             Assert.False(outdated);
-            Assert.False(await PokerSiteExperienceConfigurationService.GetPokerSiteExperienceConfigsAsync("Test"));
+        }
+
+        /// <summary>
+        /// An app started on a site with no poker site experience (Pennsylvania) has no poker config,
+        /// so the minimum version check fails without asking for an update.
+        /// </summary>
+        [Fact]
+        public async Task ASiteWithoutAPokerSiteExperienceHasNoConfig()
+        {
+            _app.Backend.SiteExperiences["US-NJ-SB"].GeoCode = "PA";
+            _app.Driver.Start();
+
+            Assert.False(await PokerLocalAssetVersionManager.MinAssetVersionCheckAsync());
+            Assert.Equal("PA-POK", PokerSiteExperienceConfigurationService.ActivePokerSiteExperience);
             Assert.Null(PokerSiteExperienceConfigurationService.ActiveSiteExperienceConfig);
+            Assert.DoesNotContain("(dialog)", _app.Driver.Show());
         }
 
         [Fact]
         public void CleanupDeletesPokerFoldersOfOtherAppVersionsOnly()
         {
+            _app.Driver.Start();
             var home = Environment.GetEnvironmentVariable("HOME");
             Directory.CreateDirectory(Path.Combine(_storage, "Documents"));
             Environment.SetEnvironmentVariable("HOME", _storage);
