@@ -388,7 +388,7 @@ namespace ALVITIA.Backend
                 var entry = Pools.ContainsKey(req["pool"]) ? EntryRankings(req["pool"], SessionUser(req)?.Username).FirstOrDefault(e => (string)e["entryKey"] == req["entry"]) : null;
                 if (entry == null)
                     return PoolsRefused(404, "EntryNotFound", "No such entry");
-                entry["pickItemDetails"] = EntryGroup(PoolsEntryGroups[(string)entry["entryGroupKey"]])["pickItemDetails"];
+                entry["pickItemDetails"] = LiveBracket(PoolsEntryGroups[(string)entry["entryGroupKey"]], (JObject)EntryGroup(PoolsEntryGroups[(string)entry["entryGroupKey"]])["pickItemDetails"]);
                 return BackendResponse.Ok(new JObject { ["success"] = true, ["entryResult"] = entry });
             });
 
@@ -476,6 +476,40 @@ namespace ALVITIA.Backend
                 ["entryDate"] = group.EntryDate,
                 ["pickItemDetails"] = picks,
             };
+        }
+
+        /// <summary>
+        /// An entry's bracket as its results show it: each slot of a later round holds the winner of
+        /// the match before it once settled, else the team the entry picked there while that team is
+        /// still in, else none (0); its bracket status names the team the entry expected there.
+        /// </summary>
+        private JObject LiveBracket(PoolsEntryGroup group, JObject picks)
+        {
+            var items = (Pools[group.PoolKey].PickSet["matchBracketPickItems"] ?? new JArray()).ToDictionary(i => (long)i["pickItemId"]);
+            var teams = items.Values.SelectMany(i => i["matchOutcomePickItemOutcomes"]).ToDictionary(o => (long)o["pickItemOutcomeId"]);
+            List<JToken> Feeders(long id) => items.Values.Where(i => (long?)i["childPickItemId"] == id).ToList();
+            long Won(JToken item) => PoolsResults.TryGetValue((long)item["pickItemId"], out var won) ? won : 0;
+            IEnumerable<long> Playing(JToken item) => item["matchOutcomePickItemOutcomes"].Any()
+                ? item["matchOutcomePickItemOutcomes"].Select(o => (long)o["pickItemOutcomeId"]) : Feeders((long)item["pickItemId"]).Select(Won);
+            bool Out(long team) => PoolsResults.Any(r => items.ContainsKey(r.Key) && r.Value != team && Playing(items[r.Key]).Contains(team));
+            foreach (var item in (picks["matchBracketPickItems"] ?? new JArray()).Where(i => !i["matchOutcomePickItemOutcomes"].Any()))
+            {
+                group.Picks.TryGetValue((long)item["pickItemId"], out var picked);
+                foreach (var (feeder, top) in Feeders((long)item["pickItemId"]).Select((f, i) => (f, i == 0)))
+                {
+                    var expectedId = group.Picks.TryGetValue((long)feeder["pickItemId"], out var expectedIds) ? expectedIds[0] : 0;
+                    var slotId = Won(feeder) != 0 ? Won(feeder) : !Out(expectedId) ? expectedId : 0;
+                    var slot = teams.TryGetValue(slotId, out var team) ? (JObject)team.DeepClone() : new JObject { ["pickItemOutcomeId"] = 0 };
+                    var expected = teams.TryGetValue(expectedId, out var expectedTeam) ? (JObject)expectedTeam.DeepClone() : null;
+                    slot["isTopBracketItem"] = top;
+                    slot["isSelected"] = picked?.Contains(slotId) == true;
+                    if (expected != null)
+                        expected["isSelected"] = picked?.Contains(expectedId) == true;
+                    slot["bracketStatus"] = new JObject { ["intact"] = !Out(expectedId), ["expectedPickItemOutcome"] = expected };
+                    ((JArray)item["matchOutcomePickItemOutcomes"]).Add(slot);
+                }
+            }
+            return picks;
         }
 
         /// <summary>

@@ -462,12 +462,13 @@ namespace Xamarin.Forms.Platform.Stub
                 Walk(header, depth, parent, nodes);
             var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
             // A list that recycles its cells makes a new one at each read: as a renderer does,
-            // the driver keeps one cell per item while the item stays.
+            // the driver keeps one cell per item while the item stays (and its cell still shows it:
+            // a new items source unbinds the old cells).
             var made = ListCells.GetOrCreateValue(list);
             var kept = new List<(object Item, Cell Cell)>();
             Cell Keep(object item, Func<Cell> make)
             {
-                var index = made.FindIndex(m => Equals(m.Item, item));
+                var index = made.FindIndex(m => Equals(m.Item, item) && Equals(m.Cell.BindingContext, item));
                 var cell = index >= 0 ? made[index].Cell : make();
                 if (index >= 0)
                     made.RemoveAt(index);

@@ -412,6 +412,10 @@ namespace ALVITIA.Pools.ViewModels
                 if (HasSelection())
                     return;
             }
+            else
+            {
+                UnsetBothOutcomes();
+            }
 
             switch (selectionType)
             {

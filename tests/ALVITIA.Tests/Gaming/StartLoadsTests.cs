@@ -19,7 +19,7 @@ namespace ALVITIA.Tests.Gaming
         /// <summary>
         /// The flags the app ships take the host's remote config states (the casino on the home
         /// page, pools and poker on); the developer feature page (from the header's avatar) lists
-        /// them, and an override saved there is in force when the app starts again on the same storage.
+        /// them (searched by name), and an override saved there is in force when the app starts again on the same storage.
         /// </summary>
         [Fact]
         public void TheFeatureFlagsAreLoadedAtStartAndAnOverrideSavedOnTheFeaturePageOutlivesARestart()
@@ -37,6 +37,8 @@ namespace ALVITIA.Tests.Gaming
                 app.Driver.Tap("Feature Settings");
                 var list = (FeatureSettingsViewModel)app.Driver.CurrentPage.BindingContext;
                 Assert.Contains(list.Items, flag => flag.Label == "Poker_Enabled" && flag.SubLabel == "Enabled");
+                // The flag's row, among those the page's search finds.
+                app.Driver.Execute("type Search Casino");
                 app.Driver.Execute("type Casino_Enabled Disabled");
                 saved = new JObject { ["FeatureFlagOverrides"] = JObject.Parse(File.ReadAllText(Environment.GetEnvironmentVariable("ALVITIA_APP_STORAGE")))["FeatureFlagOverrides"] }.ToString();
             }

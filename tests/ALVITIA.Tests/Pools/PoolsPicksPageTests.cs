@@ -12,7 +12,7 @@ namespace ALVITIA.Tests.Pools
     /// Entries made from the lobby the gaming app's pools link opens: a pool's row opens its picks
     /// screen (after the sign-in), which refuses an incomplete pick set; a paid pool's entry is
     /// confirmed with the funds that pay for it, a free pool's (its picks from the quick picks
-    /// popup) is sent at once.
+    /// popup, then all changed) is sent at once.
     /// </summary>
     public class PoolsPicksPageTests
     {
@@ -41,12 +41,17 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LobbyPage));
 
             var free = await OpenPicks(app, "NBA Free Night");
-            // The quick picks popup fills the picks, as the user chooses.
+            // The quick picks popup fills the picks, as the user chooses, and changes them all.
             app.Driver.Tap("Quick Picks");
             app.Driver.Tap("Away Teams");
             app.Driver.Tap("Complete Missing Picks");
+            app.Driver.Tap("Quick Picks");
+            app.Driver.Tap("Home Teams");
+            app.Driver.Tap("Change All Picks");
             app.Driver.Tap("Submit Selections");
-            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nba-free-night")));
+            Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "nba-free-night")), app.Driver.Show());
+            var entry = app.Backend.PoolsEntryGroups.Values.Single(group => group.PoolKey == "nba-free-night");
+            Assert.Equal(new[] { 20002L, 20012L, 20022L }, entry.Picks.OrderBy(pick => pick.Key).SelectMany(pick => pick.Value));
         }
 
         /// <summary>
