@@ -159,8 +159,8 @@ namespace ALVITIA.Gaming
         /// <summary>
         /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
         /// casino and poker products (multi_prod/casino, multi_prod/poker); sport/{displayGroupId} opens that sport's page,
-        /// league/{displayGroupId}/{eventGroupId} that league's page, and event/{id} pushes an
-        /// event's page on the current tab. Web links go to the system.
+        /// league/{displayGroupId}/{eventGroupId} that league's page, and event/{id} and player/{id}
+        /// push an event's or a player's page on the current tab. Web links go to the system.
         /// </summary>
         public void HandleDeeplink(string deeplink, bool shouldRedirectTabs = true, string pageTitle = "", bool isFromPush = false, bool shouldPopInnerRoot = true, string context = "", Dictionary<string, object> trackingProps = null)
         {
@@ -228,6 +228,15 @@ namespace ALVITIA.Gaming
             if (first == "teamPicker" && path.Count > 3 && int.TryParse(path[1], out var teamId))
             {
                 PushInnerAsync(new Pages.PlayerPages.TeamPickerPage(path.Skip(4).FirstOrDefault()) { BindingContext = new ALVITIA.Native.ViewModels.PlayerPages.Navigation.TeamPlayerPickerViewModel(teamId, path[2], path[3]) });
+                return;
+            }
+
+            // A player's page (the featured players' and the player props' links).
+            if (first == "player" && path.Count > 1)
+            {
+                var player = new ViewModels.PlayerPageViewModel(App.DependencyLocator.Get<ALVITIA.Native.Api.Scout.IScoutApiClient>(), App.DependencyLocator.Get<Api.BetOfferApi.BetOfferApiClient>(), this);
+                PushInnerAsync(new Pages.PlayerPages.PlayerPage(player));
+                player.LoadPlayer(path[1]);
                 return;
             }
 

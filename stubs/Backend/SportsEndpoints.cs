@@ -122,6 +122,7 @@ namespace ALVITIA.Backend
                 var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == id).Name;
                 return BackendResponse.Ok(new JObject { ["eventGroup"] = EventGroupJson(id, name, events) });
             });
+            Map("GET", "/api/v1/player/(?<id>[^/]+)/offers", req => BackendResponse.Ok(PlayerOffers(req["id"])));
             Map("GET", "/api/v3/event/(?<id>[^/]+)", req =>
             {
                 var found = LeagueEvents.SelectMany(l => l.Value.Select(e => (Group: l.Key, Event: e))).FirstOrDefault(x => x.Event.EventId == req["id"]);
@@ -148,6 +149,28 @@ namespace ALVITIA.Backend
                 });
             });
         }
+
+        /// <summary>
+        /// A player's offers (the player page's odds): each event whose page offers a prop of the
+        /// player, in its league's event group, with that prop as its one category.
+        /// </summary>
+        JObject PlayerOffers(string playerId) => new JObject
+        {
+            ["playerDescriptor"] = new JObject
+            {
+                ["playerId"] = playerId,
+                ["playerEvents"] = new JArray(LeagueEvents.SelectMany(l => l.Value.Select(e => (Group: l.Key, Event: e)))
+                    .Where(x => EventPlayerProps.TryGetValue(x.Event.EventId, out var props) && props.Any(p => p.PlayerId == playerId)).Select(x =>
+                    {
+                        var group = EventGroupJson(x.Group, DisplayGroups.SelectMany(g => g.EventGroups).First(e => e.Id == x.Group).Name, new List<SportsEvent> { x.Event });
+                        var props = PlayerPropsJson(x.Group, x.Event.EventId);
+                        props["offers"][0] = new JArray(props["offers"][0].Where(o => (string)o["dkPlayerId"] == playerId));
+                        group["offerCategories"] = new JArray(new JObject { ["offerCategoryId"] = 1, ["name"] = "Player Props", ["offerSubcategoryDescriptors"] =
+                            new JArray(new JObject { ["name"] = props["name"], ["subcategoryId"] = props["subcategoryId"], ["offerSubcategory"] = props }) });
+                        return group;
+                    })),
+            },
+        };
 
         /// <summary>
         /// The event page's alternate spread (component 240, the move-the-line carousel): the

@@ -158,6 +158,8 @@ namespace ALVITIA.Host
         {
             PoolsApp.InitializeInstance(locator);
             HostPlatformServices.Register(locator);
+            // The window service, as MainActivity registers the Android one (a player page's hero image reads it).
+            DependencyService.Register<ALVITIA.Native.Interfaces.IWindowService, ALVITIA.Storybook.Dependencies.StorybookWindowService>();
             locator.RegisterSingle<IGeoLocationClient>(() => new StandInGeoLocationClient());
             locator.RegisterSingle<IAccountPlatformSDK>(() => new StandInAccountPlatformSDK(async () =>
             {

@@ -11,7 +11,7 @@ namespace ALVITIA.Tests.Native
     /// The player pickers of the started app, opened by the featured players' link and loaded
     /// through its Scout API client from the player-data service of the backend replacement: the
     /// league picker's featured players, a league's players by team, and a team's row opening that
-    /// team's picker.
+    /// team's picker; a player's card opens his page.
     /// </summary>
     public class PlayerPagesTests : IDisposable
     {
@@ -47,6 +47,26 @@ namespace ALVITIA.Tests.Native
             driver.Tap("KC Chiefs");
             Assert.True(await Shows("label \"Patrick Mahomes\""), driver.Show());
             Assert.DoesNotMatch("Travis Kelce", driver.ShowNow());
+        }
+
+        /// <summary>
+        /// A featured player's card opens his page (sb/player/{id}): the player from Scout, his
+        /// props as his odds, and his statistics on their tab.
+        /// </summary>
+        [Fact]
+        public async Task AFeaturedPlayersCardOpensHisPageWithHisOddsAndStatistics()
+        {
+            var driver = _app.Driver;
+            _app.Backend.SeedRunPlayers();
+            driver.Execute("open exampleapp://sb/leaguePicker");
+            Assert.True(await Shows("label \"Josh Allen\""), driver.Show());
+
+            driver.Tap("Josh Allen");
+            Assert.True(await Eventually.True(() => driver.CurrentPage is PlayerPage), driver.Show());
+            Assert.True(await Shows("label \"Josh\"\\s+label \"Allen\"[^=]*label \"Player Props\"[^=]*label \"Josh Allen\"\\s+button\\s+label \"\\+104\"\\s+label \"O 245.5\""), driver.Show());
+
+            driver.Tap("STATS");
+            Assert.True(await Shows("label \"2024 Regular Season\"[^=]*label \"3731\""), driver.Show());
         }
     }
 }
