@@ -30,8 +30,12 @@ namespace ALVITIA.Host
                 locator.Get<IGeolocationService>(), locator.Get<IGamingNavigationContext>(), locator.Get<IBrazeService>(),
                 locator.Get<IGatedActionUtility>()));
             locator.RegisterSingle<Dorvitro.Hosting.IGameHost>(() => new ALVITIA.Casino.Coordinators.SliderGameHost());
-            // The slider game's canvas shows what the game draws (HostGameCanvas.cs).
-            Xamarin.Forms.Platform.Stub.PageDriver.Drawn = HostGameCanvas.Drawn;
+            // The slider game's canvas shows what the game draws (HostGameCanvas.cs); the home page's
+            // favorites widget, drawn by a native view on Android, its dismiss button, which runs what
+            // the renderer's dismiss action runs.
+            Xamarin.Forms.Platform.Stub.PageDriver.Drawn = view => view is ALVITIA.Gaming.Views.Favorites.FavoritesDismissableWidgetView widget
+                ? new[] { ("widget", "Favorites", (string)null, (System.Action)null), ("button", "Dismiss", null, widget.DismissWidget) }
+                : HostGameCanvas.Drawn(view);
             // The design system's app header: its title runs its page's title command when tapped.
             Xamarin.Forms.Platform.Stub.PageDriver.Header = page => page.BindingContext is ALVITIA.Native.Arena.IHasAppHeader { TitleCommand: { } command } header
                 ? (header.Title, () => command.Execute(null)) : null;

@@ -118,10 +118,17 @@ namespace ALVITIA.Gaming.Pages
         {
             base.OnAppearing();
 
+            _viewModel?.FavoritesWidgetViewModel?.Subscribe();
             _zones.OnAppearing();
             PageLoadTimeTracker.StopTrackingLoadTime(GetType().Name);
             _onboardingManager?.Start();
             LogHomePageShown();
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            _viewModel?.FavoritesWidgetViewModel?.Unsubscribe();
         }
 
         public void ScrollToTop()

@@ -85,7 +85,7 @@ namespace ALVITIA.Gaming.ViewModels
             NetworkBarViewModel = new ScrollingTabsViewModel(products);
 
             ScrollingQuickLinksViewModel = new ScrollingQuickLinksViewModel(navigationContext);
-            FavoritesWidgetViewModel = new FavoritesDismissableWidgetViewModel(
+            FavoritesWidgetViewModel = new FavoritesWidgetViewModel(
                 App.DependencyLocator.Get<IAuthenticationModule>(),
                 App.DependencyLocator.Get<IFavoritesLocalStorageService>(),
                 true);

@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
-using ALVITIA.Gaming.ViewModels;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -16,21 +14,16 @@ namespace ALVITIA.Tests.Gaming
         public async Task TheHomeFavoritesWidgetShowsWhenSignedInUntilDismissedAndTheAccountPagesStays()
         {
             using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-            var home = (HomePageViewModel)app.Driver.CurrentPage.BindingContext;
-            var widget = home.FavoritesWidgetViewModel;
-            Assert.False(widget.ShouldShow);
+            Assert.DoesNotContain("widget \"Favorites\"", app.Driver.Start());
 
             app.Credentials = ("demo", "Passw0rd1");
             app.Driver.Tap("Login button");
-            Assert.True(await HeaderTests.Eventually(() => widget.ShouldShow));
-            // The widget's dismiss button is drawn by the Android renderer, which calls this.
-            StubPlatform.Invoke(() => widget.DismissWidget());
-            Assert.False(widget.ShouldShow);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("widget \"Favorites\"")), app.Driver.Show());
+            app.Driver.Tap("Dismiss");
+            Assert.DoesNotContain("widget \"Favorites\"", app.Driver.Show());
 
             app.Driver.Tap("My Account");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is AccountPage));
-            Assert.True(StubPlatform.Invoke(() => ((AccountPage)app.Driver.CurrentPage).ShowFavorites));
             Assert.Contains("\"My Favorites\"", app.Driver.Show());
         }
     }

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ALVITIA.Gaming;
 using ALVITIA.Gaming.Utilities;
-using ALVITIA.Native.Api.SportingEvents.Contracts;
 using ALVITIA.SportingEvents.ViewModels;
 using ALVITIA.Tests.Gaming;
 using ALVITIA.Tests.Native;
@@ -23,18 +22,20 @@ namespace ALVITIA.Tests.Sports
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
-            var game = new Event { EventId = "180001", ProviderId = 2, Name = "BUF Bills @ NY Jets", TeamName1 = "BUF Bills", TeamName2 = "NY Jets",
-                EventStatus = new EventStatus { State = "STARTED", FirstTeamScore = "0", SecondTeamScore = "0" } };
-            var viewModel = App.EventViewModelFactory.GetViewModel(game, EventViewMode.Header);
-            Assert.Same(viewModel, App.EventViewModelFactory.GetViewModel(game, EventViewMode.Header));
-            Assert.NotSame(viewModel, App.EventViewModelFactory.GetViewModel(game, EventViewMode.Condensed));
 
-            // The In-Game tab takes the live channel; the score pushed there shows on the game's
-            // rows, each team's beside its name.
+            // The In-Game tab loads the live games from the backend and takes the live channel; the
+            // game's rows show each team's name, with no score beside it yet.
             app.Driver.Tap("In-Game");
             Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains(BetOffersPusherClient.LiveChannel)
                 && app.Driver.ShowNow().Contains("label \"BUF Bills\"")), app.Driver.Show());
             Assert.DoesNotMatch("label \"BUF Bills\"\\s+label\\s+label \"", app.Driver.Show());
+            // The rows' view model is the app's one for that game and its view mode; another mode gets its own.
+            var viewModel = App.EventViewModelFactory.GetViewModelByEventId("180001");
+            Assert.Same(viewModel, App.EventViewModelFactory.GetViewModel(viewModel.EventModel, viewModel.ViewMode));
+            Assert.NotSame(viewModel, App.EventViewModelFactory.GetViewModel(viewModel.EventModel,
+                viewModel.ViewMode == EventViewMode.Condensed ? EventViewMode.Header : EventViewMode.Condensed));
+
+            // The score pushed on the live channel shows on the game's rows, each team's beside its name.
             var update = "[{\"eventGroupId\":88808,\"publishedAt\":1,\"data\":[{\"eventId\":\"180001\",\"providerId\":2,\"name\":\"BUF Bills @ NY Jets\","
                 + "\"teamName1\":\"BUF Bills\",\"teamName2\":\"NY Jets\",\"eventStatus\":{\"state\":\"STARTED\",\"homeTeamScore\":\"7\",\"awayTeamScore\":\"3\"}}]}]";
             Assert.Equal(1, await app.Backend.PublishAsync(BetOffersPusherClient.LiveChannel, "event-updated", update));
