@@ -60,8 +60,17 @@ namespace ALVITIA.Tests.Gaming
 
             StubPlatform.Init();
             // The host's registrations; the sign-in types the credentials the test sets.
-            App = StubPlatform.Invoke(() => start?.Invoke() ?? new App(locator => Program.PlatformRegistrations(locator,
-                () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
+            try
+            {
+                App = StubPlatform.Invoke(() => start?.Invoke() ?? new App(locator => Program.PlatformRegistrations(locator,
+                    () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
+            }
+            catch
+            {
+                // An app that doesn't start leaves no backend running.
+                Backend.Dispose();
+                throw;
+            }
             // Its start ends when the splash screen makes way for the tabs (or the crisis page).
             Driver = new PageDriver(App)
             {

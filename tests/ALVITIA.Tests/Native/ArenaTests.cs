@@ -16,17 +16,23 @@ namespace ALVITIA.Tests.Native
             app.Driver.Start();
             StubPlatform.Invoke(() =>
             {
-                ArenaLightDarkSwitcher.TurnOnDarkTheme();
-                Assert.IsType<ArenaDark>(ArenaLightDarkSwitcher.CurrentTheme);
-                var dark = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };
-                Assert.Equal(ArenaColors.Get(ColorName.White), dark.TextColor);
+                // The theme is process-wide: it is taken out even when a check fails.
+                try
+                {
+                    ArenaLightDarkSwitcher.TurnOnDarkTheme();
+                    Assert.IsType<ArenaDark>(ArenaLightDarkSwitcher.CurrentTheme);
+                    var dark = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };
+                    Assert.Equal(ArenaColors.Get(ColorName.White), dark.TextColor);
 
-                ArenaLightDarkSwitcher.TurnOnLightTheme();
-                var light = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };
-                Assert.Equal(ArenaColors.Get(ColorName.Grey, 900), light.TextColor);
-                Assert.DoesNotContain(Application.Current.Resources.MergedDictionaries, d => d is ArenaDark);
-
-                ArenaLightDarkSwitcher.ClearTheme();
+                    ArenaLightDarkSwitcher.TurnOnLightTheme();
+                    var light = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };
+                    Assert.Equal(ArenaColors.Get(ColorName.Grey, 900), light.TextColor);
+                    Assert.DoesNotContain(Application.Current.Resources.MergedDictionaries, d => d is ArenaDark);
+                }
+                finally
+                {
+                    ArenaLightDarkSwitcher.ClearTheme();
+                }
                 Assert.Null(ArenaLightDarkSwitcher.CurrentTheme);
             });
 

@@ -14,20 +14,26 @@ namespace ALVITIA.Tests.Storybook
             driver.Start();
             driver.Tap("Components Library");
             var page = driver.Execute("tap Dropdown");
-            Assert.Contains("label \"NBA\"", page);
-
-            var list = driver.Execute("tap NBA");
-            Assert.Contains("== DropdownPopup (popup) ==", list);
-            var shown = driver.Execute("tap MLB");
-
-            Assert.StartsWith("== DropdownPage ==", shown);
-            Assert.Contains("label \"MLB\"", shown);
-            Assert.DoesNotContain("label \"NBA\"", shown);
-            // Its loading boxes pulse while they have a page, and would keep later tests' screens
-            // from settling.
             var story = driver.CurrentPage;
-            driver.Execute("back");
-            StubPlatform.Invoke(() => ((ContentPage)story).Content = null);
+            try
+            {
+                Assert.Contains("label \"NBA\"", page);
+
+                var list = driver.Execute("tap NBA");
+                Assert.Contains("== DropdownPopup (popup) ==", list);
+                var shown = driver.Execute("tap MLB");
+
+                Assert.StartsWith("== DropdownPage ==", shown);
+                Assert.Contains("label \"MLB\"", shown);
+                Assert.DoesNotContain("label \"NBA\"", shown);
+            }
+            finally
+            {
+                // Its loading boxes pulse while they have a page, and would keep later tests' screens
+                // from settling.
+                driver.Execute("back");
+                StubPlatform.Invoke(() => { if (story is ContentPage content) content.Content = null; });
+            }
         }
     }
 }

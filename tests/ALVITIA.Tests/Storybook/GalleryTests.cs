@@ -19,7 +19,7 @@ namespace ALVITIA.Tests.Storybook
             var app = storybook.App;
             var driver = storybook.Driver;
             var failed = new List<string>();
-            var stories = new List<(StorybookViewModel Chapter, StorybookItem Story, string Path)>();
+            var stories = new List<string>();
 
             // A chapter's screen is read once its page has come on top (a busy main thread can keep
             // the tap's or back's screen from settling in time).
@@ -29,56 +29,29 @@ namespace ALVITIA.Tests.Storybook
                 return System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage?.BindingContext == chapter, TimeSpan.FromSeconds(10)) ? driver.Show() : shown;
             }
 
-            // Each chapter's screen lists its sub-chapters and stories.
-            void Walk(StorybookViewModel chapter, string shown, string path)
-            {
-                foreach (var item in chapter.Items)
-                {
-                    var title = item is ChapterItem c ? c.Title : ((StoryItem)item).Title;
-                    if (!shown.Contains("item \"" + title + "\""))
-                        failed.Add(path + title + ": not listed");
-                    else if (item is ChapterItem sub)
-                    {
-                        Walk(sub.Content, Reach("tap " + title, sub.Content), path + title + " / ");
-                        Reach("back", chapter);
-                    }
-                    else
-                        stories.Add((chapter, item, path + title));
-                }
-            }
-            Walk((StorybookViewModel)driver.CurrentPage.BindingContext, driver.Start(), "");
-            // The stories whose pages rest on the dropdown filter, the pre-pack skeleton, the
-            // carousel and the widgets' bet slip are among them.
-            foreach (var title in new[] { "Dropdown", "Loading Animations", "Styles", "Merchandising Widget", "Merchandizing Widget" })
-                Assert.Contains(stories, story => story.Path == "Components Library / " + title);
-            // The casino part's stories are listed whatever ran before (the app loads the parts it builds on).
-            Assert.Contains(stories, story => story.Path == "Home / Casino Lobby / Game Advisor / In-Game Drawer");
-            Assert.Contains(stories, story => story.Path == "Main / Home / Casino Lobby / Gameplay / In-Game game mode switch popup / No Cash");
-
-            // Each story opens as a tap on it opens it: its page comes on top and appears. A story
-            // page with an Open button opens its drawer or popup over it, and back closes that;
-            // back then leaves the story's page, as a person leaves it. (Some stories' loading
-            // animations never settle, so the screen is not redrawn for each, and a page's content
-            // is dropped once it has gone, keeping the page's binding context: its loading boxes
-            // would pulse on and keep later tests' screens from settling.)
             // What the page's own work posts to the main thread and throws is printed there, as a
             // device would end the app on it.
             var mainThreadErrors = new System.IO.StringWriter();
             var stderr = Console.Error;
             Console.SetError(System.IO.TextWriter.Synchronized(mainThreadErrors));
             bool Shows(Page page) => System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage == page, TimeSpan.FromSeconds(5));
-            foreach (var (chapter, story, path) in stories)
+            Page Top() => StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Last());
+
+            // Each story opens as a tap on it in its chapter's list opens it: its page comes on top
+            // and appears. A story page with an Open button opens its drawer or popup over it, and
+            // back closes that; back then leaves the story's page, as a person leaves it. (Some
+            // stories' loading animations never settle, so the screen is not redrawn for each, and a
+            // page's content is dropped once it has gone, keeping the page's binding context: its
+            // loading boxes would pulse on and keep later tests' screens from settling.)
+            void Open(StorybookViewModel chapter, string title, string path)
             {
                 Page page = null;
                 try
                 {
-                    page = StubPlatform.Invoke(() =>
-                    {
-                        chapter.OpenCommand.Execute(story);
-                        var top = app.MainPage.Navigation.NavigationStack.Last();
-                        top.SendAppearing();
-                        return top;
-                    });
+                    var tapped = driver.Execute("tap " + title);
+                    Assert.False(tapped.StartsWith("!"), tapped);
+                    Assert.True(System.Threading.SpinWait.SpinUntil(() => Top().BindingContext != chapter, TimeSpan.FromSeconds(10)), "the tap opens nothing");
+                    page = Top();
                     Assert.IsNotType<StorybookPage>(page);
                     // A page that loads its data first (player navigation) shows its content once it comes.
                     if (page is ContentPage content)
@@ -106,21 +79,56 @@ namespace ALVITIA.Tests.Storybook
                     var thrown = mainThreadErrors.ToString();
                     mainThreadErrors.GetStringBuilder().Clear();
                     Assert.True(thrown == "", thrown);
-                    // A story that opens a popup (the feature bubble) closes it with the first back.
-                    for (var presses = 0; presses < 2 && StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Contains(page)); presses++)
-                        driver.Execute("back");
-                    Assert.True(System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage is StorybookPage, TimeSpan.FromSeconds(5)), "back does not leave the page");
                 }
                 catch (Exception e)
                 {
                     var error = (e as AggregateException)?.InnerException ?? e;
                     failed.Add(path + ": " + error.GetType().Name + " " + error.Message);
-                    StubPlatform.Invoke(() => app.MainPage.Navigation.ModalStack.Count > 0 ? app.MainPage.Navigation.PopModalAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
-                    StubPlatform.Invoke(() => app.MainPage.Navigation.NavigationStack.Last() == page ? app.MainPage.Navigation.PopAsync(false) : System.Threading.Tasks.Task.CompletedTask).Wait(TimeSpan.FromSeconds(5));
                 }
-                StubPlatform.Invoke(() => { page?.SendDisappearing(); if (page is ContentPage { Content: not null } gone) { gone.Content.BindingContext = gone.BindingContext; gone.Content = null; } });
+                // Back leaves what the story opened (a popup such as the feature bubble, a modal
+                // page) and then its page.
+                for (var presses = 0; presses < 3 && driver.CurrentPage?.BindingContext != chapter; presses++)
+                    driver.Execute("back");
+                if (!System.Threading.SpinWait.SpinUntil(() => driver.CurrentPage?.BindingContext == chapter, TimeSpan.FromSeconds(5)))
+                    failed.Add(path + ": back does not leave the page");
+                StubPlatform.Invoke(() => { if (page is ContentPage { Content: not null } gone) { gone.Content.BindingContext = gone.BindingContext; gone.Content = null; } });
             }
-            Console.SetError(stderr);
+
+            // Each chapter's screen lists its sub-chapters and stories.
+            void Walk(StorybookViewModel chapter, string shown, string path)
+            {
+                foreach (var item in chapter.Items)
+                {
+                    var title = item is ChapterItem c ? c.Title : ((StoryItem)item).Title;
+                    if (!shown.Contains("item \"" + title + "\""))
+                        failed.Add(path + title + ": not listed");
+                    else if (item is ChapterItem sub)
+                    {
+                        Walk(sub.Content, Reach("tap " + title, sub.Content), path + title + " / ");
+                        Reach("back", chapter);
+                    }
+                    else
+                    {
+                        stories.Add(path + title);
+                        Open(chapter, title, path + title);
+                    }
+                }
+            }
+            try
+            {
+                Walk((StorybookViewModel)driver.CurrentPage.BindingContext, driver.Start(), "");
+            }
+            finally
+            {
+                Console.SetError(stderr);
+            }
+            // The stories whose pages rest on the dropdown filter, the pre-pack skeleton, the
+            // carousel and the widgets' bet slip are among them.
+            foreach (var title in new[] { "Dropdown", "Loading Animations", "Styles", "Merchandising Widget", "Merchandizing Widget" })
+                Assert.Contains("Components Library / " + title, stories);
+            // The casino part's stories are listed whatever ran before (the app loads the parts it builds on).
+            Assert.Contains("Home / Casino Lobby / Game Advisor / In-Game Drawer", stories);
+            Assert.Contains("Main / Home / Casino Lobby / Gameplay / In-Game game mode switch popup / No Cash", stories);
             Assert.True(stories.Count > 10 && failed.Count == 0, stories.Count + " stories; these fail:\n" + string.Join("\n", failed));
         }
     }
