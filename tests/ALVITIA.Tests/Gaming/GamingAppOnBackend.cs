@@ -100,6 +100,10 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public static void Stop(App app, BackendServer backend = null)
         {
+            // A signed-in app's session work (its profile's poll of dashes/home, its bet channel's
+            // reconnects) ends only with the session: the app ends it silently, as it does a lost one.
+            if (Application.Current == app && App.DependencyLocator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>() is { IsLoggedIn: true } session)
+                StubPlatform.Invoke(() => session.SoftLogoutAsync("AppStop", null, ALVITIA.Gaming.ProductConfig.Utilities.LogoutReasonEnum.SignOut)).Wait(TimeSpan.FromSeconds(10));
             // The app goes to the background as a closed app does (its own OnSleep), so its
             // location refresh stops before its backend goes and asks no later test's page to retry.
             StubPlatform.Invoke(() => app.SendSleep());
