@@ -60,8 +60,17 @@ namespace ALVITIA.Tests.Gaming
 
             StubPlatform.Init();
             // The host's registrations; the sign-in types the credentials the test sets.
-            App = StubPlatform.Invoke(() => start?.Invoke() ?? new App(locator => Program.PlatformRegistrations(locator,
-                () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
+            try
+            {
+                App = StubPlatform.Invoke(() => start?.Invoke() ?? new App(locator => Program.PlatformRegistrations(locator,
+                    () => Credentials == null ? null : Credentials.Value.User + ":" + Credentials.Value.Password)));
+            }
+            catch
+            {
+                // An app that doesn't start leaves no backend running.
+                Backend.Dispose();
+                throw;
+            }
             // Its start ends when the splash screen makes way for the tabs (or the crisis page).
             Driver = new PageDriver(App)
             {
@@ -91,6 +100,10 @@ namespace ALVITIA.Tests.Gaming
         /// </summary>
         public static void Stop(App app, BackendServer backend = null)
         {
+            // A signed-in app's session work (its profile's poll of dashes/home, its bet channel's
+            // reconnects) ends only with the session: the app ends it silently, as it does a lost one.
+            if (Application.Current == app && App.DependencyLocator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>() is { IsLoggedIn: true } session)
+                StubPlatform.Invoke(() => session.SoftLogoutAsync("AppStop", null, ALVITIA.Gaming.ProductConfig.Utilities.LogoutReasonEnum.SignOut)).Wait(TimeSpan.FromSeconds(10));
             // The app goes to the background as a closed app does (its own OnSleep), so its
             // location refresh stops before its backend goes and asks no later test's page to retry.
             StubPlatform.Invoke(() => app.SendSleep());
