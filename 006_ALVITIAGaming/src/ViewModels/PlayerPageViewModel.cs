@@ -75,7 +75,14 @@ namespace ALVITIA.Gaming.ViewModels
             EmptyStateButtonCommand = new Command(async () => await _navigationContext.PopInnerAsync());
             SelectPlayerOddsTabCommand = new Command(() => _tabController.SelectTab(OddsTabId));
             SelectPlayerStatsTabCommand = new Command(() => _tabController.SelectTab(StatsTabId));
-            SelectStatsCategoryCommand = new Command<string>(async id => ShowStatistics(await PlayerStatsViewModel.LoadCategory(id)));
+            SelectStatsCategoryCommand = new Command<string>(async id =>
+            {
+                var list = ShowStatistics(await PlayerStatsViewModel.LoadCategory(id));
+                if (list != null && _tabController.SelectedTabId == StatsTabId)
+                {
+                    MasterList = list;
+                }
+            });
         }
 
         public PageLoadingState State { get => _state; private set => SetProperty(ref _state, value); }
@@ -190,10 +197,6 @@ namespace ALVITIA.Gaming.ViewModels
 
             var list = new List<object> { new PlayerStatsHeaderViewModel(_stats.CurrentLeagueSeason) };
             list.AddRange(statistics.Select(statistic => new PlayerStatisticViewModel(statistic)));
-            if (_tabController.SelectedTabId == StatsTabId)
-            {
-                MasterList = list;
-            }
             return list;
         }
 
