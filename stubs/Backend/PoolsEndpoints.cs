@@ -388,7 +388,7 @@ namespace ALVITIA.Backend
                 var entry = Pools.ContainsKey(req["pool"]) ? EntryRankings(req["pool"], SessionUser(req)?.Username).FirstOrDefault(e => (string)e["entryKey"] == req["entry"]) : null;
                 if (entry == null)
                     return PoolsRefused(404, "EntryNotFound", "No such entry");
-                entry["pickItemDetails"] = LiveBracket(PoolsEntryGroups[(string)entry["entryGroupKey"]], (JObject)EntryGroup(PoolsEntryGroups[(string)entry["entryGroupKey"]])["pickItemDetails"]);
+                entry["pickItemDetails"] = LiveBracket(PoolsEntryGroups[(string)entry["entryGroupKey"]]);
                 return BackendResponse.Ok(new JObject { ["success"] = true, ["entryResult"] = entry });
             });
 
@@ -483,8 +483,9 @@ namespace ALVITIA.Backend
         /// the match before it once settled, else the team the entry picked there while that team is
         /// still in, else none (0); its bracket status names the team the entry expected there.
         /// </summary>
-        private JObject LiveBracket(PoolsEntryGroup group, JObject picks)
+        private JObject LiveBracket(PoolsEntryGroup group)
         {
+            var picks = (JObject)EntryGroup(group)["pickItemDetails"];
             var items = (Pools[group.PoolKey].PickSet["matchBracketPickItems"] ?? new JArray()).ToDictionary(i => (long)i["pickItemId"]);
             var teams = items.Values.SelectMany(i => i["matchOutcomePickItemOutcomes"]).ToDictionary(o => (long)o["pickItemOutcomeId"]);
             List<JToken> Feeders(long id) => items.Values.Where(i => (long?)i["childPickItemId"] == id).ToList();
@@ -498,14 +499,16 @@ namespace ALVITIA.Backend
                 foreach (var (feeder, top) in Feeders((long)item["pickItemId"]).Select((f, i) => (f, i == 0)))
                 {
                     var expectedId = group.Picks.TryGetValue((long)feeder["pickItemId"], out var expectedIds) ? expectedIds[0] : 0;
-                    var slotId = Won(feeder) != 0 ? Won(feeder) : !Out(expectedId) ? expectedId : 0;
+                    var won = Won(feeder);
+                    var intact = !Out(expectedId);
+                    var slotId = won != 0 ? won : intact ? expectedId : 0;
                     var slot = teams.TryGetValue(slotId, out var team) ? (JObject)team.DeepClone() : new JObject { ["pickItemOutcomeId"] = 0 };
                     var expected = teams.TryGetValue(expectedId, out var expectedTeam) ? (JObject)expectedTeam.DeepClone() : null;
                     slot["isTopBracketItem"] = top;
                     slot["isSelected"] = picked?.Contains(slotId) == true;
                     if (expected != null)
                         expected["isSelected"] = picked?.Contains(expectedId) == true;
-                    slot["bracketStatus"] = new JObject { ["intact"] = !Out(expectedId), ["expectedPickItemOutcome"] = expected };
+                    slot["bracketStatus"] = new JObject { ["intact"] = intact, ["expectedPickItemOutcome"] = expected };
                     ((JArray)item["matchOutcomePickItemOutcomes"]).Add(slot);
                 }
             }
