@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -77,7 +76,7 @@ namespace ALVITIA.Gaming.ViewModels
             SelectPlayerStatsTabCommand = new Command(() => _tabController.SelectTab(StatsTabId));
             SelectStatsCategoryCommand = new Command<string>(async id =>
             {
-                var list = ShowStatistics(await PlayerStatsViewModel.LoadCategory(id));
+                var list = StatisticsList(await PlayerStatsViewModel.LoadCategory(id));
                 if (list != null && _tabController.SelectedTabId == StatsTabId)
                 {
                     MasterList = list;
@@ -181,14 +180,14 @@ namespace ALVITIA.Gaming.ViewModels
             var list = _tabController.SelectedTabId switch
             {
                 NewsTabId => (await new PlayerNewsViewModel(_scout).RefreshNews(PlayerId))?.Cast<object>().ToList(),
-                StatsTabId => ShowStatistics(await PlayerStatsViewModel.LoadPlayerStats(PlayerId)),
+                StatsTabId => StatisticsList(await PlayerStatsViewModel.LoadPlayerStats(PlayerId)),
                 _ => await LoadOdds(),
             };
             MasterList = list ?? new List<object>();
             State = MasterList.Any() ? PageLoadingState.Loaded : PageLoadingState.Empty;
         }
 
-        private List<object> ShowStatistics(List<Statistic> statistics)
+        private List<object> StatisticsList(List<Statistic> statistics)
         {
             if (statistics == null)
             {
@@ -218,7 +217,6 @@ namespace ALVITIA.Gaming.ViewModels
                         var component = BetComponentBuilderFactory.Create(subcategory.ComponentId).BuildBetComponent(eventGroup, subcategory, _navigationContext,
                             App.DependencyLocator.Get<IAppStorage>(), App.DependencyLocator.Get<IXamarinTracker>(), BetButtonHostPage.PlayerPage,
                             new AdditionalBetslipTrackingData { SubcategoryName = subcategory.Name, MappedComponentId = subcategory.ComponentId, PageId = PlayerId });
-                        component.SetViewModel(SportListMemberFactory.CreateBetComponentViewModel(null, new Tuple<string, string>(eventGroup.eventGroupId, subcategory.Name)));
                         list.AddRange(component.GetAllMembersForSubcategory());
                     }
                 }
