@@ -58,6 +58,12 @@ namespace ALVITIA.Backend
         /// <summary>Every request received, as "METHOD /path", for tests to read.</summary>
         public RequestLog Received { get; } = new RequestLog();
 
+        /// <summary>While set, each HTTP request is answered with this status, as a failing server answers.</summary>
+        public int FailWith { get; set; }
+
+        /// <summary>How long each request waits for its answer, as on a slow server (none unless set).</summary>
+        public TimeSpan AnswerDelay { get; set; }
+
         /// <summary>
         /// The requests received, which tests read while the server adds to them: each read takes
         /// a copy.
@@ -135,7 +141,7 @@ namespace ALVITIA.Backend
                 // A request counts as being answered from when it comes, not only once a thread
                 // takes it up (under load that can be a while).
                 System.Threading.Interlocked.Increment(ref _serving);
-                _ = Task.Run(() => Serve(context));
+                _ = Task.Delay(AnswerDelay).ContinueWith(_ => Serve(context), TaskScheduler.Default);
             }
         }
 
@@ -194,7 +200,8 @@ namespace ALVITIA.Backend
                     .FirstOrDefault(x => x.m.Success && x.r.Method == context.Request.HttpMethod);
                 try
                 {
-                    response = route.r.Handle == null
+                    response = FailWith != 0 ? BackendResponse.Error(FailWith, "server failing")
+                        : route.r.Handle == null
                         ? BackendResponse.Error(404, $"no route for {context.Request.HttpMethod} {path}")
                         : route.r.Handle(new BackendRequest { Raw = context.Request, Path = route.m, Body = body });
                 }

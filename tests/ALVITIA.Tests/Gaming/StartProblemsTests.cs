@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
-using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Native.Misc;
 using Rg.Plugins.Popup.Services;
@@ -14,8 +13,8 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// What the started app shows when its servers fail or answer slowly. These switch process-wide
-    /// settings, so they run alone.
+    /// What the started app shows when its server fails or answers slowly. What it hears of them is
+    /// process-wide (the config module, the slow-network handler every app subscribes), so they run alone.
     /// </summary>
     [Collection("GamingFeatureFlags")]
     public class StartProblemsTests
@@ -28,20 +27,14 @@ namespace ALVITIA.Tests.Gaming
         public async Task WithoutTheProductConfigTheCrisisPageStandsUntilRefreshLoadsIt()
         {
             using var app = new GamingAppOnBackend();
-            var endpoint = ProductConfigurationModule.ProductConfigApiEndpoint;
-            ProductConfigurationModule.ProductConfigApiEndpoint = app.Backend.BaseUri + "productconfig/missing.json";
-            try
-            {
-                app.Driver.Start();
-                Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is CrisisPage));
-                var shown = app.Driver.Show();
-                Assert.Contains("\"Five hundred error page header text\"", shown);
-                Assert.Contains("\"Error Code: 404\"", shown);
-            }
-            finally
-            {
-                ProductConfigurationModule.ProductConfigApiEndpoint = endpoint;
-            }
+            app.Backend.FailWith = 503;
+            app.Driver.Start();
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is CrisisPage));
+            var shown = app.Driver.Show();
+            Assert.Contains("\"Five hundred error page header text\"", shown);
+            Assert.Contains("\"Error Code: 503\"", shown);
+
+            app.Backend.FailWith = 0;
             app.Driver.Tap("Five hundred error page refresh button");
 
             Assert.True(await HeaderTests.Eventually(() => Application.Current.MainPage is MainTabbedPage && app.Driver.CurrentPage is SportsbookHomePage));
@@ -53,26 +46,20 @@ namespace ALVITIA.Tests.Gaming
         [Fact]
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
-            var slow = BaseApiClient.SlowRequestTime;
-            try
-            {
-                using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SlowNetworkPop_Enabled"));
-                app.Driver.Start();
-                Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SlowNetworkPop_Enabled"));
+            app.Driver.Start();
+            Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
-                // Every answer counts as slow from here (the network is the device's). The popup
-                // closes itself after 5 seconds, which the link's page can take to settle under
-                // load, so it is looked for while the link opens.
-                BaseApiClient.SlowRequestTime = TimeSpan.Zero;
-                var popup = HeaderTests.Eventually(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) =="));
-                app.Driver.Execute("open exampleapp://sb/event/e-101");
+            // The server answers slowly from here. The popup closes itself after 5 seconds, which
+            // the link's page can take to settle under load, so it is looked for while the link opens.
+            app.Backend.AnswerDelay = BaseApiClient.SlowRequestTime;
+            var popup = ALVITIA.Tests.Native.Eventually.True(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) =="), 20000);
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
 
-                Assert.True(await popup, app.Driver.Show());
-            }
-            finally
-            {
-                BaseApiClient.SlowRequestTime = slow;
-            }
+            Assert.True(await popup, app.Driver.Show());
+            // What it still answers slowly is answered before the app stops, so no later app hears of it.
+            app.Backend.AnswerDelay = TimeSpan.Zero;
+            app.Backend.WaitQuiet(250, 15000);
         }
     }
 }
