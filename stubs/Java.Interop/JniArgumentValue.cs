@@ -28,5 +28,11 @@ namespace Java.Interop
 		public JniArgumentValue (IntPtr value) : this () { l = value; }
 		public JniArgumentValue (JniObjectReference value) : this () { l = value.Handle; }
 		public JniArgumentValue (IJavaPeerable value) : this () { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
+
+		/// <summary>The value of an argument of the given JNI type ('Z', 'I', 'J', ... or 'L'/'[' for an object).</summary>
+		internal object Value (char type) => type switch {
+			'Z' => z, 'B' => b, 'C' => c, 'S' => s, 'I' => i, 'J' => j, 'F' => f, 'D' => d,
+			_ => JniHandles.Get (l),
+		};
 	}
 }

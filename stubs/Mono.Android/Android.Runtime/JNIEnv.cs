@@ -12,14 +12,15 @@ namespace Android.Runtime
 	{
 		static Exception Unavailable (string what) => new JniUnavailableException ("JNIEnv." + what);
 
-		public static IntPtr NewString (string text) => text == null ? IntPtr.Zero : throw Unavailable ("NewString");
+		// A Java string is the managed one, under a handle, for the Java classes a stand-in brings (JavaClass).
+		public static IntPtr NewString (string text) => JniHandles.Of (text);
 
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) => value == IntPtr.Zero ? null : throw Unavailable ("GetString");
 
 		public static void DeleteLocalRef (IntPtr jobject)
 		{
-			// A zero handle (all this stand-in ever hands out) needs no freeing.
-			if (jobject != IntPtr.Zero)
+			// A zero handle, or one JniHandles keeps (all this stand-in ever hands out), needs no freeing.
+			if (jobject != IntPtr.Zero && !JniHandles.Holds (jobject))
 				throw Unavailable ("DeleteLocalRef");
 		}
 

@@ -26,9 +26,10 @@ namespace ALVITIA.Tests.Android
 
             // No Android geolocation client nor Firebase jackpot feed stands in the tree: the
             // device's geolocation SDK and the feed are handed in as the host does, so what asks
-            // for them resolves.
+            // for them resolves. The package brings the sign-in SDK's Java classes (its stand-in).
             protected override Application CreateApplication() => new App(locator =>
             {
+                ALVITIA.AccountPlatform.Android.StandIn.AccountPlatformJavaClasses.Register();
                 RegisterPlatformServices(locator);
                 locator.RegisterSingle<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>(() => new ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient());
                 locator.RegisterSingle<ALVITIA.Native.Interfaces.IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
