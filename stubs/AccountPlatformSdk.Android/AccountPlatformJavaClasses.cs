@@ -107,8 +107,9 @@ namespace ALVITIA.AccountPlatform.Android.StandIn
                     if (response.IsSuccessStatusCode)
                         status = "LOGIN_SUCCESS";
                 }
-                catch (HttpRequestException)
+                catch (Exception)
                 {
+                    // No stored environment or no server: the SDK reports a failed login.
                 }
                 var result = new Result.Instance(new Status().GetStatic(status));
                 onResult.Invoke(Java.Lang.Object.GetObject<Java.Lang.Object>(JniHandles.Of(result), JniHandleOwnership.TransferLocalRef));
