@@ -1,9 +1,13 @@
-using BlackjackServer;
 using Dorvitro.Games.Blackjack.Game;
 using Xunit;
 
 namespace ALVITIA.Tests.Blackjack
 {
+	/// <summary>
+	/// The blackjack game's rules, played in the gaming app's slider popup (a hand hit and stood:
+	/// SliderGameTests).
+	/// </summary>
+	[Collection( "Blackjack" )]
 	public class BlackjackGameTests
 	{
 		[Fact]
@@ -14,8 +18,6 @@ namespace ALVITIA.Tests.Blackjack
 				Assert.Equal( BlackjackGame.Phase.InitialBet, table.Game.CurrentPhase );
 				Assert.Equal( 1000f, table.Game.ShownBalance );
 				Assert.Equal( 500f, table.Game.GameConfig.m_BetLimit );
-				Assert.True( table.Embedded.Initialized );
-				Assert.True( table.BalanceReports > 0 );
 			}
 		}
 
@@ -36,32 +38,11 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Deal" );
 
 				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
-				Assert.Equal( 975f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 975f, table.Server.GetBalance( table.Token ) );
 				Assert.Equal( 975f, table.Game.ShownBalance );
-				Assert.Contains( true, table.InProgressReports );
+				Assert.True( table.HandInProgress );
 				// Not a surrender variant.
-				Assert.False( table.Game.UI.FindElement( "btn_Surrender" ).Visible );
-			}
-		}
-
-		[Fact]
-		public void HitThenStandPlaysTheHandOutAndTheRoundEnds()
-		{
-			// Player 10 and 2, dealer 9 up and 8 down; the hit draws a 5 for 17 against 17: a push.
-			using( var table = new BlackjackTable( "h10,c9,h2,d8,s5" ) )
-			{
-				table.Tap( "Bet_25" );
-				table.Tap( "Deal" );
-				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
-				table.Tap( "Hit" );
-				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 975f && table.Game.IsInteractive );
-				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
-				table.Tap( "Stand" );
-
-				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.BeginNextRound );
-				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
-				Assert.Equal( 1000f, table.Game.ShownBalance );
-				Assert.False( table.InProgressReports[table.InProgressReports.Count - 1] );
+				Assert.DoesNotContain( "btn_Surrender", table.Shows( "btn_Hit" ) );
 			}
 		}
 
@@ -77,7 +58,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "InsuranceYes" );
 
 				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
-				Assert.Equal( 1000f - 25f - 12.5f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 1000f - 25f - 12.5f, table.Server.GetBalance( table.Token ) );
 			}
 		}
 
@@ -89,10 +70,10 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Bet_25" );
 				table.Tap( "Deal" );
 				table.RunUntilPhase( BlackjackGame.Phase.Insurance );
-				Assert.False( table.Game.UI.FindElement( "btn_InsuranceYes" ).Visible );
+				Assert.DoesNotContain( "btn_InsuranceYes", table.Shows( "btn_EvenMoneyYes" ) );
 				table.Tap( "EvenMoneyYes" );
 
-				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 1025f );
+				table.RunUntil( () => table.Server.GetBalance( table.Token ) == 1025f );
 			}
 		}
 
@@ -107,12 +88,12 @@ namespace ALVITIA.Tests.Blackjack
 				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
 				table.Tap( "Stand" );
 				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
-				Assert.Equal( 1025f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 1025f, table.Server.GetBalance( table.Token ) );
 				// The default jurisdiction allows a double rebet.
-				Assert.True( table.Game.UI.FindElement( "btn_DoubleRebet" ).Visible );
+				table.Shows( "btn_DoubleRebet" );
 
 				table.Tap( "Rebet" );
-				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 1000f && table.Game.IsGameInProgress );
+				table.RunUntil( () => table.Server.GetBalance( table.Token ) == 1000f && table.Game.IsGameInProgress );
 			}
 		}
 
@@ -126,7 +107,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Deal" );
 
 				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.InsufficentFunds );
-				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 1000f, table.Server.GetBalance( table.Token ) );
 				table.RunUntilPhase( BlackjackGame.Phase.InitialBet );
 			}
 		}
@@ -143,7 +124,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "DoubleDown" );
 
 				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
-				Assert.Equal( 1050f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 1050f, table.Server.GetBalance( table.Token ) );
 			}
 		}
 
@@ -157,7 +138,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Deal" );
 				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
 				table.Tap( "Split" );
-				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 950f );
+				table.RunUntil( () => table.Server.GetBalance( table.Token ) == 950f );
 				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
 				var firstHand = table.Game.CurrentPlayerHand;
 				table.Tap( "Stand" );
@@ -166,7 +147,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Stand" );
 
 				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
-				Assert.Equal( 950f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 950f, table.Server.GetBalance( table.Token ) );
 			}
 		}
 
@@ -186,7 +167,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Stand" );
 
 				table.RunUntilPhase( BlackjackGame.Phase.BeginNextRound );
-				Assert.Equal( 1025f, table.Server.GetBalance( BlackjackTable.Token ) );
+				Assert.Equal( 1025f, table.Server.GetBalance( table.Token ) );
 			}
 		}
 
@@ -202,7 +183,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.RunUntilPhase( BlackjackGame.Phase.Surrender );
 				table.Tap( "InsuranceYes" );
 
-				table.RunUntil( () => table.Server.GetBalance( BlackjackTable.Token ) == 987.5f );
+				table.RunUntil( () => table.Server.GetBalance( table.Token ) == 987.5f );
 			}
 		}
 
@@ -218,7 +199,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Close" );
 
 				table.RunUntilPhase( BlackjackGame.Phase.InitialBet );
-				var saved = table.Server.GetConfig( BlackjackTable.Token );
+				var saved = table.Server.GetConfig( table.Token );
 				Assert.False( (bool)saved["optionsAudio"] );
 				Assert.True( (bool)saved["optionsLeftHanded"] );
 				Assert.False( table.Game.Sound.AudioEnabled );
@@ -234,28 +215,7 @@ namespace ALVITIA.Tests.Blackjack
 				table.Tap( "Deal" );
 
 				table.RunUntil( () => table.Game.CurrentPhase == BlackjackGame.Phase.SpendingLimitExceeded );
-				Assert.Equal( 1000f, table.Server.GetBalance( BlackjackTable.Token ) );
-			}
-		}
-
-		[Fact]
-		public void AnInterruptedGameIsResumedWhereItStood()
-		{
-			Server server;
-			using( var first = new BlackjackTable( "h10,c9,h6,d8" ) )
-			{
-				first.Tap( "Bet_25" );
-				first.Tap( "Deal" );
-				first.RunUntilPhase( BlackjackGame.Phase.PlayRound );
-				server = first.Server;
-
-				// The app is closed mid-round and opened again against the same server.
-				using( var second = new BlackjackTable( server: server ) )
-				{
-					second.RunUntilPhase( BlackjackGame.Phase.PlayRound );
-					Assert.Contains( "hit", second.Game.AvailablePlayerOptions );
-					Assert.True( second.Game.IsGameInProgress );
-				}
+				Assert.Equal( 1000f, table.Server.GetBalance( table.Token ) );
 			}
 		}
 

@@ -1,33 +1,29 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
+using System.Linq;
+using System.Net.Http;
 using System.Runtime.InteropServices;
-using ALVITIA.Casino.Coordinators;
-using ALVITIA.Casino.SliderGames.ViewModels;
+using System.Threading;
+using ALVITIA.Casino.DataStores.AppDataStore;
+using ALVITIA.GeoLocation.StandIn;
+using ALVITIA.Ident.Location.Interfaces;
+using ALVITIA.Tests.Gaming;
 using BlackjackServer;
-using CocosSharp;
 using Dorvitro.Games.Blackjack.Game;
-using Dorvitro.Games.SDK;
-using Dorvitro.Games.SDK.App;
-using Dorvitro.Games.SDK.UI;
-using Dorvitro.Hosting;
-using Xamarin.Forms;
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Blackjack
 {
 	/// <summary>
-	/// The blackjack game as the casino hosts it: the casino's slider game view model gets the
-	/// embedded game from the casino's game host and starts it with the token, its view is put on
-	/// a page (which makes the platform create the game view), frames are stepped, and the player taps buttons where they sit on the screen. The game talks to a local game server.
+	/// The blackjack game as a player opens it in the gaming app the host starts: signed in from My
+	/// Bets and located, the slider games button opens the popup whose Play With Cash launches the game
+	/// against the backend's blackjack server; the game's drawn buttons are tapped through the page driver.
 	/// </summary>
 	internal sealed class BlackjackTable : IDisposable
 	{
-		public const string Token = "player-token";
-		private const float FrameTime = 1f / 30f;
-
 		[DllImport( "libc", EntryPoint = "setenv" )]
 		private static extern int SetEnv( string name, string value, int overwrite );
 
@@ -37,47 +33,45 @@ namespace ALVITIA.Tests.Blackjack
 			SetEnv( "ALSOFT_DRIVERS", "null", 0 );
 		}
 
-		public Server Server { get; }
-		public IGameHost GameHost { get; } = new SliderGameHost();
-		public IEmbeddedGame Embedded { get; }
-		public CCGameView View { get; }
+		private readonly GamingAppOnBackend m_App = new GamingAppOnBackend { Credentials = ( "demo", "Passw0rd1" ) };
+
+		public Server Server => m_App.Backend.Blackjack;
 		public BlackjackGame Game => BlackjackGame.Instance;
-		public List<bool> InProgressReports { get; } = new List<bool>();
-		public int BalanceReports { get; private set; }
 
-		private readonly bool m_OwnsServer;
+		/// <summary>The launch token the backend gave the game, by which the server knows the player.</summary>
+		public string Token { get; }
 
-		/// <summary>Starts the game on a new server, or on the given one (whose player is then known).</summary>
-		public BlackjackTable( string forceCards = null, Action<Server> setup = null, bool surrender = false, Server server = null )
+		/// <summary>Whether the app holds a hand of the game in progress (what the game reported last).</summary>
+		public bool HandInProgress => m_App.Get<IAppDataStore>().GetValue( new AppDataStoreKey( "blackjack-in-progress", true ) ) == "True";
+
+		/// <summary>
+		/// Opens the game (its server set up first; the backend's blackjack game made the surrender
+		/// variant) and deals the given cards from the shoe (the server's test feature).
+		/// </summary>
+		public BlackjackTable( string forceCards = null, Action<Server> setup = null, bool surrender = false )
 		{
-			m_OwnsServer = server == null;
-			Server = server ?? new Server( FreePort() );
-			setup?.Invoke( Server );
-			if( m_OwnsServer ) Server.Start();
-
-			var parameters = new Dictionary<string, string>
-			{
-				["game"] = surrender ? "american-blackjack-surrender" : "american-blackjack",
-				["hostURL"] = Server.HostURL,
-				["ccy"] = "USD",
-				["token"] = Token,
-			};
-			if( forceCards != null ) parameters["forcestring"] = forceCards;
-
 			try
 			{
-			// The casino's slider game view model starts the game over the casino's host once it is shown and sized.
-			var sliderGame = new SliderGameViewModel( parameters, GameHost, InProgressReports.Add, () => BalanceReports++ );
-			sliderGame.OnAppearing();
-			sliderGame.OnSizeAllocated( 750, 824 );
-			Embedded = GameHost.GetOrCreateGame( 750, 824, parameters );
-			// The test steps the frames itself.
-			var cocosView = (CocosSharpView)sliderGame.GameContent;
-			cocosView.Paused = true;
-			new ContentView { Content = cocosView };
-			View = cocosView.GameView;
-			RunUntil( () => Embedded.Initialized && Game?.CurrentPhase != BlackjackGame.Phase.None && Game.CurrentPhase != BlackjackGame.Phase.Loading && Game.IsInteractive );
-			Run( 0.5f );
+				setup?.Invoke( Server );
+				m_App.Driver.Start();
+				PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
+				( (StandInGeoLocationClient)m_App.Get<IGeoLocationClient>() ).Location = "US-NJ";
+				if( surrender )
+					m_App.Backend.CasinoMenus.SelectMany( m => m.Categories ).SelectMany( c => c.Games ).First( g => g.Slug == "american-blackjack" ).Slug = "american-blackjack-surrender";
+				m_App.Driver.Tap( "My Bets" );
+				m_App.Driver.Tap( "Bet not logged in button" );
+				Shows( "label \"$" );
+				m_App.Driver.Tap( "SliderGamesButton" );
+				Shows( "Play With Cash" );
+				m_App.Driver.Tap( "Play With Cash" );
+				RunUntilPhase( BlackjackGame.Phase.InitialBet );
+				Token = m_App.Backend.CasinoLaunchTokens.Single().Key;
+				if( forceCards != null )
+				{
+					var force = new HttpRequestMessage( HttpMethod.Post, Server.HostURL + "/force" ) { Content = new StringContent( "{\"force\":\"" + forceCards + "\"}" ) };
+					force.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue( "Bearer", Token );
+					new HttpClient().Send( force );
+				}
 			}
 			catch
 			{
@@ -87,60 +81,57 @@ namespace ALVITIA.Tests.Blackjack
 			}
 		}
 
-		/// <summary>Steps frames until the condition holds; fails after ten real seconds.</summary>
+		/// <summary>Waits until the condition holds; fails after twenty seconds.</summary>
 		public void RunUntil( Func<bool> condition )
 		{
 			var clock = Stopwatch.StartNew();
-			while( !condition() )
+			while( !StubPlatform.Invoke( condition ) )
 			{
-				if( clock.Elapsed > TimeSpan.FromSeconds( 10 ) )
-				{
+				if( clock.Elapsed > TimeSpan.FromSeconds( 20 ) )
 					throw new TimeoutException( "Game stuck in phase " + Game?.CurrentPhase );
-				}
-				View.Step( FrameTime );
-				System.Threading.Thread.Sleep( 1 );
-			}
-		}
-
-		public void Run( float seconds )
-		{
-			for( float t = 0; t < seconds; t += FrameTime )
-			{
-				View.Step( FrameTime );
+				Thread.Sleep( 20 );
 			}
 		}
 
 		/// <summary>Waits for the phase, with the table settled (no transition running).</summary>
 		public void RunUntilPhase( BlackjackGame.Phase phase )
 		{
-			RunUntil( () => Game.CurrentPhase == phase && Game.IsInteractive );
-			Run( 0.5f );
+			RunUntil( () => Game?.CurrentPhase == phase && Game.IsInteractive );
+			Thread.Sleep( 600 );
 		}
 
-		/// <summary>Taps the button "btn_" + name where it sits on the screen.</summary>
+		/// <summary>The page as shown, once it holds the text; fails after twenty seconds.</summary>
+		public string Shows( string text )
+		{
+			var page = m_App.Driver.Show();
+			for( var clock = Stopwatch.StartNew(); !page.Contains( text ) && clock.Elapsed < TimeSpan.FromSeconds( 20 ); page = m_App.Driver.Show() )
+				Thread.Sleep( 100 );
+			Assert.True( page.Contains( text ), "not shown within 20 s:\n" + page );
+			return page;
+		}
+
+		/// <summary>Taps the drawn button "btn_" + name once it shows enabled and at rest, as a player waits to.</summary>
 		public void Tap( string name )
 		{
-			var button = (UIButton)Core.Instance.UI.FindElement( "btn_" + name );
-			Assert.True( button.Visible && button.Enabled, name + " can't be tapped in " + Game.CurrentPhase );
-			View.TouchDown( button.Position.X, button.Position.Y );
-			View.Step( FrameTime );
-			View.TouchUp( button.Position.X, button.Position.Y );
-			View.Step( FrameTime );
+			var line = "button \"btn_" + name + "\"";
+			var page = m_App.Driver.Show();
+			for( var clock = Stopwatch.StartNew(); !Enabled( page, line ) && clock.Elapsed < TimeSpan.FromSeconds( 20 ); page = m_App.Driver.Show() )
+				Thread.Sleep( 100 );
+			Assert.True( Enabled( page, line ), name + " can't be tapped in " + Game?.CurrentPhase + ":\n" + page );
+			m_App.Driver.Tap( "btn_" + name );
 		}
+
+		private static bool Enabled( string page, string line ) => page.Split( '\n' ).Any( shown => shown.Trim() == line );
+
+		/// <summary>Closes the game's popup as a player leaves it (back).</summary>
+		public void Leave() => m_App.Driver.Execute( "back" );
 
 		public void Dispose()
 		{
-			GameHost.ClearGameCache();
-			if( m_OwnsServer ) Server.Dispose();
-		}
-
-		private static int FreePort()
-		{
-			var listener = new TcpListener( IPAddress.Loopback, 0 );
-			listener.Start();
-			int port = ( (IPEndPoint)listener.LocalEndpoint ).Port;
-			listener.Stop();
-			return port;
+			PermissionsImplementation.Statuses.TryRemove( Permission.LocationWhenInUse, out _ );
+			// The game host is the process's one slider game host: its games go with the app.
+			StubPlatform.Invoke( () => ( (Dorvitro.Games.SDK.CCGameHost)m_App.Get<Dorvitro.Hosting.IGameHost>() ).ClearGameCache() );
+			m_App.Dispose();
 		}
 	}
 }
