@@ -4,7 +4,6 @@ using ALVITIA.Inf.Native.Misc;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Stub;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
@@ -27,12 +26,12 @@ namespace ALVITIA.Tests.Gaming
             SafeMessagingCenter.Subscribe<Application>(listener, MessagingCenterKeys.OnAppResume.ToString(), _ => resumeMessages++);
             try
             {
-                StubPlatform.Invoke(() => app.SendSleep());
+                started.Driver.Execute("sleep");
                 Assert.Equal(1, slept);
                 Assert.True(NativeApp.Instance.IsAppBackgrounded);
                 Assert.Same(App.DependencyLocator, GamingApp.Instance.DependencyLocator);
 
-                StubPlatform.Invoke(() => app.SendResume());
+                started.Driver.Execute("resume");
                 Assert.Equal(1, resumed);
                 Assert.Equal(1, resumeMessages);
                 Assert.False(NativeApp.Instance.IsAppBackgrounded);

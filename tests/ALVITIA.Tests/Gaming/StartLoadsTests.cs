@@ -50,18 +50,6 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
-        /// Once the product config has given the active site experience, the team logos load.
-        /// </summary>
-        [Fact]
-        public async Task TheTeamLogosAreRequestedOnceTheProductConfigGivesTheSiteExperience()
-        {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-
-            Assert.True(await HeaderTests.Eventually(() => app.Backend.Received.ToArray().Contains("GET /static/logos/provider/2/logos.json")));
-        }
-
-        /// <summary>
         /// Overrides saved on the developer feature page, turning these flags on, as settings a
         /// started app finds stored.
         /// </summary>

@@ -37,6 +37,8 @@ namespace ALVITIA.Tests.Gaming
             var sports = Assert.IsType<AllSportsPage>(app.Driver.CurrentPage);
             var list = (SportsNavigationPageViewModel)sports.BindingContext;
             Assert.Equal(new[] { "Football:View All (1)", "Basketball:View All (2)" }, Labels(list));
+            // The list's fast cells are prepared as their renderer prepares them, so the sports are named.
+            Assert.Contains("label \"Football\"", app.Driver.Show());
             app.Driver.Execute("type search_bar-all_sports-search Basket");
             Assert.Equal(new[] { ":NBA,NCAAB" }, Labels(list));
         }

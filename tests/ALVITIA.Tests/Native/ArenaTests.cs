@@ -1,3 +1,4 @@
+using System.Linq;
 using ALVITIA.Native.Arena;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
@@ -8,33 +9,40 @@ namespace ALVITIA.Tests.Native
     /// <summary>The design system's themes, colours and label styles.</summary>
     public class ArenaTests
     {
+        /// <summary>
+        /// The storybook's Buttons story (opened dark, as the storybook starts): its Light button
+        /// switches the theme, and the buttons the page then makes take the light look.
+        /// </summary>
         [Fact]
-        public void ThemeSwitchChangesTheLookOfNewButtonsAndStylesResolve()
+        public void TheButtonsStorysThemeSwitchChangesTheLookOfNewButtonsAndStylesResolve()
         {
-            // On the gaming app as the host starts it (its theme merged into its resources).
-            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend();
-            app.Driver.Start();
-            StubPlatform.Invoke(() =>
+            using var storybook = new ALVITIA.Tests.Storybook.StorybookOnHost();
+            var driver = storybook.Driver;
+            driver.Start();
+            driver.Tap("Components Library");
+            driver.Tap("Buttons");
+            // The text colour of the buttons of the style picked, as the page shows them.
+            Color Shown(string style)
             {
-                // The theme is process-wide: it is taken out even when a check fails.
-                try
-                {
-                    ArenaLightDarkSwitcher.TurnOnDarkTheme();
-                    Assert.IsType<ArenaDark>(ArenaLightDarkSwitcher.CurrentTheme);
-                    var dark = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };
-                    Assert.Equal(ArenaColors.Get(ColorName.White), dark.TextColor);
+                driver.Execute("type Style Primary");
+                driver.Execute("type Style " + style);
+                return StubPlatform.Invoke(() => driver.CurrentPage.FindByName<StackLayout>("Stack").Children.OfType<ALVITIA.Native.Arena.Button>().First().TextColor);
+            }
+            try
+            {
+                Assert.IsType<ArenaDark>(ArenaLightDarkSwitcher.CurrentTheme);
+                Assert.Equal(ArenaColors.Get(ColorName.White), Shown("Secondary"));
 
-                    ArenaLightDarkSwitcher.TurnOnLightTheme();
-                    var light = new ALVITIA.Native.Arena.Button { ButtonStyle = ButtonStyleEnum.Secondary };
-                    Assert.Equal(ArenaColors.Get(ColorName.Grey, 900), light.TextColor);
-                    Assert.DoesNotContain(Application.Current.Resources.MergedDictionaries, d => d is ArenaDark);
-                }
-                finally
-                {
-                    ArenaLightDarkSwitcher.ClearTheme();
-                }
-                Assert.Null(ArenaLightDarkSwitcher.CurrentTheme);
-            });
+                driver.Tap("Light");
+                Assert.Equal(ArenaColors.Get(ColorName.Grey, 900), Shown("Secondary"));
+                Assert.DoesNotContain(StubPlatform.Invoke(() => Application.Current.Resources.MergedDictionaries.ToList()), d => d is ArenaDark);
+            }
+            finally
+            {
+                // The theme is process-wide: the story's Dark button brings the storybook's back.
+                driver.Tap("Dark");
+                driver.Execute("back");
+            }
 
             // Names of other versions of the palette read the same scales.
             Assert.Equal(ArenaColors.Get(ColorName.Grey, 900), ArenaColors.Get(ColorName.Neutral, 900));
