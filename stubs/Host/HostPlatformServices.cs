@@ -39,6 +39,9 @@ namespace ALVITIA.Host
             // The design system's app header: its title runs its page's title command when tapped.
             Xamarin.Forms.Platform.Stub.PageDriver.Header = page => page.BindingContext is ALVITIA.Native.Arena.IHasAppHeader { TitleCommand: { } command } header
                 ? (header.Title, () => command.Execute(null)) : null;
+            // A web page's script reaches the app through its web view's bridge, as the Android JSBridge hands it on.
+            Xamarin.Forms.Platform.Stub.PageDriver.WebCall = (view, name, payload) =>
+                ((ALVITIA.Inf.WebViewIntegration.BaseWebView)view).InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = name, PayloadJson = payload });
             locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
             locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
         }

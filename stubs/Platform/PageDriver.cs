@@ -36,6 +36,12 @@ namespace Xamarin.Forms.Platform.Stub
         /// </summary>
         public static Func<Page, (string Title, Action Tap)?> Header;
 
+        /// <summary>
+        /// How a web view's page calls the app (the call's name and its JSON payload), as the
+        /// platform's script bridge hands the app what the page's script sends; null: no page reaches the app.
+        /// </summary>
+        public static Action<WebView, string, string> WebCall;
+
         // The views made for each list's items, headers and footers, kept while the item stays.
         static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews =
             new ConditionalWeakTable<ItemsView, List<(object, View)>>();
@@ -117,8 +123,8 @@ namespace Xamarin.Forms.Platform.Stub
         }
 
         /// <summary>
-        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK, sleep, resume,
-        /// show) and returns the page shown after it, or a line that says why it could not run.
+        /// Runs one typed command (tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK, call NAME [JSON],
+        /// sleep, resume, show) and returns the page shown after it, or a line that says why it could not run.
         /// quit returns null.
         /// </summary>
         public string Execute(string line)
@@ -159,6 +165,19 @@ namespace Xamarin.Forms.Platform.Stub
                 case "open":
                     error = Uri.TryCreate(arg, UriKind.Absolute, out var link) ? StubPlatform.Invoke(() => { App.SendOnAppLinkRequestReceived(link); return (string)null; }) : "! not a link: '" + arg + "'";
                     break;
+                // What no page is drawn for here: the shown web page's script calls the app, as a tap
+                // on the page's own button would make it.
+                case "call":
+                    var call = arg.Split(new[] { ' ' }, 2);
+                    error = StubPlatform.Invoke(() =>
+                    {
+                        var web = Nodes().Select(n => n.Element).OfType<WebView>().LastOrDefault();
+                        if (web == null || WebCall == null)
+                            return "! no web page shown calls the app";
+                        WebCall(web, call[0], call.Length > 1 ? call[1] : "{}");
+                        return null;
+                    });
+                    break;
                 case "sleep":
                     error = StubPlatform.Invoke(() => { App.SendSleep(); return (string)null; });
                     break;
@@ -166,7 +185,7 @@ namespace Xamarin.Forms.Platform.Stub
                     error = StubPlatform.Invoke(() => { App.SendResume(); return (string)null; });
                     break;
                 default:
-                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK, sleep, resume, show, quit";
+                    error = "! unknown command '" + parts[0] + "': tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK, call NAME [JSON], sleep, resume, show, quit";
                     break;
             }
             var page = Settle();

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using ALVITIA.Casino.DataStores;
 using ALVITIA.Casino.ViewModels.GameCarousel;
 using ALVITIA.Casino.ViewModels.Lobby;
-using ALVITIA.Inf.WebViewIntegration;
 using Xamarin.Forms;
 using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
@@ -288,9 +287,8 @@ namespace ALVITIA.Tests.Casino
 
             _app.Driver.Tap("Spin Now");
             var shown = Eventually(page => page.Contains("== GenericWebViewPage"));
-            var game = StubPlatform.Invoke(() => (GenericWebViewPage)_app.Driver.CurrentPage);
             // The game's page calls the app through its web view's bridge.
-            StubPlatform.Invoke(() => ((BaseWebView)game.FindByName<ContentView>("WebViewWrapper").Content).InvokeAction(new JsToNativeCall { Name = "CLOSE_NATIVE_DAILY_REWARDS_GAME", PayloadJson = "{}" }));
+            _app.Driver.Execute("call CLOSE_NATIVE_DAILY_REWARDS_GAME");
             var closed = Eventually(page => !page.Contains("== GenericWebViewPage"));
             // The card's own info button (each PPW card has one).
             _app.Driver.Tap("i#" + (System.Text.RegularExpressions.Regex.Matches(closed.Substring(0, closed.IndexOf("Daily Spin")), "label \"i\"").Count + 1));

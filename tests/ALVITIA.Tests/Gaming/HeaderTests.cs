@@ -112,12 +112,13 @@ namespace ALVITIA.Tests.Gaming
             var cookies = app.Get<ALVITIA.Gaming.Networking.IGamingNetworkEngine>().Api.Cookies;
             var jws = cookies["jws"];
 
-            StubPlatform.Invoke(() => DepositPage().InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = "refreshCookies" }));
+            // The deposit page's script calls the app.
+            app.Driver.Execute("call refreshCookies");
             Assert.True(await Eventually(() => cookies["jws"] != jws), string.Join("\n", app.Backend.Received));
             Assert.Contains("GET /users/v1/tokens/jws", app.Backend.Received);
             Assert.True(MainTabbedPage.AccountBalanceViewModel.IsLoggedIn);
 
-            StubPlatform.Invoke(() => DepositPage().InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = "logout" }));
+            app.Driver.Execute("call logout");
             Assert.True(await Eventually(() => !MainTabbedPage.AccountBalanceViewModel.IsLoggedIn));
         }
 

@@ -32,7 +32,8 @@ namespace ALVITIA.Tests.InfNative
             app.Driver.Execute("open exampleapp://sb/multi_prod/poker");
             BaseWebView webView = null;
             Assert.True(await Eventually.True(() => (webView = StubPlatform.Invoke(() => ((app.Driver.CurrentPage as ALVITIA.Gaming.Pages.SportsbookHomePage)?.HomepageContent as ALVITIA.Gaming.Views.PokerView)?.WebView)) != null), app.Driver.Show());
-            StubPlatform.Invoke(() => webView.InvokeAction(new JsToNativeCall { Name = "removeFromBetSlip", PayloadJson = "{}" }));
+            // The lobby page's script makes a call the app has no handler for.
+            app.Driver.Execute("call removeFromBetSlip");
 
             Assert.True(await Eventually.True(() => _fixture.EventsOf(appId, 0).Any(e =>
                 ((string)e["message"])?.StartsWith("No JavaScript Handler registered for call with name removeFromBetSlip") == true)));
