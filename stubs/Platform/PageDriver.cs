@@ -197,6 +197,12 @@ namespace Xamarin.Forms.Platform.Stub
         /// <summary>The page as shown now, without waiting for the main thread to settle.</summary>
         public string ShowNow() => StubPlatform.Invoke(Render);
 
+        /// <summary>
+        /// The views and cells behind the lines shown now (a list's rows as the cells the driver
+        /// prepared), to read what no line draws (an image's picture).
+        /// </summary>
+        public IReadOnlyList<Element> ShownElements() => StubPlatform.Invoke(() => Nodes().Select(n => n.Element).Where(e => e != null).Distinct().ToList());
+
         /// <summary>Taps what is shown under that text or AutomationId; throws when nothing is.</summary>
         public void Tap(string target)
         {

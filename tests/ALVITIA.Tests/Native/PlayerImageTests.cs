@@ -18,22 +18,9 @@ namespace ALVITIA.Tests.Native
     /// </summary>
     public class PlayerImageTests
     {
-        // The page's views, with the cells its lists make from their own templates (prepared as a
-        // list's renderer prepares them).
-        private static IEnumerable<Element> Tree(Element element)
-        {
-            var children = ((IElementController)element).LogicalChildren.AsEnumerable();
-            if (element is ListView list)
-            {
-                var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-                children = children.Concat(list.IsGroupingEnabled ? Enumerable.Range(0, cells.Count).SelectMany(i => cells.GetGroup(i)) : cells);
-            }
-            if (element is ALVITIA.Native.Views.FastCell fast && !fast.IsInitialized)
-                fast.PrepareCell();
-            if (element is ViewCell cell)
-                children = children.Append(cell.View);
-            return new[] { element }.Concat(children.Where(child => child != null).SelectMany(Tree));
-        }
+        // The views of the rows shown (the cells the page driver prepared, as a list's renderer does).
+        private static IEnumerable<Element> Tree(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.Concat(element is ViewCell { View: { } view } ? new[] { view } : new Element[0]).SelectMany(Tree));
 
         private static async Task<PlayerImage> PropRowImage(bool leagueHasPlayerImages)
         {
@@ -43,7 +30,8 @@ namespace ALVITIA.Tests.Native
             app.Driver.Start();
             app.Driver.Execute("open exampleapp://sb/event/e-101");
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Josh Allen\"")), app.Driver.Show());
-            return StubPlatform.Invoke(() => Tree(app.Driver.CurrentPage).OfType<PlayerImage>().Single(image => image.PlayerId == "P-17"));
+            var rows = app.Driver.ShownElements().OfType<Cell>();
+            return StubPlatform.Invoke(() => rows.SelectMany(Tree).OfType<PlayerImage>().Distinct().Single(image => image.PlayerId == "P-17"));
         }
 
         [Fact]
