@@ -39,6 +39,8 @@ namespace ALVITIA.Host
             // The design system's app header: its title runs its page's title command when tapped.
             Xamarin.Forms.Platform.Stub.PageDriver.Header = page => page.BindingContext is ALVITIA.Native.Arena.IHasAppHeader { TitleCommand: { } command } header
                 ? (header.Title, () => command.Execute(null)) : null;
+            // The environment switcher closes the app as the platform quits it (the host then ends).
+            ALVITIA.Native.Utilities.EnvironmentSwitcher.ExitApp = () => Xamarin.Forms.Application.Current.Quit();
             // A web page's script reaches the app through its web view's bridge, as the Android JSBridge hands it on.
             Xamarin.Forms.Platform.Stub.PageDriver.WebCall = (view, name, payload) =>
                 ((ALVITIA.Inf.WebViewIntegration.BaseWebView)view).InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = name, PayloadJson = payload });

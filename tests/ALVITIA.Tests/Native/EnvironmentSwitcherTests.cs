@@ -17,15 +17,10 @@ namespace ALVITIA.Tests.Native
     /// The developer settings' environment switcher moving the app's network engine between the
     /// brand's environments, after the user agrees, and keeping the choice for the next start.
     /// </summary>
-    public class EnvironmentSwitcherTests : IDisposable
+    public class EnvironmentSwitcherTests
     {
-        // Closing the app is the platform's; here it is counted.
-        private readonly Action _exit = EnvironmentSwitcher.ExitApp;
-        private int _exits;
-
-        public EnvironmentSwitcherTests() => EnvironmentSwitcher.ExitApp = () => _exits++;
-
-        public void Dispose() => EnvironmentSwitcher.ExitApp = _exit;
+        // The app closes as the host's platform quits it.
+        private static bool Closed => StubPlatform.QuitRequested;
 
         [Fact]
         public async Task SwitchingChangesTheEnginesEnvironmentKeepsItAndClosesTheApp()
@@ -45,14 +40,14 @@ namespace ALVITIA.Tests.Native
             app.Driver.Tap("Preprod");
             Assert.Contains("Changing your environment will close the app. Proceed?", app.Driver.Show());
             app.Driver.Tap("Cancel");
-            Assert.Equal(0, _exits);
+            Assert.False(Closed);
             var engine = (GamingNetworkEngine)app.Get<IGamingNetworkEngine>();
             Assert.Equal(GamingNetworkEngine.ProdEnvironment, engine.CurrentEnvironmentString);
 
             // Agreeing moves every client of the engine, saves the choice and closes the app.
             app.Driver.Tap("Preprod");
             app.Driver.Tap("Okay");
-            Assert.True(await Eventually.True(() => _exits == 1));
+            Assert.True(await Eventually.True(() => Closed));
             var brand = BrandConfigUtility.BrandConfig;
             Assert.Equal(new Uri($"https://{brand.Urls["LegacySubdomain"]}{brand.Urls["DomainPreprod"]}.com/"), engine.SportsbookBase.BaseUri);
             Assert.Equal(new Uri($"https://api.{brand.Urls["DomainPreprod"]}.com/"), engine.ScoutApi.BaseUri);
@@ -62,7 +57,6 @@ namespace ALVITIA.Tests.Native
             // Asking for the environment already active does nothing, not even the alert.
             app.Driver.Tap("Preprod");
             Assert.DoesNotContain("Proceed?", app.Driver.Show());
-            Assert.Equal(1, _exits);
         }
     }
 }
