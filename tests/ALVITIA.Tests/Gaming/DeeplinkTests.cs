@@ -29,22 +29,6 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
-        /// sb/league/{displayGroupId}/{eventGroupId} opens that league's page, named from the sports list.
-        /// </summary>
-        [Fact]
-        public async System.Threading.Tasks.Task TheLeagueLinkOpensTheLeaguePage()
-        {
-            using var app = new GamingAppOnBackend();
-            app.Driver.Start();
-
-            Open(app, "dksb://sb/league/88670561/88808");
-
-            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage));
-            var league = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
-            Assert.Equal(("NFL", "88808", "Football"), (league.PageTitle, league.EventGroupId, league.SportName));
-        }
-
-        /// <summary>
         /// multi_prod/casino selects the casino on the home page's product bar, which shows the
         /// casino in place of the feed, also from a page opened on top of the home page.
         /// </summary>

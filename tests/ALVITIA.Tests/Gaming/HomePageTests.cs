@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using ALVITIA.Gaming.BettingWidgets;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.Views.HomePageViews;
@@ -16,7 +15,8 @@ namespace ALVITIA.Tests.Gaming
     {
         /// <summary>
         /// The started app's home tab shows the backend's two rows of quick links and its widgets
-        /// under their zone tabs (the seeded event's header and game lines among them).
+        /// under their zone tabs: the island event widget's header, the event's scoreboard, its game
+        /// lines' odds, then its footer's link; the merchandising widgets' priced cards in their zones.
         /// </summary>
         [Fact]
         public async Task TheHomeFeedShowsTheBackendsQuickLinksAndZones()
@@ -31,8 +31,12 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "NFL", "Casino", "Pools" }, links.QuickLinksItemsSourceOdds.Select(l => l.Name));
             Assert.Equal(new[] { "Football", "Basketball" }, links.QuickLinksItemsSourceEvens.Select(l => l.Name));
             Assert.Contains("featured", viewModel.ZoneTabs.Select(tab => tab.TabId));
-            Assert.Contains("Jets at Bills", viewModel.ListOfWidgets.OfType<WidgetHeaderViewModel>().Select(header => header.Headline));
-            Assert.Equal("e-101", viewModel.ListOfWidgets.OfType<ParlayCardTopRowViewModel>().Single().EventId);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("Jets at Bills")));
+            var shown = app.Driver.Show();
+            var order = new[] { "label \"Jets at Bills\"", "label \"NY Jets\"", "label \"BUF Bills\"", "label \"+150\"", "button \"Jets at Bills\"", "label \"Chiefs to win\"" }
+                .Select(text => shown.IndexOf(text)).ToList();
+            Assert.DoesNotContain(-1, order);
+            Assert.Equal(order.OrderBy(index => index), order);
         }
 
         /// <summary>

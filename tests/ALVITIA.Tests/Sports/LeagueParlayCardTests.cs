@@ -10,7 +10,7 @@ using Xunit;
 namespace ALVITIA.Tests.Sports
 {
     /// <summary>
-    /// A league's game lines on the league page the app's league link opens, laid out by the
+    /// A league's game lines on the league page the app's league link opens (named from the sports list), laid out by the
     /// component its subcategory names (10, the parlay card): each event's header with its teams,
     /// then its away and home rows with their spread, total and moneyline; an offer update pushed on the league's channel
     /// reprices that column in the rows already shown.
@@ -25,6 +25,9 @@ namespace ALVITIA.Tests.Sports
             app.Driver.Execute("open dksb://sb/league/88670561/88808");
             Assert.True(await Eventually.True(() => app.Driver.CurrentPage is LeaguePage page && page.BindingContext is LeaguePageViewModel league
                 && league.MasterList.Count > 0 && app.Driver.ShowNow().Contains("label \"PHI Eagles\"")), app.Driver.Show());
+            // The page is named from the sports list.
+            var named = (LeaguePageViewModel)app.Driver.CurrentPage.BindingContext;
+            Assert.Equal(("NFL", "88808", "Football"), (named.PageTitle, named.EventGroupId, named.SportName));
             var rows = "label \"NY JETS\"\\s+label \"BUF BILLS\"[^=]*label \"NY Jets\"[^=]*label \"−110\"[^=]*label \"−105\"[^=]*label \"\\+150\""
                 + "[^=]*label \"BUF Bills\"[^=]*label \"−110\"[^=]*label \"−115\"[^=]*label \"−175\"[^=]*label \"DAL Cowboys\"";
             Assert.Matches(rows, app.Driver.Show());
