@@ -36,6 +36,8 @@ namespace ALVITIA.Tests.Blackjack
 		private readonly GamingAppOnBackend m_App = new GamingAppOnBackend { Credentials = ( "demo", "Passw0rd1" ) };
 
 		public Server Server => m_App.Backend.Blackjack;
+		public ALVITIA.Backend.BackendServer Backend => m_App.Backend;
+		public PageDriver Driver => m_App.Driver;
 		public BlackjackGame Game => BlackjackGame.Instance;
 
 		/// <summary>The launch token the backend gave the game, by which the server knows the player.</summary>
