@@ -56,7 +56,18 @@ namespace Xamarin.Forms.Platform.Stub
                 StubPlatform.Invoke(() => HidePages(_lastApp.MainPage));
             _lastApp = app;
             StubPlatform.Invoke(() => CloseRaisedBy(other => other != app)).Wait(TimeSpan.FromSeconds(5));
+            // A modal page that comes or goes changes what shows at once, as on a device, not when
+            // the person next acts: the page then on top gets OnAppearing (the slip's action
+            // required cards wait for theirs before a placement ends). A closed app shows nothing.
+            app.ModalPushed += (sender, e) => ShowTopPage();
+            app.ModalPopped += (sender, e) => ShowTopPage();
         }
+
+        void ShowTopPage() => StubPlatform.Post(() =>
+        {
+            if (App.MainPage?.IsVisible == true)
+                SendAppearing();
+        });
 
         public Application App { get; }
 

@@ -136,7 +136,7 @@ namespace ALVITIA.Tests.Betting
             Place(app);
             Assert.True(await Placement(() => app.Driver.ShowNow().Contains("Not enough money modal accept")), app.Driver.Show());
             app.Driver.Tap("Not enough money modal decline");
-            Assert.True(await Placement(() => !BettingApp.Instance.IsPlacingBet));
+            Assert.True(await Placement(() => !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
             Assert.Equal(5m, app.Backend.WagerBalance);
         }
 
