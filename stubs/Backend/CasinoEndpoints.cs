@@ -83,8 +83,8 @@ namespace ALVITIA.Backend
         /// <summary>The service-status notices the casino lobby reads (the app-compatibility file), none at first.</summary>
         public List<PokerNotification> CasinoNotifications { get; } = new List<PokerNotification>();
 
-        /// <summary>Every launch token handed out, with the game and mode it is for.</summary>
-        public Dictionary<string, (Guid Game, string Mode)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string)>();
+        /// <summary>Every launch token handed out, with the game and mode it is for and the signed-in user's key (null without a session).</summary>
+        public Dictionary<string, (Guid Game, string Mode, string User)> CasinoLaunchTokens { get; } = new Dictionary<string, (Guid, string, string)>();
 
         private static List<CasinoMenu> SeedCasino()
         {
@@ -148,7 +148,7 @@ namespace ALVITIA.Backend
                 return BackendResponse.Ok(CasinoError("WSU-403", "insufficient free credit balance"));
 
             var token = Guid.NewGuid().ToString("N");
-            CasinoLaunchTokens[token] = (game.Guid, mode);
+            CasinoLaunchTokens[token] = (game.Guid, mode, SessionUser(req)?.UserKey);
             if (mode != "demo")
             {
                 CasinoRecentlyPlayed.Remove(game.Guid);

@@ -26,7 +26,8 @@ namespace ALVITIA.Backend
                     probe.Start();
                     var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
                     probe.Stop();
-                    _blackjack = new BlackjackServer.Server(port);
+                    // As an operator answers its game server, a launch token names the user it was handed to.
+                    _blackjack = new BlackjackServer.Server(port) { PlayerOf = token => CasinoLaunchTokens.TryGetValue(token, out var launch) ? launch.User ?? token : token };
                     _blackjack.Start();
                 }
                 return _blackjack;

@@ -1,7 +1,8 @@
 // Stand-in for the blackjack game server (not rebuilt here): a small HttpListener server on
 // 127.0.0.1 that keeps each player's balance, settings and game, deals from a shuffled six-deck shoe
-// and answers the links the game follows under /rgs/game. Players are told apart by their bearer
-// token. Status 450 answers a stake above the balance, 451 one above the spending limit.
+// and answers the links the game follows under /rgs/game. Players are told apart by whom their bearer
+// token names (PlayerOf: the operator's answer; alone, the token itself). Status 450 answers a
+// stake above the balance, 451 one above the spending limit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,8 @@ namespace BlackjackServer
 		/// <summary>Most a player may stake in one session; above it a deal is refused with 451.</summary>
 		public float SpendingLimit { get; set; } = float.MaxValue;
 		public bool SoftSeventeenHit { get; set; } = true;
+		/// <summary>The player a bearer token is for, as the operator that handed it out tells.</summary>
+		public Func<string, string> PlayerOf { get; set; } = token => token;
 		public int MaxSplits { get; set; } = 3;
 
 		public Server( int port, int? seed = null )
@@ -130,10 +133,11 @@ namespace BlackjackServer
 
 		private Player GetPlayer( string token )
 		{
-			if( !m_Players.TryGetValue( token, out var player ) )
+			var id = PlayerOf( token );
+			if( !m_Players.TryGetValue( id, out var player ) )
 			{
 				player = new Player { Balance = StartBalance };
-				m_Players[token] = player;
+				m_Players[id] = player;
 			}
 			return player;
 		}
