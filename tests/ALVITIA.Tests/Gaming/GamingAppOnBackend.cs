@@ -119,7 +119,11 @@ namespace ALVITIA.Tests.Gaming
             StubPlatform.Invoke(EndLifecycleSubscriptions);
             // What the app listens to process-wide (its slow-network helper, the messages it
             // answers with the current app's modules) doesn't outlive its test.
-            BaseApiClient.SlowInternetHandler = null;
+            // Its slow-network helper is the one that hears its sleep; other apps' helpers stay.
+            var helpers = ((Delegate)typeof(App).GetField(nameof(App.AppOnSleep), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(app))?.GetInvocationList().Select(d => d.Target).ToList();
+            foreach (var handler in BaseApiClient.SlowInternetHandler?.GetInvocationList() ?? new Delegate[0])
+                if (helpers?.Contains(handler.Target) == true)
+                    BaseApiClient.SlowInternetHandler -= (EventHandler<string>)handler;
             MessagingCenter.Unsubscribe<object, TaskCompletionSource<EventArgs>>(app, "create-playspan");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel>(app, "BetSlipMyRewardsLogin");
             MessagingCenter.Unsubscribe<ALVITIA.Betting.MyBetsV2.Services.MyBetsService>(app, "MyBetsLogin");
