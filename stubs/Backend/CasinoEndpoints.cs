@@ -160,7 +160,7 @@ namespace ALVITIA.Backend
                 Success = true,
                 Url = BaseUri + "games/" + game.Slug + "/?token=" + token + "&mode=" + mode,
                 ProviderApiURL = BaseUri,
-                Attributes = new { game = game.Slug, language = "en", ccy = game.CurrencyCode, token, mode },
+                Attributes = new { game = game.Slug, language = "en", ccy = game.CurrencyCode, version = "1", @interface = "mobile", token, mode },
                 NotificationSubscriptionChannel = mode == "freecredit" ? "freecredits-" + token : null,
             });
         }

@@ -235,7 +235,10 @@ namespace Xamarin.Forms.Platform.Stub
         void SendAppearing()
         {
             var chain = VisibleChain();
-            foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p)))
+            // A popup or dialog lies over the pages under it, which stay on screen (no
+            // OnDisappearing, nor OnAppearing when it closes), as the popup platform leaves them.
+            var under = VisibleChain(false).Where(_shown.Contains).ToList();
+            foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p) && !under.Contains(p)))
                 page.SendDisappearing();
             var popups = Popups;
             foreach (var page in chain.Where(p => !_shown.Contains(p)))
@@ -244,7 +247,7 @@ namespace Xamarin.Forms.Platform.Stub
                 page.IsPlatformEnabled = true;
                 page.SendAppearing();
             }
-            _shown = chain;
+            _shown = chain.Concat(under).Distinct().ToList();
             // The app's main page fills the screen, as a device's window gives it its size (a view
             // that places its content by the page's size, such as a bracket's cards, reads it).
             if (App.MainPage != null && App.MainPage.Width <= 0)
@@ -280,12 +283,12 @@ namespace Xamarin.Forms.Platform.Stub
         /// The top dialog, else the top popup, else the top modal page, else the main page, then
         /// each current child page.
         /// </summary>
-        List<Page> VisibleChain()
+        List<Page> VisibleChain(bool overlays = true)
         {
             var chain = new List<Page>();
             var popups = Popups;
-            var page = Dialogs.LastOrDefault();
-            if (page == null && popups != null && popups.Count > 0)
+            var page = overlays ? Dialogs.LastOrDefault() : null;
+            if (page == null && overlays && popups != null && popups.Count > 0)
                 page = popups[popups.Count - 1];
             if (page == null && App.MainPage != null)
                 page = App.MainPage.Navigation.ModalStack.LastOrDefault() ?? App.MainPage;

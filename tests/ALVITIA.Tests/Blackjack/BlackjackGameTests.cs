@@ -47,6 +47,25 @@ namespace ALVITIA.Tests.Blackjack
 		}
 
 		[Fact]
+		public void AHandLeftMidRoundStandsAsItWasWhenTheGameIsOpenedAgain()
+		{
+			// Player 10 and 6, dealer 9 up: the hand waits for the player.
+			using( var table = new BlackjackTable( "h10,c9,h6,d8" ) )
+			{
+				table.Tap( "Bet_25" );
+				table.Tap( "Deal" );
+				table.RunUntilPhase( BlackjackGame.Phase.PlayRound );
+				table.Leave();
+				table.Driver.Tap( "SliderGamesButton" );
+
+				var reopened = table.Shows( "btn_Hit" );
+				Assert.Contains( "image \"card_h10\"", reopened );
+				Assert.Contains( "image \"card_h6\"", reopened );
+				Assert.Equal( 975f, table.Server.GetBalance( table.Token ) );
+			}
+		}
+
+		[Fact]
 		public void InsuranceIsOfferedWhenTheDealerShowsAnAceAndTakingItCostsHalfTheBet()
 		{
 			// Player 10 and 9, dealer ace up and 5 down: no dealer blackjack, so play goes on.
