@@ -51,12 +51,17 @@ namespace ALVITIA.Tests.Gaming
             Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
             // The server answers slowly from here. The popup closes itself after 5 seconds, which
-            // the link's page can take to settle under load, so it is looked for while the link opens.
+            // the link's page can hold the main thread under load (a look at the page would come
+            // after it closed), so its push onto the popup stack is heard.
+            var popup = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            void Pushed(object sender, Rg.Plugins.Popup.Events.PopupNavigationEventArgs e) { if (e.Page is NetworkPopupPage) popup.TrySetResult(true); }
+            PopupNavigation.Instance.Pushed += Pushed;
             app.Backend.AnswerDelay = BaseApiClient.SlowRequestTime;
-            var popup = ALVITIA.Tests.Native.Eventually.True(() => app.Driver.ShowNow().StartsWith("== NetworkPopupPage (popup) =="), 20000);
             app.Driver.Execute("open exampleapp://sb/event/e-101");
 
-            Assert.True(await popup, app.Driver.Show());
+            var shown = await Task.WhenAny(popup.Task, Task.Delay(30000)) == popup.Task;
+            PopupNavigation.Instance.Pushed -= Pushed;
+            Assert.True(shown, app.Driver.Show());
             // What it still answers slowly is answered before the app stops, so no later app hears of it.
             app.Backend.AnswerDelay = TimeSpan.Zero;
             app.Backend.WaitQuiet(250, 15000);
