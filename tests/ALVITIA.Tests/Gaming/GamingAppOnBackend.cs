@@ -41,8 +41,14 @@ namespace ALVITIA.Tests.Gaming
             // The host's settings (stubs/Host/gaming), pointed at this backend: a fresh copy of the
             // brand config and the stored environment, handed in as the host does.
             var root = Backend.BaseUri.ToString();
+            // Its push channels take only this app's key: a stopped app's pusher client reconnects
+            // to its old port as long as the process lives, and a server of another test process
+            // may take that port (its push sockets would count a stranger's).
+            var pushKey = "local-pusher-key-" + Guid.NewGuid().ToString("N");
+            Backend.PushAppKeys.Clear();
+            Backend.PushAppKeys.Add(pushKey);
             foreach (var name in new[] { "brandconfig.json", "settings.json" })
-                File.WriteAllText(_settings + name, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "gaming", name)).Replace("http://127.0.0.1:5080/", root));
+                File.WriteAllText(_settings + name, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "gaming", name)).Replace("http://127.0.0.1:5080/", root).Replace("\"local-pusher-key\"", "\"" + pushKey + "\""));
             if (savedSettings != null)
             {
                 var stored = JObject.Parse(File.ReadAllText(_settings + "settings.json"));
