@@ -1,8 +1,8 @@
 // Stand-in for the Java side of JNI, for the Java classes that a stand-in in stubs/ brings to this
 // machine in place of a Java SDK's (there is no Java VM here; a call to a class that no stand-in
 // brings still throws JniUnavailableException). JavaClass is such a class: JniPeerMembers hands it
-// the constructor and method calls and static field reads that the bindings make, with the
-// arguments' values. JniHandles keeps the Java objects under handles, as the VM's references are.
+// the constructor, nonvirtual method calls and static object field reads that the bindings make,
+// with the arguments' values. JniHandles keeps the Java objects under handles, as the VM's references are.
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,8 @@
 // Stand-in for Java.Interop.JniPeerMembers (with its nested InstanceMethods, StaticMethods,
 // InstanceFields and StaticFields) and JniType: how generated bindings reach a Java class's members.
-// Construction works; a member call reaches a Java class a stand-in brings (JavaClass), and
-// every other needs JNI and throws JniUnavailableException.
+// Construction works; a constructor, nonvirtual void or object method call or static object field
+// read reaches a Java class a stand-in brings (JavaClass), and every other needs JNI and throws
+// JniUnavailableException.
 using System;
 
 namespace Java.Interop

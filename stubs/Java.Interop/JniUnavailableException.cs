@@ -1,4 +1,5 @@
-// Stand-in for Java.Interop: the error every JNI call gives, as there is no Java VM on this machine.
+// Stand-in for Java.Interop: the error a JNI call gives where no stand-in brings the Java class
+// (JavaClass), as there is no Java VM on this machine.
 using System;
 
 namespace Java.Interop

@@ -1,7 +1,7 @@
 // Stand-in for Android.Runtime.JNIEnv: the raw JNI calls the generated bindings make.
 // There is no Java VM here, so every call that would reach Java throws JniUnavailableException;
-// only what can be worked out on the managed side (null handles, a type's registered Java name)
-// is answered.
+// only what can be worked out on the managed side (null handles, a type's registered Java name,
+// strings and the handles JniHandles keeps for the Java classes a stand-in brings) is answered.
 using System;
 using System.Reflection;
 using Java.Interop;

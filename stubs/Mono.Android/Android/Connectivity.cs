@@ -1,6 +1,7 @@
 // Stand-in for the Mono.Android connectivity members that the app's own Android code calls:
-// network callbacks, network requests, intent filters and broadcasts. Callbacks and filters can
-// be made and subclassed on the managed side; each member that would reach Java throws
+// network callbacks, network requests, intent filters and broadcasts. Callbacks, requests and
+// filters can be made and subclassed on the managed side, and a receiver is registered but never
+// called (no system broadcast is sent here); each other member that would reach Java throws
 // JniUnavailableException, as there is no Android runtime here.
 using System.Collections.Generic;
 using Java.Interop;

@@ -1,7 +1,8 @@
 // Stand-in for the Mono.Android device members that the app's own Android code calls: system
 // services (connectivity, telephony, the audio manager's key sounds), bundles, the log, layout inflation and the files folder.
-// There is no Android runtime here: each member that would reach Java throws
-// JniUnavailableException.
+// There is no Android runtime here: no system service runs (GetSystemService answers null), a
+// bundle keeps its values and JavaCast casts on the managed side, and an activity made is the
+// application context; each other member that would reach Java throws JniUnavailableException.
 using System;
 using Java.Interop;
 

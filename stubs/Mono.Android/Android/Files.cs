@@ -1,7 +1,7 @@
 // Stand-in for the Mono.Android file and window members that the app's Android helpers call.
 // A java.io.File names a path on this machine's file system, so checking, listing and deleting
-// it really work; the app's cache folder, window positions and view parents' touch handling
-// need the Android runtime and throw JniUnavailableException.
+// it really work; the app's cache folder and window positions need the Android runtime and throw
+// JniUnavailableException, and a view group hands a touch-interception request on to its parent.
 using System.IO;
 using Java.Interop;
 

@@ -1,7 +1,7 @@
 // Stand-in for the Mono.Android list widgets and adapters that the app's list renderers use:
 // adapter views, list views and their scroll events, adapters and data set observers, and the
-// view group's child-added event. A list view keeps its adapter, selector and selection on the
-// managed side; scrolling, measuring and making rows need the Android runtime.
+// view group's child-added event. A list view keeps its adapter, selector and scroll listener on
+// the managed side; scrolling, selecting, measuring and making rows need the Android runtime.
 using System;
 using Java.Interop;
 

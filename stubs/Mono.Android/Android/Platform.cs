@@ -1,7 +1,8 @@
 // Stand-in for more Mono.Android framework members that the app's own Android code calls
-// (application context, package information). No Android runtime here: each member that would
-// reach Java throws JniUnavailableException. The application context is the activity started last
-// (one app, one activity here).
+// (application context, package information, the Android version). No Android runtime here: the
+// application context is the activity started last, the one package installed is its own (one
+// app, one activity here) and the device runs Android 13; each other member that would reach Java
+// throws JniUnavailableException.
 using System;
 using Java.Interop;
 

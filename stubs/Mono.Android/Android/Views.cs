@@ -1,6 +1,7 @@
 // Stand-in for the Mono.Android view, graphics and web view members that the app's own Android
-// code calls. Views can be made on the managed side (they hold no Java peer); every member that
-// would reach Java throws JniUnavailableException, as there is no Android runtime here.
+// code calls. Views can be made on the managed side (they hold no Java peer) and a group's child
+// removed from its managed tree; every other member that would reach Java throws
+// JniUnavailableException, as there is no Android runtime here.
 using System;
 using Java.Interop;
 
