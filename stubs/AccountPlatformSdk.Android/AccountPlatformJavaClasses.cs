@@ -4,8 +4,8 @@
 // credentials ALVITIA_LOGIN gives ("user:password", e.g. "demo:Passw0rd1") through the backend's
 // login, at the address the stored environment names (ALVITIA_APP_STORAGE's
 // NetworkConfiguration.ApiUri), leaves the session's cookies in the shared web view cookie store,
-// as the SDK does, and reports how it ended: LOGIN_SUCCESS, LOGIN_FAILURE when refused, and no
-// result (the screen closed) without credentials.
+// as the SDK does, and reports how it ended: LOGIN_SUCCESS, LOGIN_FAILURE when refused or when no
+// stored environment or server answers, and no result (the screen closed) without credentials.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,6 @@
 // Starts an app's own Application class on the stand-in platform and shows its pages as text.
-// Commands typed on standard input: tap TEXT-OR-ID, type ID TEXT, back, show, quit.
+// Commands typed on standard input: tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK,
+// call NAME [JSON], sleep, resume, show, quit.
 using System;
 using System.IO;
 using System.Linq;

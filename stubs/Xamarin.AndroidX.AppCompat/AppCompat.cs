@@ -1,6 +1,7 @@
 // Stand-in for the Xamarin.AndroidX.AppCompat binding (androidx.appcompat): the app-compat
-// activity and its toolbar. There is no Android runtime here: each member that would reach
-// Java throws JniUnavailableException.
+// activity, its toolbar and a menu item. There is no Android runtime here: the toolbar's
+// navigation description and a menu item's title are kept on the managed side; each other member
+// that would reach Java throws JniUnavailableException.
 using System;
 using Java.Interop;
 

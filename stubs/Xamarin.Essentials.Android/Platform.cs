@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Essentials' Android Platform class (the app context and the current
-// activity), which only the monoandroid build of the package holds. Platform.Init would set
-// both from the running activity; with no Android runtime here they stay unset, and reading
+// activity), which only the monoandroid build of the package holds. Platform.Init sets both
+// from the activity that calls it (the app's MainActivity as it starts); before that, reading
 // them throws JniUnavailableException as the real Essentials throws when not initialized.
 using Java.Interop;
 
