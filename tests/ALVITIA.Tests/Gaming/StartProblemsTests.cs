@@ -53,15 +53,11 @@ namespace ALVITIA.Tests.Gaming
             // The server answers slowly from here. The popup closes itself after 5 seconds, which
             // the link's page can hold the main thread under load (a look at the page would come
             // after it closed), so its push onto the popup stack is heard.
-            var popup = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
-            void Pushed(object sender, Rg.Plugins.Popup.Events.PopupNavigationEventArgs e) { if (e.Page is NetworkPopupPage) popup.TrySetResult(true); }
-            PopupNavigation.Instance.Pushed += Pushed;
+            var popup = ALVITIA.Tests.Native.Eventually.Pushed(page => page is NetworkPopupPage);
             app.Backend.AnswerDelay = BaseApiClient.SlowRequestTime;
             app.Driver.Execute("open exampleapp://sb/event/e-101");
 
-            var shown = await Task.WhenAny(popup.Task, Task.Delay(30000)) == popup.Task;
-            PopupNavigation.Instance.Pushed -= Pushed;
-            Assert.True(shown, app.Driver.Show());
+            Assert.True(await popup, app.Driver.Show());
             // What it still answers slowly is answered before the app stops, so no later app hears of it.
             app.Backend.AnswerDelay = TimeSpan.Zero;
             app.Backend.WaitQuiet(250, 15000);

@@ -42,9 +42,10 @@ namespace ALVITIA.Tests.Native
             using var app = new GamingAppOnBackend("{\"GCHToastTrackingEnabled\":true}") { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Driver.Start();
+            var toast = Eventually.Pushed(page => (page.BindingContext as ALVITIA.Native.ViewModels.ToastMessageViewModel)?.Message.StartsWith("ScheduleRefresh: geolocateInMilliseconds-") == true);
             app.Driver.Tap("Login button");
 
-            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("\"ScheduleRefresh: geolocateInMilliseconds-")), app.Driver.Show());
+            Assert.True(await toast, app.Driver.Show());
             Assert.True(await Eventually.True(() => !app.Driver.ShowNow().Contains("\"ScheduleRefresh: geolocateInMilliseconds-")), app.Driver.Show());
         }
     }
