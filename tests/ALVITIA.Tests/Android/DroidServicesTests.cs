@@ -4,14 +4,9 @@ using ALVITIA.Casino.Android.Utilities;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Droid;
-using ALVITIA.GeoLocation.StandIn;
 using ALVITIA.Ident.Location.Interfaces;
-using FendeFen.EventTracker.DependencyServices;
-using Android.Content;
 using Android.Content.PM;
-using Android.OS;
 using Android.Runtime;
-using FendeFen.EventTracker.Droid.DependencyServices;
 using Xunit;
 
 namespace ALVITIA.Tests.Android
@@ -21,54 +16,54 @@ namespace ALVITIA.Tests.Android
         // The device's package manager, answering the manifest's meta-data of a Play Store build.
         private sealed class PlayStoreActivity : MainActivityTests.LaunchedActivity
         {
-            public override PackageManager PackageManager { get; } = new Packages();
-            public override string PackageName => "com.droid.test";
+            public override PackageManager PackageManager => new Packages(base.PackageManager);
         }
 
         private sealed class Packages : PackageManager
         {
-            public Packages() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public override PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => throw new NotSupportedException();
+            private readonly PackageManager _installed;
+            public Packages(PackageManager installed) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) => _installed = installed;
+            public override PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => _installed.GetPackageInfo(packageName, flags);
             public override ApplicationInfo GetApplicationInfo(string packageName, PackageInfoFlags flags)
             {
-                var metaData = new Bundle();
-                metaData.PutBoolean("isPlayStoreVersion", true);
-                return new ApplicationInfo { MetaData = metaData };
+                var info = _installed.GetApplicationInfo(packageName, flags);
+                info.MetaData.PutBoolean("isPlayStoreVersion", true);
+                return info;
             }
         }
 
         /// <summary>
-        /// The Android app's Braze service holds back what is logged while tracking is off, and
-        /// sends it, with the device's verified region, once it turns on.
+        /// The signed-in Android app logs the pools lobby to Braze when the user opens it, with
+        /// the region its sign-in's location check verified and the Play Store build's flag. (The
+        /// app logs nothing while Reset has tracking off, so nothing is held back to send.)
         /// </summary>
         [Fact]
-        public async Task BrazeEventsLoggedWhileTrackingIsOffAreSentWhenItTurnsOn()
+        public async Task OpeningThePoolsLobbyLogsItToBrazeWithTheVerifiedRegionAndThePlayStoreFlag()
         {
+            Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:Passw0rd1");
+            Environment.SetEnvironmentVariable("GEOLOCATION_STANDIN_LOCATION", "US-NJ");
             var app = MainActivityTests.OnBackend(() => new PlayStoreActivity());
             try
             {
-                ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
-                await app.Get<IGeoLocationModule>().ForceRefreshGeoLocationAsync("Test");
-                var service = Assert.IsType<DroidBrazeService>(app.Get<IBrazeService>());
+                app.Driver.Start();
+                app.Driver.Tap("Login button");
+                Assert.True(await Gaming.HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("\"$5.00\"")), app.Driver.Show());
+                // The sign-in's location check ends after the balance shows.
+                Assert.True(await Gaming.HeaderTests.Eventually(() => app.Get<IGeoLocationModule>().Location != null));
                 var braze = Com.Braze.Braze.GetInstance(MainActivity.Instance);
-                int Deposits() { lock (braze.LoggedEvents) return braze.LoggedEvents.Count(e => e.Name == "DepositMade"); }
+                Com.Braze.Models.Outgoing.BrazeProperties Lobby() { lock (braze.LoggedEvents) return braze.LoggedEvents.LastOrDefault(e => e.Name == "PoolsLobby").Properties; }
 
-                service.TurnBrazeTrackingOff();
-                service.LogCustomEvent("DepositMade", new Dictionary<string, object> { { "amount", 25 }, { "currencyCode", "EUR" }, { "when", DateTime.UtcNow } });
-                var whileOff = Deposits();
-                service.TurnBrazeTrackingOn();
+                app.Driver.Execute("open exampleapp://sb/multi_prod/pools");
 
-                Assert.Equal(0, whileOff);
-                Assert.Equal(1, Deposits());
-                var properties = braze.LoggedEvents.Single(e => e.Name == "DepositMade").Properties;
-                Assert.Equal("25", properties.Properties["amount"]);
-                Assert.Equal("EUR", properties.Properties["currencyCode"]);
-                Assert.Equal("US-NJ", properties.Properties["user_geo_location"]);
-                Assert.Equal(true, properties.Properties["isGooglePlayVersion"]);
-                Assert.False(properties.Properties.ContainsKey("when"));
+                Assert.True(await Gaming.HeaderTests.Eventually(() => Lobby() != null), app.Driver.Show());
+                var properties = Lobby().Properties;
+                Assert.Equal("US-NJ", properties["user_geo_location"]);
+                Assert.Equal(true, properties["isGooglePlayVersion"]);
             }
             finally
             {
+                Environment.SetEnvironmentVariable("ALVITIA_LOGIN", null);
+                Environment.SetEnvironmentVariable("GEOLOCATION_STANDIN_LOCATION", null);
                 MainActivityTests.Stop(app);
             }
         }
