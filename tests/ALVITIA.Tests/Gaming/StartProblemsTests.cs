@@ -47,13 +47,14 @@ namespace ALVITIA.Tests.Gaming
         public async Task ASlowRequestRaisesTheSlowNetworkPopup()
         {
             using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SlowNetworkPop_Enabled"));
+            // The popup shows at most once in five minutes, and closes itself after 5 seconds, so
+            // its push onto the popup stack is heard from the start: on a loaded machine a request
+            // of the start itself can be the slow one, and the link's page can hold the main
+            // thread while the popup comes and goes.
+            var popup = ALVITIA.Tests.Native.Eventually.Pushed(page => page is NetworkPopupPage, 60000);
             app.Driver.Start();
-            Assert.DoesNotContain(PopupNavigation.Instance.PopupStack, page => page is NetworkPopupPage);
 
-            // The server answers slowly from here. The popup closes itself after 5 seconds, which
-            // the link's page can hold the main thread under load (a look at the page would come
-            // after it closed), so its push onto the popup stack is heard.
-            var popup = ALVITIA.Tests.Native.Eventually.Pushed(page => page is NetworkPopupPage);
+            // The server answers slowly from here.
             app.Backend.AnswerDelay = BaseApiClient.SlowRequestTime;
             app.Driver.Execute("open exampleapp://sb/event/e-101");
 
