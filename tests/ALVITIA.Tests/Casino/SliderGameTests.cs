@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Threading;
 using Dorvitro.Games.Blackjack.Game;
 using Xunit;
 
@@ -39,11 +38,17 @@ namespace ALVITIA.Tests.Casino
             table.Shows("card_s5");
             table.RunUntilPhase(BlackjackGame.Phase.PlayRound);
             table.Tap("Stand");
-            // The settled round shows for a second and a half of the game's time, then the table
-            // is cleared: it is read as shown, without waiting for the app to go quiet.
-            var played = table.Driver.ShowNow();
-            for (var clock = Stopwatch.StartNew(); !(played.Contains("uiHandValue_17") && played.Contains("card_d8")) && clock.Elapsed < TimeSpan.FromSeconds(20); played = table.Driver.ShowNow())
-                Thread.Sleep(100);
+            // The settled round shows for a second and a half of the game's time (90 frames), then
+            // the table is cleared: it is read as shown between frames, without waiting for the app
+            // to go quiet, and what each look shows is kept (a loaded machine can stall the reader).
+            bool hit = false, value = false, hole = false;
+            for (var clock = Stopwatch.StartNew(); !(value && hole) && clock.Elapsed < TimeSpan.FromSeconds(20);)
+            {
+                var now = table.Driver.ShowNow();
+                hit |= now.Contains("image \"card_s5\"");
+                value |= now.Contains("uiHandValue_17");
+                hole |= now.Contains("card_d8");
+            }
             var over = table.Shows("btn_Rebet");
             table.Leave();
             var closed = table.Driver.Show();
@@ -53,8 +58,7 @@ namespace ALVITIA.Tests.Casino
             Assert.Contains("image \"card_h10\"", shown);
             Assert.Contains("image \"card_back\"", shown);
             Assert.Contains("button \"btn_Hit\"", shown);
-            Assert.Contains("image \"card_s5\"", played);
-            Assert.Contains("uiHandValue_17", played);
+            Assert.True(hit && value && hole, $"hit card {hit}, hand value 17 {value}, hole card {hole}");
             Assert.Contains("button \"btn_NewBet\"", over);
             // 17 against 17: a push gives the stake back.
             Assert.Equal(1000f, table.Server.GetBalance(table.Token));
