@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Native.Misc;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
