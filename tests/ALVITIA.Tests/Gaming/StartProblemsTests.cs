@@ -53,8 +53,10 @@ namespace ALVITIA.Tests.Gaming
             var popup = ALVITIA.Tests.Native.Eventually.Pushed(page => page is NetworkPopupPage, 60000);
             app.Driver.Start();
 
-            // The server answers slowly from here.
-            app.Backend.AnswerDelay = BaseApiClient.SlowRequestTime;
+            // The server answers slowly from here: a second past the app's threshold, as the
+            // server's wait is timed by a coarser clock than the app's and an answer held just the
+            // threshold can come a few milliseconds under it.
+            app.Backend.AnswerDelay = BaseApiClient.SlowRequestTime + TimeSpan.FromSeconds(1);
             app.Driver.Execute("open exampleapp://sb/event/e-101");
 
             Assert.True(await popup, app.Driver.Show());
