@@ -67,7 +67,12 @@ namespace Xamarin.Forms.Platform.Stub
             // required cards wait for theirs before a placement ends). A closed app shows nothing.
             app.ModalPushed += (sender, e) => ShowTopPage();
             app.ModalPopped += (sender, e) => ShowTopPage();
+            // A page that leaves the app's stacks stays as it was (a popped event page's loading
+            // boxes pulse on while it holds them) until the app closes.
+            app.DescendantRemoved += (sender, e) => { if (e.Element is Page gone) Gone.GetOrCreateValue(app).Add(gone); };
         }
+
+        static readonly ConditionalWeakTable<Application, List<Page>> Gone = new ConditionalWeakTable<Application, List<Page>>();
 
         void ShowTopPage() => StubPlatform.Post(() =>
         {
@@ -89,9 +94,15 @@ namespace Xamarin.Forms.Platform.Stub
         {
             if (!(element is Page page) || !page.IsVisible)
                 return;
-            // An app's main page going: the app closes, and the dialogs and popups it raised go with it.
+            // An app's main page going: the app closes, and the dialogs and popups it raised and the
+            // pages that left its stacks go with it.
             if (page.Parent is Application app && app.MainPage == page)
+            {
                 CloseRaisedBy(raiser => raiser == app);
+                if (Gone.TryGetValue(app, out var gone))
+                    foreach (var left in gone.ToList())
+                        HidePages(left);
+            }
             page.IsVisible = false;
             page.SendDisappearing();
             foreach (var child in ((IElementController)page).LogicalChildren.Concat(page.Navigation.ModalStack).ToList())
