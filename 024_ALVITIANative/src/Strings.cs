@@ -6,11 +6,27 @@ namespace ALVITIA.Native
     /// </summary>
     internal static class Strings
     {
+        public static string CombinationColumnBetsTitle => "Bets";
+
+        public static string CombinationColumnPayTitle => "Pays";
+
+        public static string ErrorBody => "We couldn't load your rewards. If this keeps happening, ";
+
+        public static string ErrorLink => "contact support";
+
+        public static string ErrorTitle => "Something Went Wrong";
+
         public static string EventIsGoingLive => "This event is going live";
 
         public static string GoBack => "Go Back";
 
         public static string HideLegsButtonTitle => "Hide Legs";
+
+        public static string IndexOutOfTitle => " of ";
+
+        public static string MakeBetsBetCombinationPostfix => "Picks";
+
+        public static string MyBetsPageTitle => "My Bets";
 
         public static string Odds => "Odds";
 
@@ -65,6 +81,14 @@ namespace ALVITIA.Native
         public static string SocialShow => "Show";
 
         public static string SocialTemporaryHide => "Hide for now";
+
+        public static string StatusLostTitle => "Lost";
+
+        public static string StatusOpenTitle => "Open";
+
+        public static string StatusVoidTitle => "Void";
+
+        public static string StatusWonTitle => "Won";
 
         public static string TakesTooMuchTimeQuestion => "Taking too long?";
 
