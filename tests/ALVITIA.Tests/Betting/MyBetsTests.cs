@@ -1,8 +1,13 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Native.MyBetsV2.ViewModels;
+using ALVITIA.Native.Storybook;
 using ALVITIA.Tests.Gaming;
+using ALVITIA.Tests.Storybook;
 using Xamarin.Forms.Platform.Stub;
 using Xunit;
 using static ALVITIA.Tests.Gaming.HeaderTests;
@@ -70,6 +75,49 @@ namespace ALVITIA.Tests.Betting
                 app.Driver.Tap(tab);
                 Assert.True(await Eventually(() => app.Driver.ShowNow().Contains(shown) && !app.Driver.ShowNow().Contains(hidden)), tab + "\n" + app.Driver.Show());
             }
+        }
+
+        /// <summary>
+        /// The texts My Bets fills and names: each My Bets V2 story of the storybook shows its page
+        /// titled by the key its XAML names, and the gaming app's open bet its stake and payout.
+        /// </summary>
+        [Fact]
+        public async Task MyBetsV2StoriesShowTheirTitleAndAnOpenBetItsWagerAndPayout()
+        {
+            using (var storybook = new StorybookOnHost())
+            {
+                var driver = storybook.Driver;
+                driver.Start();
+                var titles = new List<string>();
+                void Walk(StorybookViewModel chapter)
+                {
+                    foreach (var item in chapter.Items)
+                    {
+                        var sub = (item as ChapterItem)?.Content;
+                        driver.Execute("tap " + (sub?.Title ?? ((StoryItem)item).Title));
+                        Assert.True(SpinWait.SpinUntil(() => driver.CurrentPage?.BindingContext != chapter, TimeSpan.FromSeconds(10)), driver.Show());
+                        if (sub != null)
+                            Walk(sub);
+                        else
+                            titles.Add(StubPlatform.Invoke(() => driver.CurrentPage.Title));
+                        driver.Execute("back");
+                        Assert.True(SpinWait.SpinUntil(() => driver.CurrentPage?.BindingContext == chapter, TimeSpan.FromSeconds(10)), driver.Show());
+                    }
+                }
+                driver.Tap("My Bets V2");
+                Walk((StorybookViewModel)driver.CurrentPage.BindingContext);
+                Assert.NotEmpty(titles);
+                Assert.All(titles, title => Assert.Equal("My Bets", title));
+            }
+
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            app.Driver.Tap("Login button");
+            app.Driver.Tap("My Bets");
+            // The seeded open bet: 10.00 on the over, paying 19.10.
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"OPEN\"")), app.Driver.Show());
+            Assert.Contains("label \" Bet wager to pay $10.00 $19.10\"", app.Driver.Show());
         }
     }
 }
