@@ -52,6 +52,8 @@ namespace ALVITIA.Social.Utilities
             var reloadCommand = new Command(() => {
                 ((Views.SocialView)socialHomePageContent).ReloadWebview();
             });
+            // The model reloads the view when the player signs in.
+            socialHomePageViewModel.ReloadWebview = reloadCommand;
 
             return new SocialView {View = socialHomePageContent, ReloadCommand = reloadCommand };
         }

@@ -109,9 +109,15 @@ namespace ALVITIA.Social.Views
             }
         }
 
+        /// <summary>
+        /// Loads the address held back while the player was signed out, else reloads the page.
+        /// </summary>
         public void ReloadWebview()
         {
-            WebView.Reload();
+            if (!string.IsNullOrEmpty(_viewModel?.DelayedUrl))
+                UpdateUrlToDeeplink();
+            else
+                WebView.Reload();
         }
 
         public void Dispose()
