@@ -101,6 +101,12 @@ namespace ALVITIA.Gaming.ViewModels
 
             _authenticationModule.LoggedIn += OnLoginChanged;
             _authenticationModule.LoggedOut += OnLoginChanged;
+            // A refreshed profile (after a deposit or a bet) brings the balance, as the header's.
+            _userProfileModule.UserInfoRefreshed += (sender, profile) => Device.BeginInvokeOnMainThread(() =>
+            {
+                if (IsLoggedIn && profile?.UserProfileStatus == UserProfileStatus.LoggedInSuccess)
+                    TotalBalance = CurrencyFormatter.FormatToolbarAccountBalance(profile.TotalBalanceOptional ?? 0);
+            });
         }
 
         public PlaySpanSessionViewModel PlaySpanSessionVM { get; }
