@@ -17,7 +17,7 @@ namespace ALVITIA.Ident.Native.Authentication.Views
             var phoneNumber = new Label { AutomationId = "PhoneNumberLabel" };
             phoneNumber.SetBinding(Label.TextProperty, "FormattedPhoneNumber");
 
-            var code = new Entry { AutomationId = "CodeEntry", Keyboard = Keyboard.Numeric };
+            var code = _code = new Entry { AutomationId = "CodeEntry", Keyboard = Keyboard.Numeric };
             code.SetBinding(Entry.TextProperty, "AuthenticationCodeText", BindingMode.TwoWay);
             code.TextChanged += (s, e) => (BindingContext as ViewModels.StrongAuthenticationViewModel)?.AuthenticationCodeTextChangedCommand.Execute(null);
 
@@ -30,6 +30,29 @@ namespace ALVITIA.Ident.Native.Authentication.Views
             changeNumber.SetBinding(IsVisibleProperty, "CanEditPhoneNumber");
 
             Content = new StackLayout { Children = { header, instructions, phoneNumber, code, resend, changeNumber } };
+        }
+
+        private readonly Entry _code;
+        private bool _animating;
+
+        /// <summary>
+        /// A wrong code shakes the code entry (the view model's ShowErrorAnimation).
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (BindingContext is ViewModels.StrongAuthenticationViewModel viewModel)
+                viewModel.ShowErrorAnimation = new Command(ShakeCode);
+        }
+
+        private async void ShakeCode()
+        {
+            if (_animating) return;
+            _animating = true;
+            foreach (var x in new[] { -15, 15, -10, 10, -5, 5 })
+                await _code.TranslateTo(x, 0, 50);
+            _code.TranslationX = 0;
+            _animating = false;
         }
     }
 }
