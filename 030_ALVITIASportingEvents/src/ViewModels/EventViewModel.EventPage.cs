@@ -2,12 +2,13 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Native.ViewModels;
 using ALVITIA.Native.ViewModels.EventPage;
+using ALVITIA.Native.ViewModels.FlashBet;
 
 namespace ALVITIA.SportingEvents.ViewModels
 {
     /// <summary>
     /// The event as the event page shows it (the page's IEventViewModel): its state, the teams'
-    /// ids and whether it streams. The event data carries no ranks, possession or interval scores.
+    /// ids, its interval scores and whether it streams. The event data carries no ranks or possession.
     /// </summary>
     public partial class EventViewModel : IEventViewModel
     {
@@ -19,7 +20,8 @@ namespace ALVITIA.SportingEvents.ViewModels
         public int? Team1Id => _eventModel?.Team1?.TeamId;
         public int? Team2Id => _eventModel?.Team2?.TeamId;
         public EventPossessionState PossessionState => EventPossessionState.None;
-        public IEnumerable<IScorecardIntervalViewModel> Scorecards => Enumerable.Empty<IScorecardIntervalViewModel>();
+        public IEnumerable<IScorecardIntervalViewModel> Scorecards => _eventModel?.EventScorecard?.Scorecards?.Select(scorecard => new FlashBetScorecardIntervalViewModel(scorecard)).ToList()
+            ?? Enumerable.Empty<IScorecardIntervalViewModel>();
 
         public EventStateEnum EventState => IsLive ? EventStateEnum.Live : IsNotStarted ? EventStateEnum.NotStarted : EventStateEnum.Finished;
 
