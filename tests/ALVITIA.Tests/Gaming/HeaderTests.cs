@@ -92,6 +92,27 @@ namespace ALVITIA.Tests.Gaming
         }
 
         /// <summary>
+        /// A deposit from the account page shows the new balance on that page, as in the header.
+        /// </summary>
+        [Fact]
+        public async Task TheAccountPageShowsTheBalanceADepositLeaves()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            await SignIn(app);
+            app.Driver.Tap("My Account");
+            Assert.True(await Eventually(() => app.Driver.CurrentPage is AccountPage));
+
+            app.Driver.Tap("Deposit#1");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[DepositButton]")), app.Driver.Show());
+            app.Driver.Execute("type CVVEntry 123");
+            app.Driver.Tap("DepositButton");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("[DepositConfirmationHeader]")), app.Driver.Show());
+            app.Driver.Execute("back");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"Playable Balance\"\nlabel \"$55.00\"")), app.Driver.Show());
+        }
+
+        /// <summary>
         /// Without a stored card the deposit opens the wallet's deposit page, whose "refreshCookies"
         /// call refreshes the identity (a new JWS, still signed in) and whose "logout" call signs
         /// the player out.

@@ -1,7 +1,10 @@
+using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Pages;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Tests.Gaming;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Stub;
 using Xunit;
 using static ALVITIA.Tests.Gaming.HeaderTests;
 
@@ -39,7 +42,12 @@ namespace ALVITIA.Tests.Identity
             var (phone, code) = app.Backend.SentSms[0];
             Assert.Equal("+16175550123", phone);
 
+            // A wrong code shakes the code entry.
+            var entry = StubPlatform.Invoke(() => app.Driver.ShownElements().OfType<Entry>().Single(shown => shown.AutomationId == "CodeEntry"));
+            var shaken = false;
+            entry.PropertyChanged += (sender, args) => shaken |= args.PropertyName == nameof(Entry.TranslationX) && entry.TranslationX != 0;
             app.Driver.Execute("type CodeEntry " + Wrong(code));
+            Assert.True(await Eventually(() => shaken));
             Assert.True(await Eventually(() => app.Backend.Received.Exists(r => r.StartsWith("PUT /authentications/v1/enrollments/"))));
             await Task.Delay(200);
             Assert.Contains("[CodeEntry]", app.Driver.Show());

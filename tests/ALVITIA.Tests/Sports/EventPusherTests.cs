@@ -13,7 +13,7 @@ namespace ALVITIA.Tests.Sports
     /// <summary>
     /// The app's event view-model cache hands out one view model per event and view mode, and a
     /// live score pushed on the live channel, which the In-Game tab subscribes, reaches it and the
-    /// game's rows on that tab.
+    /// game's rows and header row on that tab.
     /// </summary>
     public class EventPusherTests
     {
@@ -37,11 +37,15 @@ namespace ALVITIA.Tests.Sports
 
             // The score pushed on the live channel shows on the game's rows, each team's beside its name.
             var update = "[{\"eventGroupId\":88808,\"publishedAt\":1,\"data\":[{\"eventId\":\"180001\",\"providerId\":2,\"name\":\"BUF Bills @ NY Jets\","
-                + "\"teamName1\":\"BUF Bills\",\"teamName2\":\"NY Jets\",\"eventStatus\":{\"state\":\"STARTED\",\"homeTeamScore\":\"7\",\"awayTeamScore\":\"3\"}}]}]";
+                + "\"teamName1\":\"BUF Bills\",\"teamName2\":\"NY Jets\",\"eventStatus\":{\"state\":\"STARTED\",\"period\":\"Q2\",\"minute\":7,\"second\":5,\"homeTeamScore\":\"7\",\"awayTeamScore\":\"3\"},"
+                + "\"eventScorecard\":{\"scoreCards\":[{\"intervalName\":\"1\",\"intervalNumber\":1,\"firstTeamScore\":\"7\",\"secondTeamScore\":\"0\"},"
+                + "{\"intervalName\":\"2\",\"intervalNumber\":2,\"firstTeamScore\":\"0\",\"secondTeamScore\":\"3\"}]}}]}]";
             Assert.Equal(1, await app.Backend.PublishAsync(BetOffersPusherClient.LiveChannel, "event-updated", update));
 
             Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"BUF Bills\"\\s+label\\s+label \"7\"")), app.Driver.Show());
             Assert.Matches("label \"NY Jets\"\\s+label\\s+label \"3\"", app.Driver.Show());
+            // The game's header row above them shows its scores by interval and its clock.
+            Assert.Matches("label \"NY JETS\"\\s+label\\s+label \"1\"\\s+label \"7\"\\s+label \"0\"\\s+label \"2\"\\s+label \"0\"\\s+label \"3\"[^=]*label \"Q2 7:05\"", app.Driver.Show());
             Assert.Equal("7", viewModel.FirstTeamScore);
             Assert.Same(viewModel, App.EventViewModelFactory.GetViewModelByEventId("180001"));
         }
