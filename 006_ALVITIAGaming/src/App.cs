@@ -139,6 +139,12 @@ namespace ALVITIA.Gaming
             // The minimized bet slip asks the app to open the slip (where the M1 slip doesn't open itself).
             SafeMessagingCenter.Subscribe<ViewModels.MinimizedBetSlip.MinimizedBetslipViewModel>(this, DKGamingMessagingCenterKeys.OpeningBetslip.ToString(),
                 _ => BettingApp.Instance.BetSlipState.OpenBetSlip());
+            // The poker pages' app links (their OPEN_APP_DEEPLINK call) open in the running app.
+            SafeMessagingCenter.Subscribe<Xamarin.Forms.WebView, Uri>(this, DKGamingMessagingCenterKeys.OpenNativePlayDK.ToString(), (_, link) =>
+            {
+                if (Current == this)
+                    DependencyLocator.Get<IGamingNavigationContext>().HandleDeeplink(link.ToString());
+            });
             // After a 401 the betting part asks for a new play span and waits until it is answered.
             // Only the running app answers: an app started before it in the same process (a test's)
             // would answer from the locator this one set.

@@ -157,7 +157,8 @@ namespace ALVITIA.Gaming
         }
 
         /// <summary>
-        /// The app's links (any scheme, host "sb") open a tab: home, live, promos, search, and the
+        /// The app's links (any scheme, host "sb") open a tab: home (the sportsbook's), live, promos, search,
+        /// rewards (rewards/myrewards/{product}: its My Rewards on that product), and the
         /// casino and poker products (multi_prod/casino, multi_prod/poker); sport/{displayGroupId} opens that sport's page,
         /// league/{displayGroupId}/{eventGroupId} that league's page, and event/{id} and player/{id}
         /// push an event's or a player's page on the current tab. Web links go to the system.
@@ -180,9 +181,10 @@ namespace ALVITIA.Gaming
 
             var path = uri.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             var first = path.FirstOrDefault() ?? "home";
-            if (first == "multi_prod")
+            // The home link shows the sportsbook's home, whichever product the home page showed.
+            if (first == "multi_prod" || first == "home")
             {
-                var product = path.Skip(1).FirstOrDefault();
+                var product = first == "home" ? null : path.Skip(1).FirstOrDefault();
                 if (product == "pools")
                 {
                     // Pools has no tab of the bar: the product switch names it and its part shows it.
@@ -195,6 +197,13 @@ namespace ALVITIA.Gaming
                     PopToInnerRootAsync(false);
                 }
                 SetMultiProdTab(tab, path.Skip(2).ToList());
+                return;
+            }
+
+            // Pools' own links (pools/picks/{poolKey}) go to the pools part, which shows their pages.
+            if (first == "pools")
+            {
+                Inf.Native.Utilities.SafeMessagingCenter.Send(Application.Current, "PoolsDeeplink", path);
                 return;
             }
 
@@ -261,9 +270,8 @@ namespace ALVITIA.Gaming
 
             BottomTabType? bottomTab = first switch
             {
-                "home" => BottomTabType.Home,
                 "live" => BottomTabType.Live,
-                "promos" => BottomTabType.Promotions,
+                "promos" or "rewards" => BottomTabType.Promotions,
                 "search" => BottomTabType.Sports,
                 _ => null,
             };
@@ -277,6 +285,13 @@ namespace ALVITIA.Gaming
                 PopToInnerRootAsync(false);
             }
             SwitchToTab(bottomTab.Value, context, false, path);
+            // rewards/myrewards[/{product}]: the rewards tab's My Rewards segment, on that product's rewards.
+            if (first == "rewards" && path.Skip(1).FirstOrDefault() == "myrewards" && (Tabs?.CurrentPage as NavigationPage)?.RootPage?.BindingContext is ViewModels.RewardsViewModel rewards
+                && rewards.Segments.OfType<ViewModels.AccountRewardsViewModel>().FirstOrDefault() is ViewModels.AccountRewardsViewModel myRewards)
+            {
+                rewards.SelectedPosition = rewards.Segments.IndexOf(myRewards);
+                myRewards.SelectedPosition = Array.FindIndex(myRewards.SegmentNames, name => name.Equals(path.Skip(2).FirstOrDefault(), StringComparison.OrdinalIgnoreCase));
+            }
         }
 
         /// <summary>

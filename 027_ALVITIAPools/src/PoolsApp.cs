@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Api.MarketingOfferApi;
 using ALVITIA.Gaming.Networking;
@@ -62,6 +63,13 @@ namespace ALVITIA.Pools
                 if (tabId == PoolsTabId)
                     Instance.ShowLobbyAsync().DKHandleExceptionDefault();
             });
+            // The app's pools links (pools/picks/{poolKey}: private pools' Make Picks) show their pool's page.
+            SafeMessagingCenter.Unsubscribe<Application, List<string>>(typeof(PoolsApp), "PoolsDeeplink");
+            SafeMessagingCenter.Subscribe<Application, List<string>>(typeof(PoolsApp), "PoolsDeeplink", (_, path) =>
+            {
+                if (path.Count > 2 && path[1] == "picks")
+                    Instance.ShowPicksAsync(path[2]).DKHandleExceptionDefault();
+            });
 
             return Instance;
         }
@@ -82,5 +90,18 @@ namespace ALVITIA.Pools
                 DependencyLocator.Get<INetworkMonitor>());
             return navigationContext.PushInnerAsync(new LobbyPage { BindingContext = lobby });
         }
+
+        /// <summary>
+        /// The pool's picks page, as the lobby's Make Picks opens it, on the current tab.
+        /// </summary>
+        private Task ShowPicksAsync(string poolKey) => DependencyLocator.Get<IGatedActionUtility>().PerformGatedActionAsync(async () =>
+        {
+            var response = await DependencyLocator.Get<ILobbyApiClient>().GetPoolDetails(poolKey);
+            if (response.Success != true)
+                return;
+            var navigationContext = DependencyLocator.Get<IGamingNavigationContext>();
+            await navigationContext.PushInnerAsync(new PicksPage { BindingContext = new PicksPageViewModel(navigationContext, DependencyLocator.Get<IGamingNetworkEngine>(),
+                DependencyLocator.Get<IAppStorage>(), DependencyLocator.Get<ISportCustomizer>(), DependencyLocator.Get<IPickSetRendering>(), response.PoolDetails, PickPageCommonViewModel.WhereToGoWhenDone.BackOne) });
+        }, "PoolsOpenPicksPageFlow");
     }
 }
