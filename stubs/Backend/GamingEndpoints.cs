@@ -32,7 +32,7 @@ namespace ALVITIA.Backend
             ["uk-1001"] = new List<Notification>
             {
                 new Notification { Id = "n-1", Title = "Welcome", Message = "Your account is ready", Category = "account" },
-                new Notification { Id = "n-2", Title = "Odds boost", Message = "A boost is waiting for you", Category = "promotion", ActionUrl = "sb/home" },
+                new Notification { Id = "n-2", Title = "Odds boost", Message = "A boost is waiting for you", Category = "promotion", ActionUrl = "exampleapp://sb/home" },
             },
         };
 

@@ -5,7 +5,7 @@
 // The home page's bet offer widgets (in the widget configuration) and their market data (each
 // widget's league, events and game lines, by widget key) come from the same store, as do a
 // sport's page (its display group: each league, the first ones asked for with their event group)
-// and one event with its markets (the event page's call).
+// and one event with its markets (the event page's call; a league's or a featured live event).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -125,7 +125,8 @@ namespace ALVITIA.Backend
             Map("GET", "/api/v1/player/(?<id>[^/]+)/offers", req => BackendResponse.Ok(PlayerOffers(req["id"])));
             Map("GET", "/api/v3/event/(?<id>[^/]+)", req =>
             {
-                var found = LeagueEvents.SelectMany(l => l.Value.Select(e => (Group: l.Key, Event: e))).FirstOrDefault(x => x.Event.EventId == req["id"]);
+                var found = LeagueEvents.SelectMany(l => l.Value.Select(e => (Group: l.Key, Event: e)))
+                    .Concat(FeaturedEvents.Select(e => (Group: e.EventGroupId, Event: e.AsSportsEvent()))).FirstOrDefault(x => x.Event.EventId == req["id"]);
                 if (found.Event == null)
                     return BackendResponse.Error(404, "no such event");
                 var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == found.Group).Name;

@@ -1,7 +1,7 @@
 // Sports navigation endpoints of the backend replacement: the display groups (the sports) that the
 // gaming app's sports module lists (DisplayGroupInfoApiClient: each sport's name, colours, logo,
-// whether it has offers, and its event groups, the leagues), all of them or those the request's
-// displaygroupids name, from the store below.
+// whether it has offers, and its event groups, the leagues, each with the link that opens its
+// page), all of them or those the request's displaygroupids name, from the store below.
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -51,6 +51,7 @@ namespace ALVITIA.Backend
                             ["eventGroupId"] = e.Id,
                             ["eventGroupName"] = e.Name,
                             ["displayGroupName"] = g.Name,
+                            ["deepLink"] = $"exampleapp://sb/league/{g.Id}/{e.Id}",
                         })),
                     })),
                 }.ToString());

@@ -48,7 +48,8 @@ namespace ALVITIA.Gaming.Networking
             BrandBase = CreateApiClient(configuration, siteRoot);
             SocialBase = CreateApiClient(configuration, siteRoot);
             SocialSportsbookBase = CreateApiClient(configuration, siteRoot);
-            InstantTennisBase = CreateApiClient(configuration, siteRoot);
+            // Instant Tennis is a site of its own under the root; its page adds "/" and the path to this base.
+            InstantTennisBase = CreateApiClient(configuration, new Uri(siteRoot, "instanttennis"));
             MyAccountApi = CreateApiClient(configuration, siteRoot);
 
             SportsbookApi = CreateApiClient(configuration, apiRoot);
