@@ -31,7 +31,7 @@ namespace ALVITIA.Tests.Social
 
             app.Driver.Execute("open exampleapp://sb/instanttennis/88/e-101");
             Assert.True(await Eventually(() => app.Driver.CurrentPage is InstantTennisPage), app.Driver.Show());
-            Assert.Equal(app.Backend.BaseUri + "/88/e-101?closeNav=true", StubPlatform.Invoke(() => ((InstantTennisPage)app.Driver.CurrentPage).GetInstantTennisView().Location));
+            Assert.Equal(app.Backend.BaseUri + "instanttennis/88/e-101?closeNav=true", StubPlatform.Invoke(() => ((InstantTennisPage)app.Driver.CurrentPage).GetInstantTennisView().Location));
         }
     }
 }
