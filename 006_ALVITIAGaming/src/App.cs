@@ -153,7 +153,7 @@ namespace ALVITIA.Gaming
                 dependencyLocator,
                 (name, value, domain) => Task.CompletedTask,
                 () => BrandConfigUtility.GetUrlsKey(BrandConfigUtility.UrlDomains.Domain),
-                null);
+                webView => new Misc.PokerDkJsBridgeCallbacksHelper(webView).RegisterPokerCallbacks());
             AuthenticationConfigApp.InitializeInstance(dependencyLocator, false,
                 (name, properties, includeGch) => dependencyLocator.Get<IXamarinTracker>().TrackEvent(name, properties),
                 false, false, false,
@@ -369,9 +369,6 @@ namespace ALVITIA.Gaming
             // Poker's (the poker tab's lobby checks its player's location with it).
             dependencyLocator.RegisterSingle<Native.Interfaces.IGeolocationService, ALVITIA.Poker.Services.GeolocationService>();
             SportingEventsApp.Register(dependencyLocator);
-            // The poker part's game page reads the app's services and registers the poker bridge
-            // callbacks on its web view (nothing calls its cookie setter or default domain).
-            ALVITIA.Poker.PokerApp.InitializeInstance(dependencyLocator, null, null, webView => new Misc.PokerDkJsBridgeCallbacksHelper(webView).RegisterPokerCallbacks());
         }
 
         /// <summary>

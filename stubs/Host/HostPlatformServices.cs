@@ -1,8 +1,8 @@
 // The host's stand-ins for what the Android app hands the gaming app in at start: a performance
 // tracer that records nothing, the Firebase jackpot feed (no database is connected), the casino's
 // configuration (the shared one, as the Android app's is; the min-app version check it reads the
-// update address from has no implementation yet), the slider game host and the touch feedback (no
-// speaker or vibration motor here); the casino's preferences store is HostAppDataStore.cs.
+// update address from has no implementation yet), the slider game host, the touch feedback (no
+// speaker or vibration motor here) and the poker page's local-launch cookies (no syncing, as on Android); the casino's preferences store is HostAppDataStore.cs.
 using System.Collections.Generic;
 using ALVITIA.Casino.Configurations;
 using ALVITIA.Casino.Services;
@@ -46,6 +46,15 @@ namespace ALVITIA.Host
                 ((ALVITIA.Inf.WebViewIntegration.BaseWebView)view).InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = name, PayloadJson = payload });
             locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
             locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
+            locator.RegisterSingle<ALVITIA.Poker.LocalLaunch.Interfaces.IPokerLocalLaunchCookieHelper>(() => new HostPokerLocalLaunchCookieHelper());
+        }
+
+        /// <summary>As Android's, the poker game page's local-launch cookies need no syncing here.</summary>
+        class HostPokerLocalLaunchCookieHelper : ALVITIA.Poker.LocalLaunch.Interfaces.IPokerLocalLaunchCookieHelper
+        {
+            public System.Threading.Tasks.Task UpdatePokerLocalLaunchCookies() => System.Threading.Tasks.Task.CompletedTask;
+
+            public System.Threading.Tasks.Task DisablePokerLocalLaunchCookies() => System.Threading.Tasks.Task.CompletedTask;
         }
 
         class HostTouchFeedback : ITouchFeedbackService

@@ -46,14 +46,15 @@ namespace ALVITIA.Tests.Poker
                 for (var i = 0; i < 100 && !(app.Driver.CurrentPage is PokerGameWebViewPage); i++)
                     await Task.Delay(50);
                 var page = Assert.IsType<PokerGameWebViewPage>(app.Driver.CurrentPage);
-                var url = StubPlatform.Invoke(() => ((UrlWebViewSource)page.WebView.Source).Url);
+                var table = app.Driver.Show();
                 // The page draws no close button of its own: the device's back closes it.
                 app.Driver.Execute("back");
                 for (var i = 0; i < 100 && app.Driver.CurrentPage is PokerGameWebViewPage; i++)
                     await Task.Delay(50);
 
                 Assert.Contains("Poker maintenance tonight", app.Driver.Show());
-                Assert.Equal(app.Backend.BaseUri + "tables/NJ-POK?gameVariant=Electric&tableId=7", url);
+                // The table's page shows the game client (its web view, with the poker bridge registered).
+                Assert.Contains("web \"" + app.Backend.BaseUri + "tables/NJ-POK?gameVariant=Electric&tableId=7\" [GameView]", table);
             }
             finally
             {
