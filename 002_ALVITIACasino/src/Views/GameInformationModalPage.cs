@@ -7,8 +7,8 @@ namespace ALVITIA.Casino.Views
 {
     /// <summary>
     /// The game information modal over a dimmed background: the game's image, name, type, bet range
-    /// and jackpot, with the play, demo, cash, free-credit and jackpot opt buttons its
-    /// GameInformationModalViewModel (the binding context) shows. It is pushed on the app's modal
+    /// and jackpot, with the play (an opted-in jackpot player's own), demo, cash, free-credit and
+    /// jackpot opt buttons its GameInformationModalViewModel (the binding context) shows. It is pushed on the app's modal
     /// stack by Show and taken off by Dismiss.
     /// </summary>
     public class GameInformationModalPage : ContentPage
@@ -35,6 +35,7 @@ namespace ALVITIA.Casino.Views
                     Bound(Bound(new Label(), Label.TextProperty, "MiriLorJackpotAmount"), IsVisibleProperty, "ShouldShowDefaultJackpotData"),
                     Bound(Bound(new Label(), Label.TextProperty, "PlayerContributedJackpotContributionValueText"), IsVisibleProperty, "ShouldShowPlayerContributedJackpotContributionValueText"),
                     ModalButton("Play", "PlayCommand", "ShouldShowPlayButton", "GameInformationModalPlayButton"),
+                    ModalButton("Play", "PlayCommand", "ShouldShowOptedInThemedPlayButton", "GameInformationModalOptedInPlayButton"),
                     ModalButton("Play With Cash", "PlayWithCashCommand", "ShouldShowPlayWithCashButton", "GameInformationModalPlayWithCashButton"),
                     ModalButton("Play With Free Credits", "PlayWithFreeCreditsCommand", "ShouldShowPlayWithFreeCreditsButton", "GameInformationModalPlayWithFreeCreditsButton"),
                     ModalButton("Demo", "DemoCommand", "ShouldShowDemoButton", "GameInformationModalDemoButton"),

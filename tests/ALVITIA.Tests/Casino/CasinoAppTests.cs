@@ -202,6 +202,12 @@ namespace ALVITIA.Tests.Casino
             Eventually(page => page.Contains("== GameWebViewPage"));
             var optedIn = _app.Backend.CasinoJackpotOptIns.ToList();
             _app.Driver.Tap("GameWebViewCloseButton");
+            // Opted in, the information plays the game with its own Play button.
+            _app.Driver.Tap("i");
+            var optedInInformation = Eventually(page => page.Contains("[GameInformationModalOptOutButton]"));
+            _app.Driver.Tap("GameInformationModalOptedInPlayButton");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            _app.Driver.Tap("GameWebViewCloseButton");
             _app.Driver.Tap("i");
             Eventually(page => page.Contains("[GameInformationModalOptOutButton]"));
             _app.Driver.Tap("GameInformationModalOptOutButton");
@@ -209,7 +215,8 @@ namespace ALVITIA.Tests.Casino
                 Task.Delay(50).Wait();
 
             Assert.Equal(new[] { "Gold Rush" }, optedIn.Select(g => _app.Backend.CasinoMenus.SelectMany(m => m.Categories).SelectMany(c => c.Games).First(c => c.Guid == g).Name));
-            Assert.Equal(new[] { "Gold Rush" }, Launches("real"));
+            Assert.Contains("button \"Play\" [GameInformationModalOptedInPlayButton]", optedInInformation);
+            Assert.Equal(new[] { "Gold Rush", "Gold Rush" }, Launches("real"));
             Assert.Empty(_app.Backend.CasinoJackpotOptIns);
         }
 
