@@ -3,7 +3,8 @@
 // server it plays against (both on this host); any other file is not there. The game server
 // (/rgs/game) takes a round's bet off the launch token's balance and names the asset root. The slider
 // blackjack reads its entry document at the same address (a GET, the blackjack protocol): this host
-// hands it to the blackjack server stand-in (stubs/BlackjackServer), whose links the game then follows.
+// hands it to the blackjack server stand-in (stubs/BlackjackServer), whose links the game then follows,
+// its stakes and wins going through the signed-in user's wallet.
 using System.Net.Http;
 
 namespace ALVITIA.Backend
@@ -26,8 +27,19 @@ namespace ALVITIA.Backend
                     probe.Start();
                     var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
                     probe.Stop();
-                    // As an operator answers its game server, a launch token names the user it was handed to.
-                    _blackjack = new BlackjackServer.Server(port) { PlayerOf = token => CasinoLaunchTokens.TryGetValue(token, out var launch) ? launch.User ?? token : token };
+                    // As an operator answers its game server, a launch token names the user it was handed to,
+                    // whose stakes and wins go through the user's wallet (the header's balance).
+                    _blackjack = new BlackjackServer.Server(port)
+                    {
+                        PlayerOf = token => CasinoLaunchTokens.TryGetValue(token, out var launch) ? launch.User ?? token : token,
+                        WalletOf = user => WalletUsers.TryGetValue(user, out var wallet) ? (float)wallet.Balance : null,
+                        SetWallet = (user, balance) =>
+                        {
+                            WalletUsers[user].Balance = (decimal)balance;
+                            if (_nativeUsersByKey.TryGetValue(user, out var native))
+                                native.AccountBalance = (decimal)balance;
+                        },
+                    };
                     _blackjack.Start();
                 }
                 return _blackjack;

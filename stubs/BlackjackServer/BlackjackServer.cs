@@ -1,7 +1,8 @@
 // Stand-in for the blackjack game server (not rebuilt here): a small HttpListener server on
 // 127.0.0.1 that keeps each player's balance, settings and game, deals from a shuffled six-deck shoe
 // and answers the links the game follows under /rgs/game. Players are told apart by whom their bearer
-// token names (PlayerOf: the operator's answer; alone, the token itself). Status 450 answers a
+// token names (PlayerOf: the operator's answer; alone, the token itself), their money in the
+// operator's wallet where it keeps one (WalletOf), else the server's own. Status 450 answers a
 // stake above the balance, 451 one above the spending limit.
 using System;
 using System.Collections.Generic;
@@ -38,6 +39,9 @@ namespace BlackjackServer
 		/// <summary>The player a bearer token is for, as the operator that handed it out tells.</summary>
 		public Func<string, string> PlayerOf { get; set; } = token => token;
 		public int MaxSplits { get; set; } = 3;
+		/// <summary>The balance the operator's wallet holds for a player (null where it keeps none: the server keeps the player's own), and how a new balance is written to it.</summary>
+		public Func<string, float?> WalletOf { get; set; } = player => null;
+		public Action<string, float> SetWallet { get; set; }
 
 		public Server( int port, int? seed = null )
 		{
@@ -94,7 +98,15 @@ namespace BlackjackServer
 
 		private class Player
 		{
-			public float Balance;
+			public Func<float?> Wallet = () => null;
+			public Action<float> SetWallet;
+			private float m_Balance;
+			/// <summary>Stakes are taken from and wins paid to the operator's wallet where it keeps one.</summary>
+			public float Balance
+			{
+				get => Wallet() ?? m_Balance;
+				set { if( Wallet() != null ) SetWallet( value ); else m_Balance = value; }
+			}
 			public float Staked;
 			public bool Surrender;
 			public JObject Config = new JObject();
@@ -136,7 +148,7 @@ namespace BlackjackServer
 			var id = PlayerOf( token );
 			if( !m_Players.TryGetValue( id, out var player ) )
 			{
-				player = new Player { Balance = StartBalance };
+				player = new Player { Balance = StartBalance, Wallet = () => WalletOf( id ), SetWallet = balance => SetWallet( id, balance ) };
 				m_Players[id] = player;
 			}
 			return player;

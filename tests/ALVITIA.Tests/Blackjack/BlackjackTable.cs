@@ -55,6 +55,8 @@ namespace ALVITIA.Tests.Blackjack
 			try
 			{
 				setup?.Invoke( Server );
+				// The player's wallet, which the game's stakes and wins go through.
+				m_App.Backend.WagerBalance = 1000m;
 				m_App.Driver.Start();
 				PermissionsImplementation.Statuses[Permission.LocationWhenInUse] = PermissionStatus.Granted;
 				( (StandInGeoLocationClient)m_App.Get<IGeoLocationClient>() ).Location = "US-NJ";

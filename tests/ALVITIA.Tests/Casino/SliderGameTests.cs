@@ -33,6 +33,7 @@ namespace ALVITIA.Tests.Casino
             table.Shows("card_h10");
             table.RunUntilPhase(BlackjackGame.Phase.PlayRound);
             var dealt = table.Server.GetBalance(table.Token);
+            var wallet = table.Backend.WagerBalance;
             var shown = table.Shows("btn_Hit");
             table.Tap("Hit");
             table.Shows("card_s5");
@@ -55,6 +56,8 @@ namespace ALVITIA.Tests.Casino
 
             Assert.Equal(1000f, start);
             Assert.Equal(975f, dealt);
+            // The stake is taken from the player's backend wallet (the header's balance).
+            Assert.Equal(975m, wallet);
             Assert.Contains("image \"card_h10\"", shown);
             Assert.Contains("image \"card_back\"", shown);
             Assert.Contains("button \"btn_Hit\"", shown);
@@ -62,6 +65,7 @@ namespace ALVITIA.Tests.Casino
             Assert.Contains("button \"btn_NewBet\"", over);
             // 17 against 17: a push gives the stake back.
             Assert.Equal(1000f, table.Server.GetBalance(table.Token));
+            Assert.Equal(1000m, table.Backend.WagerBalance);
             Assert.Contains(table.Backend.Received, r => r == "GET /rgs/game");
             Assert.DoesNotContain("(popup)", closed);
         }
