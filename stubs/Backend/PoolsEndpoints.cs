@@ -62,8 +62,8 @@ namespace ALVITIA.Backend
         /// A run's seed (the host's and the backend's own start; tests start without it): a pool
         /// under way, its first match settled, holding two of the user's entries (one picked the
         /// winner), so the lobby's Live tab lists it with its standings; a bracket under way with the
-        /// user's entry (its round tabs); an upcoming bracket to pick; and a free private pool that
-        /// its code (office-pool) joins.
+        /// user's entry (its round tabs); an upcoming bracket to pick; a finished pool with the user's
+        /// entry (the Recent tab); and a free private pool that its code (office-pool) joins.
         /// </summary>
         public void SeedRunPools()
         {
@@ -82,6 +82,13 @@ namespace ALVITIA.Backend
                     Key = key, PoolKey = "nfl-kickoff", NumberOfEntries = 1, Cost = 5m, EntryDate = DateTime.UtcNow.AddDays(-1),
                     Picks = { [3000] = new List<long> { 30000 + outcome }, [3001] = new List<long> { 30010 + outcome } },
                 };
+            // A pool finished three days ago with the user's entry: the lobby's Recent tab lists it.
+            var finished = AddPool("nfl-preseason", "NFL Preseason Pick'em", 0m, true, 1, new[] { ("Lions", "Packers") }, 8000);
+            finished.Details["poolStartTime"] = finished.PickSet["matchOutcomePickItems"][0]["matchStartTime"] = DateTime.UtcNow.AddDays(-3);
+            finished.Details["poolStatusId"] = 3;
+            finished.PickSet["matchOutcomePickItems"][0]["matchStatus"] = "Final";
+            PoolsResults[8000] = 80002;
+            PoolsEntryGroups["eg-seed-4"] = new PoolsEntryGroup { Key = "eg-seed-4", PoolKey = "nfl-preseason", NumberOfEntries = 1, EntryDate = DateTime.UtcNow.AddDays(-4), Picks = { [8000] = new List<long> { 80002 } } };
             // A bracket under way, its first match settled, with the user's entry: each top team to the final, Duke champion.
             var bracket = AddBracketPool("hoops-bracket", "Hoops Bracket", new[] { ("Duke", "Kansas"), ("Gonzaga", "Purdue"), ("Houston", "Auburn"), ("Alabama", "Tennessee") }, 6000);
             bracket.Details["poolStartTime"] = DateTime.UtcNow.AddHours(-2);
@@ -351,11 +358,14 @@ namespace ALVITIA.Backend
                 return BackendResponse.Ok(new JObject { ["success"] = true, ["poolDetails"] = PoolDetails(pool), ["pickItemDetails"] = picks });
             });
 
-            Map("GET", "/api/pools/v1/results/live\\.json", req => BackendResponse.Ok(new JObject
+            // The user's pools under way (live, with the user's push channel), or finished (status 3) and started within the asked dates (final).
+            Map("GET", "/api/pools/v1/results/(?<state>live|final)\\.json", req => BackendResponse.Ok(new JObject
             {
                 ["success"] = true,
                 ["poolResults"] = new JArray(Pools.Keys
                     .Where(k => PoolsEntryGroups.Values.Any(g => g.PoolKey == k) && PoolItems(k).Any(PoolsResults.ContainsKey))
+                    .Where(k => ((int)Pools[k].Details["poolStatusId"] == 3) == (req["state"] == "final")
+                        && (req["state"] == "live" || AskedDate(req, "fromDate") <= (DateTime)Pools[k].Details["poolStartTime"] && (DateTime)Pools[k].Details["poolStartTime"] <= AskedDate(req, "toDate")))
                     .Select(k => new JObject
                     {
                         ["poolDetails"] = PoolDetails(Pools[k]),
@@ -367,6 +377,7 @@ namespace ALVITIA.Backend
                             ["entryResults"] = EntryRankings(k, SessionUser(req)?.Username),
                         },
                     })),
+                ["liveUpdatesChannelName"] = "pools-user-" + SessionUser(req)?.Username,
             }));
 
             // The signed-in user's entries in a pool under way, and one entry's picks with its results.
@@ -660,6 +671,10 @@ namespace ALVITIA.Backend
                 })),
             };
         }
+
+        /// <summary>A date the app asks with, in quotes, as UTC.</summary>
+        private static DateTime AskedDate(BackendRequest req, string name) =>
+            DateTime.Parse(req.Query(name).Trim('"'), null, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal);
 
         private List<long> PoolItems(string poolKey) => Pools[poolKey].PickSet["matchOutcomePickItems"].Concat(Pools[poolKey].PickSet["matchBracketPickItems"] ?? new JArray()).Select(i => (long)i["pickItemId"]).ToList();
 

@@ -47,6 +47,27 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), "label \"1/1\"\\s+label \"CORRECT\"[^=]*label \"0/1\"\\s+label \"CORRECT\"")), app.Driver.Show());
         }
 
+        /// <summary>
+        /// The Live tab listens on the push channel its results name (the user's); moving on to
+        /// Recent leaves it, and Recent lists the run's finished pool.
+        /// </summary>
+        [Fact]
+        public async Task RecentListsTheFinishedPoolAndLeavingLiveLeavesItsChannel()
+        {
+            using var app = await PoolsOnApp.Start();
+            app.Backend.SeedRunPools();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
+
+            app.Driver.Tap("LIVE");
+            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains("pools-user-demo")), app.Driver.Show());
+            app.Driver.Tap("RECENT");
+
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"NFL Preseason Pick'em\"")), app.Driver.Show());
+            Assert.DoesNotContain("NFL Kickoff Pick'em", app.Driver.Show());
+            Assert.True(await Eventually.True(() => !app.Backend.SubscribedChannels.Contains("pools-user-demo")));
+        }
+
         [Fact]
         public async Task APrivatePoolIsJoinedByTheCodeTypedOnThePrivatePoolsHome()
         {
