@@ -172,6 +172,14 @@ namespace ALVITIA.Pools.ViewModels
       _currentSport = currentSport;
       _bracketItems = bracketItems;
       _championshipWinner = pickedChampionshipWinner;
+      // While picking, the championship card's pick is the champion the header shows.
+      foreach (var item in bracketItems.Where(i => !isLive && i.IsChampionship)) {
+        item.PropertyChanged += (sender, e) => {
+          if (e.PropertyName == nameof(BracketOutcomeViewModel.SelectedChampion)) {
+            SetChampionshipWinner(string.IsNullOrEmpty(item.SelectedChampion) ? null : item.SelectedChampion);
+          }
+        };
+      }
       
       
       _connectorImage = new Image();

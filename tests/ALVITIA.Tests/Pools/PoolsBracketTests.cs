@@ -34,6 +34,9 @@ namespace ALVITIA.Tests.Pools
 
             app.Driver.Tap("Purdue#2");
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"3/3 Picks\"") && app.Driver.ShowNow().Contains("button \"Submit Selections\"\n")), app.Driver.Show());
+            // The championship's pick heads the bracket as its champion.
+            Assert.Contains("label \"PURDUE\"", app.Driver.Show());
+            Assert.DoesNotContain("-- NO TEAM SELECTED --", app.Driver.Show());
             app.Driver.Tap("Submit Selections");
 
             Assert.True(await Eventually.True(() => app.Backend.PoolsEntryGroups.Values.Any(group => group.PoolKey == "final-four")), app.Driver.Show());
