@@ -241,6 +241,9 @@ namespace ALVITIA.Gaming.Droid
             locator.RegisterSingle<ALVITIA.AccountPlatform.StandIn.IAccountPlatformSDK>(() => new DroidAccountPlatformSDK(this,
                 locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>(), locator.Get<IAppInformation>(), locator.Get<IGamingNetworkEngine>()));
             locator.RegisterSingle<ITouchFeedbackService>(() => new ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService(this));
+            // The device's geolocation SDK and the Firebase jackpot feed, which the platform registers with Forms.
+            locator.RegisterSingle(() => Xamarin.Forms.DependencyService.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>(Xamarin.Forms.DependencyFetchTarget.NewInstance));
+            locator.RegisterSingle(() => Xamarin.Forms.DependencyService.Get<IFirebaseJackpotModule>(Xamarin.Forms.DependencyFetchTarget.NewInstance));
         }
     }
 }

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Json;
+using System.Runtime.CompilerServices;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -25,8 +26,9 @@ namespace ALVITIA.AccountPlatform.Android.StandIn
     {
         const string LoginResult = "com/mirilor/accountplatform/contracts/LoginResult";
 
-        /// <summary>Brings the SDK's classes, as the app's package does on a device.</summary>
-        public static void Register()
+        /// <summary>Brings the SDK's classes as the app's package is loaded, as it does on a device.</summary>
+        [ModuleInitializer]
+        internal static void Register()
         {
             foreach (var name in new[] { "com/mirilor/mobilebase/Production", "com/mirilor/mobilebase/DKMobileBaseDeviceInfo", "com/mirilor/mobilebase/DKMobileBaseAppHost" })
                 JavaClass.Register(name, new Plain(name));

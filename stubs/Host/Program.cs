@@ -1,6 +1,6 @@
-// Starts an app's own Application class on the stand-in platform and shows its pages as text.
-// Commands typed on standard input: tap TEXT-OR-ID, type ID TEXT, back, pull, open LINK,
-// call NAME [JSON], sleep, resume, show, quit.
+// Starts an app's own Application class on the stand-in platform (the Android app as Android starts
+// its activity) and shows its pages as text. Commands typed on standard input: tap TEXT-OR-ID,
+// type ID TEXT, back, pull, open LINK, call NAME [JSON], sleep, resume, show, quit.
 using System;
 using System.IO;
 using System.Linq;
@@ -29,9 +29,9 @@ namespace ALVITIA.Host
         public static int Main(string[] args)
         {
             var name = args.Length > 0 ? args[0].ToLowerInvariant() : "";
-            if (name != "storybook" && name != "gaming" && name != "automation")
+            if (name != "storybook" && name != "gaming" && name != "automation" && name != "android")
             {
-                Console.Error.WriteLine("usage: ALVITIA.Host storybook|gaming|automation");
+                Console.Error.WriteLine("usage: ALVITIA.Host storybook|gaming|automation|android");
                 return 2;
             }
             if (name != "storybook")
@@ -100,7 +100,7 @@ namespace ALVITIA.Host
             }
         }
 
-        /// <summary>The named app as the host starts it (tests start the storybook app with it too).</summary>
+        /// <summary>The named app as the host starts it (tests start the storybook and android apps with it too).</summary>
         public static Application Create(string name)
         {
             if (name == "storybook")
@@ -112,6 +112,8 @@ namespace ALVITIA.Host
             }
             if (name == "gaming")
                 return New(GamingApp, null);
+            if (name == "android")
+                return StartAndroid();
             // The automation run: the bootstrap prepares the gaming app, which then starts; when
             // either fails, the diagnostic app starts in its place and lists the failure.
             try
@@ -170,6 +172,28 @@ namespace ALVITIA.Host
                 var result = await locator.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().LoginAsync(typed[0], typed[1]);
                 return result.Response != null && result.Response.ErrorStatus == null;
             }));
+        }
+
+        /// <summary>
+        /// Android's part in starting the Android app (007): the device's platform registers the
+        /// SDKs it brings with Forms (the geolocation SDK's client and the Firebase jackpot feed,
+        /// the gaming host's stand-ins), then Android creates the launcher activity and calls its
+        /// OnCreate, which starts the gaming app with the Android implementations.
+        /// </summary>
+        static Application StartAndroid()
+        {
+            DependencyService.Register<IGeoLocationClient, StandInGeoLocationClient>();
+            DependencyService.Register<ALVITIA.Native.Interfaces.IFirebaseJackpotModule, ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule>();
+            var activity = new ALVITIA.Gaming.Droid.MainActivity();
+            try
+            {
+                activity.GetType().GetMethod("OnCreate", BindingFlags.Instance | BindingFlags.NonPublic, new[] { typeof(Android.OS.Bundle) }).Invoke(activity, new object[] { null });
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+            return Application.Current;
         }
 
         static Type Find(string typeName)

@@ -5,6 +5,9 @@
 // with the arguments' values. JniHandles keeps the Java objects under handles, as the VM's references are.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace Java.Interop
 {
@@ -19,10 +22,21 @@ namespace Java.Interop
 				classes [jniName] = javaClass;
 		}
 
+		static bool packageLoaded;
+
+		// A class not known yet is looked for in the app's package, as a device's class loader does:
+		// the Java sides that stand-ins bring (the assemblies beside the app named *.Android.StandIn)
+		// make their classes known as they start (their module initializers).
 		internal static JavaClass Find (string jniName)
 		{
-			lock (classes)
+			lock (classes) {
+				if (!classes.ContainsKey (jniName) && !packageLoaded) {
+					packageLoaded = true;
+					foreach (var file in Directory.GetFiles (AppContext.BaseDirectory, "*.Android.StandIn.dll"))
+						RuntimeHelpers.RunModuleConstructor (Assembly.Load (AssemblyName.GetAssemblyName (file)).ManifestModule.ModuleHandle);
+				}
 				return classes.TryGetValue (jniName, out var found) ? found : null;
+			}
 		}
 
 		/// <summary>A new object of the class, from the constructor whose arguments are given.</summary>

@@ -1,20 +1,53 @@
 // Stand-in for the Xamarin.Firebase.Config binding (com.google.firebase.remoteconfig): the app's
 // remote config utility sets its defaults, fetches and activates values and reads them through it,
-// and its fetch listener tells the failures apart by their exception types. Getting the instance
-// needs the Java side, so it throws JniUnavailableException.
+// and its fetch listener tells the failures apart by their exception types. No Firebase console is
+// reached: the values it fetches are the keys and values of gaming/remoteconfig.json beside the
+// app (the host's), each call completes at once, and a key it does not hold reads as an empty value.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using Task = Android.Gms.Tasks.Task;
-using Java.Interop;
 
 namespace Firebase.RemoteConfig
 {
 	public partial class FirebaseRemoteConfig : Java.Lang.Object
 	{
-		public static FirebaseRemoteConfig Instance => throw new JniUnavailableException ("FirebaseRemoteConfig.Instance");
-		public virtual Task SetDefaultsAsync (int resourceId) => throw new JniUnavailableException ("FirebaseRemoteConfig.SetDefaultsAsync");
-		public virtual Task Fetch (long minimumFetchIntervalInSeconds) => throw new JniUnavailableException ("FirebaseRemoteConfig.Fetch");
-		public virtual Task Activate () => throw new JniUnavailableException ("FirebaseRemoteConfig.Activate");
-		public virtual Task FetchAndActivate () => throw new JniUnavailableException ("FirebaseRemoteConfig.FetchAndActivate");
-		public virtual IFirebaseRemoteConfigValue GetValue (string key) => throw new JniUnavailableException ("FirebaseRemoteConfig.GetValue");
+		static readonly FirebaseRemoteConfig instance = new FirebaseRemoteConfig ();
+		Dictionary<string, string> fetched = new Dictionary<string, string> ();
+		Dictionary<string, string> active = new Dictionary<string, string> ();
+
+		public static FirebaseRemoteConfig Instance => instance;
+
+		// The defaults file's id comes from packaging the app, which does not happen here: no defaults.
+		public virtual Task SetDefaultsAsync (int resourceId) => Task.Completed;
+
+		public virtual Task Fetch (long minimumFetchIntervalInSeconds)
+		{
+			fetched = JsonSerializer.Deserialize<Dictionary<string, string>> (File.ReadAllText (Path.Combine (AppContext.BaseDirectory, "gaming", "remoteconfig.json")));
+			return Task.Completed;
+		}
+
+		public virtual Task Activate ()
+		{
+			active = fetched;
+			return Task.Completed;
+		}
+
+		public virtual Task FetchAndActivate ()
+		{
+			Fetch (0);
+			return Activate ();
+		}
+
+		public virtual IFirebaseRemoteConfigValue GetValue (string key) => new Value (active.TryGetValue (key, out var value) ? value : "");
+
+		sealed class Value : Java.Lang.Object, IFirebaseRemoteConfigValue
+		{
+			readonly string value;
+			public Value (string value) => this.value = value;
+			public string AsString () => value;
+		}
 	}
 
 	public partial interface IFirebaseRemoteConfigValue

@@ -1,6 +1,6 @@
 // Stand-in for the Google Play services tasks binding (com.google.android.gms.tasks): the result of
-// an asynchronous Play services or Firebase call and the listener told when it completes. Adding a
-// listener needs the Java side, so it throws JniUnavailableException.
+// an asynchronous Play services or Firebase call and the listener told when it completes. The
+// stand-ins' calls complete at once (Completed), so a listener added is told of it.
 using Android.Runtime;
 using Java.Interop;
 
@@ -8,9 +8,28 @@ namespace Android.Gms.Tasks
 {
 	public abstract partial class Task : Java.Lang.Object
 	{
+		/// <summary>A call that has completed successfully.</summary>
+		public static Task Completed => new Done ();
+
 		public abstract bool IsSuccessful { get; }
 		public abstract Java.Lang.Exception Exception { get; }
-		public virtual Task AddOnCompleteListener (IOnCompleteListener listener) => throw new JniUnavailableException ("Task.AddOnCompleteListener");
+
+		// As on the main thread, the listener is told after the call that added it returns.
+		public virtual Task AddOnCompleteListener (IOnCompleteListener listener)
+		{
+			var thread = System.Threading.SynchronizationContext.Current;
+			if (thread != null)
+				thread.Post (_ => listener.OnComplete (this), null);
+			else
+				listener.OnComplete (this);
+			return this;
+		}
+
+		sealed class Done : Task
+		{
+			public override bool IsSuccessful => true;
+			public override Java.Lang.Exception Exception => null;
+		}
 	}
 
 	public partial interface IOnCompleteListener : IJavaObject, IJavaPeerable

@@ -18,22 +18,24 @@ namespace ALVITIA.Gaming.Droid.Utilities
     public abstract class AbstractRemoteConfigUtility : IRemoteConfigUtility
     {
         /// <summary>
-        /// A fetch asked for this soon after the utility is made waits until this much has passed,
-        /// so it does not compete with the app's start.
+        /// A fetch asked for this soon after the last one waits until this much has passed since
+        /// it; the first (the app's start, whose screens read the flags it gives) goes at once.
         /// </summary>
         protected static readonly TimeSpan FetchDelay = TimeSpan.FromSeconds(3);
 
         protected readonly IXamarinTracker _tracker = App.DependencyLocator.Get<IXamarinTracker>();
-        private readonly DateTime _createdAt = DateTime.UtcNow;
+        private DateTime _lastFetch = DateTime.MinValue;
 
         public abstract Task FetchAndActivate(bool forceUpdate);
 
         public abstract string GetConfigValue(string key);
 
-        protected Task HandleDelayAsync()
+        protected async Task HandleDelayAsync()
         {
-            var wait = FetchDelay - (DateTime.UtcNow - _createdAt);
-            return wait > TimeSpan.Zero ? Task.Delay(wait) : Task.CompletedTask;
+            var wait = FetchDelay - (DateTime.UtcNow - _lastFetch);
+            if (wait > TimeSpan.Zero)
+                await Task.Delay(wait);
+            _lastFetch = DateTime.UtcNow;
         }
 
         /// <summary>

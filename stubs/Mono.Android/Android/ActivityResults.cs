@@ -1,7 +1,7 @@
 // Stand-in for the Mono.Android members that starting another app's screen for its result calls:
 // the result codes, starting an activity for a result and the activity's result and permission
 // callbacks, and the dates and temporary files that a camera capture names. Dates, their
-// formatting and temporary files really work here; starting another app needs the Android runtime.
+// formatting and temporary files really work here; no other app runs to answer a started screen.
 using System;
 using System.Text;
 using Java.Interop;
@@ -17,7 +17,11 @@ namespace Android.App
 
 	public partial class Activity
 	{
-		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => throw new JniUnavailableException ("Activity.StartActivityForResult");
+		// No other app runs here to answer: the screens an activity starts for a result are kept, in
+		// order, until Android hands the result in (OnActivityResult).
+		public System.Collections.Generic.List<(Android.Content.Intent Intent, int RequestCode)> StartedForResult { get; } = new System.Collections.Generic.List<(Android.Content.Intent, int)> ();
+
+		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => StartedForResult.Add ((intent, requestCode));
 
 		protected virtual void OnActivityResult (int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Android.Content.Intent data) { }
 	}

@@ -18,20 +18,25 @@ namespace ALVITIA.Tests.Android
     public class DroidNetworkEngineTests
     {
         /// <summary>
-        /// The Android app signs in through the account platform SDK's session, whose cookies land
-        /// in the web view store (which its web pages share); the engine reads the identity from
-        /// them, and a refresh the app makes replaces the JWS there.
+        /// The Android app signs in through the account platform SDK's session (a wrong password is
+        /// refused), whose cookies land in the web view store (which its web pages share); the
+        /// engine reads the identity from them, and a refresh the app makes replaces the JWS there.
         /// </summary>
         [Fact]
         public async Task SignInStoresTheSessionCookieInTheWebViewStoreAndSendsItBack()
         {
-            Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:Passw0rd1");
+            Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:WrongPass9");
             var app = MainActivityTests.OnBackend();
             try
             {
                 app.Driver.Start();
                 var engine = Assert.IsType<DroidGamingNetworkEngine>(app.Get<IGamingNetworkEngine>());
                 var authentication = app.Get<IAuthenticationModule>();
+                // A wrong password is refused.
+                app.Driver.Tap("Login button");
+                Assert.True(await Gaming.HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("Invalid creds alert desc")), app.Driver.Show());
+                app.Driver.Tap("Alert acknowlege button");
+                Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:Passw0rd1");
 
                 app.Driver.Tap("Login button");
 

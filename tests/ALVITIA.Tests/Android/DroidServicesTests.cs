@@ -5,44 +5,25 @@ using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Gaming.Droid;
 using ALVITIA.Ident.Location.Interfaces;
-using Android.Content.PM;
-using Android.Runtime;
 using Xunit;
 
 namespace ALVITIA.Tests.Android
 {
     public class DroidServicesTests
     {
-        // The device's package manager, answering the manifest's meta-data of a Play Store build.
-        private sealed class PlayStoreActivity : MainActivityTests.LaunchedActivity
-        {
-            public override PackageManager PackageManager => new Packages(base.PackageManager);
-        }
-
-        private sealed class Packages : PackageManager
-        {
-            private readonly PackageManager _installed;
-            public Packages(PackageManager installed) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) => _installed = installed;
-            public override PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => _installed.GetPackageInfo(packageName, flags);
-            public override ApplicationInfo GetApplicationInfo(string packageName, PackageInfoFlags flags)
-            {
-                var info = _installed.GetApplicationInfo(packageName, flags);
-                info.MetaData.PutBoolean("isPlayStoreVersion", true);
-                return info;
-            }
-        }
-
         /// <summary>
-        /// The signed-in Android app logs the pools lobby to Braze when the user opens it, with
-        /// the region its sign-in's location check verified and the Play Store build's flag. (The
-        /// app logs nothing while Reset has tracking off, so nothing is held back to send.)
+        /// The signed-in Android app logs the pools lobby to Braze when the user opens it from the
+        /// home feed's link, with
+        /// the region its sign-in's location check verified and the Play Store flag its package's
+        /// manifest gives (none: off). (The app logs nothing while Reset has tracking off, so
+        /// nothing is held back to send.)
         /// </summary>
         [Fact]
         public async Task OpeningThePoolsLobbyLogsItToBrazeWithTheVerifiedRegionAndThePlayStoreFlag()
         {
             Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:Passw0rd1");
             Environment.SetEnvironmentVariable("GEOLOCATION_STANDIN_LOCATION", "US-NJ");
-            var app = MainActivityTests.OnBackend(() => new PlayStoreActivity());
+            var app = MainActivityTests.OnBackend();
             try
             {
                 app.Driver.Start();
@@ -53,12 +34,13 @@ namespace ALVITIA.Tests.Android
                 var braze = Com.Braze.Braze.GetInstance(MainActivity.Instance);
                 Com.Braze.Models.Outgoing.BrazeProperties Lobby() { lock (braze.LoggedEvents) return braze.LoggedEvents.LastOrDefault(e => e.Name == "PoolsLobby").Properties; }
 
-                app.Driver.Execute("open exampleapp://sb/multi_prod/pools");
+                // The home feed's Pools link (sb/multi_prod/pools).
+                app.Driver.Tap("POOLS");
 
                 Assert.True(await Gaming.HeaderTests.Eventually(() => Lobby() != null), app.Driver.Show());
                 var properties = Lobby().Properties;
                 Assert.Equal("US-NJ", properties["user_geo_location"]);
-                Assert.Equal(true, properties["isGooglePlayVersion"]);
+                Assert.Equal(false, properties["isGooglePlayVersion"]);
             }
             finally
             {

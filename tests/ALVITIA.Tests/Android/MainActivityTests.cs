@@ -5,6 +5,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Gaming.Interfaces;
 using ALVITIA.Tests.Gaming;
 using System;
+using System.Linq;
 using Dorvitro.Hosting;
 using Dorvitro.Hosting.Android;
 using FendeFen.EventTracker.DependencyServices;
@@ -17,25 +18,6 @@ namespace ALVITIA.Tests.Android
 {
     public class MainActivityTests
     {
-        internal class LaunchedActivity : MainActivity
-        {
-            public readonly System.Collections.Generic.List<(global::Android.Content.Intent Intent, int Code)> Started = new();
-            public void Launch() => OnCreate(null);
-            public override void StartActivityForResult(global::Android.Content.Intent intent, int requestCode) => Started.Add((intent, requestCode));
-            public void Return(int requestCode, global::Android.App.Result result) => OnActivityResult(requestCode, result, null);
-
-            // No Android geolocation client nor Firebase jackpot feed stands in the tree: the
-            // device's geolocation SDK and the feed are handed in as the host does, so what asks
-            // for them resolves. The package brings the sign-in SDK's Java classes (its stand-in).
-            protected override Application CreateApplication() => new App(locator =>
-            {
-                ALVITIA.AccountPlatform.Android.StandIn.AccountPlatformJavaClasses.Register();
-                RegisterPlatformServices(locator);
-                locator.RegisterSingle<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>(() => new ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient());
-                locator.RegisterSingle<ALVITIA.Native.Interfaces.IFirebaseJackpotModule>(() => new ALVITIA.Storybook.Dependencies.StorybookFirebaseJackpotModule());
-            });
-        }
-
         private sealed class Chooser : Java.Lang.Object, global::Android.Webkit.IValueCallback
         {
             public readonly System.Collections.Generic.List<Java.Lang.Object> Answers = new();
@@ -43,15 +25,20 @@ namespace ALVITIA.Tests.Android
         }
 
         /// <summary>
-        /// The activity's gaming app on the settings the host hands in, pointed at a backend
-        /// replacement of its own; stop it with Stop.
+        /// The Android app started as the host's android start starts it (Android creating the
+        /// activity), on the settings the host hands in, pointed at a backend replacement of its
+        /// own; stop it with Stop.
         /// </summary>
-        internal static GamingAppOnBackend OnBackend(Func<LaunchedActivity> activity = null) => new GamingAppOnBackend(start: () =>
+        internal static GamingAppOnBackend OnBackend() => new GamingAppOnBackend(start: () =>
         {
             Application.Current = null;
-            (activity?.Invoke() ?? new LaunchedActivity()).Launch();
-            return (App)Application.Current;
+            return (App)ALVITIA.Host.Program.Create("android");
         });
+
+        // Android hands a started screen's result to the activity that started it.
+        private static void Return(MainActivity activity, int requestCode, global::Android.App.Result result) =>
+            typeof(MainActivity).GetMethod("OnActivityResult", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(activity, new object[] { requestCode, result, null });
 
         // The activity's app is stopped as a closed app is, and the activity registers Android's
         // alert and window services process-wide; later tests run on the host's platform, so they
@@ -73,17 +60,17 @@ namespace ALVITIA.Tests.Android
         public void AWebPageFileChooserGetsThePickersAnswerOnceAndANewRequestAnswersThePendingOne()
         {
             var app = OnBackend();
-            var activity = (LaunchedActivity)MainActivity.Instance;
+            var activity = MainActivity.Instance;
             var first = new Chooser();
             var second = new Chooser();
             try
             {
                 ALVITIA.Inf.WebViewIntegration.Droid.MyDocUploadFormsWebviewRendererClient.OnFileChooser(null, first);
                 ALVITIA.Inf.WebViewIntegration.Droid.MyDocUploadFormsWebviewRendererClient.OnFileChooser(null, second);
-                activity.Return(activity.Started[1].Code, global::Android.App.Result.Canceled);
-                activity.Return(activity.Started[0].Code, global::Android.App.Result.Ok);
+                Return(activity, activity.StartedForResult[1].RequestCode, global::Android.App.Result.Canceled);
+                Return(activity, activity.StartedForResult[0].RequestCode, global::Android.App.Result.Ok);
 
-                Assert.Equal("android.intent.action.GET_CONTENT", activity.Started[1].Intent.Action);
+                Assert.Equal("android.intent.action.GET_CONTENT", activity.StartedForResult[1].Intent.Action);
                 Assert.Equal(new Java.Lang.Object[] { null }, first.Answers);
                 Assert.Equal(new Java.Lang.Object[] { null }, second.Answers);
             }
@@ -94,13 +81,13 @@ namespace ALVITIA.Tests.Android
         }
 
         [Fact]
-        public void FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
+        public async System.Threading.Tasks.Task FirstStartCreatesTheGamingAppWithTheAndroidImplementations()
         {
             var app = OnBackend();
             try
             {
                 Assert.Same(app.App, Application.Current);
-                Assert.IsType<LaunchedActivity>(MainActivity.Instance);
+                Assert.IsType<MainActivity>(MainActivity.Instance);
                 Assert.Same(MainActivity.Instance, Forms.Context);
                 Assert.IsType<AndroidGameHost>(App.DependencyLocator.Get<IGameHost>());
                 Assert.IsType<DroidGamingNetworkEngine>(App.DependencyLocator.Get<IGamingNetworkEngine>());
@@ -115,6 +102,9 @@ namespace ALVITIA.Tests.Android
                 Assert.IsType<ALVITIA.Native.Android.Utilities.AndroidTouchFeedbackService>(App.DependencyLocator.Get<ALVITIA.Native.Interfaces.ITouchFeedbackService>());
                 // No connectivity service answers here, so the monitor reports no details.
                 Assert.Null(App.DependencyLocator.Get<INetworkStatusMonitor>().GetNetworkDetails());
+                // The home page shows the feed and the product tabs that the device's remote config turns on.
+                app.Driver.Start();
+                Assert.True(await HeaderTests.Eventually(() => new[] { "\"CASINO\"", "\"POKER\"", "\"POOLS\"", "\"featured\"" }.All(app.Driver.ShowNow().Contains)), app.Driver.Show());
             }
             finally
             {
