@@ -1,13 +1,12 @@
-using ALVITIA.Inf.Native.Pages;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Pages
 {
     /// <summary>
     /// The root page of the home tab: its content is the product the home page's product bar has
-    /// selected.
+    /// selected, with the minimized bet slip over it.
     /// </summary>
-    public abstract class HomePage : TrackingPage
+    public abstract class HomePage : MinimizedBetSlipPage
     {
         /// <summary>
         /// The view of the selected product: the sportsbook feed, the casino or an event space.

@@ -1,4 +1,5 @@
 using ALVITIA.Gaming.ViewModels;
+using ALVITIA.Gaming.Views;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming.Pages
@@ -8,9 +9,9 @@ namespace ALVITIA.Gaming.Pages
     /// binding context: the league's bet components (its events with their game lines) in one
     /// list, as the sport page lists its leagues. The sport page and the sb/league link create it
     /// and the tabs read their analytics page name from it. Its view model is disposed when the
-    /// page leaves the navigation.
+    /// page leaves the navigation. The minimized bet slip shows over the list.
     /// </summary>
-    public class LeaguePage : ContentPage
+    public class LeaguePage : LeagueSelectionPage
     {
         public LeaguePage(bool searchEnabled)
         {
@@ -18,7 +19,11 @@ namespace ALVITIA.Gaming.Pages
             this.SetBinding(TitleProperty, nameof(LeaguePageViewModel.PageTitle));
             SetDynamicResource(BackgroundColorProperty, "DYNAMIC_LIST_BG");
 
-            Content = SportPage.BetComponentList("list-league");
+            var content = (Grid)SportPage.BetComponentList("list-league");
+            var betSlipView = new MinimizedBetSlipView { VerticalOptions = LayoutOptions.End };
+            content.Children.Add(betSlipView);
+            SetMinimizedBetSlip(betSlipView);
+            Content = content;
         }
 
         public bool SearchEnabled { get; }

@@ -7,6 +7,7 @@ namespace ALVITIA.Gaming.Pages
             // The quick-games button visibility is decided before the base appearing logic runs,
             // each time the page appears.
             Utilities.SliderGamesButtonUtil.ShouldShowOrHide(this, App.DependencyLocator.Get<Inf.Native.Interfaces.INavigationContext>());
+            Utilities.MinimizedBetslipUtil.ShouldShowOrHide(this, App.DependencyLocator.Get<Inf.Native.Interfaces.INavigationContext>());
             base.OnAppearing();
         }
     }

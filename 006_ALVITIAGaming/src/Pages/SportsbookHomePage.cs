@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Gaming.Flows;
 using ALVITIA.Gaming.Networking;
+using ALVITIA.Gaming.Utilities;
 using ALVITIA.Gaming.ViewModels;
 using ALVITIA.Gaming.Views;
 using ALVITIA.Gaming.Views.HomePageViews;
@@ -61,6 +62,9 @@ namespace ALVITIA.Gaming.Pages
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             grid.Children.Add(productBar, 0, 0);
             grid.Children.Add(_contentGrid, 0, 1);
+            var betSlipView = new MinimizedBetSlipView { VerticalOptions = LayoutOptions.End };
+            grid.Children.Add(betSlipView, 0, 1);
+            SetMinimizedBetSlip(betSlipView);
             Content = grid;
         }
 
@@ -122,6 +126,7 @@ namespace ALVITIA.Gaming.Pages
             _zones.OnAppearing();
             PageLoadTimeTracker.StopTrackingLoadTime(GetType().Name);
             _onboardingManager?.Start();
+            MinimizedBetslipUtil.ShouldShowOrHide(this, App.DependencyLocator.Get<INavigationContext>());
             LogHomePageShown();
         }
 

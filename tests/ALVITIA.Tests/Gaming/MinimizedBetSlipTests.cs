@@ -3,14 +3,15 @@ using System.Threading.Tasks;
 using ALVITIA.Betting;
 using ALVITIA.Betting.Pages;
 using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Pages;
 using ALVITIA.Gaming.ViewModels.MinimizedBetSlip;
 using Xunit;
 
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// Picks added from two event pages raise the minimized bet slip with the parlay's odds, and
-    /// a tap on it opens the slip.
+    /// Picks added from two event pages raise the minimized bet slip with the parlay's odds; it
+    /// shows on the home and league pages too, and a tap on it opens the slip.
     /// </summary>
     [Collection("BetSlip")]
     public class MinimizedBetSlipTests
@@ -32,6 +33,13 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(await HeaderTests.Eventually(() => bar.IsVisible && bar.OddsString == "+233"), bar.OddsString);
             Assert.EndsWith(" +233", bar.DescriptionText);
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"$10 pays $33.")), app.Driver.Show());
+
+            // Back on the home page, then on the NFL league page, the bar shows.
+            app.Driver.Execute("back");
+            app.Driver.Execute("back");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is HomePage && app.Driver.ShowNow().Contains("label \"$10 pays $33.")), app.Driver.Show());
+            app.Driver.Tap("NFL");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage && app.Driver.ShowNow().Contains("label \"$10 pays $33.")), app.Driver.Show());
 
             app.Driver.Tap("Minimized betslip title text");
             Assert.True(await HeaderTests.Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is BetSlipPage), app.Driver.Show());
