@@ -7,11 +7,13 @@ using ALVITIA.Betting.Api.KambiPlayerApi.Contracts;
 using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Gaming.Interfaces;
+using ALVITIA.Gaming.Networking;
 using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Ident.Location.Models;
 using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Identity.PlaySpans;
 using ALVITIA.Identity.PlaySpans.Api;
+using ALVITIA.Sportsbook.Location;
 using Xamarin.Forms;
 
 namespace ALVITIA.Gaming
@@ -29,11 +31,16 @@ namespace ALVITIA.Gaming
         private readonly IPlaySpanModule _playSpanModule;
         private readonly IGeoLocationModule _geoLocationModule;
         private readonly IUserSessionModule _userSessionModule;
+        private readonly IRestrictedLocationFlow _restrictedLocationFlow;
+        private readonly IGamingNetworkEngine _networkEngine;
         private LoginResponse _session;
 
         public PlaceBetModule(IPlayerApiClient playerApiClient, IAuthenticationModule authenticationModule, IPlaySpanModule playSpanModule,
-            IGeoLocationModule geoLocationModule, IUserSessionModule userSessionModule)
+            IGeoLocationModule geoLocationModule, IUserSessionModule userSessionModule, IRestrictedLocationFlow restrictedLocationFlow,
+            IGamingNetworkEngine networkEngine)
         {
+            _restrictedLocationFlow = restrictedLocationFlow;
+            _networkEngine = networkEngine;
             _playerApiClient = playerApiClient;
             _authenticationModule = authenticationModule;
             _playSpanModule = playSpanModule;
@@ -56,8 +63,8 @@ namespace ALVITIA.Gaming
         /// <summary>
         /// A signed-out user is asked to sign in (in the caller's login flow); one who had to sign
         /// in when placement must start signed in gets NotLoggedInAtStart. Then the location is
-        /// checked (refreshed once when not verified), then the sportsbook session, started when
-        /// missing, where the caller needs it.
+        /// checked (refreshed once when not verified, then the restricted-location flow), then the
+        /// sportsbook session, started when missing, where the caller needs it.
         /// </summary>
         public async Task<BetPlacementRestriction> CheckForBetPlacementRestriction(string loginFlowType,
             bool shouldBeLoggedInAtStart = false, bool requiresThirdPartyAuth = true)
@@ -73,7 +80,8 @@ namespace ALVITIA.Gaming
             if (!IsLocationVerified)
             {
                 await _geoLocationModule.ForceRefreshGeoLocationAsync(loginFlowType);
-                if (!IsLocationVerified)
+                if (!IsLocationVerified && await _restrictedLocationFlow.StartAsync(_geoLocationModule.CurrentGeolocationStatus.GeoLocationRestrictedReason,
+                        _networkEngine.SportsbookBase.BaseUri.ToString(), loginFlowType, isForBetFailure: true, shouldShowActiveLocationCheck: true) != RestrictedLocationStatus.Verified)
                     return BetPlacementRestriction.FailedGeolocation;
             }
 

@@ -178,11 +178,13 @@ namespace ALVITIA.Tests.Betting
             Assert.DoesNotContain("Not enough money", app.Driver.Show());
 
             // Placed again with the sign-in answered: it signs in and leaves the slip open; placed
-            // once more, the device is not located.
+            // once more, the device is not located: the restricted-location popup tells so.
             app.Credentials = ("demo", "Passw0rd1");
             Place(app);
             Assert.True(await Placement(() => app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().IsLoggedIn && !BettingApp.Instance.IsPlacingBet));
             Place(app);
+            Assert.True(await Placement(() => app.Driver.ShowNow().Contains("[RestrictedLocationActionButton]")), app.Driver.Show());
+            app.Driver.Tap("RestrictedLocationActionButton");
             Assert.True(await Placed(app));
             Assert.DoesNotContain("Not enough money", app.Driver.Show());
             Assert.IsType<BetSlipPage>(TopPage(app));
