@@ -43,7 +43,7 @@ namespace ALVITIA.Backend
                     ["outcomes"] = new JArray(new[] { ("Over", prop.Over), ("Under", prop.Under) }.Select((side, i) => new JObject
                     {
                         ["providerOutcomeId"] = $"{offerId}-{i}", ["providerOfferId"] = offerId, ["providerId"] = 1, ["eventId"] = eventId,
-                        ["label"] = side.Item1, ["participant"] = prop.Player, ["line"] = prop.Line, ["oddsAmerican"] = side.Item2, ["oddsDecimal"] = OddsDecimal(side.Item2),
+                        ["label"] = side.Item1, ["participant"] = prop.Player, ["line"] = prop.Line, ["oddsAmerican"] = side.Item2, ["oddsDecimal"] = OddsDecimal(side.Item2), ["oddsFractional"] = OddsFractional(side.Item2),
                     })),
                 };
             })) },

@@ -194,7 +194,7 @@ namespace ALVITIA.Backend
                     {
                         ["providerOutcomeId"] = $"{offerId}-{i}", ["providerOfferId"] = offerId, ["providerId"] = 1, ["eventId"] = e.EventId,
                         ["label"] = i % 2 == 0 ? e.Away : e.Home, ["line"] = i % 2 == 0 ? lines[i / 2] : -lines[i / 2], ["main"] = i >= 2,
-                        ["oddsAmerican"] = i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110"), ["oddsDecimal"] = OddsDecimal(i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110")),
+                        ["oddsAmerican"] = i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110"), ["oddsDecimal"] = OddsDecimal(i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110")), ["oddsFractional"] = OddsFractional(i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110")),
                     })),
                 } } },
             };
@@ -212,8 +212,9 @@ namespace ALVITIA.Backend
                 ["line"] = line == null ? null : (JToken)(label == "Over" || label == "Under" || index == 0 ? line : -line),
                 ["oddsAmerican"] = odds,
                 ["oddsDecimal"] = OddsDecimal(odds),
+                ["oddsFractional"] = OddsFractional(odds),
                 ["unboostedOutcome"] = e.Unboosted.TryGetValue($"{offerId}-{index}", out var was)
-                    ? new JObject { ["providerOutcomeId"] = $"{offerId}-{index}", ["label"] = label, ["oddsAmerican"] = was, ["oddsDecimal"] = OddsDecimal(was) } : null,
+                    ? new JObject { ["providerOutcomeId"] = $"{offerId}-{index}", ["label"] = label, ["oddsAmerican"] = was, ["oddsDecimal"] = OddsDecimal(was), ["oddsFractional"] = OddsFractional(was) } : null,
             };
             JObject Offer(SportsEvent e, (string Label, decimal? Line, string FirstOdds, string SecondOdds) gameLine)
             {
@@ -272,5 +273,7 @@ namespace ALVITIA.Backend
             var value = decimal.Parse(american.TrimStart('+'));
             return Math.Round(value > 0 ? 1 + value / 100 : 1 + 100 / -value, 2);
         }
+
+        static string OddsFractional(string american) => Shown(OddsDecimal(american), "fractional");
     }
 }

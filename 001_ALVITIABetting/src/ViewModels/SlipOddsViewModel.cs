@@ -211,7 +211,8 @@ namespace ALVITIA.Betting.ViewModels
             IsStateOddsChanged = oddsChanged;
             IsStateDisabled = disabled;
 
-            Device.BeginInvokeOnMainThread(() => { UpdateButton?.Invoke(); OnPropertyChanged(null); });
+            // The minimized bar follows the odds by their name, so NormalOdds is told by name too.
+            Device.BeginInvokeOnMainThread(() => { UpdateButton?.Invoke(); OnPropertyChanged(null); OnPropertyChanged(nameof(NormalOdds)); });
         }
 
         public void DisposeOdds()

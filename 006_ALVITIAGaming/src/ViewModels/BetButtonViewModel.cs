@@ -8,6 +8,7 @@ using ALVITIA.Betting.Misc;
 using ALVITIA.Betting.Models;
 using ALVITIA.Betting.Utilities;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.Bookie.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
@@ -53,6 +54,13 @@ namespace ALVITIA.Gaming.ViewModels
         protected BetButtonViewModel()
         {
             OnClick = new Command(OnButtonTapped);
+            // When the user changes odds format, the button shows its odds in the new format.
+            SafeMessagingCenter.Subscribe<object, OddsType>(this, DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged.ToString(), (_, oddsType) =>
+            {
+                _currentOddsType = oddsType;
+                if (_outcomeModel != null)
+                    UpdateOddsText(_outcomeModel);
+            });
         }
 
         public BetButtonViewModel(Event offerEvent, Offer offer, Outcome outcome, OutcomeModel model,
@@ -407,6 +415,7 @@ namespace ALVITIA.Gaming.ViewModels
 
             _isDisposed = true;
             App.SelectedOutcomesChanged -= OnSelectedOutcomesChanged;
+            SafeMessagingCenter.Unsubscribe<object, OddsType>(this, DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged.ToString());
             if (_subscribedOutcomeId != null)
             {
                 UnsubscribeFromOutcome(_subscribedOutcomeId);

@@ -8,7 +8,8 @@ namespace ALVITIA.Tests.Betting
 {
     /// <summary>
     /// The odds format chosen on the slip's settings: a pick already in the slip is priced again
-    /// and shown in it, as are the odds the app converts itself (American by default).
+    /// and shown in it, on the event's price and on the minimized bar, as are the odds the app
+    /// converts itself (American by default).
     /// </summary>
     [Collection("BetSlip")]
     public class OddsFormatTests
@@ -32,6 +33,11 @@ namespace ALVITIA.Tests.Betting
                 app.Driver.Execute("type picker_odds-format " + format);
                 app.Driver.Tap("button_close");
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage && app.Driver.ShowNow().Contains("label \"" + shown + "\"")), app.Driver.Show());
+                // Behind the slip, the event's price and the minimized bar show the format too.
+                app.Driver.Execute("back");
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is not BetSlipPage && app.Driver.ShowNow().Contains("label \"" + shown + "\"")
+                    && app.Driver.ShowNow().Contains("odds title " + shown)), app.Driver.Show());
+                app.Driver.Tap("Minimized betslip title text");
                 if (format == "Fractional")
                     Assert.Equal(("6/4", "2/1", "13/10"), (OddsConverter.GetOddsLabel(2.5m), OddsConverter.GetOddsLabel(3m), OddsConverter.GetOddsLabel(2.3m)));
             }
