@@ -82,6 +82,9 @@ namespace ALVITIA.Backend
         /// <summary>The live stream address of each event id that is streamed.</summary>
         public Dictionary<string, string> LiveStreams { get; } = new Dictionary<string, string>();
 
+        /// <summary>The blurbs (short notes on a market: id, marketId, eventId, text) the slip shows beside a pick.</summary>
+        public List<JObject> Blurbs { get; } = new List<JObject>();
+
         /// <summary>The player's bonuses (free bets, boosts) in the rewards service's shape.</summary>
         public List<JObject> PlayerRewards { get; } = new List<JObject>();
 
@@ -126,6 +129,7 @@ namespace ALVITIA.Backend
             Map("GET", "/livestream/[^/]*/(?<id>[^/]+)", req => LiveStreams.TryGetValue(req["id"], out var url)
                 ? BackendResponse.Ok(new JObject { ["url"] = url })
                 : new BackendResponse { Status = 404 });
+            Map("GET", "/sportsdata/v2/blurbs", req => BackendResponse.Ok(new JArray(Blurbs.Where(b => (req.Query("marketIds") ?? "").Split(',').Contains((string)b["marketId"])))));
             Map("GET", "/sportsdata/v2/stream/prepacks", req => PrePackStream(req.Query("eventId"), req.Query("inGameState")));
             // Cash out: each open bet's value (its stake at the odds moved since placing), taken by
             // POST cashout at that value, which settles the bet and pays it; the two cash-out streams
@@ -471,7 +475,8 @@ namespace ALVITIA.Backend
 
         private BackendResponse PlaceWager(JObject request)
         {
-            var selections = (request["selections"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+            // A same game parlay's picks come as its selections for "YourBet".
+            var selections = (request["selections"] as JArray ?? new JArray()).Concat(request["selectionsForYourBet"] as JArray ?? new JArray()).OfType<JObject>().ToList();
             var bets = (request["bets"] as JArray ?? new JArray()).OfType<JObject>().ToList();
             if (bets.Count == 0 || selections.Count == 0)
                 return Declined("InvalidRequest", "InvalidRequest", "No bets or selections");

@@ -61,6 +61,7 @@ namespace ALVITIA.Backend
                     Card("P-100", "NFL and NBA parlay", 10, nfl, nba),
                     Card("P-200", "Celtics combo", 20, nba, prop),
                     new StoredContentCard { Key = "P-OLD", Title = "Last week's parlay", EndDate = DateTime.UtcNow.AddDays(-2), Selections = { nfl, nba } },
+                    new StoredContentCard { Key = "P-SGP", Title = "Celtics same game parlay", BetType = "SGP", SortOrder = 1, Selections = { nba, prop } },
                 } },
                 new StoredWidget { Key = "W-featured", Zone = "featured", Title = "Featured", Rank = 2, Cards = { Card("P-300", "Chiefs to win", 5, nfl) } },
                 new StoredWidget { Key = "W-parlays", Zone = "parlays", Title = "Parlays", Rank = 3, Cards = { Card("P-400", "Two leagues", 5, nfl, prop) } },

@@ -10,7 +10,8 @@ namespace ALVITIA.Betting.Models
         PlacingBet,
         InTraderDelay,
         ProcessingPlaceBetsResponse,
-        NotSet,
+        // The same game parlay's name for an outcome that no placement holds.
+        NotSet = FreeToPlaceBet,
         ValidatingBets,
     }
 }

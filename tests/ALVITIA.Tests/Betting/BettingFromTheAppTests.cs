@@ -285,6 +285,28 @@ namespace ALVITIA.Tests.Betting
             Assert.Contains(app.Backend.WagerPurchases.Values, purchase => (decimal)purchase["bets"][0]["potentialReturns"] == 3.30m);
         }
 
+        /// <summary>
+        /// The home page's same game parlay card (two picks of one game, the feature on) puts them
+        /// on the slip as one parlay priced by the wager service, placed as one "YourBet".
+        /// </summary>
+        [Fact]
+        public async Task ASameGameParlayCardIsPricedOnTheSlipAndPlacedAsOneBet()
+        {
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SameGameParlay_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Driver.Start();
+            await SignIn(app);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Celtics same game parlay\"")), app.Driver.Show());
+            app.Driver.Execute("tap +650#2");
+            await OpenFromTheBar(app);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+650\"")), app.Driver.Show());
+            Type(app, "1");
+            Place(app);
+            Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.Equal("YourBet", (string)app.Backend.WagerPurchases.Values.Single().SelectToken("bets[0].type"));
+            Assert.Equal(4m, app.Backend.WagerBalance);
+        }
+
         [Fact]
         public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
         {
