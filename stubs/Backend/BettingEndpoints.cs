@@ -155,13 +155,14 @@ namespace ALVITIA.Backend
 
         /// <summary>
         /// The seed of a run (the host's and the backend's own start; tests start empty): 100 in the demo wallet, a 6-point
-        /// teaser, a trader's new offer on the Eagles' moneyline, a live delay on the In-Game game's spread, an open free bet, a settled (won)
+        /// and a 10-point teaser, a trader's new offer on the Eagles' moneyline, a live delay on the In-Game game's spread, an open free bet, a settled (won)
         /// single on the Jets' moneyline, an open single on the Cowboys game's total and a pool under way.
         /// </summary>
         public BackendServer SeedBetting()
         {
             WagerBalance = 100m;
             WagerTeasers[6f] = 1.83m;
+            WagerTeasers[10f] = 1.5m;
             WagerNewOffers["e-102-moneyline-1"] = 1.65m;
             WagerLiveDelays["180001-spread-0"] = WagerLiveDelays["180001-spread-1"] = 3;
             PlayerRewards.Add(new JObject { ["playerBonusId"] = 1, ["status"] = "opened", ["dateExpiration"] = DateTime.UtcNow.AddDays(7),

@@ -1,8 +1,9 @@
 // Social endpoints of the backend stand-in: the social feed's bet events
 // (comments/events/post-entry.json and comments/events/process.json) and the placed bet objects a
 // share points at (comments/betting/create.json), in the shapes of the social part's
-// SocialEventRequest/SocialEventResponse and SocialPlacedBetObjRequest. Posted events are kept in
-// SocialFeed, created bet objects in SocialBets.
+// SocialEventRequest/SocialEventResponse and SocialPlacedBetObjRequest, and whether the social
+// site is streaming live (comments/livestream/isStreaming.json, SocialLiveStreaming). Posted events
+// are kept in SocialFeed, created bet objects in SocialBets.
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 
@@ -23,6 +24,9 @@ namespace ALVITIA.Backend
 
         /// <summary>Bet object id -> the bet as created.</summary>
         public Dictionary<string, JObject> SocialBets { get; } = new Dictionary<string, JObject>();
+
+        /// <summary>Whether the social site's live stream is on (the share receipt then offers My Groups).</summary>
+        public bool SocialLiveStreaming { get; set; }
 
         private BackendResponse PostSocialEvents(BackendRequest req)
         {
@@ -56,6 +60,8 @@ namespace ALVITIA.Backend
         {
             Map("POST", "/comments/events/post-entry\\.json", PostSocialEvents);
             Map("POST", "/comments/events/process\\.json", PostSocialEvents);
+            Map("GET", "/comments/livestream/isStreaming\\.json", req =>
+                BackendResponse.Ok(new { success = true, status = new { isLiveStreaming = SocialLiveStreaming } }));
 
             Map("POST", "/comments/betting/create\\.json", req =>
             {

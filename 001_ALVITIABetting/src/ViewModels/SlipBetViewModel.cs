@@ -151,7 +151,7 @@ namespace ALVITIA.Betting.ViewModels
         /// </summary>
         public List<RewardsListGroup> RewardsList => AvailableRewards == null ? null : new List<RewardsListGroup>
         {
-            AvailableRewards.Aggregate(new RewardsListGroup(null, isFirstGroup: true), (group, reward) => { group.Add(new RewardListItemViewModel(reward, this)); return group; })
+            AvailableRewards.Aggregate(new RewardsListGroup(null, isFirstGroup: true), (group, reward) => { group.Add(new RewardListItemViewModel(reward, this, SelectFromList)); return group; })
         };
 
         public bool IsRewardAvailable
@@ -195,7 +195,13 @@ namespace ALVITIA.Betting.ViewModels
                 return;
             }
 
-            AppliedReward = new RewardListItemViewModel(reward, this);
+            AppliedReward = new RewardListItemViewModel(reward, this, NumberOfValidRewards, RewardsList);
+        }
+
+        private void SelectFromList(BetPlacementRewardModel reward)
+        {
+            SelectReward(reward);
+            BettingApp.Instance.BetSlipNavigator.CloseRewardsList();
         }
 
         /// <summary>
