@@ -485,7 +485,7 @@ namespace Xamarin.Forms.Platform.Stub
             var children = ((IElementController)element).LogicalChildren.ToList();
             // A text-less button that covers labels of its grid (a whole-area tap target, alone or
             // in a grid of its own) takes the taps on them, as a finger's would; the views it
-            // covers are shown under it.
+            // covers are shown under it (under the topmost, where several cover them).
             var covers = element is Grid ? children.OfType<View>().Where(IsCover).ToList() : new List<View>();
             foreach (var child in children)
             {
@@ -495,7 +495,7 @@ namespace Xamarin.Forms.Platform.Stub
                     var covering = nodes[nodes.Count - 1];
                     if (covers.Count == 1 && string.IsNullOrEmpty(child.AutomationId))
                         covering.Element = element;
-                    foreach (var covered in children.Where(c => !covers.Contains(c) && Covers((View)child, c)))
+                    foreach (var covered in children.Where(c => !covers.Contains(c) && covers.LastOrDefault(cover => Covers(cover, c)) == child))
                         Walk(covered, depth + 1, covering, nodes);
                 }
                 else if (!covers.Any(cover => Covers(cover, child)))

@@ -38,7 +38,7 @@ namespace ALVITIA.Betting.Pages
 
         /// <summary>
         /// A receipt item's view by its type: a bet's status, a parlay's title, a same game parlay,
-        /// a progressive parlay, or a pick.
+        /// a progressive parlay, a bet's stake and payout, or a pick.
         /// </summary>
         private class ReceiptItemTemplateSelector : DataTemplateSelector
         {
@@ -48,6 +48,10 @@ namespace ALVITIA.Betting.Pages
             private readonly DataTemplate _sameGameParlay = new DataTemplate(() => new SGPReceiptItemView(false));
             private readonly DataTemplate _progressiveParlay = new DataTemplate(typeof(ProgressiveParlayReceiptItemView));
             private readonly DataTemplate _pick = new DataTemplate(() => new PickInfoView());
+            private readonly DataTemplate _transaction = new DataTemplate(() => new StackLayout { Children = {
+                new StackLayout { Orientation = StackOrientation.Horizontal, Children = { new Label { Text = "Wager" }, Bound(nameof(ReceiptTransactionInfoViewModel.WagerAmount)) } },
+                new StackLayout { Orientation = StackOrientation.Horizontal, Children = { Bound(nameof(ReceiptTransactionInfoViewModel.TotalPayoutLabel)), Bound(nameof(ReceiptTransactionInfoViewModel.TotalPayout)) } },
+                Bound(nameof(ReceiptTransactionInfoViewModel.TransactionInfo)) } });
 
             private static Label Bound(string path)
             {
@@ -62,6 +66,7 @@ namespace ALVITIA.Betting.Pages
                 MultiplePickBetTitleViewModel _ => _title,
                 SGPReceiptItemViewModel _ => _sameGameParlay,
                 ReceiptProgressiveParlayViewModel _ => _progressiveParlay,
+                ReceiptTransactionInfoViewModel _ => _transaction,
                 _ => _pick,
             };
         }

@@ -12,10 +12,11 @@ namespace ALVITIA.Gaming.Views
     public class BaseBetButton : TapGrid
     {
         /// <summary>
-        /// A compact button (a parlay card's narrow columns) shows the odds alone.
+        /// A compact button (a parlay card's narrow columns) keeps its line under the odds, as a
+        /// spread or total has no price without it.
         /// </summary>
         public static readonly BindableProperty IsCompactProperty = BindableProperty.Create(nameof(IsCompact), typeof(bool),
-            typeof(BaseBetButton), false, propertyChanged: (bindable, _, value) => ((BaseBetButton)bindable)._secondaryLabel.IsVisible = !(bool)value);
+            typeof(BaseBetButton), false);
 
         readonly Label _secondaryLabel;
 
