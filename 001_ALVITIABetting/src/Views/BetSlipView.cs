@@ -23,8 +23,12 @@ namespace ALVITIA.Betting.Views
                 return new ContentView { Content = bet };
             }));
 
-            var parlay = new SlipParlayTeasersBetContainer { AutomationId = "betslip-parlay" };
-            parlay.SetBinding(BindingContextProperty, "ParlayBet");
+            // The parlay's container stands only while the slip has a parlay (a one-pick slip has
+            // none): its code is written for a bound parlay, and a container bound to none dropped a
+            // parlay it never had at each rebinding of the slip (a caught NullReferenceException).
+            var parlay = new StackLayout();
+            parlay.SetBinding(BindableLayout.ItemsSourceProperty, "ParlayBet", converter: new OneItem());
+            BindableLayout.SetItemTemplate(parlay, new DataTemplate(() => new SlipParlayTeasersBetContainer { AutomationId = "betslip-parlay" }));
 
             var placeBet = new Button { AutomationId = "betslip-place-bet" };
             placeBet.SetBinding(Button.TextProperty, "PlaceBetButton." + nameof(SlipButtonViewModel.PrimaryLabel));
@@ -34,6 +38,16 @@ namespace ALVITIA.Betting.Views
             myRewards.Clicked += (sender, e) => BettingApp.Instance.BetSlipNavigator.OpenBetSlipMyRewardsPage();
 
             Content = new StackLayout { Children = { myRewards, singles, parlay, placeBet, _keyboard } };
+        }
+
+        /// <summary>
+        /// A value as a list of it alone, none for null.
+        /// </summary>
+        private class OneItem : IValueConverter
+        {
+            public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) => value == null ? null : new[] { value };
+
+            public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) => throw new System.NotSupportedException();
         }
 
         /// <summary>
