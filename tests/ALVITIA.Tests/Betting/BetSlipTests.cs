@@ -64,7 +64,7 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => bar.BoostPercentageLabel == "+15% BOOST"), bar.BoostPercentageLabel);
         }
 
-        private static IEnumerable<Element> All(Element element) =>
+        internal static IEnumerable<Element> All(Element element) =>
             new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(All));
     }
 }

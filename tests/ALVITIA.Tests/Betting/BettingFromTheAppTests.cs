@@ -198,10 +198,14 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Start();
             await SignIn(app);
             await Stake(app, "2");
+            // A one-pick slip has no parlay, so no parlay container stands on it (one bound to none threw).
+            Assert.False(StubPlatform.Invoke(() => BetSlipTests.All(TopPage(app)).OfType<ALVITIA.Betting.Views.SlipParlayTeasersBetContainer>().Any()));
 
             Place(app);
             Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("1 of 1 bets placed", app.Driver.Show());
+            Assert.Contains("label \"$2.00\"", app.Driver.Show());
+            Assert.Contains("label \"$4.60\"", app.Driver.Show());
             Assert.Equal(83m, app.Backend.WagerBalance);
             app.Driver.Tap("button_receipt-done");
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) == null));
@@ -229,6 +233,8 @@ namespace ALVITIA.Tests.Betting
             {
                 app.Driver.Execute("open exampleapp://sb/event/" + link);
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"" + price + "\"")), app.Driver.Show());
+                // A spread's button shows its line under the price.
+                Assert.Contains(link == "e-101" ? "label \"+3.5\"" : "label \"+2.5\"", app.Driver.Show());
                 app.Driver.Tap(price);
                 Assert.True(await Picks(picks));
             }
@@ -236,6 +242,14 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("button \"Teasers\"")), app.Driver.Show());
             app.Driver.Tap("Teasers");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Teaser\"")), app.Driver.Show());
+            // The tab's info button tells what a teaser is; the teaser's name lists the teasers offered.
+            app.Driver.Tap("button_teaser-info");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipInfoPage), app.Driver.Show());
+            app.Driver.Tap("button_close");
+            app.Driver.Tap("Teaser");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipInfoPage && app.Driver.ShowNow().Contains("button \"Super 10 Point Teaser\"")), app.Driver.Show());
+            app.Driver.Tap("6 Point Teaser");
+            Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipPage), app.Driver.Show());
 
             // The teaser's box, under the two singles'.
             Type(app, "3", "Wager#3");
@@ -267,6 +281,8 @@ namespace ALVITIA.Tests.Betting
                 Type(app, "2");
                 Place(app);
                 Assert.True(await Placement(() => TopPage(app) is ActionRequiredPage && app.Driver.ShowNow().Contains("label \"Odds changed\"") && !BettingApp.Instance.IsPlacingBet), app.Driver.Show());
+                // The card shows the bet at the offered price.
+                Assert.Contains("label \"-154\"", app.Driver.Show());
             }
 
             await PlaceAtTheOffer();

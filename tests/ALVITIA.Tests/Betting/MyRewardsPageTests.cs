@@ -40,8 +40,15 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipMyRewardsPage && app.Driver.ShowNow().Contains("\"Free $5 Bet\"")), app.Driver.Show());
             var listed = ((ALVITIA.Betting.ViewModels.BetSlipMyRewardsViewModel)app.Driver.CurrentPage.BindingContext).Items;
             Assert.Equal(new[] { "1", "2" }, listed.Select(reward => reward.Id).OrderBy(id => id));
+            // The page's content shows once, not under each of its two dismissing backgrounds.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(app.Driver.Show(), "Keep track of rewards"));
             app.Driver.Tap("Apply");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage && app.Driver.ShowNow().Contains("label \"Free $5 Bet\"")), app.Driver.Show());
+            // The applied reward opens the bet's rewards list; a reward chosen there closes it.
+            app.Driver.Tap("Free $5 Bet");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipInfoPage && app.Driver.ShowNow().Contains("button \"Free $5 Bet\"")), app.Driver.Show());
+            app.Driver.Tap("Free $5 Bet");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is BetSlipPage), app.Driver.Show());
             app.Driver.Tap("Wager");
             app.Driver.Tap("2");
             app.Driver.Tap("betslip-place-bet");
