@@ -84,31 +84,6 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(("e-101-moneyline-0", OutcomePlaceBetStatus.FreeToPlaceBet), (kept.OutcomeId, kept.PlaceBetStatus));
         }
 
-        /// <summary>
-        /// A placed bet's share offers the player's groups while the social site streams live (the
-        /// receipt asks the social site's isStreaming status).
-        /// </summary>
-        [Fact]
-        public async Task TheReceiptsShareOffersMyGroupsWhileTheSocialSiteStreamsLive()
-        {
-            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend(ALVITIA.Tests.Gaming.StartLoadsTests.SavedOverrides("SocialBetsharing_Enabled")) { Credentials = ("demo", "Passw0rd1") };
-            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
-            app.Backend.SeedBetting().SocialLiveStreaming = true;
-            app.Driver.Start();
-            app.Driver.Tap("Login button");
-            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"$85.00\"")), app.Driver.Show());
-            app.Driver.Execute("open exampleapp://sb/event/e-101");
-            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"+150\"")), app.Driver.Show());
-            app.Driver.Tap("+150");
-            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Minimized betslip title text")), app.Driver.Show());
-            app.Driver.Tap("Minimized betslip title text");
-            app.Driver.Tap("Wager");
-            app.Driver.Tap("2");
-            app.Driver.Tap("betslip-place-bet");
-            Assert.True(await Eventually(() => app.Driver.CurrentPage is ReceiptPage && app.Driver.ShowNow().Contains("label \"My Groups\"")), app.Driver.Show());
-            Assert.Contains("GET /comments/livestream/isStreaming.json", app.Backend.Received);
-        }
-
         private static Task<bool> Eventually(System.Func<bool> condition) => ALVITIA.Tests.Gaming.HeaderTests.Eventually(condition);
     
         [Fact]

@@ -57,14 +57,16 @@ namespace ALVITIA.Tests.Social
         }
 
         /// <summary>
-        /// With bet sharing on, the receipt's Share Bet opens the social site's create-post page,
-        /// handed the placed bet as its initial data, and its Close closes it.
+        /// With bet sharing on, the receipt offers the player's groups while the social site streams
+        /// live (the receipt asks its isStreaming status), and its Share Bet opens the social site's
+        /// create-post page, handed the placed bet as its initial data, and its Close closes it.
         /// </summary>
         [Fact]
         public async Task TheReceiptsShareOpensTheCreatePostPageWithTheBet()
         {
             using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SocialBetsharing_Enabled")) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SocialLiveStreaming = true;
             app.Driver.Start();
             app.Driver.Tap("Login button");
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"$5.00\"")), app.Driver.Show());
@@ -76,7 +78,8 @@ namespace ALVITIA.Tests.Social
             app.Driver.Tap("Wager");
             app.Driver.Tap("2");
             app.Driver.Tap("betslip-place-bet");
-            Assert.True(await Eventually(() => app.Driver.CurrentPage is ReceiptPage), app.Driver.Show());
+            Assert.True(await Eventually(() => app.Driver.CurrentPage is ReceiptPage && app.Driver.ShowNow().Contains("label \"My Groups\"")), app.Driver.Show());
+            Assert.Contains("GET /comments/livestream/isStreaming.json", app.Backend.Received);
 
             app.Driver.Tap("Share Bet");
             Assert.Contains("web \"" + app.Backend.BaseUri + "/widget/create-post?fromApp=1&theme=light\" [social-modal-web]", app.Driver.Show());
