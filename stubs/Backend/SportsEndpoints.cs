@@ -191,11 +191,11 @@ namespace ALVITIA.Backend
                 {
                     ["providerOfferId"] = offerId, ["eventId"] = e.EventId, ["eventGroupId"] = group, ["offerSubcategoryId"] = 13195, ["label"] = "Alternate Spread",
                     ["isOpen"] = true, ["isSuspended"] = false,
-                    ["outcomes"] = new JArray(Enumerable.Range(0, 4).Select(i => new JObject
+                    ["outcomes"] = new JArray(Enumerable.Range(0, 4).Select(i => (Index: i, Odds: i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110"))).Select(o => new JObject
                     {
-                        ["providerOutcomeId"] = $"{offerId}-{i}", ["providerOfferId"] = offerId, ["providerId"] = 1, ["eventId"] = e.EventId,
-                        ["label"] = i % 2 == 0 ? e.Away : e.Home, ["line"] = i % 2 == 0 ? lines[i / 2] : -lines[i / 2], ["main"] = i >= 2,
-                        ["oddsAmerican"] = i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110"), ["oddsDecimal"] = OddsDecimal(i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110")), ["oddsFractional"] = OddsFractional(i >= 2 ? "-110" : (i % 2 == 0 ? "-130" : "+110")),
+                        ["providerOutcomeId"] = $"{offerId}-{o.Index}", ["providerOfferId"] = offerId, ["providerId"] = 1, ["eventId"] = e.EventId,
+                        ["label"] = o.Index % 2 == 0 ? e.Away : e.Home, ["line"] = o.Index % 2 == 0 ? lines[o.Index / 2] : -lines[o.Index / 2], ["main"] = o.Index >= 2,
+                        ["oddsAmerican"] = o.Odds, ["oddsDecimal"] = OddsDecimal(o.Odds), ["oddsFractional"] = OddsFractional(o.Odds),
                     })),
                 } } },
             };
