@@ -1,8 +1,9 @@
 // The sportsbook's featured live endpoint in the backend replacement: the In-Game tab's display
 // groups (FeaturedBetOffersApiClient, api/v4/featured/live), each sport's featured subcategories
-// with their events and each event's state, in the shapes of 006's LiveDisplayGroupsResponse, from
-// the store below, each subcategory with its game lines for each league (as the league endpoints
-// give them). A test or the host may add or start events.
+// with their events and each event's start and state, in the shapes of 006's
+// LiveDisplayGroupsResponse, from the store below, each subcategory with its game lines for each
+// league (as the league endpoints give them). A test or the host may add or start events.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -20,6 +21,7 @@ namespace ALVITIA.Backend
             public string EventGroupId;
             public string SubcategoryName = "Game Lines";
             public int SubcategoryId = 1;
+            public DateTime StartDate;
             /// <summary>NOT_STARTED before the game, STARTED while it is played.</summary>
             public string State = "NOT_STARTED";
             /// <summary>The event's game lines, as a league's events have them.</summary>
@@ -31,7 +33,7 @@ namespace ALVITIA.Backend
             public SportsEvent AsSportsEvent()
             {
                 var teams = Name.Split(" @ ");
-                var sportsEvent = new SportsEvent { EventId = EventId, Away = teams[0], Home = teams.Last() };
+                var sportsEvent = new SportsEvent { EventId = EventId, Away = teams[0], Home = teams.Last(), StartDate = StartDate };
                 sportsEvent.GameLines.AddRange(GameLines);
                 return sportsEvent;
             }
@@ -39,8 +41,8 @@ namespace ALVITIA.Backend
 
         public List<FeaturedEvent> FeaturedEvents { get; } = new List<FeaturedEvent>
         {
-            new FeaturedEvent { EventId = "180001", Name = "BUF Bills @ NY Jets", DisplayGroupId = "88670561", EventGroupId = "88808", State = "STARTED" },
-            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483" },
+            new FeaturedEvent { EventId = "180001", Name = "BUF Bills @ NY Jets", DisplayGroupId = "88670561", EventGroupId = "88808", StartDate = DateTime.UtcNow.AddHours(-1), State = "STARTED" },
+            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483", StartDate = DateTime.UtcNow.AddHours(3) },
         };
 
         [Routes]
@@ -71,6 +73,7 @@ namespace ALVITIA.Backend
                             ["name"] = e.Name,
                             ["teamName1"] = e.AsSportsEvent().Away,
                             ["teamName2"] = e.AsSportsEvent().Home,
+                            ["startDate"] = e.StartDate,
                             ["eventStatus"] = new JObject { ["state"] = e.State },
                         })),
                     })),

@@ -40,6 +40,13 @@ namespace ALVITIA.Backend
             },
         };
 
+        /// <summary>
+        /// A league's events (its event group's): its own, else its featured ones (none for a league
+        /// with neither); null for an event group that no sport names.
+        /// </summary>
+        List<SportsEvent> EventsOf(string eventGroupId) => LeagueEvents.TryGetValue(eventGroupId, out var events) ? events
+            : DisplayGroupOf(eventGroupId) == null ? null : FeaturedEvents.Where(e => e.EventGroupId == eventGroupId).Select(e => e.AsSportsEvent()).ToList();
+
         /// <summary>The events whose page also offers an alternate spread (AlternateSpread).</summary>
         public HashSet<string> AlternateSpreadEvents { get; } = new HashSet<string>();
 
@@ -109,7 +116,7 @@ namespace ALVITIA.Backend
                         {
                             ["id"] = e.Id,
                             ["name"] = e.Name,
-                            ["eventGroup"] = i < populated && LeagueEvents.TryGetValue(e.Id, out var events) ? EventGroupJson(e.Id, e.Name, events) : null,
+                            ["eventGroup"] = i < populated ? EventGroupJson(e.Id, e.Name, EventsOf(e.Id)) : null,
                         })),
                     },
                 });
@@ -117,7 +124,8 @@ namespace ALVITIA.Backend
             Map("POST", "/api/v5/eventgroup/(?<id>[^/]+)/full", req =>
             {
                 var id = req["id"];
-                if (!LeagueEvents.TryGetValue(id, out var events))
+                var events = EventsOf(id);
+                if (events == null)
                     return BackendResponse.Error(404, "no such event group");
                 var name = DisplayGroups.SelectMany(g => g.EventGroups).FirstOrDefault(e => e.Id == id).Name;
                 return BackendResponse.Ok(new JObject { ["eventGroup"] = EventGroupJson(id, name, events) });

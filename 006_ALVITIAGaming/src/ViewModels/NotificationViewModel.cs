@@ -10,7 +10,7 @@ using Xamarin.Forms;
 namespace ALVITIA.Gaming.ViewModels
 {
     /// <summary>
-    /// One notification on the notifications page. Tapping it marks it read and opens its link;
+    /// One notification on the notifications page. Tapping it marks it read, closes the window and opens its link;
     /// deleting it removes it on the server and raises Deleted, so its section drops it.
     /// </summary>
     public class NotificationViewModel : BaseViewModel
@@ -80,7 +80,9 @@ namespace ALVITIA.Gaming.ViewModels
             var actionUrl = _notification.Content?.ActionUrl;
             if (!string.IsNullOrEmpty(actionUrl))
             {
-                App.DependencyLocator.Get<IGamingNavigationContext>().OpenDeeplink(actionUrl, true);
+                var navigationContext = App.DependencyLocator.Get<IGamingNavigationContext>();
+                await navigationContext.PopModalAsync();
+                navigationContext.OpenDeeplink(actionUrl, true);
             }
         }
 

@@ -13,7 +13,8 @@ namespace ALVITIA.Tests.Gaming
     {
         /// <summary>
         /// The notifications page lists the signed-in user's unread notifications under "New";
-        /// opening one marks it read on the server and moves it under "Read".
+        /// opening one marks it read on the server and moves it under "Read"; one with a link closes
+        /// the window and opens its page.
         /// </summary>
         [Fact]
         public async Task TheBellListsTheUsersNotificationsAndOpeningOneMovesItToRead()
@@ -41,6 +42,9 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "New", "Read" }, page.ItemsSource.Select(s => s.Label));
             Assert.Equal("n-1", page.ItemsSource[1].Single().NotificationId);
             Assert.False(page.ShowEmptyState);
+
+            app.Driver.Tap("Odds boost");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is SportsbookHomePage), app.Driver.Show());
         }
     }
 }

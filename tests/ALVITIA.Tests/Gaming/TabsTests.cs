@@ -17,10 +17,11 @@ namespace ALVITIA.Tests.Gaming
     {
         /// <summary>
         /// The app opens on the home feed; In-Game, My Bets, the A-Z sports (whose search narrows
-        /// the list) and the rewards tab each open their page.
+        /// the list, and whose leagues each open their page: NBA's with its game and its start) and
+        /// the rewards tab each open their page.
         /// </summary>
         [Fact]
-        public void EachBottomTabOpensItsPageAndTheSportsSearchNarrowsTheList()
+        public async Task EachBottomTabOpensItsPageAndTheSportsSearchNarrowsTheList()
         {
             using var app = new GamingAppOnBackend();
             Assert.StartsWith("== SportsbookHomePage ==", app.Driver.Start());
@@ -41,6 +42,10 @@ namespace ALVITIA.Tests.Gaming
             Assert.Contains("label \"Football\"", app.Driver.Show());
             app.Driver.Execute("type search_bar-all_sports-search Basket");
             Assert.Equal(new[] { ":NBA,NCAAB" }, Labels(list));
+            app.Driver.Tap("NBA");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is LeaguePage page && ((LeaguePageViewModel)page.BindingContext).MasterList.Count > 0), app.Driver.Show());
+            var start = app.Backend.FeaturedEvents.Single(e => e.EventId == "180002").StartDate.ToLocalTime();
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains($"label \"{start:ddd MMM d, h:mm tt}\"")), app.Driver.Show());
         }
 
         /// <summary>
