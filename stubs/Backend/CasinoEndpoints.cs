@@ -20,6 +20,8 @@ namespace ALVITIA.Backend
             public string Provider = "DK";
             public string CurrencyCode = "USD";
             public bool IsActive = true;
+            /// <summary>How the lobby launches the game: a live dealer table directly, the others from their information.</summary>
+            public string LaunchBehavior = "Interstitial";
             /// <summary>Restricted free credits the player holds on this game.</summary>
             public decimal FreeCredits;
             public Guid FreeCreditAccountId = Guid.NewGuid();
@@ -93,7 +95,7 @@ namespace ALVITIA.Backend
             var gold = new CasinoGame { Name = "Gold Rush", Slug = "gold-rush", FreeCredits = 10m, HasJackpot = true };
             var fruit = new CasinoGame { Name = "Fruit Party", Slug = "fruit-party" };
             var closed = new CasinoGame { Name = "Old Reels", Slug = "old-reels", IsActive = false };
-            var liveRoulette = new CasinoGame { Name = "Live Roulette", Slug = "live-roulette", GameType = "Live", Table = new { IsOpen = true, MaxSeats = 7, SeatsTaken = new[] { 1, 4 }, OperatingHoursType = "FullTime" } };
+            var liveRoulette = new CasinoGame { Name = "Live Roulette", Slug = "live-roulette", GameType = "Live", LaunchBehavior = "Direct", Table = new { IsOpen = true, MaxSeats = 7, SeatsTaken = new[] { 1, 4 }, OperatingHoursType = "FullTime" } };
             return new List<CasinoMenu>
             {
                 new CasinoMenu
@@ -123,6 +125,7 @@ namespace ALVITIA.Backend
             game.CurrencyCode,
             Slug = game.Slug,
             game.IsActive,
+            game.LaunchBehavior,
             Attributes = new object[0],
             Images = new Dictionary<string, string> { ["square"] = "https://casino.example/images/" + game.Slug + ".png" },
             GameState = game.Table,

@@ -170,20 +170,25 @@ namespace ALVITIA.Tests.Casino
             Assert.DoesNotContain("Fruit Party", table);
         }
 
+        /// <summary>
+        /// A game just played heads the recently played carousel, over the live dealer game played
+        /// before; only the live dealer game's tile says LIVE, and a tap on it plays it.
+        /// </summary>
         [Fact]
-        public void AGameJustPlayedShowsInTheRecentlyPlayedCarouselAndItsTilePlaysIt()
+        public void AGameJustPlayedShowsInTheRecentlyPlayedCarouselAndALiveDealerTilePlaysIt()
         {
-            var lobby = AtTheLobby(located: true);
+            var lobby = AtTheLobby(located: true, backend => backend.CasinoRecentlyPlayed.Add(backend.CasinoMenus[1].Categories[0].Games[1].Guid));
             _app.Driver.Tap("Fruit Party-play");
             Eventually(page => page.Contains("== GameWebViewPage"));
             _app.Driver.Tap("GameWebViewCloseButton");
-            var played = Eventually(page => page.Contains("Recently Played"));
+            var played = Eventually(page => page.Contains("[DK-Slots-fruit-party-info-button]"));
             _app.Driver.Tap("LIVE");
             Eventually(page => page.Contains("== GameWebViewPage"));
 
-            Assert.DoesNotContain("Recently Played", lobby);
-            Assert.Contains("[DK-Slots-fruit-party-info-button]", played);
-            Assert.Equal(new[] { "Fruit Party", "Fruit Party" }, Launches("real"));
+            Assert.DoesNotContain("[DK-Slots-fruit-party-info-button]", lobby);
+            Assert.Matches("label \"LIVE\"\\s*button \"i\" \\[DK-Live-live-roulette-info-button\\]", played);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(played, "\"LIVE\""));
+            Assert.Equal(new[] { "Fruit Party", "Live Roulette" }, Launches("real"));
         }
 
         /// <summary>
@@ -199,7 +204,7 @@ namespace ALVITIA.Tests.Casino
             _app.Driver.Tap("i");
             Eventually(page => page.Contains("[GameInformationModalOptInButton]"));
             _app.Driver.Tap("GameInformationModalOptInButton");
-            Eventually(page => page.Contains("== GameWebViewPage"));
+            var game = Eventually(page => page.Contains("AMOUNT WAGERED"));
             var optedIn = _app.Backend.CasinoJackpotOptIns.ToList();
             _app.Driver.Tap("GameWebViewCloseButton");
             // Opted in, the information plays the game with its own Play button.
@@ -215,6 +220,7 @@ namespace ALVITIA.Tests.Casino
                 Task.Delay(50).Wait();
 
             Assert.Equal(new[] { "Gold Rush" }, optedIn.Select(g => _app.Backend.CasinoMenus.SelectMany(m => m.Categories).SelectMany(c => c.Games).First(c => c.Guid == g).Name));
+            Assert.Contains("label \"AMOUNT WAGERED: $0.10\"", game);
             Assert.Contains("button \"Play\" [GameInformationModalOptedInPlayButton]", optedInInformation);
             Assert.Equal(new[] { "Gold Rush", "Gold Rush" }, Launches("real"));
             Assert.Empty(_app.Backend.CasinoJackpotOptIns);

@@ -38,6 +38,7 @@ namespace ALVITIA.Casino.Models.Games
             IsActive = game.IsActive;
             MediaAssetsUrl = game.MediaAssetsUrl;
             ProviderJackpot = game.ProviderJackpot;
+            LaunchBehavior = game.LaunchBehavior;
             Image = new Image(game.Images ?? new Dictionary<string, Uri>());
             State = game.State == null ? null : new GameState(game.State);
             Attributes = game.Attributes?.Select(a => new Attribute(a.Name, a.Value)).ToList() ?? new List<Attribute>();

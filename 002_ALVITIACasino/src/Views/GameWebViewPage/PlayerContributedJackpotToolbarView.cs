@@ -33,7 +33,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             mustHitBy.SetBinding(IsVisibleProperty, "MustHitByEnabled");
 
             var contribution = new Label { FontSize = 9, HorizontalTextAlignment = TextAlignment.Center };
-            contribution.SetBinding(Label.TextProperty, "PlayerContributionAmountText");
+            contribution.SetBinding(Label.TextProperty, new MultiBinding { Bindings = { new Binding("PlayerContributionAmountText"), new Binding("PlayerContributionAmount") }, StringFormat = "{0}{1}" });
             contribution.SetBinding(IsVisibleProperty, "PCJackpotShouldShowBottomText");
 
             var progressBar = new ProgressBar { HeightRequest = 2 };

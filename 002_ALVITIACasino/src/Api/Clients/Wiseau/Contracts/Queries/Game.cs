@@ -76,6 +76,9 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Queries
 
         [DataMember(Name = "ContentProvider")]
         public string ContentProvider { get; set; }
+
+        [DataMember(Name = "LaunchBehavior")]
+        public Models.Games.LaunchBehavior LaunchBehavior { get; set; }
     }
 
     /// <summary>
