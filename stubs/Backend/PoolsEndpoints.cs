@@ -228,10 +228,11 @@ namespace ALVITIA.Backend
                 ["banners"] = new JArray(),
             }));
 
+            // The user's entries in pools not finished (a finished one, status 3, is the Recent tab's).
             Map("GET", "/api/pools/v1/poolentries/upcoming\\.json", req => BackendResponse.Ok(new JObject
             {
                 ["success"] = true,
-                ["upcomingPoolEntries"] = new JArray(Pools.Keys.Where(k => PoolsEntryGroups.Values.Any(g => g.PoolKey == k)).Select(EntryGroupSet)),
+                ["upcomingPoolEntries"] = new JArray(Pools.Keys.Where(k => (int)Pools[k].Details["poolStatusId"] != 3 && PoolsEntryGroups.Values.Any(g => g.PoolKey == k)).Select(EntryGroupSet)),
                 ["unenteredPrivatePoolJoins"] = new JArray(PoolsPrivateJoins.Where(k => PoolsEntryGroups.Values.All(g => g.PoolKey != k)).Select(EntryGroupSet)),
             }));
 
@@ -286,14 +287,14 @@ namespace ALVITIA.Backend
                     : PoolsRefused(404, "NotJoined", "This pool was not joined");
             });
 
-            // What a private pool can be made on: the pick sets of the public pools, their prize
-            // packages and the entry fees offered.
+            // What a private pool can be made on: the pick sets of the public pools not started yet, their
+            // prize packages and the entry fees offered.
             Map("GET", "/api/pools/v1/private/configurationoptions\\.json", req => BackendResponse.Ok(new JObject
             {
                 ["success"] = true,
                 ["configurationOptions"] = new JObject
                 {
-                    ["pickSets"] = new JArray(Pools.Values.Where(p => !p.Private).Select(p => new JObject
+                    ["pickSets"] = new JArray(Pools.Values.Where(p => !p.Private && (DateTime)p.Details["poolStartTime"] > DateTime.UtcNow).Select(p => new JObject
                     {
                         ["pickSetId"] = p.PickSet["pickSetId"],
                         ["pickSetTypeId"] = p.PickSet["pickSetTypeId"],

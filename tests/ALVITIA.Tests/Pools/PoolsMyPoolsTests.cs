@@ -49,10 +49,10 @@ namespace ALVITIA.Tests.Pools
 
         /// <summary>
         /// The Live tab listens on the push channel its results name (the user's); moving on to
-        /// Recent leaves it, and Recent lists the run's finished pool.
+        /// Recent leaves it, and Recent lists the run's finished pool, which Upcoming does not.
         /// </summary>
         [Fact]
-        public async Task RecentListsTheFinishedPoolAndLeavingLiveLeavesItsChannel()
+        public async Task RecentAndNotUpcomingListsTheFinishedPoolAndLeavingLiveLeavesItsChannel()
         {
             using var app = await PoolsOnApp.Start();
             app.Backend.SeedRunPools();
@@ -66,6 +66,10 @@ namespace ALVITIA.Tests.Pools
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"NFL Preseason Pick'em\"")), app.Driver.Show());
             Assert.DoesNotContain("NFL Kickoff Pick'em", app.Driver.Show());
             Assert.True(await Eventually.True(() => !app.Backend.SubscribedChannels.Contains("pools-user-demo")));
+
+            app.Driver.Tap("UPCOMING");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"NFL Kickoff Pick'em\"")), app.Driver.Show());
+            Assert.DoesNotContain("NFL Preseason Pick'em", app.Driver.Show());
         }
 
         [Fact]
