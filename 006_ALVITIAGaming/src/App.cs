@@ -53,6 +53,7 @@ using ALVITIA.Social;
 using ALVITIA.SportingEvents;
 using ALVITIA.Wallets.WalletSDK.Interfaces;
 using FendeFen.EventTracker;
+using FendeFen.EventTracker.DependencyServices;
 using Microsoft.Extensions.Logging;
 using Xamarin.Forms;
 
@@ -401,6 +402,10 @@ namespace ALVITIA.Gaming
             SafeMessagingCenter.Send<Application, string>(this, MessagingCenterKeys.SiteExperienceFullyReady.ToString(), ProductConfigurationModule.ActiveSiteExperience);
             // The rewards status module's tracking events (a tier change) go to the app's tracker.
             DependencyLocator.Get<IRewardsStatusModule>().TrackEvent += (sender, e) => DependencyLocator.Get<IXamarinTracker>().TrackEvent(e.Item1, e.Item2);
+            // Braze's events go under the signed-in user and say whether one is signed in.
+            var authentication = DependencyLocator.Get<IAuthenticationModule>();
+            authentication.LoggedIn += (sender, e) => { DependencyLocator.Get<IBrazeService>().ChangeUser(authentication.Identity?.UserKey); DependencyLocator.Get<IBrazeService>().SetLoggedInStatus(true); };
+            authentication.LoggedOut += (sender, e) => DependencyLocator.Get<IBrazeService>().SetLoggedInStatus(false);
             // Shows the slow-network popup for slow requests, except while asleep or just resumed.
             var slowNetworkHelper = new Utilities.SlowNetworkHelper();
             AppOnSleep += slowNetworkHelper.AppOnSleep;

@@ -1,7 +1,7 @@
 // Stand-in for the Braze Android SDK binding (com.braze.*): the customer-engagement service the
 // app logs custom events and users to, and its in-app message manager. No Braze server is reached
 // here: an instance keeps, per context, the user and the events logged to it, and writes each
-// event to the error stream as the SDK's log does; in-app messages never arrive, so a manager
+// event, with its user, to the error stream as the SDK's log does; in-app messages never arrive, so a manager
 // listener is only kept.
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +35,7 @@ namespace Com.Braze
 			lock (LoggedEvents)
 				LoggedEvents.Add ((eventName, properties));
 			// The SDK's log line (logcat on a device), on the error stream beside the host's pages.
-			System.Console.Error.WriteLine ("Braze: logCustomEvent " + eventName + (properties == null ? "" : " " + string.Join (", ", properties.Properties.Select (p => p.Key + "=" + p.Value))));
+			System.Console.Error.WriteLine ("Braze: logCustomEvent " + eventName + (CurrentUserId == null ? "" : " (user " + CurrentUserId + ")") + (properties == null ? "" : " " + string.Join (", ", properties.Properties.Select (p => p.Key + "=" + p.Value))));
 		}
 	}
 }

@@ -13,13 +13,13 @@ namespace ALVITIA.Tests.Android
     {
         /// <summary>
         /// The signed-in Android app logs the pools lobby to Braze when the user opens it from the
-        /// home feed's link, with
+        /// home feed's link, under the signed-in user and saying so, with
         /// the region its sign-in's location check verified and the Play Store flag its package's
         /// manifest gives (none: off). (The app logs nothing while Reset has tracking off, so
         /// nothing is held back to send.)
         /// </summary>
         [Fact]
-        public async Task OpeningThePoolsLobbyLogsItToBrazeWithTheVerifiedRegionAndThePlayStoreFlag()
+        public async Task OpeningThePoolsLobbyLogsItToBrazeUnderTheSignedInUserWithTheVerifiedRegionAndThePlayStoreFlag()
         {
             Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:Passw0rd1");
             Environment.SetEnvironmentVariable("GEOLOCATION_STANDIN_LOCATION", "US-NJ");
@@ -41,6 +41,8 @@ namespace ALVITIA.Tests.Android
                 var properties = Lobby().Properties;
                 Assert.Equal("US-NJ", properties["user_geo_location"]);
                 Assert.Equal(false, properties["isGooglePlayVersion"]);
+                Assert.Equal(true, properties["isLoggedIn"]);
+                Assert.Equal(app.Get<ALVITIA.Ident.Native.Authentication.IAuthenticationModule>().Identity.UserKey, braze.CurrentUserId);
             }
             finally
             {
