@@ -46,8 +46,9 @@ namespace ALVITIA.Gaming.Networking
             CasinoBase = CreateApiClient(configuration, siteRoot);
             PokerBase = CreateApiClient(configuration, siteRoot);
             BrandBase = CreateApiClient(configuration, siteRoot);
-            SocialBase = CreateApiClient(configuration, siteRoot);
-            SocialSportsbookBase = CreateApiClient(configuration, siteRoot);
+            // The social site is one of its own under the root too (socialweb where the sportsbook serves it).
+            SocialBase = CreateApiClient(configuration, new Uri(siteRoot, "social"));
+            SocialSportsbookBase = CreateApiClient(configuration, new Uri(siteRoot, "socialweb"));
             // Instant Tennis is a site of its own under the root; its page adds "/" and the path to this base.
             InstantTennisBase = CreateApiClient(configuration, new Uri(siteRoot, "instanttennis"));
             MyAccountApi = CreateApiClient(configuration, siteRoot);

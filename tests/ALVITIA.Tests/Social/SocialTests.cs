@@ -32,7 +32,7 @@ namespace ALVITIA.Tests.Social
 
             app.Driver.Execute("open dksb://sb/social/#activeTab=bettinggroups");
             Assert.True(await Eventually(() => app.Driver.CurrentPage is SocialPage), app.Driver.Show());
-            Assert.Equal(app.Backend.BaseUri + "?fromApp=1#activeTab=bettinggroups", StubPlatform.Invoke(() => ((SocialPage)app.Driver.CurrentPage).GetSocialView().Location));
+            Assert.Equal(app.Backend.BaseUri + "social?fromApp=1#activeTab=bettinggroups", StubPlatform.Invoke(() => ((SocialPage)app.Driver.CurrentPage).GetSocialView().Location));
 
             app.Driver.Execute("open exampleapp://sb/instanttennis/88/e-101");
             Assert.True(await Eventually(() => app.Driver.CurrentPage is InstantTennisPage), app.Driver.Show());
@@ -53,7 +53,7 @@ namespace ALVITIA.Tests.Social
             Assert.Contains("web [SocialWebView]", app.Driver.Show());
 
             app.Driver.Tap("Login button");
-            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("web \"" + app.Backend.BaseUri + "/widget/betting-groups/")), app.Driver.Show());
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("web \"" + app.Backend.BaseUri + "social/widget/betting-groups/")), app.Driver.Show());
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace ALVITIA.Tests.Social
             Assert.Contains("GET /comments/livestream/isStreaming.json", app.Backend.Received);
 
             app.Driver.Tap("Share Bet");
-            Assert.Contains("web \"" + app.Backend.BaseUri + "/widget/create-post?fromApp=1&theme=light\" [social-modal-web]", app.Driver.Show());
+            Assert.Contains("web \"" + app.Backend.BaseUri + "social/widget/create-post?fromApp=1&theme=light\" [social-modal-web]", app.Driver.Show());
             var web = StubPlatform.Invoke(() => app.Driver.ShownElements().OfType<BaseWebView>().Single());
             Assert.Matches("^\\{\"type\":1,\"obj\":\\[.*\"ReceiptIds\":\\[\"[^\"]+\"\\]", (string)web.PageParams["initialData"]);
 
