@@ -55,6 +55,19 @@ namespace ALVITIA.Backend
                 .Concat(FeaturedEvents.Select(e => (League: e.EventGroupId, Event: e.AsSportsEvent())))
                 .SelectMany(x => EventGroupJson(x.League, null, new List<SportsEvent> { x.Event }).SelectTokens("$..outcomes[*]").Select(o => (x.League, x.Event, (JObject)o)));
 
+        /// <summary>The games of WagerOffers' picks (the widgets' cards name each pick's game and league).</summary>
+        public List<SportsEvent> WagerOfferEvents { get; } = new List<SportsEvent>
+        {
+            new SportsEvent { EventId = "E-1001", Away = "BUF Bills", Home = "KC Chiefs", StartDate = new DateTime(2030, 9, 15, 17, 0, 0, DateTimeKind.Utc) },
+            new SportsEvent { EventId = "E-2001", Away = "BOS Celtics", Home = "LA Lakers", StartDate = new DateTime(2030, 10, 22, 23, 30, 0, DateTimeKind.Utc) },
+        };
+
+        /// <summary>The picks a bet history names, by id: the offered outcomes, then the widgets' cards' picks on a game of WagerOfferEvents.</summary>
+        private Dictionary<string, (string League, SportsEvent Event, JObject Outcome)> NamedPicks() => OfferedOutcomes()
+            .Concat(Widgets.Values.SelectMany(w => w).SelectMany(w => w.Cards).SelectMany(c => c.Selections)
+                .Join(WagerOfferEvents, s => s.EventId, e => e.EventId, (s, e) => (League: s.DisplayGroupId, Event: e, Outcome: new JObject { ["providerOutcomeId"] = s.Id, ["label"] = s.Label })))
+            .GroupBy(o => (string)o.Outcome["providerOutcomeId"]).ToDictionary(g => g.Key, g => g.First());
+
         /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
         public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
 
@@ -268,7 +281,7 @@ namespace ALVITIA.Backend
                 .OrderByDescending(bet => (DateTime)bet["placementDate"])
                 .ToList();
             var page = bets.Take(count).ToList();
-            var offered = OfferedOutcomes().ToDictionary(o => (string)o.Outcome["providerOutcomeId"]);
+            var offered = NamedPicks();
             var picks = page.SelectMany(bet => bet["selections"].Select(s => (string)s["id"])).Distinct()
                 .ToDictionary(id => id, id => offered.TryGetValue(id, out var o) ? o : default, StringComparer.Ordinal);
             return new JObject
@@ -306,7 +319,7 @@ namespace ALVITIA.Backend
                         ["displayOdds"] = American((decimal)s["trueOdds"]),
                     })),
                 })),
-                // A pick of the sports endpoints names its game, its league and teams; any other its own event.
+                // A pick of the sports endpoints or the widgets' cards names its game, its league and teams; any other its own event.
                 ["events"] = new JObject(picks.GroupBy(p => p.Value.Event?.EventId ?? "ev" + p.Key).Select(g => new JProperty(g.Key, g.First().Value.Event is SportsEvent e
                     ? new JObject { ["eventId"] = g.Key, ["sportId"] = 1, ["leagueId"] = g.First().Value.League, ["eventDisplayName"] = e.Away + " @ " + e.Home,
                         ["awayTeamName"] = e.Away, ["homeTeamName"] = e.Home, ["eventStartDate"] = e.StartDate, ["status"] = "NotStarted" }
@@ -330,8 +343,8 @@ namespace ALVITIA.Backend
                 .OrderByDescending(b => (DateTime)b.bet["placementDate"])
                 .Take(size)
                 .ToList();
-            // A pick of the sports endpoints names its outcome and its game.
-            var offered = OfferedOutcomes().ToDictionary(o => (string)o.Outcome["providerOutcomeId"]);
+            // A pick of the sports endpoints or the widgets' cards names its outcome and its game.
+            var offered = NamedPicks();
             string EventId(JObject leg) => offered.TryGetValue((string)leg["id"], out var o) ? o.Event.EventId : "ev" + (string)leg["id"];
             return BackendResponse.Ok(new JObject
             {

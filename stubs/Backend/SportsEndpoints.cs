@@ -272,7 +272,7 @@ namespace ALVITIA.Backend
         static decimal OddsDecimal(string american)
         {
             var value = decimal.Parse(american.TrimStart('+'));
-            return Math.Round(value > 0 ? 1 + value / 100 : 1 + 100 / -value, 2);
+            return value > 0 ? 1 + value / 100 : 1 + 100 / -value;
         }
 
         static string OddsFractional(string american) => Shown(OddsDecimal(american), "fractional");

@@ -303,7 +303,7 @@ namespace ALVITIA.Tests.Betting
 
         /// <summary>
         /// The home page's same game parlay card (two picks of one game, the feature on) puts them
-        /// on the slip as one parlay priced by the wager service, placed as one "YourBet".
+        /// on the slip as one parlay priced by the wager service, placed as one "YourBet" that My Bets lists.
         /// </summary>
         [Fact]
         public async Task ASameGameParlayCardIsPricedOnTheSlipAndPlacedAsOneBet()
@@ -321,6 +321,10 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Equal("YourBet", (string)app.Backend.WagerPurchases.Values.Single().SelectToken("bets[0].type"));
             Assert.Equal(4m, app.Backend.WagerBalance);
+            // My Bets lists it on its game, with the game's teams.
+            app.Driver.Execute("back");
+            app.Driver.Tap("My Bets");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"LA LAKERS\"")), app.Driver.Show());
         }
 
         [Fact]

@@ -115,9 +115,9 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Start();
             app.Driver.Tap("Login button");
             app.Driver.Tap("My Bets");
-            // The seeded open bet: 10.00 on the over, paying 19.10.
+            // The seeded open bet: 10.00 on the over at -110, paying 19.09.
             Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"OPEN\"")), app.Driver.Show());
-            Assert.Contains("label \" Bet wager to pay $10.00 $19.10\"", app.Driver.Show());
+            Assert.Contains("label \" Bet wager to pay $10.00 $19.09\"", app.Driver.Show());
         }
     }
 }

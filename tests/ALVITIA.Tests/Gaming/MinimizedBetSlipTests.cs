@@ -30,8 +30,8 @@ namespace ALVITIA.Tests.Gaming
                 Assert.True(await HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == picks));
             }
             // -105 and -140: 1.952 x 1.714.
-            Assert.True(await HeaderTests.Eventually(() => bar.IsVisible && bar.OddsString == "+233"), bar.OddsString);
-            Assert.EndsWith(" +233", bar.DescriptionText);
+            Assert.True(await HeaderTests.Eventually(() => bar.IsVisible && bar.OddsString == "+235"), bar.OddsString);
+            Assert.EndsWith(" +235", bar.DescriptionText);
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"$10 pays $33.")), app.Driver.Show());
 
             // Back on the home page, then on the NFL league page, the bar shows.
