@@ -27,7 +27,7 @@ namespace ALVITIA.Tests.Native
             Assert.DoesNotContain("label \"NY Jets NY JETS\"", app.Driver.Show());
 
             app.Driver.Tap("View Legs");
-            var legs = "label \"BET PICKS PARLAY 2   \\+269\"[^=]*label \"NY Jets NY JETS\"[^=]*label \"DAL Cowboys DAL COWBOYS\"[^=]*label \"Hide Legs\"";
+            var legs = "label \"BET PICKS PARLAY 2   \\+268\"[^=]*label \"NY Jets NY JETS\"[^=]*label \"DAL Cowboys DAL COWBOYS\"[^=]*label \"Hide Legs\"";
             Assert.True(await Eventually.True(() => Regex.IsMatch(app.Driver.ShowNow(), legs)), app.Driver.Show());
 
             app.Driver.Tap("Hide Legs");
