@@ -396,7 +396,9 @@ namespace Xamarin.Forms.Platform.Stub
 
         void Walk(Element element, int depth, Node parent, List<Node> nodes)
         {
-            if (element is VisualElement visual && !visual.IsVisible)
+            // A view drawn fully transparent (Opacity 0, its own or, as the walk stops here, an
+            // ancestor's) shows nothing and takes no tap, as on a device.
+            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity <= 0))
                 return;
             Node Add(string kind, string text)
             {
@@ -504,7 +506,7 @@ namespace Xamarin.Forms.Platform.Stub
         }
 
         static bool IsCover(View view)
-            => view.IsVisible && (view is Button button ? string.IsNullOrEmpty(button.Text) && button.ImageSource == null
+            => view.IsVisible && view.Opacity > 0 && (view is Button button ? string.IsNullOrEmpty(button.Text) && button.ImageSource == null
                 : view is Grid grid && ((IElementController)grid).LogicalChildren.Count == 1 && ((IElementController)grid).LogicalChildren[0] is View only && IsCover(only));
 
         static bool Covers(View cover, BindableObject child)

@@ -42,7 +42,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task ABoostedPickShowsItsBoostedPriceBesideTheRegularOneAndItsBoost()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar));
             // The Jets' moneyline (+150) is boosted from +130.
             app.Backend.LeagueEvents["88808"][0].Unboosted["e-101-moneyline-0"] = "+130";
             app.Driver.Start();

@@ -121,7 +121,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task AStakeShowsItsPayoutTheSignInGatesItAndAStakeAboveTheBalanceOffersADeposit()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Driver.Start();
             await Stake(app, "5000");
@@ -143,7 +143,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task AStakeAboveTheBalanceIsNotPlacedWhenTheBalancesPageIsOpenedOrTheDepositClosed()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Driver.Start();
             await SignIn(app);
@@ -169,7 +169,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task ACancelledSignInAndAMissingLocationStopThePlacementWithoutOfferingADeposit()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar));
             app.Driver.Start();
             await Stake(app, "10");
 
@@ -194,7 +194,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task APlacedSingleShowsItsReceiptTakesTheStakeAndMyBetsListsItWithTheSettledBetsAndCashesItOut()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();
@@ -266,7 +266,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task ABetAnsweredWithANewOfferShowsItsCardRejectedNothingIsStakedAcceptedItIsPlacedAtTheOfferedOdds()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();
@@ -326,7 +326,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar));
             app.Driver.Start();
             await Stake(app, "1");
             app.Driver.Tap("button_betslip-settings");

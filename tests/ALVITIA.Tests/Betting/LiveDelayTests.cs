@@ -20,7 +20,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task AnInPlayBetHeldByTheTraderShowsTheSlipProcessingThenItsReceipt()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             // The trader holds the bet ten seconds (the seeded three can be over under load before

@@ -15,7 +15,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task LogInOnMyRewardsSignsThePlayerIn()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar));
             app.Driver.Start();
             app.Driver.Execute("open exampleapp://sb/event/e-101");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"−105\"")), app.Driver.Show());

@@ -20,7 +20,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task AFreeBetAppliedOnMyRewardsIsPlacedWithTheSlipsBet()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             JObject Bonus(int id, string status, string kind, JObject body) => new JObject { ["playerBonusId"] = id, ["status"] = status, [kind] = body };

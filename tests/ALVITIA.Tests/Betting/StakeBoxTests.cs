@@ -15,7 +15,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task AStakeTypedOnTheSlipsKeyboardShowsInTheStakeBoxWithItsPayout()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar));
             app.Driver.Start();
             // The Jets' moneyline: +150.
             app.Driver.Execute("open exampleapp://sb/event/e-101");

@@ -60,7 +60,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task AKeptPickGoesBackIntoTheSlipOnceTheReceiptClosesFreeToPlaceAgain()
         {
-            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new ALVITIA.Tests.Gaming.GamingAppOnBackend(ALVITIA.Tests.Gaming.StartLoadsTests.SavedOverrides(ALVITIA.Tests.Gaming.MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();

@@ -268,9 +268,11 @@ namespace ALVITIA.Tests.Casino
             var carousel = (GameCarouselViewModel)Assert.Single(Lobby().FooterItems);
             Eventually(_ => carousel.Games.Any());
 
-            Assert.Contains("label \"Wager $50, get $10\"", lobby);
             Assert.Contains("label \"40%\"", lobby);
             Assert.Contains("label \"Gold\"", lobby);
+            // The offer's copy stands on the card's back, which shows once a tap turns the card.
+            _app.Driver.Tap("Casino Bonus");
+            Assert.Contains("label \"Wager $50, get $10\"", Eventually(page => page.Contains("Wager $50, get $10")));
             Assert.Equal(new[] { "Blackjack", "Live Roulette" }, carousel.Games.Select(g => g.Name));
             Assert.Equal("Live Blackjack", carousel.Title);
         }

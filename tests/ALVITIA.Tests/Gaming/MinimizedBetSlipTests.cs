@@ -10,17 +10,26 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// Picks added from two event pages raise the minimized bet slip with the parlay's odds; it
+    /// Picks added from two event pages raise the minimized bet slip (hidden before) with the parlay's odds; it
     /// shows on the home and league pages too, and a tap on it opens the slip.
     /// </summary>
     [Collection("BetSlip")]
     public class MinimizedBetSlipTests
     {
+        /// <summary>
+        /// The experiment group in which a lone pick raises the bar too; elsewhere quick bet's sheet
+        /// takes a lone pick (and the bar stays hidden), which nothing in this tree opens.
+        /// </summary>
+        internal const string LonePickRaisesTheBar = "SBSmartBetslipQuickBetExperimentMinimizedBetslipGroup_Enabled";
+
         [Fact]
         public async Task TwoPicksRaiseTheBarWithTheParlayOddsAndATapOnItOpensTheSlip()
         {
             using var app = new GamingAppOnBackend();
             app.Driver.Start();
+            // Before any pick the bar rests transparent on the home page: nothing of it shows.
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is HomePage), app.Driver.Show());
+            Assert.DoesNotContain("Minimized betslip title text", app.Driver.Show());
             var bar = (MinimizedBetslipViewModel)app.Get<IMinimizedBetslipViewModel>();
             foreach (var (link, price, picks) in new[] { ("e-101", "−105", 1), ("e-102", "−140", 2) })
             {

@@ -64,7 +64,7 @@ namespace ALVITIA.Tests.Social
         [Fact]
         public async Task TheReceiptsShareOpensTheCreatePostPageWithTheBet()
         {
-            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SocialBetsharing_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SocialBetsharing_Enabled", MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SocialLiveStreaming = true;
             app.Driver.Start();
