@@ -40,6 +40,9 @@ namespace ALVITIA.Backend
             public List<StoredContentCard> Cards = new List<StoredContentCard>();
         }
 
+        /// <summary>The games of the cards' picks, by event id.</summary>
+        public Dictionary<string, string> CardEventNames { get; } = new Dictionary<string, string> { ["E-1001"] = "LV Raiders @ KC Chiefs", ["E-2001"] = "BOS Celtics @ LA Lakers" };
+
         /// <summary>Widgets by site experience (lower case) and page ("home", "league", "event", "fallback").</summary>
         public Dictionary<(string Site, string Page), List<StoredWidget>> Widgets { get; } = SeedWidgets();
 
@@ -93,7 +96,7 @@ namespace ALVITIA.Backend
             };
         }
 
-        private static JObject WidgetJson(StoredWidget widget) => new JObject
+        private JObject WidgetJson(StoredWidget widget) => new JObject
         {
             ["widgetKey"] = widget.Key,
             ["zoneKey"] = widget.Zone,
@@ -120,6 +123,7 @@ namespace ALVITIA.Backend
                     ["selectionId"] = s.Id,
                     ["selectionLabel"] = s.Label,
                     ["eventId"] = s.EventId,
+                    ["eventName"] = CardEventNames.TryGetValue(s.EventId, out var eventName) ? eventName : null,
                     ["displayGroupId"] = s.DisplayGroupId,
                 })),
             })),

@@ -60,6 +60,8 @@ namespace ALVITIA.Betting.Models
             PlaceBetStatus = selectedOutcomeModel.PlaceBetStatus;
             SGPModel = selectedOutcomeModel.SGPModel;
             Initialize(selectedOutcomeModel.OfferEvent, selectedOutcomeModel.OutcomeModel, betButtonLabel, selectedOutcomeModel.TrackingData);
+            // The pick keeps its name (a spread's team with its line), where the button shows the line alone.
+            OutcomeLabel = selectedOutcomeModel.OutcomeLabel;
         }
     }
 }

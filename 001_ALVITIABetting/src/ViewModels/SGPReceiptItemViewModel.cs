@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Betting.Models;
+using ALVITIA.Betting.Utilities;
 using ALVITIA.Betting.ViewModels.Interfaces;
 using ALVITIA.Inf.Native.ViewModels;
 using ALVITIA.SportingEvents.Utilities;
@@ -24,7 +25,8 @@ namespace ALVITIA.Betting.ViewModels
             IsFirst = isFirst;
             IsLast = isLast;
             IsIndented = isInParlay || isInRoundRobin;
-            DisplayOdds = selectedOutcome?.Odds;
+            // Placed on its own, the same game parlay is the placed bet (a parlay of its picks): its odds are the bet's.
+            DisplayOdds = !IsIndented && betModel?.TotalCurrentOdds != null ? OddsConverter.GetOddsLabel(betModel.TotalCurrentOdds) : selectedOutcome?.Odds;
             Picks = CreatePicks(selectedOutcome, null, true);
         }
 

@@ -17,7 +17,12 @@ namespace ALVITIA.Betting.Views
         internal static View CreateView()
         {
             var view = new StackLayout { Padding = new Thickness(16, 12, 16, 4), Spacing = 2 };
-            view.Children.Add(BoundLabel("BetViewModel.LeftTopDescriptionLabel"));
+            var top = new StackLayout { Orientation = StackOrientation.Horizontal };
+            top.Children.Add(BoundLabel("BetViewModel.LeftTopDescriptionLabel"));
+            var stake = BoundLabel("BetViewModel.RightTopDescriptionLabel");
+            stake.HorizontalOptions = LayoutOptions.EndAndExpand;
+            top.Children.Add(stake);
+            view.Children.Add(top);
             view.Children.Add(BoundLabel("BetViewModel.LeftTopErrorLabel"));
             var title = new StackLayout { Orientation = StackOrientation.Horizontal };
             title.Children.Add(BoundLabel("BetViewModel.PrimaryLabel", FontAttributes.Bold));

@@ -26,6 +26,12 @@ namespace ALVITIA.Betting.Views
             header.Children.Add(odds, 1, 0);
             Children.Add(header);
 
+            Children.Add(PickList(nameof(SGPReceiptItemViewModel.Picks)));
+        }
+
+        /// <summary>A same game parlay's picks (SGPPickInfoViewModels under the path), one row each.</summary>
+        internal static StackLayout PickList(string path)
+        {
             var picks = new StackLayout { Spacing = 2 };
             BindableLayout.SetItemTemplate(picks, new DataTemplate(() =>
             {
@@ -33,8 +39,8 @@ namespace ALVITIA.Betting.Views
                 pick.SetBinding(Label.TextProperty, nameof(SGPPickInfoViewModel.OfferName));
                 return pick;
             }));
-            picks.SetBinding(BindableLayout.ItemsSourceProperty, nameof(SGPReceiptItemViewModel.Picks));
-            Children.Add(picks);
+            picks.SetBinding(BindableLayout.ItemsSourceProperty, path);
+            return picks;
         }
     }
 }

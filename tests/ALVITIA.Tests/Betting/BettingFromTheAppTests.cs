@@ -253,14 +253,17 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Tap("6 Point Teaser");
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) is BetSlipPage), app.Driver.Show());
 
-            // The teaser's box, under the two singles'.
+            // The teaser's box, under the two singles', then the first single's.
             Type(app, "3", "Wager#3");
             var teaser = BettingApp.Instance.BetSlipState.BetSlipBindingContext.ParlayBet.SlipBetViewModel.InputStake;
             Assert.Equal(5.49m, teaser.ToPayAmount);
+            Type(app, "1");
             Place(app);
             Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
             Assert.Contains("label \"6 Point Teaser\"", app.Driver.Show());
-            Assert.Equal(82m, app.Backend.WagerBalance);
+            // The single's receipt names its pick as the slip and the teaser's leg do: the team with its line.
+            Assert.Equal(2, app.Driver.Show().Split("label \"NY Jets +3.5\"").Length - 1);
+            Assert.Equal(81m, app.Backend.WagerBalance);
         }
 
         [Fact]
@@ -316,9 +319,13 @@ namespace ALVITIA.Tests.Betting
             app.Driver.Execute("tap +650#2");
             await OpenFromTheBar(app);
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+650\"")), app.Driver.Show());
+            // The slip's card and the receipt name the game and each pick; the receipt shows the price.
+            var named = new[] { "BOS Celtics @ LA Lakers", "BOS Celtics -3.5", "J. Tatum O 27.5 Points" }.Select(text => "label \"" + text + "\"");
+            Assert.All(named, text => Assert.Contains(text, app.Driver.Show()));
             Type(app, "1");
             Place(app);
             Assert.True(await Placement(() => TopPage(app) is ReceiptPage), app.Driver.Show());
+            Assert.All(named.Append("label \"+650\""), text => Assert.Contains(text, app.Driver.Show()));
             Assert.Equal("YourBet", (string)app.Backend.WagerPurchases.Values.Single().SelectToken("bets[0].type"));
             Assert.Equal(4m, app.Backend.WagerBalance);
         }

@@ -47,8 +47,10 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(playSpans + 1, PlaySpans());
             var starts = StubPlatform.Invoke(() => viewModel.ListOfBets.OfType<BetStartViewModel>().Select(s => s.BetViewModel).ToList());
             var shown = app.Driver.Show();
+            // Each card names its bet and shows its stake beside "Wager".
             foreach (var bet in starts)
                 Assert.Contains("label \"" + bet.PrimaryLabel + "\"", shown);
+            Assert.All(new[] { "$10.00", "$5.00", "$4.00" }, stake => Assert.Contains("label \"Wager\"\n    label \"" + stake + "\"", shown));
             Assert.Contains("[my-bets-cashout-button]", shown);
 
             var parlay = starts.OfType<ParlayBetViewModel>().Single();

@@ -6,7 +6,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
 {
     /// <summary>
     /// A same game parlay on the slip (bound to a SlipSameGameParlayViewModel): the event, the
-    /// parlay's odds and stake, and a thin loading bar (LoadingGridView: a filled column and the
+    /// parlay's odds, its picks and stake, and a thin loading bar (LoadingGridView: a filled column and the
     /// rest, with a moving AnimationColorBarView) that the SlipSameGameParlayExpand and
     /// SlipSameGameParlayCollapse actions show while the parlay is priced (IsSGPLoading).
     /// </summary>
@@ -22,6 +22,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
             ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
             RowDefinitions.Add(new RowDefinition { Height = 0 });
+            RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 
@@ -43,7 +44,10 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
             stake.SetBinding(BindingContextProperty, nameof(SlipSameGameParlayViewModel.InputStake));
             Children.Add(eventName, 0, 1);
             Children.Add(odds, 1, 1);
-            Children.Add(stake, 0, 2);
+            var picks = SGPReceiptItemView.PickList(nameof(SlipSameGameParlayViewModel.SGPPicks));
+            Children.Add(picks, 0, 2);
+            SetColumnSpan(picks, 2);
+            Children.Add(stake, 0, 3);
             SetColumnSpan(stake, 2);
 
             var loading = new DataTrigger(typeof(SlipSameGameParlayView))
