@@ -55,7 +55,7 @@ namespace ALVITIA.Backend
                 .Concat(FeaturedEvents.Select(e => (League: e.EventGroupId, Event: e.AsSportsEvent())))
                 .SelectMany(x => EventGroupJson(x.League, null, new List<SportsEvent> { x.Event }).SelectTokens("$..outcomes[*]").Select(o => (x.League, x.Event, (JObject)o)));
 
-        /// <summary>The games of WagerOffers' picks (the widgets' cards name each pick's game and league).</summary>
+        /// <summary>The games of the widgets' cards' picks: the cards name each pick's game, the bet history its league and teams.</summary>
         public List<SportsEvent> WagerOfferEvents { get; } = new List<SportsEvent>
         {
             new SportsEvent { EventId = "E-1001", Away = "BUF Bills", Home = "KC Chiefs", StartDate = new DateTime(2030, 9, 15, 17, 0, 0, DateTimeKind.Utc) },

@@ -93,7 +93,7 @@ namespace ALVITIA.Backend
             };
         }
 
-        private static JObject WidgetJson(StoredWidget widget) => new JObject
+        private JObject WidgetJson(StoredWidget widget) => new JObject
         {
             ["widgetKey"] = widget.Key,
             ["zoneKey"] = widget.Zone,
@@ -120,6 +120,7 @@ namespace ALVITIA.Backend
                     ["selectionId"] = s.Id,
                     ["selectionLabel"] = s.Label,
                     ["eventId"] = s.EventId,
+                    ["eventName"] = WagerOfferEvents.Where(e => e.EventId == s.EventId).Select(e => e.Away + " @ " + e.Home).FirstOrDefault(),
                     ["displayGroupId"] = s.DisplayGroupId,
                 })),
             })),
