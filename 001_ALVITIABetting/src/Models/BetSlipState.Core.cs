@@ -22,6 +22,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Models.MerchandizingWidget;
+using ALVITIA.Native.Utilities.Features;
 using ALVITIA.SportingEvents.Utilities;
 
 namespace ALVITIA.Betting.Models
@@ -220,6 +221,14 @@ namespace ALVITIA.Betting.Models
                                                                 && outcome.ProviderOfferId != null
                                                                 && outcome.ProviderOfferId == model.ProviderOfferId).ToList();
             AddOrReplacePick(model, sameMarket);
+            // With quick bet on a lone pick raises no bar: the slip opens on it, on the main thread,
+            // unless a removal cancels the opening first.
+            if (SelectedOutcomes.Count == 1 && model.SGPModel == null && !IsQuickParlayMode && IsQuickBetEnabled())
+            {
+                CancelOpenBetSlip();
+                var cancellation = _openBetSlipCancellation.Token;
+                Xamarin.Forms.Device.BeginInvokeOnMainThread(() => _betSlipNavigator.OpenBetSlip(this, true, cancellation));
+            }
         }
 
         /// <summary>
@@ -823,6 +832,16 @@ namespace ALVITIA.Betting.Models
             _openBetSlipCancellation?.Cancel();
             _openBetSlipCancellation = new CancellationTokenSource();
         }
+
+        /// <summary>
+        /// Quick bet as the minimized bar reads it: off in the bar's experiment group, else the
+        /// override, the stored setting, then the feature.
+        /// </summary>
+        private bool IsQuickBetEnabled() =>
+            !FeatureManager.IsSBSmartBetslipQuickBetExperimentMinimizedBetslipGroup()
+            && (FeatureManager.IsFeatureSetToExperiment(FeatureSwitchManager.SB_Override_QuickBet_Setting_Enabled) ? FeatureManager.IsOverrideQuickBetSettingEnabled()
+                : _appStorage.ContainsSetting(AppStorageSettingKey.QuickBetEnabled) ? _appStorage.GetSetting<bool>(AppStorageSettingKey.QuickBetEnabled)
+                : FeatureManager.IsQuickBetEnabled(true));
 
         #endregion
     }

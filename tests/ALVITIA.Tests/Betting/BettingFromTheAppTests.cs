@@ -55,7 +55,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task TwoPricesMakeTwoPicksOneIsRemovedTheBarOpensTheSlipAndClearAllEmptiesIt()
         {
-            using var app = new GamingAppOnBackend();
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar));
             app.Driver.Start();
             var (moneyline, over) = await InGamePrices(app);
 
@@ -226,7 +226,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task TwoSpreadsOfferTheirTeaserOnTheSlipsTabAndItIsPlacedAtTheTeasersOdds()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.SeedBetting();
             app.Driver.Start();

@@ -22,7 +22,7 @@ namespace ALVITIA.Tests.Betting
         [Fact]
         public async Task ThreePicksOfferARoundRobinOfThreeTwoPickBetsShownUnderTheParlayAndStakedForEach()
         {
-            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides(MinimizedBetSlipTests.LonePickRaisesTheBar)) { Credentials = ("demo", "Passw0rd1") };
             ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
             app.Backend.WagerBalance = 100m;
             app.Backend.LeagueEvents["88808"].Add(new BackendServer.SportsEvent { EventId = "e-103", Away = "NY Giants", Home = "WAS Commanders",

@@ -10,15 +10,15 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// Picks added from two event pages raise the minimized bet slip (hidden before) with the parlay's odds; it
-    /// shows on the home and league pages too, and a tap on it opens the slip.
+    /// A lone pick opens the slip; picks added from two event pages raise the minimized bet slip (hidden before)
+    /// with the parlay's odds; it shows on the home and league pages too, and a tap on it opens the slip.
     /// </summary>
     [Collection("BetSlip")]
     public class MinimizedBetSlipTests
     {
         /// <summary>
-        /// The experiment group in which a lone pick raises the bar too; elsewhere quick bet's sheet
-        /// takes a lone pick (and the bar stays hidden), which nothing in this tree opens.
+        /// The experiment group in which a lone pick raises the bar too; elsewhere quick bet takes a
+        /// lone pick: the slip opens on it and the bar stays hidden.
         /// </summary>
         internal const string LonePickRaisesTheBar = "SBSmartBetslipQuickBetExperimentMinimizedBetslipGroup_Enabled";
 
@@ -37,6 +37,13 @@ namespace ALVITIA.Tests.Gaming
                 Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"" + price + "\"")), app.Driver.Show());
                 app.Driver.Tap(price);
                 Assert.True(await HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == picks));
+                if (picks == 1)
+                {
+                    // Quick bet is on (no setting stored): the lone pick opens the slip on it, not the bar; closed, the second pick raises the bar.
+                    Assert.True(await HeaderTests.Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is BetSlipPage && app.Driver.ShowNow().Contains("label \"Over 44.5\"")), app.Driver.Show());
+                    Assert.False(bar.IsVisible);
+                    app.Driver.Execute("back");
+                }
             }
             // -105 and -140: 1.952 x 1.714.
             Assert.True(await HeaderTests.Eventually(() => bar.IsVisible && bar.OddsString == "+235"), bar.OddsString);
