@@ -417,7 +417,8 @@ namespace Xamarin.Forms.Platform.Stub
                         Add("link", span.Text).Tap = () => span.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(t => t.SendTapped(label));
                     return;
                 case Button button:
-                    var b = Add("button", button.Text);
+                    // A text-less button is named as a screen reader reads it (its name, else its hint).
+                    var b = Add("button", new[] { button.Text, AutomationProperties.GetName(button), AutomationProperties.GetHelpText(button) }.FirstOrDefault(t => !string.IsNullOrEmpty(t)));
                     // A button that shows only its icon is named by the icon's file, as a device shows the icon.
                     var icon = string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource file ? "(image " + file.File + ")" : null;
                     b.Extra = button.IsEnabled ? icon : (icon + " (disabled)").Trim();
@@ -495,6 +496,9 @@ namespace Xamarin.Forms.Platform.Stub
                 {
                     Walk(child, depth, parent, nodes);
                     var covering = nodes[nodes.Count - 1];
+                    // Its name joins the text of what it covers, shown under it: only its hint names it.
+                    if (!string.IsNullOrEmpty(AutomationProperties.GetName(covering.Element)))
+                        covering.Text = null;
                     if (covers.Count == 1 && string.IsNullOrEmpty(child.AutomationId))
                         covering.Element = element;
                     foreach (var covered in children.Where(c => !covers.Contains(c) && covers.LastOrDefault(cover => Covers(cover, c)) == child))

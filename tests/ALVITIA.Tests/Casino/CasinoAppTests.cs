@@ -172,7 +172,8 @@ namespace ALVITIA.Tests.Casino
 
         /// <summary>
         /// A game just played heads the recently played carousel, over the live dealer game played
-        /// before; only the live dealer game's tile says LIVE, and a tap on it plays it.
+        /// before; only the live dealer game's tile says LIVE, and a tap on it plays it. The other
+        /// tile, named by its game as a screen reader reads it, plays its game too.
         /// </summary>
         [Fact]
         public void AGameJustPlayedShowsInTheRecentlyPlayedCarouselAndALiveDealerTilePlaysIt()
@@ -182,13 +183,18 @@ namespace ALVITIA.Tests.Casino
             Eventually(page => page.Contains("== GameWebViewPage"));
             _app.Driver.Tap("GameWebViewCloseButton");
             var played = Eventually(page => page.Contains("[DK-Slots-fruit-party-info-button]"));
+            _app.Driver.Tap("Fruit Party");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            _app.Driver.Tap("GameWebViewCloseButton");
+            // A tapped tile holds the carousel's taps off for 3 seconds.
+            Eventually(page => System.Text.RegularExpressions.Regex.IsMatch(page, "button\\s+label \"LIVE\""));
             _app.Driver.Tap("LIVE");
             Eventually(page => page.Contains("== GameWebViewPage"));
 
             Assert.DoesNotContain("[DK-Slots-fruit-party-info-button]", lobby);
             Assert.Matches("label \"LIVE\"\\s*button \"i\" \\[DK-Live-live-roulette-info-button\\]", played);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(played, "\"LIVE\""));
-            Assert.Equal(new[] { "Fruit Party", "Live Roulette" }, Launches("real"));
+            Assert.Equal(new[] { "Fruit Party", "Fruit Party", "Live Roulette" }, Launches("real"));
         }
 
         /// <summary>
