@@ -220,11 +220,13 @@ namespace ALVITIA.Backend
         private void PoolsRoutes()
         {
             SeedPools();
+            // The public pools not started yet: the lobby's list, and the pick sets a private pool is made on.
+            IEnumerable<PoolsPool> OpenPublicPools() => Pools.Values.Where(p => !p.Private && (DateTime)p.Details["poolStartTime"] > DateTime.UtcNow);
 
             Map("GET", "/api/pools/v1/lobby\\.json", req => BackendResponse.Ok(new JObject
             {
                 ["success"] = true,
-                ["poolList"] = new JArray(Pools.Values.Where(p => !p.Private && (DateTime)p.Details["poolStartTime"] > DateTime.UtcNow).Select(PoolDetails)),
+                ["poolList"] = new JArray(OpenPublicPools().Select(PoolDetails)),
                 ["banners"] = new JArray(),
             }));
 
@@ -294,7 +296,7 @@ namespace ALVITIA.Backend
                 ["success"] = true,
                 ["configurationOptions"] = new JObject
                 {
-                    ["pickSets"] = new JArray(Pools.Values.Where(p => !p.Private && (DateTime)p.Details["poolStartTime"] > DateTime.UtcNow).Select(p => new JObject
+                    ["pickSets"] = new JArray(OpenPublicPools().Select(p => new JObject
                     {
                         ["pickSetId"] = p.PickSet["pickSetId"],
                         ["pickSetTypeId"] = p.PickSet["pickSetTypeId"],

@@ -496,7 +496,8 @@ namespace Xamarin.Forms.Platform.Stub
                 {
                     Walk(child, depth, parent, nodes);
                     var covering = nodes[nodes.Count - 1];
-                    // Its name joins the text of what it covers, shown under it: only its hint names it.
+                    // A cover's name joins the text it covers, which is shown under it, so such a cover shows no
+                    // name; one named by its hint alone (a game's tile, which covers no text) keeps it.
                     if (!string.IsNullOrEmpty(AutomationProperties.GetName(covering.Element)))
                         covering.Text = null;
                     if (covers.Count == 1 && string.IsNullOrEmpty(child.AutomationId))
