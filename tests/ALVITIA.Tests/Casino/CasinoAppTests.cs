@@ -253,6 +253,21 @@ namespace ALVITIA.Tests.Casino
             Assert.False(gold.MiriLorJackpot.IsValid);
         }
 
+        /// <summary>A jackpot win the backend pushes on the player's casino channel shows over the open game until its close button is tapped.</summary>
+        [Fact]
+        public void AJackpotWinOnThePlayersChannelShowsOverTheOpenGameUntilClosed()
+        {
+            AtTheLobby(located: true);
+            _app.Driver.Tap("Gold Rush-play");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            Publish(Subscribed("casino-notifications-uk-1001"), "Win", "{\"gameId\":\"jp-gold\",\"playerId\":\"5f0c2a9e-3b7d-4c1e-9a2f-1d2e3f4a5b6c\",\"amount\":1250.5,\"potId\":\"grand\"}");
+            var won = Eventually(page => page.Contains("(image CloseButtonX)"));
+            _app.Driver.Tap("CloseButtonX");
+
+            Assert.Contains("label \"$1,250.50\"", won);
+            Assert.DoesNotContain("$1,250.50", _app.Driver.Show());
+        }
+
         private void Publish(string channel, string eventName, string data) => _app.Backend.PublishAsync(channel, eventName, data).Wait();
 
         /// <summary>The push channel the app subscribed under this name (with its environment's suffix).</summary>

@@ -1,5 +1,6 @@
 using System;
 using ALVITIA.Casino.Models.Games;
+using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
 using ALVITIA.Casino.ViewModels.BaseViewModels;
 using ALVITIA.Casino.ViewModels.EventArgs;
 using ALVITIA.Casino.ViewModels.Jackpot;
@@ -92,9 +93,23 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
 
         public void OnJackpotWinViewDisplayed(object sender, GameSelectedEventArgs eventArgs) => JackpotWinViewDisplayed?.Invoke(this, eventArgs);
 
-        public void OnAppearing() => Toolbar?.OnAppearing();
+        public void OnAppearing()
+        {
+            Toolbar?.OnAppearing();
+            if (Game.MiriLorJackpot != null)
+                Game.MiriLorJackpot.WinEvent += OnJackpotWon;
+        }
 
-        public void OnDisappearing() => Toolbar?.OnDiappearing();
+        public void OnDisappearing()
+        {
+            Toolbar?.OnDiappearing();
+            if (Game.MiriLorJackpot != null)
+                Game.MiriLorJackpot.WinEvent -= OnJackpotWon;
+        }
+
+        /// <summary>A win on the game's jackpot (sent on the player's own casino channel) shows the win view over the game.</summary>
+        private void OnJackpotWon(object sender, WinEventArgs e) =>
+            MiriLorJackpotWinViewModel.StartAnimation(e.Amount, Game.CurrencyCode, ((MiriLorJackpot)sender).IsMultiLevel() ? ((MiriLorJackpot)sender).TryGetPotById(e.PotId)?.Name : null);
 
         public void OnBackButtonPressed() => CloseButtonTapped?.Invoke(this, new GameSelectedEventArgs(Game));
 
