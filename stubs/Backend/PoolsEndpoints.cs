@@ -181,7 +181,7 @@ namespace ALVITIA.Backend
         public PoolsPool AddBracketPool(string key, string name, IList<(string Top, string Bottom)> firstRound, long firstPickItemId)
         {
             var pool = AddPool(key, name, 0m, true, 1, new (string, string)[0], firstPickItemId);
-            pool.Details["pickSetTypeId"] = 4;
+            pool.Details.Merge(new JObject { ["pickSetTypeId"] = 4, ["eventCategoryId"] = 2, ["eventCategoryName"] = "Basketball", ["gameTypeId"] = 4, ["gameTypeName"] = "Bracket" });
             var id = firstPickItemId;
             JObject Item(int round, params JObject[] outcomes) => new JObject
             {
@@ -304,8 +304,8 @@ namespace ALVITIA.Backend
                         ["eventCategoryName"] = p.Details["eventCategoryName"],
                         ["eventGroupId"] = p.PickSet["pickSetId"],
                         ["eventGroupDescription"] = p.Details["name"],
-                        ["eventCount"] = p.PickSet["matchOutcomePickItems"].Count(),
-                        ["eventCountDescription"] = p.PickSet["matchOutcomePickItems"].Count() + " games",
+                        ["eventCount"] = (p.PickSet["matchBracketPickItems"] ?? p.PickSet["matchOutcomePickItems"]).Count(),
+                        ["eventCountDescription"] = (p.PickSet["matchBracketPickItems"] ?? p.PickSet["matchOutcomePickItems"]).Count() + " games",
                         ["gameTypeId"] = p.Details["gameTypeId"],
                         ["gameTypeName"] = p.Details["gameTypeName"],
                     })),

@@ -18,13 +18,14 @@ namespace ALVITIA.Tests.Pools
         {
             using var app = await PoolsOnApp.Start();
             app.Credentials = ("demo", "Passw0rd1");
+            app.Backend.AddBracketPool("final-four", "Final Four", new[] { ("Duke", "Kansas"), ("Gonzaga", "Purdue") }, 7000);
             await PoolsOnApp.OpenLobby(app);
             app.Driver.Tap("Private Pools");
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("button \"Create Pool\"")), app.Driver.Show());
 
-            // As a user does: each step's row is tapped, the name typed, then confirmed.
+            // As a user does: each step's row is tapped (the bracket's by its game count), the name typed, then confirmed.
             app.Driver.Tap("Create Pool");
-            foreach (var row in new[] { "Football", "Pick'em", "NFL Week 1 Pick'em", "Free", "Winner takes all" })
+            foreach (var row in new[] { "Basketball", "Bracket", "3 games", "Free", "Winner takes all" })
             {
                 Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + row + "\"")), app.Driver.Show());
                 app.Driver.Tap(row);
@@ -37,7 +38,7 @@ namespace ALVITIA.Tests.Pools
 
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("Your pool is ready.")), app.Driver.Show());
             var created = app.Backend.Pools.Values.Single(p => p.Private);
-            Assert.Equal(("Office pool", 0m, 100L), ((string)created.Details["name"], (decimal)created.Details["entryFee"], (long)created.PickSet["pickSetId"]));
+            Assert.Equal(("Office pool", 0m, 700L), ((string)created.Details["name"], (decimal)created.Details["entryFee"], (long)created.PickSet["pickSetId"]));
             Assert.Contains((string)created.Details["poolKey"], app.Backend.PoolsPrivateJoins);
             Assert.Contains("Share code: " + created.Details["poolKey"], app.Driver.Show());
 
