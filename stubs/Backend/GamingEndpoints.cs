@@ -146,7 +146,7 @@ namespace ALVITIA.Backend
                 {
                     ["unacknowledgedNotificationCount"] = unread,
                     ["new"] = unread.ToString(),
-                    ["read"] = (list.Count - unread).ToString(),
+                    ["read"] = "0", // seen but not acknowledged: the app acknowledges what it opens, so none stays so
                 }.ToString());
             });
             Map("GET", "/notifications/v2/users/(?<user>[^/]+)/list", req => BackendResponse.Ok(

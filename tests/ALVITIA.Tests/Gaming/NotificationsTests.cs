@@ -14,7 +14,7 @@ namespace ALVITIA.Tests.Gaming
         /// <summary>
         /// The notifications page lists the signed-in user's unread notifications under "New";
         /// opening one marks it read on the server and moves it under "Read"; one with a link closes
-        /// the window and opens its page.
+        /// the window and opens its page. The bell counts those not yet read.
         /// </summary>
         [Fact]
         public async Task TheBellListsTheUsersNotificationsAndOpeningOneMovesItToRead()
@@ -23,6 +23,8 @@ namespace ALVITIA.Tests.Gaming
             app.Driver.Start();
             app.Driver.Tap("Login button");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"$")), app.Driver.Show());
+            const string bell = "[notification_bell-header-notification_bell]\n  label";
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains(bell + " \"2\"")), app.Driver.Show());
             app.Driver.Tap("Notifications");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is NotificationsPage), app.Driver.Show());
             var page = (NotificationsPageViewModel)app.Driver.CurrentPage.BindingContext;
@@ -45,6 +47,8 @@ namespace ALVITIA.Tests.Gaming
 
             app.Driver.Tap("Odds boost");
             Assert.True(await HeaderTests.Eventually(() => app.Driver.CurrentPage is SportsbookHomePage), app.Driver.Show());
+            // Both read: the bell's count is gone.
+            Assert.True(await HeaderTests.Eventually(() => !app.Driver.ShowNow().Contains(bell)), app.Driver.Show());
         }
     }
 }
