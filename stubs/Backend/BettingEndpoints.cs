@@ -305,7 +305,7 @@ namespace ALVITIA.Backend
                     {
                         ["id"] = i + 1,
                         ["selectionsMapped"] = new JArray(c),
-                        ["potentialReturns"] = Math.Round((decimal)bet["stake"] * Combined(c.Select(id => (decimal)bet["selections"].First(s => (string)s["id"] == id)["trueOdds"])), 2),
+                        ["potentialReturns"] = Math.Round((decimal)bet["stake"] * Combined(c.Select(id => (decimal)bet["selections"].First(s => (string)s["id"] == id)["trueOdds"])), 2, MidpointRounding.AwayFromZero),
                         ["status"] = Settlement(bet),
                     })) : null,
                     ["selections"] = new JArray(bet["selections"].OfType<JObject>().Select(s => new JObject
@@ -532,7 +532,7 @@ namespace ALVITIA.Backend
                     ["numberOfBets"] = NumberOfBets(bet),
                     ["trueOdds"] = odds,
                     ["displayOdds"] = Shown(odds, (string)request["oddsStyle"]),
-                    ["potentialReturns"] = Math.Round(stake * odds, 2),
+                    ["potentialReturns"] = Math.Round(stake * odds, 2, MidpointRounding.AwayFromZero),
                     ["status"] = offered ? "NewOffer" : delay > 0 ? "LiveDelay" : "Open",
                     ["delayPeriod"] = offered ? 15 : delay > 0 ? delay : (int?)null,
                     ["statusUpdateTime"] = DateTime.UtcNow,
@@ -652,6 +652,8 @@ namespace ALVITIA.Backend
             {
                 ["id"] = Guid.NewGuid().ToString("N"),
                 ["bets"] = bets,
+                // The payouts are rounded to cents as placing rounds them (half away from zero).
+                ["returnRoundingMode"] = "Math",
                 ["selections"] = new JArray(ids.Concat(groups.SelectMany(g => g)).Select(id => new JObject
                 {
                     ["id"] = id,

@@ -39,6 +39,8 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is BetSlipPage), app.Driver.Show());
             app.Driver.Tap("Wager");
             app.Driver.Tap("2");
+            // 2 at 1.909...: the slip pays as the bet is placed, rounded to cents (not cut to $3.81).
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"$3.82\"")), app.Driver.Show());
 
             app.Driver.Tap("betslip-place-bet");
 
@@ -46,6 +48,7 @@ namespace ALVITIA.Tests.Betting
             Assert.Equal(85m, app.Backend.WagerBalance);
             Assert.True(await BettingFromTheAppTests.Placement(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is ReceiptPage), app.Driver.Show());
             Assert.Contains("1 of 1 bets placed", app.Driver.Show());
+            Assert.Contains("label \"$3.82\"", app.Driver.Show());
             Assert.Equal(83m, app.Backend.WagerBalance);
         }
     }
