@@ -251,7 +251,6 @@ namespace Xamarin.Forms.Platform.Stub
             var under = VisibleChain(false).Where(_shown.Contains).ToList();
             foreach (var page in Enumerable.Reverse(_shown).Where(p => !chain.Contains(p) && !under.Contains(p)))
                 page.SendDisappearing();
-            var popups = Popups;
             foreach (var page in chain.Where(p => !_shown.Contains(p)))
             {
                 // A shown page is live: its waiting alerts and sheets are sent now.
@@ -260,20 +259,14 @@ namespace Xamarin.Forms.Platform.Stub
             }
             _shown = chain.Concat(under).Distinct().ToList();
             // The app's main page fills the screen, as a device's window gives it its size (a view
-            // that places its content by the page's size, such as a bracket's cards, reads it).
-            if (App.MainPage != null && App.MainPage.Width <= 0)
-                App.MainPage.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
-            // A popup is laid out over the screen, as the popup platform does: each view on it gets
-            // its renderer (is platform-enabled) and its size, and views that come later theirs
-            // when they show.
-            foreach (var popup in chain.Where(p => popups != null && popups.Contains(p)))
-                if (EnablePlatform(popup) || popup.Width <= 0)
-                {
-                    if (popup.Width <= 0)
-                        popup.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
-                    else
-                        popup.ForceLayout();
-                }
+            // that places its content by the page's size, such as a bracket's cards, reads it), and
+            // so does a popup or modal page on top. Each view of the page on top gets its renderer
+            // (is platform-enabled) and its size, and views that come later theirs when they show
+            // (the minimized bar slides down by its height).
+            foreach (var root in new[] { App.MainPage, chain.FirstOrDefault() }.Where(p => p != null && p.Width <= 0))
+                root.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
+            if (chain.Count > 0 && EnablePlatform(chain[chain.Count - 1]))
+                chain[chain.Count - 1].ForceLayout();
         }
 
         static IEnumerable<Element> Tree(Element element) => element == null ? Enumerable.Empty<Element>()
@@ -394,11 +387,29 @@ namespace Xamarin.Forms.Platform.Stub
             return nodes;
         }
 
+        // A view that its translation (with its parents' positions and translations) moves wholly
+        // out of its page's bounds, as the minimized bar slides down by its height to hide, is out
+        // of sight. A view placed there without a translation of its own still shows.
+        static bool SlidOutOfPage(VisualElement view)
+        {
+            if ((view.TranslationX == 0 && view.TranslationY == 0) || view.Width <= 0 || view.Height <= 0)
+                return false;
+            double x = 0, y = 0;
+            var element = (Element)view;
+            for (; element != null && !(element is Page); element = element.Parent)
+                if (element is VisualElement shifted)
+                {
+                    x += shifted.X + shifted.TranslationX;
+                    y += shifted.Y + shifted.TranslationY;
+                }
+            return element is Page page && page.Width > 0 && (x >= page.Width || y >= page.Height || x + view.Width <= 0 || y + view.Height <= 0);
+        }
+
         void Walk(Element element, int depth, Node parent, List<Node> nodes)
         {
             // A view drawn fully transparent (Opacity 0, its own or, as the walk stops here, an
             // ancestor's) shows nothing and takes no tap, as on a device.
-            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity <= 0))
+            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity <= 0 || SlidOutOfPage(visual)))
                 return;
             Node Add(string kind, string text)
             {

@@ -78,6 +78,8 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await Picks(0));
             Assert.True(await HeaderTests.Eventually(() => TopPage(app) is not BetSlipPage));
             Assert.False(moneyline.IsSelected);
+            // The bar slides down out of the page (its opacity stays 1): nothing of it shows.
+            Assert.True(await HeaderTests.Eventually(() => !app.Driver.ShowNow().Contains("Minimized betslip title text")), app.Driver.Show());
         }
 
         /// <summary>A pick of the In-Game game in the slip, opened from the bar, with the stake typed on its keyboard.</summary>
