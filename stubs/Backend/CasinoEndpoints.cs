@@ -152,6 +152,7 @@ namespace ALVITIA.Backend
 
             var token = Guid.NewGuid().ToString("N");
             CasinoLaunchTokens[token] = (game.Guid, mode, SessionUser(req)?.UserKey);
+            CasinoGameInitialized(SessionUser(req)?.UserKey, (string)req.JsonObject()["clientKey"], token);
             if (mode != "demo")
             {
                 CasinoRecentlyPlayed.Remove(game.Guid);
@@ -167,6 +168,17 @@ namespace ALVITIA.Backend
                 NotificationSubscriptionChannel = mode == "freecredit" ? "freecredits-" + token : null,
             });
         }
+
+        /// <summary>
+        /// As the game's server does once a game has (re)initialized for the player, a moment after the launch or
+        /// an opt in or out: GameInitializationSuccess on the player's casino channel (in each environment subscribed).
+        /// </summary>
+        private void CasinoGameInitialized(string user, string clientKey, string session) => System.Threading.Tasks.Task.Delay(1500).ContinueWith(_ =>
+        {
+            var data = Newtonsoft.Json.JsonConvert.SerializeObject(new { playSpanClientKey = clientKey, publicClientSessionId = session });
+            foreach (var channel in SubscribedChannels.Where(c => user != null && c.StartsWith("casino-notifications-" + user + "-")))
+                PublishAsync(channel, "GameInitializationSuccess", data).Wait();
+        });
 
         /// <summary>The slider games of the product config: the seeded blackjack game, played against the blackjack server.</summary>
         private Newtonsoft.Json.Linq.JObject CasinoSliderGamesConfig() => Newtonsoft.Json.Linq.JObject.FromObject(new
@@ -281,6 +293,7 @@ namespace ALVITIA.Backend
                     CasinoJackpotOptIns.Add(game.Guid);
                 else
                     CasinoJackpotOptIns.Remove(game.Guid);
+                CasinoGameInitialized(SessionUser(req)?.UserKey, null, null);
                 return BackendResponse.Ok(new { });
             });
         }

@@ -1,11 +1,13 @@
 namespace ALVITIA.Casino.Coordinators
 {
     using ALVITIA.Casino.DataStores;
+    using ALVITIA.Casino.DataStores.JackpotDataStore;
     using ALVITIA.Casino.EventArgs;
     using ALVITIA.Casino.Models.Games;
     using ALVITIA.Casino.Services;
     using ALVITIA.Casino.Services.Pusher;
     using ALVITIA.Casino.Services.Pusher.Contracts.FreeCreditEvents;
+    using ALVITIA.Casino.Services.Pusher.Contracts.GameInitializationEvents;
     using ALVITIA.Casino.Services.Pusher.Contracts.MirilorJackpotEvents;
     using ALVITIA.Casino.Utilities;
     using ALVITIA.Casino.ViewModels.EventArgs;
@@ -21,7 +23,8 @@ namespace ALVITIA.Casino.Coordinators
     /// (location and permission gate, launch URL), and the game is shown in a modal game web view
     /// page until the player closes it or the session is suspended; its deposit taps go to the
     /// wallet service's deposit flow. A free credit game's own Pusher channel is heard while it is
-    /// shown, and its free credit messages reach the page's free credit toolbar.
+    /// shown, and its free credit messages reach the page's free credit toolbar; the game's
+    /// initialization messages reach the page's jackpot toolbars, whose panel opts in or out.
     /// </summary>
     public class GameCoordinator : IGameCoordinator
     {
@@ -36,6 +39,7 @@ namespace ALVITIA.Casino.Coordinators
         private readonly IUserWalletService _userWalletService;
         private readonly GameWebViewFactory _gameWebViewFactory;
         private readonly IPusherService _pusherService;
+        private readonly IJackpotDataStore _jackpotDataStore;
 
         private GameWebViewPage _gameWebViewPage;
         private GameWebViewPageViewModel _gameWebViewPageViewModel;
@@ -56,7 +60,8 @@ namespace ALVITIA.Casino.Coordinators
             ICasinoConfiguration casinoConfiguration,
             IUserWalletService userWalletService,
             GameWebViewFactory gameWebViewFactory,
-            IPusherService pusherService)
+            IPusherService pusherService,
+            IJackpotDataStore jackpotDataStore)
         {
             _gameLaunchPrepService = gameLaunchPrepService ?? throw new ArgumentNullException(nameof(gameLaunchPrepService));
             _gameDataStore = gameDataStore ?? throw new ArgumentNullException(nameof(gameDataStore));
@@ -68,6 +73,7 @@ namespace ALVITIA.Casino.Coordinators
             _gameWebViewFactory = gameWebViewFactory ?? throw new ArgumentNullException(nameof(gameWebViewFactory));
 
             _pusherService = pusherService ?? throw new ArgumentNullException(nameof(pusherService));
+            _jackpotDataStore = jackpotDataStore ?? throw new ArgumentNullException(nameof(jackpotDataStore));
 
             _gameLaunchPrepService.GameLaunchFailed += OnGameLaunchFailed;
             _pusherService.PusherMessageReceived += OnPusherMessageReceived;
@@ -171,6 +177,11 @@ namespace ALVITIA.Casino.Coordinators
                 _casinoConfiguration.DoLaunchODRGames && FeatureManager.IsCasinoDebugEnabled(), _casinoConfiguration.OdrLoadingScreenRegulation);
             _gameWebViewPageViewModel.CloseButtonTapped += OnCloseButtonTapped;
             _gameWebViewPageViewModel.DepositButtonTapped += OnDepositButtonTapped;
+            if (_gameWebViewPageViewModel.PlayerContributedJackpotExtendedToolbarViewModel is PlayerContributedJackpotExtendedToolbarViewModel jackpotPanel)
+            {
+                jackpotPanel.OptInButtonTapped += async (sender, e) => await OnJackpotOptButtonTappedAsync(jackpotPanel, e, true);
+                jackpotPanel.OptOutButtonTapped += async (sender, e) => await OnJackpotOptButtonTappedAsync(jackpotPanel, e, false);
+            }
 
             var gameWebView = _gameWebViewFactory.CreateInstance(_casinoConfiguration.DeeplinkScheme, OnGameReturnedBackToLobby);
             gameWebView.Source = game.Uri;
@@ -199,6 +210,29 @@ namespace ALVITIA.Casino.Coordinators
             if (SelectedGame?.PusherChannel != null && e.ChannelName?.StartsWith(SelectedGame.PusherChannel + "-") == true
                 && FreeCreditEvent.TryGetFreeCreditEvent(e, out var freeCreditEvent) && freeCreditEvent != null)
                 _gameWebViewPageViewModel?.FreeCreditsToolbarViewModel?.Notify(freeCreditEvent);
+
+            // The game's server tells on the player's casino channel that the game (re)initialized.
+            var gameInitializationEvent = GameInitializationEvent.GetGameInitializationEvent(e.EventName, e.Body);
+            if (gameInitializationEvent != null)
+            {
+                _gameWebViewPageViewModel?.PlayerContributedJackpotToolbarViewModel?.Notify(gameInitializationEvent);
+                _gameWebViewPageViewModel?.PlayerContributedJackpotExtendedToolbarViewModel?.Notify(gameInitializationEvent);
+            }
+        }
+
+        /// <summary>
+        /// The jackpot panel's opt in or out, through the jackpot calls of the game information's
+        /// buttons: the game is refreshed where the panel asks, and the panel closes on the strip.
+        /// </summary>
+        private async Task OnJackpotOptButtonTappedAsync(PlayerContributedJackpotExtendedToolbarViewModel jackpotPanel, GameSelectedEventArgs e, bool optIn)
+        {
+            var optState = optIn ? await _jackpotDataStore.OptInPlayerToJackpotGameAsync(e.Game.Guid) : await _jackpotDataStore.OptOutPlayerToJackpotGameAsync(e.Game.Guid);
+            if (optState != null && optState.IsOptIn == optIn)
+                e.Game.MiriLorJackpot.UserOptIn = optIn ? MiriLorJackpot.UserOptInStatus.OptedIn : MiriLorJackpot.UserOptInStatus.NotOptedIn;
+            if (e.ShouldRefreshGame)
+                _gameWebViewPage?.ReloadWebView();
+            jackpotPanel.InitializeUIState(e.Game);
+            jackpotPanel.TermsCloseButtonCommand.Execute(null);
         }
 
         private async void OnDepositButtonTapped(object sender, GameSelectedEventArgs e) =>

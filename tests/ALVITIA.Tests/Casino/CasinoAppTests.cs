@@ -233,6 +233,30 @@ namespace ALVITIA.Tests.Casino
         }
 
         /// <summary>
+        /// A jackpot game played with cash: its strip opens the jackpot's terms, whose Opt In the
+        /// game's initialization (on the player's casino channel) enables; it opts the player in.
+        /// </summary>
+        [Fact]
+        public void TheGamePagesJackpotPanelOptsIntoThePlayersJackpotOnceTheGameHasInitialized()
+        {
+            AtTheLobby(located: true);
+            _app.Driver.Tap("LobbySearchButton");
+            _app.Driver.Execute("type HiddenCancelButtonSearchBar gold");
+            _app.Driver.Tap("i");
+            Eventually(page => page.Contains("[GameInformationModalPlayWithCashButton]"));
+            _app.Driver.Tap("GameInformationModalPlayWithCashButton");
+            Eventually(page => page.Contains("label \"OPT IN\""));
+            _app.Driver.Tap("OPT IN");
+            var terms = Eventually(page => page.Contains("button \"Opt In\"") && !page.Contains("\"Opt In\" (disabled)"));
+            _app.Driver.Tap("Opt In");
+            var optedIn = Eventually(page => page.Contains("AMOUNT WAGERED"));
+
+            Assert.DoesNotContain("\"Opt In\" (disabled)", terms);
+            Assert.Contains("label \"AMOUNT WAGERED: $0.10\"", optedIn);
+            Assert.Single(_app.Backend.CasinoJackpotOptIns);
+        }
+
+        /// <summary>
         /// The jackpot values the lobby shows follow the pot and status messages the backend pushes
         /// on the player's casino channel.
         /// </summary>

@@ -40,7 +40,11 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
                 PlayerContributedJackpotToolbarViewModel = Hook(new PlayerContributedJackpotToolbarViewModel(game));
                 PlayerContributedJackpotToolbarViewModel.JackpotButtonTapped += (sender, e) => IsPlayerContributedJackpotExtendedToolbarViewVisible = !IsPlayerContributedJackpotExtendedToolbarViewVisible;
                 PlayerContributedJackpotExtendedToolbarViewModel = new PlayerContributedJackpotExtendedToolbarViewModel(game);
-                PlayerContributedJackpotExtendedToolbarViewModel.TermsCloseButtonTapped += (sender, e) => IsPlayerContributedJackpotExtendedToolbarViewVisible = false;
+                PlayerContributedJackpotExtendedToolbarViewModel.TermsCloseButtonTapped += (sender, e) =>
+                {
+                    IsPlayerContributedJackpotExtendedToolbarViewVisible = false;
+                    PlayerContributedJackpotToolbarViewModel.TCCloseButtonTap(game);
+                };
             }
             else if (game.MiriLorJackpot != null)
             {
