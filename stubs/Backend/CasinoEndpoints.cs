@@ -104,7 +104,7 @@ namespace ALVITIA.Backend
                     Categories =
                     {
                         new CasinoCategory { Id = 10, Name = "Slots", Games = { gold, fruit, closed } },
-                        new CasinoCategory { Id = 11, Name = "Table Games", Games = { blackjack, roulette } },
+                        new CasinoCategory { Id = 11, Name = "Table Games", Games = { blackjack, roulette, liveRoulette } },
                     },
                 },
                 new CasinoMenu { Id = 2, Name = "Live Dealer", Categories = { new CasinoCategory { Id = 20, Name = "Live Blackjack", Games = { blackjack, liveRoulette } } } },

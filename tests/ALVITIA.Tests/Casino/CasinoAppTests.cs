@@ -172,13 +172,20 @@ namespace ALVITIA.Tests.Casino
 
         /// <summary>
         /// A game just played heads the recently played carousel, over the live dealer game played
-        /// before; only the live dealer game's tile says LIVE, and a tap on it plays it. The other
-        /// tile, named by its game as a screen reader reads it, plays its game too.
+        /// before from its category; only the live dealer game's tile says LIVE, and a tap on it
+        /// plays it. The other tile, named by its game as a screen reader reads it, plays its game too.
         /// </summary>
         [Fact]
         public void AGameJustPlayedShowsInTheRecentlyPlayedCarouselAndALiveDealerTilePlaysIt()
         {
-            var lobby = AtTheLobby(located: true, backend => backend.CasinoRecentlyPlayed.Add(backend.CasinoMenus[1].Categories[0].Games[1].Guid));
+            var lobby = AtTheLobby(located: true);
+            _app.Driver.Tap("Table Games");
+            Eventually(page => page.Contains("[Live Roulette-play]"));
+            _app.Driver.Tap("Live Roulette-play");
+            Eventually(page => page.Contains("== GameWebViewPage"));
+            _app.Driver.Tap("GameWebViewCloseButton");
+            _app.Driver.Tap("Slots");
+            Eventually(page => page.Contains("[Fruit Party-play]"));
             _app.Driver.Tap("Fruit Party-play");
             Eventually(page => page.Contains("== GameWebViewPage"));
             _app.Driver.Tap("GameWebViewCloseButton");
@@ -194,7 +201,7 @@ namespace ALVITIA.Tests.Casino
             Assert.DoesNotContain("[DK-Slots-fruit-party-info-button]", lobby);
             Assert.Matches("label \"LIVE\"\\s*button \"i\" \\[DK-Live-live-roulette-info-button\\]", played);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(played, "\"LIVE\""));
-            Assert.Equal(new[] { "Fruit Party", "Fruit Party", "Live Roulette" }, Launches("real"));
+            Assert.Equal(new[] { "Live Roulette", "Fruit Party", "Fruit Party", "Live Roulette" }, Launches("real"));
         }
 
         /// <summary>
