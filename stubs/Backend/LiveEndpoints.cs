@@ -1,6 +1,6 @@
 // The sportsbook's featured live endpoint in the backend replacement: the In-Game tab's display
 // groups (FeaturedBetOffersApiClient, api/v4/featured/live), each sport's featured subcategories
-// with their events and each event's start and state, in the shapes of 006's
+// with their events and each event's start, state and clock, in the shapes of 006's
 // LiveDisplayGroupsResponse, from the store below, each subcategory with its game lines for each
 // league (as the league endpoints give them). A test or the host may add or start events.
 using System;
@@ -24,6 +24,8 @@ namespace ALVITIA.Backend
             public DateTime StartDate;
             /// <summary>NOT_STARTED before the game, STARTED while it is played.</summary>
             public string State = "NOT_STARTED";
+            /// <summary>The length of the sport's quarters and overtimes: football's 15 minutes, basketball's 12.</summary>
+            public int PeriodMinutes = 15;
             /// <summary>The event's game lines, as a league's events have them.</summary>
             public List<(string Label, decimal? Line, string FirstOdds, string SecondOdds)> GameLines = new List<(string, decimal?, string, string)>
             {
@@ -37,12 +39,28 @@ namespace ALVITIA.Backend
                 sportsEvent.GameLines.AddRange(GameLines);
                 return sportsEvent;
             }
+
+            /// <summary>The state and, once started, the clock: the time since the start runs down the four quarters, then the overtimes.</summary>
+            public JObject Status()
+            {
+                var status = new JObject { ["state"] = State };
+                if (State != "STARTED")
+                    return status;
+                var played = (int)(DateTime.UtcNow - StartDate).TotalSeconds;
+                var period = Math.Clamp(played / (PeriodMinutes * 60), 0, 7);
+                var left = Math.Clamp((period + 1) * PeriodMinutes * 60 - played, 0, PeriodMinutes * 60);
+                status["period"] = new[] { "First", "Second", "Third", "Fourth" }[period % 4] + (period < 4 ? "Quarter" : "Overtime");
+                status["minute"] = left / 60;
+                status["second"] = left % 60;
+                status["isClockRunning"] = left > 0;
+                return status;
+            }
         }
 
         public List<FeaturedEvent> FeaturedEvents { get; } = new List<FeaturedEvent>
         {
             new FeaturedEvent { EventId = "180001", Name = "BUF Bills @ NY Jets", DisplayGroupId = "88670561", EventGroupId = "88808", StartDate = DateTime.UtcNow.AddHours(-1), State = "STARTED" },
-            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483", StartDate = DateTime.UtcNow.AddHours(3) },
+            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483", StartDate = DateTime.UtcNow.AddHours(3), PeriodMinutes = 12 },
         };
 
         [Routes]
@@ -74,7 +92,7 @@ namespace ALVITIA.Backend
                             ["teamName1"] = e.AsSportsEvent().Away,
                             ["teamName2"] = e.AsSportsEvent().Home,
                             ["startDate"] = e.StartDate,
-                            ["eventStatus"] = new JObject { ["state"] = e.State },
+                            ["eventStatus"] = e.Status(),
                         })),
                     })),
                 });

@@ -123,6 +123,8 @@ namespace ALVITIA.Tests.Gaming
             // sleep, flags obtained, site experience ready, native modals) nor a later odds format
             // change (its slip would price its picks again), as a closed app's don't.
             StubPlatform.Invoke(EndLifecycleSubscriptions);
+            // Its event rows (their scores and clocks), cached app-wide, go with it as a closed app's do.
+            App.EventViewModelFactory.Clear();
             // What the app listens to process-wide (its slow-network helper, the messages it
             // answers with the current app's modules) doesn't outlive its test.
             // Its slow-network helper is the one that hears its sleep; other apps' helpers stay.
