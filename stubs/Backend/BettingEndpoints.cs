@@ -71,6 +71,9 @@ namespace ALVITIA.Backend
         /// <summary>Odds a trader offers instead for a selection: a bet on it waits for the customer to accept them.</summary>
         public Dictionary<string, decimal> WagerNewOffers { get; } = new Dictionary<string, decimal>();
 
+        /// <summary>Selections a trader has suspended: the calculation answers a same game parlay's leg on one suspended.</summary>
+        public HashSet<string> WagerSuspended { get; } = new HashSet<string>();
+
         /// <summary>Teasers offered on a parlay of plain picks: the points each moves the lines by, with its decimal odds.</summary>
         public Dictionary<float, decimal> WagerTeasers { get; } = new Dictionary<float, decimal>();
 
@@ -659,6 +662,8 @@ namespace ALVITIA.Backend
                     ["trueOdds"] = IsOpen(id) ? OpenOffers[id] : (decimal?)null,
                     ["displayOdds"] = IsOpen(id) ? Shown(OpenOffers[id], (string)request["oddsStyle"]) : null,
                 })),
+                // A same game parlay's legs, as the app reads them for the parlay.
+                ["selectionsForYourBet"] = new JArray(groups.SelectMany(g => g).Select(id => new JObject { ["id"] = id, ["isSuspended"] = WagerSuspended.Contains(id) })),
             });
         }
     }
