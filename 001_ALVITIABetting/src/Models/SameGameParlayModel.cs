@@ -27,6 +27,21 @@ namespace ALVITIA.Betting.Models
             IsInHouseSgp = selectionsToAdd?.IsInHouseSgp ?? false;
             TrackingData = selectionsToAdd?.TrackingData;
             PrePackInfo = prePackInfo ?? selectionsToAdd?.PrePackInfo;
+            _selections = SelectionsToAdd
+                .Select(selection => new Selection
+                {
+                    Id = selection.SelectionId,
+                    Points = selection.Points,
+                    TrueOdds = selection.TrueOdds,
+                    PrePackId = selection.PrePackId,
+                    BlurbId = selection.BlurbId,
+                    MarketId = selection.MarketId,
+                    ProviderEventId = ProviderEventId,
+                    SocialShareId = selection.SocialShareId,
+                    SocialShareOrigin = selection.SocialShareOrigin,
+                    TrackingData = TrackingData,
+                })
+                .ToArray();
             // The SGP is known by its picks, so the same picks for the same event give the same id.
             Id = ProviderEventId + ":" + string.Join(",", SelectionsToAdd.Select(selection => selection.SelectionId));
         }
@@ -39,24 +54,14 @@ namespace ALVITIA.Betting.Models
         public SameGameParlayPrePackInfo PrePackInfo { get; }
         public List<SameGameParlaySelectionModel> SelectionsToAdd { get; private set; }
 
+        private readonly Selection[] _selections;
+
         /// <summary>
-        /// The wager selections for the picks, in pick order.
+        /// The wager selections for the picks, in pick order: made with the parlay, so what the
+        /// validation writes on them (suspended, closed, the parlay's odds) is read back; a pick
+        /// taken out of the parlay takes its selection with it.
         /// </summary>
-        public Selection[] Selections => SelectionsToAdd
-            .Select(selection => new Selection
-            {
-                Id = selection.SelectionId,
-                Points = selection.Points,
-                TrueOdds = selection.TrueOdds,
-                PrePackId = selection.PrePackId,
-                BlurbId = selection.BlurbId,
-                MarketId = selection.MarketId,
-                ProviderEventId = ProviderEventId,
-                SocialShareId = selection.SocialShareId,
-                SocialShareOrigin = selection.SocialShareOrigin,
-                TrackingData = TrackingData,
-            })
-            .ToArray();
+        public Selection[] Selections => _selections.Where(selection => SelectionsToAdd.Any(pick => pick.SelectionId == selection.Id)).ToArray();
 
         private string _displayOdds;
         public string DisplayOdds { get => _displayOdds; set => Set(ref _displayOdds, value); }

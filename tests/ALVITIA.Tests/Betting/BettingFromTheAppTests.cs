@@ -334,6 +334,26 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"LA LAKERS\"")), app.Driver.Show());
         }
 
+        /// <summary>
+        /// A same game parlay's leg that the wager service answers suspended stays suspended on the
+        /// slip's parlay, which can't be placed as it is.
+        /// </summary>
+        [Fact]
+        public async Task ASameGameParlaysLegAnsweredSuspendedStopsItsPlacement()
+        {
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SameGameParlay_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.WagerSuspended.Add("1003");
+            app.Driver.Start();
+            await SignIn(app);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Celtics same game parlay\"")), app.Driver.Show());
+            app.Driver.Execute("tap +650#2");
+            await OpenFromTheBar(app);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+650\"")), app.Driver.Show());
+            // Its place button asks to take the suspended pick off instead.
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("button \"Place bet multi pick suspended\"")), app.Driver.Show());
+        }
+
         [Fact]
         public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
         {
