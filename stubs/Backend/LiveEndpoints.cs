@@ -24,8 +24,9 @@ namespace ALVITIA.Backend
             public DateTime StartDate;
             /// <summary>NOT_STARTED before the game, STARTED while it is played.</summary>
             public string State = "NOT_STARTED";
-            /// <summary>The length of the sport's quarters and overtimes: football's 15 minutes, basketball's 12.</summary>
-            public int PeriodMinutes = 15;
+            /// <summary>While STARTED, the period and the game clock (minutes, seconds) the feed sends.</summary>
+            public string Period;
+            public int Minute, Second;
             /// <summary>The event's game lines, as a league's events have them.</summary>
             public List<(string Label, decimal? Line, string FirstOdds, string SecondOdds)> GameLines = new List<(string, decimal?, string, string)>
             {
@@ -40,27 +41,15 @@ namespace ALVITIA.Backend
                 return sportsEvent;
             }
 
-            /// <summary>The state and, once started, the clock: the time since the start runs down the four quarters, then the overtimes.</summary>
-            public JObject Status()
-            {
-                var status = new JObject { ["state"] = State };
-                if (State != "STARTED")
-                    return status;
-                var played = (int)(DateTime.UtcNow - StartDate).TotalSeconds;
-                var period = Math.Clamp(played / (PeriodMinutes * 60), 0, 7);
-                var left = Math.Clamp((period + 1) * PeriodMinutes * 60 - played, 0, PeriodMinutes * 60);
-                status["period"] = new[] { "First", "Second", "Third", "Fourth" }[period % 4] + (period < 4 ? "Quarter" : "Overtime");
-                status["minute"] = left / 60;
-                status["second"] = left % 60;
-                status["isClockRunning"] = left > 0;
-                return status;
-            }
+            /// <summary>The state and, once started, the period and the running clock.</summary>
+            public JObject Status() => State != "STARTED" ? new JObject { ["state"] = State }
+                : new JObject { ["state"] = State, ["period"] = Period, ["minute"] = Minute, ["second"] = Second, ["isClockRunning"] = true };
         }
 
         public List<FeaturedEvent> FeaturedEvents { get; } = new List<FeaturedEvent>
         {
-            new FeaturedEvent { EventId = "180001", Name = "BUF Bills @ NY Jets", DisplayGroupId = "88670561", EventGroupId = "88808", StartDate = DateTime.UtcNow.AddHours(-1), State = "STARTED" },
-            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483", StartDate = DateTime.UtcNow.AddHours(3), PeriodMinutes = 12 },
+            new FeaturedEvent { EventId = "180001", Name = "BUF Bills @ NY Jets", DisplayGroupId = "88670561", EventGroupId = "88808", StartDate = DateTime.UtcNow.AddHours(-1), State = "STARTED", Period = "Q3", Minute = 8, Second = 42 },
+            new FeaturedEvent { EventId = "180002", Name = "BOS Celtics @ LA Lakers", DisplayGroupId = "88670846", EventGroupId = "92483", StartDate = DateTime.UtcNow.AddHours(3) },
         };
 
         [Routes]

@@ -25,8 +25,8 @@ namespace ALVITIA.Tests.Gaming
             Assert.Equal(new[] { "FOOTBALL" }, viewModel.ScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name.ToUpperInvariant()));
             Assert.Equal(new[] { "GAME LINES" }, viewModel.SecondaryScrollingTabsViewModel.TabsItemsSource.Select(tab => tab.Name.ToUpperInvariant()));
             Assert.False(viewModel.IsInitialLoad);
-            // An hour since its start, the game's clock has run down football's four quarters.
-            Assert.Matches("label \"FirstOvertime 1[0-4]:[0-5][0-9]\"", app.Driver.Show());
+            // The started game shows the period and clock the feed sends.
+            Assert.Matches("label \"Q3 8:42\"", app.Driver.Show());
 
             app.Backend.FeaturedEvents.ForEach(e => e.State = "NOT_STARTED");
             // The list pulled again.
