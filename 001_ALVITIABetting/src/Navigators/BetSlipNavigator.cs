@@ -10,6 +10,7 @@ using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Interfaces;
+using ALVITIA.Inf.Native.Utilities;
 using ALVITIA.Native.Interfaces;
 using Xamarin.Forms;
 
@@ -59,6 +60,26 @@ namespace ALVITIA.Betting.Navigators
             }
 
             _betSlipPage = new BetSlipPage { BindingContext = betSlipState.BetSlipBindingContext };
+            if (isQuickBet)
+            {
+                // A quick bet's slip, closed with picks left, raises the minimized bar, as the
+                // action required cards do.
+                var page = _betSlipPage;
+                EventHandler<ModalPoppedEventArgs> closed = null;
+                closed = (sender, e) =>
+                {
+                    if (e.Modal == page)
+                    {
+                        ((Application)sender).ModalPopped -= closed;
+                        if (betSlipState.NumberOfValidOutcomes() > 0)
+                        {
+                            SafeMessagingCenter.Send<object>(this, ALVITIA.Native.Misc.DKGamingMessagingCenterKeys.ClosingQuickBetPage.ToString());
+                        }
+                    }
+                };
+                Application.Current.ModalPopped += closed;
+            }
+
             await _navigationContext.PushModalAsync(_betSlipPage);
         }
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// A lone pick opens the slip; picks added from two event pages raise the minimized bet slip (hidden before)
+    /// A lone pick opens the slip, which closed leaves the minimized bet slip (hidden before) with it; picks added from two event pages raise it
     /// with the parlay's odds; it shows on the home and league pages too, and a tap on it opens the slip.
     /// </summary>
     [Collection("BetSlip")]
@@ -39,10 +39,11 @@ namespace ALVITIA.Tests.Gaming
                 Assert.True(await HeaderTests.Eventually(() => BettingApp.Instance.BetSlipState.SelectedOutcomes.Count == picks));
                 if (picks == 1)
                 {
-                    // Quick bet is on (no setting stored): the lone pick opens the slip on it, not the bar; closed, the second pick raises the bar.
+                    // Quick bet is on (no setting stored): the lone pick opens the slip on it, not the bar; closed, the slip leaves the bar with the pick.
                     Assert.True(await HeaderTests.Eventually(() => app.App.MainPage.Navigation.ModalStack.LastOrDefault() is BetSlipPage && app.Driver.ShowNow().Contains("label \"Over 44.5\"")), app.Driver.Show());
                     Assert.False(bar.IsVisible);
                     app.Driver.Execute("back");
+                    Assert.True(await HeaderTests.Eventually(() => bar.IsVisible && app.Driver.ShowNow().Contains("label \"Minimized betslip odds title -105\"")), app.Driver.Show());
                 }
             }
             // -105 and -140: 1.952 x 1.714.
