@@ -228,7 +228,7 @@ namespace ALVITIA.Casino.Coordinators
         {
             var optState = optIn ? await _jackpotDataStore.OptInPlayerToJackpotGameAsync(e.Game.Guid) : await _jackpotDataStore.OptOutPlayerToJackpotGameAsync(e.Game.Guid);
             if (optState != null && optState.IsOptIn == optIn)
-                e.Game.MiriLorJackpot.UserOptIn = optIn ? MiriLorJackpot.UserOptInStatus.OptedIn : MiriLorJackpot.UserOptInStatus.NotOptedIn;
+                e.Game.MiriLorJackpot.SetUserOptIn(optIn);
             if (e.ShouldRefreshGame)
                 _gameWebViewPage?.ReloadWebView();
             jackpotPanel.InitializeUIState(e.Game);
