@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ALVITIA.Betting.Api.Wager.Contracts;
+using ALVITIA.Betting.Api.Wager.Util;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
@@ -39,14 +40,29 @@ namespace ALVITIA.Betting.Api.Wager
                 BasePath + "purchases?ids=" + Uri.EscapeDataString(string.Join(",", betWaitingIds ?? new List<string>())),
                 httpRequestOptions: Lenient, throwOnError: false);
 
+        /// <summary>
+        /// Posts a calculation and marks its selections' markets open or closed (a selection that no
+        /// priced bet maps, and that is not suspended, is closed) before handing the answer on.
+        /// </summary>
+        private async Task<CalculateBetsResponse> Calculate(IHttpClient client, string path, CalculateBetsRequest request)
+        {
+            var response = await PostWager<CalculateBetsRequest, CalculateBetsResponse>(client, path, request);
+            // An error reply carries no bets and is handed on as read.
+            if (response?.Bets != null)
+            {
+                CalculateBetsUtil.SetResponseSelectionClosedStatus(response);
+            }
+            return response;
+        }
+
         public Task<CalculateBetsResponse> CalculateBets(CalculateBetsRequest request, CalculateBetsCaller caller, bool isRecall) =>
-            PostWager<CalculateBetsRequest, CalculateBetsResponse>(_networkEngine.BetPlacementApi, "calculatebets", request);
+            Calculate(_networkEngine.BetPlacementApi, "calculatebets", request);
 
         public Task<CalculateBetsResponse> CachedWidgetCalculateBets(CalculateBetsRequest request) =>
-            PostWager<CalculateBetsRequest, CalculateBetsResponse>(_networkEngine.WidgetsClient, "calculatebets", request);
+            Calculate(_networkEngine.WidgetsClient, "calculatebets", request);
 
         public Task<CalculateBetsResponse> CachedWidgetCalculateBetsSGPx(CalculateBetsRequest request) =>
-            PostWager<CalculateBetsRequest, CalculateBetsResponse>(_networkEngine.WidgetsClient, "calculatebets/sgpx", request);
+            Calculate(_networkEngine.WidgetsClient, "calculatebets/sgpx", request);
 
         public Task<CashOutOperationResponse> Cashout(CashOutOperationRequest request) =>
             PostWager<CashOutOperationRequest, CashOutOperationResponse>(_networkEngine.BetPlacementApi, "cashout", request);
