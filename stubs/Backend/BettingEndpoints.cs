@@ -607,8 +607,9 @@ namespace ALVITIA.Backend
         /// Prices the picks: a single for each open plain pick, a "YourBet" (same game parlay) for
         /// each same-game group of "selectionsForYourBet" (grouped by "yourBetGroup"), one "Combo"
         /// over everything once there are two or more legs (picks and groups), a round robin
-        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered; the display odds are in the "oddsStyle" asked for. A group
-        /// with a closed pick gets no bet, and neither does the combo.
+        /// for each smaller size and, on plain picks, a "Teaser" with the teasers offered; the display odds are in the "oddsStyle" asked for. Each
+        /// open pick is mapped in a bet and a closed one in none (the app reads a pick no bet maps as closed): a group
+        /// with a closed pick is priced on its open picks, and neither the combo nor a teaser or round robin is offered.
         /// </summary>
         private BackendResponse CalculateWager(JObject request)
         {
@@ -632,7 +633,7 @@ namespace ALVITIA.Backend
 
             var open = ids.Where(IsOpen).ToList();
             var bets = new JArray(open.Select(id => Priced("Single", new List<string> { id })));
-            foreach (var group in groups.Where(g => g.All(IsOpen)))
+            foreach (var group in groups.Select(g => g.Where(IsOpen).ToList()).Where(g => g.Count > 0))
                 bets.Add(Priced("YourBet", group));
             if (ids.Count + groups.Count > 1 && open.Count == ids.Count && groups.All(g => g.All(IsOpen)))
                 bets.Add(Priced("Combo", ids.Concat(groups.SelectMany(g => g)).ToList()));

@@ -356,6 +356,25 @@ namespace ALVITIA.Tests.Betting
             Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("button \"Place bet multi pick suspended\"")), app.Driver.Show());
         }
 
+        /// <summary>
+        /// A same game parlay's leg whose market closes after its card is priced reads closed on the
+        /// slip's parlay (the wager service prices the parlay on its open leg alone), which can't be placed as it is.
+        /// </summary>
+        [Fact]
+        public async Task ASameGameParlaysLegOnAClosedMarketStopsItsPlacement()
+        {
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SameGameParlay_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Driver.Start();
+            await SignIn(app);
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Celtics same game parlay\"")), app.Driver.Show());
+            app.Backend.WagerOffers.Remove("1003");
+            app.Driver.Execute("tap +650#2");
+            await OpenFromTheBar(app);
+            // Its place button asks to take the closed pick off instead.
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("button \"Place bet multi pick closed\"")), app.Driver.Show());
+        }
+
         [Fact]
         public async Task DecimalOddsChosenOnTheSlipsSettingsShowOnThePricesOfTheNextEventOpened()
         {
