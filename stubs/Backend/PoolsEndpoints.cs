@@ -55,7 +55,7 @@ namespace ALVITIA.Backend
         private void SeedPools()
         {
             AddPool("nfl-week-1", "NFL Week 1 Pick'em", 5m, false, 3, new[] { ("Jets", "Bills"), ("Giants", "Eagles") }, 1000);
-            AddPool("nba-free-night", "NBA Free Night", 0m, true, 1, new[] { ("Knicks", "Celtics"), ("Lakers", "Suns"), ("Bulls", "Heat") }, 2000);
+            AddPool("nba-free-night", "NBA Free Night", 0m, true, 1, new[] { ("Knicks", "Celtics"), ("Lakers", "Suns"), ("Bulls", "Heat") }, 2000).Details.Merge(new JObject { ["eventCategoryId"] = 2, ["eventCategoryName"] = "Basketball" });
         }
 
         /// <summary>

@@ -15,8 +15,6 @@ namespace ALVITIA.Tests.Pools
         public async Task ThePoolsLinkOpensTheLobbyWhoseSportFilterLeavesOnlyThatSportsPools()
         {
             using var app = await PoolsOnApp.Start();
-            app.Backend.Pools["nba-free-night"].Details["eventCategoryId"] = 2;
-            app.Backend.Pools["nba-free-night"].Details["eventCategoryName"] = "Basketball";
 
             var lobby = await PoolsOnApp.OpenLobby(app);
             Assert.True(await Eventually.True(() => lobby.ItemsSourceSummary?.Count == 2));

@@ -23,8 +23,22 @@ namespace ALVITIA.Tests.Pools
             app.Driver.Tap("Private Pools");
             Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("button \"Create Pool\"")), app.Driver.Show());
 
-            // As a user does: each step's row is tapped (the bracket's by its game count), the name typed, then confirmed.
+            // Each sport's Pick'em lists its own sport's pools (the steps back to the sports).
             app.Driver.Tap("Create Pool");
+            foreach (var (sport, listed, other) in new[] { ("Football", "NFL Week 1 Pick'em", "NBA Free Night"), ("Basketball", "NBA Free Night", "NFL Week 1 Pick'em") })
+            {
+                foreach (var row in new[] { sport, "Pick'em" })
+                {
+                    Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + row + "\"")), app.Driver.Show());
+                    app.Driver.Tap(row);
+                }
+                Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + listed + "\"")), app.Driver.Show());
+                Assert.DoesNotContain("label \"" + other + "\"", app.Driver.Show());
+                app.Driver.Execute("back");
+                app.Driver.Execute("back");
+            }
+
+            // As a user does: each step's row is tapped (the bracket's by its game count), the name typed, then confirmed.
             foreach (var row in new[] { "Basketball", "Bracket", "3 games", "Free", "Winner takes all" })
             {
                 Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"" + row + "\"")), app.Driver.Show());
