@@ -25,9 +25,11 @@ namespace ALVITIA.Betting.Actions
         protected override void Invoke(View sender)
         {
             IsInputStakeExpanded = true;
-            // The target height ignores the disclaimer flags, so opening the stake input with a
-            // disclaimer open gives 130 and not the combined sum.
+            // The target height keeps any open disclaimers, so opening the stake input with a
+            // disclaimer open gives the combined sum.
             var sectionHeight = DefaultHeight + BoostedInputHeight;           
+            sectionHeight += IsSGPXBetslipDisclaimerExpanded ? SGPXHeight : 0;
+            sectionHeight += IsWagerSplitDisclaimerExpanded ? WagerSplitHeight : 0;
 
             sender.Animate("heightChange",
                new Animation(obj => sender.HeightRequest = obj, sender.Height, sectionHeight), 16, 160, Easing.CubicOut);
