@@ -374,10 +374,13 @@ namespace ALVITIA.Betting.Api.Bookie
                     // The parlay is the first bet with more than one combination outcome. Its
                     // teaser options and outcomes are copied onto the validation that has the same
                     // BetSlipReferenceKey.
-                    var parlayReferenceKey = request.Bets.FirstOrDefault(bet => bet.CombinationOutcomes.Count() > 1).BetSlipReferenceKey;
-                    var parlayTicket = response.Validations.FirstOrDefault(validation => validation.BetSlipReferenceKey == parlayReferenceKey);
-                    parlayTicket.TeaserOptions = teasers.TeaserOptions;
-                    parlayTicket.TeaserOutcomes = teasers.TeaserOutcomes;
+                    var parlayReferenceKey = request.Bets.FirstOrDefault(bet => bet.CombinationOutcomes.Count() > 1)?.BetSlipReferenceKey;
+                    var parlayTicket = response?.Validations?.FirstOrDefault(validation => validation.BetSlipReferenceKey == parlayReferenceKey);
+                    if (parlayTicket != null)
+                    {
+                        parlayTicket.TeaserOptions = teasers.TeaserOptions;
+                        parlayTicket.TeaserOutcomes = teasers.TeaserOutcomes;
+                    }
                 }
 
                 // The teaser merge happens first. A response without Validations is then returned
