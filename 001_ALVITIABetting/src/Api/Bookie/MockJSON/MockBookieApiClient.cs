@@ -195,13 +195,22 @@ namespace ALVITIA.Betting.Api.Bookie.MockJSON
                 Validation validation;
 
                 // Fixture entries past their count, or whose key is absent from the request, are
-                // replaced by the next missing key.
+                // replaced by the next missing key, or by an unused fixture entry for a request key.
                 if (missingKeys != null
                     && (j >= validateBetResponse.Validations.Count
                         || !request.Bets.Any(bet => validateBetResponse.Validations[j].BetSlipReferenceKey == bet.BetSlipReferenceKey)))
                 {
-                    validation = new Validation { BetSlipReferenceKey = missingKeys[missingKeyIndex], OutcomesNotCombinable = false };
-                    missingKeyIndex++;
+                    if (missingKeyIndex < missingKeys.Count)
+                    {
+                        validation = new Validation { BetSlipReferenceKey = missingKeys[missingKeyIndex], OutcomesNotCombinable = false };
+                        missingKeyIndex++;
+                    }
+                    else
+                    {
+                        validation = validateBetResponse.Validations.FirstOrDefault(mockValidation => !tempValidations.Contains(mockValidation)
+                                && request.Bets.Any(bet => bet.BetSlipReferenceKey == mockValidation.BetSlipReferenceKey))
+                            ?? new Validation { BetSlipReferenceKey = request.Bets[j].BetSlipReferenceKey, OutcomesNotCombinable = false };
+                    }
                 }
                 else
                 {
