@@ -49,6 +49,7 @@ namespace ALVITIA.Betting.Api.Enterprise.PrePacks
             if(_prePackIdEnum == PrePackId.PlayerPageId)
             {
                 _includeFilters = false;
+                _filterString = null;
             }
             else if (filter == null)
             {
