@@ -57,14 +57,14 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi
             switch (bonus.Bonus?.BonusGroup)
             {
                 case BonusGroup.freeBet:
-                    // If the free-bet data exists but UseConditions is null, ToList throws.
-                    useCons = bonus.FreeBet?.UseConditions.ToList();
+                    // If the free-bet data exists but UseConditions is null, no link is built.
+                    useCons = bonus.FreeBet?.UseConditions?.ToList();
                     break;
                 case BonusGroup.betBoost:
-                    useCons = bonus.BetBoost?.UseConditions.ToList();
+                    useCons = bonus.BetBoost?.UseConditions?.ToList();
                     break;
                 case BonusGroup.earlyWin:
-                    useCons = bonus.EarlyWin?.UseConditions.ToList();
+                    useCons = bonus.EarlyWin?.UseConditions?.ToList();
                     break;
             }
 
@@ -130,7 +130,7 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi
             // The most specific level is chosen first: event, then league, then sport.
             if (eventIds?.Count == 1)
                 return new LinkData() { Type = LinkDataType.Event, id = eventIds[0] };
-            if (leagueIds?.Count == 1)
+            if (leagueIds?.Count == 1 && sportIds?.Count > 0)
                 return new LinkData() { Type = LinkDataType.Leagues, id = $"{sportIds[0]}/{leagueIds[0]}" };
             if (sportIds?.Count == 1)
                 return new LinkData() { Type = LinkDataType.Sports, id = sportIds[0] };
