@@ -120,14 +120,14 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi
                 }
             }
 
-            // EarlyWin is applied a second time here, after the common fields; Map stays correct
-            // only while this block and the earlier one set the same values.
+            // EarlyWin is applied a second time here, after the common fields; its use conditions
+            // are parsed only if the earlier block skipped them, so no id is added twice.
             if (playerBonus.EarlyWin != null)
             {
                 bonusWallet.RewardType = "EARLY_WIN";
                 bonusWallet.MinScoreDifference = playerBonus.EarlyWin.MinScoreDifference;
                 var useConditions = playerBonus.EarlyWin.UseConditions;
-                if (useConditions != null)
+                if (useConditions != null && (playerBonus.FreeBet != null || playerBonus.BetBoost != null))
                     useConditions.ParseUseConditions(bonusWallet);
             }
 
