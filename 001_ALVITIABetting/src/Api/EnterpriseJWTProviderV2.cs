@@ -87,7 +87,7 @@ namespace ALVITIA.Betting.Api
                 // Runs first so a token past its expiry time is never returned from the cache.
                 InvalidateTokenIfNeeded();
 
-                if (CachedToken != null && !forceRefresh)
+                if (CachedToken != null && !forceRefresh && !ShouldStartNewTokenRequest())
                     return CachedToken;
 
                 // Returns any fetch still pending. A forced refresh only waits on a pending fetch
@@ -200,6 +200,7 @@ namespace ALVITIA.Betting.Api
         internal virtual void DeleteTokenAndCancelScheduler()
         {
             CachedToken = null;
+            _fallbackCachedToken = null;
             CancelRefreshTokenScheduler();
             NotifyTokenDeleted();
         }
