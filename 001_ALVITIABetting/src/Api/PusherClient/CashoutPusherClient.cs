@@ -78,8 +78,9 @@ namespace ALVITIA.Betting.Api.PusherClient
             {
                 await _webSocket.ConnectAsync(uri, _cancellationTokenSource.Token);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Console.WriteLine("Error on connecting pusher web socket: " + ex.Message);
                 return;
             }
 
@@ -193,6 +194,12 @@ namespace ALVITIA.Betting.Api.PusherClient
             await _sync.WaitAsync();
             while (_webSocket.State != WebSocketState.Open)
             {
+                if (_webSocket.State != WebSocketState.None && _webSocket.State != WebSocketState.Connecting)
+                {
+                    System.Console.WriteLine("Subscription message not sent, web socket state: " + _webSocket.State);
+                    _sync.Release();
+                    return;
+                }
                 await Task.Delay(100);
             }
 
