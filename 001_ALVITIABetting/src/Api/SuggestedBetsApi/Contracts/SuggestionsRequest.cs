@@ -7,12 +7,14 @@ namespace ALVITIA.Betting.Api.SuggestedBetsApi.Contracts
     /// <summary>
     /// Request body; the JSON keys are the lowercase DataMember names, not the property names.
     /// </summary>
+    [DataContract]
     public class SuggestionsRequest
     {
         [DataMember(Name = "outcomes")]
         public IEnumerable<OutcomeContext> Outcomes { get; set; }
     }
 
+    [DataContract]
     public class OutcomeContext
     {
         /// <summary>
