@@ -75,9 +75,9 @@ namespace ALVITIA.Betting
                     xamarinTracker.TrackEvent("MyBetsErrorBetHidden",
                         new System.Collections.Generic.Dictionary<string, object>
                         {
-                            ["BetType"] = betModel.Type.EnterpriseKey,
-                            ["BetId"] = betModel.BetId,
-                            ["BetStatus"] = betModel.Status.Name,
+                            ["BetType"] = betModel?.Type?.EnterpriseKey,
+                            ["BetId"] = betModel?.BetId,
+                            ["BetStatus"] = betModel?.Status?.Name,
                             ["StackTrace"] = ex.StackTrace,
                         }
                     );
