@@ -87,9 +87,23 @@ namespace ALVITIA.Betting.EventDetails.Model
         /// </summary>
         private async void StartInitialFlowAsync()
         {
-            var data = await _eventDetailsService.GetEvent(Id);
+            Event data;
+            try
+            {
+                data = await _eventDetailsService.GetEvent(Id);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+
+            if (data == null)
+                return;
 
             Update(data);
+
+            if (!_isPresented)
+                return;
 
             // Live updates are subscribed only after the first snapshot, because the group id
             // comes from that event.
@@ -112,7 +126,7 @@ namespace ALVITIA.Betting.EventDetails.Model
         private void SubscribeOnUpdates()
         {
             // Before the first event arrives this does nothing. The initial flow subscribes once
-            // the event is loaded.
+            // the event is loaded, if the screen is still presented.
             if (_event != null)
             {
                 _eventDetailsService.SubscribeOnEventUpdates(_event.EventGroupId, _event.EventId, (data) =>
