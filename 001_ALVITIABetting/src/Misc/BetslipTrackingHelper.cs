@@ -1304,7 +1304,7 @@ namespace ALVITIA.Betting.Misc
 
         private string GetCategoryNameBySelectionId(IEnumerable<SameGameParlaySelectionModel> selectionsToAdd, string selectionId)
         {
-            return selectionsToAdd.FirstOrDefault(it => it.SelectionId == selectionId)?.CategoryName;
+            return selectionsToAdd?.FirstOrDefault(it => it.SelectionId == selectionId)?.CategoryName;
         }
 
         /// <summary>
@@ -1766,7 +1766,7 @@ namespace ALVITIA.Betting.Misc
         {
             // Seeding the cache marks these selections as already tracked, so a later
             // TrackOutcomeSelection for the same SGP emits nothing for them.
-            if (model.SGPModel?.Selections.AnyAndNotNull() == true)
+            if (model.SGPModel?.Selections.AnyAndNotNull() == true && model.SGPModel.Id != null)
             {
                 foreach (var selection in model.SGPModel.Selections)
                 {
