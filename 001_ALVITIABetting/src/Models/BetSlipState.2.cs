@@ -476,7 +476,7 @@ namespace ALVITIA.Betting.Models
                         if (singlePlacedBet != null && !singlePlacedBet.Selections.FirstOrDefault().MarketDisplayName.Contains(pickInfoViewModel.SelectedOutcomeModel.OfferLabel))
                         {
                             var dict = new Dictionary<string, object> { { "BetSlipOfferLabel", pickInfoViewModel.SelectedOutcomeModel.OfferLabel } };
-                            _xamarinTracker.TrackEvent("FastMarketWrongOfferLabel", dict, false);
+                            _xamarinTracker?.TrackEvent("FastMarketWrongOfferLabel", dict, false);
                         }
                     }
                 }
