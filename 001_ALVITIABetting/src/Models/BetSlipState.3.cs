@@ -149,10 +149,9 @@ namespace ALVITIA.Betting.Models
                             }
                             else
                             {
-                                // The failed-bet lookup uses the outer OutcomeId, not the inner
-                                // selection id, so every inner selection is matched to the same
-                                // failed bet.
-                                var responseBet = GetResponseBet(selectedOutcome, responses);
+                                // The failed-bet lookup uses the inner selection id, so each inner
+                                // selection is matched to the failed bet that contains it.
+                                var responseBet = GetResponseSGPBet(sgpSelection, responses);
                                 if (responseBet != null)
                                 {
                                     _betslipTrackingHelper.AddTrackingDetailsToResponseBetSGP(sgpSelection, selectedOutcome.TrackingData, responseBet);
@@ -340,9 +339,9 @@ namespace ALVITIA.Betting.Models
         public async void ProposeRemoveOutcomeFromProgressiveParlayAsync(ProgressiveParlayPickInfoViewModel pickInfoViewModel,
             bool shouldUpdateOutcomes = true)
         {
-            // This blocks the calling thread while waiting for the semaphore, unlike the awaited
+            // This waits for the semaphore without blocking the calling thread, like the awaited
             // wait in ProposeRemoveProgressiveParlayAsync.
-            _proposeSemaphore.Wait();
+            await _proposeSemaphore.WaitAsync();
             try
             {
                 this.BetSlipBindingContext.ProgressiveParlayBet.RemoveSelection(pickInfoViewModel);
