@@ -47,10 +47,9 @@ namespace ALVITIA.Betting.Models
                 if (slipBetContainer?.NegotiationFlow?.IsUnderReview == false && refreshedBet.Status == BetStatusModels.Rejected)
                 {
                     if (BettingApp.Instance.BetSlipState?.BetSlipBindingContext?.ActionRequired?.ActionRequiredCards?.Any(arc => {
-                        // Every selection id of the pending bet must equal the card's selection
-                        // id, so a card matches a multi-pick offer only when all its ids are the
-                        // same. An empty id list matches any card.
-                        return slipBetContainer?.NewOffer?.PendingBet?.SelectionIds?.All(selectionId => { return arc.SelectionId == selectionId; }) ?? false;
+                        // A card matches when its selection id equals any selection id of the
+                        // pending bet. An empty id list matches no card.
+                        return slipBetContainer?.NewOffer?.PendingBet?.SelectionIds?.Any(selectionId => { return arc.SelectionId == selectionId; }) ?? false;
                     }) ?? false)
                     {
                         slipBetContainer?.NegotiationFlow?.ProcessUpdatedPurchase(refreshedBet);
