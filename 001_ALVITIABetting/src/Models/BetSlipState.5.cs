@@ -127,7 +127,7 @@ namespace ALVITIA.Betting.Models
             // Otherwise they go to the temporary store, which is read again later to show the
             // cards.
             ObservableCollection<ActionRequiredCardViewModel> firstTimeActionRequiredStore = _actionRequiredCards?.ActionRequiredCards
-                                                                                                               ?? BetSlipBindingContext.TempActionRequiredStore;
+                                                                                                               ?? new ObservableCollection<ActionRequiredCardViewModel>();
             //Currently We can place bet with action required card in 2 cases
             //1- The pick is still active and legible for betting and we delete the picks if they are palced succefully
             //2- The action required is not active anymore (put not legible for placing a bet) and we want to place a latest created action required cards picks
@@ -365,9 +365,8 @@ namespace ALVITIA.Betting.Models
 
             // HANDLE ACTION REQUIRED CARDS
 
-            // With no cards shown, the first-time store is the temporary store, so a card stands in it twice.
             var newCompletedCards = BetSlipBindingContext.TempActionRequiredStore?
-                                    .Where(actionRequiredCard => actionRequiredCard.CardStatus == ActionRequiredCardViewModel.Status.Completed).Distinct();
+                                    .Where(actionRequiredCard => actionRequiredCard.CardStatus == ActionRequiredCardViewModel.Status.Completed);
 
             Task newACRCardsDisplayTask = Task.CompletedTask;
             // Completed cards are shown in a new store only when the user had no cards before. The
