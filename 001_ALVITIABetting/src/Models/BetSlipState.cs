@@ -157,6 +157,8 @@ namespace ALVITIA.Betting.Models
             // Serialises deep-link adds so two links cannot interleave their count check,
             // additions and navigation.
             await _goToBetSlipSemaphore.WaitAsync();
+            try
+            {
 
             var selectedOutcomeModels =  await _outcomesModule.GetSelectedOutcomeModels(outcomeIds, true, false, socialShareIdsLookup, 
                 bonusId, isStrapline, isOfferCard, isSocial);
@@ -223,14 +225,18 @@ namespace ALVITIA.Betting.Models
                 ToastMessageUtil.LongToast(Strings.BetSlipDeepLinkError);
             }
 
-            // The semaphore is only released when no step above throws.
-            _goToBetSlipSemaphore.Release();
+            }
+            finally
+            {
+                // The semaphore is released whether or not a step above throws.
+                _goToBetSlipSemaphore.Release();
+            }
         }
 
         /// <summary>
         /// Stakes are matched to single bets by position: the i-th matching single gets wagers[i].
-        /// For example, two matched singles and wagers ["5", "10"] give stakes 5 and 10. More
-        /// matched singles than wagers throws.
+        /// For example, two matched singles and wagers ["5", "10"] give stakes 5 and 10. Matched
+        /// singles beyond the last wager get no stake.
         /// </summary>
         private void AddWagersToBets(List<BaseSelectedOutcomeModel> selectedOutcomeModels, List<string> wagers)
         {
@@ -239,7 +245,8 @@ namespace ALVITIA.Betting.Models
             foreach (var singleBet in singleBetsToAddWagerTo)
             {
                 var singleBetIndex = singleBetsToAddWagerTo.IndexOf(singleBet);
-                singleBet.SlipBetViewModel.InputStake.SetInputText(wagers[singleBetIndex]);
+                if (singleBetIndex < wagers.Count)
+                    singleBet.SlipBetViewModel.InputStake.SetInputText(wagers[singleBetIndex]);
             }
         }
 
