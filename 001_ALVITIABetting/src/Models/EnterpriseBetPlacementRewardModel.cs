@@ -50,8 +50,7 @@ namespace ALVITIA.Betting.Models
             {
                 _combinationPercentages = value;
 
-                // A list of 0 or 1 entries leaves IsIncrementalBetBoost unchanged, and only null
-                // resets it to false.
+                // A list of 0 or 1 entries, or null, sets IsIncrementalBetBoost to false.
                 if (_combinationPercentages != null)
                 {
                     if (_combinationPercentages.Count > 1)
@@ -59,6 +58,10 @@ namespace ALVITIA.Betting.Models
                         // True when any percentage differs from the first, e.g. 10,10,15 gives
                         // true and 10,10,10 gives false.
                         IsIncrementalBetBoost = _combinationPercentages.Any(cp => cp.Percentage != _combinationPercentages[0].Percentage);
+                    }
+                    else
+                    {
+                        IsIncrementalBetBoost = false;
                     }
                 }
                 else
