@@ -179,7 +179,7 @@ namespace ALVITIA.Betting.Models
 
         public void AcceptOddsChanges()
         {
-            foreach (var selection in SelectionsDictionary.Values)
+            foreach (var selection in SelectionsDictionary?.Values ?? Enumerable.Empty<NewOfferSelection>())
             {
                 selection?.SlipOdds?.AcceptOddsChange();
             }
@@ -187,7 +187,7 @@ namespace ALVITIA.Betting.Models
 
         public void AcceptLineChanges()
         {
-            foreach (var selection in SelectionsDictionary.Values)
+            foreach (var selection in SelectionsDictionary?.Values ?? Enumerable.Empty<NewOfferSelection>())
             {
                 selection?.SlipLine?.AcceptLineChange();
             }
