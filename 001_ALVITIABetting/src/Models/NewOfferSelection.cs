@@ -22,8 +22,11 @@ namespace ALVITIA.Betting.Models
                 IsOddsChanged = previousNewOfferSelection.IsOddsChanged;
                 SlipLine = previousNewOfferSelection?.SlipLine;
                 SlipOdds = previousNewOfferSelection?.SlipOdds;
-                SlipLine?.UpdateChangedLine(newSelection.Points);
-                SlipOdds.UpdateEnterpriseOdds(newSelection.DisplayOdds, newSelection.TrueOdds);
+                if (newSelection != null)
+                {
+                    SlipLine?.UpdateChangedLine(newSelection.Points);
+                    SlipOdds.UpdateEnterpriseOdds(newSelection.DisplayOdds, newSelection.TrueOdds);
+                }
             }
             else
             {
@@ -32,8 +35,9 @@ namespace ALVITIA.Betting.Models
                 IsOddsChanged = requestedSlipOdds.IsStateOddsChanged || requestedSelection.OutcomeModel?.SelectionDisplayOdds != newSelection?.DisplayOdds;
              
                 SlipLine = new SlipLineViewModel(requestedSelection.OutcomeLabel, requestedSelection?.OutcomeModel?.label, requestedSelection.OutcomeModel?.line, updateButton, requestedSelection.OutcomeModel?.participant);
-                SlipLine?.UpdateChangedLine(newSelection.Points);
-                SlipOdds = new NewOfferSlipOddsViewModel(requestedSlipOdds, newSelection.TrueOdds.GetValueOrDefault(), newSelection.DisplayOdds, updateButton);
+                if (newSelection != null)
+                    SlipLine?.UpdateChangedLine(newSelection.Points);
+                SlipOdds = new NewOfferSlipOddsViewModel(requestedSlipOdds, (newSelection?.TrueOdds).GetValueOrDefault(), newSelection?.DisplayOdds, updateButton);
             }
         }
 
