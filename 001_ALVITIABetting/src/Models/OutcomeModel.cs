@@ -160,8 +160,8 @@ namespace ALVITIA.Betting.Models
             this.line = selection.Line;
             this.providerOfferId = selection.MarketId;
             this.participant = selection.Participant;
-            // The plain selection label wins; the override is used only when that label is null.
-            this.label = selection.SelectionLabel ?? selection.SelectionLabelOverride;
+            // The override label wins; the plain selection label is used only when the override is null.
+            this.label = selection.SelectionLabelOverride ?? selection.SelectionLabel;
         }
         
         public OutcomeModel(Outcome outcome, bool isOfferSuspended, bool isOfferOpen, int offerProviderId, bool isKnownBoosted = false)
@@ -221,13 +221,11 @@ namespace ALVITIA.Betting.Models
             this.label = outcome.OutcomeType;
             this.IsMain = outcome.Tags?.Contains(TagsConstants.OUTCOME_MAIN_LINE_TAG) == true;
             this.CriterionName = outcome.Category;
-            this.providerOutcomeId = outcome.Id;
             this.providerId = 2;
             this.providerOfferId = outcome.MarketId;
             this.Tags = outcome.Tags?.ToArray();
 
-            // providerOutcomeId is already assigned above, so this flag makes no further
-            // difference.
+            // providerOutcomeId is replaced only when this flag is set.
             if (shouldUpdateOutcomeId)
             {
                 this.providerOutcomeId = outcome.Id;
