@@ -199,7 +199,7 @@ namespace ALVITIA.Betting.Models
             // Each combination outcome is paired with its event by EventId, and the event may be
             // null. Every outcome receives the same boosted odds dictionary, built from the first
             // combination.
-            BetOutcomes = bookiePlacedBet.CombinationOutcomes.Select(outcome => new BetOutcomeModel(outcome, bookiePlacedBet.Events?.FirstOrDefault(e => e.EventId == outcome.EventId), bookiePlacedBet.Rewards.AnyAndNotNull(), boostedPayoutOdds)).ToList();
+            BetOutcomes = bookiePlacedBet.CombinationOutcomes?.Select(outcome => new BetOutcomeModel(outcome, bookiePlacedBet.Events?.FirstOrDefault(e => e.EventId == outcome.EventId), bookiePlacedBet.Rewards.AnyAndNotNull(), boostedPayoutOdds)).ToList();
             Reward = new BetPlacementRewardModel
             {
                 BookieReward = bookiePlacedBet.Rewards?.FirstOrDefault()
