@@ -100,13 +100,13 @@ namespace ALVITIA.Betting.Models
                                     .FirstOrDefault(
                                         selectedOutcomeModel =>
                                             selectedOutcomeModel.OutcomeId == updatedOutcome.ProviderOutcomeId)
-                                    .OutcomeModel;
-                                selectedOutcome.UpdateOdds(updatedOutcome.CurrentOddsDecimal.GetValueOrDefault(),
+                                    ?.OutcomeModel;
+                                selectedOutcome?.UpdateOdds(updatedOutcome.CurrentOddsDecimal.GetValueOrDefault(),
                                     updatedOutcome.CurrentOddsAmerican,
                                     updatedOutcome.CurrentOddsFractional);
                                 return selectedOutcome;
                             }
-                        ).ToList();
+                        ).Where(outcomeModel => outcomeModel != null).ToList();
                     // The parlay odds view is only refreshed when at least one outcome carried new
                     // decimal odds.
                     if (updatedOutcomeModels is { Count: > 0 })
