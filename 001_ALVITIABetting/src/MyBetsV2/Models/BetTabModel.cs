@@ -58,6 +58,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         private readonly SemaphoreSlim _reloadSemaphore = new SemaphoreSlim(MAX_CONCURRENT_REQUESTS_COUNT, MAX_CONCURRENT_REQUESTS_COUNT);
         private readonly SemaphoreSlim _silentReloadSemaphore = new SemaphoreSlim(MAX_CONCURRENT_REQUESTS_COUNT, MAX_CONCURRENT_REQUESTS_COUNT);
         private readonly SemaphoreSlim _updatesSemaphore = new SemaphoreSlim(MAX_CONCURRENT_REQUESTS_COUNT, MAX_CONCURRENT_REQUESTS_COUNT);
+        private readonly object _waitLock = new object();
 
         private readonly State<bool> _isLoading = new State<bool>(false, nameof(_isLoading));
         private readonly State<bool> _isRefreshing = new State<bool>(false, nameof(_isRefreshing));
@@ -151,7 +152,9 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         public void RemoveAllBets()
         {
             Log.Info($"Remove all bets - {Tab}");
+            var oldBetModels = _bets.ToArray();
             _bets.Clear();
+            oldBetModels.ForEach(b => b.TryDispose());
             _contentType.Value = EmptyContentTypeEnum.None;
         }
 
@@ -169,17 +172,22 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         private Task WaitForAllUpdates(SemaphoreSlim semaphore)
         {
             // Blocks the calling thread until none of the four operations holds its semaphore, so
-            // loads, reloads and live updates never touch the list at the same time. Between this
-            // wait and the WaitAsync below another caller can still take a semaphore.
-            WaitHandle.WaitAll(new WaitHandle[]
+            // loads, reloads and live updates never touch the list at the same time. The lock keeps
+            // another caller from taking a semaphore between this wait and the Wait below.
+            lock (_waitLock)
             {
-                _reloadSemaphore.AvailableWaitHandle,
-                _loadNextSemaphore.AvailableWaitHandle,
-                _silentReloadSemaphore.AvailableWaitHandle,
-                _updatesSemaphore.AvailableWaitHandle
-            });
+                WaitHandle.WaitAll(new WaitHandle[]
+                {
+                    _reloadSemaphore.AvailableWaitHandle,
+                    _loadNextSemaphore.AvailableWaitHandle,
+                    _silentReloadSemaphore.AvailableWaitHandle,
+                    _updatesSemaphore.AvailableWaitHandle
+                });
 
-            return semaphore.WaitAsync();
+                semaphore.Wait();
+            }
+
+            return Task.CompletedTask;
         }
 
         private Task WaitForUpdates()
@@ -291,11 +299,10 @@ namespace ALVITIA.Betting.MyBetsV2.Models
                 _nextBetHistoryCallStartDate = shelbyBetsResponse.NextToDate;
 
                 // More pages are offered only when the server returned a cursor and a full page of
-                // 10. An update pass asking for more than 10 bets will therefore usually report no
-                // more pages.
+                // the requested size.
                 _isLoadingMoreAvailable.Value =
                     shelbyBetsResponse.NextToDate.HasValue &&
-                    shelbyBetsResponse.Bets.Length == 10;
+                    shelbyBetsResponse.Bets.Length == amount;
 
                 Log.Info($"Is loading more available - {_isLoadingMoreAvailable.Value} for tab - {Tab}");
             }
@@ -403,8 +410,8 @@ namespace ALVITIA.Betting.MyBetsV2.Models
 
         /// <summary>
         /// async void so it can serve as an event handler. It waits on a worker thread for all
-        /// loads to finish and then holds the updates semaphore while applying changes. A rethrown
-        /// exception escapes the handler with no caller to catch it.
+        /// loads to finish and then holds the updates semaphore while applying changes. An
+        /// exception is logged and not rethrown, since no caller could catch it.
         /// </summary>
         private async void OnEventUpdates(IEnumerable<ALVITIA.Betting.Api.Shelby.Contracts.EventUpdate> events)
         {
@@ -417,7 +424,6 @@ namespace ALVITIA.Betting.MyBetsV2.Models
             catch (Exception e)
             {
                 Log.Warning($"Failed update events - {Tab}", e);
-                throw;
             }
             finally
             {
@@ -439,7 +445,6 @@ namespace ALVITIA.Betting.MyBetsV2.Models
             catch (Exception e)
             {
                 Log.Warning($"Failed update leg scores - {Tab}", e);
-                throw;
             }
             finally
             {
@@ -476,6 +481,13 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         {
             _betsApiService.EventUpdates -= OnEventUpdates;
             _betsApiService.ScoreUpdates -= OnScoreUpdates;
+
+            _bets.ToArray().ForEach(b => b.TryDispose());
+
+            _loadNextSemaphore.Dispose();
+            _reloadSemaphore.Dispose();
+            _silentReloadSemaphore.Dispose();
+            _updatesSemaphore.Dispose();
         }
     }
 }
