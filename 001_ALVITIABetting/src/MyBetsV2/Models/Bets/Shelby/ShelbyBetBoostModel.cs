@@ -445,9 +445,9 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
                     return BoostType.CachedOutTraditional;
                 }
 
-                // A null BoostPercentage compares unequal to 0, so it yields PercentageBoost here,
-                // while GetBoostDisclaimerTextForBoosts treats null as a fixed boost.
-                return _shelbyBet.PlayerBonus.BoostPercentage != 0
+                // A null BoostPercentage is read as 0, so it yields FixedBoost here, matching
+                // GetBoostDisclaimerTextForBoosts, which treats null as a fixed boost.
+                return _shelbyBet.PlayerBonus.BoostPercentage.GetValueOrDefault() != 0
                     ? BoostType.PercentageBoost
                     : BoostType.FixedBoost;
             }
