@@ -246,7 +246,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
             {
                 Log.Info("IsCashOutSuccess");
                 TeamScoreInfoModel?.UpdateEvent(null);
-                Selections?.ForEach(s => s.UpdateEvent(null));
+                _selections?.ForEach(s => s.UpdateEvent(null));
             }
 
             return wasCashedOut;
@@ -661,7 +661,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
             if (!disposing) return;
 
             TeamScoreInfoModel?.TryDispose();
-            Selections?.ForEach(s => s.TryDispose());
+            _selections?.ForEach(s => s.TryDispose());
         }
     }
 }
