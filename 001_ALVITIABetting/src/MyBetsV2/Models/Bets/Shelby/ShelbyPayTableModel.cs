@@ -127,10 +127,10 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 				}
 
 				// More legs needed than can still win. With 6 picks and 2 lost, a 5-pick tier is
-				// out of reach, yet it still gets PotentialPrimary.
+				// out of reach, so it is shown as losing.
 				if (numberOfSelections > picks - lostLegs)
 				{
-					return OutcomeStatus.PotentialPrimary;
+					return OutcomeStatus.Losing;
 				}
 			}
 			else
