@@ -68,9 +68,9 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
             // stays null; scores are then never built here.
             if (!string.IsNullOrWhiteSpace(selectionEvent.HomeTeamName) && !string.IsNullOrWhiteSpace(selectionEvent.AwayTeamName))
             {
-                // A null IsTeamSwap takes the swapped branch, because only an explicit false keeps
-                // home first.
-                if (selectionEvent.IsTeamSwap == false)
+                // A null IsTeamSwap keeps home first, matching the score provider; only an explicit
+                // true swaps.
+                if (selectionEvent.IsTeamSwap != true)
                 {
                     Team1 = GetTeamInfoModel(selectionEvent.LeagueId, selectionEvent.HomeTeamName, teamLogoService);
                     Team2 = GetTeamInfoModel(selectionEvent.LeagueId, selectionEvent.AwayTeamName, teamLogoService);
@@ -377,7 +377,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
         {
             return new ShelbyTeamInfoModel
             {
-                IconUrl = teamLogoService.GetLogoUrl(leagueId, teamName),
+                IconUrl = GetIconUrl(leagueId, teamName, teamLogoService),
                 Name = teamName
             };
         }
