@@ -47,8 +47,16 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut.Analytics.Telemetry
                 case Steps.NewOfferConfirm:
                     // A new NewOffer is built on each NewOfferConfirm, so a repeat offer starts
                     // fresh sub-steps.
+                    if (_newOffer != null)
+                    {
+                        AnalyticHandler.Complete(_newOffer.NewOfferRequest);
+                        AnalyticHandler.Complete(_newOffer);
+                    }
+                    else
+                    {
+                        AnalyticHandler.Complete(_request);
+                    }
                     _newOffer = new NewOffer(this.Context);
-                    AnalyticHandler.Complete(_request);
                     AnalyticHandler.Start(_newOffer);
                     AnalyticHandler.Start(_newOffer.NewOfferConfirm);
                     break;
