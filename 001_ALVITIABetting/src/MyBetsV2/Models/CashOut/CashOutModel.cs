@@ -535,10 +535,11 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             _cashOutTrack.Context.IsNewOffer = true;
             if (obj != null)
             {
+                // A result without operation details is this bet's, as results are routed by bet id.
                 _newOffer = new NewOfferDto
                 {
                     NewOfferId = obj.NewOfferId,
-                    BetId = obj.CashOutOperation.CashOutInformation.BetId
+                    BetId = obj.CashOutOperation?.CashOutInformation?.BetId ?? BetId.Value
                 };
                 if (obj.CashOutOperation?.CashOutAmount != null)
                 {
