@@ -98,7 +98,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             }
 
             // Awaited outside the lock, because a lock cannot contain an await.
-            if (_retrieveCashOutInformationSource != null && !_retrieveCashOutInformationSource.Task.IsCompleted)
+            if (_retrieveCashOutInformationSource != null && _enterpriseCashOutInformationDictionary == null)
             {
                 _enterpriseCashOutInformationDictionary = await _retrieveCashOutInformationSource.Task;
             }
@@ -150,7 +150,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
                     // or the retries run out.
                     case "LiveDelay":
                     case "TraderDelay":
-                        _delayedBetIds.Add(betId);
+                        lock (_lockObject) { _delayedBetIds.Add(betId); }
                         DelayedCheckCashOutResultIfNeeded(betId);
                         break;
                 }
@@ -251,7 +251,12 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
                 await Task.Delay(5000);
                 // Skipped when a stream event has already delivered a final status and removed the
                 // bet.
-                if (_delayedBetIds.Contains(betId))
+                bool isDelayed;
+                lock (_lockObject)
+                {
+                    isDelayed = _delayedBetIds.Contains(betId);
+                }
+                if (isDelayed)
                 {
                     // A bet id that is not a number is sent as 0.
                     _ = long.TryParse(betId.Value, out var betIdValue);
@@ -280,17 +285,17 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
                                         },
                                     };
                                     PostCashOutOperationEvent(timeoutCashOut, betId);
-                                    _delayedBetIds.Remove(betId);
+                                    lock (_lockObject) { _delayedBetIds.Remove(betId); }
                                 }
                                 break;
                             default:
-                                _delayedBetIds.Remove(betId);
+                                lock (_lockObject) { _delayedBetIds.Remove(betId); }
                                 break;
                         }
                     }
                     else
                     {
-                        _delayedBetIds.Remove(betId);
+                        lock (_lockObject) { _delayedBetIds.Remove(betId); }
                     }
                 }
             });
@@ -375,10 +380,10 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
 
         private async Task ReConnect()
         {
-            // Waits while logged out with internet available; it returns early if every subscriber
+            // Waits while logged out or without internet; it returns early if every subscriber
             // has left.
-            while (!_authenticationModule.IsLoggedIn &&
-                   Xamarin.Essentials.Connectivity.NetworkAccess == Xamarin.Essentials.NetworkAccess.Internet)
+            while (!_authenticationModule.IsLoggedIn ||
+                   Xamarin.Essentials.Connectivity.NetworkAccess != Xamarin.Essentials.NetworkAccess.Internet)
             {
                 lock (_lockObject)
                 {
@@ -394,8 +399,16 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
 
             // Restarts the stream by stopping then starting, which also re-adds the event listener
             // once.
-            UnSubscribeOnSSE();
-            SubscribeOnSSE();
+            lock (_lockObject)
+            {
+                if (!_subscribers.Any())
+                {
+                    return;
+                }
+
+                UnSubscribeOnSSE();
+                SubscribeOnSSE();
+            }
         }
     }
 }
