@@ -113,10 +113,10 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
 
         private async Task ReConnect()
         {
-            // Polls every 5 seconds while logged out with internet available, and stops if no
+            // Polls every 5 seconds while logged out or without internet, and stops if no
             // subscribers remain.
-            while (!_authenticationModule.IsLoggedIn &&
-                   Xamarin.Essentials.Connectivity.NetworkAccess == Xamarin.Essentials.NetworkAccess.Internet)
+            while (!_authenticationModule.IsLoggedIn ||
+                   Xamarin.Essentials.Connectivity.NetworkAccess != Xamarin.Essentials.NetworkAccess.Internet)
             {
                 lock (_lockObject)
                 {
@@ -130,8 +130,14 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
                 await Task.Delay(RETRY_TIMEOUT);
             }
 
-            UnSubscribeOnCashOutInformationUpdates();
-            SubscribeOnCashOutInformationUpdates();
+            lock (_lockObject)
+            {
+                if (_suspendedStateSubscribers.Any())
+                {
+                    UnSubscribeOnCashOutInformationUpdates();
+                    SubscribeOnCashOutInformationUpdates();
+                }
+            }
         }
     }
 }
