@@ -10,26 +10,45 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
     {
         private Timer _timer;
         private Action _action;
+        private readonly object _sync = new object();
 
         public void Start(double interval, Action action)
         {
-            // Starting again cancels any earlier pending timer and action.
-            ResetTimer();
-
-            _action = action;
-            _timer = new Timer(interval);
-            _timer.Elapsed += (sender, args) =>
+            lock (_sync)
             {
-                // Runs on a timer thread; ResetTimer afterwards makes it fire only once.
-                _action();
+                // Starting again cancels any earlier pending timer and action.
                 ResetTimer();
-            };
-            _timer.Start();
+
+                _action = action;
+                var timer = new Timer(interval);
+                _timer = timer;
+                _timer.Elapsed += (sender, args) =>
+                {
+                    // Runs on a timer thread and only for the current timer, which is torn down
+                    // before the action runs, so it fires once and a Stop or Start in between
+                    // cancels it.
+                    lock (_sync)
+                    {
+                        if (_timer != timer)
+                        {
+                            return;
+                        }
+
+                        ResetTimer();
+                    }
+
+                    action();
+                };
+                _timer.Start();
+            }
         }
 
         public void Stop()
         {
-            ResetTimer();
+            lock (_sync)
+            {
+                ResetTimer();
+            }
         }
 
         private void ResetTimer()
