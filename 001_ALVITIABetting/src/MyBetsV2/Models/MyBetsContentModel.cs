@@ -40,6 +40,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         /// </summary>
         private readonly State<BetTab> _tab = new State<BetTab>(BetTab.All, $"{nameof(_tab)}");
         private readonly State<KambiBetsState> _kambiBetsState = new State<KambiBetsState>(KambiBetsState.Unknown, $"{nameof(_kambiBetsState)}");
+        private volatile int _kambiBetsCheckVersion;
         private readonly Selector<IBetTabModel> _currentTab;
 
         private IAnalyticEventHandler _analyticEventHandler => AnalyticTracker.AnalyticHandler;
@@ -214,12 +215,17 @@ namespace ALVITIA.Betting.MyBetsV2.Models
             if (_kambiBetsState.Value == KambiBetsState.Unknown)
             {
                 Log.Info("Check kambi bets");
+                var checkVersion = _kambiBetsCheckVersion;
                 // Runs off the calling thread and is not awaited, so Refresh returns before the
                 // state is known and the selectors update later.
                 Task.Run(
                     async () =>
                     {
                         var result = await _myBetsApiService.HasKambiBets(BetHistoryType.all);
+                        if (checkVersion != _kambiBetsCheckVersion)
+                        {
+                            return;
+                        }
                         if (result != null)
                         {
                             Log.Info($"Kambi bets - {result.Value}");
@@ -267,6 +273,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
 
             // Cleared together with the bets so the next user's Refresh checks the other provider
             // again.
+            _kambiBetsCheckVersion++;
             _kambiBetsState.Value = KambiBetsState.Unknown;
 
             _allCashOutModel.ClearContent();
