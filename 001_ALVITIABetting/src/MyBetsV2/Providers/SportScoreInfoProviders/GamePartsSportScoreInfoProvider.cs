@@ -51,8 +51,8 @@ namespace ALVITIA.Betting.MyBetsV2.Providers.SportScoreInfoProviders
 
                 scores.Add(new ScoreInfo
                 {
-                    Team1 = splitted[0].Trim(),
-                    Team2 = splitted[1].Trim(),
+                    Team1 = splitted[isTeamSwapped ? 1 : 0].Trim(),
+                    Team2 = splitted[isTeamSwapped ? 0 : 1].Trim(),
                     Description = (scores.Count + 1).ToString()
                 });
             }
