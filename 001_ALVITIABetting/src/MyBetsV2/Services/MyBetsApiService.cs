@@ -326,9 +326,9 @@ namespace ALVITIA.Betting.MyBetsV2.Services
             catch (Exception ex)
             {
                 Log.Info("Can not connect to WebSocket", ex);
-                // Only builds the failure event; unlike the other failure paths it is not passed
+                // Builds the failure event and, like the other failure paths, passes it
                 // to the analytic handler.
-                _analyticAnalyticContext.MyBetsWebSocketConnectFailed(ex.Message);
+                _analyticHandler.HandleEvent(_analyticAnalyticContext.MyBetsWebSocketConnectFailed(ex.Message));
             }
             finally
             {
