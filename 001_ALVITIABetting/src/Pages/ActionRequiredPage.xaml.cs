@@ -98,9 +98,9 @@ namespace ALVITIA.Betting.Pages
             _cardDictionary[betSlipReferenceKey] = actionRequiredCard;
             card.SlipBetContainer.SlipBetViewModel.InputStake.DeselectInputStake(true);
 
-            // Reused cards are already children of the stack, so adding them again would duplicate
-            // them.
-            if (existingCardView != null)
+            // Reused cards that are already children of this stack are not added again, as that
+            // would duplicate them.
+            if (existingCardView != null && cardStack.Children.Contains(actionRequiredCard))
             {
                 return;
             }
