@@ -71,7 +71,8 @@ namespace ALVITIA.Betting.Pages
                 enterpriseCashoutOperationsClient);
             this.BindingContext = this._viewModel;
             // OnBindingContextChanged also adds this handler when BindingContext is set above, so
-            // the handler may be attached twice.
+            // it is removed first to keep a single attachment.
+            this._viewModel.Tabs.TabController.TabSelected -= this.MyBetsTabsViewModel_TabSelected;
             this._viewModel.Tabs.TabController.TabSelected += this.MyBetsTabsViewModel_TabSelected;
 
             this.list.Scrolled += this.List_Scrolled;
