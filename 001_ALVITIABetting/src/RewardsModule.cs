@@ -146,13 +146,16 @@ namespace ALVITIA.Betting
 
         private void PopulateInLineOddsBoosts(List<Reward> rewards)
         {
-            // A new dictionary is built and assigned rather than cleared in place, so readers
-            // holding the previous instance keep a stable snapshot while this runs off the calling
-            // thread.
-            OddsBoostsByOutcomeId = new Dictionary<string, Reward>();
+            // A new dictionary is built locally and assigned only once complete, rather than cleared
+            // in place, so readers holding the previous instance keep a stable snapshot while this
+            // runs off the calling thread.
+            var oddsBoostsByOutcomeId = new Dictionary<string, Reward>();
 
             if (rewards == null)
+            {
+                RewardsModule.OddsBoostsByOutcomeId = oddsBoostsByOutcomeId;
                 return;
+            }
 
             foreach (var reward in rewards)
             {
@@ -166,35 +169,35 @@ namespace ALVITIA.Betting
                         {
                             foreach (var providerOutcomeId in reward.ProviderOutcomeIds)
                             {
-                                if (OddsBoostsByOutcomeId.ContainsKey(providerOutcomeId))
+                                if (oddsBoostsByOutcomeId.ContainsKey(providerOutcomeId))
                                 {
                                     // Only a strictly higher boosted price replaces the current
                                     // entry, so on a tie the reward seen first keeps the outcome;
                                     // a missing price counts as zero.
-                                    if (reward.BoostedOddsNonFormatted.GetValueOrDefault() > OddsBoostsByOutcomeId[providerOutcomeId].BoostedOddsNonFormatted.GetValueOrDefault())
+                                    if (reward.BoostedOddsNonFormatted.GetValueOrDefault() > oddsBoostsByOutcomeId[providerOutcomeId].BoostedOddsNonFormatted.GetValueOrDefault())
                                     {
-                                        OddsBoostsByOutcomeId[providerOutcomeId] = reward;
+                                        oddsBoostsByOutcomeId[providerOutcomeId] = reward;
                                     }
                                 }
                                 else
                                 {
-                                    OddsBoostsByOutcomeId[providerOutcomeId] = reward;
+                                    oddsBoostsByOutcomeId[providerOutcomeId] = reward;
                                 }
                             }
                         }
 
                         if (!string.IsNullOrEmpty(reward.ProviderOutcomeId))
                         {
-                            if (OddsBoostsByOutcomeId.ContainsKey(reward.ProviderOutcomeId))
+                            if (oddsBoostsByOutcomeId.ContainsKey(reward.ProviderOutcomeId))
                             {
-                                if (reward.BoostedOddsNonFormatted.GetValueOrDefault() > OddsBoostsByOutcomeId[reward.ProviderOutcomeId].BoostedOddsNonFormatted.GetValueOrDefault())
+                                if (reward.BoostedOddsNonFormatted.GetValueOrDefault() > oddsBoostsByOutcomeId[reward.ProviderOutcomeId].BoostedOddsNonFormatted.GetValueOrDefault())
                                 {
-                                    OddsBoostsByOutcomeId[reward.ProviderOutcomeId] = reward;
+                                    oddsBoostsByOutcomeId[reward.ProviderOutcomeId] = reward;
                                 }
                             }
                             else
                             {
-                                OddsBoostsByOutcomeId[reward.ProviderOutcomeId] = reward;
+                                oddsBoostsByOutcomeId[reward.ProviderOutcomeId] = reward;
                             }
                         }
                     }
@@ -203,7 +206,8 @@ namespace ALVITIA.Betting
 
             // Subscribers are told only after the whole map is built, and this runs on the
             // background task started by GetRewards, not on the UI thread.
-            OddsBoostsUpdated?.Invoke(this, OddsBoostsByOutcomeId);
+            RewardsModule.OddsBoostsByOutcomeId = oddsBoostsByOutcomeId;
+            OddsBoostsUpdated?.Invoke(this, oddsBoostsByOutcomeId);
             SafeMessagingCenter.Send<IRewardsModule>(this, DKBettingMessagingCenterKeys.BonusOffersUpdated.ToString());
         }
 
