@@ -500,8 +500,8 @@ namespace ALVITIA.Betting.Utilities
                         {
                             // The placed reward's boost amount is raised to the slip's current
                             // boost when it is missing or lower. It is never lowered. If
-                            // BookieReward itself is null, this assignment dereferences it.
-                            if (placedBetReward.BookieReward?.Amount == null || placedBetReward.BookieReward.Amount < currentBoostVariation)
+                            // BookieReward itself is null, nothing is changed.
+                            if (placedBetReward.BookieReward != null && (placedBetReward.BookieReward.Amount == null || placedBetReward.BookieReward.Amount < currentBoostVariation))
                             {
                                 placedBetReward.BookieReward.Amount = currentBoostVariation.Value;
                             }
