@@ -173,13 +173,13 @@ namespace ALVITIA.Betting.Utilities
             kvals[1] = 1;
 
             var z = num;
-            decimal q = 1;
+            decimal q = num >= 1 && num == decimal.Truncate(num) ? decimal.Truncate(num) : 1;
             var n = 1; ;
 
             while (n < maxIterations && Math.Abs(q / kvals[n] - num) > epsilon)
             {
                 n++;
-                // A whole-number input makes the fractional part zero here and throws, which
+                // A whole-number input below 1 makes the fractional part zero here and throws, which
                 // callers turn into "Odds Too High".
                 z = 1m / (z - (int)z);
                 kvals[n] = (kvals[n - 1] * (int)z + kvals[n - 2]);
