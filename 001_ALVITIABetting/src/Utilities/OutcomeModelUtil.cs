@@ -178,7 +178,7 @@ namespace ALVITIA.Betting.Utilities
             var lineNumber = line.ToStringNoTrailingZeros();
             // Avoids repeating a number the label already holds, e.g. "Over 2.5" with line 2.5
             // stays "Over 2.5".
-            if (label.Contains(lineNumber))
+            if (Array.IndexOf(label.Split(' '), lineNumber) >= 0)
             {
                 return givenLabel;
             }
