@@ -42,7 +42,7 @@ namespace ALVITIA.Betting.Utilities
 
             // ToDictionary throws if two distinct rewards share an Id, since Distinct only removes
             // equal reward instances.
-            var dictReward = rewards.AvailableRewards
+            var dictReward = (rewards.AvailableRewards ?? Enumerable.Empty<Reward>())
                                .Where(reward => reward?.Id != null)
                                .Distinct()
                                .ToDictionary(reward => reward.Id, reward => reward);
@@ -114,7 +114,7 @@ namespace ALVITIA.Betting.Utilities
                 return betPlacementRewards;
             }
 
-            foreach (Reward reward in rewards.AvailableRewards)
+            foreach (Reward reward in rewards.AvailableRewards ?? Enumerable.Empty<Reward>())
             {
                 if (!validRewards.Contains(reward?.Id))
                 {
