@@ -40,8 +40,12 @@ namespace ALVITIA.Betting.ViewModels
             slipBetContainer.SlipBetViewModel.InputStake.IsEnabled = false;
             if (slipBetContainer.SlipBetViewModel.AppliedReward != null)
             {
-                // The rewards list command is cleared before the canBeEdited check, so the capture
-                // below always sees null and Dispose never restores it.
+                // The rewards list command is kept for non-editable cards before it is cleared, so
+                // Dispose can restore it.
+                if (!canBeEdited)
+                {
+                    _openRewardsListCommand = slipBetContainer.SlipBetViewModel.AppliedReward.OpenRewardsList;
+                }
                 slipBetContainer.SlipBetViewModel.AppliedReward.OpenRewardsList = null;
 
                 if (!_featureManagerHelper.IsBetSlipRewardTogglesEnabled())
@@ -55,7 +59,6 @@ namespace ALVITIA.Betting.ViewModels
                 // The focus command is kept so Dispose can put it back; without it the stake field
                 // would stay unfocusable after the card goes away.
                 _removedOnFocusCommand = slipBetContainer.SlipBetViewModel.InputStake.OnFocusCommand;
-                _openRewardsListCommand = slipBetContainer.SlipBetViewModel.AppliedReward?.OpenRewardsList;
 
                 slipBetContainer.SlipBetViewModel.InputStake.OnFocusCommand = null;
                 // With editing locked, a reward only counts as available when one is already
@@ -86,7 +89,7 @@ namespace ALVITIA.Betting.ViewModels
                         // Any single whose outcome is missing from the boosted selections is
                         // flagged. The disclaimer is set once per flagged single, each time with
                         // the boosted count, not the ineligible count.
-                        if (!updatedBetBoost.BoostedSelections.Contains(single.SlipSingle.SelectedOutcomeModel.OutcomeId))
+                        if (updatedBetBoost.BoostedSelections?.Contains(single.SlipSingle.SelectedOutcomeModel.OutcomeId) == false)
                         {
                             single.SlipSingle.IneligibleForIncrementalParlayBoost = true;
 
