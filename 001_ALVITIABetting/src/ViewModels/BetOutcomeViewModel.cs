@@ -160,10 +160,9 @@ namespace ALVITIA.Betting.ViewModels
                 "ColorChange",
                 (obj) =>
                 { 
-                    // Re-reading the theme resource drops the accent or void colour chosen by
-                    // SetPrimaryHighlightColor, so after a theme change the odds show the default
-                    // colour.
-                    PrimaryHighlightColor = GetDefaultPrimaryHighlightColor();
+                    // Re-running SetPrimaryHighlightColor keeps the accent or void colour while
+                    // picking up the new theme resource for the default colour.
+                    SetPrimaryHighlightColor();
                     SetLeftPrimaryHighlightColor();
                 });
             }
@@ -189,8 +188,7 @@ namespace ALVITIA.Betting.ViewModels
         }
 
         /// <summary>
-        /// The handler ignores the new odds type and reuses the stored _currentOddsType, so the
-        /// label is rebuilt with the same odds type unless that field changes elsewhere.
+        /// The handler stores the new odds type in _currentOddsType and rebuilds the label with it.
         /// </summary>
         protected virtual void SetPrimaryHighlightLabel()
         {
@@ -198,7 +196,11 @@ namespace ALVITIA.Betting.ViewModels
             SafeMessagingCenter.Subscribe<object, OddsType>(
                 this, 
                 DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged.ToString(),
-                (sender, newOddsType) => SetPrimaryHighlightLabelLogic()); 
+                (sender, newOddsType) =>
+                {
+                    _currentOddsType = newOddsType;
+                    SetPrimaryHighlightLabelLogic();
+                });
 
             SetPrimaryHighlightLabelLogic();
         }
@@ -304,7 +306,7 @@ namespace ALVITIA.Betting.ViewModels
                 SafeMessagingCenter.Subscribe<object, OddsType>(
                     this, 
                     DKBettingMessagingCenterKeys.OddsDisplayPreferenceChanged.ToString(), 
-                    (sender, newOddsType) => LeftPrimaryHighlightLabel = string.Format(Strings.BOVM_OutcomeOddsLabel, dhrPrefix, OutcomeModel.CurrentOdds[_currentOddsType]));
+                    (sender, newOddsType) => LeftPrimaryHighlightLabel = string.Format(Strings.BOVM_OutcomeOddsLabel, dhrPrefix, OutcomeModel.CurrentOdds[newOddsType]));
 
                 // CurrentOdds must hold an entry for the selected odds type, otherwise the indexer
                 // lookup fails.
