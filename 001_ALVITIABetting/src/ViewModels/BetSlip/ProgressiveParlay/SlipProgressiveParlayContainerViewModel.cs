@@ -121,11 +121,12 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay
 
         public void UpdateSelectedOutcomes(List<BaseSelectedOutcomeModel> newProgressiveParlayList)
         {
-            // The order matters: the outcome model is updated first, because Subscribe and the row
-            // builder both read the new SelectedOutcomeModels.
+            // The order matters: channels of the old outcomes are dropped first, then the outcome
+            // model is updated, because Subscribe and the row builder both read the new
+            // SelectedOutcomeModels.
+            Unsubscribe();
             ProgressiveParlayOutcome.UpdateSelectedOutcomes(newProgressiveParlayList);
-            // Channels for outcomes that were removed stay subscribed here; only Dispose drops the
-            // current ones.
+            // Channels are subscribed again for the current outcomes only.
             Subscribe();
             List<ProgressiveParlayPickInfoViewModel> pickInfos = CreatePickInfoViewModels();
             CreateSlipBetViewModel(pickInfos);
