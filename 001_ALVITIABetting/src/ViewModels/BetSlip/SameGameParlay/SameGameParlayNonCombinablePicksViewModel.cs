@@ -110,7 +110,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
 
                     SetProperty(ref _nonCombinableModels, value);
 
-                    foreach (var model in _nonCombinableModels)
+                    foreach (var model in _nonCombinableModels ?? Enumerable.Empty<SameGameParlayNonCombinableModel>())
                     {
                         model.Subscribe();
                     }
