@@ -253,12 +253,12 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                 var suspendedOpenCount = 0;
                 foreach (var sgpPick in SGPPicks)
                 {
-                    // Stops at the first pick missing from the new model, so later picks keep
-                    // their previous state and opacity.
+                    // Skips picks missing from the new model; the remaining picks are still
+                    // updated.
                     var pick = SGPModel?.Selections?.FirstOrDefault(it => it.Id == sgpPick.SelectionId);
                     if (pick is null)
                     {
-                        break;
+                        continue;
                     }
 
                     sgpPick.Opacity = 1.0f;
@@ -856,6 +856,10 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                 {
                     IsRewardAvailable = wasRewardAvailable;
                     selectionVM.MarkedForRemoval = false;
+                    if (executeStartFinishLoading)
+                    {
+                        FinishSGPLoading();
+                    }
                     if (IsSameGameParlayEligible)
                     {
                         selectionVM.SetPickEnabled(true, true);
@@ -897,6 +901,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                 // The market id was looked up before removal because the pick is no longer in the
                 // model afterwards.
                 SafeMessagingCenter.Unsubscribe<object, Offer>(this, "offer-" + marketId);
+                SafeMessagingCenter.Unsubscribe<Offer>(this, "offer-" + marketId);
                 SafeMessagingCenter.Unsubscribe<object, SportsDataMarket>(this, SportsDataEventChannels.GetMarketChangeChannel(marketId));
             }
 
@@ -1025,13 +1030,18 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
 
         private void ClearCalculateBetsErrorMessage(System.Object source, System.Timers.ElapsedEventArgs e)
         {
-            if (_errorMessageDisplayTimer != null)
+            Device.BeginInvokeOnMainThread(() =>
             {
+                if (_errorMessageDisplayTimer == null || !ReferenceEquals(_errorMessageDisplayTimer, source))
+                {
+                    return;
+                }
+
                 _errorMessageDisplayTimer.Stop();
                 _errorMessageDisplayTimer.Dispose();
-            }
 
-            CalculateBetsErrorMessage = "";
+                CalculateBetsErrorMessage = "";
+            });
         }
 
         #region Information Display
@@ -1289,12 +1299,13 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                     UpdateKeyboardStatus();
                 }
 
-                FinishSGPLoading();
+            }
 
-                if (calculation?.Bets == null)
-                {
-                    ResetCalculateBetsFlags();
-                }
+            FinishSGPLoading();
+
+            if (calculation?.Bets == null)
+            {
+                ResetCalculateBetsFlags();
             }
         }
 
@@ -1393,7 +1404,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                         "offer-" + it.MarketId);
                     SafeMessagingCenter.Unsubscribe<object, SportsDataMarket>(this,
                         SportsDataEventChannels.GetMarketChangeChannel(it.MarketId));
-                    SafeMessagingCenter.Unsubscribe<object, Offer>(this,
+                    SafeMessagingCenter.Unsubscribe<Offer>(this,
                         "offer-" + it.MarketId);
                 }
             }
@@ -1646,6 +1657,8 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
             }
             SafeMessagingCenter.Unsubscribe<SameGameParlayModel>(this,
                 DKBettingMessagingCenterKeys.SGPSelection_Update_WithSGPId_ + SGPModel.Id);
+            SafeMessagingCenter.Unsubscribe<List<SameGameParlayNonCombinableModel>>(this,
+                DKBettingMessagingCenterKeys.SGPNonCombinableSelection_Update_WithSGPId_ + SGPModel.Id);
             
             NonCombinablePicksModel?.Dispose();
         }
