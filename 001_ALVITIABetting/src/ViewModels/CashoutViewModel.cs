@@ -777,6 +777,7 @@ namespace ALVITIA.Betting.ViewModels
 			// If there is a big delay the odds could change, and then Wager will provide a new amount for a cashout. This happens when cashout is requested but the delay has passed
 			if ((response != null && response.CashOutOperation != null && response.CashOutOperation.CashOutAmount != 0m && response.CashOutOperation.CashOutAmount != cachedAmount))
 			{
+                _cashoutAmount = response.CashOutOperation.CashOutAmount;
                 ConfirmationViewWidth = CONFIRMATION_VIEW_WIDTH;
                 ConfirmationViewShowing = true;
                 CashoutEnabled = true;
