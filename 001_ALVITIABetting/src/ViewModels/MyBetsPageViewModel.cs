@@ -46,7 +46,7 @@ namespace ALVITIA.Betting.ViewModels
         private IXamarinTracker _tracker;
         private INotEnoughFundsHelper _notEnoughFundsHelper;
         private string _subscriberKey;
-        private long _subscriberCount = 0;
+        private static long _subscriberCount = 0;
         private bool _didLoadErrorOut = false;
         private HashSet<string> _betIdsForWagerCashoutUpdates;
         private HashSet<long> _betIdsForBetsBeingDisplayedCurrently;
@@ -83,8 +83,8 @@ namespace ALVITIA.Betting.ViewModels
         {
             _subscriberCount++;
             // The key names this instance's live-event subscriptions so UnsubscribeAll can remove
-            // only these. _subscriberCount is an instance field, so every instance gets the suffix
-            // 1.
+            // only these. _subscriberCount is a static field, so every instance gets its own
+            // suffix.
             _subscriberKey = $"{GetType()}-{_subscriberCount.ToString()}";
             _appStorage = appStorage;
             _apiClient = bookieApiClient;
@@ -544,14 +544,15 @@ namespace ALVITIA.Betting.ViewModels
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         selectedTab.ListOfBets.AddRange(listOfBetVMs);
+                        SubscribeOnCashoutOperations(selectedTab.ListOfBets.ToList());
                     });
                 }
             }
-            else
+            else if (response?.Bets != null)
             {
                 // An empty page marks the end of the list using the cursor date, and no more pages
                 // are requested for this tab.
-                _previousSelectedTab.EndOfListTime = startDateToCheck;
+                selectedTab.EndOfListTime = startDateToCheck;
             }
 
             selectedTab.IsUpdating = false;
@@ -664,6 +665,7 @@ namespace ALVITIA.Betting.ViewModels
             else
             {
                 _didLoadErrorOut = false;
+                SetEmptyStateLabels();
             }
 
             if (!_didLoadErrorOut && listOfBetVMs != null)
@@ -1192,9 +1194,9 @@ namespace ALVITIA.Betting.ViewModels
             {
                 if (item.BetViewModel?.BetModel == null)
                 {
-                    // Row types that have no bet model end the loop, so bets after such a row get
-                    // no new subscription in this pass.
-                    break;
+                    // Row types that have no bet model are skipped, and the bets after them are
+                    // still checked in this pass.
+                    continue;
                 }
                 var betId = item.BetViewModel.BetModel.BetId;
                 if ((item?.BetViewModel?.CashoutViewModel?.IsCashoutAvailable ?? false) && !_subscribedOnCashoutOperationsBetIds.Contains(betId))
