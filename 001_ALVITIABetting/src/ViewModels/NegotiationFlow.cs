@@ -70,9 +70,13 @@ namespace ALVITIA.Betting.ViewModels
             // the object just builds cards on request.
             _isUnderReview = traderDelayBet.Status == BetErrorStatusModels.BetUnderReview.EnterpriseKey;
             var timeDelta = DateTime.UtcNow - traderDelayBet.StatusUpdateTime;
-            // Duration() makes the wait positive even when the delay has already passed. Example:
-            // a 10 s delay with 4 s elapsed gives 6 s, and 12 s elapsed gives 2 s.
-            var timeUntilDelayOver = (TimeSpan.FromSeconds(traderDelayBet.DelayPeriod.GetValueOrDefault()) - timeDelta).Duration();
+            // A delay that has already passed gives a zero wait. Example:
+            // a 10 s delay with 4 s elapsed gives 6 s, and 12 s elapsed gives 0 s.
+            var timeUntilDelayOver = TimeSpan.FromSeconds(traderDelayBet.DelayPeriod.GetValueOrDefault()) - timeDelta;
+            if (timeUntilDelayOver < TimeSpan.Zero)
+            {
+                timeUntilDelayOver = TimeSpan.Zero;
+            }
             try
             {
                 // Two extra seconds let the last poll past the deadline still land. A timespan the
@@ -315,8 +319,6 @@ namespace ALVITIA.Betting.ViewModels
             {
                 cancellationTokenSource.Dispose();
             }
-
-            Console.ReadKey();
         }
 
         public ActionRequiredCardViewModel GetActionRequiredCard(BetErrorStatusModel errorStatus, SlipBetContainerViewModel failedBetContainerVM, BetBoost updatedBetBoost, NewOfferModel newOfferModel = null, ActionRequiredCardViewModel providedActionRequiredCard = null, string waitingBetId = null)
