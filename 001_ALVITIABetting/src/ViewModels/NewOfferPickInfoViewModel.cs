@@ -12,8 +12,7 @@ namespace ALVITIA.Betting.ViewModels
     {
         public NewOfferPickInfoViewModel(BaseSelectedOutcomeModel selectedOutcomeModel, NewOfferSelection newOfferSelection, bool isFirstPick, bool isLastPick, bool isPartOfParlay, bool isPartOfRoundRobin, bool isIneligibleForParlayBoost)
         {
-            // Any exception leaves the properties set so far and the rest at their defaults. For
-            // example, a null selection leaves the odds, the line and the boost flag unset.
+            // Any exception propagates to the caller, so no half-initialised instance is returned.
             try
             {
                 IsIndented = isPartOfParlay || isPartOfRoundRobin;
@@ -29,7 +28,7 @@ namespace ALVITIA.Betting.ViewModels
             }
             catch(Exception)
             {
-
+                throw;
             }
         }
         public ISlipLineViewModel SlipLine { get; }
