@@ -77,6 +77,7 @@ namespace ALVITIA.Betting.ViewModels
                                  (it.OutcomeModel?.Tags?.Contains(
                                       TagsConstants.PROGRESSIVE_PARLAY_ELIGIBLE_TAG) ?? false)).ToList();
                 ppOutcome.UpdateSelectedOutcomes(remainingOpenPickForKeepInSlip);
+                ppOutcome.PlaceBetStatus = OutcomePlaceBetStatus.FreeToPlaceBet;
                 picksToReturn.Add(ppOutcome);
             }
             
