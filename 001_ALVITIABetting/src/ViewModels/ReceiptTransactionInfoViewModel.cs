@@ -60,9 +60,9 @@ namespace ALVITIA.Betting.ViewModels
             }
 
             // The configured message splits around "{0}", where the link text goes.
-            // RemoveEmptyEntries drops empty pieces, so a message that starts with "{0}" puts its
-            // trailing text into Substring1.
-            var substrings = Gaming.ProductConfig.ProductConfigurationModule.ActiveProductConfig.RgBetReceiptMessaging?.Split(new[] { "{0}" }, StringSplitOptions.RemoveEmptyEntries) ?? new string[0];
+            // Empty pieces are kept, so a message that starts with "{0}" leaves Substring1 empty
+            // and its trailing text goes into Substring2.
+            var substrings = Gaming.ProductConfig.ProductConfigurationModule.ActiveProductConfig.RgBetReceiptMessaging?.Split(new[] { "{0}" }, StringSplitOptions.None) ?? new string[0];
 
             ResponsibleGamingTextSubstring1 = substrings.ElementAtOrDefault(0) ?? "";
             ResponsibleGamingTextLinkText = Gaming.ProductConfig.ProductConfigurationModule.ActiveProductConfig.RgBetReceiptMessagingLinkText ?? "";
