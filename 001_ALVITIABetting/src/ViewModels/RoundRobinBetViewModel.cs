@@ -49,11 +49,11 @@ namespace ALVITIA.Betting.ViewModels
             SafeMessagingCenter.Unsubscribe<object>(this, "ColorChange");
             if (BettingApp.Instance?.IsLightModeFeatureEnabled() ?? false)
             {
-                // Re-reads the resource colour when the colour scheme changes; this handler is
-                // only registered while the light-mode feature is on.
+                // Reapplies the status-based highlight colour when the colour scheme changes; this
+                // handler is only registered while the light-mode feature is on.
                 SafeMessagingCenter.Subscribe<object>(this, "ColorChange", (obj) =>
                 {
-                    PrimaryHighlightColor = GetPrimaryHighlightColor();
+                    SetPrimaryHighlightColor();
                 });
             }
         }
