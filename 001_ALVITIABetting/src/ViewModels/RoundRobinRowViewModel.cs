@@ -58,13 +58,12 @@ namespace ALVITIA.Betting.ViewModels
             ListOfOutcomeVMs = new List<RoundRobinIndividualOutcomeViewModel>();
             foreach (var outcomeId in combinationOutcomeIds)
             {
-                // Ids are narrowed to int, and the lookup uses that int as a long key; any id
-                // beyond the int range wraps and then misses, and a leg absent from the map
-                // throws.
+                // Ids are narrowed to int for the outcome view model, and the lookup uses the
+                // original long id; a leg absent from the map throws.
                 var outcomeIdInt = (int)outcomeId;
                 var roundRobinOutcomevm = new RoundRobinIndividualOutcomeViewModel(
                     outcomeIdInt,
-                    outcomeIdsToStatus[outcomeIdInt]);
+                    outcomeIdsToStatus[outcomeId]);
                 ListOfOutcomeVMs.Add(roundRobinOutcomevm);
             }
         }
