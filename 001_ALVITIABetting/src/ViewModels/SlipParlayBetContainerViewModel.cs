@@ -106,9 +106,14 @@ namespace ALVITIA.Betting.ViewModels
                         await SelectTeaser(t, isSelectedFromList);
                     })).ToList();
 
-            // The first teaser becomes the default; an empty list yields null here, and
-            // SelectTeaser reads selectedTeaser.MaxStake without a null check.
+            // The first teaser becomes the default; an empty list yields null here, which
+            // clears the teaser just as a missing model does.
             var defaultTeaser = availableTeasersModel.AvailableTeasers.FirstOrDefault();
+            if (defaultTeaser == null)
+            {
+                SlipTeaserViewModel = null;
+                return;
+            }
 
             await SelectTeaser(defaultTeaser, false);
         }
