@@ -58,7 +58,7 @@ namespace ALVITIA.Betting.ViewModels
 
         private void SetSGPEligibility(BaseSelectedOutcomeModel selectedOutcomeModel)
         {
-            IsSGPEligible = (selectedOutcomeModel.OutcomeModel?.Tags?.Contains(TagsConstants.SGP_TAG) ?? false) == true;
+            IsSGPEligible = (selectedOutcomeModel?.OutcomeModel?.Tags?.Contains(TagsConstants.SGP_TAG) ?? false) == true;
         }
 
         /// <summary>
