@@ -32,6 +32,8 @@ namespace ALVITIA.Betting.Views
             {
                 viewModel.ButtonRow.SlipButton.IsActivityIndicatorRunning = false;
                 viewModel.ButtonRow.SlipButton.UpdateButton.Invoke();
+                viewModel.ButtonRow.CloseCardAction = null;
+                viewModel.SlipBetContainer.TrashCommand = null;
                 await Task.Delay(1000);
             }
 
