@@ -245,7 +245,7 @@ namespace ALVITIA.Betting.Views.BetSlip
                             cardPick.IsWagerInsurance = true;
                         }
 
-                        if (allPicks.Count - _productSlipViewModel.Picks.Count == numberOfCardInstances)
+                        if (allPicks.Count == numberOfCardInstances)
                         {
                             break;
                         }
