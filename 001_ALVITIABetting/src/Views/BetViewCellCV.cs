@@ -76,6 +76,11 @@ namespace ALVITIA.Betting.Views
                     _viewModel.PropertyChanged += BetViewModel_PropertyChanged;
                 }
             }
+            else if (_viewModel != null)
+            {
+                _viewModel.PropertyChanged -= BetViewModel_PropertyChanged;
+                _viewModel = null;
+            }
         }
 
         void BetViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
