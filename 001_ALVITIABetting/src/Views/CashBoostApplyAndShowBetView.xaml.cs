@@ -411,6 +411,7 @@ namespace ALVITIA.Betting.Views
                 case "fifteenFold":
                     return 15;
                 case "sixteenfold":
+                case "sixteenFold":
                     return 16;
                 case "seventeenFold":
                     return 17;
