@@ -108,7 +108,8 @@ namespace ALVITIA.Betting.Views
 
                                 // The fades are started, not awaited, so the handler returns right
                                 // away while both still animate.
-                                Parallel.Invoke(quickbetOpacity, standardOpacity);
+                                quickbetOpacity();
+                                standardOpacity();
                             }
                         }
                         else
