@@ -69,7 +69,10 @@ namespace ALVITIA.Betting.Views
                     IsVisible = false;
                     if (BindingContext == null)
                     {
-                        _viewModel.PropertyChanged -= ParlayViewModelOnPropertyChanged;
+                        if (_viewModel != null)
+                        {
+                            _viewModel.PropertyChanged -= ParlayViewModelOnPropertyChanged;
+                        }
                     }
                     else if (BindingContext is SlipParlayBetContainerViewModel parlayContainerViewModel)
                     {
