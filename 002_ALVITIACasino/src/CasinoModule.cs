@@ -164,7 +164,7 @@ namespace ALVITIA.Casino
             catch (Exception ex)
             {
                 _eventTrackingService.TrackCasinoLobbyFailureEvent("Casino Lobby failed to load: " + ex.Message,
-                                                                   nameof(GetLobbyContentViewAsync), ex.StackTrace);
+                                                                   nameof(GetNativeLobbyView), ex.StackTrace);
                 return null;
             }
         }
