@@ -28,7 +28,13 @@ public class SmartObservableCollection<T> : RangedObservableCollection<T>
     
     public void Add(IEnumerable<T> range)
     {
-        base.AddRange(range);
+        var items = new List<T>(range);
+        bool hasMore = this.HasMoreToLoad();
+        this._fullListOfItems?.AddRange(items);
+        if (!hasMore)
+        {
+            base.AddRange(items);
+        }
     }
     
     /// <summary>
