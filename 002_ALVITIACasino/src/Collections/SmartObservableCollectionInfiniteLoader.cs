@@ -55,7 +55,7 @@ namespace ALVITIA.Casino.Collections
                     await Task.Delay(500);
                     _smartObservableCollection.LoadMore(_numItemsToLoad);
                     await Task.Delay(500);
-                    _setIsLoadingAction.Invoke(false);
+                    _setIsLoadingAction?.Invoke(false);
                 });
             }
         }
