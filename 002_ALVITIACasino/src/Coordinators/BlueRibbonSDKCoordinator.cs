@@ -261,7 +261,7 @@ namespace ALVITIA.Casino.Coordinators
         {
             _jpIdToGameIdListMapping = new Dictionary<string, List<Guid>>();
 
-            var jpIdToGameIdListMapping = await this._jackpotSDKBridge.EvalJavascriptFunctionAsync<JackpotIdToGameIdList>("getJpIdToGameIdListMappingAsync", games);
+            var jpIdToGameIdListMapping = this._jackpotSDKBridge != null ? await this._jackpotSDKBridge.EvalJavascriptFunctionAsync<JackpotIdToGameIdList>("getJpIdToGameIdListMappingAsync", games) : null;
             if (jpIdToGameIdListMapping?.MatchedPairList == null)
                 return _jpIdToGameIdListMapping;
 
