@@ -57,11 +57,17 @@ public class CachedResourceLedger
     } 
     
     /// <summary>
-    /// A name that already exists replaces its dictionary entry, but it is appended to the list
-    /// again and its size is added again.
+    /// A name that already exists replaces its dictionary entry, moves to the end of the list
+    /// and has its old size replaced by the new one.
     /// </summary>
     public void AddCachedGame(string _resourceName, DateTime _gameLaunchTime, UInt64 _sizeOfResource)
     {
+        ResourceInfo _old;
+        if (resourceDict.TryGetValue(_resourceName, out _old))
+        {
+            resourceList.Remove(_resourceName);
+            sizeOfDir -= _old.sizeOfResource;
+        }
         resourceDict[_resourceName] = new ResourceInfo(_resourceName, _gameLaunchTime, _sizeOfResource);
         resourceList.Add(_resourceName);
         sizeOfDir += _sizeOfResource;
