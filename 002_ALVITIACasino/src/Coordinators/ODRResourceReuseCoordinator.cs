@@ -123,9 +123,8 @@ namespace ALVITIA.Casino.Coordinators
 				.Get<IResourceRequestManager>(Xamarin.Forms.DependencyFetchTarget.GlobalInstance)
 				.GetRemainingInternalMemoryStorage();
 
-			// memoryLeftOver is read once before this loop and not refreshed, so if storage starts
-			// below the buffer, entries are removed until the ledger is empty, not just until
-			// space recovers.
+			// memoryLeftOver is read again after each removal, so entries are removed only until
+			// space recovers or the ledger is empty.
 			while (_cachedResourceLedger.resourceList.Count() > 0 && (memoryLeftOver < _cacheBufferInBytes ||
 			                                                          _cachedResourceLedger.sizeOfDir > _odrResourceReuseCacheLimitInBytes))
 			{
@@ -140,6 +139,10 @@ namespace ALVITIA.Casino.Coordinators
 				{
 					File.Delete(removedResourcePath);
 				}
+
+				memoryLeftOver = Xamarin.Forms.DependencyService
+					.Get<IResourceRequestManager>(Xamarin.Forms.DependencyFetchTarget.GlobalInstance)
+					.GetRemainingInternalMemoryStorage();
 
 				_odrGameLaunchRemoteLogger.TrackODRResourceReuseEvent("ODR resource removed",
 					$"Resource: {removedResourceInfo.resourceName}",
