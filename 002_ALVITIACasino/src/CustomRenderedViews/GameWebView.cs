@@ -18,6 +18,8 @@ namespace ALVITIA.Casino.CustomRenderedViews
 				// the lobby and not loaded in the page.
 				if (e.Url.StartsWith(deepLinkPrefix, StringComparison.Ordinal))
 				{
+					e.Cancel = true;
+
 					// Raised before the link is opened, so the lobby reacts even when no app can
 					// handle the link.
 					GameReturnedBackToLobby?.Invoke(this, System.EventArgs.Empty);
