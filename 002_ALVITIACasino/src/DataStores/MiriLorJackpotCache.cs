@@ -64,10 +64,11 @@ namespace ALVITIA.Casino.DataStores
         }
 
             _jpIdToMirilorJackpotMapping.Remove(jackpotId);
-            // Drops the game-to-jackpot entry of every listed game before the list itself goes.
+            // Drops the game-to-jackpot entry of every listed game still mapped to this jackpot before the list itself goes.
             foreach (Guid gameId in JpIdToGameIdListMapping[jackpotId])
         {
-                GameIdToJpIdMapping.Remove(gameId);
+                if (GameIdToJpIdMapping.ContainsKey(gameId) && GameIdToJpIdMapping[gameId] == jackpotId)
+                    GameIdToJpIdMapping.Remove(gameId);
             }
 
             JpIdToGameIdListMapping.Remove(jackpotId);
