@@ -127,7 +127,7 @@ namespace ALVITIA.Casino.DataStores
                     {
                         continue;
                     }
-                    else if (notification.SiteExperiences.Contains("universal"))
+                    else if (notification.SiteExperiences != null && notification.SiteExperiences.Contains("universal"))
                     {
                         return new ServiceStatusNotification(notification);
                     }
