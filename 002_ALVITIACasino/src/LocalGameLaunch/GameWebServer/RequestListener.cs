@@ -71,11 +71,11 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
             _httpClient = new HttpClient();
             _responseHandlers = new List<Func<GenericHttpRequest, Response, Uri, Task<Response>>>();
             _reverseProxyMap = new Dictionary<string, string>();
-            instantiateHttpListener(requestListenerConfiguration);
             _swiftReverseProxy = swiftReverseProxy;
             ODRLogger.log("Initialized Local Casino Game Web Server");
             var productVersionString = new Version(deviceInfo.VersionString);
             UseSwiftLocalWebServer = Native.Utilities.Features.FeatureManager.IsCasinoSwiftLocalWebServerEnabled() && productVersionString.CompareTo(new Version("17.0")) >= 0;
+            instantiateHttpListener(requestListenerConfiguration);
         }
 
         private void instantiateHttpListener (IRequestListenerConfiguration requestListenerConfiguration)
@@ -229,6 +229,13 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
             catch (Exception ex)
             {
                 ODRLogger.logError("[RESOURCE MANAGER] ERROR: UNHANDLED RESOURCE MANAGER EXCEPTION: (Start) " + ex.Message);
+                try
+                {
+                    context.Response.StatusCode = (int)HttpStatusCode.InternalServerError;
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
             finally
             {
@@ -413,7 +420,10 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
         private async Task<Response> DefaultReverseProxyRequestHandler(GenericHttpRequest incomingRequest, string localhostPrefix, string proxyDestination)
         {
             string proxyUrl = incomingRequest.Url.AbsoluteUri.Replace(localhostPrefix, proxyDestination);
-            proxyUrl = proxyUrl.Replace("http", "https");
+            if (proxyUrl.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+            {
+                proxyUrl = "https://" + proxyUrl.Substring("http://".Length);
+            }
 
             HttpRequestMessage forwardedRequest;
             try
@@ -439,7 +449,6 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                     Content = new StringContent(incomingRequest.Body, Encoding.UTF8, (string)null)
                 };
                 ODRLogger.logError(string.Format("[RESOURCE MANAGER] ERROR: REQUEST STILL CREATED WITHOUT CONTENT TYPE ({0}) -> {1}", forwardedRequest.RequestUri, ex.Message));
-                return null;
             }
 
             foreach (var key in incomingRequest.Headers.AllKeys)
