@@ -39,7 +39,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer.Responders
                 if (resourceManagedGame.FullArchiveDebugPath != null)
                 {
                     basePath = resourceManagedGame.FullArchiveDebugPath;
-                    _filePath = Path.Combine(resourceManagedGame.FullArchiveDebugPath, uri.AbsolutePath.TrimStart('/'));
+                    _filePath = Path.Combine(resourceManagedGame.FullArchiveDebugPath, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/'));
                 }
                 else
                 {
