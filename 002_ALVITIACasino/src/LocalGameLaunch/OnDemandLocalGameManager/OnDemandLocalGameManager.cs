@@ -55,7 +55,8 @@ namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
                 _mediaAssetsUri = new UriBuilder
                 {
                     Scheme = mediaAssetsUri.Scheme,
-                    Host = mediaAssetsUri.Authority,
+                    Host = mediaAssetsUri.Host,
+                    Port = mediaAssetsUri.Port,
                     Path = mediaAssetsUri.AbsolutePath + _contentPath
                 }.Uri;
             }
