@@ -82,7 +82,7 @@ namespace ALVITIA.Casino.Models.Games
                     var similarRecentGames = _recentlyPlayedGames
                                       .Where(x => x.Type == launchedGame.Type)
                                       .Where(x => x.Guid != launchedGame.Guid).ToArray();
-                    games.AddRange(Shuffle(similarRecentGames));
+                    games.AddRange(Shuffle(similarRecentGames.Where(x => similarGames.All(s => s.Guid != x.Guid)).ToArray()));
 				
                     if (games.Count < MinGamesAmount)
                     {
