@@ -76,9 +76,8 @@ namespace ALVITIA.Casino.Models.Games
             {
                 if (value != null && DateTimeOffset.TryParse(value, out DateTimeOffset opensAt))
                 {
-                    // Stores only the time of the date's midnight, so the stored text is the short
-                    // form of 00:00 in the current culture, not the source time.
-                    _opensAt = opensAt.Date.ToShortTimeString();
+                    // Stores the short form of the source time of day in the current culture.
+                    _opensAt = opensAt.DateTime.ToShortTimeString();
                 }
             }
         }
@@ -90,7 +89,7 @@ namespace ALVITIA.Casino.Models.Games
             {
                 if (value != null && DateTimeOffset.TryParse(value, out DateTimeOffset closesAt))
                 {
-                    _closesAt = closesAt.Date.ToShortTimeString();
+                    _closesAt = closesAt.DateTime.ToShortTimeString();
                 }
             }
         }
