@@ -113,13 +113,13 @@ namespace ALVITIA.Casino.Utilities
                             ? CurrencyCodes[currencyCode].DisplayCurrencyTemplate 
                             : ActiveCurrencyCode.Value.DisplayCurrencyTemplate;
             
-            // ToString here uses the current culture, unlike FormatTruncatedNumber. Removing ","
-            // assumes the group separator is a comma.
+            // ToString here uses the current culture, unlike FormatTruncatedNumber. Removing extra
+            // characters strips that culture's group separator.
             string formattedString = amount.ToString(formatSpecifier);
             string resultString = string.Format(currency, formattedString);
             
             return shouldRemoveExtraCharacters
-                ? resultString.Replace(",", "")
+                ? resultString.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "")
                 : resultString;
         }
 
