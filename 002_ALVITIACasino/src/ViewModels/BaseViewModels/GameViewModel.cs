@@ -295,10 +295,9 @@ namespace ALVITIA.Casino.ViewModels.BaseViewModels
             get { return _isProgressBarVisible; }
             set
             {
-                // Setting this to false never changes the stored value, so once shown the bar
-                // stays visible; setting true is also ignored while the jackpot UX perf feature is
-                // on.
-                if (value && !FeatureManager.IsCasinoJackpotUxPerfUpdatesEnabled())
+                // Setting this to false always hides the bar; setting true is ignored while the
+                // jackpot UX perf feature is on.
+                if (!value || !FeatureManager.IsCasinoJackpotUxPerfUpdatesEnabled())
                 {
                     SetProperty(ref _isProgressBarVisible, value);
                 }
@@ -404,8 +403,7 @@ namespace ALVITIA.Casino.ViewModels.BaseViewModels
                 // game must imply that restricted credits exist.
                 FreeCreditExpiration = $"Expires {game.RestrictedFreeCredits.Expiration.ToString("M/d/yyyy")}";
             }
-            // These subscriptions on the Game are not removed in Dispose, so the Game keeps this
-            // view model reachable for as long as the Game lives.
+            // These subscriptions on the Game are removed in Dispose.
             Game.RefreshMiriLorJackpotGameModel += OnGameModelRefresh;
             Game.RefreshFreeCreditGameModel += UpdateRestrictedFreeCreditInfo;
         }
@@ -414,8 +412,8 @@ namespace ALVITIA.Casino.ViewModels.BaseViewModels
         {
             UpdateHasJackpot();
             UpdateIsMustHitByJackpotIconVisible();
-            // A refresh that drops the MiriLor jackpot clears the jackpot text and amount, though
-            // the progress bar visibility is left as it was.
+            // A refresh that drops the MiriLor jackpot clears the jackpot text, amount and
+            // progress bar.
             if (Game.MiriLorJackpot == null)
             {
                 RemoveMirilorJackpot();
@@ -669,8 +667,13 @@ namespace ALVITIA.Casino.ViewModels.BaseViewModels
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
-            // Only the shared jackpot timer subscription is undone here; the per-tap button timers
-            // dispose themselves once they re-enable the buttons.
+            // The Game event and shared jackpot timer subscriptions are undone here; the per-tap
+            // button timers dispose themselves once they re-enable the buttons.
+            if (disposing)
+            {
+                Game.RefreshMiriLorJackpotGameModel -= OnGameModelRefresh;
+                Game.RefreshFreeCreditGameModel -= UpdateRestrictedFreeCreditInfo;
+            }
             if (disposing && _subscribedToJackpotAmountUpdateTimerTicks)
             {
                 JackpotAmountUpdateTimer.Elapsed -= OnTimedEvent;
