@@ -42,8 +42,8 @@ namespace ALVITIA.Casino.ViewModels.FreeCredits
                 : 0;
             // Because && binds tighter than ||, the global cell appears when there is an
             // unrestricted balance, or when the new-launch feature is on and restricted games
-            // exist. restrictedGames.Any() throws if Games is null.
-            if (unrestrictedFreeCreditAmount > 0 || FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled() && restrictedGames.Any())
+            // exist. A null Games list counts as no restricted games.
+            if (unrestrictedFreeCreditAmount > 0 || FeatureManager.IsCasinoNewGameLaunchFreeCreditsEnabled() && restrictedGames != null && restrictedGames.Any())
             {
                 EventHandler infoIconTappedHandler = (s, e) =>
                     GlobalFreeCreditsInfoIconTapped?.Invoke(this, games);
