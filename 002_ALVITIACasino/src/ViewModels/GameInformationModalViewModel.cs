@@ -509,7 +509,7 @@ namespace ALVITIA.Casino.ViewModels
                 {
                     // An opted-in, logged-in player sees the secondary colour; anyone else sees
                     // the primary colour.
-                    MultilevelJPAmountColor = (_authenticationModule.IsLoggedIn && _game.MiriLorJackpot.UserOptIn == MiriLorJackpot.UserOptInStatus.OptedIn) ?
+                    MultilevelJPAmountColor = (_authenticationModule.IsLoggedIn && game.MiriLorJackpot.UserOptIn == MiriLorJackpot.UserOptInStatus.OptedIn) ?
                             ArenaColors.Get(ColorName.Secondary, 700) :
                             ArenaColors.Get(ColorName.Primary, 400);
                 }
