@@ -43,7 +43,11 @@ namespace ALVITIA.Casino.ViewModels
         public bool IsCloseButtonEnabled
         {
             get => _isCloseButtonEnabled;
-            private set => SetProperty(ref _isCloseButtonEnabled, value);
+            private set
+            {
+                SetProperty(ref _isCloseButtonEnabled, value);
+                Device.BeginInvokeOnMainThread(() => (CloseCommand as Command)?.ChangeCanExecute());
+            }
         }
 
         public Game Game { get; }
@@ -84,6 +88,9 @@ namespace ALVITIA.Casino.ViewModels
         /// </summary>
         void Close()
         {
+            if (!this.IsCloseButtonEnabled)
+                return;
+
             this.DisableCloseButton();
 
             this.CloseButtonTapped?.Invoke(this, new GameSelectedEventArgs(this.Game));
