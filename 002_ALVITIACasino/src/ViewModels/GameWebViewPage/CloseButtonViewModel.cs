@@ -19,6 +19,7 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
             set
             {
                 SetProperty(ref _isCloseButtonEnabled, value);
+                Device.BeginInvokeOnMainThread(() => (CloseCommand as Command)?.ChangeCanExecute());
             }
         }
 
@@ -27,8 +28,8 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
         public CloseButtonViewModel(Game game)
         {
             _game = game;
-            // CanExecute reads IsCloseButtonEnabled, but nothing here raises CanExecuteChanged, so
-            // bindings see the flag only through the property itself.
+            // CanExecute reads IsCloseButtonEnabled; the property setter raises CanExecuteChanged
+            // so bindings see the flag through the command as well.
             CloseCommand = new Command(OnClose, x => IsCloseButtonEnabled);
 
             IsCloseButtonEnabled = true;
