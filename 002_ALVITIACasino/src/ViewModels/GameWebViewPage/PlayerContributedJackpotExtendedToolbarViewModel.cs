@@ -217,6 +217,8 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
 
         private void SetPlayerContributionJackpotMode()
         {
+            PCJackpotOptedInAndShowRefresh = false;
+            PCJackpotOptedOutAndShowRefresh = false;
             // Any status other than OptedIn counts as opted out.
             if (Game.MiriLorJackpot.UserOptIn == UserOptInStatus.OptedIn)
             {
