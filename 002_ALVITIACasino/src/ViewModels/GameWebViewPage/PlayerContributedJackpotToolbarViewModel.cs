@@ -285,10 +285,10 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
             // seconds.
             OnTimedEvent(null, null);
 
-            // System.Timers.Timer raises Elapsed on a thread-pool thread, so the property setters
-            // in OnTimedEvent run off the UI thread.
+            // System.Timers.Timer raises Elapsed on a thread-pool thread, so OnTimedEvent is
+            // posted to the UI thread before the property setters run.
             _timer = new Timer(3000);
-            _timer.Elapsed += OnTimedEvent;
+            _timer.Elapsed += (s, e) => MainThread.BeginInvokeOnMainThread(() => OnTimedEvent(s, e));
             _timer.AutoReset = true;
             _timer.Enabled = true;
             _timer.Start();
