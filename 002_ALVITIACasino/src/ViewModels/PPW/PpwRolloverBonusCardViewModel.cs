@@ -87,9 +87,9 @@ namespace ALVITIA.Casino.ViewModels.PPW
 
         public void UpdateCardInfo(PpwRolloverBonusGamesCardModel rolloverBonusGamesCardModel)
         {
-            // A null offer collection skips the update, but an empty one makes First() throw. Only
+            // A null or empty offer collection skips the update. Only
             // the first offer is shown.
-            var offer = rolloverBonusGamesCardModel.ProgressMadeTowardsBonusOffers?.First().Value;
+            var offer = rolloverBonusGamesCardModel.ProgressMadeTowardsBonusOffers?.FirstOrDefault().Value;
             if (offer == null)
             {
                 return;
@@ -98,7 +98,7 @@ namespace ALVITIA.Casino.ViewModels.PPW
             OfferCopy = offer.OfferCopy;
             ExpirationDateLabel = DateFormatter.GetPpwExpirationDateFormat(offer.UserExpiresDate);
 
-            var progressDetail = offer?.ProgressMadeTowardsBonusOffer?.First();
+            var progressDetail = offer?.ProgressMadeTowardsBonusOffer?.FirstOrDefault();
             // With no progress detail, the earlier progress values stay as they were.
             if (progressDetail == null)
             {
