@@ -33,7 +33,10 @@ namespace ALVITIA.Casino.Views.FreeCredits.Hub
                 return;
             }
             MethodInfo method = this.BindingContext.GetType().GetMethod(MethodInfo.GetCurrentMethod().Name);
-            Invoke(method, this);
+            if (method != null)
+            {
+                Invoke(method, this);
+            }
         }
         protected override void OnParentSet()
         {
