@@ -17,6 +17,8 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
 
         private readonly LoadingView? _loadingODRView;
 
+        private GameWebViewPageViewModel? _subscribedViewModel;
+
         public GameWebViewPage(ImageSource closeButtonIcon)
         {
             CloseButtonIcon = closeButtonIcon;
@@ -81,33 +83,51 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
         {
             base.OnBindingContextChanged();
 
+            if (_subscribedViewModel != null)
+            {
+                _subscribedViewModel.MiriLorJackpotWinViewModel.StartAnimationEvent -= OnJackpotStartAnimation;
+                _subscribedViewModel.MiriLorJackpotWinViewModel.CloseButtonTapped -= OnJackpotCloseButtonTapped;
+                _subscribedViewModel = null;
+            }
+
             var bindingContext = BindingContext;
 
             if (bindingContext is GameWebViewPageViewModel gameWebViewPageViewModel)
             {
                 JackpotWinView.BindingContext = gameWebViewPageViewModel.MiriLorJackpotWinViewModel;
 
-                // A handler is added each time the binding context changes and is never removed.
-                // Setting the same view model twice makes the animation run twice.
-                gameWebViewPageViewModel.MiriLorJackpotWinViewModel.StartAnimationEvent += (sender, eventArgs) =>
-                {
-                    JackpotWinView.IsVisible = true;
-                    JackpotWinView.StartAnimation();
+                // Handlers on the previous view model are removed above, so each view model has
+                // at most one subscription from this page.
+                _subscribedViewModel = gameWebViewPageViewModel;
+                gameWebViewPageViewModel.MiriLorJackpotWinViewModel.StartAnimationEvent += OnJackpotStartAnimation;
 
-                    gameWebViewPageViewModel.OnJackpotWinViewDisplayed(sender, new GameSelectedEventArgs(gameWebViewPageViewModel.Game, null, null, false));
-                };
-
-                gameWebViewPageViewModel.MiriLorJackpotWinViewModel.CloseButtonTapped += (sender, eventArgs) =>
-                {
-                    JackpotWinView.CloseView();
-                    JackpotWinView.IsVisible = false;
-                };
+                gameWebViewPageViewModel.MiriLorJackpotWinViewModel.CloseButtonTapped += OnJackpotCloseButtonTapped;
                 
                 if (IsLoadingODRViewActive())
                 {
                     _loadingODRView.BindingContext = gameWebViewPageViewModel.LoadingODRViewModel;
                 }
             }
+        }
+
+        private void OnJackpotStartAnimation(object sender, object eventArgs)
+        {
+            var viewModel = _subscribedViewModel;
+            if (viewModel == null)
+            {
+                return;
+            }
+
+            JackpotWinView.IsVisible = true;
+            JackpotWinView.StartAnimation();
+
+            viewModel.OnJackpotWinViewDisplayed(sender, new GameSelectedEventArgs(viewModel.Game, null, null, false));
+        }
+
+        private void OnJackpotCloseButtonTapped(object sender, object eventArgs)
+        {
+            JackpotWinView.CloseView();
+            JackpotWinView.IsVisible = false;
         }
 
         protected override void OnAppearing()
