@@ -27,11 +27,12 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             // A fresh source on each appearance, since a cancelled one cannot be reused.
             _tokenSource = new CancellationTokenSource();
             _ct = _tokenSource.Token;
+            var ct = _ct;
             Task.Run(async () =>
             {
                 while (true)
                 {
-                    if (_ct.IsCancellationRequested)
+                    if (ct.IsCancellationRequested)
                     {
                         return;
                     }
@@ -46,7 +47,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             {
                 while (true)
                 {
-                    if (_ct.IsCancellationRequested)
+                    if (ct.IsCancellationRequested)
                     {
                         return;
                     }
