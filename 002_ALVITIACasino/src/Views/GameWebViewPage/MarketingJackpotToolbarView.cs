@@ -35,6 +35,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             // A cancelled source cannot be reset, so each appearance needs a new one.
             this._tokenSource = new CancellationTokenSource();
             this._ct = _tokenSource.Token;
+            CancellationToken ct = this._ct;
 
             // Fading animation for the jackpot outline
             Task.Run(async () => {
@@ -42,7 +43,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
                 {
                     // Cancellation is checked only here, once per cycle, so after OnDisappearing
                     // the loop can still finish its current cycle of up to 5 seconds.
-                    if (_ct.IsCancellationRequested)
+                    if (ct.IsCancellationRequested)
                     {
                         return;
                     }
@@ -58,7 +59,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
             Task.Run(async () => {
                 while (true)
                 {
-                    if (_ct.IsCancellationRequested)
+                    if (ct.IsCancellationRequested)
                     {
                         return;
                     }
