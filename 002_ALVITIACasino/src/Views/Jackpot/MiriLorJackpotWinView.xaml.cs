@@ -19,6 +19,7 @@ namespace ALVITIA.Casino.Views.Jackpot
         private const int MAX_GRADIENT_ITERATIONS = 100;
 
         private bool _isActive;
+        private int _animationRun;
 
         public MiriLorJackpotWinView()
 	    {
@@ -35,6 +36,7 @@ namespace ALVITIA.Casino.Views.Jackpot
             }
 
             _isActive = true;
+            var run = ++_animationRun;
 
             // StartAnimation returns at once; all view changes and animations run on the UI
             // thread.
@@ -98,7 +100,7 @@ namespace ALVITIA.Casino.Views.Jackpot
                     var iteration = 0;
                     // The flag is read only between rounds, so after CloseView the current round
                     // still plays out its fades, up to 13 × 150 ms = 1.95 s, on hidden views.
-                    while (_isActive && iteration < MAX_GRADIENT_ITERATIONS)
+                    while (_isActive && run == _animationRun && iteration < MAX_GRADIENT_ITERATIONS)
                     {
                         iteration++;
 
