@@ -67,7 +67,7 @@ namespace ALVITIA.Casino.Views
             for (int index = 0; index < categories.Count; index++)
             {
                 Category category = categories[index];
-                // Categories whose view model throws or is not configured are dropped silently.
+                // Categories whose view model throws or is not configured are dropped; a throw is tracked.
                 try
                 {
                     CategoryItemV2ViewModel categoryItemViewModel = new CategoryItemV2ViewModel(category);
@@ -77,9 +77,15 @@ namespace ALVITIA.Casino.Views
                         CategoryItemViewModels.Add(categoryItemViewModel);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    _eventTrackingService.TrackEvent(EventTrackingService.CasinoEventTrackingKeys.GenericCasinoErrorAlert, new Dictionary<string, object>
+                    {
+                        { "CategoryItemException", true },
+                        { "ExceptionMessage", ex.Message },
+                        { "StackTrace", ex.StackTrace },
+                        { "CategoryId", category?.Id }
+                    });
                 }
             }
 
