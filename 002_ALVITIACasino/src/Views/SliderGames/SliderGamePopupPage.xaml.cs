@@ -37,7 +37,7 @@ namespace ALVITIA.Casino.Views.SliderGames
         {
             get
             {
-                return _gameViewModel != null;
+                return _gameViewModel != null && _gameViewModel.isGameInProgress == true;
             }
         }
 
