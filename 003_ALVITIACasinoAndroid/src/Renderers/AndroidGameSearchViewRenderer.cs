@@ -88,7 +88,7 @@ namespace ALVITIA.Casino.Android.Renderers
         }
 
         /// <summary>
-        /// Only the events are detached here; base.Dispose is not called from this override.
+        /// The events are detached here before base.Dispose releases the renderer.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -97,6 +97,8 @@ namespace ALVITIA.Casino.Android.Renderers
                 _viewModel.FocusSearchField -= OnFocusSearchField;
                 _viewModel.UnfocusSearchField -= OnUnfocusSearchField;
             }
+
+            base.Dispose(disposing);
         }
 
         private void OnCloseTapped()
