@@ -70,5 +70,16 @@ namespace ALVITIA.Casino.Android.Renderers
         {
             _view?.UpdateRecentlyPlayedGames();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                MessagingCenter.Unsubscribe<object>(this, DKGamingMessagingCenterKeys.RecentlyPlayedGamesUpdated.ToString());
+                _view = null;
+            }
+
+            base.Dispose(disposing);
+        }
     }
 }
