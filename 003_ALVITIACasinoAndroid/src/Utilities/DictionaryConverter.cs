@@ -91,7 +91,7 @@ namespace ALVITIA.Casino.Android.Utilities
             if (javaObject is BigDecimal bigDecimalValue)
             {
                 var decimalStr = bigDecimalValue.ToString();
-                var decimalValue = decimal.Parse(decimalStr, CultureInfo.InvariantCulture);
+                var decimalValue = decimal.Parse(decimalStr, NumberStyles.Float, CultureInfo.InvariantCulture);
                 return decimalValue;
             }
 
