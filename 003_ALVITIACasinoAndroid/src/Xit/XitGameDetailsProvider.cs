@@ -98,7 +98,7 @@ namespace ALVITIA.Casino.Android.Xit
                         pot.PotId,
                         Java.Lang.Double.ValueOf((double)pot.Amount),
                         pot.Name,
-                        (pot.MustDropBy.HasValue ? Java.Lang.Double.ValueOf(pot.MustDropBy.ToString()) : null),
+                        (pot.MustDropBy.HasValue ? Java.Lang.Double.ValueOf(pot.MustDropBy.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)) : null),
                         null));
                 }
 
