@@ -40,7 +40,7 @@ namespace ALVITIA.Casino.Android.Xit
         
         public IList<AndroidModel.Game> RecentlyPlayedGames
         {
-            get => (IList<AndroidModel.Game>)_recentlyPlayedGames.Value;
+            get => JavaList<AndroidModel.Game>.FromJniHandle(_recentlyPlayedGames.Value?.Handle ?? IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             // Copies into a Java ArrayList so the flow holds a Java list; a null value throws
             // here.
             set => _recentlyPlayedGames.Value = new Java.Util.ArrayList(value.ToList());
