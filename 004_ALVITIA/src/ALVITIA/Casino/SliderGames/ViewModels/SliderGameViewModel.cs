@@ -140,9 +140,9 @@ namespace ALVITIA.Casino.SliderGames.ViewModels
         {
             if (width > 0 && height > 0)
             {
-                // The game is dropped only when both width and height differ, so a change in one
-                // dimension alone keeps the old game.
-                if (_embeddedGame != null && _embeddedGame.Width != (int)width && _embeddedGame.Height != (int)height)
+                // The game is dropped when either width or height differs, so a change in one
+                // dimension alone also recreates the game.
+                if (_embeddedGame != null && (_embeddedGame.Width != (int)width || _embeddedGame.Height != (int)height))
                 {
                     _embeddedGame = null;
                 }
