@@ -95,7 +95,7 @@ namespace ALVITIA.Gaming.Api.BetOfferApi
                     request,
                     (int)BetOfferEndpoints.GetEventGroup,
                     showGlobalActivityOnLoad: true
-                    ))?.eventGroup;
+                    ))?.eventGroup ?? new EventGroup { events = new List<Event>() };
 
 
             }
