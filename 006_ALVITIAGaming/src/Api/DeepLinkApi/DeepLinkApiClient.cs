@@ -100,9 +100,8 @@ namespace ALVITIA.Gaming.Api.DeepLinkApi
                                     break;
                                 }
                             }
-                            // Replace works on the whole URL string, so every place the name text
-                            // appears is changed, not just the segment.
-                            var urlWithDisplayGroupId = url.ToString().Replace(displaygroupSeg, displayGroupId.ToString());
+                            // Only the display-group segment is changed; the rest of the URL is kept.
+                            var urlWithDisplayGroupId = ReplaceSegment(url, 2, displayGroupId.ToString());
                             url = new Uri(urlWithDisplayGroupId);
 
                         }
@@ -138,7 +137,7 @@ namespace ALVITIA.Gaming.Api.DeepLinkApi
                                     }
                                 }
                             }
-                            var urlWithEventGroupId = url.ToString().Replace(eventGroupSeg, eventGroupId.ToString());
+                            var urlWithEventGroupId = ReplaceSegment(url, 3, eventGroupId.ToString());
                             url = new Uri(urlWithEventGroupId);
                         }
                     }
@@ -194,6 +193,13 @@ namespace ALVITIA.Gaming.Api.DeepLinkApi
         private string GetDeeplinkUriCacheKey(Uri uri)
         {
             return $"{CacheName}-{uri}";
+        }
+
+        private static string ReplaceSegment(Uri uri, int index, string value)
+        {
+            var segments = uri.Segments;
+            segments[index] = segments[index].EndsWith("/") ? value + "/" : value;
+            return uri.GetLeftPart(UriPartial.Authority) + string.Concat(segments) + uri.Query + uri.Fragment;
         }
     }
 }
