@@ -37,7 +37,7 @@ namespace ALVITIA.Gaming.Api.PlayerApi
             return new HttpClient(new HttpClientHandler {
                                       AutomaticDecompression = System.Net.DecompressionMethods.GZip | System.Net.DecompressionMethods.Deflate,
                                       AllowAutoRedirect = false,
-                                  });
+                                  }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
         }
         
         public Task<TResponse> DeleteAsync<TResponse>(string absoluteOrRelativeUri, HttpRequestOptions options = null) 
@@ -97,11 +97,13 @@ namespace ALVITIA.Gaming.Api.PlayerApi
 
             // The token source is created per request, so the timeout runs from here and also
             // covers the body buffering below.
-            var requestCts = new CancellationTokenSource(options.Timeout ?? Timeout);
-            var response = await _httpClient.SendAsync(request, requestCts.Token);
-            // Buffering the content lets it be read later as a string even after the exception
-            // check, and keeps the body available inside HttpClientException.
-            await response.Content.LoadIntoBufferAsync().ConfigureAwait(false);
+            HttpResponseMessage response;
+            using (var requestCts = new CancellationTokenSource(options.Timeout ?? Timeout)) {
+                response = await _httpClient.SendAsync(request, requestCts.Token);
+                // Buffering the content lets it be read later as a string even after the exception
+                // check, and keeps the body available inside HttpClientException.
+                await response.Content.LoadIntoBufferAsync().ConfigureAwait(false);
+            }
 
             // A 5xx always throws; a 4xx throws only when options.ThrowOnError is set, otherwise
             // the error body is handed back for the caller to deserialize.
@@ -134,9 +136,9 @@ namespace ALVITIA.Gaming.Api.PlayerApi
 
         void TrackResponse(string url, int statusCode, string content)
         {
-            // new Uri requires an absolute address; a relative path throws UriFormatException
-            // here, after the request has already gone through.
-            var absPath = new Uri(url).LocalPath;
+            // A relative address has no LocalPath, so its query and fragment are cut off directly.
+            var parsedUri = new Uri(url, UriKind.RelativeOrAbsolute);
+            var absPath = parsedUri.IsAbsoluteUri ? parsedUri.LocalPath : url.Split('?', '#')[0];
             // Cuts the path at the first ';' so the jsessionid matrix parameter is not sent to the
             // tracker; for example "/punter/session.json;jsessionid=x" becomes
             // "/punter/session.json". The query string is already excluded by LocalPath.
