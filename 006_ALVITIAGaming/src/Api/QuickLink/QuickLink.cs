@@ -53,11 +53,11 @@ namespace ALVITIA.Gaming.Api.QuickLink
             unchecked
             {
                 int hash = 17;
-                hash = hash * 23 + Name.GetHashCode();
-                hash = hash * 23 + Path.GetHashCode();
-                hash = hash * 23 + Deeplink.GetHashCode();
-                hash = hash * 23 + DisplayGroupId.GetHashCode();
-                hash = hash * 23 + EventGroupId.GetHashCode();
+                hash = hash * 23 + (Name?.GetHashCode() ?? 0);
+                hash = hash * 23 + (Path?.GetHashCode() ?? 0);
+                hash = hash * 23 + (Deeplink?.GetHashCode() ?? 0);
+                hash = hash * 23 + (DisplayGroupId?.GetHashCode() ?? 0);
+                hash = hash * 23 + (EventGroupId?.GetHashCode() ?? 0);
                 hash = hash * 23 + EventStartTime.GetHashCode();
                 return hash;
             }
