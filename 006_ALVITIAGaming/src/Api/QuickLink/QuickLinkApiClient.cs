@@ -68,8 +68,8 @@ namespace ALVITIA.Gaming.Api.QuickLink
                 {
                     // The match is a case-sensitive substring test, so "/pools/x" is dropped when
                     // pools is off but "/Pools/x" is kept.
-                    if ((!quickLink.Deeplink.Contains("pools") || poolsEnabled) &&
-                        (!quickLink.Deeplink.Contains("casino") || isCasinoFeatureEnabled))
+                    if ((quickLink.Deeplink?.Contains("pools") != true || poolsEnabled) &&
+                        (quickLink.Deeplink?.Contains("casino") != true || isCasinoFeatureEnabled))
                     {
                         filteredQuickLink.Add(quickLink);
                     }
