@@ -42,6 +42,7 @@ namespace ALVITIA.Gaming.BettingWidgets
         private IRealTimeUpdatesRegistrar _rtuRegistrar;
         private EventGroupUpdateChannelConfiguration _marketUpdatesChannel;
         private EventGroupUpdateChannelConfiguration _eventsUpdateChannel;
+        private volatile bool _isDisposed;
 
         public BetComponentWidgetModel(BetComponentParams betComponentParams, Func<Task<BetComponentParams>> refreshFunc,
             IGamingNavigationContext navigationContext, IAppStorage appStorage,
@@ -110,6 +111,7 @@ namespace ALVITIA.Gaming.BettingWidgets
 
         public void Dispose()
         {
+            _isDisposed = true;
             // The new-offer cache is cleared whichever update path is active.
             _pusherClient?.ClearNewOffersCache(_subscriberKey);
             if (FeatureManager.IsRealTimeUpdatesSystemHomePageEnabled())
@@ -129,6 +131,7 @@ namespace ALVITIA.Gaming.BettingWidgets
                 // Fresh data is fetched so outcomes changed while the widget was hidden can be
                 // refreshed.
                 var betComponentParams = await _refreshFunc();
+                if (_isDisposed) return;
                 var eventGroup = betComponentParams?.EventGroup;
                 var subcategory = betComponentParams?.OfferSubcategory;
                 var displayGroupId = betComponentParams?.EventGroup?.displayGroupId;
@@ -161,6 +164,14 @@ namespace ALVITIA.Gaming.BettingWidgets
                     _pusherClient.RefreshOutcomesOnResume(_subscriberKey, displayGroupId, 
                         betComponentParams.OfferSubcategory.Offers?.SelectMany(offers => offers).ToList(),
                         betComponentParams.EventGroup.events);
+                }
+                if (_isDisposed)
+                {
+                    if (FeatureManager.IsRealTimeUpdatesSystemHomePageEnabled())
+                    {
+                        _rtuRegistrar?.UnsubscribeFromNewOffersAndEventsForBetComponents(_subscriberKey);
+                    }
+                    UnsubscribeFromUpdateChannels();
                 }
             });
         }
