@@ -17,7 +17,7 @@ namespace ALVITIA.Gaming.BettingWidgets
 
         public double Height { get; protected set; }
         public EventViewModel EventViewModel { get; set; }
-        public double ListMemberHeight { get; set; }
+        public virtual double ListMemberHeight { get; set; }
         public string SearchableString { get; set; }
         public bool IsAddedViaUpdate { get; set; }
 
@@ -40,7 +40,7 @@ namespace ALVITIA.Gaming.BettingWidgets
             Height = 110;
         }
 
-        public virtual double ListMemberHeight => 110;
+        public override double ListMemberHeight => 110;
     }
 
     public class WidgetRegularScoreboardViewModel : WidgetScoreboardViewModel
@@ -51,7 +51,7 @@ namespace ALVITIA.Gaming.BettingWidgets
             Height = 132;
         }
 
-        public virtual double ListMemberHeight => 132;
+        public override double ListMemberHeight => 132;
     }
 
 
@@ -63,7 +63,7 @@ namespace ALVITIA.Gaming.BettingWidgets
             Height = 108;
         }
 
-        public virtual double ListMemberHeight => 108;
+        public override double ListMemberHeight => 108;
     }
 
     /// <summary>
@@ -75,7 +75,7 @@ namespace ALVITIA.Gaming.BettingWidgets
         {
         }
 
-        public virtual double ListMemberHeight => 110;
+        public override double ListMemberHeight => 110;
     }
 
     public class WidgetShortNameScoreboardViewModel : WidgetScoreboardViewModel
@@ -86,7 +86,7 @@ namespace ALVITIA.Gaming.BettingWidgets
             Height = 72;
         }
 
-        public virtual double ListMemberHeight => 72;
+        public override double ListMemberHeight => 72;
     }
 
     /// <summary>
