@@ -206,6 +206,7 @@ namespace ALVITIA.Gaming.Builders
             var outcomes = winOffer?.Outcomes;
             if (outcomes == null)
             {
+                _totalOutcomeRowCount = 0;
                 return new Dictionary<string, List<IListMember>>()
                 {
                     { initialDisplayListKey, eventGroupingList },
@@ -333,7 +334,7 @@ namespace ALVITIA.Gaming.Builders
                     var vRowLabel = split as ThreeButtonSplitRowWithLabelViewModel;
                     invisibleRow = (vRowLabel.FirstColumn.IsHidden || vRowLabel.FirstColumn.IsBetButtonEmpty)
                         && (vRowLabel.SecondColumn.IsHidden || vRowLabel.SecondColumn.IsBetButtonEmpty)
-                        && (vRowLabel.SecondColumn.IsHidden || vRowLabel.SecondColumn.IsBetButtonEmpty);
+                        && (vRowLabel.ThirdColumn.IsHidden || vRowLabel.ThirdColumn.IsBetButtonEmpty);
                 }
                 else if (vmList.Count == 2)
                 {
