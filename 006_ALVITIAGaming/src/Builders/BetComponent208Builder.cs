@@ -72,9 +72,9 @@ namespace ALVITIA.Gaming.Builders
                         var offerList1 = groupingLists[initialDisplayListKey];
 
                         // The view more toggle is added only after the last offer in a list, and
-                        // only when that offer has at least 8 line rows. _totalOutcomeRowCount is
-                        // reset for each offer, so only the last offer's count is checked.
-                        if ((offerList.IndexOf(offer) == offerList.Count - 1) && viewMoreEnabled && _totalOutcomeRowCount >= 8)
+                        // only when that offer has at least 8 line rows or rows of the list were
+                        // collapsed.
+                        if ((offerList.IndexOf(offer) == offerList.Count - 1) && viewMoreEnabled && (_totalOutcomeRowCount >= 8 || collapsedViewMoreAllListMembers.Any()))
                         {
                             // The cast throws if OfferSubcategoryId is null.
                             ViewMoreBetComponentViewModel viewMoreBetComponentVM = new ViewMoreBetComponentViewModel((int) offer.OfferSubcategoryId, anEvent.EventId, collapsedViewMoreAllListMembers, null);
@@ -140,13 +140,13 @@ namespace ALVITIA.Gaming.Builders
                 subcategoryName, eventVm, null, offerIndex == 0));
 
             // Each distinct outcome label becomes a column, in order of first appearance.
-            var columnLabels = offer?.Outcomes?.Select(outcome => outcome.Label).Distinct().ToList();
+            var columnLabels = offer?.Outcomes?.Select(outcome => outcome.Label).Distinct().ToList() ?? new List<string>();
             // Outcomes are grouped by line into rows, and a null line counts as 0. For example,
             // lines 1.5, 1.5 and 2 give two rows, keyed 1.5 and 2.
             var columnRows = offer?.Outcomes?.GroupBy(k => k.Line ?? 0, v => v).ToDictionary(g => g.Key, g => g.ToList());
 
-            // The empty first column leaves room for the line label. This throws when the offer or
-            // its outcomes are null, because columnLabels is then null.
+            // The empty first column leaves room for the line label. When the offer or its
+            // outcomes are null, only this column is present.
             columnLabels.Insert(0, string.Empty);
             outputListInitial.Add(SportListMemberFactory.CreateBetComponentViewModel(columnLabels));
             outputListAll.Add(SportListMemberFactory.CreateBetComponentViewModel(columnLabels));
