@@ -53,15 +53,14 @@ namespace ALVITIA.Gaming.Builders
             listMembers.Add(SportListMemberFactory.CreateBetComponentViewModel(null, null, offerSubcategoryId, "",
                 eventVm, null, offerIndex == 0));
 
+            listMembers.Add(new StartOfListPaddingViewModel(offerEvent.Name));
+
             foreach (var offer in offers)
             {
-                listMembers.Add(new StartOfListPaddingViewModel(offerEvent.Name));
-
-                // An offer with no outcomes stops the whole build and returns early. The end
-                // padding is then never added, and any later offers are dropped.
+                // An offer with no outcomes is skipped, and the later offers are still built.
                 if (offer?.Outcomes == null)
                 {
-                    return listMembers;
+                    continue;
                 }
 
                 var row = CreateRowForOffer(offer, offerEvent, offerIndex);
