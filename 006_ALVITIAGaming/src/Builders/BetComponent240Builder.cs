@@ -273,12 +273,13 @@ namespace ALVITIA.Gaming.Builders
                         allBetButtonViewModels.Add(CreateBetButtonViewModel(offerEvent, offer, eventIndex < offerOutcomes.Count ? offerOutcomes[eventIndex] : new Outcome(), model, oddsType, HostPage, navigationContext, offerIndex));
                     }
 
+                    int placeholderOfferIndex = offerIndex;
                     GamePropsOfferGroupingUpdateParams baseOfferGroupingUpdateParams = new GamePropsOfferGroupingUpdateParams
                     {
                         BetButtonViewModels = allBetButtonViewModels,
                         CreatePlaceholderBetButtonViewModel = () => 
                         {
-                            return CreateBetButtonViewModel(offerEvent, offer, new Outcome(), model: null, oddsType, HostPage, navigationContext, offerIndex);
+                            return CreateBetButtonViewModel(offerEvent, offer, new Outcome(), model: null, oddsType, HostPage, navigationContext, placeholderOfferIndex);
                         },
                         EventName = offerEvent.Name,
                         GamePropsBuilderMode = _gamePropsBuilderMode,
@@ -584,7 +585,7 @@ namespace ALVITIA.Gaming.Builders
                 return "";
             }
 
-            return string.Format("{0},{1}", mainLines?.FirstOrDefault()?.Line, mainLines?.FirstOrDefault()?.OddsAmerican) + ", " + (mainLines?.Count > 1 ? string.Format("{0},{1}", mainLines[1].Line, mainLines[1].OddsAmerican) : "");
+            return string.Format("{0},{1}", mainLines?.FirstOrDefault()?.Line, mainLines?.FirstOrDefault()?.OddsAmerican) + ", " + (mainLines?.Count > 1 ? string.Format("{0},{1}", mainLines[1]?.Line, mainLines[1]?.OddsAmerican) : "");
         }
 
         private void TrackSelectionNewComponent(OutcomeModel outcomeModel, bool isSelected)
