@@ -72,10 +72,10 @@ namespace ALVITIA.Gaming.Builders
                         // would make this false on its last occurrence.
                         var isLastOffer = offerList.IndexOf(offer) == offerList.Count - 1;
 
-                        // _totalOutcomeRowCount holds the row count of the offer just built, so
-                        // only the last offer's size decides whether the toggle appears; 8 rows
-                        // (24 outcomes) or more are needed.
-                        if (isLastOffer && viewMoreEnabled && _totalOutcomeRowCount >= 8)
+                        // _totalOutcomeRowCount holds the row count of the offer just built; the
+                        // toggle appears when the last offer has 8 rows (24 outcomes) or more, or
+                        // when any offer of the list left rows collapsed.
+                        if (isLastOffer && viewMoreEnabled && (_totalOutcomeRowCount >= 8 || expandedList.Any()))
                         {
                             var viewMoreBetComponentVM = new ViewMoreBetComponentViewModel((int)offer.OfferSubcategoryId, offerEvent.EventId, expandedList);
                             initialMemberList.Add(viewMoreBetComponentVM);
