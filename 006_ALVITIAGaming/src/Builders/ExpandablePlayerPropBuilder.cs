@@ -191,11 +191,11 @@ namespace ALVITIA.Gaming.Builders
 
                         if (_columnStyle == ColumnStyle.SingleColumn)
                         {
-                            // The first row built is used as the live-update subscriber.
-                            // Single-column rows are built in outcome order, so this may be an
-                            // alternate line rather than the main line.
+                            // The main-line row is used as the live-update subscriber.
+                            // Single-column rows are built in outcome order, so it is picked by
+                            // IsMainLine rather than by position.
                             OneButtonSplitRowWithLabelExpandableViewModel subscriber = allSportMembers.Where(member => member is OneButtonSplitRowWithLabelExpandableViewModel)
-                                .Select(member => member as OneButtonSplitRowWithLabelExpandableViewModel).FirstOrDefault();
+                                .Select(member => member as OneButtonSplitRowWithLabelExpandableViewModel).FirstOrDefault(member => member.IsMainLine);
                             if (subscriber != null)
                             {
                                 if (SingleColumnSubscribers == null)
@@ -429,6 +429,11 @@ namespace ALVITIA.Gaming.Builders
                 // first, so index 0 is the left button. For example, lines 20.5, 20.5 and 22.5
                 // give two groups: [over 20.5, under 20.5] and [22.5].
                 List<List<Outcome>> pairedOutcomeList = new List<List<Outcome>>();
+                // As in one column, a main line is forced when the feed flags none.
+                if (!offer.Outcomes.Any(x => x.IsMain))
+                {
+                    offer.Outcomes[0].IsMain = true;
+                }
                 foreach (Outcome outcome in offer.Outcomes)
                 {
                     // Paired List of two outcomes that have the same Line value
@@ -442,7 +447,7 @@ namespace ALVITIA.Gaming.Builders
                 }
               
                 // move the mainline to the front of the list
-                List<List<Outcome>> sortedOutcomeList = pairedOutcomeList.OrderBy(outcomePair => !outcomePair[0].IsMain).ThenBy(outcomePair => outcomePair[0].Line).ToList();
+                List<List<Outcome>> sortedOutcomeList = pairedOutcomeList.OrderBy(outcomePair => !outcomePair.Any(x => x.IsMain)).ThenBy(outcomePair => outcomePair[0].Line).ToList();
 
                 // Counts pairs, not outcomes, so an over/under offer with a single line is not
                 // expandable.
@@ -488,7 +493,7 @@ namespace ALVITIA.Gaming.Builders
                     rowVm.TrackingData = _trackingData;
                     allSportListMembersList.Add(rowVm);
 
-                    if (pairedOutcome[0].IsMain)
+                    if (pairedOutcome.Any(x => x.IsMain))
                     {
                         rowVm.IsExpandable = outcomeCountGreaterThanOne;
                         rowVm.IsMainLine = true;
@@ -601,7 +606,7 @@ namespace ALVITIA.Gaming.Builders
             // While the inline alternates are expanded, the new main-line button is only staged in
             // HasMainLineUpdated and UpdatedMainLineButton. UpdateMainLine applies it only when
             // the section is collapsed.
-            if (!viewModel.ViewMore.IsViewMoreExpanded)
+            if (viewModel.ViewMore == null || !viewModel.ViewMore.IsViewMoreExpanded)
             {
                 viewModel.UpdateMainLine();
             }
@@ -677,7 +682,7 @@ namespace ALVITIA.Gaming.Builders
 
             // As with one column, the update is staged and applied only when the row's inline
             // view-more section is collapsed.
-            if (!viewModel.ViewMore.IsViewMoreExpanded)
+            if (viewModel.ViewMore == null || !viewModel.ViewMore.IsViewMoreExpanded)
             {
                 viewModel.UpdateMainLine();
             }
