@@ -45,6 +45,8 @@ namespace ALVITIA.Gaming.Builders
         private IAppStorage _appStorage;
         private IGamingNavigationContext _navigationContext;
         private Dictionary<string, TwoButtonEvenSplitRowViewModel> Subscribers;
+        private readonly List<KeyValuePair<string, TwoButtonEvenSplitRowViewModel>> _subscribedRows = new List<KeyValuePair<string, TwoButtonEvenSplitRowViewModel>>();
+        private readonly ConcurrentDictionary<string, Event> _rowEvents = new ConcurrentDictionary<string, Event>();
         /// <summary>
         /// Keyed by event id. Each list holds the groupings built for that event, in build order.
         /// </summary>
@@ -227,6 +229,7 @@ namespace ALVITIA.Gaming.Builders
                             _offerGroupings[offerEvent.EventId] = offerGroupingsList;
                         }
                         var headerData = new List<string>();
+                        _rowEvents[offerEvent.EventId] = offerEvent;
 
                         var offerOutcomes = offerSubcategory.Offers[p][offerNumber].Outcomes;
                         // Null outcomes also end the build early, with the same result.
@@ -329,13 +332,17 @@ namespace ALVITIA.Gaming.Builders
                             allSportListMemberViewModelDefiningTheParticipantsForViewMore,
                             allSportListMemberViewModels, gamePropsOfferGrouping.RowsForButtons, viewMoreEnabled, offer.ProviderOfferId);
                         // Live offer subscriptions are made only on the first build. A repeated
-                        // ProviderOfferId replaces the stored model, and Dispose unsubscribes only
-                        // the stored one.
+                        // ProviderOfferId replaces the stored model after the replaced one is
+                        // unsubscribed.
                         if (_isFastMarketsSupported && isInitialBuild)
                         {
                             FastMarketOffers = FastMarketOffers ?? new Dictionary<string, FastMarketOfferModel>();
                             var offerModel = new FastMarketOfferModel(offer, offerEvent, offerSubcategory.ComponentId ?? 0,
                                 offerSubcategory.SubcategoryId, navigationContext, newComponent, appStorage, xamarinTracker);
+                            if (FastMarketOffers.TryGetValue(offer.ProviderOfferId, out var replacedModel))
+                            {
+                                SafeMessagingCenter.Unsubscribe<object, Offer>(replacedModel, $"offer-{replacedModel.ProviderOfferId}");
+                            }
                             FastMarketOffers[offer.ProviderOfferId] = offerModel;
                             SafeMessagingCenter.Subscribe<object, Offer>(offerModel, $"offer-{offerModel.ProviderOfferId}", UpdateExistingOffer);
                         }
@@ -469,11 +476,12 @@ namespace ALVITIA.Gaming.Builders
                 {
                     Subscribers = Subscribers ?? new Dictionary<string, TwoButtonEvenSplitRowViewModel>();
                     // Rows subscribe for live line changes only when HasLine is set. Subscribers
-                    // keeps one row per ProviderOfferId, so Dispose reaches only the last row
-                    // stored for each offer.
+                    // keeps one row per ProviderOfferId, and every subscribed row is also kept
+                    // for Dispose.
                     if (HasLine)
                     {
                         Subscribers[providerOfferId] = twoButtonVM;
+                        _subscribedRows.Add(new KeyValuePair<string, TwoButtonEvenSplitRowViewModel>(providerOfferId, twoButtonVM));
                         SafeMessagingCenter.Subscribe<object, Offer>(twoButtonVM, $"offer-{providerOfferId}", (object o, Offer updatedOffer) =>
                         {
                             HandleOfferUpdates(updatedOffer, twoButtonVM);
@@ -523,19 +531,20 @@ namespace ALVITIA.Gaming.Builders
             }
             if (!pointsUpdated) return;
             var oddsType = BetComponentBuilderUtil.GetCurrentOddsType(_appStorage);
+            var rowEvent = updatedOffer.EventId != null && _rowEvents.TryGetValue(updatedOffer.EventId, out var knownEvent) ? knownEvent : new Event();
             foreach (var outcome in updatedOffer.Outcomes)
             {
                 if (viewModel?.OutcomeOne != null && viewModel.OutcomeOne.OfferName == updatedOffer.Label && viewModel.OutcomeOne.OutcomeLabel == outcome.Label)
                 {
-                    // The rebuilt button gets a new, empty Event instead of the offer's event.
-                    viewModel.OutcomeOne = CreateBetButtonViewModel(new Event(), updatedOffer, outcome,
+                    // The rebuilt button gets the offer's event when it is known.
+                    viewModel.OutcomeOne = CreateBetButtonViewModel(rowEvent, updatedOffer, outcome,
                         new OutcomeModel(outcome, updatedOffer.IsSuspended, updatedOffer.IsOpen, updatedOffer.ProviderId)
                         , oddsType, HostPage, _navigationContext, viewModel?.OutcomeOne?.OfferIndex ?? 0);
                     viewModel.OnPropertyChanged();
                 }
                 else if (viewModel?.OutcomeTwo != null && viewModel.OutcomeTwo.OfferName == updatedOffer.Label && viewModel.OutcomeTwo.OutcomeLabel == outcome.Label)
                 {
-                    viewModel.OutcomeTwo = CreateBetButtonViewModel(new Event(), updatedOffer, outcome,
+                    viewModel.OutcomeTwo = CreateBetButtonViewModel(rowEvent, updatedOffer, outcome,
                         new OutcomeModel(outcome, updatedOffer.IsSuspended, updatedOffer.IsOpen, updatedOffer.ProviderId)
                         ,oddsType, HostPage, _navigationContext, viewModel.OutcomeTwo.OfferIndex);
                     viewModel.OnPropertyChanged();
@@ -564,6 +573,10 @@ namespace ALVITIA.Gaming.Builders
                     var twoButtonRow = subscriber.Value;
                     SafeMessagingCenter.Unsubscribe<object, Offer>(twoButtonRow, $"offer-{twoButtonRow.ProviderOfferId}");
                 }
+            }
+            foreach (var subscribedRow in _subscribedRows)
+            {
+                SafeMessagingCenter.Unsubscribe<object, Offer>(subscribedRow.Value, $"offer-{subscribedRow.Key}");
             }
             _offerGroupings?.Clear();
         }
