@@ -50,10 +50,10 @@ namespace ALVITIA.Gaming.Builders
                 // Only the first outcome list of the first offer list is inspected, and only when
                 // its labels are all distinct; HasLine then turns on whether any of those outcomes
                 // carries a line.
-                var outcomes = offerSubcategory.Offers.FirstOrDefault().FirstOrDefault()?.Outcomes;
-                var labelCount = outcomes.Select(outcome => outcome.Label).Distinct().Count();
-                var allLabelCount = outcomes.Select(outcome => outcome.Label).Count();
-                if (labelCount == allLabelCount)
+                var outcomes = offerSubcategory.Offers?.FirstOrDefault()?.FirstOrDefault()?.Outcomes;
+                var labelCount = outcomes?.Select(outcome => outcome.Label).Distinct().Count();
+                var allLabelCount = outcomes?.Select(outcome => outcome.Label).Count();
+                if (outcomes != null && labelCount == allLabelCount)
                 {
                     HasLine = offerSubcategory.Offers.FirstOrDefault().FirstOrDefault() is Offer ev && ev.Outcomes.Any(outcome => outcome.Line.HasValue);
                 }
