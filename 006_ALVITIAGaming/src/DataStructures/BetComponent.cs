@@ -401,9 +401,6 @@ namespace ALVITIA.Gaming.DataStructures
             {
                 ItemsToRemove = itemsRemoved
             });
-
-            if (ViewModel != null)
-                ViewModel.IsExpanded = false;
         }
 
         public void InlineViewMoreCollapse(ViewMoreInlineViewModel viewMoreInlineViewModel, OneButtonSplitRowWithLabelExpandableViewModel expandableRowViewModel)
