@@ -21,12 +21,10 @@ namespace ALVITIA.Gaming.DataStructures
         /// <param name="showNewLabel">Show New Label</param>
         public MissionsListGroup(string label = "", Object groupViewModel = null, bool showNewLabel = false)
         {
-            // The groupViewModel and showNewLabel arguments are accepted but not stored;
-            // GroupViewModel always starts null and ShowNewLabel always starts false, whatever the
-            // caller passes.
+            // The groupViewModel and showNewLabel arguments are stored as the caller passes them.
             Label = label;
-            GroupViewModel = null;
-            ShowNewLabel = false;
+            GroupViewModel = groupViewModel;
+            ShowNewLabel = showNewLabel;
             TextColor = Color.White;
             // Reads the GRAY_2 resource directly, so constructing this group throws if
             // Application.Current or that resource key is absent; unlike NavigationListGroup there
