@@ -482,7 +482,7 @@ namespace ALVITIA.Gaming.DataStructures
         /// <param name="imagePath">image url</param>
         private void CheckIfUrlContainsData(string imagePath)
         {
-            // Runs on a worker thread, and HasImage is set here off the UI thread.
+            // Runs on a worker thread; the HasImage change is announced on the UI thread.
             var request = (HttpWebRequest)HttpWebRequest.Create(imagePath);
 
             request.AllowAutoRedirect = true;
@@ -495,21 +495,24 @@ namespace ALVITIA.Gaming.DataStructures
             {
                 // Any failure, whether network, HTTP error status or bad URL, counts as no image.
                 request.GetResponse().Dispose();
-                HasImage = true;
+                _hasImage = true;
             }
             catch (Exception)
             {
-                HasImage = false;
+                _hasImage = false;
             }
 
             // The same leading-space padding as the constructor applies to remote images. UI-bound
             // properties are updated on the main thread.
-            if (HasImage && string.IsNullOrEmpty(SubLabel))
+            if (HasImage)
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    Label = " " + Label;
-                    OnPropertyChanged(nameof(Label));
+                    if (string.IsNullOrEmpty(SubLabel))
+                    {
+                        Label = " " + Label;
+                        OnPropertyChanged(nameof(Label));
+                    }
                     OnPropertyChanged(nameof(HasImage));
                 });
             }
