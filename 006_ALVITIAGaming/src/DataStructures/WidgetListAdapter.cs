@@ -390,6 +390,7 @@ namespace ALVITIA.Gaming.DataStructures
             var botContent = widgetModel.BetComponent;
             if (botContent == null)
             {
+                widgetModel.Dispose();
                 return;
             }
 
@@ -565,9 +566,8 @@ namespace ALVITIA.Gaming.DataStructures
                 if (item is not null && _itemToWidgetDictionary.TryGetValue(item, out var widget) &&
                     widget.ZoneKey == zoneKey)
                 {
-                    // A zone whose first item sits at index 0 or 1 gives no target row, so null is
-                    // returned.
-                    if (i + scrollToOffset < 0) return null;
+                    // A zone whose first item sits at index 0 or 1 scrolls to the top row.
+                    if (i + scrollToOffset < 0) return FlattenedList[0];
 
                     if (FlattenedList[Math.Max(0, i + scrollToOffset)] is PlayerGroup) i++;
                     if (FlattenedList[Math.Max(0, i + scrollToOffset)] is SocialWidgetViewModel) i++;
