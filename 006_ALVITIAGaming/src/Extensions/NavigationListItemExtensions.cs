@@ -14,7 +14,7 @@ namespace ALVITIA.Gaming.Extensions {
             } else if (list.Count >= 2) {
                 list[0].RoundCorners = RoundCorners.Top;
 
-                for (int i = 1; i < list.Count-2; i++) {
+                for (int i = 1; i < list.Count-1; i++) {
                     list[i].RoundCorners = RoundCorners.None;
                 }
 
