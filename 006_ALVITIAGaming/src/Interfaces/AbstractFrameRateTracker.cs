@@ -120,8 +120,11 @@ namespace ALVITIA.Gaming.Interfaces
             // Despite the name this is the frame interval; e.g. 0.0167 s gives a rate of about 60.
             double extrapolatedFrameRate = (frameTimeSeconds - _previousTimeSeconds);
             // On the first frame the interval is the full timestamp, so the first reported rate is
-            // not meaningful; a zero interval gives infinity and Convert.ToInt32 throws
-            // OverflowException.
+            // not meaningful; a frame with a zero interval reports no rate.
+            if (extrapolatedFrameRate == 0)
+            {
+                return;
+            }
             double extrapolatedFrameRateFixed = Math.Round((1 / extrapolatedFrameRate));
             _trackingDelegate?.HandleFrameData(frameTimeSeconds, Convert.ToInt32(extrapolatedFrameRateFixed), 0);
 
