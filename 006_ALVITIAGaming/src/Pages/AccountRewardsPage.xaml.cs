@@ -18,6 +18,7 @@ using Xamarin.Forms.Xaml;
 
 		protected override void OnBindingContextChanged()
 		{
+			base.OnBindingContextChanged();
 			if (BindingContext is AccountRewardsViewModel vm)
             {
             	// Only an AccountRewardsViewModel is passed to the view. Any other context leaves
