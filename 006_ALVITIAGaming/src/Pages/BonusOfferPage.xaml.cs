@@ -127,6 +127,11 @@ namespace ALVITIA.Gaming.Pages
                         null);
                     canvas.DrawPath(sWeepPath, activeGaugePaint);
                 }
+
+                path.Dispose();
+                baseGaugePaint.Dispose();
+                activeGaugePaint.Shader?.Dispose();
+                activeGaugePaint.Dispose();
             }
             catch (Exception)
             {
