@@ -68,6 +68,10 @@ namespace ALVITIA.Gaming.Pages
 
             if (BindingContext is EventDetailPageViewModel viewModel)
             {
+                if (_viewModel != null)
+                {
+                    _viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+                }
                 this._viewModel = viewModel;
 
                 // Parent may not be an EventPage yet when the context arrives, so the tracking
@@ -78,8 +82,8 @@ namespace ALVITIA.Gaming.Pages
                     eventPage.TrackingTitle = $"{_viewModel.LeagueName}: {_viewModel.PageTitle}";
                 }
 
-                // Subscribes on every view model assignment; a later context change keeps the
-                // earlier handler attached.
+                // Subscribes on every view model assignment; the earlier view model's handler is
+                // detached first.
                 _viewModel.PropertyChanged += ViewModel_PropertyChanged;
                 PrepStreamingViewModel();
             }
