@@ -65,6 +65,8 @@ namespace ALVITIA.Gaming.Pages
 
         bool _swappingPages;
 
+        bool _navigationContextHandlersAdded;
+
         /// <summary>
         /// The scroll offset that casino lists are reset to by the logo tap and by tapping the
         /// bottom tab again.
@@ -428,23 +430,28 @@ namespace ALVITIA.Gaming.Pages
                 // change notification.
                 Vm_PropertyChanged(vm, new System.ComponentModel.PropertyChangedEventArgs("PagePadding"));
 
-                _navigationContext.Navigated += _navigationContext_Navigated;
-
-                // Render traces are keyed by the page's ToString(), so each start is matched to
-                // its stop only when both give the same text.
-                _navigationContext.StartPageRender += (sender, e) =>
+                if (!_navigationContextHandlersAdded)
                 {
-                    var key = e.Page.ToString();
-                    var dkTracer = App.DependencyLocator.Get<IMiriLorTracer>();
-                    dkTracer.StartTrace("Page Render Speed", key);
-                };
+                    _navigationContext.Navigated += _navigationContext_Navigated;
 
-                _navigationContext.StopPageRender += (sender, e) =>
-                {
-                    var key = e.Page.ToString();
-                    var dkTracer = App.DependencyLocator.Get<IMiriLorTracer>();
-                    dkTracer.StopTrace("Page Render Speed", key);
-                };
+                    // Render traces are keyed by the page's ToString(), so each start is matched to
+                    // its stop only when both give the same text.
+                    _navigationContext.StartPageRender += (sender, e) =>
+                    {
+                        var key = e.Page.ToString();
+                        var dkTracer = App.DependencyLocator.Get<IMiriLorTracer>();
+                        dkTracer.StartTrace("Page Render Speed", key);
+                    };
+
+                    _navigationContext.StopPageRender += (sender, e) =>
+                    {
+                        var key = e.Page.ToString();
+                        var dkTracer = App.DependencyLocator.Get<IMiriLorTracer>();
+                        dkTracer.StopTrace("Page Render Speed", key);
+                    };
+
+                    _navigationContextHandlersAdded = true;
+                }
                 _brazeService.TurnBrazeTrackingOn();
                 // The trace output is written to the console.
                 TraceDumper.Dump((s) => { Console.WriteLine(s); });
