@@ -29,6 +29,9 @@ namespace ALVITIA.Gaming.Pages
             // Builds the controls named by x:Name in the XAML; code touching them must follow this
             // call.
             InitializeComponent();
+#if DEBUG
+            SetAutomationIdsForTesting();
+#endif
         }
     }
 }
