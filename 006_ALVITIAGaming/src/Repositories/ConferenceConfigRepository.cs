@@ -1,4 +1,5 @@
 using ALVITIA.Gaming.Api.ConferenceConfig;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVITIA.Gaming.Api.PromotionalOfferApi;
@@ -46,18 +47,18 @@ namespace ALVITIA.Gaming.Repositories
         }
 
         /// <summary>
-        /// Builds #AARRGGBB by putting the opacity percentage right after the '#'. Example:
-        /// "#FF0000" with opacity 0.5 gives 50, so the result is "#50FF0000".
+        /// Builds #AARRGGBB by putting the opacity as a hex byte right after the '#'. Example:
+        /// "#FF0000" with opacity 0.5 gives 80, so the result is "#80FF0000".
         /// </summary>
         private string AddAlphaToColor(ConferenceColor conferenceColor)
         {
             if (conferenceColor != null && conferenceColor.Color != null)
             {
                 var hex = conferenceColor.Color;
-                var alpha = ((int)(conferenceColor.Opacity * 100)).ToString();
+                var alpha = ((int)Math.Round(conferenceColor.Opacity * 255)).ToString("X2");
 
-                // Only a seven-character "#RRGGBB" with a two-digit percentage passes. Opacity 1.0
-                // (giving 100) and anything under 0.1 (giving 0 to 9) return the fallback.
+                // Only a seven-character "#RRGGBB" with an opacity from 0 to 1 (a two-digit hex
+                // byte) passes; anything else returns the fallback.
                 if (hex.Length == 7 && alpha.Length == 2)
                 {
                     return hex.Insert(1, alpha);
