@@ -128,8 +128,21 @@ namespace ALVITIA.Gaming
 	        }
 
 	        // Runs outside the lock so waiters are not blocked on the network call; if it throws,
-	        // the completion source stays set and later callers await a task that never completes.
-	        var result = await FetchDictionary();
+	        // waiters receive the exception and the completion source is cleared so a later call refetches.
+	        Dictionary<string, SportModel> result;
+	        try
+	        {
+	            result = await FetchDictionary();
+	        }
+	        catch (System.Exception ex)
+	        {
+	            lock (_lock)
+	            {
+	                _buildDictionary.TrySetException(ex);
+	                _buildDictionary = null;
+	            }
+	            throw;
+	        }
 
 	        lock (_lock)
 	        {
