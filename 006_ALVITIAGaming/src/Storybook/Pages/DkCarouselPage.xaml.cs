@@ -22,7 +22,7 @@ namespace ALVITIA.Gaming.Storybook.Pages
             var spreadItems22 = new List<double>() { 1, 2, 3, 999.9, 5, 6, 700, 80, 9 };
             // Runs from 15 down to 1 and back up to 11.5, so 1 and several half-point values
             // appear twice.
-            var spreadItems3 = new List<double>() { 15, 14.5, 15, 13.5, 13, 12.5, 12, 11, 10.5, 10, 9.5, 9,
+            var spreadItems3 = new List<double>() { 15, 14.5, 14, 13.5, 13, 12.5, 12, 11, 10.5, 10, 9.5, 9,
                         8.5, 8, 7.5, 7, 6.5, 6, 5.5, 5, 4.5, 4, 3.5, 3, 2.5, 2, 1.5, 1, 1, 1.5, 2, 2.5, 3,
                         3.5, 4, 4.5, 5, 5.5, 6, 6.5, 7, 7.5, 8, 8.5, 9, 9.5, 10, 10.5, 11, 11.5 };
 
