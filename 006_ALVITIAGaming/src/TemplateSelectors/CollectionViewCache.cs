@@ -37,10 +37,10 @@ namespace ALVITIA.Gaming.TemplateSelectors
                 return null;
             }
 
-            // Builds a spare view for the same item type on a thread-pool thread, so a later
+            // Builds a spare view for the same item type later on the UI thread, so a later
             // request can be served from the cache; its result is ignored and it never runs for
             // types already marked dynamic-height.
-            Task.Run(() => CreateView(type, item, true));
+            Device.BeginInvokeOnMainThread(() => CreateView(type, item, true));
 
             return view;
         }
