@@ -148,6 +148,8 @@ namespace ALVITIA.Gaming
                     return userInfo;
                 }
 
+                var sessionTokenSource = _cancellationTokenSource;
+
                 var userInfoResponse = await _userApiClient.GetUserInfo ();
 
                 // An all-default response is treated as a possible transient glitch and fetched
@@ -157,6 +159,12 @@ namespace ALVITIA.Gaming
                     userInfoResponse.Equals(new UserInfoResponse()))
                 {
                     userInfoResponse = await _userApiClient.GetUserInfo();
+                }
+
+                // The session ended while the request was running, so its result is discarded.
+                if (sessionTokenSource.IsCancellationRequested)
+                {
+                    return null;
                 }
 
                 if (userInfoResponse != null)
