@@ -121,7 +121,10 @@ namespace ALVITIA.Gaming.Utilities
         {
             try
             {
-                _newOffersBetComponentDictionary.Remove(subscriberKey);
+                lock (_newOffersBetComponentDictionary)
+                {
+                    _newOffersBetComponentDictionary.Remove(subscriberKey);
+                }
             }
             catch (Exception e)
             {
@@ -141,9 +144,16 @@ namespace ALVITIA.Gaming.Utilities
             offers = offers ?? new List<Offer>();
             Task.Run(() =>
             {
-                // The indexer throws KeyNotFoundException if this subscriber never registered a
-                // bet component. That happens inside the task, so it surfaces nowhere here.
-                var existingOffers = _newOffersBetComponentDictionary[subscriberKey].Values.SelectMany(arg => arg.Values).SelectMany(arg => arg.OfferDictionary.Values).Where(arg => arg.DisplayGroupId == displayGroupId);
+                // A subscriber that never registered a bet component has no cached offers, so
+                // only the fresh offers are sent.
+                List<ConcurrentDictionary<long, BetComponentForNewOffers>> subcategoryDictionaries;
+                lock (_newOffersBetComponentDictionary)
+                {
+                    subcategoryDictionaries = _newOffersBetComponentDictionary.TryGetValue(subscriberKey, out var subscriberDictionary)
+                        ? subscriberDictionary.Values.ToList()
+                        : new List<ConcurrentDictionary<long, BetComponentForNewOffers>>();
+                }
+                var existingOffers = subcategoryDictionaries.SelectMany(arg => arg.Values).SelectMany(arg => arg.OfferDictionary.Values).Where(arg => arg.DisplayGroupId == displayGroupId);
 
                 var providerEventIdsToDisable = new HashSet<string>();
 
@@ -165,9 +175,8 @@ namespace ALVITIA.Gaming.Utilities
                             }
                         }
 
-                        // events is not null-checked here. A null list throws inside the task,
-                        // while UpdateEvents below already skips null.
-                        var existsInEvent = events.Any(e => e?.EventId == existingOffer?.EventId);
+                        // A null event list is treated as empty, as UpdateEvents below skips null.
+                        var existsInEvent = events != null && events.Any(e => e?.EventId == existingOffer?.EventId);
 
                         if (!existsInEvent)
                         {
@@ -199,22 +208,25 @@ namespace ALVITIA.Gaming.Utilities
         {
             Task.Run(() =>
             {
-                if (!_newOffersBetComponentDictionary.ContainsKey(subscriberKey))
+                lock (_newOffersBetComponentDictionary)
                 {
-                    _newOffersBetComponentDictionary[subscriberKey] = new Dictionary<string, ConcurrentDictionary<long, BetComponentForNewOffers>>();
-                }
+                    if (!_newOffersBetComponentDictionary.ContainsKey(subscriberKey))
+                    {
+                        _newOffersBetComponentDictionary[subscriberKey] = new Dictionary<string, ConcurrentDictionary<long, BetComponentForNewOffers>>();
+                    }
 
-                var subscriberDictionary = _newOffersBetComponentDictionary[subscriberKey];
+                    var subscriberDictionary = _newOffersBetComponentDictionary[subscriberKey];
 
-                if (subscriberDictionary.TryGetValue(eventGroupId, out var subcategories))
-                {
-                    subcategories[subcategoryId] = betComponentForNewOffers;
-                }
-                else
-                {
-                    var newSubcategory = new ConcurrentDictionary<long, BetComponentForNewOffers>();
-                    newSubcategory.TryAdd(subcategoryId, betComponentForNewOffers);
-                    subscriberDictionary[eventGroupId] = newSubcategory;
+                    if (subscriberDictionary.TryGetValue(eventGroupId, out var subcategories))
+                    {
+                        subcategories[subcategoryId] = betComponentForNewOffers;
+                    }
+                    else
+                    {
+                        var newSubcategory = new ConcurrentDictionary<long, BetComponentForNewOffers>();
+                        newSubcategory.TryAdd(subcategoryId, betComponentForNewOffers);
+                        subscriberDictionary[eventGroupId] = newSubcategory;
+                    }
                 }
             });
 
@@ -227,7 +239,10 @@ namespace ALVITIA.Gaming.Utilities
         {
             if (_subscribersChannels.TryGetValue(subscriberKey, out HashSet<string> channels))
             {
-                channels.Remove(channel);
+                if (!channels.Remove(channel))
+                {
+                    return;
+                }
 
                 if (channels.Count == 0)
                 {
@@ -237,17 +252,12 @@ namespace ALVITIA.Gaming.Utilities
             }
             else
             {
-                // Unsubscribing a key that holds no channels still creates a set containing that
-                // channel for it.
-                _subscribersChannels[subscriberKey] = new HashSet<string>
-                {
-                    channel
-                };
+                // A key that holds no channels has nothing to release.
+                return;
             }
 
             // The pusher channel is dropped only when the count reaches exactly zero. A channel
-            // never subscribed is skipped. The count is still decremented for subscribers that did
-            // not hold the channel.
+            // never subscribed is skipped. Only subscribers that held the channel decrement it.
             if (_subscribedChannels.ContainsKey(channel) && --_subscribedChannels[channel] == 0)
             {
                 _pusherClient?.Unsubscribe(subscriberKey, channel);
@@ -490,7 +500,7 @@ namespace ALVITIA.Gaming.Utilities
         /// </summary>
         private void AddAnyNewEvents(ALVITIA.Native.Api.SportingEvents.Contracts.Event e)
         {
-            foreach (var subscriberDictionary in _newOffersBetComponentDictionary.Values)
+            foreach (var subscriberDictionary in SnapshotSubscriberDictionaries())
             {
                 if (subscriberDictionary.TryGetValue(e.EventGroupId, out var subcategories))
                 {
@@ -505,7 +515,12 @@ namespace ALVITIA.Gaming.Utilities
 
                             if (betComponent.OffersWaitingForEvent.TryGetValue(e.EventId, out var offers))
                             {
-                                foreach (var offer in offers)
+                                List<Offer> waitingOffers;
+                                lock (offers)
+                                {
+                                    waitingOffers = offers.ToList();
+                                }
+                                foreach (var offer in waitingOffers)
                                 {
                                     
                                     if (betComponent.IsLiveOffersOnly)
@@ -527,6 +542,16 @@ namespace ALVITIA.Gaming.Utilities
             }
         }
 
+        private List<Dictionary<string, ConcurrentDictionary<long, BetComponentForNewOffers>>> SnapshotSubscriberDictionaries()
+        {
+            lock (_newOffersBetComponentDictionary)
+            {
+                return _newOffersBetComponentDictionary.Values
+                    .Select(d => new Dictionary<string, ConcurrentDictionary<long, BetComponentForNewOffers>>(d))
+                    .ToList();
+            }
+        }
+
         private void AddAnyNewOffers(Offer offer, int subcategoryId)
         {
 
@@ -536,9 +561,9 @@ namespace ALVITIA.Gaming.Utilities
                 return;
             }
             
-            // ToList copies the subscriber dictionaries, so the loop survives subscriber keys
-            // being added or removed during it.
-            foreach (var subscriberDictionary in _newOffersBetComponentDictionary.Values.ToList())
+            // The subscriber dictionaries are copied under the lock, so the loop survives
+            // subscriber keys being added or removed during it.
+            foreach (var subscriberDictionary in SnapshotSubscriberDictionaries())
             {
                 if (subscriberDictionary.TryGetValue(offer.EventGroupId, out var subcategories) && subcategories.TryGetValue(subcategoryId, out var betComponent))
                 {
@@ -595,7 +620,10 @@ namespace ALVITIA.Gaming.Utilities
                         {
                             if (betComponent.OffersWaitingForEvent.TryGetValue(offer.EventId, out var offers))
                             {
-                                offers.Add(offer);
+                                lock (offers)
+                                {
+                                    offers.Add(offer);
+                                }
                             }
                             else
                             {
