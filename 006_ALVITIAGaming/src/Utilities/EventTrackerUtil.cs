@@ -167,11 +167,11 @@ namespace ALVITIA.Gaming.Utilities
                 model = manufacturer + " " + devModel;
             }
 
-            var userAgent = "dksb/android " + DeviceInfo.VersionString + " " + model;
+            var userAgent = DeviceInfo.VersionString + " " + model;
             userAgent = RegexStringFormatter.RemoveSpecialCharacters(userAgent);
 
-            // The prefix is added again in front of the sanitized string, so the Android result
-            // starts with "dksb/android " twice.
+            // The prefix is added in front of the sanitized string, so the Android result
+            // starts with "dksb/android " once.
             return "dksb/android " + userAgent;
         }
     }
