@@ -185,11 +185,13 @@ namespace ALVITIA.Gaming.Utilities.PrePack
         /// </summary>
         private void UpdateExistingPrePacks(PrePacksResponse response){
             //Process removed pre-packs
+            if (response.Data.Remove != null)
             foreach (var removedPrePackId in response.Data.Remove){
                 PrePackRemoveReceived(removedPrePackId);
             }
 
             //Process changed pre-packs
+            if (response.Data.Change != null)
             foreach (var changeData in response.Data.Change){
                 PrePackChangeInfoReceived(changeData);
             }
