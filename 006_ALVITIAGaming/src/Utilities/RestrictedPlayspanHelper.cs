@@ -68,7 +68,7 @@ namespace ALVITIA.Gaming.Utilities
 
             // The shown end time is the start of the day after the current local date.
             var rawCooldownEndTime = DateTime.Now.Date.AddDays(1);
-            var cooldownEndTime = DateTime.SpecifyKind(rawCooldownEndTime, DateTimeKind.Utc);
+            var cooldownEndTime = DateTime.SpecifyKind(rawCooldownEndTime, DateTimeKind.Local);
 
             // During a casino game a 3500 ms toast replaces the modal. The call returns without
             // waiting and never sets the shown flag.
