@@ -99,9 +99,9 @@ namespace ALVITIA.Gaming.Utilities
 
             foreach (var trendingEvent in events)
             {
-                // Each event is stored under its own EventGroupId, not the eventGroupId argument;
-                // an event whose group differs and has no entry throws KeyNotFoundException.
-                _cachedBettingSplits[trendingEvent.EventGroupId].Item2[trendingEvent.EventId] = trendingEvent;
+                // Each event is stored under the eventGroupId argument, whatever its own
+                // EventGroupId.
+                _cachedBettingSplits[eventGroupId].Item2[trendingEvent.EventId] = trendingEvent;
                 count++;
                 if (count >= 16)
                 {
@@ -243,8 +243,8 @@ namespace ALVITIA.Gaming.Utilities
             // found; leftTeam or rightTeam may be null here.
             if (middleTerm == null)
             {
-                viewModel.LeftTeamShortName = leftTeam.BetslipLine;
-                viewModel.RightTeamShortName = rightTeam.BetslipLine;
+                viewModel.LeftTeamShortName = leftTeam?.BetslipLine;
+                viewModel.RightTeamShortName = rightTeam?.BetslipLine;
             }
 
             return viewModel;
