@@ -263,6 +263,9 @@ namespace ALVITIA.Gaming.Utilities
         /// </summary>
         private void Dismiss()
         {
+            // The page is closing, so its logout handler goes with it; the finalizer below cannot
+            // run while the handler keeps this helper alive.
+            _authenticationModule.LoggedOut -= Dismiss;
             Device.BeginInvokeOnMainThread(async () =>
             {
                 try
@@ -303,7 +306,7 @@ namespace ALVITIA.Gaming.Utilities
                 return;
             }
             
-            _authenticationModule.LoggedIn -= Dismiss;
+            _authenticationModule.LoggedOut -= Dismiss;
             _authenticationModule.LoggedOut -= Refresh;
         }
     }
