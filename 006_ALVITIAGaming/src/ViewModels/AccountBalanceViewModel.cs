@@ -46,6 +46,7 @@ namespace ALVITIA.Gaming.ViewModels
         private bool _isLoggedIn;
         private bool _isOpeningAndroidAccountPage;
         private bool _hasFailedUserAvatarRequest;
+        private string? _failedUserAvatarUrl;
         private bool _useExtraCADLabelForLargeBalance;
         private BalanceCurrency _currency;
 
@@ -261,8 +262,7 @@ namespace ALVITIA.Gaming.ViewModels
                 {
                     // After a failed avatar load, the same URL is not tried again so the view
                     // keeps the fallback image. A changed URL is still tried.
-                    if (_hasFailedUserAvatarRequest &&
-                        ((UserAvatar as UriImageSource)?.Uri.AbsoluteUri == e.AvatarUrl || UserAvatar.ToString() == e.AvatarUrl))
+                    if (_hasFailedUserAvatarRequest && _failedUserAvatarUrl == e.AvatarUrl)
                     {
                         return;
                     }
@@ -274,11 +274,12 @@ namespace ALVITIA.Gaming.ViewModels
                     // UserInfoRefreshed.
                     var request = (HttpWebRequest)WebRequest.Create(e.AvatarUrl);
                     request.Method = "HEAD";
-                    _ = ((HttpWebResponse)request.GetResponse());
+                    ((HttpWebResponse)request.GetResponse()).Dispose();
                 }
                 catch (Exception)
                 {
                     _hasFailedUserAvatarRequest = true;
+                    _failedUserAvatarUrl = e.AvatarUrl;
                     UserAvatar = ImageSource.FromFile("Account");
                 }
 
