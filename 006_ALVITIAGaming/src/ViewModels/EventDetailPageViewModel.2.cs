@@ -142,9 +142,9 @@ namespace ALVITIA.Gaming.ViewModels
             bool forceRefreshData = false
             ,bool isSameGameParlayRefreshData = false)
         {
-            // Refreshing goes on only when the category name equals SGPCategoryName; every other
-            // category returns here untouched.
-            if (_categoryName != SGPCategoryName)
+            // A parlay refresh goes on only when the category name equals SGPCategoryName; for
+            // every other category it returns here untouched.
+            if (isSameGameParlayRefreshData && _categoryName != SGPCategoryName)
             {
                 return;
             }
