@@ -291,7 +291,7 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 _inLineVideoViewModel = value;
                 OnPropertyChanged(nameof(InLineVideoViewModel));
-                OnPropertyChanged(nameof(ILiveVideoStreamViewModel));
+                OnPropertyChanged(nameof(LiveVideoStreamViewModel));
             }
         }
 
@@ -464,7 +464,7 @@ namespace ALVITIA.Gaming.ViewModels
         private async Task NavigateToFirstPrePackFilterAndRefresh()
         {
             TabSelectedEventArgs eventArgs = new TabSelectedEventArgs("0", string.Empty);
-            await SecondaryScrollingTabsViewModel?.SelectTab("0");
+            if (SecondaryScrollingTabsViewModel != null) await SecondaryScrollingTabsViewModel.SelectTab("0");
             PrePackFilters_OnClickCommand(null, eventArgs);
             ProcessQuickSGPTab(null, null);
         }
@@ -643,7 +643,7 @@ namespace ALVITIA.Gaming.ViewModels
                 // This looks at the cell just past the run being collapsed. For example, with the
                 // anchor at 10 and 3 items to remove, it checks position 13. A View More cell
                 // there means the whole collection is removed as is, leaving that cell in place.
-                if (_masterList.ElementAt(indexOfItem + e.ItemsToRemove.Count()) is ViewMoreBetComponentViewModel)
+                if (_masterList.ElementAtOrDefault(indexOfItem + e.ItemsToRemove.Count()) is ViewMoreBetComponentViewModel)
                 {
                     // the collapse request wants to keep the View More cell in master list
                     _masterList.RemoveRange(e.ItemsToRemove as IEnumerable<IListMember>);
