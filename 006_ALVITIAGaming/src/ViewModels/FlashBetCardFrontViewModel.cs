@@ -146,9 +146,9 @@ namespace ALVITIA.Gaming.ViewModels
             // If no calculateBet was supplied, awaiting the null-conditional result throws a
             // NullReferenceException.
             await _calculateBet?.Invoke(button);
-            // A newer selection cancels this source, so a stale result never overwrites the
-            // rewards panel.
-            if (!IsCancellationRequested)
+            // A newer selection cancels the source or replaces the button, so a stale result never
+            // overwrites the rewards panel.
+            if (!IsCancellationRequested && ReferenceEquals(_button, button))
             {
                 if ((button as FlashBetButtonViewModel)?.SlipBetContainerViewModel is SlipSingleBetContainerViewModel singleBetContainerViewModel)
                 {
