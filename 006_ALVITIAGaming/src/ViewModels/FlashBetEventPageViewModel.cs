@@ -180,11 +180,14 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 SetProperty(ref _inputText, value, onChanged: () =>
                 {
-                    // Any change, even to null, marks the session stake as set and pushes it to
-                    // every card without a free bet.
-                    HasSessionInputTextBeenSet = true;
-                    SessionInputText = InputText;
-                    SetInputTextForCards();
+                    // While no free bet is applied on the page, any change, even to null, marks the
+                    // session stake as set and pushes it to every card without a free bet.
+                    if (!IsFreeBetApplied)
+                    {
+                        HasSessionInputTextBeenSet = true;
+                        SessionInputText = InputText;
+                        SetInputTextForCards();
+                    }
                 }); 
             }
         }
