@@ -16,7 +16,7 @@ namespace ALVITIA.Gaming.ViewModels
             {
                 return false;
             }
-            if (x.Name.Equals(y.Name) && x.TabId.Equals(y.TabId))
+            if (object.Equals(x.Name, y.Name) && x.TabId.Equals(y.TabId))
             {
                 return x.IsSelected.Equals(y.IsSelected);
             }
