@@ -71,7 +71,8 @@ namespace ALVITIA.Betting.Pages
                 enterpriseCashoutOperationsClient);
             this.BindingContext = this._viewModel;
             // OnBindingContextChanged also adds this handler when BindingContext is set above, so
-            // a tab selection may run it twice.
+            // it is removed first to keep a single attachment.
+            this._viewModel.Tabs.TabController.TabSelected -= this.MyBetsTabsViewModel_TabSelected;
             this._viewModel.Tabs.TabController.TabSelected += this.MyBetsTabsViewModel_TabSelected;
 
             this.list.ItemAppearing += this.List_ItemAppearing;
