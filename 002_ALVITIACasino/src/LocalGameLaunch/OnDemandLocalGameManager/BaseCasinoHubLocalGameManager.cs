@@ -62,7 +62,8 @@ namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
             var builder = new UriBuilder
             {
                 Scheme = _mediaAssetsUri.Scheme,
-                Host = _mediaAssetsUri.Authority,
+                Host = _mediaAssetsUri.Host,
+                Port = _mediaAssetsUri.Port,
                 Path = provider == "CasinoHub_Ezugi" || provider == "CasinoHub_GoldenRace" ? _mediaAssetsUri.AbsolutePath.Replace(providerGameId, "All") : _mediaAssetsUri.AbsolutePath,
             };
             return builder.Uri;
