@@ -57,7 +57,8 @@ namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
             var builder = new UriBuilder
             {
                 Scheme = _mediaAssetsUri.Scheme,
-                Host = _mediaAssetsUri.Authority,
+                Host = _mediaAssetsUri.Host,
+                Port = _mediaAssetsUri.Port,
                 Path = _mediaAssetsUri.AbsolutePath.Replace(providerGameId, "AllGames"),
             };
             return builder.Uri;
