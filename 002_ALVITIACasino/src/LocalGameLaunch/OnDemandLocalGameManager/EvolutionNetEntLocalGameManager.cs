@@ -26,7 +26,8 @@ namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
             return new UriBuilder
             {
                 Scheme = _mediaAssetsUri.Scheme,
-                Host = _mediaAssetsUri.Authority,
+                Host = _mediaAssetsUri.Host,
+                Port = _mediaAssetsUri.Port,
                 Path = _mediaAssetsUri.AbsolutePath
             }.Uri;
         }
