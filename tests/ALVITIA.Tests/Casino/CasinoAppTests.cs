@@ -170,6 +170,16 @@ namespace ALVITIA.Tests.Casino
             Assert.DoesNotContain("Fruit Party", table);
         }
 
+        /// <summary>A notice published with no site experiences is for no site: the lobby loads without it.</summary>
+        [Fact]
+        public void ANoticeWithoutSiteExperiencesLeavesTheLobbyToLoadWithoutIt()
+        {
+            var lobby = AtTheLobby(located: false, backend => backend.CasinoNotifications.Add(new ALVITIA.Backend.BackendServer.PokerNotification { SiteExperiences = null, Enabled = true, Mode = "error", Message = "Slots are down for maintenance" }));
+
+            Assert.Contains("[Fruit Party-play]", lobby);
+            Assert.DoesNotContain("Slots are down for maintenance", lobby);
+        }
+
         /// <summary>
         /// A game just played heads the recently played carousel, over the live dealer game played
         /// before from its category; only the live dealer game's tile says LIVE, and a tap on it
