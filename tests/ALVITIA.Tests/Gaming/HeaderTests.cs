@@ -143,6 +143,40 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(await Eventually(() => !MainTabbedPage.AccountBalanceViewModel.IsLoggedIn));
         }
 
+        /// <summary>
+        /// A profile read still on its way when the player signs out is dropped: the next player to
+        /// sign in keeps their own balance in the header once the earlier player's answer comes.
+        /// </summary>
+        [Fact]
+        public async Task AProfileReadOnItsWayAtSignOutLeavesTheNextPlayersBalance()
+        {
+            using var app = new GamingAppOnBackend();
+            app.Driver.Start();
+            await SignIn(app);
+
+            // The account page reads the profile from a slow server; the player signs out and the
+            // next one signs in before that answer comes.
+            app.Backend.AnswerDelay = TimeSpan.FromSeconds(8);
+            var slowAnswer = DateTime.UtcNow.AddSeconds(10);
+            app.Driver.Tap("My Account");
+            Assert.True(await Eventually(() => app.Driver.CurrentPage is AccountPage));
+            await Task.Delay(1000);
+            app.Backend.AnswerDelay = TimeSpan.Zero;
+            app.Driver.Tap("Log Out");
+            Assert.True(await Eventually(() => !MainTabbedPage.AccountBalanceViewModel.IsLoggedIn));
+            app.Backend.IdentityUsers["ben"] = new ALVITIA.Backend.BackendServer.IdentityUser { Username = "ben", Password = "Passw0rd1",
+                UserKey = "uk-1003", Email = "ben@example.test", VisitorId = "vid-1003", Phone = "+19785550103", UserId = 1003 };
+            app.Credentials = ("ben", "Passw0rd1");
+            app.Driver.Tap("Login button");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("\"$0.00\"")), app.Driver.Show());
+
+            var wait = slowAnswer - DateTime.UtcNow;
+            if (wait > TimeSpan.Zero)
+                await Task.Delay(wait);
+            var page = app.Driver.Show();
+            Assert.True(page.Contains("\"$0.00\"") && !page.Contains("\"$5.00\""), page);
+        }
+
         private static async Task SignIn(GamingAppOnBackend app)
         {
             app.Credentials = ("demo", "Passw0rd1");
