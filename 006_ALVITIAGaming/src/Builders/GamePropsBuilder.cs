@@ -299,10 +299,11 @@ namespace ALVITIA.Gaming.Builders
                             betGamePropsComponentButtonViewModels.Add(CreateBetButtonViewModel(offerEvent, offer, outcomeCount < offerOutcomes.Count ? offerOutcomes[outcomeCount] : new Outcome(),
                                 model, oddsType, HostPage, navigationContext, offerIndex));
                         }
+                        var placeholderOfferIndex = offerIndex;
                         var propsOfferGroupingUpdateParams = new GamePropsOfferGroupingUpdateParams
                         {
                             BetButtonViewModels = betGamePropsComponentButtonViewModels,
-                            CreatePlaceholderBetButtonViewModel = () => CreateBetButtonViewModel(offerEvent, offer, new Outcome(), null, oddsType, HostPage, navigationContext, offerIndex),
+                            CreatePlaceholderBetButtonViewModel = () => CreateBetButtonViewModel(offerEvent, offer, new Outcome(), null, oddsType, HostPage, navigationContext, placeholderOfferIndex),
                             EventName = offerEvent.Name,
                             GamePropsBuilderMode = _mode,
                             OfferName = offerHeader,
