@@ -209,7 +209,7 @@ namespace ALVITIA.Gaming.Builders
                                 // unsubscribing.
                                 SingleColumnSubscribers[offer.ProviderOfferId] = subscriber;
                                 SafeMessagingCenter.Subscribe<object, Offer>(subscriber, "offer-" + offer.ProviderOfferId,
-                                    (o, updatedOffer) => { HandleOfferUpdates(updatedOffer, subscriber); });
+                                    (o, updatedOffer) => { HandleOfferUpdates(updatedOffer, subscriber, offerEvent); });
                             }
                         }
 
@@ -226,7 +226,7 @@ namespace ALVITIA.Gaming.Builders
 
                             DoubleColumnSubscribers[offer.ProviderOfferId] = subscriber;
                             SafeMessagingCenter.Subscribe<object, Offer>(subscriber, "offer-" + offer.ProviderOfferId,
-                                (o, updatedOffer) => { HandleOfferUpdates(updatedOffer, subscriber); });
+                                (o, updatedOffer) => { HandleOfferUpdates(updatedOffer, subscriber, offerEvent); });
                         }
 
                         // The previous event and offer carry over between offers and between
@@ -545,7 +545,7 @@ namespace ALVITIA.Gaming.Builders
         /// update has both the same label and the same line as the row's current first column. When
         /// one matches, the method returns right after storing the offer.
         /// </summary>
-        private void HandleOfferUpdates(Offer updatedOffer, OneButtonSplitRowWithLabelExpandableViewModel viewModel)
+        private void HandleOfferUpdates(Offer updatedOffer, OneButtonSplitRowWithLabelExpandableViewModel viewModel, Event offerEvent)
         {
             // Starts true and becomes false only when a main outcome matches the row's current
             // label and line.
@@ -591,10 +591,10 @@ namespace ALVITIA.Gaming.Builders
             {
                 if (outcome.IsMain)
                 {
-                    // A blank Event is passed because the update carries only the offer. If
-                    // several outcomes are flagged main, each pass overwrites the previous button,
-                    // so the last one wins.
-                    BetButtonViewModel mainLineVm = new BetButtonViewModel(new Event(), updatedOffer, outcome,
+                    // The button gets the event the row was built under. If several outcomes
+                    // are flagged main, each pass overwrites the previous button, so the last
+                    // one wins.
+                    BetButtonViewModel mainLineVm = new BetButtonViewModel(offerEvent, updatedOffer, outcome,
                         new OutcomeModel(outcome, updatedOffer.IsSuspended, updatedOffer.IsOpen, updatedOffer.ProviderId), oddsFormat, HostPage,
                         _gamingNavigationContext, viewModel.FirstColumn.OfferIndex, _trackingData, labelType, showDifferential: false);
 
@@ -616,7 +616,7 @@ namespace ALVITIA.Gaming.Builders
         /// Two-column version of the update handler. The skip rule is the same, but the main line
         /// is rebuilt as a left "over" button and a right "under" button.
         /// </summary>
-        private void HandleOfferUpdates(Offer updatedOffer, TwoButtonSplitRowWithLabelExpandableViewModel viewModel)
+        private void HandleOfferUpdates(Offer updatedOffer, TwoButtonSplitRowWithLabelExpandableViewModel viewModel, Event offerEvent)
         {
             bool shouldSkipUpdate = true;
             List<Outcome> outcomeList = updatedOffer.Outcomes;
@@ -669,11 +669,11 @@ namespace ALVITIA.Gaming.Builders
             }
 
             BetButtonViewModel updatedMainLineBetButtonVmLeft =
-                new BetButtonViewModel(new Event(), updatedOffer, overOutcome, new OutcomeModel(overOutcome, updatedOffer.IsSuspended, updatedOffer.IsOpen,
+                new BetButtonViewModel(offerEvent, updatedOffer, overOutcome, new OutcomeModel(overOutcome, updatedOffer.IsSuspended, updatedOffer.IsOpen,
                         updatedOffer.ProviderId), oddsFormat, HostPage, _gamingNavigationContext, viewModel.FirstColumn.OfferIndex, _trackingData, labelType, showDifferential: false);
 
             BetButtonViewModel updatedMainLineBetButtonVmRight =
-                new BetButtonViewModel(new Event(), updatedOffer, underOutcome, new OutcomeModel(underOutcome, updatedOffer.IsSuspended, updatedOffer.IsOpen,
+                new BetButtonViewModel(offerEvent, updatedOffer, underOutcome, new OutcomeModel(underOutcome, updatedOffer.IsSuspended, updatedOffer.IsOpen,
                         updatedOffer.ProviderId), oddsFormat, HostPage, _gamingNavigationContext, viewModel.FirstColumn.OfferIndex, _trackingData, labelType, showDifferential: false);
 
             viewModel.HasMainLineUpdated = true;
