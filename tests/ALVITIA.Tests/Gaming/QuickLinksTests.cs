@@ -27,5 +27,20 @@ namespace ALVITIA.Tests.Gaming
             Assert.True(home.AreQuickLinksVisible);
             Assert.Equal(new[] { "NFL", "Pools" }, home.ScrollingQuickLinksViewModel.QuickLinksItemsSourceOdds.Select(l => l.Name));
         }
+
+        [Fact]
+        public async Task ALinkWithoutADeeplinkKeepsTheHomeFeedsLinksWhileTheCasinoIsOff()
+        {
+            var casinoOff = new JObject { ["FeatureFlagOverrides"] = JArray.FromObject(new[] { new FeatureFlag { Feature = "Casino_Enabled", State = (int)ALVITIA.Inf.Native.FeatureState.Disabled } }) };
+            using var app = new GamingAppOnBackend(casinoOff.ToString());
+            // A link the feed sends with a name only.
+            app.Backend.QuickLinks["sbandroidquicklinks"][1].Add(("Featured", null));
+            app.Driver.Start();
+            var home = (HomePageViewModel)app.Driver.CurrentPage.BindingContext;
+            await home.WaitForLoading();
+
+            Assert.True(home.AreQuickLinksVisible);
+            Assert.Equal(new[] { "Football", "Basketball", "Featured" }, home.ScrollingQuickLinksViewModel.QuickLinksItemsSourceEvens.Select(l => l.Name));
+        }
     }
 }
