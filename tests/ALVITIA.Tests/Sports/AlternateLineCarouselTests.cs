@@ -12,7 +12,8 @@ namespace ALVITIA.Tests.Sports
     /// <summary>
     /// The event page's alternate spread (the move-the-line carousel, on the main line): a market
     /// pushed on the league's channel without the main line closes that line's carousel item and
-    /// its bet buttons, and the carousel moves off the closed line.
+    /// its bet buttons, and the carousel moves off the closed line; its view less folds the lines
+    /// back and leaves the market shown.
     /// </summary>
     public class AlternateLineCarouselTests
     {
@@ -40,6 +41,23 @@ namespace ALVITIA.Tests.Sports
             Assert.Equal(0, carousel.DkCarouselViewModel.SelectedPosition);
             Assert.Equal("e-101-alt-spread-0", carousel.MTLOddsButtonRow.OutcomeOne.OutcomeModel.providerOutcomeId);
             Assert.True(carousel.IsSwipeEnabled);
+        }
+
+        [Fact]
+        public async Task ViewLessFoldsTheAlternateSpreadBackWithoutHidingIt()
+        {
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("MoveTheLine_Enabled"));
+            app.Backend.AlternateSpreadEvents.Add("e-101");
+            app.Driver.Start();
+            app.Driver.Execute("open exampleapp://sb/event/e-101");
+            Assert.True(await Eventually.True(() => app.Driver.Show().Contains("View more")), app.Driver.Show());
+
+            Assert.Contains("View less", app.Driver.Execute("tap View more"));
+            app.Driver.Execute("tap View less");
+
+            // The spread's lines fold back behind its view more; the market itself stays open.
+            var shown = app.Driver.Show();
+            Assert.True(shown.Contains("View more") && !shown.Contains("View less"), shown);
         }
     }
 }
