@@ -92,6 +92,7 @@ namespace ALVITIA.Gaming.Actions
     {
         protected override void Invoke(View sender)
         {
+            sender.AbortAnimation("heightChange");
             sender.IsVisible = true;
             sender.Animate("heightChange", obj => sender.HeightRequest = obj, sender.Height, 98d, 16, 160, Easing.CubicOut);
         }
