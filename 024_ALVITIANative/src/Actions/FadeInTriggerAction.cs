@@ -6,6 +6,7 @@ namespace ALVITIA.Native.Actions
     {
         protected override void Invoke(View view)
         {
+            view.AbortAnimation("fadeAnimation");
             // Shown first so the fade is visible; always starts from 0.
             view.IsVisible = true;
 
