@@ -79,7 +79,7 @@ namespace ALVITIA.Backend
             public DateTime Expires = DateTime.UtcNow.AddDays(3);
         }
 
-        /// <summary>Per user key: the rollover bonus offers the player is wagering towards.</summary>
+        /// <summary>Per user key: the rollover bonus offers the player is wagering towards (an empty list: none left).</summary>
         public Dictionary<string, List<CasinoRolloverOffer>> CasinoRolloverOffers { get; } = new Dictionary<string, List<CasinoRolloverOffer>>();
 
         /// <summary>The service-status notices the casino lobby reads (the app-compatibility file), none at first.</summary>
@@ -263,7 +263,7 @@ namespace ALVITIA.Backend
                 CasinoLaunch(req, (Guid?)req.JsonObject()["gameGuid"] ?? Guid.Empty, "freecredit"));
 
             Map("GET", "/bonusoffers/v3/users/(?<user>[^/]+)/bonusoffers/cumulativetriggerprogress", req => BackendResponse.Ok(
-                CasinoRolloverOffers.TryGetValue(req["user"], out var offers) && offers.Count > 0
+                CasinoRolloverOffers.TryGetValue(req["user"], out var offers)
                     ? new
                     {
                         progressMadeTowardsBonusOffers = offers.ToDictionary(o => o.Id.ToString(), o => new

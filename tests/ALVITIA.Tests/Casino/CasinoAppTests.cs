@@ -345,6 +345,18 @@ namespace ALVITIA.Tests.Casino
             Assert.Equal("Live Blackjack", carousel.Title);
         }
 
+        /// <summary>
+        /// A player with no rollover offer left gets an empty offer map: the rewards widget still
+        /// shows, with the loyalty tier.
+        /// </summary>
+        [Fact]
+        public void WithNoRolloverOfferLeftTheLobbyStillShowsTheLoyaltyTier()
+        {
+            var lobby = AtTheLobby(located: true, backend => backend.CasinoRolloverOffers["uk-1001"] = new System.Collections.Generic.List<ALVITIA.Backend.BackendServer.CasinoRolloverOffer>());
+
+            Assert.Contains("label \"Silver\"", lobby);
+        }
+
         /// <summary>The view model of the lobby the casino product shows.</summary>
         private LobbyViewModel Lobby() => StubPlatform.Invoke(() => LobbyOf(_app.Driver.CurrentPage));
 
