@@ -97,15 +97,15 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
             OnTimedEvent(default, default);
 
             _timer = new Timer(3000);
-            _timer.Elapsed += OnTimedEvent;
+            _timer.Elapsed += (s, e) => Device.BeginInvokeOnMainThread(() => OnTimedEvent(s, e));
             _timer.AutoReset = true;
             _timer.Enabled = true;
             _timer.Start();
         }
 
         /// <summary>
-        /// The timer raises this on a thread-pool thread, so property changes happen off the UI
-        /// thread.
+        /// The timer raises Elapsed on a thread-pool thread, so its ticks are posted here on the
+        /// UI thread before the properties change.
         /// </summary>
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
