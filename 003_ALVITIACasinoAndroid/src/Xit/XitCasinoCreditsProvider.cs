@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.Runtime;
 using Com.Mirilor.Xit.Gaming.Casino.Init;
 using Com.Mirilor.Xit.Gaming.Casino.Model;
 using ALVITIA.Casino.Android.Xit;
@@ -112,12 +113,12 @@ namespace ALVITIA.Casino.Android.Xit
         }
 
         /// <summary>
-        /// The getter casts the Java list held by the flow; the setter copies into a new ArrayList
+        /// The getter wraps the Java list held by the flow; the setter copies into a new ArrayList
         /// so each assignment emits a fresh value. A null value throws in ToList.
         /// </summary>
         public IList<PPWCasinoCreditGame> CasinoCreditGames
         {
-            get => (IList<PPWCasinoCreditGame>) _casinoCreditGamesFlow.Value;
+            get => JavaList<PPWCasinoCreditGame>.FromJniHandle(_casinoCreditGamesFlow.Value?.Handle ?? IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             set
             {
                 _casinoCreditGamesFlow.Value = new ArrayList(value.ToList());
@@ -126,7 +127,7 @@ namespace ALVITIA.Casino.Android.Xit
 
         public IList<CasinoCredits> CasinoCreditsList
         {
-            get => (IList<CasinoCredits>) _casinoCreditsFlow.Value;
+            get => JavaList<CasinoCredits>.FromJniHandle(_casinoCreditsFlow.Value?.Handle ?? IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             set
             {
                 _casinoCreditsFlow.Value = new ArrayList(value.ToList());
