@@ -39,7 +39,11 @@ namespace ALVITIA.Tests.Betting
                     && app.Driver.ShowNow().Contains("odds title " + shown)), app.Driver.Show());
                 app.Driver.Tap("Minimized betslip title text");
                 if (format == "Fractional")
+                {
                     Assert.Equal(("6/4", "2/1", "13/10"), (OddsConverter.GetOddsLabel(2.5m), OddsConverter.GetOddsLabel(3m), OddsConverter.GetOddsLabel(2.3m)));
+                    // Whole odds off the ladder, as a server's 13.0 reads, are a whole profit to one.
+                    Assert.Equal("12/1", OddsConverter.GetOddsLabel(13.0m));
+                }
             }
             Assert.Equal(("1.99", "decimal"), (OddsConverter.GetOddsLabel(1.999m), OddsConverter.GetEnterpriseDisplayOddsFormat()));
         }
