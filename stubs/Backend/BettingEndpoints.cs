@@ -148,8 +148,8 @@ namespace ALVITIA.Backend
             Map("GET", "/sportsdata/v2/blurbs", req => BackendResponse.Ok(new JArray(Blurbs.Where(b => (req.Query("marketIds") ?? "").Split(',').Contains((string)b["marketId"])))));
             Map("GET", "/sportsdata/v2/stream/prepacks", req => PrePackStream(req.Query("eventId"), req.Query("inGameState")));
             // Cash out: each open bet's value (its stake at the odds moved since placing), taken by
-            // POST cashout at that value, which settles the bet and pays it; the two cash-out streams
-            // send no updates.
+            // POST cashout at that value, which settles the bet and pays it (one at another value is
+            // declined with the value now); the two cash-out streams send no updates.
             Map("GET", "/api/cashout/v1/cashoutinformation", req => BackendResponse.Ok(new JArray(OpenBets().Select(bet => new JObject
             {
                 ["betId"] = bet["betId"], ["purchaseId"] = bet["purchaseId"], ["cashOutEnabled"] = CashOutValue(bet) > 0,
@@ -162,7 +162,8 @@ namespace ALVITIA.Backend
                 var bet = OpenBets().FirstOrDefault(b => (string)b["betId"] == (string)request.SelectToken("cashOutInformation.betId"));
                 var amount = (decimal?)request["cashOutAmount"] ?? 0m;
                 if (bet == null || amount <= 0 || amount != CashOutValue(bet))
-                    return BackendResponse.Ok(new JObject { ["status"] = "Declined", ["declineReason"] = new JObject { ["reason"] = bet == null ? "BetNotOpen" : "ValueChanged" } });
+                    return BackendResponse.Ok(new JObject { ["status"] = "Declined", ["declineReason"] = new JObject { ["reason"] = bet == null ? "BetNotOpen" : "ValueChanged" },
+                        ["cashOutOperation"] = bet == null ? null : new JObject { ["cashOutAmount"] = CashOutValue(bet) } });
                 WagerResults[(string)bet["betId"]] = "cashedout";
                 WagerCashOuts[(string)bet["betId"]] = amount;
                 WagerBalance += amount;

@@ -62,6 +62,31 @@ namespace ALVITIA.Tests.Betting
         }
 
         [Fact]
+        public async Task AnOlderBetsCashOutDeclinedAtAMovedValueIsConfirmedAgainAtTheNewValueAndTaken()
+        {
+            using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
+            ((ALVITIA.GeoLocation.StandIn.StandInGeoLocationClient)app.Get<ALVITIA.Ident.Location.Interfaces.IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.SeedBetting();
+            app.Driver.Start();
+            app.Driver.Tap("Login button");
+            Assert.True(await Eventually(() => ALVITIA.Gaming.Pages.MainTabbedPage.AccountBalanceViewModel.IsLoggedIn), app.Driver.Show());
+            app.Driver.Tap("My Bets");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("label \"View Older Bets\"")), app.Driver.Show());
+            app.Driver.Tap("View Older Bets");
+            Assert.True(await Eventually(() => app.Driver.CurrentPage is ALVITIA.Betting.Pages.MyBetsPage && app.Driver.ShowNow().Contains("[my-bets-cashout-button]")), app.Driver.Show());
+            app.Driver.Tap("Cashout cashout$10.00");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Cashout confirm$10.00")), app.Driver.Show());
+            // The over's price lengthens before the confirm: the server declines $10.00 and names the
+            // value now, which the confirmation offers and a second confirm takes.
+            app.Backend.WagerOffers["e-102-total-0"] = 2.2m;
+            app.Driver.Tap("my-bets-cashout-button");
+            Assert.True(await Eventually(() => app.Driver.ShowNow().Contains("Cashout confirm$8.68")), app.Driver.Show());
+            app.Driver.Tap("my-bets-cashout-button");
+            Assert.True(await Eventually(() => app.Backend.WagerCashOuts.Count == 1), string.Join("\n", app.Backend.Received));
+            Assert.Equal(8.68m, app.Backend.WagerCashOuts.Values.Single());
+        }
+
+        [Fact]
         public async Task MyBetsSettledTabShowsTheSettledBetTheOpenTabTheOpenOneAndAnEmptyTabSaysSo()
         {
             using var app = new GamingAppOnBackend { Credentials = ("demo", "Passw0rd1") };
