@@ -12,24 +12,16 @@ namespace ALVITIA.Betting.ViewModels
     {
         public NewOfferPickInfoViewModel(BaseSelectedOutcomeModel selectedOutcomeModel, NewOfferSelection newOfferSelection, bool isFirstPick, bool isLastPick, bool isPartOfParlay, bool isPartOfRoundRobin, bool isIneligibleForParlayBoost)
         {
-            // Any exception propagates to the caller, so no half-initialised instance is returned.
-            try
-            {
-                IsIndented = isPartOfParlay || isPartOfRoundRobin;
-                IsFirstPick = isFirstPick;
-                IsLastPick = isLastPick;
-                // The connector between picks shows only inside a parlay, and never after the last
-                // pick. Round-robin picks are indented without it.
-                IsConnectorVisible = isPartOfParlay && !isLastPick ;
-                SelectedOutcomeModel = selectedOutcomeModel;
-                SlipOdds = newOfferSelection.SlipOdds;
-                SlipLine = newOfferSelection.SlipLine;
-                IsIneligibleForParlayBoost = isIneligibleForParlayBoost;
-            }
-            catch(Exception)
-            {
-                throw;
-            }
+            IsIndented = isPartOfParlay || isPartOfRoundRobin;
+            IsFirstPick = isFirstPick;
+            IsLastPick = isLastPick;
+            // The connector between picks shows only inside a parlay, and never after the last
+            // pick. Round-robin picks are indented without it.
+            IsConnectorVisible = isPartOfParlay && !isLastPick ;
+            SelectedOutcomeModel = selectedOutcomeModel;
+            SlipOdds = newOfferSelection.SlipOdds;
+            SlipLine = newOfferSelection.SlipLine;
+            IsIneligibleForParlayBoost = isIneligibleForParlayBoost;
         }
         public ISlipLineViewModel SlipLine { get; }
         public BaseSelectedOutcomeModel SelectedOutcomeModel { get; }

@@ -44,7 +44,6 @@ namespace ALVITIA.Gaming.Builders
         private bool HasLine;
         private IAppStorage _appStorage;
         private IGamingNavigationContext _navigationContext;
-        private Dictionary<string, TwoButtonEvenSplitRowViewModel> Subscribers;
         private readonly List<KeyValuePair<string, TwoButtonEvenSplitRowViewModel>> _subscribedRows = new List<KeyValuePair<string, TwoButtonEvenSplitRowViewModel>>();
         private readonly ConcurrentDictionary<string, Event> _rowEvents = new ConcurrentDictionary<string, Event>();
         /// <summary>
@@ -475,13 +474,10 @@ namespace ALVITIA.Gaming.Builders
 
                 if (row is TwoButtonEvenSplitRowViewModel twoButtonVM)
                 {
-                    Subscribers = Subscribers ?? new Dictionary<string, TwoButtonEvenSplitRowViewModel>();
-                    // Rows subscribe for live line changes only when HasLine is set. Subscribers
-                    // keeps one row per ProviderOfferId, and every subscribed row is also kept
-                    // for Dispose.
+                    // Rows subscribe for live line changes only when HasLine is set. Every
+                    // subscribed row is kept for Dispose, several for one ProviderOfferId too.
                     if (HasLine)
                     {
-                        Subscribers[providerOfferId] = twoButtonVM;
                         _subscribedRows.Add(new KeyValuePair<string, TwoButtonEvenSplitRowViewModel>(providerOfferId, twoButtonVM));
                         SafeMessagingCenter.Subscribe<object, Offer>(twoButtonVM, $"offer-{providerOfferId}", (object o, Offer updatedOffer) =>
                         {
@@ -565,14 +561,6 @@ namespace ALVITIA.Gaming.Builders
                 {
                     var offerModel = offer.Value;
                     SafeMessagingCenter.Unsubscribe<object, Offer>(offerModel, $"offer-{offerModel.ProviderOfferId}");
-                }
-            }
-            if (Subscribers != null)
-            {
-                foreach (var subscriber in Subscribers)
-                {
-                    var twoButtonRow = subscriber.Value;
-                    SafeMessagingCenter.Unsubscribe<object, Offer>(twoButtonRow, $"offer-{twoButtonRow.ProviderOfferId}");
                 }
             }
             foreach (var subscribedRow in _subscribedRows)
