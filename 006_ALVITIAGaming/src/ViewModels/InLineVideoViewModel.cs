@@ -95,7 +95,7 @@ namespace ALVITIA.Gaming.ViewModels
 											Dictionary<string, object> activityInfo = new Dictionary<string, object>
 											{
 												["Action"] = "ErrorStateResolved",
-												["ErrorState"] = ErrorState.ToString(),
+												["ErrorState"] = oldErrorState.ToString(),
 											};
 
 											Tracker.TrackCustomTapEventWithoutView(activityInfo);
@@ -111,7 +111,7 @@ namespace ALVITIA.Gaming.ViewModels
 											Dictionary<string, object> activityInfo = new Dictionary<string, object>
 											{
 												["Action"] = "ErrorStateResolved",
-												["ErrorState"] = ErrorState.ToString(),
+												["ErrorState"] = oldErrorState.ToString(),
 											};
 
 											Tracker.TrackCustomTapEventWithoutView(activityInfo);
@@ -123,7 +123,7 @@ namespace ALVITIA.Gaming.ViewModels
 											Dictionary<string, object> activityInfo = new Dictionary<string, object>
 											{
 												["Action"] = "ErrorStateResolved",
-												["ErrorState"] = ErrorState.ToString(),
+												["ErrorState"] = oldErrorState.ToString(),
 											};
 
 											Tracker.TrackCustomTapEventWithoutView(activityInfo);
@@ -388,7 +388,8 @@ namespace ALVITIA.Gaming.ViewModels
 
 		void Current_MediaItemFinished(object sender, MediaManager.Media.MediaItemEventArgs e)
 		{
-			SetUpErrorView(errorState: InLineVideoErrorState.Stopped);
+			if (IsVideoOpen)
+				SetUpErrorView(errorState: InLineVideoErrorState.Stopped);
 		}
 
 		void Current_StateChanged(object sender, MediaManager.Playback.StateChangedEventArgs e)
@@ -539,8 +540,8 @@ namespace ALVITIA.Gaming.ViewModels
 				// exist.
 				if (!UserHasActiveBets && !_hasMadeActiveBetsCheck)
 				{
-					// The result arrives on a worker thread, and the view properties are set from
-					// there.
+					// The result arrives on a worker thread, and the view properties are set on the
+					// main thread.
 					Task.Run(async () => {
 						try
 						{
@@ -548,12 +549,12 @@ namespace ALVITIA.Gaming.ViewModels
 
 							if (betHistoryResponse.Bets.Count == 0)
 							{
-								SetUpErrorView(errorState: InLineVideoErrorState.BalanceTooLow);
+								Device.BeginInvokeOnMainThread(() => SetUpErrorView(errorState: InLineVideoErrorState.BalanceTooLow));
 							}
 							else
 							{
 								UserHasActiveBets = true;
-								ShowMediaPlayerAsync().DKHandleExceptionDefault();
+								Device.BeginInvokeOnMainThread(() => ShowMediaPlayerAsync().DKHandleExceptionDefault());
 							}
 
 							// Left false when the request throws, so the next attempt queries
@@ -563,7 +564,7 @@ namespace ALVITIA.Gaming.ViewModels
 						catch
 						{
 							// A failed lookup is treated as having no open bets.
-							SetUpErrorView(errorState: InLineVideoErrorState.BalanceTooLow);
+							Device.BeginInvokeOnMainThread(() => SetUpErrorView(errorState: InLineVideoErrorState.BalanceTooLow));
 						}
 					});
 				}
@@ -594,6 +595,7 @@ namespace ALVITIA.Gaming.ViewModels
 				// network calls are in progress.
 				ErrorState = InLineVideoErrorState.None;
 				IsViewExpanded = true;
+				_videoUrl = null;
 
 				// A test stream is used only when there is no media id and the feature flag is on.
 				if(_eventMedia?.MediaId == null && FeatureManager.IsTestStreamEnabled())
@@ -628,7 +630,7 @@ namespace ALVITIA.Gaming.ViewModels
 							}
 							else if (stream?.statusCode == 403 && stream?.statusText == "Forbidden")
 							{
-								ErrorState = InLineVideoErrorState.IMGEventNotFound;
+								ErrorState = InLineVideoErrorState.IMGLocationNotFound;
 								imgErrorReason = IMGErrorReason.LocationNotFound;
 							}
 							else if (stream?.statusCode == 401)
@@ -695,13 +697,13 @@ namespace ALVITIA.Gaming.ViewModels
 			IsErrorShowing = true;
 			IsViewExpanded = true;
 
-			// ErrorState is read when the task runs, so a quick later change can be reported
-			// instead of this one.
+			// The shown state is captured before the task runs, so a quick later change is not
+			// reported instead of this one.
 			Task.Run(() => {
 				Dictionary<string, object> activityInfo = new Dictionary<string, object>
 				{
 					["Action"] = "ErrorStateShown",
-					["ErrorState"] = ErrorState.ToString(),
+					["ErrorState"] = errorState.ToString(),
 				};
 				if (imgErrorReason != IMGErrorReason.None) {
 					activityInfo["IMGErrorReason"] = imgErrorReason.ToString();
