@@ -133,6 +133,7 @@ namespace ALVITIA.Gaming.ViewModels
             // otherwise.
             IsSwipeEnabled = CarouselState == CarouselState.None;
             OnPropertyChanged(nameof(IsSwipeEnabled));
+            OnPropertyChanged(nameof(HighlightOpacity));
         }
 
         public CarouselState CarouselState
