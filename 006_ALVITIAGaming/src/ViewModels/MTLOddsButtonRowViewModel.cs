@@ -116,6 +116,8 @@ namespace ALVITIA.Gaming.ViewModels
 
         public void Dispose()
         {
+            AllOutcomes?.Where(o => o != null && o != OutcomeOne && o != OutcomeTwo).Distinct().ToList().ForEach(o => o.Dispose());
+
             OutcomeOne?.Dispose();
             OutcomeOne = null;
 
