@@ -474,6 +474,7 @@ namespace ALVITIA.Gaming.ViewModels
 				if (_appStorage.ContainsSetting(AppStorageSettingKey.FTUEDepositBrazeEventSent))
 				{
 					await _appStorage.RemoveSetting(AppStorageSettingKey.FTUEDepositBrazeEventSent);
+					_loggingFTUEDepositBrazeEvent = false;
 					return;
 				}
 				else
@@ -486,6 +487,7 @@ namespace ALVITIA.Gaming.ViewModels
 			catch (Exception ex)
 			{
 				Log.Error($"Failed to get the user's balance for the Braze event: {ex.Message}");
+				_loggingFTUEDepositBrazeEvent = false;
 			}
 		}
 
