@@ -790,6 +790,8 @@ namespace ALVITIA.Gaming.ViewModels.MinimizedBetSlip
                             OddsString = SetOddsString();
                             DescriptionText = SetDescriptionText(betslipContext.SingleBetsForCombo);
                             SetReturnText();
+                            BoostPercentageLabel = !ShouldShowViewBetslipLabel && _previousSlipOdds is SlipOddsViewModel boostOdds && boostOdds.BetBoostPercentage != 0
+                                ? $"+{boostOdds.BetBoostPercentage}% BOOST" : "";
                             SetBoostStatus();
                             return;
                         }
@@ -1007,7 +1009,7 @@ namespace ALVITIA.Gaming.ViewModels.MinimizedBetSlip
 
                     App.SelectedOutcomesRepository.SelectedOutcomes[outcomeIndex] = new SelectedOutcomeModel(outcome);
                 }
-                else
+                else if (outcomeIndex == -1)
                 {
                     // When no selection matched the push, the subscription is dropped, using the
                     // pre-pack id when there is one.
