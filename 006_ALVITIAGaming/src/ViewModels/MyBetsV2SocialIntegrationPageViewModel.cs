@@ -84,6 +84,9 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         public void Dispose()
         {
+            _authModule.LoggedOut -= UpdateData;
+            _authModule.LoggedIn -= UpdateData;
+
             var disposable = _myBetsViewModel as IDisposable;
             disposable?.Dispose();
         }
