@@ -446,9 +446,8 @@ namespace ALVITIA.Gaming.ViewModels
             var rewardCount = rewards?.AvailableRewardCount ?? 0;
             UpdateRewardsCount(rewardCount);
             ShowNoRewardsView = false;
-            // rewards is dereferenced here without a null check, unlike the line above; a null
-            // response throws and is caught by Refresh.
-            if (rewards.AvailableRewards != null && rewards.AvailableRewards.Count > 0)
+            // A null response is treated like one with no rewards.
+            if (rewards?.AvailableRewards != null && rewards.AvailableRewards.Count > 0)
             {
 
                 foreach (Reward reward in rewards.AvailableRewards)
@@ -464,7 +463,7 @@ namespace ALVITIA.Gaming.ViewModels
             }
 
             
-            if (rewards.InUseRewards != null && rewards.InUseRewards.Count > 0)
+            if (rewards?.InUseRewards != null && rewards.InUseRewards.Count > 0)
             {
                 _inUseGroup =
                         new MyRewardsListGroup(new MyRewardsListGroupViewModel(Strings.InUseRewardsHeader, false));
@@ -521,9 +520,9 @@ namespace ALVITIA.Gaming.ViewModels
 
                 if (_inUseGroup != null)
                 {
-                    // Only a loading placeholder is cleared, so rewards already listed from the
-                    // first fetch stay and the fetched in-use rewards are added after them.
-                    if (_inUseGroup.GetListMembers().FirstOrDefault() is LoadingCellViewModel)
+                    // A loading placeholder is cleared, and so are rows from the first fetch when
+                    // in-use rewards are fetched again, so each one is listed once.
+                    if (_inUseGroup.GetListMembers().FirstOrDefault() is LoadingCellViewModel || rewards?.InUseRewards?.Any() == true)
                     {
                         _inUseGroup.ClearAll();
                     }
