@@ -28,8 +28,8 @@ namespace ALVITIA.Gaming.ViewModels
 
         public void Dispose()
         {
-            // No null check here, so calling Dispose twice, or with a null outcome, throws.
-            OutcomeOne.Dispose();
+            // Calling Dispose twice, or with a null outcome, does nothing further.
+            OutcomeOne?.Dispose();
             OutcomeOne = null;
         }
 
