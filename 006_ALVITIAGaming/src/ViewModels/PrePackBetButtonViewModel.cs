@@ -67,7 +67,7 @@ namespace ALVITIA.Gaming.ViewModels
                     {
                         IsSGP = true,
                         PageId = offerEvent.EventId,
-                        PrePackId = string.IsNullOrEmpty(sameGameParlayModel.PrePackInfo.PrePackId) ? sameGameParlayAddToBetSlipModel?.Selections?.FirstOrDefault()?.PrePackId : sameGameParlayAddToBetSlipModel?.Selections?.FirstOrDefault()?.PrePackId
+                        PrePackId = string.IsNullOrEmpty(sameGameParlayModel.PrePackInfo.PrePackId) ? sameGameParlayAddToBetSlipModel?.Selections?.FirstOrDefault()?.PrePackId : sameGameParlayModel.PrePackInfo.PrePackId
                     })
                 {
                     HostPage = hostPage
