@@ -98,16 +98,21 @@ namespace ALVITIA.Gaming.ViewModels
         public void Dispose()
         {
             ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<object>(this, "ColorChange");
+            if (PromotionVM != null && Equals(PromotionVM.NotifyParentPropertyChanged, new Action<string>(OnPropertyChanged)))
+            {
+                PromotionVM.NotifyParentPropertyChanged = null;
+            }
             PromotionVM = null;
         }
 
         /// <summary>
-        /// IconColor is not re-raised here, so it keeps its first value after a mode change.
+        /// Re-raises the colour properties so bindings pick up the new mode.
         /// </summary>
         void SwitchColorMode(object obj)
         {
             OnPropertyChanged(nameof(CardBackgroundColor));
             OnPropertyChanged(nameof(TextColor));
+            OnPropertyChanged(nameof(IconColor));
         }
     }
 }
