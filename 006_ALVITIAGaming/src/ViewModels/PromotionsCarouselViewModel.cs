@@ -130,7 +130,7 @@ namespace ALVITIA.Gaming.ViewModels
             IsVisible = promotions?.Any() ?? false;
             // Old items are unhooked from static click tracking and disposed before replacement so
             // they stop getting colour messages.
-            _itemsSource?.ForEach((item) =>
+            Action disposeOldItems = () => _itemsSource?.ForEach((item) =>
             {
                 if ((item as PromotionCarouselItemViewModel)?.PromotionVM is ALVITIA.Native.ViewModels.Promotions.PromotionViewModel promotion)
                 {
@@ -142,6 +142,7 @@ namespace ALVITIA.Gaming.ViewModels
             
             if(promotions == null)
             {
+                disposeOldItems();
                 ItemsSource = null;
                 return;
             }
@@ -150,6 +151,7 @@ namespace ALVITIA.Gaming.ViewModels
             // the scroll is reset to the first card.
             Device.BeginInvokeOnMainThread(() =>
             {
+                disposeOldItems();
                 ItemsSource = new ObservableCollection<PromotionCarouselItemViewModel>(promoItems);
                 if (Position != 0)
                 {
