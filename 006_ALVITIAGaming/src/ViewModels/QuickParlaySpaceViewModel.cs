@@ -101,6 +101,7 @@ namespace ALVITIA.Gaming.ViewModels
 
         private bool _isDisposed;
         private bool _isOnAppResume;
+        private int _betComponentsLoadId;
         private LeagueWidget _selectedLeague;
         /// <summary>
         /// Keys are every loaded league; a null value means that league's markets are not loaded
@@ -419,9 +420,10 @@ namespace ALVITIA.Gaming.ViewModels
         /// </summary>
         private async void LoadMarkets(string selectedMarketId = null)
         {
-            _loadMarketsTcs = new TaskCompletionSource<bool>();
+            var loadMarketsTcs = new TaskCompletionSource<bool>();
+            _loadMarketsTcs = loadMarketsTcs;
             await LoadMarketsAsync(selectedMarketId);
-            _loadMarketsTcs.TrySetResult(true);
+            loadMarketsTcs.TrySetResult(true);
         }
 
         private async Task LoadMarketsAsync(string selectedMarketId = null)
@@ -464,7 +466,7 @@ namespace ALVITIA.Gaming.ViewModels
                 if (newSelectedTabId != tabController?.SelectedTabId)
                 {
                     // Select the desired tab
-                    ScrollingTabsViewModel?.SelectTab(newSelectedTabId);
+                    tabsViewModel?.SelectTab(newSelectedTabId);
                 }
                 else
                 {
@@ -474,9 +476,10 @@ namespace ALVITIA.Gaming.ViewModels
                 return;
             }
 
-            // Uncached league: fetch its offers. A disposed instance stops here.
+            // Uncached league: fetch its offers. A disposed instance, or a league that is no
+            // longer selected, stops here.
             var apiResponse = await GetApiResponse(async () => await _widgetMarketDataApiClient.GetWidgetMarketData(league));
-            if (_isDisposed)
+            if (_isDisposed || league != _selectedLeague)
             {
                 return;
             }
@@ -663,6 +666,7 @@ namespace ALVITIA.Gaming.ViewModels
         private async void LoadBetComponents(string marketId)
         {
             var selectedLeague = _selectedLeague;
+            var loadId = ++_betComponentsLoadId;
             var isError = false;
             QuickParlayMarketData marketData = null;
 
@@ -723,6 +727,11 @@ namespace ALVITIA.Gaming.ViewModels
                     }
                 }
 
+                if (loadId != _betComponentsLoadId)
+                {
+                    return;
+                }
+
                 MasterList.ReplaceRange(components);
             }
             else if (_selectedLeague == null && ScrollingTabsViewModel?.TabController?.SelectedTabId?.Equals(TrendingId) == true)
@@ -755,6 +764,11 @@ namespace ALVITIA.Gaming.ViewModels
                 {
                     isError = true;
                     trendingViewModel = Array.Empty<QuickParlayComponent>();
+                }
+
+                if (loadId != _betComponentsLoadId)
+                {
+                    return;
                 }
 
                 MasterList.ReplaceRange(trendingViewModel);
@@ -912,7 +926,7 @@ namespace ALVITIA.Gaming.ViewModels
             if (!string.IsNullOrEmpty(_requestedPrimaryTab))
             {
                 var matchingLeague = leagues.FirstOrDefault(x => ConvertToDeeplinkParameter(x.Title) == _requestedPrimaryTab);
-                selectedTabId = matchingLeague?.WidgetKey;
+                selectedTabId = matchingLeague?.WidgetKey ?? (_isTrendingEnabled && ConvertToDeeplinkParameter(TrendingId) == _requestedPrimaryTab ? TrendingId : null);
 
                 _requestedPrimaryTab = null;
             }
@@ -1087,9 +1101,16 @@ namespace ALVITIA.Gaming.ViewModels
                         // Disable the Refresh All method temporarily when the user taps on a deeplink
                         _disableRefreshAll = DateTime.Now;
 
-                        ClearMarketData();
+                        if (_selectedLeague == null)
+                        {
+                            SecondaryScrollingTabsViewModel?.SelectTab(selectedSecondaryTab.TabId);
+                        }
+                        else
+                        {
+                            ClearMarketData();
 
-                        LoadMarkets(selectedSecondaryTab.TabId);
+                            LoadMarkets(selectedSecondaryTab.TabId);
+                        }
                     }
                 }
             }
