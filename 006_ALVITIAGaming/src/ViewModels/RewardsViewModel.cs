@@ -163,7 +163,13 @@ namespace ALVITIA.Gaming.ViewModels
                 // continues.
                 var task = Device.InvokeOnMainThreadAsync(async () =>
                 {
-                    await _missionsViewModel.UpdateMissions();
+                    try
+                    {
+                        await _missionsViewModel.UpdateMissions();
+                    }
+                    catch
+                    {
+                    }
                     _missionsViewModel.PropertyChanged += MissionsViewModel_PropertyChanged;
                 });
                 AddSegment(_missionsViewModel);
@@ -182,11 +188,11 @@ namespace ALVITIA.Gaming.ViewModels
                 {
                     // The count is shown in the tab title, e.g. "Missions (3)"; with 0 the plain
                     // title is restored.
-                    SegmentNames[missionsTabIndex] = $"Missions ({_missionsViewModel.AvailableMissionCount})";
+                    SegmentNames[missionsTabIndex] = $"{Strings.MissionTabTitle} ({_missionsViewModel.AvailableMissionCount})";
                 }
                 else
                 {
-                    SegmentNames[missionsTabIndex] = "Missions";
+                    SegmentNames[missionsTabIndex] = Strings.MissionTabTitle;
                 }
                 OnPropertyChanged(nameof(SegmentNames));
             }
