@@ -72,10 +72,10 @@ namespace ALVITIA.Gaming.ViewModels
                 _geolocationModule = App.DependencyLocator.Get<IGeoLocationModule>();
             }
             _marketingZoneResponse = marketingZoneResponse;
-            // Loading is started but not awaited, so the first impression below may run before
-            // promotionViewModels exists; its exception is swallowed.
+            // Loading is started but not awaited; the first impression is tracked once it
+            // completes.
             Loading = LoadPromotions();
-            TrackPromoImpression(0);
+            Loading.ContinueWith(_ => TrackPromoImpression(0));
             ViewAllPromosCommand = new Command(ViewAllPromotions);
         }
         public List<PromotionViewModel> PromotionsItemsSource
