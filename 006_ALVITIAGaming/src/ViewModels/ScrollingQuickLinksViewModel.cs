@@ -85,7 +85,6 @@ namespace ALVITIA.Gaming.ViewModels
                     return;
                 }
                 _previousQuickLinksResponse = _quickLinksResponse;
-                _isQuickLinkCallBeingMade = false;
                 // Reached only when no earlier response exists, because IsSameResponse treats a
                 // null response after an earlier one as unchanged. At this point the previous
                 // response has just been set to null, so this sets the rows to hidden.
@@ -169,10 +168,19 @@ namespace ALVITIA.Gaming.ViewModels
                     tracker.TrackEvent("Set Quick link Exception", new Dictionary<string, object> { ["Exception"] = e });
                 }
             }
+            finally
+            {
+                _isQuickLinkCallBeingMade = false;
+            }
         }
 
         public async Task SetQuickLinks()
         {
+            if (_isQuickLinkCallBeingMade && Loading != null)
+            {
+                await Loading;
+                return;
+            }
             Loading = LoadQuickLinks();
             await Loading;
         }
