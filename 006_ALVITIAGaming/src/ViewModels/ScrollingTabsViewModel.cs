@@ -217,11 +217,14 @@ namespace ALVITIA.Gaming.ViewModels
             });
 
             // An unknown product shows the not-found notice and falls back to Sportsbook. If
-            // Sportsbook itself is missing from the strip, this recurses without end.
+            // Sportsbook itself is missing from the strip, no fallback selection is made.
             if (!tabSelected)
             {
                 LaunchPageNotFoundModal();
-                SelectMultiProdTab(MultiProdTab.Sportsbook);
+                if (TabsItemsSource.Any(tab => tab.TabId == MultiProdTab.Sportsbook.TabId))
+                {
+                    SelectMultiProdTab(MultiProdTab.Sportsbook);
+                }
             }
         }
 
