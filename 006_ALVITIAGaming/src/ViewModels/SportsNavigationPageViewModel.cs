@@ -96,7 +96,14 @@ namespace ALVITIA.Gaming.ViewModels
 			// arrive.
 			Task.Run(async () =>
 			{
-				await LoadFeaturedPlayersAsync();
+				try
+				{
+					await LoadFeaturedPlayersAsync();
+				}
+				catch (Exception)
+				{
+					ShowFeaturedPlayers = false;
+				}
 			});
 		}
 
@@ -117,7 +124,14 @@ namespace ALVITIA.Gaming.ViewModels
 
 			Task.Run(async () =>
 			{
-				await LoadFeaturedPlayersAsync();
+				try
+				{
+					await LoadFeaturedPlayersAsync();
+				}
+				catch (Exception)
+				{
+					ShowFeaturedPlayers = false;
+				}
 			});
 		}
 
