@@ -207,6 +207,7 @@ namespace ALVITIA.Gaming.ViewModels
             InitColorMode();
             IsBadgeEnabled = isBadgeEnabled;
             BadgeText = badgeText;
+            BadgeBounds = badgeBounds;
         }
 
         /// <summary>
