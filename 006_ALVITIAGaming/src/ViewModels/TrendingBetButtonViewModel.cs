@@ -129,9 +129,9 @@ namespace ALVITIA.Gaming.ViewModels
 							HighlightedText = GetDisplayOdds(_oddsType, outcomeModel.oddsAmerican, outcomeModel.oddsDecimalString, outcomeModel.oddsFractional);
 						});
 
-						// These reads can run before the main-thread update queued above has
-						// applied, so they may still see the earlier closed and suspended values.
-						if (!IsOfferClosed && !IsOfferSuspended)
+						// Read the outcome model directly, as the main-thread update queued above
+						// may not have applied yet.
+						if (outcomeModel.IsOfferOpen && !outcomeModel.IsOfferSuspended)
 						{
 							selectedOutcomeModel.HostPage = _hostPage;
 							betSlipState.ProposeAddition(selectedOutcomeModel);
