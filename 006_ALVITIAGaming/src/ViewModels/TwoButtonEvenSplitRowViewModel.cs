@@ -27,14 +27,14 @@ namespace ALVITIA.Gaming.ViewModels
         }
 
         /// <summary>
-        /// Both outcomes must be non-null here, because Dispose calls them without a null check.
+        /// Either outcome may be null here; Dispose skips a missing one.
         /// </summary>
         public void Dispose ()
         {
-			OutcomeOne.Dispose ();
+			OutcomeOne?.Dispose ();
 			OutcomeOne = null;
 
-			OutcomeTwo.Dispose ();
+			OutcomeTwo?.Dispose ();
 			OutcomeTwo = null;
         }
         #endregion
