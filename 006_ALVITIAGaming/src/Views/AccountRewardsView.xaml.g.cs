@@ -50,8 +50,13 @@ namespace ALVITIA.Gaming.Views {
             {
                 return;
             }
+            if (_viewModel != null)
+            {
+                _viewModel.OnSelectedTabChanged -= UpdateActiveViewEventHandler;
+            }
             _viewModel = viewModel;
 
+            _segmentPositionToViewMapping.Clear();
             _viewModel.Segments.ForEach(s =>
             {
                 if(s is ALVITIA.Gaming.ViewModels.MyRewardsViewModel myRewardsViewModel)
