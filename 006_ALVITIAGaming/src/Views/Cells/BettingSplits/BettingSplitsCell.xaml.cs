@@ -168,6 +168,11 @@ namespace ALVITIA.Gaming.Views.Cells.BettingSplits
 
         public void Dispose()
         {
+            if (_currentContext != null)
+            {
+                _currentContext.PropertyChanged -= OnViewModelPropertyChanged;
+                _currentContext = null;
+            }
         }
 
         private void TryAddFeatureBubble()
