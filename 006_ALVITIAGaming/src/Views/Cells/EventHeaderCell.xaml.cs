@@ -40,12 +40,17 @@ namespace ALVITIA.Gaming.Views.Cells
             // InitializeCell calls this again once it exists.
             if (!_isInitialized)
                 return;
-            // Setting IsPrematch back to false never restores interval names or the XAML Height of
+            // Setting IsPrematch back to false restores interval names and the XAML Height of
             // 132.
             if (IsPrematch)
             {
                 ScorecardView.HasIntervalNames = false;
                 this.Height = 108;
+            }
+            else
+            {
+                ScorecardView.HasIntervalNames = true;
+                this.Height = 132;
             }
         }
 
