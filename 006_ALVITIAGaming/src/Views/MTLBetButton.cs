@@ -24,7 +24,7 @@ namespace ALVITIA.Gaming.Views
 
             if (BindingContext is BetButtonViewModel vm)
             {
-                _allBindingContexts.Add(vm);
+                (_allBindingContexts ?? (_allBindingContexts = new List<BetButtonViewModel>())).Add(vm);
             }
         }
 
