@@ -8,6 +8,8 @@ namespace ALVITIA.Gaming.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MissionsView
     {
+        private MissionsViewModel _subscribedVm;
+
         public MissionsView()
         {
             InitializeComponent();
@@ -17,11 +19,17 @@ namespace ALVITIA.Gaming.Views
         {
             base.OnBindingContextChanged();
 
-            // The view is subscribed for each non-null binding context; a context replaced without
-            // Dispose keeps its handler.
+            // The view is subscribed for each non-null binding context; the handler on a replaced
+            // context is removed first.
+            if (_subscribedVm != null)
+            {
+                _subscribedVm.PropertyChanged -= Vm_PropertyChanged;
+                _subscribedVm = null;
+            }
             if (BindingContext != null)
             {
-                (BindingContext as MissionsViewModel).PropertyChanged += Vm_PropertyChanged;
+                _subscribedVm = BindingContext as MissionsViewModel;
+                _subscribedVm.PropertyChanged += Vm_PropertyChanged;
 
             }
         }
