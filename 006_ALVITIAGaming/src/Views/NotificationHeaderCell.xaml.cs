@@ -12,6 +12,7 @@ namespace ALVITIA.Gaming.Views
     {
         private NotificationSectionViewModel _lastViewModel;
         private bool viewEmptyState;
+        private bool _requestedEmptyState;
         private bool _isUpdatingHeight;
 
         public static event Action ViewCellSizeChangedEvent;
@@ -77,16 +78,17 @@ namespace ALVITIA.Gaming.Views
         {
             // viewEmptyState starts false, so a first binding to a non-empty section changes
             // nothing. Only a real change of state re-lays out the cell.
+            _requestedEmptyState = isEmpty;
             if (isEmpty == viewEmptyState) return;
             // ExpansionBox stays null until InitializeComponent has run. Off iOS that happens in
-            // InitializeCell, so this retries every 150 ms without recording the state, letting
-            // the guard above pass again.
+            // InitializeCell, so this retries every 150 ms with the latest requested state,
+            // without recording it, letting the guard above pass again.
             if (ExpansionBox == null)
             {
                 Task.Run(async () =>
                 {
                     await Task.Delay(150);
-                    ViewModel_EmptyStateChanged(sender, isEmpty);
+                    ViewModel_EmptyStateChanged(sender, _requestedEmptyState);
                 });
                 return;
             }
