@@ -40,11 +40,14 @@ namespace ALVITIA.Gaming.Views
             if (Parent == null)
             {
                 await Task.Delay(500);
+                if (Parent != null)
+                    return;
                 BindingContext = null;
                 foreach(BetButtonViewModel vm in _allBindingContexts)
                 {
                     vm.Dispose();
                 }
+                _allBindingContexts.Clear();
             }
         }
     }
