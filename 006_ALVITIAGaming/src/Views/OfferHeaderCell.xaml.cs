@@ -72,12 +72,18 @@ namespace ALVITIA.Gaming.Views
                 return;
             }
 
-            // Only the switch to true is applied; setting false never restores the 32-high,
+            // Both states are applied; setting false restores the 32-high,
             // one-line Body-Medium layout from the XAML.
             if (IsTwoLines)
             {
                 Height = 52;
                 OfferLabel.MaxLines = 2;
+                OfferLabel.Style = LabelStyles.Get(LabelStyleType.Body, LabelStyleSize.Medium);
+            }
+            else
+            {
+                Height = 32;
+                OfferLabel.MaxLines = 1;
                 OfferLabel.Style = LabelStyles.Get(LabelStyleType.Body, LabelStyleSize.Medium);
             }
         }
