@@ -86,7 +86,7 @@ namespace ALVITIA.Gaming.Views
             {
                 // Slide the possession marker up, then hide it. TranslationY is reset afterwards
                 // so a later slide-in starts from a known offset.
-                await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX, Card.PossessionView.Y - 45, 200 );
+                await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX, Card.PossessionView.TranslationY - 45, 200 );
                 Card.PossessionView.IsVisible = false;
                 Card.PossessionView.TranslationY = 0;
             }
@@ -135,7 +135,7 @@ namespace ALVITIA.Gaming.Views
                 // None shows no marker, so possession slides in as an intermediate step and then
                 // slides up and hides.
                 await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX + Card.PossessionView.Width, Card.PossessionView.TranslationY, 100 );
-                await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX, Card.PossessionView.Y - 45, 200 );
+                await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX, Card.PossessionView.TranslationY - 45, 200 );
                 Card.PossessionView.IsVisible = false;
                 Card.PossessionView.TranslationY = 0;
             }
@@ -164,7 +164,7 @@ namespace ALVITIA.Gaming.Views
             }
             else if ( oldValue == EventPossessionState.HomeTeamPossession && newValue == EventPossessionState.RedZoneInterrupt )
             {
-                await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX, Card.PossessionView.Y - 45, 200 );
+                await Card.PossessionView.TranslateTo( Card.PossessionView.TranslationX, Card.PossessionView.TranslationY - 45, 200 );
                 Card.PossessionView.IsVisible = false;
                 Card.PossessionView.TranslationY = 0;
             }
