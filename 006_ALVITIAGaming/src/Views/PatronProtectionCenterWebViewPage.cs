@@ -18,6 +18,7 @@ namespace ALVITIA.Gaming.Views
         readonly IRemoteConfigUtility _remoteConfigUtility;
         readonly IXamarinTracker _xamarinTracker;
         string _urlToNavigateTo = "";
+        bool _dismissOnLogout;
         const string GAMING_PATRON_PROTECTION_CENTER_GATED_LINKS = "Gaming_PatronProtectionCenterGatedLinks";
 
         public PatronProtectionCenterWebViewPage(
@@ -51,6 +52,7 @@ namespace ALVITIA.Gaming.Views
                 _webView.Navigating -= HandleGatedLinksAsync;
                 _authenticationModule.LoggedIn -= RedirectToLimitsPage;
                 _authenticationModule.LoggedOut += Dismiss;
+                _dismissOnLogout = true;
             }
         }
 
@@ -84,6 +86,7 @@ namespace ALVITIA.Gaming.Views
                 // will close it.
                 _webView.Navigating -= HandleGatedLinksAsync;
                 _authenticationModule.LoggedOut += Dismiss;
+                _dismissOnLogout = true;
             }
         }
 
@@ -125,6 +128,16 @@ namespace ALVITIA.Gaming.Views
             }
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (_dismissOnLogout)
+            {
+                _authenticationModule.LoggedOut -= Dismiss;
+                _authenticationModule.LoggedOut += Dismiss;
+            }
+        }
+
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
@@ -140,6 +153,7 @@ namespace ALVITIA.Gaming.Views
         protected override bool OnBackButtonPressed()
         {
             CleanupWebview();
+            _authenticationModule.LoggedIn -= RedirectToLimitsPage;
             return base.OnBackButtonPressed();
         }
     }
