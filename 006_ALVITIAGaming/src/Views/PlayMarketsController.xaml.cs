@@ -85,18 +85,27 @@ namespace ALVITIA.Gaming.Views
 		}
 
 
+		private MarketsButtonContainer _subscribedContent;
+
 		protected override void OnBindingContextChanged()
 		{
+			if (_subscribedContent != null)
+			{
+				_subscribedContent.Markets.CollectionChanged -= MarketsCollectionChanged;
+				_subscribedContent = null;
+			}
+
 			// Only a MarketsButtonContainer context is handled; any other type is ignored.
 			var content = BindingContext as MarketsButtonContainer;
 
 			if (content != null)
 			{
-				// Subscribes on every context change, so re-binding the same container adds the
-				// handler again and it runs once per subscription.
+				// Subscribes on every context change; the previous container's handler is
+				// removed first, so it runs once.
 				if (!content.IsLiveEvent)
 				{
 					content.Markets.CollectionChanged += MarketsCollectionChanged;
+					_subscribedContent = content;
 				}
 
 				if (content.IsLiveEvent)
