@@ -99,7 +99,16 @@ namespace ALVITIA.Gaming.Views
             // thread because it adds views to the layout.
             Task.Run(async () =>
             {
-                var launchUri = await LoadLocalAssetsAndLaunchUri();
+                var launchUri = PokerBaseUri;
+                try
+                {
+                    launchUri = await LoadLocalAssetsAndLaunchUri();
+                }
+                catch (Exception e)
+                {
+                    _localAssetsLoaded = false;
+                    _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.POKER_LAUNCH_FAILURE, e, "");
+                }
 
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
                 {
@@ -159,7 +168,7 @@ namespace ALVITIA.Gaming.Views
             }
 
             SafeMessagingCenter.Unsubscribe<Application, string>(this, MessagingCenterKeys.SetExperimentCompleted.ToString());
-            SafeMessagingCenter.Unsubscribe<Application, string>(this, DKGamingMessagingCenterKeys.DKLoggedInStatusChangedNew.ToString());
+            SafeMessagingCenter.Unsubscribe<Application>(this, DKGamingMessagingCenterKeys.RefreshPokerLobby.ToString());
         }
 
         private async Task<bool> LoadLocalAssetsAsync()
@@ -248,6 +257,15 @@ namespace ALVITIA.Gaming.Views
                     return;
                 }
 
+                if (_pokerServiceBannerView != null)
+                {
+                    _contentGrid.Children.Remove(_pokerServiceBannerView);
+                    if (_pokerServiceBannerView.BindingContext is PokerViewModel oldViewModel)
+                    {
+                        oldViewModel.OnServiceBannerDismissed -= DeleteServiceBannerRow;
+                    }
+                }
+
                 _pokerServiceBannerView = new PokerServiceBannerView();
                 // When the banner is dismissed, its row is taken out of the grid.
                 _viewModel.OnServiceBannerDismissed += DeleteServiceBannerRow;
@@ -277,9 +295,9 @@ namespace ALVITIA.Gaming.Views
 
         private void LoadWebView(Uri launchUri)
         {
-            // When the lobby is served locally but its server has not launched, no web view is
-            // built at all, so the screen keeps whatever it already shows.
-            if (PokerFeatureStatusManager.IsLobbyLocalLoadEnabled && !_localLaunchManager.Launched(PokerAssetType.LobbyApp))
+            // When the lobby is to be served from a local address but its server has not launched,
+            // no web view is built at all, so the screen keeps whatever it already shows.
+            if (PokerFeatureStatusManager.IsLobbyLocalLoadEnabled && launchUri != PokerBaseUri && !_localLaunchManager.Launched(PokerAssetType.LobbyApp))
             {
                 return;
             }
@@ -306,7 +324,10 @@ namespace ALVITIA.Gaming.Views
 
                 _contentGrid.HorizontalOptions = LayoutOptions.FillAndExpand;
                 _contentGrid.VerticalOptions = LayoutOptions.FillAndExpand;
-                _layout.Children.Add(_contentGrid);
+                if (!_layout.Children.Contains(_contentGrid))
+                {
+                    _layout.Children.Add(_contentGrid);
+                }
                 _contentGrid.Children.Add(WebView, 0, 1);
                 _contentGrid.Children.Add(_activityIndicator, 0, 1);
 
@@ -374,6 +395,10 @@ namespace ALVITIA.Gaming.Views
                 {
                     // The handler that forwards network engine cookies is created only in local
                     // load mode. The finalizer detaches it only when it exists.
+                    if (_pokerCookieHandler != null)
+                    {
+                        _gamingNetworkEngine.CookiesReceived -= _pokerCookieHandler.CookiesReceived;
+                    }
                     _pokerCookieHandler = new PokerCookieHandler(WebView);
                     _gamingNetworkEngine.CookiesReceived += _pokerCookieHandler.CookiesReceived;
                 }
@@ -452,6 +477,7 @@ namespace ALVITIA.Gaming.Views
             Task.Run(async () =>
             {
                 var launchUri = PokerBaseUri;
+                try
                 {
                     // Local files are prepared again only when the remount setting is on.
                     // Otherwise the earlier loaded flag is reused, still subject to the version
@@ -483,7 +509,13 @@ namespace ALVITIA.Gaming.Views
 
                         launchUri = StartLocalWebServerIfiOSAndEnabled();
                     }
-                }    
+                }
+                catch (Exception e)
+                {
+                    _localAssetsLoaded = false;
+                    launchUri = PokerBaseUri;
+                    _pokerEventTrackingService.TrackAssetLaunchKPI(PokerAssetType.LobbyApp, PokerLaunchKPIEvents.POKER_LAUNCH_FAILURE, e, "");
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
