@@ -31,25 +31,33 @@ namespace ALVITIA.Gaming.Views
 		public async Task Show()
 		{
 			await _semaphore.WaitAsync();
-
-			// Animation is not awaited; it runs alongside the popup push.
-			Bounds.TranslateTo(0, currentTranslation, 250, Easing.CubicInOut).DKHandleExceptionDefault();
-			await App.DependencyLocator.Get<IGamingNavigationContext>().PushPopupPage(this, true);
-
-			// Not in a finally block, so an exception from the push leaves the semaphore held and
-			// blocks later calls.
-			_semaphore.Release();
+			try
+			{
+				// Animation is not awaited; it runs alongside the popup push.
+				Bounds.TranslateTo(0, currentTranslation, 250, Easing.CubicInOut).DKHandleExceptionDefault();
+				await App.DependencyLocator.Get<IGamingNavigationContext>().PushPopupPage(this, true);
+			}
+			finally
+			{
+				// Released in a finally block, so an exception from the push does not
+				// block later calls.
+				_semaphore.Release();
+			}
 		}
 
 		public async Task DismissPage()
 		{
 			await _semaphore.WaitAsync();
-
-			// Slides the button down by 75 while the popup is removed.
-			Bounds.TranslateTo(0, 75, 250, Easing.CubicInOut).DKHandleExceptionDefault();
-			await App.DependencyLocator.Get<IGamingNavigationContext>().RemovePopupPage(this, true);
-
-			_semaphore.Release();
+			try
+			{
+				// Slides the button down by 75 while the popup is removed.
+				Bounds.TranslateTo(0, 75, 250, Easing.CubicInOut).DKHandleExceptionDefault();
+				await App.DependencyLocator.Get<IGamingNavigationContext>().RemovePopupPage(this, true);
+			}
+			finally
+			{
+				_semaphore.Release();
+			}
 		}
 
 		/// <summary>
