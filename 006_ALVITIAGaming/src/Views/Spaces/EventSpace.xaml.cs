@@ -121,6 +121,7 @@ namespace ALVITIA.Gaming.Views.Spaces
 				// callback no longer holds this section.
 				if (BindingContext is EventSpaceViewModel vm)
 				{
+					vm.PropertyChanged -= ViewModelOnPropertyChanged;
 					var eventWidgetViewModel = vm.EventWidgetViewModel;
 					if (eventWidgetViewModel != null)
 					{
