@@ -44,6 +44,8 @@ namespace ALVITIA.Gaming.Views
 				// view.
 				_sportsRadarWebView.RemoveBinding(BaseWebView.UriProperty);
 			}
+			else
+				_sportsRadarWebView.SetBinding(BaseWebView.UriProperty, "SportRadarVisualizationUrl", BindingMode.Default);
 		}
 
 		/// <summary>
