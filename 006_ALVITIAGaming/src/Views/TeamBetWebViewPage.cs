@@ -38,6 +38,7 @@ namespace ALVITIA.Gaming.Views
                 VerticalOptions = LayoutOptions.FillAndExpand
             };
             _webView = App.DependencyLocator.Get<DKWebViewFactory>().CreateInstance(uri);
+            _xamarinTracker = App.DependencyLocator.Get<IXamarinTracker>();
             _webView.BackgroundColor = Color.Transparent;
             _webView.Navigated += _webView_NavigatedAsync;
 
