@@ -251,8 +251,15 @@ namespace ALVITIA.Gaming.Droid
                 //ThreadName needs extra formatting
                 reportInformation["ThreadName"] = FormatCrashAttribute(report.AndroidDetails.ThreadName);
 
-                // Shrinks the dictionary's capacity to 255 entries; this throws if it already
-                // holds more, which leads to the catch below.
+                // Drops entries beyond 255, then shrinks the dictionary's capacity to 255 entries.
+                if (reportInformation.Count > MAX_EVENT_ATTRIBUTE_COUNT)
+                {
+                    var keys = new List<string>(reportInformation.Keys);
+                    foreach (var key in keys.GetRange(MAX_EVENT_ATTRIBUTE_COUNT, keys.Count - MAX_EVENT_ATTRIBUTE_COUNT))
+                    {
+                        reportInformation.Remove(key);
+                    }
+                }
                 reportInformation.TrimExcess(MAX_EVENT_ATTRIBUTE_COUNT);
             }
             catch (Exception ex)
