@@ -108,14 +108,14 @@ namespace ALVITIA.Gaming.Droid
             try
             {
                 // Iterates over a copy because StopTraceWithName removes entries from _traces.
-                var allActualTraces = _traces.Values.ToList();
+                var allActualTraces = _traces.ToList();
                 for (int i = allActualTraces.Count - 1; i >= 0; --i)
                 {
                     try
                     {
-                        // A null id stops only traces that were started without an id; the others
-                        // stay in the map, and the fallback loop below could keep finding them.
-                        StopTraceWithName(allActualTraces[i].Name, null, null);
+                        // The id is the part of the key after the name, so every trace is stopped.
+                        var trace = allActualTraces[i];
+                        StopTraceWithName(trace.Value.Name, trace.Key.Substring(trace.Value.Name.Length), null);
                     }
                     catch { } // Probably safe to ignore. Can't track an individual failed trace creates a continuous loop of overwhelmingly useless tracks.
                 }
@@ -137,8 +137,9 @@ namespace ALVITIA.Gaming.Droid
                     // Each pass must remove an entry; if it does not, this loop never ends.
                     while (_traces.Count > 0)
                     {
-                        MiriLorTraces stopWatch = _traces.First().Value;
-                        StopTraceWithName(stopWatch.Name, null, null);
+                        var first = _traces.First();
+                        MiriLorTraces stopWatch = first.Value;
+                        StopTraceWithName(stopWatch.Name, first.Key.Substring(stopWatch.Name.Length), null);
                     }
                 }
                 catch (Exception ex2)
