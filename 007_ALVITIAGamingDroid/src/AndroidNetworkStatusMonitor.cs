@@ -23,7 +23,7 @@ namespace ALVITIA.Gaming.Droid
                 var activeInfo = connectivityManager.ActiveNetworkInfo;
                 // ActiveNetworkInfo is null when offline, which throws and makes the method return
                 // null.
-                trace["ActiveNetworkType"] = activeInfo.Subtype.ToString();
+                trace["ActiveNetworkType"] = activeInfo.Type.ToString();
 
                 var telephoneManager = (TelephonyManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.TelephonyService);
                 trace["DataState"] = telephoneManager.DataState;
