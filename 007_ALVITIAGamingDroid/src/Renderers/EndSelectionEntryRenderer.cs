@@ -46,6 +46,20 @@ namespace ALVITIA.Gaming.Droid.Renderers
             }
         }
 
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            if (Control != null)
+            {
+                Control.AfterTextChanged -= SelectEnd;
+                Control.BeforeTextChanged -= SelectEnd;
+                Control.FocusChange -= SelectEnd;
+                Control.AfterTextChanged += SelectEnd;
+                Control.BeforeTextChanged += SelectEnd;
+                Control.FocusChange += SelectEnd;
+            }
+        }
+
         protected override void OnDetachedFromWindow()
         {
             base.OnDetachedFromWindow();
