@@ -28,7 +28,7 @@ namespace ALVITIA.Gaming.Droid.Renderers
                     visualElement = accessibilityTapGrid.Children?.FirstOrDefault(child => AutomationProperties.GetIsInAccessibleTree(child) == true);
                 }
                 
-                return getRenderer(visualElement)?.View;
+                return visualElement == null ? null : getRenderer(visualElement)?.View;
             }
 
             var visualElementRenderer = getRenderer(visualElement);
