@@ -108,15 +108,6 @@ namespace ALVITIA.Gaming.Droid
             intent.ResolveActivity(activity.PackageManager);
             var f = CreateImageFile();
 
-            // Each app that can take the picture is granted read and write access to the file so
-            // it can save the photo there.
-            var resInfoList = activity.PackageManager.QueryIntentActivities(intent, PackageInfoFlags.MatchDefaultOnly);
-            foreach (ResolveInfo resolveInfo in resInfoList)
-            {
-                var packageName = resolveInfo.ActivityInfo?.PackageName;
-                activity.GrantUriPermission(packageName, Uri.FromFile(f), ActivityFlags.GrantReadUriPermission | ActivityFlags.GrantWriteUriPermission);
-            }
-
             // This extra holds the path from the previous capture, since the path for this one is
             // set only below.
             intent.PutExtra("PhotoPath", _cameraPhotoPath);
@@ -134,6 +125,15 @@ namespace ALVITIA.Gaming.Droid
                 _cameraPhotoPath = Uri.FromFile(f);
             }
             intent.PutExtra(MediaStore.ExtraOutput, _cameraPhotoPath);
+
+            // Each app that can take the picture is granted read and write access to the file so
+            // it can save the photo there.
+            var resInfoList = activity.PackageManager.QueryIntentActivities(intent, PackageInfoFlags.MatchDefaultOnly);
+            foreach (ResolveInfo resolveInfo in resInfoList)
+            {
+                var packageName = resolveInfo.ActivityInfo?.PackageName;
+                activity.GrantUriPermission(packageName, _cameraPhotoPath, ActivityFlags.GrantReadUriPermission | ActivityFlags.GrantWriteUriPermission);
+            }
             return intent;
         }
 
