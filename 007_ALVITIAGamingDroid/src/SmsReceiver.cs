@@ -46,10 +46,10 @@ namespace ALVITIA.Gaming.Droid
                     Android.Runtime.JNIEnv.CopyArray(pdus[i].Handle, data);
                     string format = bundle.GetString("format");
                     msgs[i] = SmsMessage.CreateFromPdu(data, format);
-                    var smsMessageBody = msgs[i].MessageBody;
+                    var smsMessageBody = msgs[i]?.MessageBody;
                     // Processing stops at the first part that does not contain the phrase, so any
                     // later parts are skipped.
-                    var isOtp = smsMessageBody.Contains(OtpMessageBody);
+                    var isOtp = smsMessageBody != null && smsMessageBody.Contains(OtpMessageBody);
                     if (!isOtp)
                     {
                         return;
