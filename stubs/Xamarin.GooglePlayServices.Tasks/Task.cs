@@ -37,3 +37,30 @@ namespace Android.Gms.Tasks
 		void OnComplete (Task task);
 	}
 }
+
+namespace Android.Gms.Extensions
+{
+	// Awaiting a call: done when its listener is told, failed with the call's exception.
+	public static class TasksExtensions
+	{
+		public static System.Runtime.CompilerServices.TaskAwaiter GetAwaiter (this Android.Gms.Tasks.Task task)
+		{
+			var done = new System.Threading.Tasks.TaskCompletionSource<bool> ();
+			task.AddOnCompleteListener (new Listener (done));
+			return ((System.Threading.Tasks.Task) done.Task).GetAwaiter ();
+		}
+
+		sealed class Listener : Java.Lang.Object, Android.Gms.Tasks.IOnCompleteListener
+		{
+			readonly System.Threading.Tasks.TaskCompletionSource<bool> done;
+			public Listener (System.Threading.Tasks.TaskCompletionSource<bool> done) => this.done = done;
+			public void OnComplete (Android.Gms.Tasks.Task task)
+			{
+				if (task.IsSuccessful)
+					done.TrySetResult (true);
+				else
+					done.TrySetException (task.Exception);
+			}
+		}
+	}
+}

@@ -10,6 +10,7 @@ using Firebase.Analytics;
 using ALVITIA.Gaming.ProductConfig;
 using ALVITIA.Native;
 using Xamarin.Essentials;
+using Android.Gms.Extensions;
 using Application = Xamarin.Forms.Application;
 
 namespace ALVITIA.Gaming.Droid.Utilities
@@ -32,8 +33,18 @@ namespace ALVITIA.Gaming.Droid.Utilities
 
             if (forceUpdate)
             {
-                FirebaseRemoteConfig.Instance.Fetch(0).AddOnCompleteListener(new FetchCompleteListener(this, _tracker));
-                FirebaseRemoteConfig.Instance.Activate();
+                var fetchTask = FirebaseRemoteConfig.Instance.Fetch(0);
+                try
+                {
+                    await fetchTask;
+                    await FirebaseRemoteConfig.Instance.Activate();
+                }
+                catch (System.Exception)
+                {
+                    // The outcome of the fetch is reported by the listener.
+                }
+                // Told once the fetched values are active, so the flags it sets are the new ones.
+                fetchTask.AddOnCompleteListener(new FetchCompleteListener(this, _tracker));
             }
             else
             {
