@@ -1,7 +1,7 @@
 // Stand-in for the Mono.Android download manager, external storage folders and install intents
 // that the app's updater calls. A download request keeps its settings on the managed side; the
-// download service, the storage folders and starting the installer need the Android runtime and
-// throw JniUnavailableException.
+// download service, its queries and cursors, the storage folders and starting the installer need
+// the Android runtime and throw JniUnavailableException.
 using Java.Interop;
 
 namespace Android.App
@@ -14,6 +14,11 @@ namespace Android.App
 		VisibleNotifyOnlyCompletion = 3,
 	}
 
+	public enum DownloadStatus
+	{
+		Successful = 8,
+	}
+
 	public partial class Application
 	{
 		public const string DownloadService = "download";
@@ -23,7 +28,16 @@ namespace Android.App
 	{
 		public const string ActionDownloadComplete = "android.intent.action.DOWNLOAD_COMPLETE";
 
+		public const string ExtraDownloadId = "extra_download_id";
+		public const string ColumnStatus = "status";
+
 		public virtual long Enqueue (Request request) => throw new JniUnavailableException ("DownloadManager.Enqueue");
+		public virtual Android.Database.ICursor InvokeQuery (Query query) => throw new JniUnavailableException ("DownloadManager.InvokeQuery");
+
+		public partial class Query : Java.Lang.Object
+		{
+			public virtual Query SetFilterById (params long[] ids) => this;
+		}
 
 		public partial class Request : Java.Lang.Object
 		{
@@ -34,6 +48,16 @@ namespace Android.App
 			public virtual Request SetNotificationVisibility (DownloadVisibility visibility) { NotificationVisibility = visibility; return this; }
 			public virtual Request SetDestinationUri (Android.Net.Uri uri) { DestinationUri = uri; return this; }
 		}
+	}
+}
+
+namespace Android.Database
+{
+	public partial interface ICursor : System.IDisposable
+	{
+		bool MoveToFirst ();
+		int GetColumnIndex (string columnName);
+		int GetInt (int columnIndex);
 	}
 }
 
@@ -67,5 +91,6 @@ namespace Android.Content
 		public ActivityFlags Flags { get; private set; }
 		public virtual Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
 		public virtual Intent SetDataAndType (Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
+		public virtual long GetLongExtra (string name, long defaultValue) => throw new JniUnavailableException ("Intent.GetLongExtra");
 	}
 }

@@ -70,6 +70,8 @@ namespace ALVITIA.Gaming.Droid.Utilities.AppUpdate
 
         private async void GetNewApkAndInstall(System.Uri playStoreUri, string fileName, string updateMessage, bool forceUpdate)
         {
+            try
+            {
             var navContext = App.DependencyLocator.Get<IGamingNavigationContext>();
             var confirmMessage = forceUpdate;
             if (!forceUpdate)
@@ -139,6 +141,12 @@ namespace ALVITIA.Gaming.Droid.Utilities.AppUpdate
             {
                 _taskCompletionSource.TrySetResult(false);
             }
+            }
+            catch (Exception e)
+            {
+                App.DependencyLocator.Get<IAnalyticsClient>().LogEmptyCatchException(e);
+                _taskCompletionSource.TrySetResult(false);
+            }
         }
 
         private static bool IsPlainFileName(string fileName)
@@ -167,7 +175,7 @@ namespace ALVITIA.Gaming.Droid.Utilities.AppUpdate
 
         private void UpdateBroadcastReceiver_OnComplete(object sender, EventArgs e)
         {
-            _taskCompletionSource.TrySetResult(true);
+            _taskCompletionSource.TrySetResult((sender as AppUpdateBroadcastReceiver).DownloadSucceeded);
             (sender as AppUpdateBroadcastReceiver).OnComplete -= UpdateBroadcastReceiver_OnComplete;
         }
     }
@@ -186,10 +194,29 @@ namespace ALVITIA.Gaming.Droid.Utilities.AppUpdate
         public Uri installUri;
         public long DownloadId;
         public string FileName;
+        public bool DownloadSucceeded;
         public EventHandler OnComplete;
         
         public override void OnReceive(Context context, Intent intent)
         {
+            if (intent.GetLongExtra(DownloadManager.ExtraDownloadId, -1) != DownloadId)
+                return;
+
+            var query = new DownloadManager.Query();
+            query.SetFilterById(DownloadId);
+            using (var cursor = DownloadManager.InvokeQuery(query))
+            {
+                DownloadSucceeded = cursor != null && cursor.MoveToFirst()
+                    && cursor.GetInt(cursor.GetColumnIndex(DownloadManager.ColumnStatus)) == (int)DownloadStatus.Successful;
+            }
+
+            if (!DownloadSucceeded)
+            {
+                OnComplete?.Invoke(this, null);
+                context.UnregisterReceiver(this);
+                return;
+            }
+
             Uri uri;
             
             if ((int) global::Android.OS.Build.VERSION.SdkInt <= 23)
