@@ -43,16 +43,18 @@ namespace ALVITIA.Gaming.Droid.Xit
         {
             Task.Run(async () =>
             {
+                string token = null;
                 try
                 {
-                    onJWTToken.Invoke(await JwtTokenAsync());
+                    token = await JwtTokenAsync();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    // A rethrow inside Task.Run only faults the unobserved task. Neither the
-                    // caller nor the callback is told about the failure.
-                    throw e;
+                    // A rethrow inside Task.Run would only fault the unobserved task, so the
+                    // callback is told about the failure by receiving no token.
+                    token = null;
                 }
+                onJWTToken.Invoke(token);
             });
         }
         
