@@ -24,18 +24,26 @@ namespace ALVITIA.Gaming.Droid.Xit.Renderers
         {
             base.OnElementChanged(e);
 
+            if (e.OldElement != null)
+            {
+                e.OldElement.OnAppear -= FavoritesWidgetOnAppear;
+            }
+
             if (e.NewElement != null && Control == null)
             {
                 // The widget only gets a weak reference to this method, so this renderer has to
                 // stay alive for dismissal to reach the element.
                 var act = new System.Action(DismissWidget);
                 _favoritesView = new FavoritesWidgetAllSportsView(Context, KotlinActionUtils.Create(act));
+                SetNativeControl(_favoritesView);
+            }
 
+            if (e.NewElement != null)
+            {
                 // Removing the handler before adding it keeps a second OnElementChanged from
                 // subscribing twice.
                 e.NewElement.OnAppear -= FavoritesWidgetOnAppear;
                 e.NewElement.OnAppear += FavoritesWidgetOnAppear;
-                SetNativeControl(_favoritesView);
             }
         }
 
