@@ -25,17 +25,24 @@ namespace ALVITIA.Gaming.Droid.Xit.Renderers
         {
             base.OnElementChanged(e);
 
-            // The native view is created only once per renderer, even if the element changes
-            // later.
-            if (e.NewElement != null && Control == null)
+            if (e.OldElement != null)
             {
-                _favoritesView = new FavoritesWidgetMyAccountView(Context);
+                e.OldElement.OnAppear -= FavoritesWidgetOnAppear;
+            }
+
+            if (e.NewElement != null)
+            {
+                // The native view is created only once per renderer, even if the element changes
+                // later.
+                if (Control == null)
+                {
+                    _favoritesView = new FavoritesWidgetMyAccountView(Context);
+                    SetNativeControl(_favoritesView);
+                }
 
                 /* Must unregister first to prevent a pileup of methods for each instance of this view */
                 e.NewElement.OnAppear -= FavoritesWidgetOnAppear;
                 e.NewElement.OnAppear += FavoritesWidgetOnAppear;
-
-                SetNativeControl(_favoritesView);
             }
         }
         
