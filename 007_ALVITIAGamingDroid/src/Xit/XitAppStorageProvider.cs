@@ -28,7 +28,10 @@ namespace ALVITIA.Gaming.Droid.Xit
         {
             // Every call adds its callback and nothing removes it, so repeated calls grow the list
             // and each listener is invoked once per registration.
-            _onRecentSearchesUpdatedList.Add(onRecentSearchesUpdated);
+            lock (_onRecentSearchesUpdatedList)
+            {
+                _onRecentSearchesUpdatedList.Add(onRecentSearchesUpdated);
+            }
 
             if (_appStorage.ContainsSetting(AppStorageSettingKey.XitRecentSearches))
             {
@@ -43,15 +46,22 @@ namespace ALVITIA.Gaming.Droid.Xit
 
         public Java.Lang.Object SaveRecentSearches(ICollection<string> recentSearches, IContinuation p1)
         {
-            // The continuation is resumed only after the setting is written and all listeners are
-            // notified; the method itself returns before any of that happens.
+            // The setting is written and all listeners are notified in the background; the method
+            // itself returns before any of that happens.
             Task.Run(async () =>
             {
                 await _appStorage.SetSetting(AppStorageSettingKey.XitRecentSearches, recentSearches.ToList());
                 // Listeners receive an array snapshot taken after the save; a null entry in the
                 // list is skipped.
-                _onRecentSearchesUpdatedList.ForEach(function => function?.Invoke(recentSearches.ToArray()));
-                p1.ResumeWith(string.Empty);
+                IFunction1[] listeners;
+                lock (_onRecentSearchesUpdatedList)
+                {
+                    listeners = _onRecentSearchesUpdatedList.ToArray();
+                }
+                foreach (var function in listeners)
+                {
+                    function?.Invoke(recentSearches.ToArray());
+                }
             });
 
             return string.Empty;
