@@ -22,6 +22,10 @@ namespace ALVITIA.Gaming.Droid.Xit
         {
             // Only one callback is kept; registering again replaces the previous one.
             _loggedInCallback = loggedIn;
+            _authenticationModule.LoggedIn -= AuthenticationModuleOnLoggedIn;
+            _authenticationModule.LoggedOut -= AuthenticationModuleOnLoggedOut;
+            _authenticationModule.LoggedIn += AuthenticationModuleOnLoggedIn;
+            _authenticationModule.LoggedOut += AuthenticationModuleOnLoggedOut;
         }
 
         public void UnregisterLoggedInCallback()
