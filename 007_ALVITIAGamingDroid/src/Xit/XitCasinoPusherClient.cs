@@ -52,10 +52,16 @@ namespace ALVITIA.Gaming.Droid.Xit
         public void Subscribe(string subscriber, string channelName)
         {
             _semaphore.Wait();
-            _pusherClient.Subscribe(subscriber, channelName);
-            // The release is not inside a finally block, so if Subscribe throws the semaphore
-            // stays held and later calls block.
-            _semaphore.Release();
+            try
+            {
+                _pusherClient.Subscribe(subscriber, channelName);
+            }
+            finally
+            {
+                // The release is inside a finally block, so the semaphore is freed even if
+                // Subscribe throws.
+                _semaphore.Release();
+            }
         }
 
         /// <summary>
@@ -70,8 +76,14 @@ namespace ALVITIA.Gaming.Droid.Xit
         public void Unsubscribe(string subscriber, string channelName)
         {
             _semaphore.Wait();
-            _pusherClient.Unsubscribe(subscriber, channelName);
-            _semaphore.Release();
+            try
+            {
+                _pusherClient.Unsubscribe(subscriber, channelName);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
         }
 
         public string BetOffersPusherChannelPrefix => _xitAppContextProvider.BetOffersPusherChannelPrefix;
