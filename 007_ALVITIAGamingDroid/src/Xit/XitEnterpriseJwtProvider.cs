@@ -19,18 +19,19 @@ namespace ALVITIA.Gaming.Droid.Xit
 
         public void RegisterReceiveJWTCallback(IFunction1 onJWTToken)
         {
-            // Runs on the thread pool; any exception stays in the unobserved task and never
-            // reaches the caller.
+            // Runs on the thread pool; if the token fetch fails, the callback receives a null token.
             Task.Run(async () =>
             {
+                string token = null;
                 try
                 {
-                    onJWTToken.Invoke(await JwtTokenAsync());
+                    token = await JwtTokenAsync();
                 }
-                catch (System.Exception exception)
+                catch (System.Exception)
                 {
-                    throw exception;
+                    token = null;
                 }
+                onJWTToken.Invoke(token);
             });
         }
 
