@@ -193,12 +193,13 @@ namespace ALVITIA.Gaming.Droid.Xit
                                         ?? 0);
                             string state = 
                                 promotion.CrowdSourcedDetails?.State ?? "";
-                            // Both a missing LiveTime and missing details give a date built from
-                            // 0. Where a value is present, .NET ticks are passed, not
-                            // milliseconds, so a tick count of 10,000 arrives as 10,000.
+                            // Missing details give a date built from 0. Where a value is present,
+                            // the local time (as the app's card reads it) is converted to
+                            // milliseconds since the Unix epoch.
                             Java.Sql.Date liveTime =
                                 new Java.Sql.Date(
-                                    promotion.CrowdSourcedDetails?.LiveTime.Ticks 
+                                    (promotion.CrowdSourcedDetails?.LiveTime.ToUniversalTime().Ticks 
+                                        - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond
                                         ?? 0);
                             bool showButton = 
                                 promotion.CrowdSourcedDetails?.ShowButton ?? false;
