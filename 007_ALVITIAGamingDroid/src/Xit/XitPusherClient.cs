@@ -37,12 +37,13 @@ namespace ALVITIA.Gaming.Droid.Xit
         }
 
         /// <summary>
-        /// Calling this twice without unregistering attaches the handler twice, so each message
-        /// reaches the callback twice.
+        /// Calling this again replaces the earlier callback; the handler stays attached once, so
+        /// each message reaches the callback once.
         /// </summary>
         public void RegisterReceiveDataCallback(IFunction1 onPusherMessage)
         {
             _onPusherMessage = onPusherMessage;
+            _pusherClient.MessageReceived -= PusherClientOnMessageReceived;
             _pusherClient.MessageReceived += PusherClientOnMessageReceived;
         }
 
@@ -57,10 +58,16 @@ namespace ALVITIA.Gaming.Droid.Xit
             /* Synchronizing calls to the native layer until all calls can be
              concurrently handled properly  */
             _semaphore.Wait();
-            _pusherClient.Subscribe(subscriber, channelName);
-            // Release is not in a finally block, so an exception from Subscribe leaves the
-            // semaphore taken and blocks every later call.
-            _semaphore.Release();
+            try
+            {
+                _pusherClient.Subscribe(subscriber, channelName);
+            }
+            finally
+            {
+                // Release is in a finally block, so an exception from Subscribe does not leave the
+                // semaphore taken.
+                _semaphore.Release();
+            }
         }
 
         public void UnregisterReceiveDataCallback()
@@ -74,8 +81,14 @@ namespace ALVITIA.Gaming.Droid.Xit
             /* Synchronizing calls to the native layer until all calls can be
              concurrently handled properly  */
             _semaphore.Wait();
-            _pusherClient.Unsubscribe(subscriber, channelName);
-            _semaphore.Release();
+            try
+            {
+                _pusherClient.Unsubscribe(subscriber, channelName);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
         }
 
         public string BetOffersPusherChannelPrefix { get => _xitAppContextProvider.BetOffersPusherChannelPrefix; }
