@@ -44,7 +44,9 @@ namespace ALVITIA.Gaming.ProductConfig.ProductConfigurations
             // chain with it.
             SafeMessagingCenter.Subscribe<Application>(this, nameof(MessagingCenterKeys.NativeModalWillAppear), (obj) =>
             {
+                var previousTokenSource = _cancellationTokenSource;
                 _cancellationTokenSource = new CancellationTokenSource();
+                previousTokenSource.Dispose();
                 Task.Run(GetProductConfigurationDaemonAsync, _cancellationTokenSource.Token).DKHandleExceptionDefault();
             });
             // NativeModalWillDisappear cancels whichever token source is current at that moment.
@@ -68,7 +70,7 @@ namespace ALVITIA.Gaming.ProductConfig.ProductConfigurations
         }
 
         /// <summary>
-        /// Only a source not yet cancelled is cancelled and disposed, so repeated calls do nothing
+        /// Only a source not yet cancelled is cancelled, so repeated calls do nothing
         /// further.
         /// </summary>
         private void CancelCurrentDaemon()
@@ -76,7 +78,6 @@ namespace ALVITIA.Gaming.ProductConfig.ProductConfigurations
             if (!_cancellationTokenSource.IsCancellationRequested)
             {
                 _cancellationTokenSource.Cancel();
-                _cancellationTokenSource.Dispose();
             }
         }
     }
