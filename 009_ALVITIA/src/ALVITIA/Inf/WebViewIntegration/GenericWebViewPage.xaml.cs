@@ -17,6 +17,7 @@ namespace ALVITIA.Inf.WebViewIntegration
         bool _isBackgroundTransparent;
         protected readonly BaseWebView _webView;
         readonly INavigationContext _navigationContext;
+        readonly bool _shouldDismissOnLogout;
 
         public event EventHandler<Uri> OnNavigated;
         public event EventHandler<WebNavigatingEventArgs> geolocationNeeded;
@@ -37,8 +38,9 @@ namespace ALVITIA.Inf.WebViewIntegration
 
             _webView = WebViewModule.Instance.DependencyLocator.Get<DKWebViewFactory>().CreateInstance(source);
             if(didKickOffFromFTUE) RegisterNativeCallback("FTUE_POPUP_WEBVIEW_LOGOUT", OnFTUEPopupWebviewLogout);
-            // Subscribes to a static event, so the page stays reachable from it until the
-            // finalizer runs; the finalizer cannot run while this subscription holds it.
+            // Subscribes to a static event; the subscription is dropped while the page is hidden
+            // and restored when it appears again.
+            _shouldDismissOnLogout = shouldDismissOnLogout;
             if(shouldDismissOnLogout) WebViewModule.LoggedOut += Dismiss;
 
             // Binds Source to the binding context's Source, so a view model replaces the source
@@ -86,6 +88,9 @@ namespace ALVITIA.Inf.WebViewIntegration
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            WebViewModule.LoggedOut -= Dismiss;
+            if (_shouldDismissOnLogout) WebViewModule.LoggedOut += Dismiss;
+            if (WebViewWrapper.Content == null) WebViewWrapper.Content = _webView;
             _webView.Navigating += WebView_Navigating;
             _webView.Navigated += WebView_Navigated;
         }
@@ -93,10 +98,11 @@ namespace ALVITIA.Inf.WebViewIntegration
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            // Navigating stays subscribed, so each reappearance adds another Navigating handler.
+            WebViewModule.LoggedOut -= Dismiss;
+            _webView.Navigating -= WebView_Navigating;
             _webView.Navigated -= WebView_Navigated;
             PageDisappearing?.Invoke(this, null);
-            // Removes the web view from the wrapper; a later OnAppearing does not restore it.
+            // Removes the web view from the wrapper; a later OnAppearing restores it.
             CleanupWebviewOnDisappearing();
         }
 
