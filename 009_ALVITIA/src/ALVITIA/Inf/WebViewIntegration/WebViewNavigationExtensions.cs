@@ -18,7 +18,7 @@ namespace ALVITIA.Inf.WebViewIntegration
             SafeMessagingCenter.Send(new Page(), MessagingCenterKeys.WebViewLoaded.ToString());
 
             // shouldDismissOnLogout is left false, so pages pushed here do not close on logout.
-            var webViewPage = new GenericWebViewPage(viewModel.Source.ToString(), viewModel.DidKickOffFromFTUE)
+            var webViewPage = new GenericWebViewPage((viewModel.Source as UrlWebViewSource)?.Url ?? viewModel.Source.ToString(), viewModel.DidKickOffFromFTUE)
             {
                 BindingContext = viewModel,
                 IsBackgroundTransparent = isBackgroundTransparent,
