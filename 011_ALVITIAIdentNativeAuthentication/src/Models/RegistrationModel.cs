@@ -27,10 +27,10 @@ namespace ALVITIA.Ident.Native.Authentication.Models
         /// </summary>
         public void SetBirthday(string birthday, string format = "MM | dd | yyyy")
         {
-            // The result of TryParseExact is ignored, so unparseable input leaves Birthday as
-            // DateTime.MinValue rather than null.
-            DateTime.TryParseExact(birthday, format, new CultureInfo("en-US"), DateTimeStyles.None, out var parsedDateTime);
-            Birthday = parsedDateTime;
+            // Unparseable input leaves Birthday as null.
+            Birthday = DateTime.TryParseExact(birthday, format, new CultureInfo("en-US"), DateTimeStyles.None, out var parsedDateTime)
+                ? parsedDateTime
+                : (DateTime?)null;
         }
     }
 }
