@@ -130,6 +130,7 @@ namespace ALVITIA.Ident.Native.Authentication
             catch(Exception e)
             {
                 AuthenticationConfigApp.Instance.LogEmptyCatchException(e);
+                _task?.TrySetResult(true);
             }
         }
 
