@@ -50,9 +50,9 @@ namespace ALVITIA.Ident.Native.Authentication
             catch (Exception e)
             {
                 _authenticationModule.TrackAPSDKEvent(new AccountPlatformSValraNixResult(AccountPlatformSValraNixEnum.FAILED, e, ""), APSDKEntryPoint.LOGIN);
-                // Catch path uses SetResult, which throws if a result was already set before the
-                // exception.
-                _taskCompletionSource.SetResult(null);
+                // Catch path uses TrySetResult, which does nothing if a result was already set before
+                // the exception.
+                _taskCompletionSource.TrySetResult(null);
             }
 
             return await _taskCompletionSource.Task;
@@ -75,7 +75,7 @@ namespace ALVITIA.Ident.Native.Authentication
 
             // KPI timing covers the interval from loginStartTime, measured before the platform
             // login call, to this point.
-            if (!AuthenticationConfigApp.Instance.HasInitiatedLoginFlowThisAppSession)
+            if (!AuthenticationConfigApp.Instance.HasCompletedLoginFlowThisAppSession)
             {
                 _loginKpiEventTracker.TrackFirstAppSessionLogin(loginStartTime);
                 _loginKpiEventTracker.TrackTimeSpentLoginFlow(loginStartTime);
