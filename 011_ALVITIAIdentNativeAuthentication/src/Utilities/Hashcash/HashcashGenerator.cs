@@ -47,8 +47,8 @@ namespace ALVITIA.Ident.Native.Authentication.Utilities.Hashcash
             Random random = new Random();
             for (int i = 1; i <= saltCharacters; i++)
             {
-                // Next's upper bound is exclusive, so the last allowed character is never picked.
-                int k = random.Next(0, allowedCharacters.Length-1);
+                // Next's upper bound is exclusive, so every allowed character can be picked.
+                int k = random.Next(0, allowedCharacters.Length);
                 returnString += allowedCharacters[k].ToString();
             }
             return returnString;
