@@ -38,7 +38,7 @@ public class UpdatePhoneNumberViewModel : INotifyPropertyChanged
         set
         {
             _phoneNumber = value;
-            OnPropertyChanged(PhoneNumber);
+            OnPropertyChanged(nameof(PhoneNumber));
             ChangeButton();
         }
     }
