@@ -50,8 +50,8 @@ namespace ALVITIA.Ident.Native.Verification.Models
 
         private bool _playFreePoolsGeolocate;
         /// <summary>
-        /// Keyed by short reason code with Dictionary.Add, so a second reason carrying the same
-        /// code and explanation text throws ArgumentException.
+        /// Keyed by short reason code; the first reason carrying a code with explanation text
+        /// keeps its entry.
         /// </summary>
         private Dictionary<string, RestrictionExplanation> _shortReasonCodeToExplanationMapping =
             new Dictionary<string, RestrictionExplanation>();
@@ -175,7 +175,7 @@ namespace ALVITIA.Ident.Native.Verification.Models
                             {
                                 _playFreePoolsGeolocate = true;
                                 _shortReasonCodes.Add(reason.ShortReasonCode);
-                                if (!String.IsNullOrWhiteSpace(reason.ExplanationDetails))
+                                if (!String.IsNullOrWhiteSpace(reason.ExplanationDetails) && !_shortReasonCodeToExplanationMapping.ContainsKey(reason.ShortReasonCode))
                                 {
                                     _shortReasonCodeToExplanationMapping.Add(reason.ShortReasonCode, new RestrictionExplanation
                                     {
@@ -194,7 +194,7 @@ namespace ALVITIA.Ident.Native.Verification.Models
                     if (reason.ShortReasonCode != null && _knownShortReasonCodes.Contains(reason.ShortReasonCode))
                     {
                         _shortReasonCodes.Add(reason.ShortReasonCode);
-                        if (!String.IsNullOrWhiteSpace(reason.ExplanationDetails))
+                        if (!String.IsNullOrWhiteSpace(reason.ExplanationDetails) && !_shortReasonCodeToExplanationMapping.ContainsKey(reason.ShortReasonCode))
                         {
                             _shortReasonCodeToExplanationMapping.Add(reason.ShortReasonCode, new RestrictionExplanation
                             {
