@@ -29,13 +29,22 @@ namespace ALVITIA.Inf.Native.Effects
             // Only the first attached ShortenedEntryEffect is considered.
             var effect = (ShortenedEntryEffect)view.Effects.FirstOrDefault(e => e is ShortenedEntryEffect);
 
+            var enabled = (bool)newValue;
+
             if (effect == null)
             {
-                effect = new ShortenedEntryEffect();
+                if (!enabled)
+                    return;
+                effect = new ShortenedEntryEffect { Enabled = true };
                 view.Effects.Add(effect);
+            }
+            else if (enabled)
+            {
+                effect.Enabled = true;
             }
             else
             {
+                effect.Enabled = false;
                 view.Effects.Remove(effect);
             }
         }
