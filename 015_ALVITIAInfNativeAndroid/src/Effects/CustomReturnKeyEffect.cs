@@ -1,3 +1,4 @@
+using System;
 using Android.Views.InputMethods;
 using ALVITIA.Inf.Native.Effects;
 using ALVITIA.Inf.Native.Extensions;
@@ -19,8 +20,11 @@ namespace ALVITIA.Inf.Native.Android.Effects
         {
             {ReturnKey.Done, ImeAction.Done},
             {ReturnKey.Next, ImeAction.Next},
-            {ReturnKey.Go, ImeAction.Send}
+            {ReturnKey.Go, ImeAction.Go}
         };
+
+        private FormsEditText _entry;
+        private EventHandler<TextView.EditorActionEventArgs> _editorActionHandler;
 
         protected override void OnAttached()
         {
@@ -38,7 +42,8 @@ namespace ALVITIA.Inf.Native.Android.Effects
                 {
                     // Next moves focus to the next input element, and on the last one raises
                     // Completed as a Done key would.
-                    entry.EditorAction += (s, e) =>
+                    _entry = entry;
+                    _editorActionHandler = (s, e) =>
                     {
                         var inputElement = Element as View;
                         inputElement = inputElement.FindNextInputElement();
@@ -51,6 +56,7 @@ namespace ALVITIA.Inf.Native.Android.Effects
                             ((IEntryController)Element).SendCompleted();
                         }
                     };
+                    entry.EditorAction += _editorActionHandler;
                 }
 
                 // The key label is the enum name, such as "Next", shown with the chosen IME
@@ -61,6 +67,12 @@ namespace ALVITIA.Inf.Native.Android.Effects
 
         protected override void OnDetached()
         {
+            if (_entry != null && _editorActionHandler != null)
+            {
+                _entry.EditorAction -= _editorActionHandler;
+            }
+            _entry = null;
+            _editorActionHandler = null;
         } 
     }
 }
