@@ -17,6 +17,8 @@ namespace ALVITIA.Inf.Native.Android.NetworkMonitor
     public class AndroidNetworkMonitor : INetworkMonitor, IDisposable
     {
         private readonly Context _context;
+        private ConnectivityChangeBroadcastReceiver _receiver;
+        private EssentialsNetworkCallback _networkCallback;
         public          bool     IsNetworkAvailable => NetworkStatus != NetworkStatus.None;
 
         public NetworkStatus NetworkStatus { get; private set; }
@@ -50,8 +52,9 @@ namespace ALVITIA.Inf.Native.Android.NetworkMonitor
                 filter.AddAction(ConnectivityManager.ConnectivityAction);
             }
 
-            // The receiver is never unregistered; Dispose only detaches the static event.
-            this._context.RegisterReceiver(new ConnectivityChangeBroadcastReceiver(), filter);
+            // The receiver is unregistered in Dispose, which also detaches the static event.
+            this._receiver = new ConnectivityChangeBroadcastReceiver();
+            this._context.RegisterReceiver(this._receiver, filter);
 
             // The event is static, so every live monitor is notified for each debounced change
             // until disposed.
@@ -76,6 +79,7 @@ namespace ALVITIA.Inf.Native.Android.NetworkMonitor
             EssentialsNetworkCallback networkCallback = new EssentialsNetworkCallback();
 
             cm.RegisterNetworkCallback(request, networkCallback);
+            this._networkCallback = networkCallback;
         }
 
         private void OnConnectionChanged()
@@ -199,6 +203,19 @@ namespace ALVITIA.Inf.Native.Android.NetworkMonitor
         {
             // Detaching the static event keeps the receiver from holding this instance alive.
             ConnectivityChangeBroadcastReceiver.ConnectionChanged -= OnConnectionChanged;
+
+            if (this._receiver != null)
+            {
+                this._context.UnregisterReceiver(this._receiver);
+                this._receiver = null;
+            }
+
+            if (this._networkCallback != null)
+            {
+                ConnectivityManager cm = (ConnectivityManager)this._context.GetSystemService("connectivity");
+                cm?.UnregisterNetworkCallback(this._networkCallback);
+                this._networkCallback = null;
+            }
         }
     }
     
@@ -249,8 +266,8 @@ namespace ALVITIA.Inf.Native.Android.NetworkMonitor
 
         public static event Action ConnectionChanged = () => { };
 
-        private readonly object              _lockObject = new object();
-        private CancellationTokenSource _cancellationTokenSource;
+        private static readonly object              _lockObject = new object();
+        private static CancellationTokenSource _cancellationTokenSource;
 
         public override void OnReceive(Context context, Intent intent)
         {

@@ -38,6 +38,7 @@ namespace Android.Net
 		public const string ConnectivityAction = "android.net.conn.CONNECTIVITY_CHANGE";
 
 		public void RegisterNetworkCallback (NetworkRequest request, NetworkCallback networkCallback) => throw new JniUnavailableException ("ConnectivityManager.RegisterNetworkCallback");
+		public void UnregisterNetworkCallback (NetworkCallback networkCallback) => throw new JniUnavailableException ("ConnectivityManager.UnregisterNetworkCallback");
 
 		public partial class NetworkCallback
 		{
