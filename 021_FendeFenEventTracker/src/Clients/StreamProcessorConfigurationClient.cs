@@ -21,23 +21,26 @@ namespace FendeFen.EventTracker.Clients
         {
             try
             {
-                var httpClient = new System.Net.Http.HttpClient
+                using (var httpClient = new System.Net.Http.HttpClient
                 {
                     BaseAddress = new Uri(EnvironmentUrlProvider.GetUrl(environment)),
                     Timeout = TimeSpan.FromMilliseconds(TimeoutInMs)
-                };
-
-                httpClient.DefaultRequestHeaders.Accept.Clear();
-                httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-
-                // The path uses the environment name, e.g. "Production", and the app id.
-                var response = httpClient.GetAsync($"{Path}/{environment.ToString()}/{appId}").Result;
-                if (!response.IsSuccessStatusCode)
+                })
                 {
-                    return null;
-                }
+                    httpClient.DefaultRequestHeaders.Accept.Clear();
+                    httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                return JsonConvert.DeserializeObject<StreamProcessorConfiguration>(response.Content.ReadAsStringAsync().Result);
+                    // The path uses the environment name, e.g. "Production", and the app id.
+                    using (var response = httpClient.GetAsync($"{Path}{environment.ToString()}/{appId}").Result)
+                    {
+                        if (!response.IsSuccessStatusCode)
+                        {
+                            return null;
+                        }
+
+                        return JsonConvert.DeserializeObject<StreamProcessorConfiguration>(response.Content.ReadAsStringAsync().Result);
+                    }
+                }
             }
             catch (Exception)
             {
