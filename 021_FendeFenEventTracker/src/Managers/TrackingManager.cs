@@ -156,7 +156,7 @@ namespace FendeFen.EventTracker.Managers
         {
             // Configuration may be null, which leaves the stream fields null. The returned
             // property dictionaries are the manager's own, not copies.
-            StreamProcessorConfiguration configuration = _streamProcessor.GetStreamProcessorConfiguration();
+            StreamProcessorConfiguration configuration = _streamProcessor?.GetStreamProcessorConfiguration();
             return new TrackingClientStatus
             {
                 Initialized = !string.IsNullOrWhiteSpace(_applicationId),
