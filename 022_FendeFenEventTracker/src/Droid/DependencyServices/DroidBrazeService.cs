@@ -108,7 +108,10 @@ namespace FendeFen.EventTracker.Droid.DependencyServices
             {
                 // While tracking is off, events are queued with the enriched properties already
                 // added, so they keep the login state and location from when they were logged.
-                _logBrazeEventQueue.Enqueue(new BrazeEventModel(eventName, eventProperties));
+                lock (thisLock)
+                {
+                    _logBrazeEventQueue.Enqueue(new BrazeEventModel(eventName, eventProperties));
+                }
             }
         }
         public void ChangeUser(string userKey)
