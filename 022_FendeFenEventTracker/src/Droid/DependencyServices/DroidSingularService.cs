@@ -54,6 +54,7 @@ namespace FendeFen.EventTracker.Droid.DependencyServices
 
         public void UnsetCustomUserId()
         {
+            _visitorID = null;
             Singular.UnsetCustomUserId();
         }
 
