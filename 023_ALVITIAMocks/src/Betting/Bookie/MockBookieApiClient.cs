@@ -189,9 +189,9 @@ namespace ALVITIA.Mocks.Betting.Bookie
             ValidateBetResponse validateBetResponse = GetMockResponse<ValidateBetResponse>("ValidateResponse");
             List<Validation> validations = new List<Validation>();
 
-            // Request keys that have no validation in the file; these are handed out in order to
-            // the generated validations below.
-            List<string> missingBetSlipReferenceKeys = request?.Bets.Select(bet => bet.BetSlipReferenceKey).Except(validateBetResponse.Validations.Select((mockValidation) => mockValidation.BetSlipReferenceKey)).ToList();
+            // Request keys that have no validation among the file slots that are used; these are
+            // handed out in order to the generated validations below.
+            List<string> missingBetSlipReferenceKeys = request?.Bets.Select(bet => bet.BetSlipReferenceKey).Except(validateBetResponse.Validations.Take(request.Bets.Count).Select((mockValidation) => mockValidation.BetSlipReferenceKey)).ToList();
             // Without a request, every validation in the file is returned.
             int numberOfBetsToValidate = request?.Bets.Count ?? validateBetResponse.Validations.Count();
             int getMissingValidationForBetIndex = 0;
