@@ -217,8 +217,15 @@ namespace ALVITIA.Mocks.Betting.Wagers
             await Task.Delay(delayedStart);
             Xamarin.Forms.Device.BeginInvokeOnMainThread(async () =>
             {
-                await scheduledTask();
-                completionSource.TrySetResult(true);
+                try
+                {
+                    await scheduledTask();
+                    completionSource.TrySetResult(true);
+                }
+                catch (Exception e)
+                {
+                    completionSource.TrySetException(e);
+                }
             });
             await completionSource.Task;
             if (finished != null)
@@ -366,7 +373,7 @@ namespace ALVITIA.Mocks.Betting.Wagers
 
         public async Task<CalculateBetsResponse> CachedWidgetCalculateBetsSGPx(CalculateBetsRequest request)
         {
-            return await _wagerApiClient.CachedWidgetCalculateBets(request);
+            return await _wagerApiClient.CachedWidgetCalculateBetsSGPx(request);
         }
 
         public async Task<CashOutOperationResponse> Cashout(CashOutOperationRequest request)
