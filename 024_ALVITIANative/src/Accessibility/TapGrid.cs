@@ -344,11 +344,11 @@ namespace ALVITIA.Native.Accessibility
                 {
                     foreach (var child in Children.Where(child => GetShouldFade(child) && IsViewInTapArea(child)).ToList())
                     {
-                        double originalOpacity = 1;
+                        double originalOpacity = GetStartingOpacity(child);
 
                         // While a fade is still running, the current opacity is mid-animation. In
                         // that case the earlier recorded start is kept and the target is worked
-                        // out from 1, which gives 0.6. When no fade is running, an opacity of 0.8
+                        // out from it. When no fade is running, an opacity of 0.8
                         // fades to 0.48 and is restored to 0.8 on release.
                         if (!child.AnimationIsRunning("FadeTo"))
                         {
@@ -369,9 +369,12 @@ namespace ALVITIA.Native.Accessibility
 
         protected virtual void UpdateTapCommand(object newValue)
         {
-            // A null command leaves the button's enabled state and its previous Command unchanged.
+            // A null command clears the button's previous Command and disables it; clearing the
+            // Command enables a button again, so it goes first.
             if (newValue == null)
             {
+                _button.Command = null;
+                _button.IsEnabled = false;
                 return;
             }
 
@@ -481,7 +484,7 @@ namespace ALVITIA.Native.Accessibility
             // picks it up when selection turns on.
             if (IsSelected)
             {
-                AutomationProperties.SetHelpText(_button, hintText);
+                AutomationProperties.SetHelpText(_button, hintText ?? HintText);
             }
         }
     }
