@@ -7,7 +7,7 @@ namespace ALVITIA.Native.Actions
         protected override void Invoke(View view)
         {
             // Starts from the current opacity; hidden once finished.
-            view.Animate("fadeAnimation", new Animation(d => view.Opacity = d, view.Opacity, 0), easing: Easing.CubicInOut, finished: (_, __) => view.IsVisible = false);
+            view.Animate("fadeAnimation", new Animation(d => view.Opacity = d, view.Opacity, 0), easing: Easing.CubicInOut, finished: (_, cancelled) => { if (!cancelled) view.IsVisible = false; });
         }
     }
 }
