@@ -50,7 +50,11 @@ namespace ALVITIA.Native.Api.Enterprise
             }
 
             // Create request
-            var request = new HttpRequestMessage(method, BaseUri + absoluteOrRelativeUri);
+            var request = new HttpRequestMessage(method,
+                Uri.TryCreate(absoluteOrRelativeUri, UriKind.Absolute, out var absoluteUri) &&
+                (absoluteUri.Scheme == Uri.UriSchemeHttp || absoluteUri.Scheme == Uri.UriSchemeHttps)
+                    ? absoluteOrRelativeUri
+                    : BaseUri + absoluteOrRelativeUri);
 
             // The token is fetched per request, so a refreshed token is used without recreating
             // the client. With no token, the request goes out without an Authorization header.
