@@ -124,9 +124,9 @@ namespace ALVITIA.Native.Api.Promotions
         /// </summary>
         public List<string> GetProductsWithPromos()
         {
-            // The hidden check ignores case through lowercasing, but this set is case-sensitive,
-            // so "Casino" and "casino" can both be returned.
-            HashSet<string> productNamesWithPromos = new HashSet<string>();
+            // The hidden check ignores case through lowercasing, and this set ignores case too,
+            // so "Casino" and "casino" are returned once.
+            HashSet<string> productNamesWithPromos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
             foreach (var promo in GetActivePromotionalOffers())
             {
