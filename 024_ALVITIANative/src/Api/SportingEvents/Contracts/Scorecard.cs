@@ -66,12 +66,12 @@ namespace ALVITIA.Native.Api.SportingEvents.Contracts
                 // first step is 17 * 23 = 391 plus DisplayName's hash. unchecked lets the products
                 // wrap instead of throwing.
                 int hash = 17;
-                hash = hash * 23 + DisplayName.GetHashCode();
-                hash = hash * 23 + IntervalName.GetHashCode();
+                hash = hash * 23 + (DisplayName?.GetHashCode() ?? 0);
+                hash = hash * 23 + (IntervalName?.GetHashCode() ?? 0);
                 hash = hash * 23 + IntervalNumber.GetHashCode();
-                hash = hash * 23 + FirstTeamScore.GetHashCode();
-                hash = hash * 23 + SecondTeamScore.GetHashCode();
-                hash = hash * 23 + LiveInfo.GetHashCode();
+                hash = hash * 23 + (FirstTeamScore?.GetHashCode() ?? 0);
+                hash = hash * 23 + (SecondTeamScore?.GetHashCode() ?? 0);
+                hash = hash * 23 + (LiveInfo?.GetHashCode() ?? 0);
                 return hash;
             }
         }
