@@ -122,9 +122,11 @@ namespace ALVITIA.Native.Arena
 				value.VerticalOptions = Center;
 				value.Margin = new Thickness(0, 0, 12, 0);
 
+				if (_optInButton != null) Children.Remove(_optInButton);
 				_optInButton = value;
 				Grid.SetColumn(_optInButton, 2);
 				Children.Add(_optInButton);
+				UpdateStyle();
 			}
 		}
 		PromoButton _optInButton;
@@ -157,6 +159,7 @@ namespace ALVITIA.Native.Arena
 			// A null theme name leaves the current colours in place.
 			if (bindable is InlinePromotion section && newValue != null)
 			{
+				section.SetDynamicResource(ColorThemeProperty, (string)newValue);
 				section.UpdateStyle();
 			}
 		}
