@@ -52,7 +52,7 @@ namespace ALVITIA.Native.Arena
                 propertyChanged: HandleTertiaryButtonTextPropertyChanged);
 
         public static readonly BindableProperty TertiaryButtonStyleProperty =
-            BindableProperty.Create(nameof(TertiaryButtonStyle), typeof(string), typeof(Modal), null, BindingMode.OneWay,
+            BindableProperty.Create(nameof(TertiaryButtonStyle), typeof(ButtonStyleEnum), typeof(Modal), ButtonStyleEnum.Link, BindingMode.OneWay,
                 propertyChanged: HandleTertiaryButtonStylePropertyChanged);
 
         public static readonly BindableProperty TitleProperty =
@@ -231,6 +231,7 @@ namespace ALVITIA.Native.Arena
         {
             if (bindable is Modal modal && newValue != null)
             {
+                modal.SetDynamicResource(ColorThemeProperty, (string)newValue);
                 modal.UpdateStyle();
             }
         }
@@ -653,7 +654,13 @@ namespace ALVITIA.Native.Arena
                 return;
             }
 
-            // The value is parsed by enum name; a name that does not parse leaves the current
+            if (newValue is ButtonStyleEnum enumStyle)
+            {
+                _tertiaryButton.ButtonStyle = enumStyle;
+                return;
+            }
+
+            // A string value is parsed by enum name; a name that does not parse leaves the current
             // style.
             if (Enum.TryParse(((string) newValue), out ButtonStyleEnum buttonStyle))
             {
@@ -710,8 +717,8 @@ namespace ALVITIA.Native.Arena
                 Children.Add(_scrollableStackLayout, 0, 1, 0, 1);
                 // Removing and re-adding the close button makes it the last child again, so it
                 // draws above the re-added content.
-                Children.Remove(_closeButton);
-                Children.Add(_closeButton);
+                if (Children.Remove(_closeButton))
+                    Children.Add(_closeButton);
             }
             else
             {
@@ -721,8 +728,8 @@ namespace ALVITIA.Native.Arena
                 {
                     Children.Remove(_scrollableStackLayout);
                     Children.Add(_scrollView, 0, 1, 0, 1);
-                    Children.Remove(_closeButton);
-                    Children.Add(_closeButton);
+                    if (Children.Remove(_closeButton))
+                        Children.Add(_closeButton);
                 }
             }
             
@@ -737,7 +744,8 @@ namespace ALVITIA.Native.Arena
             // Appended after the title and body, and after anything already in the stack.
             Image image = _imageView.Value;
             image.Source = (string) newValue;
-            _scrollableStackLayout.Children.Add(image);
+            if (image.Parent == null)
+                _scrollableStackLayout.Children.Add(image);
         }
 
         private void UpdateCustomView(object newValue)
