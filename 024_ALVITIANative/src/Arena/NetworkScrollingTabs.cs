@@ -245,6 +245,7 @@ namespace ALVITIA.Native.Arena
             scrollingTabs.LeadingIconGrid.TapCommand = iconModel.GridTapCommand;
 
             scrollingTabs.TabsStackLayout.Padding = new Thickness(0);
+            scrollingTabs.LeadingIconView.IsVisible = true;
             scrollingTabs.LeadingIconView.Text = iconModel.FontIcon;
             scrollingTabs.LeadingIconView.FontSize = iconModel.FontIconSize;
             scrollingTabs.LeadingIconView.TextColor = iconModel.FontIconColor;
