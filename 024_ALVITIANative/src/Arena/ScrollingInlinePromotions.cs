@@ -82,6 +82,11 @@ namespace ALVITIA.Native.Arena
 					_collectionView.ItemsSource = ItemsSource;
 					_collectionView.IsVisible = true;
 				}
+				else
+				{
+					_collectionView.ItemsSource = null;
+					_collectionView.IsVisible = false;
+				}
 			}
 		}
 
