@@ -19,7 +19,8 @@ namespace ALVITIA.Native.Arena
     public class ScrollingTabs : Grid
     {
         public bool ShouldSelectFirstTabByDefault { get; set; } = true;
-        private readonly TabController _tabController;
+        private TabController _tabController;
+        private bool _detachedFromParent;
         protected readonly StackLayout TabsStackLayout;
         protected readonly ScrollView TabsScrollView;
         protected readonly StackLayout EmptyStackLayout;
@@ -780,6 +781,20 @@ namespace ALVITIA.Native.Arena
                 if (TabsScrollView != null)
                     TabsScrollView.Scrolled -= Tabs_Scrolled;
                 _tabController?.Dispose();
+                _detachedFromParent = true;
+            }
+            else if (_detachedFromParent)
+            {
+                _detachedFromParent = false;
+                if (TabController != null)
+                {
+                    TabController.TabSelected -= TabController_TabSelected;
+                    TabController.TabSelected += TabController_TabSelected;
+                }
+                if (TabsScrollView != null)
+                    TabsScrollView.Scrolled += Tabs_Scrolled;
+                _tabController = new TabController(OnTabSelected);
+                _tabController.SelectTab(SelectedTabId);
             }
         }
     }
