@@ -439,7 +439,7 @@ namespace ALVITIA.Native.Arena
             // Writing SelectedName re-enters UpdateSelectedName, which maps the name back to a
             // position. With duplicate names IndexOf finds the first, so choosing a later
             // duplicate moves the selection to the first one.
-            if (SegmentNames != null)
+            if (SegmentNames != null && SelectedPosition < SegmentNames.Length)
                 SelectedName = SegmentNames[SelectedPosition];
 
             _tabController.SelectTab(_tabsItemsSource[SelectedPosition].TabId);
