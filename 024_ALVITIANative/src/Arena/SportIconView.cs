@@ -16,7 +16,7 @@ namespace ALVITIA.Native.Arena
         public static readonly BindableProperty IconProperty = BindableProperty.Create(
             nameof(Icon),
             typeof(string),
-            typeof(SportIconView), null, BindingMode.OneTime, propertyChanged: (bindable, oldValue, newValue) => (bindable as SportIconView)?.UpdateIcon());
+            typeof(SportIconView), null, BindingMode.OneWay, propertyChanged: (bindable, oldValue, newValue) => (bindable as SportIconView)?.UpdateIcon());
 
         public string Icon
         {
