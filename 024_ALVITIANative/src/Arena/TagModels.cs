@@ -137,7 +137,7 @@ namespace ALVITIA.Native.Arena
             BackgroundLight = ArenaColors.Get(ColorName.Watermelon, 0),
             ForegroundDark = ArenaColors.Get(ColorName.Watermelon, 400),
             BackgroundDark = ArenaColors.Get(ColorName.Watermelon, 900),
-            A11yText = "ProgressiveParlayTag"
+            A11yText = "Progressive Parlay"
         };
 
         /// <summary>
