@@ -112,7 +112,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
 								"2:16 Q3, 1st & 10 ATL 75", team1: MyBetsStorybookBuilder.CreateTeamInfo(true, "40", "ATL Falcons"), team2: MyBetsStorybookBuilder.CreateTeamInfo(false, "30", "ATL Falcons")), isCashOutDisabled: true),
 						
 						MyBetsStorybookBuilder.CreateBetInfo(BetStatus.Won, "", "ATL Falcons 3", "+400", "", "","",
-							default, "", "", "Status='Won' | Blurb='On' | BetInfo='Off' | Issue='Off' | Scoreboard='On' | MatchStatus='Live|Watch'", "", "", "", new StorybookInfoViewModel { Title = "Result:", Info = "29" }, teamScore: MyBetsStorybookBuilder.CreateTeamScore(BetScoreInfoStatus.Live|BetScoreInfoStatus.Watch,
+							default, "", "", "Status='Won' | Blurb='On' | BetInfo='Off' | Issue='Off' | Scoreboard='On' | MatchStatus='Live|Watch'", "", "", "Blurbs goes here and can span over multiple lines of text or just one line of text.", new StorybookInfoViewModel { Title = "Result:", Info = "29" }, teamScore: MyBetsStorybookBuilder.CreateTeamScore(BetScoreInfoStatus.Live|BetScoreInfoStatus.Watch,
 								"2:16 Q3, 1st & 10 ATL 75", team1: MyBetsStorybookBuilder.CreateTeamInfo(true, "40", "ATL Falcons"), team2: MyBetsStorybookBuilder.CreateTeamInfo(false, "30", "ATL Falcons"))),
 						
 					},
@@ -185,7 +185,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
 					
 					BetsInfo = new IBetInfoViewModel[]
 					{
-						MyBetsStorybookBuilder.CreateBetInfo(BetStatus.Draw, "", "ATL Falcons 3", "+400", "", "","",
+						MyBetsStorybookBuilder.CreateBetInfo(BetStatus.Voided, "", "ATL Falcons 3", "+400", "", "","",
 							default, "", "", "Status='Voided' | Blurb='Off' | BetInfo='Off' | Issue='On' | Scoreboard='off'", "", "JAX Jaguars @ ATL Falcons (Feb 23, 2022, 1:30 pm) has been voided. Reason for voiding: Covid-19", "", default, isCashOutDisabled: true),
 						
 						MyBetsStorybookBuilder.CreateBetInfo(BetStatus.Open, "", "ATL Falcons 3", "+400", "", "","",
