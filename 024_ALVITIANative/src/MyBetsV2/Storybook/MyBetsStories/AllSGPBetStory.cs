@@ -404,7 +404,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                             removeLine : true),
                     BetsInfo = new IBetInfoViewModel[]
                     {
-                        CreateBetInfo(BetStatus.Draw,
+                        CreateBetInfo(BetStatus.Voided,
                             "",
                             "ATL Falcons 3",
                             "+400",
