@@ -247,7 +247,7 @@ namespace ALVITIA.Native.MyBetsV2.Storybook.MyBetsStories
                             null,
                             "",
                             "https://picsum.photos/200",
-                            statsName: "Status='Cashed Out' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard='On' | MatchStatus='Live|Watch'",
+                            statsName: "Status='Cashed Out' | Blurb='Off' | Cashout='Off' | BetInfo='On' | Issue='Off' | Scoreboard='On' | MatchStatus='Watch'",
                             betStatus: "Cashed Out",
                             issue: "",
                             betBlurb: "",
