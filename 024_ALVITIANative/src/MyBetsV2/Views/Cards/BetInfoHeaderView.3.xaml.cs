@@ -50,7 +50,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
             TopDescriptionLabel.SetBinding(IsVisibleProperty, nameof(IBetInfoViewModel.TopDescription),
                 converter: new IsNotNullOrEmptyConverter());
 
-            BlurbLabel.SetBinding(VisualElement.AutomationIdProperty, nameof(IBetInfoViewModel.TopDescription),
+            BlurbLabel.SetBinding(VisualElement.AutomationIdProperty, nameof(IBetInfoViewModel.SecondDescription),
                 BindingMode.Default, new StyleIdConverter($"onboarding_mybets_blurb_{_automationIdCount}"));
             BlurbLabel.SetBinding(Label.TextProperty, nameof(IBetInfoViewModel.SecondDescription));
             BlurbLabel.SetBinding(IsVisibleProperty, nameof(IBetInfoViewModel.SecondDescription),
