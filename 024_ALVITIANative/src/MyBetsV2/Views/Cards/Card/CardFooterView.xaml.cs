@@ -33,7 +33,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards.Card
 
                 // Rotation 0 while expanded and 180 while collapsed, the same mapping the change
                 // handler animates to.
-                ExpandButton.RotateTo(_wrapperVm.IsExpanded ? 0 : 180);
+                ExpandButton.Rotation = _wrapperVm.IsExpanded ? 0 : 180;
 
                 ExpandLabel.Text = _wrapperVm.IsExpanded ? Strings.HideLegsButtonTitle : Strings.ViewLegsButtonTitle;
             }
