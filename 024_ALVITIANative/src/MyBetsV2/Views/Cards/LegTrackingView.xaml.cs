@@ -43,7 +43,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
                 ? viewModel.ScoreBarStart
                 : viewModel.ScoreBarEnd;
             // Clamped to the range width so the end marker never passes the right edge.
-            var scoreBarEndPosition = Math.Min(scoreBarEndLabelValue - scoreBarRelativeStart, scaleFactor);
+            var scoreBarEndPosition = Math.Min(scoreBarEndLabelValue - viewModel.ProgressBarStart, scaleFactor);
             // Minus one keeps the one-pixel end marker inside the bar. At the clamped end of a 200
             // px bar it sits at 199.
             var scoreBarEndTranslationX = scoreBarEndPosition * progressBarWidthUnit - 1;
@@ -57,7 +57,7 @@ namespace ALVITIA.Native.MyBetsV2.Views.Cards
 
                 // When the label would overflow on the right, its right edge is aligned with the
                 // bar's.
-                if (fullWidth < scoreBarEndTranslationX + labelWidth)
+                if (fullWidth < scoreBarEndTranslationX + labelWidth / 2)
                 {
                     return fullWidth - labelWidth;
                 }
