@@ -73,7 +73,8 @@ namespace ALVITIA.Native.MyBetsV2.Views
         public void UpdateSocialDelayedUrl()
         {
             Log.Info("Update social delayed url");
-            if (FeatureManager.IsSocialDeeplinkToMybetsEnabled())
+            if (FeatureManager.IsSocialDeeplinkToMybetsEnabled() &&
+                SocialView != null)
             {
                 SocialView.UpdateDelayUrl();
                 _myBetsViewModel.MainTab = MainTab.BettingGroups;
@@ -112,6 +113,26 @@ namespace ALVITIA.Native.MyBetsV2.Views
         {
             base.OnDisappearing();
             MyBetsViewV2.OnDisappearing();
+            ReleaseWebSocketNotification();
+        }
+
+        private void ReleaseWebSocketNotification()
+        {
+            try
+            {
+                var webSocketNotificationService = NativeApp.Instance.DependencyLocator.Get<IShelbyWebSocketNotificationService>();
+                if (webSocketNotificationService != null)
+                {
+                    webSocketNotificationService.Connected -= Connected;
+                    webSocketNotificationService.Disconnected -= Disconnected;
+                    webSocketNotificationService.MessageSent -= MessageSent;
+                    webSocketNotificationService.MessageReceived -= MessageReceived;
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine($"Could not release WebSocket notifications - {e.Message}");
+            }
         }
 
         protected override void OnParentSet()
