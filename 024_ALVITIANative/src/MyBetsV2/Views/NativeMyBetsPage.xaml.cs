@@ -84,7 +84,7 @@ namespace ALVITIA.Native.MyBetsV2.Views
         public void UpdateSocialDelayedUrl()
         {
             Log.Info("Update social delayed url");
-            if (FeatureManager.IsSocialDeeplinkToMybetsEnabled())
+            if (FeatureManager.IsSocialDeeplinkToMybetsEnabled() && SocialView != null)
             {
                 SocialView.UpdateDelayUrl();
                 _myBetsViewModel.MainTab = MainTab.BettingGroups;
