@@ -339,10 +339,17 @@ namespace ALVITIA.Native.Pages
 		{
 			base.OnAppearing();
 
+			if (!IsDismissed)
+			{
+				IsCloseBackgroundModalPagePresented = true;
+			}
+
 			if (IsDismissed)
 			{
 				await _navigationContext.PopModalAsync(animated: false);
 				IsDismissed = false;
+				_showAnimationTCS?.TrySetResult(false);
+				_showAnimationTCS = null;
 			}
 			else if(!_hasAnimatedIn)
 			{
