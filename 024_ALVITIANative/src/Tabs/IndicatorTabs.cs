@@ -249,8 +249,15 @@ namespace ALVITIA.Native.Tabs
 
 		private void _stackLayout_ChildAdded(object sender, ElementEventArgs e)
 		{
-			var child = _stackLayout.Children.First(tab => (tab.BindingContext as ITabViewModel).TabId
-				== TabsItemsSource[SelectedPosition].TabId);
+			var child = _stackLayout.Children.FirstOrDefault(tab => (tab.BindingContext as ITabViewModel)?.TabId
+				== (SelectedPosition < CoordinatedTabsItemsSource?.Count
+					? CoordinatedTabsItemsSource[SelectedPosition].TabId
+					: "0"));
+
+			if (child == null)
+			{
+				return;
+			}
 			
 			// A child that is not yet measured has no usable width, so scaling waits for its first
 			// SizeChanged.
@@ -284,7 +291,7 @@ namespace ALVITIA.Native.Tabs
 				return;
 			}
 			
-			if (CoordinatedTabsItemsSource[SelectedPosition].TabId != tabId)
+			if (SelectedPosition >= CoordinatedTabsItemsSource.Count || CoordinatedTabsItemsSource[SelectedPosition].TabId != tabId)
 			{
 				int tabPosition = CoordinatedTabsItemsSource.IndexOf(
 					CoordinatedTabsItemsSource.FirstOrDefault(coordinatedTab => coordinatedTab.TabId == tabId));
