@@ -61,18 +61,14 @@ namespace ALVITIA.Native.Utilities
             }
             while (TimeSinceLastInvocationInMS() < (double)_interval);
 
-            try
+            // Cleared before the action runs, so a call made during the action starts a new wait.
+            Action action;
+            lock (_lock)
             {
-                _toBeInvoked?.Invoke();
+                action = _toBeInvoked;
+                _debounceTask = null;
             }
-            finally
-            {
-                // Cleared even if the action throws, so the next call starts a new wait.
-                lock (_lock)
-                {
-                    _debounceTask = null;
-                }
-            }
+            action?.Invoke();
         }
 
         private double TimeSinceLastInvocationInMS() => (DateTime.UtcNow - _lastInvocation).TotalMilliseconds;
