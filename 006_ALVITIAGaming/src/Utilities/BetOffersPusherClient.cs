@@ -106,7 +106,7 @@ namespace ALVITIA.Gaming.Utilities
             
             
             // Later subscribers only raise the count. The pusher subscription is opened once per
-            // channel, tagged with the first subscriber's key.
+            // channel, under this client's own key, which closes it again.
             if (_subscribedChannels.TryGetValue(channel, out int count) && count > 0)
             {
                 _subscribedChannels[channel]++;
@@ -114,7 +114,7 @@ namespace ALVITIA.Gaming.Utilities
             }
 
             _subscribedChannels[channel] = 1;
-            _pusherClient?.Subscribe(subscriberKey, channel);
+            _pusherClient?.Subscribe(nameof(BetOffersPusherClient), channel);
         }
 
         public void ClearNewOffersCache(string subscriberKey)
@@ -260,7 +260,7 @@ namespace ALVITIA.Gaming.Utilities
             // never subscribed is skipped. Only subscribers that held the channel decrement it.
             if (_subscribedChannels.ContainsKey(channel) && --_subscribedChannels[channel] == 0)
             {
-                _pusherClient?.Unsubscribe(subscriberKey, channel);
+                _pusherClient?.Unsubscribe(nameof(BetOffersPusherClient), channel);
             }
         }
 

@@ -153,11 +153,18 @@ namespace ALVITIA.Native.Utilities
                 return;
             }
 
+            RemoveFromDependenciesDictionary(subscriber, channelName);
+            RemoveFromChannelDictionary(subscriber, channelName);
+
+            // Other subscribers still depend on the channel, so it stays subscribed.
+            if (_channelDependencies.ContainsKey(channelName))
+            {
+                return;
+            }
+
             _pusherClient.Unsubscribe(channelName);
             PusherTracker.RemoveExistingSubscription(channelName);
             _subscribedChannels.Remove(channelName);
-            RemoveFromDependenciesDictionary(subscriber, channelName);
-            RemoveFromChannelDictionary(subscriber, channelName);
         }
 
         /// <inheritdoc />
@@ -186,11 +193,17 @@ namespace ALVITIA.Native.Utilities
 
             foreach (var channel in channelsToUnsubscribeFrom)
             {
+                RemoveFromDependenciesDictionary(subscriber, channel);
+
+                // Other subscribers still depend on the channel, so it stays subscribed.
+                if (_channelDependencies.ContainsKey(channel))
+                {
+                    continue;
+                }
+
                 _pusherClient.Unsubscribe(channel);
                 _subscribedChannels.Remove(channel);
                 PusherTracker.RemoveExistingSubscription(channel);
-
-                RemoveFromDependenciesDictionary(subscriber, channel);
             }
 
             _channelsBySubscriber.TryRemove(subscriber, out _);
