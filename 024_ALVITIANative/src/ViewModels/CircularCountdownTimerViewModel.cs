@@ -17,9 +17,10 @@ namespace ALVITIA.Native.ViewModels
         
         public CircularCountdownTimerViewModel(DateTime expirationTimeUtc, Action onTimerExpired)
         {
-            // Duration() takes the absolute value, so an expiration already in the past still
+            // Floored at zero, so an expiration already in the past still
             // gives a valid, non-negative cancel delay.
-            TimeSpan initialTimeLeft = (DateTime.UtcNow - expirationTimeUtc).Duration();
+            TimeSpan timeLeft = expirationTimeUtc - DateTime.UtcNow;
+            TimeSpan initialTimeLeft = timeLeft > TimeSpan.Zero ? timeLeft : TimeSpan.Zero;
             // The source cancels itself when the time is up. That cancellation ends the loop below
             // and counts as expiry.
             _cancellationTokenSource = new CancellationTokenSource(initialTimeLeft);
