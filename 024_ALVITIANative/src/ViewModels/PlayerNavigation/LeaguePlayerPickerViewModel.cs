@@ -103,22 +103,33 @@ namespace ALVITIA.Native.ViewModels.PlayerNavigation
             // placeholder matches that layout; the featured tab always uses the default one.
             Players = SelectedTabId != FEATURED_TAB_ID && IsStaticEnabled ? _staticLoadingPlayers : _defaultLoadingPlayers;
             State = PickerLoadingState.TabLoading;
+            string tabId = SelectedTabId;
             try
             {
-                if (SelectedTabId == FEATURED_TAB_ID)
+                if (tabId == FEATURED_TAB_ID)
                 {
-                    SetFeaturedPlayers(await Scout.GetFeaturedPlayers());
+                    FeaturedPlayersResponse featured = await Scout.GetFeaturedPlayers();
+                    if (tabId == SelectedTabId)
+                    {
+                        SetFeaturedPlayers(featured);
+                    }
                     return;
                 }
                 // When the selected id matches no league, both ids passed on are null and the
                 // request is made with them anyway.
-                League league = AllLeagues.FirstOrDefault(l => l.LeagueId == SelectedTabId);
+                League league = AllLeagues.FirstOrDefault(l => l.LeagueId == tabId);
                 PlayersByLeagueResponse response = await Scout.GetPlayersByLeague(league?.SportId, league?.LeagueId);
-                SetLeaguePlayers(response);
+                if (tabId == SelectedTabId)
+                {
+                    SetLeaguePlayers(response);
+                }
             }
             catch
             {
-                State = PickerLoadingState.TabError;
+                if (tabId == SelectedTabId)
+                {
+                    State = PickerLoadingState.TabError;
+                }
             }
         }
 
@@ -185,10 +196,13 @@ namespace ALVITIA.Native.ViewModels.PlayerNavigation
             List<PlayerGroup> players = new List<PlayerGroup>();
             foreach (Team team in response.Teams)
             {
-                // The indexer throws when a team id is missing from PlayersByTeam; inside LoadTab
-                // or LoadPage the catch turns this into TabError. A null list for a team is
+                // A team whose id is missing from PlayersByTeam, or whose list is null, is
                 // skipped.
-                List<PlayerCardViewModel> teamPlayers = response.PlayersByTeam[team.TeamId]
+                if (!response.PlayersByTeam.TryGetValue(team.TeamId, out var teamEntries))
+                {
+                    continue;
+                }
+                List<PlayerCardViewModel> teamPlayers = teamEntries
                     ?.Where(player => player.Featured)
                     .Select(player => CardFactory.CreatePlayerCardViewModel(player, team, Scout, IsStaticEnabled ? PlayerCardSize.Compact : PlayerCardSize.Default,
                         onTap: OnPlayerTap, leagueName: team?.TeamName))
@@ -236,9 +250,9 @@ namespace ALVITIA.Native.ViewModels.PlayerNavigation
             leagueTabs?.Insert(0, GetFeaturedTab());
             AllLeagues = response.Leagues;
             TabsItemsSource = leagueTabs;
-            // Without an initial league the featured tab is selected. Setting SelectedTabId may
-            // start a tab load in the base class.
-            SelectedTabId = InitialLeagueId ?? FEATURED_TAB_ID;
+            // Without both an initial sport and league the featured tab is selected. Setting
+            // SelectedTabId may start a tab load in the base class.
+            SelectedTabId = !string.IsNullOrEmpty(InitialSportId) && !string.IsNullOrEmpty(InitialLeagueId) ? InitialLeagueId : FEATURED_TAB_ID;
             return true;
         }
 
