@@ -25,6 +25,8 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
 
         private List<League> AllLeagues { get; set; }
 
+        private int _tabRequest;
+
         private string InitialSportId { get; }
         private string InitialLeagueId { get; }
 
@@ -87,14 +89,18 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
                     if (SetTabs(loadLeagues.Result))
                     {
                         SetFeaturedPlayers(loadPlayers.Result);
+                        return;
                     }
                 }
+
+                SelectedTabId = null;
+                State = PageLoadingState.PageError;
             }
             catch
             {
                 // Without leagues there are no tabs, so the whole page errors. If only the players
                 // failed, just the tab errors and the tabs stay usable.
-                if(loadLeagues.IsCanceled || loadLeagues.IsFaulted)
+                if(loadLeagues.Status != TaskStatus.RanToCompletion || !SetTabs(loadLeagues.Result))
                 {
                     SelectedTabId = null;
                     State = PageLoadingState.PageError;
@@ -113,6 +119,7 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
                 return;
             }
 
+            var request = ++_tabRequest;
             Players = _defaultLoadingPlayers;
             State = PageLoadingState.TabLoading;
 
@@ -120,7 +127,14 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
             {
                 if(SelectedTabId == FEATURED_TAB_ID)
                 {
-                    SetFeaturedPlayers(await Scout.GetFeaturedPlayers());
+                    var featuredPlayers = await Scout.GetFeaturedPlayers();
+
+                    if(request != _tabRequest)
+                    {
+                        return;
+                    }
+
+                    SetFeaturedPlayers(featuredPlayers);
                 }
                 else
                 {
@@ -128,12 +142,20 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
                     var league = AllLeagues.FirstOrDefault(l => l.LeagueId == SelectedTabId);
                     var playersByLeague = await Scout.GetPlayersByLeague(league?.SportId, league?.LeagueId);
 
+                    if(request != _tabRequest)
+                    {
+                        return;
+                    }
+
                     SetLeaguePlayers(playersByLeague);
                 }
             }
             catch
             {
-                State = PageLoadingState.TabError;
+                if(request == _tabRequest)
+                {
+                    State = PageLoadingState.TabError;
+                }
             }
         }
 
@@ -266,10 +288,10 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
 
             AllLeagues = allLeagues;
             TabsItemsSource = tabs;
-            // Without an initial league, the featured tab is selected.
-            SelectedTabId = InitialLeagueId ?? FEATURED_TAB_ID;
+            // Without both initial ids, the featured tab is selected.
+            SelectedTabId = !string.IsNullOrEmpty(InitialSportId) && !string.IsNullOrEmpty(InitialLeagueId) ? InitialLeagueId : FEATURED_TAB_ID;
 
-            return true;
+            return tabs != null;
         }
 
         private static void OpenPlayer(string id)
