@@ -105,7 +105,10 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
                     return;
                 }
 
-                State = PageLoadingState.TabError;
+                if (SetTabs(loadTeams.Result))
+                {
+                    State = PageLoadingState.TabError;
+                }
             }
         }
 
@@ -127,11 +130,19 @@ namespace ALVITIA.Native.ViewModels.PlayerPages.Navigation
             try
             {
                 var response = await Scout.GetPlayersByTeam(SportId, LeagueId, teamId);
+                if (SelectedTabId != teamId.ToString())
+                {
+                    return;
+                }
+
                 SetPlayers(response);
             }
             catch
             {
-                State = PageLoadingState.TabError;
+                if (SelectedTabId == teamId.ToString())
+                {
+                    State = PageLoadingState.TabError;
+                }
             }
         }
 
