@@ -30,6 +30,10 @@ namespace ALVITIA.Native.Views.Casino
             set
             {
                 _labelTemplate = value;
+                if (_label != null)
+                {
+                    Children.Remove(_label);
+                }
                 _label = CreateLabel();
                 Children.Add(_label);
             }
@@ -75,7 +79,7 @@ namespace ALVITIA.Native.Views.Casino
                 _numShadowEffects++; // Done on the main thread to avoid thread safety concerns
                 _label.Effects.Add(shadowEffect);
 
-                // The counters let overlapping triggers share one enlargement and one glow. Only
+                // The counter lets overlapping triggers share one enlargement; each trigger removes its own glow. Only
                 // the last animation to finish scales the label back to 1.
                 _numScaleAnimations++;
                 await _label.ScaleTo(ENLARGED_SCALE_FACTOR, SCALE_ANIMATION_DURATION, Easing.CubicInOut);
@@ -94,10 +98,7 @@ namespace ALVITIA.Native.Views.Casino
                 }
                 
                 _numShadowEffects--;
-                if (_numShadowEffects == 0)
-                {
-                    _label.Effects.Remove(shadowEffect);
-                }
+                _label.Effects.Remove(shadowEffect);
 
                 Children.Remove(shadowLabel);
             });
