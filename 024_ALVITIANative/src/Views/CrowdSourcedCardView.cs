@@ -188,9 +188,12 @@ namespace ALVITIA.Native.Views
             var card = bindable as CrowdSourcedCardView;
             if (string.IsNullOrWhiteSpace(newValue as string))
             {
-                // Returns before touching the back button, so a back button wired to the earlier
-                // tap command keeps it.
+                // A back button that followed the main link loses its command as well.
                 card.Front.TapCommand = null;
+                if (card._altButtonCommand == null)
+                {
+                    card.Back.SetAltButton(card.AltButtonText, null);
+                }
                 return;
             }
 
