@@ -48,6 +48,7 @@ namespace ALVITIA.Native.Views
         private readonly Image _confettiImage;
 
         private bool _isAnimationRunning;
+        private int _animationGeneration;
 
         private readonly double FirstColumnWidthPercentage = 0.53125;
         private readonly double SidePadding = 16;
@@ -399,14 +400,20 @@ namespace ALVITIA.Native.Views
             }
 
             _isAnimationRunning = true;
+            var generation = ++_animationGeneration;
 
             Device.BeginInvokeOnMainThread(async () =>
             {
-                // The loop ends when the flag is cleared or the card is no longer under a Page. It
-                // runs on the main thread, so the animations it starts are made from there.
-                while (_isAnimationRunning && VisualTreeHelper.GetParent<Page>(this) != null)
+                // The loop ends when the flag is cleared, a newer loop has started, or the card is
+                // no longer under a Page. It runs on the main thread, so the animations it starts
+                // are made from there.
+                while (_isAnimationRunning && generation == _animationGeneration && VisualTreeHelper.GetParent<Page>(this) != null)
                 {
                     await ShowSideWaitShowOtherSide(ShowSideA);
+                    if (generation != _animationGeneration)
+                    {
+                        break;
+                    }
                     await ShowSideWaitShowOtherSide(ShowSideB);
                 }
             });
@@ -545,6 +552,7 @@ namespace ALVITIA.Native.Views
                     // 120 gives 22. Because remaining is at least 0 here, current never exceeds
                     // total.
                     var width = (1 - FirstColumnWidthPercentage) * WidthRequest - (2 * SidePadding);
+                    var fraction = nextValue == 0 ? 0 : (double)currentValue / nextValue;
 
                     // Width is −1 until the view has been laid out. Animating from −1 would start
                     // from a bogus width, so before the first layout the width is set directly.
@@ -552,11 +560,11 @@ namespace ALVITIA.Native.Views
                     {
                         // Animates from the width the bar has now, so repeated updates continue
                         // from wherever the bar currently is.
-                        _counterProgressBoxView.Animate("animateWidth", new Animation(w => { _counterProgressBoxView.WidthRequest = w; }, _counterProgressBoxView.Width, (double)currentValue / nextValue * width, Easing.CubicInOut), length: 1000);
+                        _counterProgressBoxView.Animate("animateWidth", new Animation(w => { _counterProgressBoxView.WidthRequest = w; }, _counterProgressBoxView.Width, fraction * width, Easing.CubicInOut), length: 1000);
                     }
                     else
                     {
-                        _counterProgressBoxView.WidthRequest = (double)currentValue / nextValue * width;
+                        _counterProgressBoxView.WidthRequest = fraction * width;
                     }
 
                     return;
@@ -616,6 +624,8 @@ namespace ALVITIA.Native.Views
                 return;
             }
 
+            var generation = _animationGeneration;
+
             await showSide();
 
             // Resets the bar to empty, full height and opaque. The previous pass, and
@@ -630,6 +640,11 @@ namespace ALVITIA.Native.Views
             await Task.WhenAll(
                 Task.Delay(4900),
                 _topProgressBoxView.ScaleXTo(1, 5000, Easing.Linear));
+
+            if (generation != _animationGeneration)
+            {
+                return;
+            }
 
             // fadeOut holds the vertical collapse and scaleOut holds the fade. Both run at the
             // same time for 500 ms.
