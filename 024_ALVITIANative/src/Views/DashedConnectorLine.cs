@@ -42,6 +42,9 @@ namespace ALVITIA.Native.Views
             int height = info.Height;
             path.LineTo(0, height);
             canvas.DrawPath(path, paint);
+            path.Dispose();
+            paint.PathEffect.Dispose();
+            paint.Dispose();
         }
     }
 }
