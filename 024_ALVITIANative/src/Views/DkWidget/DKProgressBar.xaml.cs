@@ -27,6 +27,10 @@ namespace ALVITIA.Native.Views.DkWidget
             var mybar = (DKProgressBar)bindable;
             // A null value shows only "%".
             mybar.PercentText.Text = (newValue as string) +"%";
+            if (mybar.Width > 0)
+            {
+                mybar.ForceLayout();
+            }
         }
 
         private static void ProgressBarColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
@@ -41,7 +45,7 @@ namespace ALVITIA.Native.Views.DkWidget
         }
 
         /// <summary>
-        /// The bar width is recomputed only on size allocation, not when PercentCompleted changes.
+        /// The bar width is recomputed on size allocation, and when PercentCompleted changes after layout.
         /// </summary>
         protected override void OnSizeAllocated(double width, double height)
         {
