@@ -57,26 +57,27 @@ namespace ALVITIA.Native.Views.DkWidget
 			double scale = (2 * (1 - MIN_SCALE) / itemSize * scrollOffset - (1 - MIN_SCALE)) *
 			               (scrollOffset % itemSize >= itemSize / 2 ? 1 : -1) +
 			               MIN_SCALE;
+			double opacity = MIN_OPACITY + (scale - MIN_SCALE) / (1 - MIN_SCALE) * (1 - MIN_OPACITY);
 
 			// Failures are only logged, so scrolling keeps running.
 			try
 			{
 				int pos = ((DkWidgetViewModel) WidgetCarousel.BindingContext).CurrentPosition;
 				((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[pos].CustomScale = scale;
-				((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[pos].CustomScale = scale;
+				((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[pos].CustomOpacity = opacity;
 
 				if (pos - 1 >= 0)
 				{
 					int p = pos - 1;
 					((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[p].CustomScale = scale;
-					((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[p].CustomScale = scale;
+					((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[p].CustomOpacity = opacity;
 				}
 
 				if (pos + 1 <= ((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList.Count - 1)
 				{
 					int n = pos + 1;
 					((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[n].CustomScale = scale;
-					((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[n].CustomScale = scale;
+					((DkWidgetViewModel) WidgetCarousel.BindingContext).CardViewModelsList[n].CustomOpacity = opacity;
 				}
 			}
 			catch (Exception exception)
