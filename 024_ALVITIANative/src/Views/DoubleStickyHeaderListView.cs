@@ -817,6 +817,33 @@ namespace ALVITIA.Native.Views
         }
 
         /// <summary>
+        /// Detaches the handlers and root children of an earlier build so a rebuild starts clean.
+        /// </summary>
+        private void DetachPreviousLayout()
+        {
+            if (_headerGrid == null)
+            {
+                return;
+            }
+
+            ListView.ListScrolled -= ListView_ListScrolled;
+            TopMovingHeader.SizeChanged -= MovingHeader_SizeChanged;
+            _headerGrid.SizeChanged -= MovingHeader_SizeChanged;
+            _unstuckScrollingHeaderGrid.SizeChanged -= MovingHeader_SizeChanged;
+            _topUnstuckHeader.SizeChanged -= MovingHeader_SizeChanged;
+            _stuckHeaderGrid.SizeChanged -= StuckHeaderGrid_SizeChanged;
+            _headerGrid.Children.Clear();
+
+            foreach (var view in new View[] { ListView, _stuckHeaderGrid, _topStuckHeader, _removableStickyHeaderContainer, TopHeroImage, _overflowRefreshListView, VideoPlayer, GameTracker })
+            {
+                if (view != null)
+                {
+                    Children.Remove(view);
+                }
+            }
+        }
+
+        /// <summary>
         /// Builds the whole layout once every required part is set. The player and tracker count
         /// only if they were never assigned null. Each setter calls this, so every complete call
         /// rebuilds the layout again.
@@ -830,6 +857,8 @@ namespace ALVITIA.Native.Views
             {
                 return;
             }
+
+            DetachPreviousLayout();
 
             _lastVerticalScrollOffset = 0;
 
@@ -1200,7 +1229,7 @@ namespace ALVITIA.Native.Views
             try
             {
                 var itemsSource = (IList)ListView.ItemsSource;
-                var tabPropertyHolder = itemsSource.Cast<ITabCoordinatedListMember>().FirstOrDefault(x => x.TabId == tabId);
+                var tabPropertyHolder = itemsSource.OfType<ITabCoordinatedListMember>().FirstOrDefault(x => x.TabId == tabId);
                 var extractitemIndex = itemsSource.IndexOf(tabPropertyHolder);
 
                 if (extractitemIndex > 1)
@@ -2081,6 +2110,13 @@ namespace ALVITIA.Native.Views
             if (isAnimated)
             {
                 await _overflowRefreshListView.FadeTo(0, 250, Easing.CubicIn);
+
+                // A show during the fade cancels it, and the notice it showed stays. The flag is
+                // read rather than the fade's result, which is also true when animations are off.
+                if (ShowRefreshForNewComponent)
+                {
+                    return;
+                }
             }
 
             _overflowRefreshListView.IsVisible = false;
