@@ -36,7 +36,7 @@ namespace ALVITIA.Native.Views.DynamicColumnLists
             // row, plus 8 per row.
             if (height != null)
             {
-                Height = height.Value + grid.Padding.VerticalThickness;
+                Height = height.Value * numRows + (numRows - 1) * rowSpacing + grid.Padding.VerticalThickness;
             }
             else
             {
