@@ -17,6 +17,12 @@ namespace ALVITIA.Native.Views
         public static BindableProperty ItemTemplateProperty = BindableProperty.Create(
             "ItemTemplate",
             typeof(DataTemplate),
+            typeof(StackLayout),
+            propertyChanged: HandleItemTemplateChanged);
+
+        private static readonly BindableProperty BuildTokenProperty = BindableProperty.Create(
+            "BuildToken",
+            typeof(object),
             typeof(StackLayout));
 
         public static BindableProperty ItemsSourceProperty = BindableProperty.Create(
@@ -30,7 +36,7 @@ namespace ALVITIA.Native.Views
 
         public List<object> ItemsSource
         {
-            get => (List<object>) GetValue(ItemsSourceProperty);
+            get => GetValue(ItemsSourceProperty) is List<object> list ? list : (GetValue(ItemsSourceProperty) as IEnumerable)?.Cast<object>().ToList();
             set => SetValue(ItemsSourceProperty, value);
         }
 
@@ -52,6 +58,15 @@ namespace ALVITIA.Native.Views
             AddChildren(stackLayout, viewModels, dataTemplate);
         }
 
+        private static void HandleItemTemplateChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var stackLayout = (StackLayout) bindable;
+            var viewModels = stackLayout.GetValue(ItemsSourceProperty) as IEnumerable<object>;
+
+            if (viewModels != null)
+                AddChildren(stackLayout, viewModels, newValue as DataTemplate);
+        }
+
         /// <summary>
         /// The property-changed callback starts this without awaiting it, so the setter returns
         /// before any rows exist.
@@ -61,6 +76,9 @@ namespace ALVITIA.Native.Views
             try
             {
                 #region Initialization 
+
+                var buildToken = new object();
+                stackLayout.SetValue(BuildTokenProperty, buildToken);
 
                 List<View> viewsToAdd = new List<View>();
                 List<object> viewsModelsToAdd = new List<object>();
@@ -106,6 +124,8 @@ namespace ALVITIA.Native.Views
                 // replaced by the first batch together.
                 Device.BeginInvokeOnMainThread(() =>
                 {
+                    if (stackLayout.GetValue(BuildTokenProperty) != buildToken)
+                        return;
                     stackLayout.Children.Clear();
                     viewsToAdd.ForEach(view =>
                     {
@@ -138,6 +158,8 @@ namespace ALVITIA.Native.Views
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
+                    if (stackLayout.GetValue(BuildTokenProperty) != buildToken)
+                        return;
                     viewsToAddSecondPass.ForEach(view =>
                     {
                         stackLayout.Children.Add(view);
