@@ -258,13 +258,13 @@ namespace ALVITIA.Native.Views.EventPage
         private static void HandleIsGameTrackerAvailablePropertyChanged(BindableObject bindable, object oldValue, object newValue) => (bindable as BaseEventPage).UpdateIsGameTrackerAvailable(newValue as bool?);
         public InstantTennisCTAViewModel InstantTennisCtaViewModel
         {
-            get => _instantTennisCtaViewModel;
+            get => (InstantTennisCTAViewModel)GetValue(InstantTennisCTAViewModelProperty);
             set => SetValue(InstantTennisCTAViewModelProperty, value);
         }
 
         public bool InstantTennisIsVisible
         {
-            get => _instantTennisIsVisibile;
+            get => (bool)GetValue(InstantTennisIsVisibleProperty);
             set => SetValue(InstantTennisIsVisibleProperty, value);
         }
 
@@ -604,7 +604,7 @@ namespace ALVITIA.Native.Views.EventPage
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await Task.Delay(300);
-                    if (!_liveStreamingView.Value.IsPaused)
+                    if (SelectedSegmentName != LIVE_STREAM_SEGMENT && !_liveStreamingView.Value.IsPaused)
                     {
                         _liveStreamingView.Value.IsPlaying = false;
                     }
