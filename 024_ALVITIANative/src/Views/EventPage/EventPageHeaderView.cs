@@ -340,7 +340,6 @@ namespace ALVITIA.Native.Views.EventPage
 
             _team1NameLabel = CreateTeamNameLabel();
             _team2NameLabel = CreateTeamNameLabel();
-            UpdateTeamNamesWithLogos();
 
             _team1LogoImage = CreateTeamLogoImage();
             _team1LogoImage.Source = Team1LogoUrl;
@@ -360,6 +359,8 @@ namespace ALVITIA.Native.Views.EventPage
                 Grid.SetRowSpan(_team2TapGrid, 2);
                 Grid.SetColumn(_team2TapGrid, 2);
             }
+
+            UpdateTeamNamesWithLogos();
 
             _centerLabel = new Label
             {
@@ -398,7 +399,7 @@ namespace ALVITIA.Native.Views.EventPage
                 VerticalOptions = LayoutOptions.Start,
                 HorizontalOptions = LayoutOptions.Center,
                 TranslationY = 6,
-                IsVisible = false,
+                IsVisible = AtOrVsText != null,
                 Color = ArenaColors.Get(ColorName.Grey, 800)
             };
 
