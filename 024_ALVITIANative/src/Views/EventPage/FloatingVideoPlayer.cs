@@ -317,6 +317,10 @@ namespace ALVITIA.Native.Views.EventPage
             {
                 _startingX = TranslationX;
                 _startingY = TranslationY;
+                _lastX = 0;
+                _lastY = 0;
+                _deltaX = 0;
+                _deltaY = 0;
             }
             else if (e.StatusType == GestureStatus.Running)
             {
