@@ -90,10 +90,10 @@ namespace ALVITIA.Native.Views.EventPage.LiveEventLoading
                     // from transparent.
                     page.Opacity = 0;
                     page.IsVisible = true;
-                    await page.FadeTo(1, 300);
-                    // The timestamp is taken after the 300 ms fade-in, so the minimum time counts
+                    // The timestamp marks when the 300 ms fade-in will end, so the minimum time counts
                     // from when the overlay is fully opaque.
-                    _transitionStarted = DateTime.Now;
+                    _transitionStarted = DateTime.Now.AddMilliseconds(300);
+                    await page.FadeTo(1, 300);
                 }
                 else
                 {
@@ -102,7 +102,11 @@ namespace ALVITIA.Native.Views.EventPage.LiveEventLoading
                     // example, a hide request 1200 ms after fade-in waits 1800 ms, and anything
                     // past 3000 ms waits 0.
                     await Task.Delay((int)(diff.TotalMilliseconds > 3000 ? 0 : (3000 - diff.TotalMilliseconds)));
+                    if (page.ShouldShow)
+                        return;
                     await page.FadeTo(0, 300);
+                    if (page.ShouldShow)
+                        return;
                     // Setting this to false after the fade-out runs the IsVisible branch above,
                     // which clears the refresh prompt.
                     page.IsVisible = false;
