@@ -249,8 +249,6 @@ namespace ALVITIA.Native.Views.EventPage
             Children.Add(_streamingFrame);
             Children.Add(_coverFrame);
 
-            Children.Add(_toggleMuteFrame);
-
             var videoPlayerControlsFrameLayout = new StackLayout
             {
                 HorizontalOptions = LayoutOptions.Start,
@@ -474,6 +472,8 @@ namespace ALVITIA.Native.Views.EventPage
                 _playButton.IsVisible = false;
                 if (!_canSizeBeToggled)
                 {
+                    CrossMediaManager.Current.MediaItemFinished -= Current_MediaItemFinished;
+                    CrossMediaManager.Current.StateChanged -= Current_StateChanged;
                     CrossMediaManager.Current.MediaItemFinished += Current_MediaItemFinished;
                     CrossMediaManager.Current.StateChanged += Current_StateChanged;
                     Device.BeginInvokeOnMainThread(async () =>
