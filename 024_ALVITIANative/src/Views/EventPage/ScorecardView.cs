@@ -178,9 +178,9 @@ namespace ALVITIA.Native.Views.EventPage
         (EventPossessionState)newValue);
     }
 
-    public bool PossessionState
+    public EventPossessionState PossessionState
     {
-      get => (bool)GetValue(PossessionStateProperty);
+      get => (EventPossessionState)GetValue(PossessionStateProperty);
       set => SetValue(PossessionStateProperty, value);
     }
 
