@@ -294,7 +294,10 @@ namespace ALVITIA.Native.Views.EventPage
 			var controls = bindable as VideoPlayerControls;
 			// The icon names the action the next tap will take: play while paused, pause while
 			// playing.
-			controls.PauseToggleButton.ImageSource = controls.IsPaused ? "play_icon" : "pause_icon";
+			if (controls._hasPauseToggle)
+			{
+				controls.PauseToggleButton.ImageSource = controls.IsPaused ? "play_icon" : "pause_icon";
+			}
         }
         public Boolean IsPaused {
 			get {
