@@ -84,7 +84,6 @@ namespace ALVITIA.Native.Views.FlashBet
 			_scrollingGrid.Children.Add(_closeButton);
 			_scrollingGrid.Children.Add(_descriptionLabel);
 			_scrollView.Content = _scrollingGrid;
-			Children.Add(_scrollView);
 		}
 
 		public static readonly BindableProperty DescriptionProperty = BindableProperty.Create(
