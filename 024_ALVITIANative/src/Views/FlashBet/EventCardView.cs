@@ -885,7 +885,10 @@ namespace ALVITIA.Native.Views.FlashBet
 				return;
 			}
 			_scorecardsColumnIntervalStackLayout.Opacity = 0;
-			_team2Score.Value.Opacity = 0;
+			if (_team2Score.IsValueCreated)
+			{
+				_team2Score.Value.Opacity = 0;
+			}
 		}
 
 		private void UpdateTeamScores()
@@ -1045,7 +1048,10 @@ namespace ALVITIA.Native.Views.FlashBet
 
 		private void UpdateLiveEventInfo()
 		{
-			_bottomRightLabel.FormattedText = LiveEventInfo;
+			if (EventStatus == EventStatusEnum.Started)
+			{
+				_bottomRightLabel.FormattedText = LiveEventInfo;
+			}
 		}
 
 
