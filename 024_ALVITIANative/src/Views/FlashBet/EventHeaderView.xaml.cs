@@ -322,6 +322,7 @@ namespace ALVITIA.Native.Views.FlashBet
 		{
 			if (Team1LogoUrl == null)
 			{
+				_team1LogoImage.Source = null;
 				SetPossession1TranslationXBinding();
 				return;
 			}
@@ -341,6 +342,7 @@ namespace ALVITIA.Native.Views.FlashBet
 		{
 			if (Team2LogoUrl == null)
             {
+				_team2LogoImage.Source = null;
 				SetPossession2TranslationXBinding();
 				return;
             }
