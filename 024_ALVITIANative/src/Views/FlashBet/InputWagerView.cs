@@ -147,9 +147,17 @@ namespace ALVITIA.Native.Views.FlashBet
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     parentGrid.Children.Add(keyboard);
-                    // The input is raised above the dimmed overlay so it stays visible and can be
-                    // tapped again to unfocus.
-                    parentGrid.RaiseChild(this);
+                    // The grid child holding the input is raised above the dimmed overlay so the
+                    // input stays visible and can be tapped again to unfocus.
+                    Element branch = this;
+                    while (branch != null && branch.Parent != parentGrid)
+                    {
+                        branch = branch.Parent;
+                    }
+                    if (branch is View branchView)
+                    {
+                        parentGrid.RaiseChild(branchView);
+                    }
                     await keyboard.Show();
                 });
             }
