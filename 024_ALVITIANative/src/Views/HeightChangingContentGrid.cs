@@ -79,11 +79,11 @@ namespace ALVITIA.Native.Views
                 // fading out.
                 var existingChildOfSameType = Children.FirstOrDefault(child => child.GetType() == content.GetType());
                 // The incoming view is already the current child, so it is kept and not faded out.
-                if(oldContent != null && existingChildOfSameType == oldContent)
+                if(oldContent != null && existingChildOfSameType == oldContent && content == oldContent)
                 {
                     contentWasInChildren = true;
                 }
-                else if(existingChildOfSameType != null)// We're trying to show something that, for some reason, is still showing.
+                else if(existingChildOfSameType != null && existingChildOfSameType != oldContent)// We're trying to show something that, for some reason, is still showing.
                 {
                     _content = existingChildOfSameType;
                     content = existingChildOfSameType;
