@@ -17,6 +17,7 @@ namespace ALVITIA.Native.Views.ImgEventCenter
 
         private bool _isExpanded;
         private bool _isWidgetLoaded;
+        private BaseViewModel _viewModel;
 
         public GolfWidgetExpandableView()
         {
@@ -31,7 +32,16 @@ namespace ALVITIA.Native.Views.ImgEventCenter
             // The handler casts the context to IIMGGolfWidgetViewModel, so the context must be a
             // BaseViewModel that also implements it.
             base.OnBindingContextChanged();
-            ((BaseViewModel)BindingContext).PropertyChanged += ViewModelOnPropertyChanged;
+            if (_viewModel != null)
+            {
+                _viewModel.PropertyChanged -= ViewModelOnPropertyChanged;
+            }
+            _viewModel = (BaseViewModel)BindingContext;
+            if (_viewModel != null)
+            {
+                _viewModel.PropertyChanged += ViewModelOnPropertyChanged;
+                LoadWidget((IIMGGolfWidgetViewModel)BindingContext);
+            }
             // This does nothing until a tournament has loaded the widget.
             SetCollapsedViewState();
         }
@@ -109,7 +119,7 @@ namespace ALVITIA.Native.Views.ImgEventCenter
                 ((IIMGGolfWidgetViewModel)BindingContext)?.OnCollapse();
                 SetCollapsedViewState();
             }
-            else
+            else if (_isWidgetLoaded)
             {
                 ((IIMGGolfWidgetViewModel)BindingContext)?.OnExpand();
                 SetExpandedViewState();
