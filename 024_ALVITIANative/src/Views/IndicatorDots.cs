@@ -81,6 +81,12 @@ namespace ALVITIA.Native.Views
         {
             int? previouslySelectedIndex = _previouslySelectedIndex;
 
+            if (ItemsSource == null)
+            {
+                BindableLayout.SetItemsSource(_dots, null);
+                return;
+            }
+
             // adjust the width of the column
             if (ItemsSource.Count > 6)
             {
