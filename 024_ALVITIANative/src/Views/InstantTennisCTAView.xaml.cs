@@ -29,10 +29,7 @@ namespace ALVITIA.Native.Views
             // Hard cast: a BindingContext of another type throws here, while null stays null.
             _viewModel = (IInstantTennisCTAViewModel)BindingContext;
 
-            if (_viewModel != null)
-            {
-                MainStack.IsVisible = true;
-            }
+            MainStack.IsVisible = _viewModel != null;
         }
 
         private void LaunchInstantTennis_OnClicked(object sender, EventArgs e)
