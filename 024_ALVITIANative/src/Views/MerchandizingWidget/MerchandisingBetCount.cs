@@ -107,7 +107,7 @@ namespace ALVITIA.Native.Views.MerchandizingWidget
             {
                 // The decimal separator follows the current culture, e.g. "1,3K" where a comma is
                 // used.
-                formattedDivision = (betCount / 1000.0).ToString("F1", CultureInfo.CurrentCulture);
+                formattedDivision = (betCount / 1000.0).ToString("0.#", CultureInfo.CurrentCulture);
             }
 
             return $"{formattedDivision}K";
