@@ -20,7 +20,7 @@ namespace ALVITIA.Native.Views
         {
             var val = GetParameter(value);
             var param = GetParameter(parameter);
-            return (-1 * val) - param;
+            return (-1 * val) + param;
         }
 
         /// <summary>
