@@ -17,6 +17,7 @@ namespace ALVITIA.Native.Views.Promotions
 
         List<PromoTabViewModel> _productTabVms = new List<PromoTabViewModel>();
         List<PromoTabViewModel> _promoTypeTabVms = new List<PromoTabViewModel>();
+        PromotionsPageViewModel _subscribedVm;
 
         /// <summary>
         /// Only a PromotionsPageViewModel context subscribes to changes and gets tabs built.
@@ -25,10 +26,17 @@ namespace ALVITIA.Native.Views.Promotions
         {
             base.OnBindingContextChanged();
 
+            if (_subscribedVm != null)
+            {
+                _subscribedVm.PropertyChanged -= Vm_PropertyChanged;
+                _subscribedVm = null;
+            }
+
             if (BindingContext is PromotionsPageViewModel)
             {
                 var vm = BindingContext as PromotionsPageViewModel;
                 vm.PropertyChanged += Vm_PropertyChanged;
+                _subscribedVm = vm;
 
                 // Queued on the main thread because the tab builders change the layout's children
                 // and rows.
