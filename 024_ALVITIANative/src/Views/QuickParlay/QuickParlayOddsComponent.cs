@@ -171,6 +171,7 @@ namespace ALVITIA.Native.Views.QuickParlay
                     // Built once. Later shows and hides only toggle IsVisible.
                     _rectangle = CreateRectangle();
                     _logoCircle = CreateLogoCircle();
+                    UpdateLogoDisplay();
                     _logoBackgroundShape = new Grid
                     {
                         Opacity = 0.32
