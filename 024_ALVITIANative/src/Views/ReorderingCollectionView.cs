@@ -76,7 +76,7 @@ namespace ALVITIA.Native.Views
                 // MeasureFirstItem sizes every item like the first, which suits the fixed
                 // ItemSize.
                 _collectionView = new CollectionView() {
-                    EmptyView = new BoxView() {Color = Color.Red},
+                    EmptyView = new BoxView() {Color = Color.Transparent},
                     ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Horizontal),
                     TranslationY = (Device.RuntimePlatform == "iOS") ? -1 : 0,
                     TranslationX = (Device.RuntimePlatform == "iOS") ? -1 : 0,
@@ -155,8 +155,12 @@ namespace ALVITIA.Native.Views
             {
                 if(_iOSEmptyView != null)
                 {
-                    // Drops the empty-view overlay once items are assigned.
+                    // Drops the empty-view overlay once items are assigned, and shows it again for an empty list.
                     Children.Remove(_iOSEmptyView);
+                    if (newOrder == null || newOrder.Count == 0)
+                    {
+                        Children.Add(_iOSEmptyView);
+                    }
                 }
                 _collectionView.ItemsSource = ItemsSource;
             }
@@ -327,7 +331,7 @@ namespace ALVITIA.Native.Views
                 _snapshotStackLayout.Padding = padding;
                 if (_collectionView != null)
                 {
-                    _collectionView.Header = padding;
+                    _collectionView.Header = new BoxView() { HeightRequest = ContentPadding };
                 }
                 else if (_stackLayout != null)
                 {
