@@ -80,6 +80,7 @@ namespace ALVITIA.Native.Views
             // from the empty state.
             if ((bool)newValue)
             {
+                this.AbortAnimation("FadeTo");
                 IsVisible = true;
                 InverseHeightGreenDLoading.Height = 64;
                 HeightGreenDLoading.Height = 0;
@@ -92,8 +93,11 @@ namespace ALVITIA.Native.Views
                 // IsVisible is cleared only after the 500 ms fade of the whole view has finished.
                 Device.BeginInvokeOnMainThread(async () =>
                 {
+                    if (IsLoading)
+                        return;
                     await this.FadeTo(0, 500, Easing.CubicOut);
-                    IsVisible = false;
+                    if (!IsLoading)
+                        IsVisible = false;
                 });
             }
         }
