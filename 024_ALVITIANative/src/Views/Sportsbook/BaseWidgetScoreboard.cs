@@ -118,6 +118,8 @@ namespace ALVITIA.Native.Views.Sportsbook
         private static readonly Color _defaultPossessionColor = ArenaColors.Get(ColorName.Orange, 700);
         private static readonly Color _defaultNoPossessionColor = ArenaColors.Get(ColorName.Grey, 700);
 
+        private int _countdownVersion;
+
         /// <summary>
         /// Gets the display name for the first competitor.
         /// </summary>
@@ -438,10 +440,12 @@ namespace ALVITIA.Native.Views.Sportsbook
         private void StartCountdown(DateTime startTime)
         {
             var startUtc = startTime.ToUniversalTime();
+            var version = ++_countdownVersion;
             Device.StartTimer(TimeSpan.FromSeconds(1), () =>
             {
                 // If the StartTime changed without the Countdown being cleared, kill the countdown
-                if (startTime != StartTime)
+                // A newer countdown also replaces this one.
+                if (startTime != StartTime || version != _countdownVersion)
                 {
                     return false;
                 }
