@@ -125,9 +125,10 @@ namespace ALVITIA.Native.Views.Sportsbook
 
         private void TransitionLabel(ReusableView<Label> reusableLabel, int newNumber)
         {
-            // While the app is backgrounded, the labels are left unchanged.
+            // While the app is backgrounded, the current label takes the new digits with no roll.
             if (NativeApp.Instance.IsAppBackgrounded)
             {
+                Device.BeginInvokeOnMainThread(() => reusableLabel.Current.Text = newNumber.ToString("D2"));
                 return;
             }
             Device.BeginInvokeOnMainThread(async () =>
