@@ -30,8 +30,8 @@ namespace ALVITIA.Native.Views.Sportsbook
         private const double TRIANGLE_HEIGHT = 7d;
 
         /// <summary>
-        /// Mutable because BuildBubbleWithContentView narrows it to 32 and never restores it. A
-        /// later text-only build on the same instance then also uses 32.
+        /// Mutable because BuildBubbleWithContentView narrows it to 32. A later text-only build on
+        /// the same instance restores 48.
         /// </summary>
         private double _closeAreaWidth = 48d;
 
@@ -111,6 +111,10 @@ namespace ALVITIA.Native.Views.Sportsbook
             ColumnDefinitions.Clear();
             RowDefinitions.Clear();
             Children.Clear();
+
+            _closeAreaWidth = 48d;
+            _closeButton.VerticalOptions = LayoutOptions.Center;
+            _closeButton.Margin = new Thickness(8, 0, 16, 0);
 
             var bubble = CreateBubble(
                 orientation, width, height, offset, radius, arrowOffset: arrowOffset);
