@@ -67,8 +67,8 @@ namespace ALVITIA.Native.Views
         public StickyScrollViewHeaderListView()
         {
             IsClippedToBounds = true;
-            // Created once here, not in UpdateView, so every UpdateView pass adds to this same
-            // layout.
+            // Created once here, not in UpdateView; the one UpdateView pass that builds the layout
+            // fills it.
             _movingStickyHeaderStackLayout = new StackLayout { Spacing = 0 };
         }
 
@@ -160,6 +160,9 @@ namespace ALVITIA.Native.Views
         void UpdateView()
         {
             View stickyScrollViewContent;
+
+            if (_headerGrid != null)
+                return;
 
             if (StickyScrollView != null)
             {
@@ -327,7 +330,7 @@ namespace ALVITIA.Native.Views
                 _stuckHeaderGrid.IsVisible = false;
 
                 if (!ShouldScrollManually)
-                    await _stuckHeaderScrollView.ScrollToAsync(_movingStickyScrollView.ScrollX, 0, false);
+                    await _movingStickyScrollView.ScrollToAsync(_stuckHeaderScrollView.ScrollX, 0, false);
             }
         }
 
