@@ -82,8 +82,9 @@ namespace ALVITIA.Native.Droid.Renderers
                 if (closeButtonId > 0)
                 {
                     View closeButton = searchView.FindViewById(closeButtonId);
-                    // The handler is attached on each element change with non-null Element and
-                    // Control and never detached.
+                    // The handler is detached before it is attached, so each element change with
+                    // non-null Element and Control leaves a single subscription.
+                    closeButton.Click -= CloseIcon_ClickAsync;
                     closeButton.Click += CloseIcon_ClickAsync;
                 }
 
@@ -101,6 +102,8 @@ namespace ALVITIA.Native.Droid.Renderers
                 await Task.Delay(750);
                 MainThread.BeginInvokeOnMainThread(() =>
                 {
+                    if (Control == null)
+                        return;
                     Control.RequestFocus();
                     InputMethodManager imm = Control.Context.GetSystemService(Context.InputMethodService) as InputMethodManager;
                     // Forces the keyboard open on the refocused field; the toggle that follows
