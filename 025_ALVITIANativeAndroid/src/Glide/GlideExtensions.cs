@@ -198,13 +198,21 @@ public static class GlideExtensions
             .SetDiskCacheStrategy(global::Bumptech.Glide.Load.Engine.DiskCacheStrategy.None)
             .Submit();
 
-        return Task.Run(() =>
+        var task = Task.Run(() =>
         {
-            // A failed or non-bitmap result comes back as null.
-            var bitmap = future.Get() as Bitmap;
-            request.Clear(future);
-            return bitmap;
+            try
+            {
+                // A failed or non-bitmap result comes back as null.
+                var bitmap = future.Get() as Bitmap;
+                return bitmap;
+            }
+            finally
+            {
+                request.Clear(future);
+            }
         }, token);
+        _ = task.ContinueWith(_ => request.Clear(future), CancellationToken.None, TaskContinuationOptions.OnlyOnCanceled, TaskScheduler.Default);
+        return task;
     }
 
     private static Task<bool> LoadFileIntoView(string file, ImageView imageView)
