@@ -20,7 +20,7 @@ namespace ALVITIA.Native.Android.Renderers
 			// current size in 1 sp steps down to 12 sp.
 			if (Control is FormsTextView formsTextView && Version.Major >= 8)
 			{
-				formsTextView.SetAutoSizeTextTypeUniformWithConfiguration(12, (int)formsTextView.TextSize, 1, (int)ComplexUnitType.Sp);
+				formsTextView.SetAutoSizeTextTypeUniformWithConfiguration(12, (int)(formsTextView.TextSize / formsTextView.Resources.DisplayMetrics.ScaledDensity), 1, (int)ComplexUnitType.Sp);
 			}
 		}
 	}
