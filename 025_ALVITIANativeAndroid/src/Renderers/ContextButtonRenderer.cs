@@ -31,8 +31,8 @@ namespace ALVITIA.Native.Android.Renderers
         {
             base.OnElementChanged(e);
 
-            // The flag keeps the Click subscription and menu registration to once per renderer,
-            // even when the renderer is reused for another element.
+            // The flag keeps the menu registration to once per renderer, even when the renderer is
+            // reused for another element; each new element renews the Click subscription below.
             if (Control != null && !_isControlInited)
             {
                 Control.Click += OnClick;
@@ -58,6 +58,11 @@ namespace ALVITIA.Native.Android.Renderers
             if (e.NewElement is ContextButton newButton)
             {
                 _contextButton = newButton;
+                if (Control != null)
+                {
+                    Control.Click -= OnClick;
+                    Control.Click += OnClick;
+                }
                 OnContextButtonOnContextItemsSourceUpdated(newButton);
                 newButton.ContextItemsSourceUpdated += OnContextButtonOnContextItemsSourceUpdated;
             }
