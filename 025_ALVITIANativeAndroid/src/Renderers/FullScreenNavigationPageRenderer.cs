@@ -68,7 +68,7 @@ namespace ALVITIA.Native.Android.Renderers
             
             var navigationBackgroundColor = navigationPage.BarBackgroundColor;
             // A default or fully transparent bar colour falls back to the page's BackgroundColor.
-            if (navigationBackgroundColor.IsDefault || (int)navigationBackgroundColor.A == 0)
+            if (navigationBackgroundColor.IsDefault || navigationBackgroundColor.A == 0)
             {
                 navigationBackgroundColor = navigationPage.BackgroundColor;
             }
