@@ -69,6 +69,10 @@ namespace ALVITIA.Native.Android.Renderers
                 {
                     total += headerTemplateSelector.TemplateCount;
                 }
+                else if (total > 0 && _listView.GroupHeaderTemplate != null)
+                {
+                    total += 1;
+                }
 
                 // Template ids run from 3 to total + 2, so total + 3 covers the highest id. For
                 // example, 4 item templates plus 2 header templates give ids 3 to 8 and a count of
