@@ -108,6 +108,15 @@ namespace ALVITIA.Native.Android.Renderers
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.ListView> e)
         {
             base.OnElementChanged(e);
+            if (e.OldElement is CustomListView oldListView)
+            {
+                oldListView.ScrollToTopEvent -= OnScrollToTop;
+                if (Control != null)
+                {
+                    Control.Scroll -= ListViewScrolled;
+                }
+            }
+
             if (this.Element != null)
             {
                 if (Element is CustomListView customListView)
@@ -126,6 +135,21 @@ namespace ALVITIA.Native.Android.Renderers
         {
             // Scrolls to row 0 with a 0 px offset from the top.
             Control.SmoothScrollToPositionFromTop(0,0);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (Element is CustomListView customListView)
+            {
+                customListView.ScrollToTopEvent -= OnScrollToTop;
+            }
+
+            if (Control != null)
+            {
+                Control.Scroll -= ListViewScrolled;
+            }
+
+            base.Dispose(disposing);
         }
         
         public override bool OnInterceptTouchEvent(MotionEvent ev)
