@@ -14,6 +14,7 @@ namespace ALVITIA.Native.Android.Utilities
 		#region Fields
 
 		static Typeface textTypeface;
+		static string textFontName;
 
 		#endregion
 
@@ -43,10 +44,13 @@ namespace ALVITIA.Native.Android.Utilities
 		{
 			if (fontName == null)
 				return Typeface.Default;
-			// The first non-null fontName is cached and returned for every later name, even a
-			// different one.
-			if (textTypeface == null)
+			// The typeface of the last non-null fontName is cached and reused while the name stays
+			// the same.
+			if (textTypeface == null || textFontName != fontName)
+			{
 				textTypeface = Typeface.Create(fontName, TypefaceStyle.Normal);
+				textFontName = fontName;
+			}
 			return textTypeface;
 		}
 
