@@ -96,9 +96,9 @@ namespace ALVITIA.Gaming.Views
                 }
                 else if (oldValue == EventPossessionState.Possession && newValue == EventPossessionState.NoPossession)
                 {
-                    // Slides 45 units down from its laid-out Y, then hides and resets so the next
-                    // slide-in starts from 0.
-                    await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX, Card.PossessionView.Y + 45, 200);
+                    // Slides 45 units down from its current offset, then hides and resets so the
+                    // next slide-in starts from 0.
+                    await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX, Card.PossessionView.TranslationY + 45, 200);
 
                     Card.PossessionView.IsVisible = false;
                     Card.PossessionView.TranslationY = 0;
@@ -154,14 +154,14 @@ namespace ALVITIA.Gaming.Views
                     Card.PossessionView.IsVisible = true;
 
                     await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX + Card.PossessionView.Width, Card.PossessionView.TranslationY, 100);
-                    await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX, Card.PossessionView.Y + 45, 200);
+                    await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX, Card.PossessionView.TranslationY + 45, 200);
 
                     Card.PossessionView.IsVisible = false;
                     Card.PossessionView.TranslationY = 0;
                 }
                 else if (oldValue == EventPossessionState.Possession && newValue == EventPossessionState.PossessionChange)
                 {
-                    await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX, Card.PossessionView.Y + 45, 200);
+                    await Card.PossessionView.TranslateTo(Card.PossessionView.TranslationX, Card.PossessionView.TranslationY + 45, 200);
 
                     Card.PossessionView.IsVisible = false;
                     Card.PossessionView.TranslationY = 0;
