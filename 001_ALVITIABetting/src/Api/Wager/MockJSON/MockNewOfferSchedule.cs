@@ -185,8 +185,15 @@ namespace ALVITIA.Betting.Api.Wager.MockJSON
             // carries the finish back to this task.
             Device.BeginInvokeOnMainThread(async () =>
             {
-                await scheduledTask();
-                taskFinishedOnMainThread.TrySetResult(true);
+                try
+                {
+                    await scheduledTask();
+                    taskFinishedOnMainThread.TrySetResult(true);
+                }
+                catch (Exception e)
+                {
+                    taskFinishedOnMainThread.TrySetException(e);
+                }
             });
 
             await taskFinishedOnMainThread.Task;
