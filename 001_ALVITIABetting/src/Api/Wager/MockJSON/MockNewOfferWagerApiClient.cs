@@ -43,13 +43,10 @@ namespace ALVITIA.Betting.Api.Wager.MockJSON
             return await _wagerApiClient.CachedWidgetCalculateBets(request);
         }
 
-        /// <summary>
-        /// Forwards to the plain cached call, not an SGPx variant on the wrapped client.
-        /// </summary>
         public async Task<CalculateBetsResponse> CachedWidgetCalculateBetsSGPx(CalculateBetsRequest request)
         {
 
-            return await _wagerApiClient.CachedWidgetCalculateBets(request);
+            return await _wagerApiClient.CachedWidgetCalculateBetsSGPx(request);
         }
 
         public async Task<CashOutOperationResponse> Cashout(CashOutOperationRequest request)
