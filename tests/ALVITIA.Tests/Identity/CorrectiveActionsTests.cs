@@ -43,6 +43,17 @@ namespace ALVITIA.Tests.Identity
         }
 
         [Fact]
+        public void AReasonCodeNamedTwiceWithExplanationsStillReadsTheReply()
+        {
+            var reply = JsonConvert.DeserializeObject<CorrectiveActionsResponse>(@"{""restrictions"":[
+                {""shortReasonCode"":""PokerValidJurisdiction"",""explanation"":{""details"":""Play poker in NJ""},""correctiveActions"":[]},
+                {""shortReasonCode"":""PokerValidJurisdiction"",""explanation"":{""details"":""Play poker in PA""},""correctiveActions"":[]}]}");
+            var actions = new CorrectiveActions(reply, Tracker);
+
+            Assert.Equal("Play poker in NJ", actions.GetPokerValidJurisdictionRestrictionExplanation().Details);
+        }
+
+        [Fact]
         public void OldReplyShapeGivesTheSameFlagsAndAnEmptyReplyGivesNone()
         {
             var old = JsonConvert.DeserializeObject<OldCorrectiveActionsResponse>(
