@@ -46,8 +46,9 @@ namespace ALVITIA.Gaming.Actions
     {
         protected async override void Invoke(View sender)
         {
-            await sender.FadeTo(0, 120, Easing.CubicInOut);
-            sender.IsVisible = false;
+            // A fade-out cut short by a fade-in leaves the view shown.
+            if (!await sender.FadeTo(0, 120, Easing.CubicInOut))
+                sender.IsVisible = false;
         }
     }
 
@@ -79,8 +80,8 @@ namespace ALVITIA.Gaming.Actions
     {
         protected async override void Invoke(View sender)
         {
-            await sender.FadeTo(0, 400, Easing.CubicInOut);
-            sender.IsVisible = false;
+            if (!await sender.FadeTo(0, 400, Easing.CubicInOut))
+                sender.IsVisible = false;
         }
     }
 
