@@ -7,9 +7,10 @@ namespace ALVITIA.Betting.Actions
     {
         protected override async void Invoke(View sender)
         {
-            await sender.FadeTo(0, 300, Easing.CubicIn);
-            // The view is hidden only after the 300 ms fade finishes, so the fade stays visible.
-            sender.IsVisible = false;
+            // The view is hidden only after the 300 ms fade finishes, so the fade stays visible; a
+            // fade-out cut short by a fade-in leaves it shown.
+            if (!await sender.FadeTo(0, 300, Easing.CubicIn))
+                sender.IsVisible = false;
         }
     }
 }
