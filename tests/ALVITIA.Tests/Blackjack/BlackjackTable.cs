@@ -48,9 +48,10 @@ namespace ALVITIA.Tests.Blackjack
 
 		/// <summary>
 		/// Opens the game (its server set up first; the backend's blackjack game made the surrender
-		/// variant) and deals the given cards from the shoe (the server's test feature).
+		/// variant) and deals the given cards from the shoe (the server's test feature); casinoLobbyFirst
+		/// shows the casino lobby between the sign-in and the slider.
 		/// </summary>
-		public BlackjackTable( string forceCards = null, Action<Server> setup = null, bool surrender = false )
+		public BlackjackTable( string forceCards = null, Action<Server> setup = null, bool surrender = false, bool casinoLobbyFirst = false )
 		{
 			try
 			{
@@ -65,6 +66,13 @@ namespace ALVITIA.Tests.Blackjack
 				m_App.Driver.Tap( "My Bets" );
 				m_App.Driver.Tap( "Bet not logged in button" );
 				Shows( "label \"$" );
+				if( casinoLobbyFirst )
+				{
+					m_App.Driver.Tap( "Home" );
+					m_App.Driver.Tap( "CASINO" );
+					Shows( "[Fruit Party-play]" );
+					m_App.Driver.Tap( "My Bets" );
+				}
 				m_App.Driver.Tap( "SliderGamesButton" );
 				Shows( "Play With Cash" );
 				m_App.Driver.Tap( "Play With Cash" );

@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
+using System.Threading;
 using Dorvitro.Games.Blackjack.Game;
 using Xunit;
 
@@ -68,6 +70,31 @@ namespace ALVITIA.Tests.Casino
             Assert.Equal(1000m, table.Backend.WagerBalance);
             Assert.Contains(table.Backend.Received, r => r == "GET /rgs/game");
             Assert.DoesNotContain("(popup)", closed);
+        }
+
+        /// <summary>
+        /// A hand left in progress gives up the player's casino channel for the slider game only:
+        /// the casino lobby shown before it listens on that channel too (its jackpot wins:
+        /// CasinoAppTests) and keeps it.
+        /// </summary>
+        [Fact]
+        public void LeavingAHandInProgressLeavesTheCasinoLobbyItsChannel()
+        {
+            using var table = new ALVITIA.Tests.Blackjack.BlackjackTable("h10,c9,h2,d8,s5", casinoLobbyFirst: true);
+            var channel = Assert.Single(table.Backend.SubscribedChannels, c => c.StartsWith("casino-notifications-uk-1001"));
+            table.Tap("Bet_25");
+            table.Shows("label \"$25\"");
+            table.RunUntilPhase(BlackjackGame.Phase.InitialBet);
+            table.Tap("Deal");
+            table.RunUntilPhase(BlackjackGame.Phase.PlayRound);
+            table.Leave();
+            var closed = table.Driver.Show();
+            // The app drops a channel through its push connection, so a dropped one is gone within a second or two.
+            var kept = !SpinWait.SpinUntil(() => !table.Backend.SubscribedChannels.Contains(channel), TimeSpan.FromSeconds(3));
+
+            Assert.True(table.HandInProgress);
+            Assert.DoesNotContain("(popup)", closed);
+            Assert.True(kept, string.Join(", ", table.Backend.SubscribedChannels));
         }
     }
 
