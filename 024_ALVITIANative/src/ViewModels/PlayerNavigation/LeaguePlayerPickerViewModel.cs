@@ -80,8 +80,8 @@ namespace ALVITIA.Native.ViewModels.PlayerNavigation
             catch (Exception)
             {
                 // A faulted league request leaves the page without tabs, so it is a page error;
-                // otherwise only the players request failed and the tabs can still be shown.
-                if (loadLeagues.IsCanceled || loadLeagues.IsFaulted)
+                // otherwise only the players request failed and the tabs are still shown.
+                if (loadLeagues.Status != TaskStatus.RanToCompletion || !SetTabs(loadLeagues.Result))
                 {
                     State = PickerLoadingState.PageError;
                     return;
