@@ -50,6 +50,23 @@ namespace ALVITIA.Tests.Native
         }
 
         /// <summary>
+        /// A league picker opened while the player service fails shows its error; once the service
+        /// answers again, Refresh loads the whole picker, its league tabs as well as its players.
+        /// </summary>
+        [Fact]
+        public async Task RefreshAfterAFailedLoadBringsTheLeagueTabsBack()
+        {
+            var driver = _app.Driver;
+            _app.Backend.FailWith = 503;
+            driver.Execute("open exampleapp://sb/leaguePicker");
+            Assert.True(await Shows("label \"Something Went Wrong\""), driver.Show());
+
+            _app.Backend.FailWith = 0;
+            driver.Tap("Refresh");
+            Assert.True(await Shows("label \"Featured\"\\s+button\\s+label \"NFL\"\\s+button\\s+label \"NBA\"[^=]*label \"Patrick Mahomes\""), driver.Show());
+        }
+
+        /// <summary>
         /// A featured player's card opens his page (sb/player/{id}): the player from Scout, his
         /// props as his odds, and his statistics on their tab.
         /// </summary>
