@@ -33,12 +33,13 @@ namespace ALVITIA.Gaming.Droid.Xit
         }
 
         /// <summary>
-        /// Each call adds another MessageReceived handler; a repeat call without unregistering in
-        /// between delivers each message more than once.
+        /// Calling this again replaces the earlier callback; the handler stays attached once, so
+        /// each message reaches the callback once.
         /// </summary>
         public void RegisterReceiveDataCallback(IFunction1 onPusherMessage)
         {
             _onPusherMessage = onPusherMessage;
+            _pusherClient.MessageReceived -= PusherClientOnMessageReceived;
             _pusherClient.MessageReceived += PusherClientOnMessageReceived;
         }
 
