@@ -29,9 +29,19 @@ namespace ALVITIA.Gaming.Droid.Xit.Renderers
                 e.OldElement.OnDisappear -= OnDisappear;
             }
 
-            // Without a base call here, a second element reuses the existing control and its
-            // appear handlers are not attached.
-            if (e.NewElement == null || Control != null)
+            if (e.NewElement == null)
+            {
+                return;
+            }
+
+            // Removing the handlers first keeps a repeated call from subscribing twice; a second
+            // element reuses the existing control and gets the handlers too.
+            e.NewElement.OnAppear -= OnAppear;
+            e.NewElement.OnDisappear -= OnDisappear;
+            e.NewElement.OnAppear += OnAppear;
+            e.NewElement.OnDisappear += OnDisappear;
+
+            if (Control != null)
             {
                 return;
             }
@@ -41,12 +51,6 @@ namespace ALVITIA.Gaming.Droid.Xit.Renderers
             // Appear is called at creation, so the first showing does not wait for an OnAppear
             // event.
             _view.Appear();
-
-            // Removing the handlers first keeps a repeated call from subscribing twice.
-            e.NewElement.OnAppear -= OnAppear;
-            e.NewElement.OnDisappear -= OnDisappear;
-            e.NewElement.OnAppear += OnAppear;
-            e.NewElement.OnDisappear += OnDisappear;
 
             SetNativeControl(_view);
         }
