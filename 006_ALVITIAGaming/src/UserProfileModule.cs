@@ -90,7 +90,9 @@ namespace ALVITIA.Gaming
             authenticationModule.LoggedIn += ( sender, e ) =>
             {
                 //Start a new cancelation token for the new user that has logged in
+                var previousTokenSource = _cancellationTokenSource;
                 _cancellationTokenSource = new CancellationTokenSource();
+                previousTokenSource.Dispose();
                 // Each login gets a fresh token source so a daemon cancelled at logout cannot be
                 // resumed by the new session.
                 Task.Run ( GetUserInfoDaemon, _cancellationTokenSource.Token );
@@ -287,12 +289,11 @@ namespace ALVITIA.Gaming
 
         private void CancelCurrentDaemon()
         {
-            // Guards against cancelling twice, since a second logout would otherwise call Cancel
-            // on a disposed source.
+            // Guards against cancelling twice. The source is disposed only when the next login
+            // replaces it, as a pass still running reads its token.
             if( ! _cancellationTokenSource.IsCancellationRequested)
             {
                 _cancellationTokenSource.Cancel();
-                _cancellationTokenSource.Dispose();
             }
         }
 
