@@ -52,6 +52,37 @@ namespace ALVITIA.Tests.Android
             }
         }
 
+        /// <summary>
+        /// The native module's sign-in callback, registered again after the module unregistered
+        /// it, hears the player sign in.
+        /// </summary>
+        [Fact]
+        public async Task TheNativeModulesSignInCallbackRegisteredAgainHearsTheSignIn()
+        {
+            Environment.SetEnvironmentVariable("ALVITIA_LOGIN", "demo:Passw0rd1");
+            var app = MainActivityTests.OnBackend();
+            try
+            {
+                app.Driver.Start();
+                var provider = app.Get<Com.Mirilor.Xit.Gaming.Core.Init.IAuthenticationProvider>();
+                var heard = new List<Java.Lang.Object>();
+                Action<Java.Lang.Object> loggedIn = value => { lock (heard) heard.Add(value); };
+                provider.RegisterLoggedInCallback(ALVITIA.Gaming.Droid.Xit.Renderers.Actions.KotlinActionUtils.Create(loggedIn));
+                provider.UnregisterLoggedInCallback();
+                provider.RegisterLoggedInCallback(ALVITIA.Gaming.Droid.Xit.Renderers.Actions.KotlinActionUtils.Create(loggedIn));
+
+                app.Driver.Tap("Login button");
+
+                Assert.True(await Gaming.HeaderTests.Eventually(() => { lock (heard) return heard.Any(value => value.ToString() == "true"); }), app.Driver.Show());
+                GC.KeepAlive(loggedIn);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ALVITIA_LOGIN", null);
+                MainActivityTests.Stop(app);
+            }
+        }
+
         [Fact]
         public void ValuesHandedToTheNativeSdkComeBackAsTheyWere()
         {
