@@ -59,22 +59,30 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
             }
 
             // Every listed extension is opened as a zip, so only zip content extracts.
-            using (var archive = ZipFile.OpenRead(sourceTarFile))
+            try
             {
-                foreach (var entry in archive.Entries)
+                using (var archive = ZipFile.OpenRead(sourceTarFile))
                 {
-                    var destinationPath = Path.Combine(gameDirectory.FullName, entry.FullName);
+                    foreach (var entry in archive.Entries)
+                    {
+                        var destinationPath = Path.Combine(gameDirectory.FullName, entry.FullName);
 
-                    // Entries whose path has no extension are treated as folders; a file without
-                    // an extension becomes an empty directory.
-                    if (!Path.HasExtension(destinationPath))
-                        Directory.CreateDirectory(destinationPath);
-                    else
-                        entry.ExtractToFile(destinationPath, true);
+                        // Entries whose path has no extension are treated as folders; a file without
+                        // an extension becomes an empty directory.
+                        if (!Path.HasExtension(destinationPath))
+                            Directory.CreateDirectory(destinationPath);
+                        else
+                        {
+                            Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
+                            entry.ExtractToFile(destinationPath, true);
+                        }
+                    }
                 }
             }
-            
-            File.Delete(sourceTarFile);
+            finally
+            {
+                File.Delete(sourceTarFile);
+            }
         }
 
         private bool PathContainsArchive(string path)
