@@ -54,17 +54,17 @@ namespace ALVITIA.Poker.LocalLaunch
             }
             
 
-            // Segment [1] is the version part, so these Contains checks only match when that text
+            // Segment [0] is the asset type part, so these Contains checks match when that text
             // holds the word.
-            if (filenameSegments[1].Contains("Lobby"))
+            if (filenameSegments[0].Contains("Lobby"))
             {
                 PokerLocalAssetVersionManager.LobbyVersion = versionNumber;
             }
-            else if (filenameSegments[1].Contains("Game"))
+            else if (filenameSegments[0].Contains("Game"))
             {
                 PokerLocalAssetVersionManager.GameClientVersion = versionNumber;
             }
-            else if (filenameSegments[1].Contains("Slider"))
+            else if (filenameSegments[0].Contains("Slider"))
             {
                 PokerLocalAssetVersionManager.SliderVersions[filenameSegments[2]] = versionNumber;
             }
