@@ -36,10 +36,10 @@ namespace ALVITIA.Poker.LocalLaunch
                 {
                     case PokerAssetType.Lobby:
                     {
-                        // Ordinal-free culture string comparison: "10.0.0" sorts before "9.0.0",
-                        // so versions are compared as text, not numerically. A result of 1 means
+                        // Versions are compared numerically per component when both parse,
+                        // otherwise as text. A positive result means
                         // the server minimum is greater.
-                        if (string.Compare(activeSiteExperienceConfig.MinPokerLobbyAssetVersion, LobbyVersion, StringComparison.CurrentCulture) == 1)
+                        if (CompareAssetVersions(activeSiteExperienceConfig.MinPokerLobbyAssetVersion, LobbyVersion) > 0)
                         {
                             // The first outdated asset shows the update alert and stops the check.
                             await DisplayMinVersionAlertAsync(assetType);
@@ -50,7 +50,7 @@ namespace ALVITIA.Poker.LocalLaunch
                     }
                     case PokerAssetType.Game:
                     {
-                        if (string.Compare(activeSiteExperienceConfig.MinPokerGameClientAssetVersion, GameClientVersion, StringComparison.CurrentCulture) == 1)
+                        if (CompareAssetVersions(activeSiteExperienceConfig.MinPokerGameClientAssetVersion, GameClientVersion) > 0)
                         {
                             await DisplayMinVersionAlertAsync(assetType);
                             return false;
@@ -62,6 +62,16 @@ namespace ALVITIA.Poker.LocalLaunch
             }
 
             return true;
+        }
+
+        private static int CompareAssetVersions(string minVersion, string localVersion)
+        {
+            if (Version.TryParse(minVersion, out var min) && Version.TryParse(localVersion, out var local))
+            {
+                return min.CompareTo(local);
+            }
+
+            return string.Compare(minVersion, localVersion, StringComparison.CurrentCulture);
         }
 
         private static string GetMetadataValue(ALVITIA.Casino.Api.Clients.Wiseau.Contracts.Queries.Game game, string key)
