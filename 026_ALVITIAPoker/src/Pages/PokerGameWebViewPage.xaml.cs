@@ -33,8 +33,9 @@ namespace ALVITIA.Poker.Pages
         }
 
         /// <summary>
-        /// The finalizer detaches the cookie handler so the engine, which outlives this page, stops
-        /// calling into its web view; it is only attached when local load was enabled.
+        /// The cookie handler is detached on disappearing (and attached again on appearing), so the
+        /// engine, which outlives this page, stops calling into its web view; it is only made when
+        /// local load was enabled.
         /// </summary>
         ~PokerGameWebViewPage()
         {
@@ -117,6 +118,14 @@ namespace ALVITIA.Poker.Pages
                     RefreshCookies;
             }
 
+            if (_pokerCookieHandler != null)
+            {
+                _gamingNetworkEngine.CookiesReceived -= _pokerCookieHandler.CookiesReceived;
+                _gamingNetworkEngine.CookiesReceived += _pokerCookieHandler.CookiesReceived;
+                // A gch_sb cookie that changed while the page was hidden is pushed now.
+                _pokerCookieHandler.CookiesReceived(this, EventArgs.Empty);
+            }
+
             this.Invoke(eventRef);
         }
 
@@ -130,6 +139,11 @@ namespace ALVITIA.Poker.Pages
             {
                 PokerApp.Instance.DependencyLocator.Get<IGamingNetworkEngine>().CookiesReceived -=
                     RefreshCookies;
+            }
+
+            if (_pokerCookieHandler != null)
+            {
+                _gamingNetworkEngine.CookiesReceived -= _pokerCookieHandler.CookiesReceived;
             }
 
             this.Invoke(eventRef);
