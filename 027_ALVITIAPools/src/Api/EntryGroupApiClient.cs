@@ -195,8 +195,9 @@ namespace ALVITIA.Pools.Api
                 var response = await Get<PoolEntriesResponse>(engine.Pools
                     , endpoint, (int)EntryGroupEndpoints.GetMyUpcomingEntries, httpRequestOptions);
 
-                // Any non-null response is marked successful, even if the server said it failed.
-                if (response != null)
+                // A missing success flag on a non-null response is taken as success. An explicit
+                // false from the server is kept.
+                if (response != null && !response.Success.HasValue)
                 {
                     response.Success = true;
                 }
@@ -220,7 +221,7 @@ namespace ALVITIA.Pools.Api
                 var response = await Get<PoolEntriesResponse>(engine.Pools
                     , endpoint, (int)EntryGroupEndpoints.GetMyLiveEntries, httpRequestOptions);
 
-                if (response != null)
+                if (response != null && !response.Success.HasValue)
                 {
                     response.Success = true;
                 }
@@ -248,7 +249,7 @@ namespace ALVITIA.Pools.Api
                 var response = await Get<PoolEntriesResponse>(engine.Pools
                     , endpoint, (int)EntryGroupEndpoints.GetMyLiveEntries, httpRequestOptions);
 
-                if (response != null)
+                if (response != null && !response.Success.HasValue)
                 {
                     response.Success = true;
                 }
@@ -273,7 +274,7 @@ namespace ALVITIA.Pools.Api
                 var response = await Get<PoolEntryGroupSetResponse>(engine.Pools
                     , endpoint, (int)EntryGroupEndpoints.GetPoolEntryGroups, httpRequestOptions);
 
-                if (response != null)
+                if (response != null && !response.Success.HasValue)
                 {
                     response.Success = true;
                 }
@@ -330,7 +331,7 @@ namespace ALVITIA.Pools.Api
                 var response = await Get<LiveEntryRankingsResponse>(engine.Pools
                     , endpoint, (int)EntryGroupEndpoints.GetLiveEntryRankings, httpRequestOptions);
 
-                if (response != null)
+                if (response != null && !response.Success.HasValue)
                 {
                     response.Success = true;
                 }
@@ -357,7 +358,7 @@ namespace ALVITIA.Pools.Api
                 var response = await Get<EntryGroupResponse>(engine.Pools
                     , endpoint, (int)EntryGroupEndpoints.GetImportableEntries, httpRequestOptions);
 
-                if (response != null)
+                if (response != null && !response.Success.HasValue)
                 {
                     response.Success = true;
                 }
