@@ -226,8 +226,8 @@ namespace ALVITIA.Pools.Api
         }
 
         /// <summary>
-        /// includeEntered switches to a separate path segment. The call reuses the
-        /// GetPrivatePoolConfigurations endpoint id.
+        /// includeEntered switches to a separate path segment. The call uses the
+        /// GetMyPrivatePools endpoint id.
         /// </summary>
         public async Task<MyPrivatePoolsResponse> GetMyPrivatePools(bool includeEntered)
         {
@@ -242,7 +242,7 @@ namespace ALVITIA.Pools.Api
 
                 var httpRequestOptions = new HttpRequestOptions { ThrowOnError = false };
                 var response = await Get<MyPrivatePoolsResponse>(engine.Pools
-                    , endpoint, (int)LobbyEndpoints.GetPrivatePoolConfigurations, httpRequestOptions);
+                    , endpoint, (int)LobbyEndpoints.GetMyPrivatePools, httpRequestOptions);
 
                 if (!response.Success.HasValue)
                 {
