@@ -43,7 +43,7 @@ namespace ALVITIA.Pools.Formatters
                     // The span is added to a midnight date only to print it as a clock, so spans
                     // of 24 hours or more cannot be shown this way.
                     time1 = new DateTime(startingDate.Year, startingLocalTime.Month, startingLocalTime.Day);
-                    time1 = time1.Add(ts);
+                    time1 = time1.Add(ts < TimeSpan.Zero ? TimeSpan.Zero : ts);
                     return time1.ToString("mm'm' ss's'"); // 15m 35s
                 }
                 else
