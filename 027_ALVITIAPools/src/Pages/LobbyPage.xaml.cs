@@ -22,6 +22,8 @@ namespace ALVITIA.Pools.Pages
 			base.OnBindingContextChanged();
 			// A binding context that is not a LobbyPageViewModel leaves the field null, so the
 			// appear, disappear and dispose calls below do nothing.
+			if (_viewModel != null)
+				_viewModel.ShouldScrollToTop -= Handle_ShouldScrollToTop;
 			_viewModel = BindingContext as LobbyPageViewModel;
 			if (_viewModel != null)
 				_viewModel.ShouldScrollToTop += Handle_ShouldScrollToTop;
@@ -57,6 +59,8 @@ namespace ALVITIA.Pools.Pages
         {
             // Disposing sends the same disappearing notice as leaving the screen.
             _viewModel?.ViewDisappearing();
+            if (_viewModel != null)
+                _viewModel.ShouldScrollToTop -= Handle_ShouldScrollToTop;
         }
     }
 }
