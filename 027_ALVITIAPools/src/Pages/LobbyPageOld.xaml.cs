@@ -30,10 +30,16 @@ namespace ALVITIA.Pools.Pages
         {
             base.OnBindingContextChanged();
 
+            if (_viewModel != null)
+            {
+                _viewModel.ShouldScrollToTop -= Handle_ShouldScrollToTop;
+            }
             _viewModel = BindingContext as LobbyPageViewModel;
-            // Each new binding context adds another subscription, and earlier view models keep
-            // their handler attached.
-            _viewModel.ShouldScrollToTop += Handle_ShouldScrollToTop;
+            // Only the currently bound view model keeps the handler attached.
+            if (_viewModel != null)
+            {
+                _viewModel.ShouldScrollToTop += Handle_ShouldScrollToTop;
+            }
         }
         #endregion
 
@@ -74,11 +80,15 @@ namespace ALVITIA.Pools.Pages
         }
 
         /// <summary>
-        /// Unlike the lifecycle handlers, this does not check for a null view model.
+        /// Like the lifecycle handlers, this checks for a null view model.
         /// </summary>
         public void Dispose()
         {
-            _viewModel.ViewDisappearing();
+            if (_viewModel != null)
+            {
+                _viewModel.ShouldScrollToTop -= Handle_ShouldScrollToTop;
+                _viewModel.ViewDisappearing();
+            }
         }
         #endregion
     }
