@@ -94,6 +94,8 @@ namespace ALVITIA.Pools.SportsCustomizers
                 }
 
                 canvas.DrawRect(rectangle, paint);
+                paint.Shader.Dispose();
+                paint.Dispose();
             }
 
             //Determine how to scoot the jersey around to fit either the full, left or right image
@@ -125,6 +127,7 @@ namespace ALVITIA.Pools.SportsCustomizers
             }
 
             SkiaPolygonsUtility.CreateJersey(canvasView, canvas, info, XScootValue, YScootValue, teamColors.PrimaryColor, teamColors.SecondaryColor, SkiaPolygonsUtility.JerseyType.Baseketball);
+            linePaint.Dispose();
 
         }
 
