@@ -88,6 +88,8 @@ namespace ALVITIA.Pools.SportsCustomizers
                 }
 
                 canvas.DrawRect(rectangle, paint);
+                paint.Shader.Dispose();
+                paint.Dispose();
             }
 
             //Determine how to scoot the jersey around to fit either the full, left or right image
@@ -118,6 +120,7 @@ namespace ALVITIA.Pools.SportsCustomizers
             }
 
             SkiaPolygonsUtility.CreateJersey(canvasView, canvas, info, XScootValue, YScootValue, teamColors.PrimaryColor, teamColors.SecondaryColor, SkiaPolygonsUtility.JerseyType.Football);
+            linePaint.Dispose();
 
         }
 
