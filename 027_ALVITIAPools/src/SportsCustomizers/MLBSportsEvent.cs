@@ -141,12 +141,16 @@ namespace ALVITIA.Pools.SportsCustomizers
                     teamArea = new SKRect(0, 0, canvasSize.Width / 2, canvasSize.Height);
                     destRect = new SKRect((float)xStart, (float)yStart, xEnd, (float)(yStart + imageSize));
                 }
+
+                paint1.Shader.Dispose();
+                paint1.Dispose();
             }
 
             // The bitmap is looked up by the "MLB" prefix and the abbreviation as given, without
             // upper-casing. The type is passed along as well.
             SKBitmap logoBitmap = ImageUtility.GetJerseyAsSKBitmap("MLB", teamNameAbbr, this.GetType());
             canvas.DrawBitmap(logoBitmap, destRect, filterPaint);
+            filterPaint.Dispose();
         }
 
         public string GetSmallIcon()
