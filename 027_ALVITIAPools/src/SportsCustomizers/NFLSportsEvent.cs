@@ -111,11 +111,15 @@ namespace ALVITIA.Pools.SportsCustomizers
                     teamArea = new SKRect(0, 0, canvasSize.Width / 2, canvasSize.Height);
                     destRect = new SKRect((float)xStart, (float)yStart, (float)xEnd, (float)(yStart + imageSize));
                 }
+
+                paint1.Shader.Dispose();
+                paint1.Dispose();
             }
 
             // The bitmap is fetched by the "NFL" prefix and the abbreviation exactly as passed in.
             SKBitmap logoBitmap = ImageUtility.GetJerseyAsSKBitmap("NFL", teamNameAbbr, this.GetType());
             canvas.DrawBitmap(logoBitmap, destRect, filterPaint);
+            filterPaint.Dispose();
         }
 
         /// <summary>
