@@ -73,11 +73,12 @@ namespace ALVITIA.Pools.SportsCustomizers
 
                 // The gradient is vertical down the centre line, from RGB 118 at the top to 67 at
                 // the bottom. Clamp holds the end colours past the ends.
-                paint1.Shader = SKShader.CreateLinearGradient(new SKPoint(info.Width / 2, 0),
+                SKShader shader = SKShader.CreateLinearGradient(new SKPoint(info.Width / 2, 0),
                                                               new SKPoint(info.Width / 2, info.Height),
                                                              new SKColor[] { color1, color2 },
                                                              new float[] { 0.0f, 1.0f },
                                                              SKShaderTileMode.Clamp);
+                paint1.Shader = shader;
 
                 float logoImageSize = (canvasSize.Width / 2);
 
@@ -97,11 +98,14 @@ namespace ALVITIA.Pools.SportsCustomizers
                 }
 
                 canvas.DrawRect(teamArea, paint1);
+                paint1.Dispose();
+                shader.Dispose();
             }
 
             // The bitmap is fetched by the "NHL" prefix and the abbreviation exactly as passed in.
             SKBitmap logoBitmap = ImageUtility.GetJerseyAsSKBitmap("NHL", teamNameAbbr, this.GetType());
             canvas.DrawBitmap(logoBitmap, destRect, filterPaint);
+            filterPaint.Dispose();
         }
 
         public string GetSmallIcon()
