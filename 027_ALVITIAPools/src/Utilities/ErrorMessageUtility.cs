@@ -32,8 +32,8 @@ namespace ALVITIA.Pools.Utilities
             Device.BeginInvokeOnMainThread(() => {
                 // Dismissing pops the popup first and only then runs the caller's command, which
                 // may be null.
-                var viewModel = new ErrorMessageDialogViewModel(errorTitle, errorMessage, new Command(() => {
-                    navigationContext.PopPopupAsync();
+                var viewModel = new ErrorMessageDialogViewModel(errorTitle, errorMessage, new Command(async () => {
+                    await navigationContext.PopPopupAsync();
 
                     if (dismissCommand != null)
                         dismissCommand.Execute(null);
