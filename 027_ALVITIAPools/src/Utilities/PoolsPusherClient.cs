@@ -92,10 +92,20 @@ namespace ALVITIA.Pools.Utilities
             var (poolsPusherKey, poolsPusherCluster) = _gamingNetworkEngine.GetPusherAppKey();
 
 
+            // Channels joined on an earlier connection leave it and are joined again on the new one.
+            var channels = subscribedChannels.ToList();
+            if (_pusherClient != null)
+            {
+                UnsubscribeAll();
+                _pusherClient.MessageReceived -= MessageReceived;
+                _pusherClient.Dispose();
+            }
+
             _pusherClient = new PusherClient(poolsPusherKey, poolsPusherCluster, _networkMonitor);
 
             _pusherClient.MessageReceived += MessageReceived;
             _pusherClient.Start();
+            channels.ForEach(Subscribe);
 
             // The background handler removes itself after running, so each connection registers it
             // again when it is created.
@@ -105,7 +115,7 @@ namespace ALVITIA.Pools.Utilities
                 (obj) =>
                 {
                     // Channels are dropped before the connection is disposed, and the client is
-                    // set to null; Subscribe then needs a new connection from login first.
+                    // set to null; Subscribe then starts a new connection.
                     UnsubscribeAll();
 
                     if (_pusherClient != null)
@@ -126,6 +136,11 @@ namespace ALVITIA.Pools.Utilities
             // matching.
             if (!subscribedChannels.Contains(channel))
             {
+                if (_pusherClient == null)
+                {
+                    InitializePusher();
+                }
+
                 subscribedChannels.Add(channel);
                 _pusherClient.Subscribe(channel);
                 _pusherTracker.AddNewSubscription(channel);
