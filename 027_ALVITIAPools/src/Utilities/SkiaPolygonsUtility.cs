@@ -246,15 +246,16 @@ namespace ALVITIA.Pools.Utilities
 
                                 //BASKETBALL
                                 var baseketballSize = height * .25;
-                                // This paint is created outside the using blocks and is never
-                                // disposed here.
+                                // This paint is created outside the using blocks and is
+                                // disposed after the text is drawn.
                                 SKPaint basketballFont = new SKPaint();
                                 var basketballTextPosition = GetScaled(reference, new SKPoint(114, 129 + ((float)baseketballSize / 2)), info, xOffset, yOffset);
 
                                 basketballFont.Color = SKColors.White;
                                 basketballFont.TextSize = (float)baseketballSize;
                                 basketballFont.TextAlign = SKTextAlign.Center;
-                                basketballFont.Typeface = GetDefaultFontTypeFace();
+                                var basketballTypeface = GetDefaultFontTypeFace();
+                                basketballFont.Typeface = basketballTypeface;
 
                                 //Shadow
                                 canvas.DrawPath(shirtOutlinePath, glowPaint);
@@ -268,6 +269,8 @@ namespace ALVITIA.Pools.Utilities
 
                                 //Basketball
                                 canvas.DrawText("\uE913"+"\uE913", basketballTextPosition, basketballFont);
+                                basketballFont.Dispose();
+                                basketballTypeface?.Dispose();
                             }
                         }
                     }
@@ -294,6 +297,8 @@ namespace ALVITIA.Pools.Utilities
             rightBackgroundPath.LineTo(new SKPoint(70f, 0));
             rightBackgroundPath.LineTo(new SKPoint(0, height));
             canvas.DrawPath(rightBackgroundPath, blackPaint);
+            rightBackgroundPath.Dispose();
+            blackPaint.Dispose();
         }
 
         /// <summary>
@@ -314,12 +319,15 @@ namespace ALVITIA.Pools.Utilities
             int XOffset = 40;
             int YOffset = height / 2;
 
-            gradPaint.Shader = SKShader.CreateRadialGradient(new SKPoint(XOffset, YOffset), (float)(width * .5), new SKColor[] { gradtStart, gradEnd }, null, SKShaderTileMode.Clamp);
+            var gradShader = SKShader.CreateRadialGradient(new SKPoint(XOffset, YOffset), (float)(width * .5), new SKColor[] { gradtStart, gradEnd }, null, SKShaderTileMode.Clamp);
+            gradPaint.Shader = gradShader;
 
             canvas.DrawRect(rect, gradPaint);
             // The clip is set after drawing. It only restricts drawing that comes later on this
             // canvas, and it stays in place for the rest of the canvas state.
             canvas.ClipRect(rect);
+            gradPaint.Dispose();
+            gradShader.Dispose();
         }
 
         /// <summary>
@@ -368,6 +376,8 @@ namespace ALVITIA.Pools.Utilities
                 argentinaPath.LineTo(new SKPoint(width, height - 30));
             }
             canvas.DrawPath(argentinaPath, outlinePaint);
+            argentinaPath.Dispose();
+            outlinePaint.Dispose();
         }
 
         /// <summary>
@@ -392,6 +402,8 @@ namespace ALVITIA.Pools.Utilities
             background.LineTo(new SKPoint(0, 0));
 
             canvas.DrawPath(background, solidPaint);
+            background.Dispose();
+            solidPaint.Dispose();
         }
 
         /// <summary>
@@ -552,12 +564,13 @@ namespace ALVITIA.Pools.Utilities
                                 //FOOTBALL
                                 var footballSize = height * .4;
                                 SKPaint footballFont = new SKPaint();
-                                var buttonPosition = GetScaled(reference, new SKPoint(114, 69 + ((float)footballSize)), info, xOffset, yOffset + 10);
+                                var buttonPosition = GetScaled(reference, new SKPoint(114, 69 + ((float)footballSize * RefY / height)), info, xOffset, yOffset + 10);
 
                                 footballFont.Color = SKColors.White;
                                 footballFont.TextSize = (float)footballSize;
                                 footballFont.TextAlign = SKTextAlign.Center;
-                                footballFont.Typeface = GetDefaultFontTypeFace();
+                                var footballTypeface = GetDefaultFontTypeFace();
+                                footballFont.Typeface = footballTypeface;
 
                                 //Shadow
                                 canvas.DrawPath(jerseyPath, glowPaint);
@@ -582,6 +595,8 @@ namespace ALVITIA.Pools.Utilities
 
                                 //Football
                                 canvas.DrawText("\uE913"+"\uE913", buttonPosition, footballFont);
+                                footballFont.Dispose();
+                                footballTypeface?.Dispose();
                             }
                         }
                     }
