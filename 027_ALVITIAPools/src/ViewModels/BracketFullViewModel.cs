@@ -599,9 +599,9 @@ namespace ALVITIA.Pools.ViewModels
         for (int i = 1; i < maxRounds + 1; i++) {
           foreach (var model in _groupedBracketItems[i]) {
             if (model.TopNotPickable && model.BottomNotPickable) {
-              var nextMatch = _groupedBracketItems[i + 1]
+              var nextMatch = i < maxRounds ? _groupedBracketItems[i + 1]
                 .Where(item => item.PickItem.PickItemId == model.PickItem.ChildPickItemId)
-                .FirstOrDefault();
+                .FirstOrDefault() : null;
               if (nextMatch != null) {
                 if (model.IsTopBracket) {
                   nextMatch.SetNonPickable(BracketOutcomeViewModel.SelectedTeam.Top);
