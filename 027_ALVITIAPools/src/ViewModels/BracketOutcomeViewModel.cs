@@ -1528,8 +1528,8 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// The selected name, seed, colour and id are written to the fields directly, so bindings
-        /// to those properties are not notified. SelectedChampion goes through its setter and is
+        /// The selected name, seed, colour and id go through their setters, so bindings to those
+        /// properties are notified. SelectedChampion goes through its setter and is
         /// updated.
         /// </summary>
         public void ResetSelectedTeam()
@@ -1538,10 +1538,10 @@ namespace ALVITIA.Pools.ViewModels
             IsPicked = false;
             _currentlySelected = SelectedTeam.None;
 
-            _selectedTeamName = "";
-            _selectedTeamSeed = "";
-            _selectedTeamColor = (Color)Application.Current.Resources["GRAY_8"];
-            _selectedTeamId = 0;
+            SelectedTeamName = "";
+            SelectedTeamSeed = "";
+            SelectedTeamColor = (Color)Application.Current.Resources["GRAY_8"];
+            SelectedTeamId = 0;
             SelectedChampion = _selectedTeamName;
 
             TopTeamNameColor = Color.White;
@@ -1810,8 +1810,8 @@ namespace ALVITIA.Pools.ViewModels
 
             // The pick is broadcast only for a real team and only when shouldSwitch is true. That
             // happens on user taps and Select. It does not happen on quick picks, which pass null,
-            // or on construction. The check does not look at success.
-            if (newSelection != SelectedTeam.None)
+            // or on construction. A failed pick is not broadcast.
+            if (success && newSelection != SelectedTeam.None)
             {
                 if (shouldSwitch)
                 {
@@ -1860,7 +1860,7 @@ namespace ALVITIA.Pools.ViewModels
 
             if (SelectedTeamName == TopTeamName)
             {
-                if (teamPickOutcomeIdLookup.ContainsKey(_topOutcome.teamMarket))
+                if (_topOutcome.teamMarket != null && teamPickOutcomeIdLookup.ContainsKey(_topOutcome.teamMarket))
                 {
                     idList.Add(teamPickOutcomeIdLookup[_topOutcome.teamMarket]);
                 }
@@ -1868,7 +1868,7 @@ namespace ALVITIA.Pools.ViewModels
 
             if (SelectedTeamName == BottomTeamName)
             {
-                if (teamPickOutcomeIdLookup.ContainsKey(_bottomOutcome.teamMarket))
+                if (_bottomOutcome.teamMarket != null && teamPickOutcomeIdLookup.ContainsKey(_bottomOutcome.teamMarket))
                 {
                     idList.Add(teamPickOutcomeIdLookup[_bottomOutcome.teamMarket]);
                 }
