@@ -88,9 +88,9 @@ namespace ALVITIA.Pools.ViewModels
                     Points = title
                 };
 
-                // The first tab always starts selected here, whatever selectedTab was passed to
-                // the base.
-                if (i == 0)
+                // The tab the base's controller selected (selectedTab, or the first tab when no id
+                // matches it) starts selected.
+                if (i.ToString() == TabController.SelectedTabId)
                 {
                     tabVm.SetIsSelected();
                 }
