@@ -303,14 +303,14 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// This uses != "" instead of IsNullOrEmpty, so a cell whose tie-breaker text is null also
-        /// matches here. The result is 0 when no match or no tie-breaker pick item is found.
+        /// Only a cell that holds a tie-breaker pick item matches, unless its text is "" (null
+        /// passes). The result is 0 when no cell matches.
         /// </summary>
         public long GetTieBreakerPickItemId()
         {
             if (_bracketItems != null && _bracketItems.Any())
             {
-                var tbModel = _bracketItems.Where(item => item.TieBreakerText != "").FirstOrDefault();
+                var tbModel = _bracketItems.Where(item => item.TieBreakerText != "" && item.TieBreakerPickItem != null).FirstOrDefault();
                 if (tbModel != null)
                 {
                     if (tbModel.TieBreakerPickItem != null)
@@ -582,6 +582,9 @@ namespace ALVITIA.Pools.ViewModels
             else _genericBracketViewsList = new List<GenericBracketView>();
             
             _absoluteLayout.Children.Clear();
+            _bracketViews.Clear();
+            _genericBracketViews.Clear();
+            _connectorViews.Clear();
             _absoluteLayout.BatchBegin();
 
             var width = Application.Current.MainPage.Width;
@@ -940,8 +943,8 @@ namespace ALVITIA.Pools.ViewModels
             }
 
             // All connectors are hidden during the slide. After 500 ms, the first numItems / 2 are
-            // shown again unless the championship round is showing. This assumes the connector
-            // list holds at least that many.
+            // shown again unless the championship round is showing. No more are shown than the
+            // connector list holds.
             Device.BeginInvokeOnMainThread(() => { _connectorViews.ForEach(obj => { obj.IsVisible = false; }); });
 
             double scrY = 0;
@@ -950,7 +953,7 @@ namespace ALVITIA.Pools.ViewModels
                 await Task.Delay(500);
                 if (_currentRoundShowing != _champRound)
                 {
-                    for (var i = 0; i < numItems / 2; i++)
+                    for (var i = 0; i < numItems / 2 && i < _connectorViews.Count; i++)
                     {
                         _connectorViews[i].IsVisible = true;
                     }
@@ -1057,7 +1060,7 @@ namespace ALVITIA.Pools.ViewModels
                 // tie-breaker text.
                 if (isFinished)
                 {
-                    if (_bracketItems.Count(item => item.IsChampionship && item.TieBreakerText != "") == 0)
+                    if (_bracketItems.Count(item => item.IsChampionship && !string.IsNullOrEmpty(item.TieBreakerText)) == 0)
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
