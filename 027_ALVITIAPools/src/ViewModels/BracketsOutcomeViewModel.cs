@@ -1514,11 +1514,11 @@ namespace ALVITIA.Pools.ViewModels
         /// </summary>
         public void UpdateMatchInfo(MatchOutcomePickItem pickItem)
         {
-            // These are written to backing fields, so no change notification fires for them here.
-            _matchStatus = pickItem.IsStartTimeTbd ? pickItem.MatchStartTimeTbdDisplay : EntryTimeDateFormatting.FormatEntryPostedDate(pickItem.MatchStartTime);
+            // These are set through their properties, so bindings are notified of them here.
+            MatchStatus = pickItem.IsStartTimeTbd ? pickItem.MatchStartTimeTbdDisplay : EntryTimeDateFormatting.FormatEntryPostedDate(pickItem.MatchStartTime);
             MatchStatusColor = ArenaColors.Get(ColorName.Blue, 400);
             MatchStatusFontAttr = FontAttributes.None;
-            _selectedMatchStatus = _matchStatus;
+            SelectedMatchStatus = _matchStatus;
             PickItemMatchStatus = pickItem.MatchStatus;
             TopScore = "";
             BottomScore = "";
@@ -1679,10 +1679,10 @@ namespace ALVITIA.Pools.ViewModels
             }
 
             // After the padding above there are always at least two outcomes, and the top one is
-            // found by its flag, not its position. isTopBracketItem.Value throws if the first
-            // outcome's flag is null.
-            _topOutcome = pickItem.Outcomes[0].isTopBracketItem.Value ? pickItem.Outcomes[0] : pickItem.Outcomes[1];
-            _bottomOutcome = pickItem.Outcomes[0].isTopBracketItem.Value ? pickItem.Outcomes[1] : pickItem.Outcomes[0];
+            // found by its flag, not its position. A null flag on the first outcome counts as
+            // bottom.
+            _topOutcome = pickItem.Outcomes[0].isTopBracketItem == true ? pickItem.Outcomes[0] : pickItem.Outcomes[1];
+            _bottomOutcome = pickItem.Outcomes[0].isTopBracketItem == true ? pickItem.Outcomes[1] : pickItem.Outcomes[0];
 
             PickItemMatchStatus = pickItem.MatchStatus;
 
@@ -1984,6 +1984,8 @@ namespace ALVITIA.Pools.ViewModels
             DisplayActionSheetTop = new Command(ShowActionSheetTop);
             DisplayActionSheetBottom = new Command(ShowActionSheetBottom);
             DisplayNotPickable = new Command(ShowNotPickable);
+            _displayActionSheetTop = displayActionSheetTop;
+            _displayActionSheetBottom = displayActionSheetBottom;
 
             _championshipImage = ImageUtility.ImageFromLocalResource("bracketsChampionshipImage.png", ImageDirectory.Misc);
             _isChampionship = isChampionship;
@@ -2720,7 +2722,10 @@ namespace ALVITIA.Pools.ViewModels
                         // bracket is no longer intact.
                         if(outcome.pickItemOutcomeId == 0 && outcome.BracketStatus != null)
                         {
-                            SetTopOutcome(outcome.BracketStatus.ExpectedPickItemOutcome);
+                            if (outcome.BracketStatus.ExpectedPickItemOutcome != null)
+                            {
+                                SetTopOutcome(outcome.BracketStatus.ExpectedPickItemOutcome);
+                            }
 
                             if(outcome.BracketStatus?.Intact == false)
                             {
@@ -2851,7 +2856,10 @@ namespace ALVITIA.Pools.ViewModels
                     {
                         if (outcome.pickItemOutcomeId == 0 && outcome.BracketStatus != null)
                         {
-                            SetBottomOutcome(outcome.BracketStatus.ExpectedPickItemOutcome);
+                            if (outcome.BracketStatus.ExpectedPickItemOutcome != null)
+                            {
+                                SetBottomOutcome(outcome.BracketStatus.ExpectedPickItemOutcome);
+                            }
 
                             if (outcome.BracketStatus?.Intact == false)
                             {
@@ -3025,7 +3033,10 @@ namespace ALVITIA.Pools.ViewModels
                     {
                         if (outcome.PickItemOutcomeId == 0 && outcome.GenericBracketStatus != null)
                         {
-                            SetTopOutcome(outcome.GenericBracketStatus?.UserSelectedPickItemOutcome);
+                            if (outcome.GenericBracketStatus?.UserSelectedPickItemOutcome != null)
+                            {
+                                SetTopOutcome(outcome.GenericBracketStatus?.UserSelectedPickItemOutcome);
+                            }
 
                             if (outcome.GenericBracketStatus?.Intact == false)
                             {
@@ -3142,7 +3153,10 @@ namespace ALVITIA.Pools.ViewModels
                     {
                         if (outcome.PickItemOutcomeId == 0 && outcome.GenericBracketStatus != null)
                         {
-                            SetBottomOutcome(outcome.GenericBracketStatus?.UserSelectedPickItemOutcome);
+                            if (outcome.GenericBracketStatus?.UserSelectedPickItemOutcome != null)
+                            {
+                                SetBottomOutcome(outcome.GenericBracketStatus?.UserSelectedPickItemOutcome);
+                            }
 
                             if (outcome.GenericBracketStatus?.Intact == false)
                             {
@@ -3255,17 +3269,17 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// Writes mostly to backing fields, so name, seed, colour and id bindings are not notified.
-        /// Only SelectedChampion and the colour properties raise changes.
+        /// Clears the selected name, seed, colour and id through their properties, so their
+        /// bindings are notified.
         /// </summary>
         public void ResetSelectedTeam()
         {
             IsPicked = false;
             _currentlySelected = SelectedTeam.None;
-            _selectedTeamName = "";
-            _selectedTeamSeed = "";
-            _selectedTeamColor = (Color)Application.Current.Resources["GRAY_8"];
-            _selectedTeamId = 0;
+            SelectedTeamName = "";
+            SelectedTeamSeed = "";
+            SelectedTeamColor = (Color)Application.Current.Resources["GRAY_8"];
+            SelectedTeamId = 0;
             SelectedChampion = _selectedTeamName;
             TopTeamNameColor = Color.White;
             BottomTeamNameColor = Color.White;
@@ -3716,12 +3730,12 @@ namespace ALVITIA.Pools.ViewModels
             var ids = new List<long>();
 
             if(_topOutcome != null && _bottomOutcome != null) {
-                if (SelectedTeamName == TopTeamName && teamPickOutcomeIdLookup.ContainsKey(_topOutcome.teamMarket))
+                if (SelectedTeamName == TopTeamName && _topOutcome.teamMarket != null && teamPickOutcomeIdLookup.ContainsKey(_topOutcome.teamMarket))
                 {
                     ids.Add(teamPickOutcomeIdLookup[_topOutcome.teamMarket]);
                 }
 
-                if (SelectedTeamName == BottomTeamName && teamPickOutcomeIdLookup.ContainsKey(_bottomOutcome.teamMarket))
+                if (SelectedTeamName == BottomTeamName && _bottomOutcome.teamMarket != null && teamPickOutcomeIdLookup.ContainsKey(_bottomOutcome.teamMarket))
                 {
                     ids.Add(teamPickOutcomeIdLookup[_bottomOutcome.teamMarket]);
                 }
