@@ -74,6 +74,7 @@ namespace ALVITIA.Pools.ViewModels
         {
             Device.BeginInvokeOnMainThread(() =>
             {
+                if (_poolEntryGroupResponse == null) return;
                 LoadPicks();
 
                 // An empty list, or any bracket pick set, clears IsLoading here.
@@ -167,8 +168,8 @@ namespace ALVITIA.Pools.ViewModels
         private void CloseTooManyEntries()
         {
             DependencyLocator.Get<IGamingNavigationContext>().PopPopupAsync(true);
-            _tooManyEntriedViewModel.IsPageVisible = true;
-            _tooManyEntriedViewModel.IsPageOpen = true;
+            _tooManyEntriedViewModel.IsPageVisible = false;
+            _tooManyEntriedViewModel.IsPageOpen = false;
         }
 
         /// <summary>
