@@ -567,12 +567,13 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// Merges a live update into the stored item: only the status text, scores and correctness
-        /// are copied, matched by outcome id; unmatched outcomes are ignored.
+        /// Merges a live update into the stored item: only the status, status text, scores and
+        /// correctness are copied, matched by outcome id; unmatched outcomes are ignored.
         /// </summary>
         public void UpdateDataFromPusher(MatchOutcomePickItem outcomePickItem)
         {
             _outcomePickItem.MatchStatusText = outcomePickItem.MatchStatusText;
+            _outcomePickItem.MatchStatus = outcomePickItem.MatchStatus;
             foreach (MatchOutcomePickItemOutcome outcome in outcomePickItem.Outcomes)
             {
                 // If ids repeat, only the first match is updated.
