@@ -107,7 +107,7 @@ namespace ALVITIA.Pools.ViewModels
 			{
 				if (IsSelected) return;
 				IsSelected = true;
-				if (selectOption != null && selectOption.CanExecute(null))
+				if (selectOption != null && selectOption.CanExecute(type))
 				{
 					selectOption.Execute(type);
 				}
