@@ -338,8 +338,9 @@ namespace ALVITIA.Pools.ViewModels
             EntryCountShadowColor = (Color)Xamarin.Forms.Application.Current.Resources["CTA_BUTTON_BACKGROUND"];
             EntryTextColor = (Color)Xamarin.Forms.Application.Current.Resources["FB_PRIMARY_TEXT"];
             // This runs after Pool is set, so the next-entry message built by SetPoolData used the
-            // field defaults: a count of 1 and a total of 1, not _entryCost.
+            // field defaults: a count of 1 and a total of 1, not _entryCost. It is rebuilt here.
             ClearEntryCount();
+            NextEntryCount = _rendererStyle.EntryOverviewNextEntryMessage(EntryCount, EntryTotal, _pickSetDisplay, _numSelected, _canBox, _isEdit);
 
             HomeText = "Home";
             AwayText = "Away";
@@ -444,28 +445,28 @@ namespace ALVITIA.Pools.ViewModels
             return calcCount;
         }
         /// <summary>
-        /// This resets to a single entry costing _entryCost. The formatter result is discarded, so
-        /// EntryLabelStr keeps its previous text until CalculateEntryLabel runs.
+        /// This resets to a single entry costing _entryCost and refreshes EntryLabelStr.
         /// </summary>
         public void ClearEntryCount()
         {
             EntryCount = 1;
             EntryTotal = _entryCost;
-            EntryCountTotalFormatter.GetEntryCountDisplayLabel(EntryCount, EntryTotal);
+            EntryLabelStr = EntryCountTotalFormatter.GetEntryCountDisplayLabel(EntryCount, EntryTotal);
         }
         public void OnPoolUpdated(PickSetDisplay pickSetDisplay, long numSelected)
         {
             SetPoolData(pickSetDisplay, numSelected);
         }
         /// <summary>
-        /// Only the entry count and prize pool are written onto Pool, and only the entries label is
-        /// refreshed. openForEntry is accepted but not used, and PoolPrize keeps its old text.
+        /// Only the entry count and prize pool are written onto Pool, and only the entries and
+        /// prize labels are refreshed. openForEntry is accepted but not used.
         /// </summary>
         public void UpdatePoolData(long numEntries, double prizePool, bool openForEntry)
         {
             Pool.CurrentEntryCount = numEntries;
             Pool.CurrentPrizePool = prizePool;
             PoolEntry = getEntries();
+            PoolPrize = getPoolPrize();
         }
 
         /// <summary>
