@@ -37,8 +37,8 @@ namespace ALVITIA.Pools.ViewModels
 		private int _losses;
 		private string _winnings;
 		/// <summary>
-		/// This is the default winnings colour. UpdateUIFields only switches it to primary text
-		/// when winnings are zero or less, and never switches it back.
+		/// This is the default winnings colour. UpdateUIFields switches it to primary text
+		/// when winnings are zero or less, and back to this colour when they are positive.
 		/// </summary>
 		private Color _winningsColor = (Color)Application.Current.Resources["FB_WON_TEXT"];
 		private Color _prColor;
@@ -257,19 +257,20 @@ namespace ALVITIA.Pools.ViewModels
 		public long Rank
 		{
 			get => _rank;
-			// This runs after each Rank change. For bracket pools, a rank above 999999 shrinks
-			// both font sizes by one. It runs again every time the rank changes past that limit,
-			// so repeated updates keep shrinking the text.
+			// This runs after each Rank change. Both font sizes go back to the default of 12, and
+			// for bracket pools a rank above 999999 makes them one smaller.
 			set => SetProperty(ref _rank, value, nameof(Rank),
 				() =>
 				{
+					AdjustedFontSize = 12;
+					RecordFontSize = 12;
 					if (Rank > 999999L)
 					{
 						if ((_pickSetTypeId == PoolsPickSetTypes.Brackets) ||
 							(_pickSetTypeId == PoolsPickSetTypes.GenericBrackets))
 						{
-							AdjustedFontSize -= 1;
-							RecordFontSize -= 1;
+							AdjustedFontSize = 11;
+							RecordFontSize = 11;
 						}
 					}
 				});
@@ -295,8 +296,7 @@ namespace ALVITIA.Pools.ViewModels
 			_pickSetTypeId = PickSetTypeIdType.FromPool(poolDetails);
 			BackgroundColor = ArenaColors.Get(ColorName.Grey, 900);
 			Margin = new Thickness(16, 0);
-			// These sizes must be set before UpdateUIFields assigns Rank, because the Rank
-			// callback decrements whatever value is already here.
+			// These are the default sizes, which the Rank callback adjusts when the rank changes.
 			AdjustedFontSize = 12;
 			RecordFontSize = 12;
 			if (_pickSetTypeId == PoolsPickSetTypes.Brackets)
@@ -385,10 +385,12 @@ namespace ALVITIA.Pools.ViewModels
 
 			if (_entryResults.IsReservation)
 			{
-				// This writes the backing field directly, so no change notification is raised for
-				// Record.
-				_record = "NO PICKS MADE";
+				Record = "NO PICKS MADE";
 				RecordFontSize = 10;
+			}
+			else
+			{
+				RecordFontSize = AdjustedFontSize;
 			}
 		}
 
@@ -404,10 +406,10 @@ namespace ALVITIA.Pools.ViewModels
 				: null;
 			WinningsVisible = false;
 			UserAlignment = TextAlignment.Center;
-			// The record and its alignment are written to backing fields without notification. A
-			// bound view that has already read them will not see the new values after UpdateData.
-			_recordTextAlignment = TextAlignment.End;
-			_record = string.Format("{0}/{1}", Win, Win + Losses);
+			// The record and its alignment are set through their properties, so a bound view
+			// sees the new values after UpdateData.
+			RecordTextAlignment = TextAlignment.End;
+			Record = string.Format("{0}/{1}", Win, Win + Losses);
 			PR = $"{_entryResults.PossiblePicksRemaining}";
 			// if the record is 0-0 due to not making any picks
 			CheckForReservation();
@@ -416,10 +418,10 @@ namespace ALVITIA.Pools.ViewModels
 		
 			if (_poolDetails.PickSetTypeId == (long) PoolsPickSetTypes.Survivor )
 			{
-				_recordTextAlignment = TextAlignment.Start;
+				RecordTextAlignment = TextAlignment.Start;
 				// In Survivor pools the record column shows the current pick's team code, or "--"
 				// when there is no current pick.
-				_record = _entryResults.CurrentPickItemOutcome != null ? _entryResults.CurrentPickItemOutcome.teamCode : "--";
+				Record = _entryResults.CurrentPickItemOutcome != null ? _entryResults.CurrentPickItemOutcome.teamCode : "--";
 				// The widths 15/50/0/20/15 show column 5 for PR and hide column 3.
 				SetPercentages(15, 50, 0, 20, 15);
 
@@ -436,7 +438,7 @@ namespace ALVITIA.Pools.ViewModels
 			}
 			if (_poolDetails.PickSetTypeId == (long) PoolsPickSetTypes.GenericSurvivor)
 			{
-				_recordTextAlignment = TextAlignment.Start;
+				RecordTextAlignment = TextAlignment.Start;
 				SetPercentages(15, 50, 0, 20, 15);
 				// P1 formats a fraction as a percentage with one decimal, so 0.625 becomes "62.5
 				// %", with the form depending on the culture.
@@ -446,6 +448,7 @@ namespace ALVITIA.Pools.ViewModels
 			if (_entryResults.Winnings > 0)
 			{
 				CurrentlyWinningIsVisible = true;	
+				WinningsColor = (Color)Application.Current.Resources["FB_WON_TEXT"];
 			}
 			else
 			{
