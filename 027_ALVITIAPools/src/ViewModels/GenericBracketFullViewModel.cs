@@ -489,7 +489,7 @@ namespace ALVITIA.Pools.ViewModels
             }
 
             // Outside live mode, lock match sides that cannot be picked; this reads round i + 1,
-            // which must exist for any item whose two sides are both unpickable.
+            // which the last round does not have.
             if (!_isLive)
             {
                 for (var i = 1; i < maxRounds + 1; i++)
@@ -500,7 +500,7 @@ namespace ALVITIA.Pools.ViewModels
                         // feeds, chosen by IsTopBracket.
                         if (model.TopNotPickable && model.BottomNotPickable)
                         {
-                            var bi = _groupedBracketItems[i + 1].Where((item) => item.PickItem.PickItemId == model.PickItem.ChildPickItemId).FirstOrDefault();
+                            var bi = _groupedBracketItems.ContainsKey(i + 1) ? _groupedBracketItems[i + 1].Where((item) => item.PickItem.PickItemId == model.PickItem.ChildPickItemId).FirstOrDefault() : null;
                             if (bi != null)
                             {
                                 if (model.IsTopBracket)
