@@ -1057,9 +1057,8 @@ namespace ALVITIA.Pools.ViewModels
             //Chevrons
             ShouldDisplayTopChevron = !isChampionship;
             // The championship cell has no next round to advance into, so it starts without
-            // chevrons. Note that UpdateDisplayChevron on the next line recomputes both values
-            // from the team names and pickability alone, so for non-live entries isChampionship
-            // does not hold here.
+            // chevrons. UpdateDisplayChevron on the next line recomputes both values and keeps
+            // them hidden for the championship cell.
             ShouldDisplayBottomChevron = !isChampionship;
 
             UpdateDisplayChevron();
@@ -1222,13 +1221,13 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// Live entries never show chevrons. Otherwise a side shows a chevron only when it has a
-        /// non-empty team name and is pickable. A null name counts as present because it is not
-        /// equal to "".
+        /// Live entries and the championship cell never show chevrons. Otherwise a side shows a
+        /// chevron only when it has a non-empty team name and is pickable. A null name counts as
+        /// present because it is not equal to "".
         /// </summary>
         private void UpdateDisplayChevron()
         {
-            if (IsLiveEntry)
+            if (IsLiveEntry || IsChampionship)
             {
                 ShouldDisplayTopChevron = false;
                 ShouldDisplayBottomChevron = false;
@@ -1518,7 +1517,7 @@ namespace ALVITIA.Pools.ViewModels
                         // the team the user advanced, taken from the bracket status, and strikes
                         // it through once that path is broken (Intact false). SetTopOutcome
                         // dereferences the user outcome, so the status must carry one.
-                        if (outcome.PickItemOutcomeId == 0 && outcome.GenericBracketStatus != null)
+                        if (outcome.PickItemOutcomeId == 0 && outcome.GenericBracketStatus?.UserSelectedPickItemOutcome != null)
                         {
                             SetTopOutcome(outcome.GenericBracketStatus?.UserSelectedPickItemOutcome);
 
@@ -1667,7 +1666,7 @@ namespace ALVITIA.Pools.ViewModels
                         // Id 0 means the real participant is not known yet. The slot shows the
                         // user's advanced team from the bracket status, struck through when that
                         // path is broken.
-                        if (outcome.PickItemOutcomeId == 0 && outcome.GenericBracketStatus != null)
+                        if (outcome.PickItemOutcomeId == 0 && outcome.GenericBracketStatus?.UserSelectedPickItemOutcome != null)
                         {
                             SetBottomOutcome(outcome.GenericBracketStatus?.UserSelectedPickItemOutcome);
 
@@ -1869,6 +1868,7 @@ namespace ALVITIA.Pools.ViewModels
 
                     _topTeamId = 0;
                     _topOutcome.Participant = "";
+                    _topOutcome.PickItemOutcomeId = null;
 
                     // This runs after the name was reset, so the champion text becomes "" or "NOT
                     // SELECTABLE". It is uppercased by the setter.
@@ -1902,6 +1902,7 @@ namespace ALVITIA.Pools.ViewModels
 
                     _bottomTeamId = 0;
                     _bottomOutcome.Participant = "";
+                    _bottomOutcome.PickItemOutcomeId = null;
 
                     SelectedChampion = _bottomTeamName;
 
@@ -2028,9 +2029,9 @@ namespace ALVITIA.Pools.ViewModels
                 }
             }
 
-            // A failed pick is still broadcast when shouldSwitch is true. Children then receive
+            // Only a successful pick is broadcast when shouldSwitch is true. Children then receive
             // this cell's current outcome for the side it reports.
-            if (newSelection != SelectedTeam.None)
+            if (result && newSelection != SelectedTeam.None)
             {
                 if (shouldSwitch == true)
                 {
