@@ -342,6 +342,7 @@ namespace ALVITIA.Pools.ViewModels
 		    _poolKey = pool.PoolKey;
 		    _pickSetType = PoolsPickSetTypes.UNKNOWN;
 		    _entryResults = entryResults;
+		    _selectedEntryResults = entryResults;
 		    _poolResults = poolResults;
 		    this._isLive = isLive;
 		    _currentSport = DKPoolsSportingEventType.FromPool(pool);
@@ -692,10 +693,11 @@ namespace ALVITIA.Pools.ViewModels
 		    else
 		    {
 				// With a single entry, the index is reset to 1 and the item view model is rebuilt.
-				// _selectedEntryResults is not changed on this path.
+				// _selectedEntryResults also moves to that entry.
 				if(ItemsSelectorSourceEntries.Count == 1)
 				{
 					_selectedEntryGroup = ItemsSelectorSourceEntries[0].EntryGroup;
+					_selectedEntryResults = ItemsSelectorSourceEntries[0].EntryResults;
 
 					_selectedEntryIndex = 1;
 					_entryGroupItems = new ScrollingEntryGroupItemViewModel(_navigationContext, _pickSetRendering, _selectedEntryGroup, _sportCustomizer, _currentSport,
@@ -1316,7 +1318,7 @@ namespace ALVITIA.Pools.ViewModels
 			{
 				var viewModels = entry.Value;
 				// A status with no items produces no group at all.
-				if (viewModels.Any())
+				if (viewModels != null && viewModels.Any())
 				{
 					LiveInGamePageGroup liveEntries = new LiveInGamePageGroup(_showEventStatusHeader, EventStatusType.ToString(entry.Key).ToUpper());
 					List<BaseViewModel> add = GetGroupItemsModel(viewModels?.ToList());
@@ -1555,9 +1557,9 @@ namespace ALVITIA.Pools.ViewModels
 		    // SubscribeToPusher call skips this block.
 		    if (!string.IsNullOrEmpty(this._entryGroupKey))
 		    {
-				// Unsubscribing uses only the server channel name, or an empty string, never the
-				// fallback name built in SubscribeToPusher.
-				string channelName = _livePoolEntryGroup?.LiveUpdatesChannelName ?? "";
+				// Unsubscribing uses the server channel name, or the same fallback name built in
+				// SubscribeToPusher.
+				string channelName = _livePoolEntryGroup?.LiveUpdatesChannelName ?? _pusherClient.GetChannelPrefix() + "pools-pool-" + _poolKey + "_" + this._entryGroupKey;
 				int picksetId = _livePoolEntryGroup?.PoolResults?.PoolDetails?.PickSetId ?? 0;
 				_pusherClient.UnsubscribeToPoolsLiveInGame(channelName);
 			    UnsubscribeToPoolLiveInGame();
@@ -1581,10 +1583,12 @@ namespace ALVITIA.Pools.ViewModels
 				    // fetch the entries again.
 				    if(render.PickSetTypeId == PoolsPickSetTypes.Brackets)
 				    {
+					    SubscribeToPusher();
 					    RefreshBrackets();
 				    }
 				    else if(render.PickSetTypeId == PoolsPickSetTypes.GenericBrackets)
 				    {
+					    SubscribeToPusher();
 					    RefreshGenericBrackets();
 				    }
 				    else
@@ -1630,6 +1634,7 @@ namespace ALVITIA.Pools.ViewModels
 			    _viewLoaded = true;
 			    return;
 		    }
+		    SubscribeToMessages();
 		    ReloadOurData();
 	    }
 
