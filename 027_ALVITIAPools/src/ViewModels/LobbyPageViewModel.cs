@@ -602,7 +602,7 @@ namespace ALVITIA.Pools.ViewModels
                 // The list stored in _upcomingPools is chosen before the fallback below. If
                 // Incomplete is requested while no unentered joins exist, _upcomingPools holds the
                 // upcoming entries and not the list that is shown.
-                var entryGroupSet = _currentUpcomingFilterType == UpcomingFilterType.Incomplete && entries.UnenteredPrivatePoolJoins != null ? entries.UnenteredPrivatePoolJoins : entries.UpcomingPoolEntries;
+                var entryGroupSet = _currentUpcomingFilterType == UpcomingFilterType.Incomplete && entries.UnenteredPrivatePoolJoins != null ? entries.UnenteredPrivatePoolJoins : entries.UpcomingPoolEntries ?? new List<EntryGroupSet>();
                 _upcomingPools = new List<EntryGroupSet>(entryGroupSet);
                 // Unentered private pool joins are what make the Contests/Incomplete switch
                 // appear. When there are joins but no upcoming entries, the Incomplete list is
@@ -623,7 +623,7 @@ namespace ALVITIA.Pools.ViewModels
                     // When there are no unentered joins, the view always falls back to Contests,
                     // whatever segment was selected before.
                     _currentUpcomingFilterType = UpcomingFilterType.Contests;
-                    entryGroupSet = entries.UpcomingPoolEntries;
+                    entryGroupSet = entries.UpcomingPoolEntries ?? new List<EntryGroupSet>();
                     UpcomingContestsSegmentedControlVisible = false;
                 }
 
@@ -674,7 +674,7 @@ namespace ALVITIA.Pools.ViewModels
                                 // entry data only when the same PoolKey also appears among the
                                 // upcoming entries; otherwise it shows no entry details. Only the
                                 // first match is used.
-                                var entry = entries.UpcomingPoolEntries.FirstOrDefault(groupSet => groupSet.PoolDetails.PoolKey == entryGroupSet1.PoolDetails.PoolKey);
+                                var entry = entries.UpcomingPoolEntries?.FirstOrDefault(groupSet => groupSet.PoolDetails.PoolKey == entryGroupSet1.PoolDetails.PoolKey);
                                 if (entry != null)
                                 {
                                     vm.SetEntryData(entry.EntryDetails);
@@ -710,7 +710,7 @@ namespace ALVITIA.Pools.ViewModels
             switch (entryType) {
                 case EntryType.Live:
                     entries = await _entryGroupApiClient.GetMyLiveEntries();
-                    _livePools = new List<PoolResults>(entries.PoolResults);
+                    _livePools = new List<PoolResults>(entries?.PoolResults ?? Enumerable.Empty<PoolResults>());
                     subPusher = true;
                     break;
                 case EntryType.Recent:
@@ -721,7 +721,7 @@ namespace ALVITIA.Pools.ViewModels
 
                     var dates = RecentFilterVm.SelectedDate();
                     entries = await _entryGroupApiClient.GetMyRecentEntries(dates.Item1, dates.Item2);
-                    _recentPools = new List<PoolResults>(entries.PoolResults);
+                    _recentPools = new List<PoolResults>(entries?.PoolResults ?? Enumerable.Empty<PoolResults>());
                     break;
             }
 
@@ -1691,7 +1691,7 @@ namespace ALVITIA.Pools.ViewModels
                     {
                         // _upcomingPools comes from the last upcoming load, so the count check
                         // needs that load to have finished.
-                        if (_upcomingPools.Any(entryGroup => entryGroup.PoolDetails.PoolKey == pool.PoolKey && entryGroup.EntryDetails.TotalNumberOfEntries > 1))
+                        if (_upcomingPools != null && _upcomingPools.Any(entryGroup => entryGroup.PoolDetails.PoolKey == pool.PoolKey && entryGroup.EntryDetails.TotalNumberOfEntries > 1))
                         {
                             this.OpenEntryGroupPage(pool);
                         }
@@ -1782,7 +1782,7 @@ namespace ALVITIA.Pools.ViewModels
                     else
                     {
                         IsLoading = false;
-                        ErrorMessageUtility.ShowErrorMessage(_navigationContext, "Remove Private Pool", ErrorMessageUtility.GetDefaultMessage(withdrawResponse.ErrorStatus), new Command(() => { }));
+                        ErrorMessageUtility.ShowErrorMessage(_navigationContext, "Remove Private Pool", ErrorMessageUtility.GetDefaultMessage(withdrawResponse?.ErrorStatus), new Command(() => { }));
                     }
 
                     await _navigationContext.PopPopupAsync();
