@@ -234,6 +234,9 @@ namespace ALVITIA.Pools.ViewModels
                     _eventCategoryName,
                     (PickItemTypeIds)MatchPickItem.PickItemTypeId);
 
+            LeftOutcomeViewModel.IsLocked = IsLocked;
+            RightOutcomeViewModel.IsLocked = IsLocked;
+
             // A tap on either side re-checks whether both are now selected. If so, it routes
             // through SelectBothOutcomes, which still needs _canBox to hold.
             LeftOutcomeViewModel.OnOutcomeClicked = new Command(() =>
@@ -322,6 +325,7 @@ namespace ALVITIA.Pools.ViewModels
             {
                 IsBothSelected = true;
                 UpdateBoth();
+                SetBothColors();
 
                 _outcomeSelector.OnBothOutcomesSelected(this, IsBothSelected);
             }
@@ -347,12 +351,13 @@ namespace ALVITIA.Pools.ViewModels
 
         public void SelectLeft()
         {
-            // Only the left side is set here. The right side keeps whatever IsSelected it had, so
-            // a prior right pick can stay selected too.
+            // The left side is selected and the right side is cleared, so only one side stays
+            // selected.
             IsBothSelected = false;
             LeftOutcomeViewModel.BothSelected = false;
             RightOutcomeViewModel.BothSelected = false;
             LeftOutcomeViewModel.IsSelected = true;
+            RightOutcomeViewModel.IsSelected = false;
             SetBothColors();
         }
 
@@ -362,6 +367,7 @@ namespace ALVITIA.Pools.ViewModels
             LeftOutcomeViewModel.BothSelected = false;
             RightOutcomeViewModel.BothSelected = false;
             RightOutcomeViewModel.IsSelected = true;
+            LeftOutcomeViewModel.IsSelected = false;
             SetBothColors();
         }
 
@@ -701,10 +707,10 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// Date raises no change notification, so only values set before binding are shown. Time
-        /// does notify.
+        /// Date and Time both raise change notifications, so later values are shown after
+        /// binding.
         /// </summary>
-        public string Date { get => _date; set => _date = value; }
+        public string Date { get => _date; set => SetProperty(ref _date, value, nameof(Date)); }
         public string Time {
             get => _time;
             set => SetProperty(ref _time, value, nameof(Time));
