@@ -128,7 +128,7 @@ namespace ALVITIA.Pools.ViewModels
 
         public string TeamNameUpper    
         {
-            get => _teamName;
+            get => _teamName?.ToUpper();
             set => SetProperty(ref _teamName, value);
         }
 
@@ -276,7 +276,7 @@ namespace ALVITIA.Pools.ViewModels
             get => _outcome;
             // The backing fields are written directly, so TeamName and TeamMarket raise no change
             // notice of their own here.
-            set => SetProperty(ref _outcome, value, "MatchOutcomePickItemOutcome", () =>
+            set => SetProperty(ref _outcome, value, nameof(Outcome), () =>
             {
                 _teamName = Outcome.teamName;
                 _teamMarket = Outcome.teamMarket;
