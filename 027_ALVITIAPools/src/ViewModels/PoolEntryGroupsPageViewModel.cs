@@ -135,8 +135,8 @@ namespace ALVITIA.Pools.ViewModels
 
         #region Constructors
         /// <summary>
-        /// Edit-mode constructor. _gamingNetworkEngine is still unassigned when the summary cell is
-        /// built here, so that cell receives its default value.
+        /// Edit-mode constructor. _gamingNetworkEngine is assigned before the summary cell is
+        /// built here, so that cell receives the engine argument.
         /// </summary>
         public PoolEntryGroupsPageViewModel(IGamingNavigationContext navigationContext, IAppStorage appStorage, ISportCustomizer sportCustomizer, IPickSetRendering pickSetRendering, IGamingNetworkEngine gamingNetworkEngine, Pool pool, bool isEdit = false)
         {
@@ -146,6 +146,7 @@ namespace ALVITIA.Pools.ViewModels
             _appStorage = appStorage;
             _sportCustomizer = sportCustomizer;
             _pickSetRendering = pickSetRendering;
+            _gamingNetworkEngine = gamingNetworkEngine;
             _summaryCellViewModel = new PoolSummaryCellViewModel(_navigationContext, _gamingNetworkEngine, _sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Picks, pool, null, null, null, null, null, null);
             _pool = pool;
             _poolEntryFee = pool.EntryFee;
@@ -163,9 +164,7 @@ namespace ALVITIA.Pools.ViewModels
         /// </summary>
         public PoolEntryGroupsPageViewModel(IGamingNavigationContext navigationContext, IAppStorage appStorage, ISportCustomizer sportCustomizer, IPickSetRendering pickSetRendering, IImportPicksSelector importPicksSelector, IGamingNetworkEngine gamingNetworkEngine, Pool pool, bool isEdit) : this(navigationContext, appStorage, sportCustomizer, pickSetRendering, gamingNetworkEngine, pool, isEdit)
         {
-            // This is the second call for this instance, since the chained constructor already ran
-            // it, so two theme handlers are registered and a theme change triggers two refreshes.
-            ColorThemeInit();
+            // The chained constructor already registered the theme handler.
             _gamingNetworkEngine = gamingNetworkEngine;
             _pageState = EntryGroupState.Import;
             _importPicksSelector = importPicksSelector;
@@ -193,14 +192,22 @@ namespace ALVITIA.Pools.ViewModels
                 ObservableCollection<object> itemsource;
                 // The state is copied once so that one load uses a single branch throughout.
                 var pageState = _pageState;
-                switch (pageState)
+                try
                 {
-                    case EntryGroupState.Edit:
-                        itemsource = await GetItemsSourceEdit();
-                        break;
-                    default:
-                        itemsource = await GetItemsSourceForImport();
-                        break;
+                    switch (pageState)
+                    {
+                        case EntryGroupState.Edit:
+                            itemsource = await GetItemsSourceEdit();
+                            break;
+                        default:
+                            itemsource = await GetItemsSourceForImport();
+                            break;
+                    }
+                }
+                catch (Exception)
+                {
+                    ErrorMessageUtility.ShowErrorMessage(_navigationContext, "Entry Groups", "Unable to retrieve your pool entries", null);
+                    itemsource = new ObservableCollection<object>();
                 }
                 // ItemsSource is bound to the UI, so it must be replaced on the main thread.
                 Device.BeginInvokeOnMainThread(() =>
