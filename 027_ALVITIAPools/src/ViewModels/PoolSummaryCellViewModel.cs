@@ -894,7 +894,7 @@ namespace ALVITIA.Pools.ViewModels
             return cTimer;
         }
 
-        private void OnTimedEvent(Object source, System.Timers.ElapsedEventArgs e) => SetPoolStartTime();
+        private void OnTimedEvent(Object source, System.Timers.ElapsedEventArgs e) => Device.BeginInvokeOnMainThread(SetPoolStartTime);
 
         /// <summary>
         /// Live/recent constructor, used for cells and for the pool header. The chained constructor
@@ -1030,6 +1030,8 @@ namespace ALVITIA.Pools.ViewModels
         public void ClearMe()
         {
             SafeMessagingCenter.Unsubscribe<PoolsPusherClient, List<LobbyPusherMessage>>(this, PoolsMessagingCenterKeys.LobbyMessage.ToString());
+            _timer?.Stop();
+            _timer?.Dispose();
         }
 
         /// <summary>
@@ -1133,7 +1135,7 @@ namespace ALVITIA.Pools.ViewModels
 
         #region - Timer Events -
         /// <summary>
-        /// Runs on every timer tick, which is not the UI thread, as well as from SetPoolDisplay.
+        /// Runs on the UI thread for every timer tick, as well as from SetPoolDisplay.
         /// </summary>
         private void SetPoolStartTime()
         {
