@@ -221,7 +221,7 @@ namespace ALVITIA.Pools.ViewModels
 
             var contestCount = 0;
 
-            if (selectedEventCategoryOptionLinkedOptionIds.Count > 0)
+            if (selectedOptions.Any(filter => filter.FilterType == DKPoolsFilterType.EventCategory))
             {
                 var selectedPoolOptionIds = selectedOptions.Where(filter => filter.FilterType == DKPoolsFilterType.PoolType)
                                                            .Select(filters => filters.OptionId).ToList();
