@@ -467,17 +467,17 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// These navigation calls are not awaited, so the push can start before the pop finishes.
+        /// The pop is awaited before the push, so the page lands on the inner navigation stack.
         /// </summary>
-        public void EditEntryTapped(Pool pool)
+        public async void EditEntryTapped(Pool pool)
         {
             PoolEntryGroupsPage page = new PoolEntryGroupsPage()
             {
                 BindingContext = new PoolEntryGroupsPageViewModel(_navigationContext, _appStorage, _sportCustomizer, _pickSetRendering, _gamingNetworkEngine, pool, false)
             };
-            _navigationContext.PopModalAsync();
+            await _navigationContext.PopModalAsync();
 
-            _navigationContext.PushInnerAsync(page);
+            await _navigationContext.PushInnerAsync(page);
         }
 
         /// <summary>
@@ -505,16 +505,14 @@ namespace ALVITIA.Pools.ViewModels
                     var response = await _lobbyApiClient.UnJoinPrivatePool(poolKey);
                     if (response?.Success == true)
                     {
-                        // GetPrivatePools sets IsLoading again and clears it on its own, so
-                        // clearing it here can briefly hide the spinner while the reload is still
-                        // running.
+                        // GetPrivatePools sets IsLoading again and clears it on its own once
+                        // the reload has finished.
                         GetPrivatePools();
-                        IsLoading = false;
                     }
                     else
                     {
                         IsLoading = false;
-                        ErrorMessageUtility.ShowErrorMessage(_navigationContext, "Delete Private Pool", ErrorMessageUtility.GetDefaultMessage(response.ErrorStatus), new Command(() =>
+                        ErrorMessageUtility.ShowErrorMessage(_navigationContext, "Delete Private Pool", ErrorMessageUtility.GetDefaultMessage(response?.ErrorStatus), new Command(() =>
                         {
 
                         }));
