@@ -729,7 +729,7 @@ namespace ALVITIA.Pools.ViewModels
                         ErrorMessageUtility.ShowErrorMessage(
                             _navigationContext,
                             "Create Private Pool",
-                            ErrorMessageUtility.GetDefaultMessage(response.ErrorStatus),
+                            ErrorMessageUtility.GetDefaultMessage(response != null ? response.ErrorStatus : default),
                             new Command(() =>
                             {
                             })
