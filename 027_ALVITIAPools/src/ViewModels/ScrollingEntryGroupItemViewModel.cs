@@ -33,6 +33,7 @@ namespace ALVITIA.Pools.ViewModels
         IEnumerable<BaseViewModel> _upcomingEntries;
 
         bool _fullSize;
+        bool _pickDistributionFlag;
 
         #endregion
 
@@ -100,6 +101,7 @@ namespace ALVITIA.Pools.ViewModels
             _trackingScreen = trackingScreen;
 
             _pickSetTypeId = pickSetType;
+            _pickDistributionFlag = pickDistributionFlag;
         }
 
         /// <summary>
@@ -131,8 +133,8 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// Writes the backing fields directly, so no property-changed notification is raised for
-        /// LiveEntries, FinalEntries or UpcomingEntries.
+        /// Assigns through the properties, so property-changed notification is raised for
+        /// LiveEntries, FinalEntries and UpcomingEntries.
         /// </summary>
         public void RefreshGroupItems()
         {
@@ -140,26 +142,26 @@ namespace ALVITIA.Pools.ViewModels
             IEnumerable<BaseViewModel> liveIndividuals = IndividualEntries.Where(x => x.EventStatus == DKPoolsEventStatus.InProgress).Cast<BaseViewModel>();
             // The concatenations are lazy and re-filter _allEntries when enumerated, so status
             // changes pushed later show up on the next enumeration.
-            _liveEntries = liveOutcomes.Concat(liveIndividuals);
+            LiveEntries = liveOutcomes.Concat(liveIndividuals);
 
             IEnumerable<BaseViewModel> finalOutcomes = EntryGroupItems.Where(x => x.IsFinal).Cast<BaseViewModel>();
             IEnumerable<BaseViewModel> finalIndividuals = IndividualEntries.Where(x => x.EventStatus == DKPoolsEventStatus.Final).Cast<BaseViewModel>();
-            _finalEntries = finalOutcomes.Concat(finalIndividuals);
+            FinalEntries = finalOutcomes.Concat(finalIndividuals);
 
             IEnumerable<BaseViewModel> upcomingOutcomes = EntryGroupItems.Where(x => x.IsUpcoming).Cast<BaseViewModel>();
             IEnumerable<BaseViewModel> upcomingIndividuals = IndividualEntries.Where(x => x.EventStatus == DKPoolsEventStatus.Upcoming).Cast<BaseViewModel>();
-            _upcomingEntries = upcomingOutcomes.Concat(upcomingIndividuals);
+            UpcomingEntries = upcomingOutcomes.Concat(upcomingIndividuals);
         }
 
         /// <summary>
-        /// Builds rows from the group passed to the constructor; the pick-distribution flag is
-        /// always false here.
+        /// Builds rows from the group passed to the constructor, using the constructor's
+        /// pick-distribution flag.
         /// </summary>
         public void InitGrid()
         {
             if (_entryGroup != null)
             {
-                UpdateEntryGroup(_entryGroup, false);
+                UpdateEntryGroup(_entryGroup, _pickDistributionFlag);
             }
         }
 
@@ -291,7 +293,7 @@ namespace ALVITIA.Pools.ViewModels
                 });
             }
 
-            _allEntries = allEntries;
+            AllEntries = allEntries;
 
             // The lists must be regrouped before tracking, which counts live entries.
             RefreshGroupItems();
