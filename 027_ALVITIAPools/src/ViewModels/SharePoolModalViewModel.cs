@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using ALVITIA.Inf.Native.ViewModels;
 using Xamarin.Forms;
 using ALVITIA.Gaming.Networking;
@@ -207,6 +208,18 @@ namespace ALVITIA.Pools.ViewModels
         /// </summary>
         private async void GetMarketingItems()
         {
+            try
+            {
+                await LoadMarketingItemsAsync();
+            }
+            catch (Exception)
+            {
+                // The offer is optional; the empty defaults stay when it cannot be loaded.
+            }
+        }
+
+        private async Task LoadMarketingItemsAsync()
+        {
             var marketingOffers = await _marketingOfferApiClient.GetMultipleMarketingOffers((int) _marketingZones);
             if (marketingOffers != null && marketingOffers.Count > 0)
             {
@@ -245,9 +258,23 @@ namespace ALVITIA.Pools.ViewModels
         /// </summary>
         private async void SharePool()
         {
+            try
+            {
+                await SharePoolAsync();
+            }
+            catch (Exception)
+            {
+                // Sharing is skipped when the profile cannot be refreshed.
+            }
+        }
+
+        private async Task SharePoolAsync()
+        {
             UserProfileModel currentUser = await PoolsApp.Instance.DependencyLocator
                 .Get<IUserProfileModule>()
                 .UpdateAndGetUserInfoAsync();
+            if (currentUser == null)
+                return;
             var baseUrl = _gamingNetworkEngine.SportsbookBase.BaseUri.ToString();
             string poolDeeplink = baseUrl + "r/SB/" + currentUser.Username + "?poolKey=" + _poolKey;
 
