@@ -150,9 +150,8 @@ namespace ALVITIA.Pools.ViewModels {
                     if (_pickSetType == PoolsPickSetTypes.Survivor)
                     {
                         // LeaderboardCurrentPickLabel comes from _poolDetails, which is set only
-                        // once a rankings response arrives. Survivor pools therefore need a load
-                        // before this branch runs.
-                        header = new FiveColumnHeaderViewModel("RANK", "USERNAME", "", _poolDetails.LeaderboardCurrentPickLabel.ToUpper(), "STATUS");
+                        // once a rankings response arrives; until then that column has no title.
+                        header = new FiveColumnHeaderViewModel("RANK", "USERNAME", "", _poolDetails?.LeaderboardCurrentPickLabel?.ToUpper() ?? "", "STATUS");
                         header.SetPercentages(15, 37, 5, 28, 15);
                         header.SetTextAlignment(TextAlignment.Start, TextAlignment.Start, TextAlignment.Start, TextAlignment.Start, TextAlignment.End);
                     }
@@ -182,7 +181,7 @@ namespace ALVITIA.Pools.ViewModels {
             }
             else
             {
-                if (CurrentlySelected == SelectedTab.PickDistribution) {
+                if (CurrentlySelected == SelectedTab.PickDistribution && _pickDistributionResponse != null) {
                     List<PickItemGrouping> pickItemGroupings = new List<PickItemGrouping>();
                     if (_pickDistributionResponse != null && _pickDistributionResponse.PickItemDetails != null) {
                         pickItemGroupings = _pickDistributionResponse.PickItemDetails.PickItemGroupings;
@@ -190,8 +189,7 @@ namespace ALVITIA.Pools.ViewModels {
 
                     // This is a placeholder group that carries only the pick distribution, so the
                     // shared entry-group item view models can render it. It reads
-                    // _pickDistributionResponse without a null check, so it must be set before
-                    // this tab renders.
+                    // _pickDistributionResponse, which the branch condition requires to be set.
                     EntryGroup entryGroup = new EntryGroup()
                     {
                         PoolEntryGroupKey = "",
@@ -513,10 +511,13 @@ namespace ALVITIA.Pools.ViewModels {
                         IsLoading = true;
                         ShowYourEntriesToggle = false;
                         Task.Run(async () => {
-                            _pickDistributionResponse = await _entryGroupApiClient.GetPickDistribution(_poolKey);
-                            RefreshItems();
-                            IsLoading = false;
-                        });
+                            try {
+                                _pickDistributionResponse = await _entryGroupApiClient.GetPickDistribution(_poolKey);
+                                RefreshItems();
+                            } finally {
+                                IsLoading = false;
+                            }
+                        }).DKHandleExceptionDefault();
                     }
                     else if (CurrentlySelected == SelectedTab.ScoreDistribution)
                     {
@@ -592,9 +593,9 @@ namespace ALVITIA.Pools.ViewModels {
         }
 
         private void ShowMyRankedEntries() {
-            // This requires that UserInfoRefreshed has already set _userProfileModel; it is null
-            // when the user is logged out or the profile has not arrived yet.
-            List<EntryRankingsViewModel> myEntries = _allEntries.Where(rank => rank.User == _userProfileModel.Username).ToList();
+            // Until UserInfoRefreshed sets _userProfileModel, no entries match; before the first
+            // load the list stays null.
+            List<EntryRankingsViewModel> myEntries = _allEntries?.Where(rank => _userProfileModel != null && rank.User == _userProfileModel.Username).ToList();
 
             FilteredEntries = myEntries;
         }
@@ -753,8 +754,8 @@ namespace ALVITIA.Pools.ViewModels {
         
         private void DisplayGroupingsForSelectedTab()
         {
-            // The early return below leaves IsLoading true, which blocks GetItemsSource until
-            // something else clears it.
+            // The first early return below leaves IsLoading true, which blocks GetItemsSource
+            // until something else clears it.
             IsLoading = true;
             
             if(_pickDistributionResponse == null)
@@ -764,8 +765,13 @@ namespace ALVITIA.Pools.ViewModels {
             
             var collection = new ObservableCollection<List<BaseViewModel>>();
             var grouping = _pickDistributionResponse?.PickItemDetails?.PickItemGroupings.FirstOrDefault(g => g.GroupingName.ToString() == SecondarySelectedTabId);
-            // This needs both a matching grouping and items from RefreshItems. If no grouping
-            // matches the selected id, grouping is null and this line throws.
+            if (grouping == null)
+            {
+                IsLoading = false;
+                return;
+            }
+            // This needs both a matching grouping and items from RefreshItems. A selected id
+            // with no matching grouping returns above.
             var items = _secondaryTabGroupItems.Where(item => item.GroupingHeader == grouping.GroupingName).ToList();
 
             LiveInGamePageGroup group = new LiveInGamePageGroup(false, "", null, null, null, true);
