@@ -24,19 +24,22 @@ namespace ALVITIA.Pools.Views
                 
 				_viewModel.AbsoluteLayout = AbsoluteLayout;
 				// Handler reads _viewModel when it fires, so scrolls go to the current view model.
-				ScrollView.Scrolled += (sender, e) =>
-				{
-					if (null != _viewModel)
-					{
-						_viewModel.PageViewScrolled(sender, e);
-					}
-				};
+				ScrollView.Scrolled -= OnScrollViewScrolled;
+				ScrollView.Scrolled += OnScrollViewScrolled;
 				_viewModel.ScrollView = ScrollView;
 
 				// Layout and scroll view are assigned first because the bracket is built from
 				// them.
 				_viewModel.CreateBracket();
 				_viewModel.PostCreate();
+			}
+		}
+
+		private void OnScrollViewScrolled(object sender, ScrolledEventArgs e)
+		{
+			if (null != _viewModel)
+			{
+				_viewModel.PageViewScrolled(sender, e);
 			}
 		}
 
