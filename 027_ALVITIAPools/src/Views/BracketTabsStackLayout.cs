@@ -7,7 +7,7 @@ namespace ALVITIA.Pools.Views
     public class BracketTabsStackLayout : StackLayout
     {
          public static BindableProperty ItemTemplateProperty = BindableProperty.Create(
-             "BracketTabViewModel",
+             "ItemTemplate",
              typeof(DataTemplate),
              typeof(BracketTabsStackLayout),
              default(DataTemplate),
