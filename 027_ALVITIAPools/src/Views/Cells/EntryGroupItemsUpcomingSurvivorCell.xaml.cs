@@ -40,12 +40,13 @@ namespace ALVITIA.Pools.Views.Cells
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            // Read again because a recycled cell may carry a different context; other types are
-            // skipped.
-            _viewModel = BindingContext as EntryGroupItemsViewModel;
-            if (_viewModel != null)
+            // Stops the model started in OnAppearing, since a recycled cell may carry a different
+            // context by now.
+            var viewModel = _viewModel;
+            _viewModel = null;
+            if (viewModel != null)
             {
-                _viewModel.SingleViewModel.StopLockTimeUpdate();
+                viewModel.SingleViewModel.StopLockTimeUpdate();
             }
         }
     }
