@@ -7,10 +7,11 @@ namespace ALVITIA.Pools.Views
 	public partial class EntryGroupHeaderView : ContentView
 	{
 		/// <summary>
-		/// InitializeComponent is never called, so no markup from the XAML file loads.
+		/// InitializeComponent is called, so the markup from the XAML file loads.
 		/// </summary>
 		public EntryGroupHeaderView()
 		{
+			InitializeComponent();
 		}
 	}
 }
