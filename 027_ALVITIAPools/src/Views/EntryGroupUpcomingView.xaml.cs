@@ -25,8 +25,12 @@ namespace ALVITIA.Pools.Views
             base.OnBindingContextChanged();
             _viewModel = BindingContext as EntryGroupViewModel;
             
-            // A null or non-EntryGroupViewModel context throws here, because the cast result is
-            // used without a check.
+            // A null or non-EntryGroupViewModel context leaves the grid as it is.
+            if (_viewModel == null)
+            {
+                return;
+            }
+
             if (_viewModel.PickSetType == PoolsPickSetTypes.Brackets)
             {
                 SetupBracketGrid();             
