@@ -27,13 +27,8 @@ namespace ALVITIA.Pools.Views
                 _viewModel.AbsoluteLayout = AbsoluteLayout;
                 // Reads the field on each event, so scrolls reach the currently bound view model,
                 // or are dropped if none.
-                ScrollView.Scrolled += (s, e) =>
-                {
-                    if (_viewModel != null)
-                    {
-                        _viewModel.PageViewScrolled(s, e);
-                    }
-                }; 
+                ScrollView.Scrolled -= OnScrolled;
+                ScrollView.Scrolled += OnScrolled;
                 _viewModel.ScrollView = ScrollView;
 
                 _viewModel.CreateBracket();
@@ -42,6 +37,14 @@ namespace ALVITIA.Pools.Views
         }
 
 
+
+        private void OnScrolled(object sender, ScrolledEventArgs e)
+        {
+            if (_viewModel != null)
+            {
+                _viewModel.PageViewScrolled(sender, e);
+            }
+        }
 
         /// <summary>
         /// Ignored while no bracket view model is bound.
