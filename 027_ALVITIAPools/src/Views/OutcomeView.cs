@@ -38,14 +38,17 @@ namespace ALVITIA.Pools.Views
                 return;
             }
             _viewModel.JerseyCanvasView = JerseyImage;
-            JerseyImage.PaintSurface += (sender, e) =>           
-            {
-                if (_viewModel.PaintJerseyCommand != null && _viewModel.PaintJerseyCommand.CanExecute(e))
-                {
-                    _viewModel.PaintJerseyCommand.Execute(e);
-                }
-            };   
+            JerseyImage.PaintSurface -= OnJerseyPaintSurface;
+            JerseyImage.PaintSurface += OnJerseyPaintSurface;
             JerseyImage.InvalidateSurface();
+        }
+
+        private void OnJerseyPaintSurface(object sender, SKPaintSurfaceEventArgs e)
+        {
+            if (_viewModel.PaintJerseyCommand != null && _viewModel.PaintJerseyCommand.CanExecute(e))
+            {
+                _viewModel.PaintJerseyCommand.Execute(e);
+            }
         }
     }
 }
