@@ -534,8 +534,9 @@ namespace ALVITIA.Pools.Views
         /// </summary>
         private void AddPoolEntryFeeToEntryFeeStack()
         {
+            var feeLabel = _poolEntryFee.Value;
             _poolEntryFeeStack.Value.Children.Clear();
-            _poolEntryFeeStack.Value.Children.Add(_poolEntryFee.Value);
+            _poolEntryFeeStack.Value.Children.Add(feeLabel);
         }
 
         /// <summary>
