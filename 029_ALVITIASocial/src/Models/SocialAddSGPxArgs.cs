@@ -6,6 +6,7 @@ namespace ALVITIA.Social.Models
     /// <summary>
     /// Holds the share id, its origin and the selection cards sent under sgpxSelections.
     /// </summary>
+    [DataContract]
     public class SocialAddSGPxArgs
     {
         [DataMember(Name = "socialShareId")]
