@@ -160,9 +160,9 @@ namespace ALVITIA.Social.ViewModels
 
             if (addLoadingSpinnerTimeout)
             {
-                // After 2000 ms the loading layer is dimmed to 0.5; this runs on a pool thread,
-                // not the UI thread.
-                Task.Delay(2000).ContinueWith(t => LoadingLayerOpacity = 0.5);
+                // After 2000 ms the loading layer is dimmed to 0.5; the change is posted to the
+                // UI thread.
+                Task.Delay(2000).ContinueWith(t => Device.BeginInvokeOnMainThread(() => LoadingLayerOpacity = 0.5));
             }
         }
 
