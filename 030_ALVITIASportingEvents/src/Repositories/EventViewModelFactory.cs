@@ -92,7 +92,9 @@ namespace ALVITIA.SportingEvents.Repositories
                 var viewModel = new EventViewModel(eventModel, viewMode, _navigationContext, _teamLogosRepository, false);
 
                 // Events without a key are built but never cached.
-                if (eventKey != null)
+                if (eventKey != null &&
+                    EventViewMode.H2HParlayCardBottomRow != viewMode &&
+                    EventViewMode.H2HParlayCardTopRow != viewMode)
                 {
                     this[eventKey] = new Dictionary<EventViewMode, EventViewModel>()
                     {
