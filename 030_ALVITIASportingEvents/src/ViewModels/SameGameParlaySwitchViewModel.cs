@@ -38,9 +38,9 @@ namespace ALVITIA.SportingEvents.ViewModels
                     {
                         IsSGPToggledOn = false;
                     }
-                    SetProperty(ref _showToggleA, value, nameof(ShowToggleA));
-                    SetProperty(ref _showToggleB, value, nameof(ShowToggleB));
-                    SetProperty(ref _showToggleC, value, nameof(ShowToggleC));
+                    ShowToggleA = value;
+                    ShowToggleB = value;
+                    ShowToggleC = value;
                 });
             }
         }
