@@ -83,6 +83,7 @@ namespace ALVITIA.Sportsbook.Location
             _baseSportsbookUrl = baseSportsbookUrl;
             _locationCheckingContext = locationCheckingContext;
             this._context = context;
+            _recheckCommandTapped = false;
 
             // Each StartAsync call makes a new source. Results always go through TrySetResult, so
             // once one path has finished the flow, later calls are ignored.
@@ -94,8 +95,9 @@ namespace ALVITIA.Sportsbook.Location
         async void _geoLocationModule_GeolocationContextUpdated(object sender, GeolocationStatus e)
         {
             // Only changes of context are handled. If the same context is repeated, the handler
-            // does nothing, even after a recheck.
-            if(_geoLocationContext == e.Context)
+            // does nothing, unless a recheck of the running flow waits for its result.
+            var recheckPending = _recheckCommandTapped && _source?.Task.IsCompleted == false;
+            if(_geoLocationContext == e.Context && !recheckPending)
             {
                 return;
             }
@@ -133,13 +135,19 @@ namespace ALVITIA.Sportsbook.Location
                         _source.TrySetResult(RestrictedLocationStatus.Acknowledged);
                     }
                     break;
-                // Without the active check, a Verified update does not finish the flow here.
+                // Without the active check, a Verified update finishes the flow here only after a recheck tap.
                 case GeolocationContext.Verified:
                     if(_shouldShowActiveLocationCheck)
                     {
                         _activeLocationCheckEntered = false;
                         ShowLocationVerifiedView();
-                    }                   
+                    }
+                    else if(recheckPending)
+                    {
+                        _recheckCommandTapped = false;
+                        TrackEvent(_context + "-VerifiedLocation");
+                        _source.TrySetResult(RestrictedLocationStatus.Verified);
+                    }
                     break;
                 case GeolocationContext.NotVerified:
                 case GeolocationContext.DoesNotExist:
@@ -156,10 +164,11 @@ namespace ALVITIA.Sportsbook.Location
                             break;
                         }
                     }
-                    // The restricted dialog comes back only if the checking dialog was showing,
-                    // meaning the recheck ended unverified.
-                    if(_shouldShowActiveLocationCheck && _activeLocationCheckEntered)
+                    // The restricted dialog comes back if the checking dialog was showing or a
+                    // recheck was requested, meaning the recheck ended unverified.
+                    if(recheckPending || (_shouldShowActiveLocationCheck && _activeLocationCheckEntered))
                     {
+                        _recheckCommandTapped = false;
                         ShowRestrictedLocationView();
                     }
                 break;
