@@ -322,8 +322,8 @@ namespace ALVITIA.Sportsbook.Location.ViewModels
             {
                 var totalSeconds = timeDifference.TotalSeconds;
 
-                // Only an exact zero becomes 1. A value below one second still casts to 0.
-                if(totalSeconds == 0)
+                // Any value below one second becomes 1, so the alert never shows 0.
+                if(totalSeconds < 1)
                 {
                     totalSeconds = 1;
                 }
@@ -379,10 +379,10 @@ namespace ALVITIA.Sportsbook.Location.ViewModels
                 ActionButtonText == Strings.GoToSettingsButtonText)
             {
                 _source?.TrySetResult(UserOption.RecheckLocationRequested);
-            }
 
-            // Unsubscribes after the first resume, so later resumes are not checked.
-            MessagingCenter.Unsubscribe<Application>(this, MessagingCenterKeys.AppResume.ToString());
+                // Unsubscribes once permission is granted; until then later resumes are still checked.
+                MessagingCenter.Unsubscribe<Application>(this, MessagingCenterKeys.AppResume.ToString());
+            }
         }
 
         
