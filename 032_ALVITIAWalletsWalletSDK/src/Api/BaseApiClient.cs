@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 
@@ -22,7 +23,8 @@ namespace ALVITIA.Wallets.WalletSDK.Api
         private readonly IGamingNetworkEngine _networkEngine;
         private readonly ALVITIA.Inf.Native.Networking.IApiClient _apiClient;
         private readonly IWalletEventTracker _tracker;
-        private Uri _requestUri;
+        private readonly AsyncLocal<Uri> _currentRequestUri = new AsyncLocal<Uri>();
+        private Uri _requestUri { get => _currentRequestUri.Value; set => _currentRequestUri.Value = value; }
 
         public event EventHandler NetworkConnectionFailed;
         public event EventHandler<NetworkErrorEventArgs> RequestTimedOut;
@@ -163,8 +165,8 @@ namespace ALVITIA.Wallets.WalletSDK.Api
 
             try
             {
-                // Stored in a field so the error handlers can report it. Concurrent requests share
-                // this field, so a report can name another request's URI.
+                // Stored per async flow so the error handlers can report it. Concurrent requests
+                // each see their own URI.
                 _requestUri = new Uri(EnvironmentAwareApiClient.BaseUri, fullPath);
                 switch (method)
                 {
