@@ -23,8 +23,8 @@ namespace ALVITIA.Wallets.WalletSDK.Behaviors
         private void OnEntryTextChanged( object sender, TextChangedEventArgs e )
         {
             var entry = (Entry)sender;
-            // Text is assumed non-null; a null Text would throw here.
-            var text = entry.Text.ToCharArray();
+            // Text may be null when a binding clears it; treat that as empty.
+            var text = (entry.Text ?? string.Empty).ToCharArray();
             if (!text.All(char.IsDigit))
             {
                 // Unhooked while rewriting Text so the assignment does not re-enter this handler.
