@@ -37,7 +37,7 @@ namespace ALVITIA.Inf.Native.Behaviors
             var entry = (Entry)sender;
             // On overflow the whole change is reverted, so a paste past the limit is dropped
             // entirely.
-            if (entry.Text.Length > MaxLength)
+            if (entry.Text != null && entry.Text.Length > MaxLength)
             {
                 // Unhooked so restoring the old text does not re-enter this handler.
                 entry.TextChanged -= OnEntryTextChanged;
