@@ -18,8 +18,10 @@ namespace ALVITIA.Wallets.WalletSDK.Converters
             {
                 var inputValue = (decimal)value;
                 // Whole values are "$" plus N0, as 20 gives "$20"; other values use the current
-                // culture's "C" format.
-                return inputValue % 1 == 0 ? "$" + inputValue.ToString("N0") : inputValue.ToString("C");
+                // culture's "C" format with a dollar sign.
+                var dollarFormat = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
+                dollarFormat.CurrencySymbol = "$";
+                return inputValue % 1 == 0 ? "$" + inputValue.ToString("N0") : inputValue.ToString("C", dollarFormat);
             }
             else if (value is string)
             {
