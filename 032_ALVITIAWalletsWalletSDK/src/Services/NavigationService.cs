@@ -76,8 +76,17 @@ namespace ALVITIA.Wallets.WalletSDK.Services
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    await PopupNavigation.Instance.RemovePageAsync(page, animated);
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopupNavigation.Instance.RemovePageAsync(page, animated);
+                        completionSource.SetResult(true);
+                    }
+                    catch (System.Exception)
+                    {
+                        // Nothing was popped, as when the stack is empty; callers such as a
+                        // popup's async void close handler would crash on an exception.
+                        completionSource.SetResult(false);
+                    }
                 });                
             }
             else
