@@ -43,6 +43,10 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
             // above-maximum warning is re-evaluated.
             _updateSelectedPaymentAmountOption = new Command<(int, decimal)>(tuple =>
             {
+                if (IsPaymentProcessing)
+                {
+                    return;
+                }
                 UpdateSelectedOption(tuple.Item1);
                 updatePaymentAmount.Execute(tuple.Item2);
                 PaymentAmount = tuple.Item2;
@@ -238,10 +242,11 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
 
                 options.Add(paymentAmountOptionViewModel);
 
-                // If several options are default, the last one wins for SelectedIndex, although
-                // each of them is still created with IsSelected set.
+                // If several options are default, the last one wins for SelectedIndex, and the
+                // earlier defaults are deselected.
                 if (option.IsDefault)
                 {
+                    options.Where(o => o != paymentAmountOptionViewModel).ToList().ForEach(o => o.IsSelected = false);
                     SelectedIndex = index;
                     properties["RecommendedPaymentOptionAmount"] = option.Amount;
                 }
