@@ -148,8 +148,8 @@ namespace ALVITIA.Wallets.WalletSDK.ViewModels
         {
             return
                 (QuickPaymentOptions?.StoredPaymentInstruments ?? new List<QuickPaymentStoredPaymentInstrumentV2>())
-                .Where(inst => inst.AllowedPaymentReasons.Contains(_paymentOption.PaymentReason))
-                .Where(inst => _paymentOption.AllowedInstrumentTypes.Contains(inst.PaymentType))
+                .Where(inst => _paymentOption != null && inst.AllowedPaymentReasons.Contains(_paymentOption.PaymentReason))
+                .Where(inst => _paymentOption?.AllowedInstrumentTypes?.Contains(inst.PaymentType) == true)
                 .Where(inst => !string.IsNullOrEmpty(inst.PaymentInstrumentToken))
                 .Where(inst => !string.IsNullOrEmpty(inst.DisplayName))
                 .Where(inst => !string.IsNullOrEmpty(inst.PaymentType)).ToList();
