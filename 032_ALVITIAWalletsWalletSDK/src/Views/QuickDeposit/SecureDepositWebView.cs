@@ -129,7 +129,18 @@ namespace ALVITIA.Wallets.WalletSDK.Views.QuickDeposit
 
         private async void WindowOpenListenerAsync(string url)
         {
-            await Browser.OpenAsync(url);
+            try
+            {
+                await Browser.OpenAsync(url);
+            }
+            catch (Exception ex)
+            {
+                WalletsEventTracker.TrackEvent("Exception", new Dictionary<string, object>{
+                    { "Class", "SecureDepositWebView"},
+                    { "ExceptionMessage" , ex.Message},
+                    { "InnerExceptionMessage" , ex.InnerException}
+                });
+            }
         }
 
         /// <summary>
