@@ -69,19 +69,24 @@ namespace ALVITIA.Wallets.WalletSDK
         public async Task<PaymentResult> ShowQuickDeposit(decimal? requestedDepositAmount = null, bool forceWebView = false, bool displayConfirmation = true)
         {
             var quickDepositModule = DependencyLocator.Get<IQuickDepositModule>();
-            // Handlers are added on every call; if the locator hands back the same singleton each
-            // time, earlier calls' handlers stay attached and each logout is raised once per past
-            // call.
-            quickDepositModule.Logout += (s, e) =>
-            {
-                Logout?.Invoke(s, e);
-            };
-            quickDepositModule.RefreshCookies += (s, e) =>
-            {
-                RefreshCookies?.Invoke(s, e);
-            };
+            // Handlers are detached before being attached, so a singleton returned by the locator
+            // keeps a single relay per event across calls.
+            quickDepositModule.Logout -= OnModuleLogout;
+            quickDepositModule.Logout += OnModuleLogout;
+            quickDepositModule.RefreshCookies -= OnModuleRefreshCookies;
+            quickDepositModule.RefreshCookies += OnModuleRefreshCookies;
 
             return await quickDepositModule.ShowQuickDeposit(requestedDepositAmount, forceWebView, displayConfirmation);
+        }
+
+        private void OnModuleLogout(object s, EventArgs e)
+        {
+            Logout?.Invoke(s, e);
+        }
+
+        private void OnModuleRefreshCookies(object s, EventArgs e)
+        {
+            RefreshCookies?.Invoke(s, e);
         }
 
         public event EventHandler Logout;
