@@ -76,6 +76,7 @@ namespace ALVITIA.Inf.WebViewIntegration.Droid
                 RemoveJavascriptDriver(_nativeWebView);
                 var baseWebView = e.OldElement as BaseWebView;
                 baseWebView.ReloadRequested -= OnReloadRequested;
+                baseWebView.PropertyChanged -= Element_PropertyChanged;
                 baseWebView.Cleanup();
             }
 
@@ -99,8 +100,8 @@ namespace ALVITIA.Inf.WebViewIntegration.Droid
 
             Control.Settings.JavaScriptEnabled = true;
             Control.Settings.SetGeolocationEnabled(true);
-            Control.Settings.AllowFileAccessFromFileURLs = true;
-            Control.Settings.AllowUniversalAccessFromFileURLs = true;
+            Control.Settings.AllowFileAccessFromFileURLs = false;
+            Control.Settings.AllowUniversalAccessFromFileURLs = false;
             Control.SetWebChromeClient(client);
 
 
@@ -121,6 +122,7 @@ namespace ALVITIA.Inf.WebViewIntegration.Droid
             {
                 var baseWebView = Element as BaseWebView;
                 baseWebView.ReloadRequested -= OnReloadRequested;
+                baseWebView.PropertyChanged -= Element_PropertyChanged;
                 baseWebView.Cleanup();
 
                 if (FeatureManager.IsBaseWebViewCleanupOnCloseEnabled())
