@@ -343,10 +343,13 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Init
             // NewString creates a local reference that this method owns. It is deleted once the
             // call has returned.
             IntPtr native_link = JNIEnv.NewString(link);
-            JValue* __args = stackalloc JValue[1];
-            __args[0] = new JValue(native_link);
-            JNIEnv.CallVoidMethod(Handle, id_openPromotionLink_Ljava_lang_String_, __args);
-            JNIEnv.DeleteLocalRef(native_link);
+            try {
+                JValue* __args = stackalloc JValue[1];
+                __args[0] = new JValue(native_link);
+                JNIEnv.CallVoidMethod(Handle, id_openPromotionLink_Ljava_lang_String_, __args);
+            } finally {
+                JNIEnv.DeleteLocalRef(native_link);
+            }
         }
 
         static Delegate? cb_openPromotionTerms_J;
