@@ -225,14 +225,17 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Pubsub {
 			// the Java signature: subscriber first, then channelName.
 			IntPtr native_subscriber = JNIEnv.NewString (subscriber);
 			IntPtr native_channelName = JNIEnv.NewString (channelName);
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_subscriber);
-			__args [1] = new JValue (native_channelName);
-			JNIEnv.CallVoidMethod (Handle, id_subscribe_Ljava_lang_String_Ljava_lang_String_, __args);
-			// Both local references are freed only after the call, since Java reads them during
-			// it.
-			JNIEnv.DeleteLocalRef (native_subscriber);
-			JNIEnv.DeleteLocalRef (native_channelName);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_subscriber);
+				__args [1] = new JValue (native_channelName);
+				JNIEnv.CallVoidMethod (Handle, id_subscribe_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				// Both local references are freed only after the call, since Java reads them during
+				// it.
+				JNIEnv.DeleteLocalRef (native_subscriber);
+				JNIEnv.DeleteLocalRef (native_channelName);
+			}
 		}
 
 		static Delegate? cb_unregisterReceiveDataCallback;
