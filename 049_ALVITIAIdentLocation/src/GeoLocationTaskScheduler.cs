@@ -116,8 +116,8 @@ namespace ALVITIA.Ident.Location
         {
             _timer.Stop();
             var geolocateInMilliseconds = expirationTime.UtcDateTime.Subtract(DateTime.UtcNow).TotalMilliseconds;
-            // The buffer comes from the clearance model, not from gchBufferTimeSeconds.
-            var gchBufferTimeMilliseconds = TimeSpan.FromSeconds(NextGeolocateBufferTimeSeconds).TotalMilliseconds;
+            // The buffer comes from gchBufferTimeSeconds as passed by the caller.
+            var gchBufferTimeMilliseconds = TimeSpan.FromSeconds(gchBufferTimeSeconds).TotalMilliseconds;
             // Example: expiry in 600 s with a 60 s buffer gives 540000 ms; expiry in 50 s gives a
             // negative value and an immediate refresh.
             var preGetGeolocateInMilli = geolocateInMilliseconds - gchBufferTimeMilliseconds;
