@@ -10,6 +10,7 @@ namespace ALVITIA.Ident.Location.Misc
     public class BackgroundTaskQueue<T>
     {
         private Task<T> _pending;
+        private int _version;
 
         public Task<T> Run(Func<Task<T>> taskFactory, bool joinExisting)
         {
@@ -24,6 +25,7 @@ namespace ALVITIA.Ident.Location.Misc
         private async Task<T> DoWork(Func<Task<T>> taskFactory, bool joinExisting)
         {
             var pending = _pending;
+            var version = ++_version;
             // Only a task that has not finished is awaited; completed, faulted and cancelled tasks
             // are skipped.
             if (pending != null && pending.Status != TaskStatus.RanToCompletion && pending.Status != TaskStatus.Faulted && pending.Status != TaskStatus.Canceled) {
@@ -50,15 +52,17 @@ namespace ALVITIA.Ident.Location.Misc
                 }
             }
            
-            // The finally clears _pending even when the factory throws, so later calls do not wait
-            // on a failed task.
+            // Unless a later call has started, the finally clears _pending even when the factory
+            // throws, so later calls do not wait on a failed task.
             try {
                 // Create and run our task
                 return await taskFactory();
             } finally 
             {
                 // Clear the pending task - we are done
-                _pending = null;
+                if (_version == version) {
+                    _pending = null;
+                }
             }
         }
     }
