@@ -3,6 +3,7 @@ using ALVITIA.Ident.Location.Interfaces;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Networking;
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using ALVITIA.Ident.Location.Exceptions;
 using ALVITIA.Ident.Location.Models;
@@ -108,9 +109,9 @@ namespace ALVITIA.Ident.Location
             // caller itself.
             if (longitude.HasValue && latitude.HasValue)
             {
-                // Doubles are formatted with the current culture, so a comma decimal separator
-                // would end up in the query.
-                url += $"latitude={latitude}&longitude={longitude}&";
+                // Doubles are formatted with the invariant culture so the query always uses a
+                // period as the decimal separator.
+                url += $"latitude={latitude.Value.ToString(CultureInfo.InvariantCulture)}&longitude={longitude.Value.ToString(CultureInfo.InvariantCulture)}&";
             }
             url += "format=JSON";
 
