@@ -22,10 +22,10 @@ namespace ALVITIA.Storybook
 			{
 				_cards = value;
 				OnPropertyChanged();
-				// Only fills SelectedItem when none is set yet, so a new card list does not
-				// replace an existing selection. The null-conditional Count makes the check false
-				// when Cards is null.
-				if (SelectedItem == null && SelectedPosition >= 0 && SelectedPosition < Cards?.Count)
+				// Fills SelectedItem when none is set or it is not in the new list, so a new card
+				// list keeps an existing selection only if it still contains it. The null-conditional
+				// Count makes the check false when Cards is null.
+				if ((SelectedItem == null || Cards?.Contains(SelectedItem) != true) && SelectedPosition >= 0 && SelectedPosition < Cards?.Count)
 				{
 					SelectedItem = Cards[SelectedPosition];
 				}
