@@ -73,11 +73,18 @@ namespace ALVITIA.Storybook.Dependencies
             else
             {
                 // The push runs on the main thread, and the returned task completes only after the
-                // popup has been pushed. If PushAsync throws, the task never completes.
+                // popup has been pushed. If PushAsync throws, the task completes with that exception.
                 Device.InvokeOnMainThreadAsync(async () =>
                 {
-                    await PopupNavigation.Instance.PushAsync(page, animated);
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopupNavigation.Instance.PushAsync(page, animated);
+                        completionSource.SetResult(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        completionSource.SetException(ex);
+                    }
                 });
 
                 // This runs right after the push is queued, so it can fire before the popup is
@@ -99,8 +106,15 @@ namespace ALVITIA.Storybook.Dependencies
             {
                 Device.InvokeOnMainThreadAsync(async () =>
                 {
-                    await PopupNavigation.Instance.PopAsync(animated);
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopupNavigation.Instance.PopAsync(animated);
+                        completionSource.SetResult(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        completionSource.SetException(ex);
+                    }
                 });
             }
             else
@@ -123,8 +137,15 @@ namespace ALVITIA.Storybook.Dependencies
             {
                 Device.InvokeOnMainThreadAsync(async () =>
                 {
-                    await PopupNavigation.Instance.PopAllAsync(animated);
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopupNavigation.Instance.PopAllAsync(animated);
+                        completionSource.SetResult(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        completionSource.SetException(ex);
+                    }
                 });
             }
             else
@@ -147,8 +168,15 @@ namespace ALVITIA.Storybook.Dependencies
             {
                 Device.InvokeOnMainThreadAsync(async () =>
                 {
-                    await PopupNavigation.Instance.RemovePageAsync(page, animated);
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopupNavigation.Instance.RemovePageAsync(page, animated);
+                        completionSource.SetResult(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        completionSource.SetException(ex);
+                    }
                 });
             }
             else
