@@ -23,7 +23,7 @@ namespace ALVITIA.Storybook
                 LoadingBoxStack.Children.Add(new LoadingBox { HeightRequest = 40, CornerRadius = 8, Margin = new Thickness(0, 12, 0, 0) });
             }
 
-            Filter.CurrentFilterName = "NBA";
+            Filter.CurrentFilterName = "NFL";
             Filter.ItemSelectedCommand = new Command<string>(HandleFilterSelected);
             Filter.FilterItemsSource = new List<SelectableItem>
             {

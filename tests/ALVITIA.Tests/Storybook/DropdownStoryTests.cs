@@ -17,15 +17,15 @@ namespace ALVITIA.Tests.Storybook
             var story = driver.CurrentPage;
             try
             {
-                Assert.Contains("label \"NBA\"", page);
+                Assert.Contains("label \"NFL\"", page);
 
-                var list = driver.Execute("tap NBA");
+                var list = driver.Execute("tap NFL");
                 Assert.Contains("== DropdownPopup (popup) ==", list);
                 var shown = driver.Execute("tap MLB");
 
                 Assert.StartsWith("== DropdownPage ==", shown);
                 Assert.Contains("label \"MLB\"", shown);
-                Assert.DoesNotContain("label \"NBA\"", shown);
+                Assert.DoesNotContain("label \"NFL\"", shown);
             }
             finally
             {
