@@ -287,7 +287,7 @@ namespace ALVITIA.Storybook
                 Title = "NFL Parlay",
                 SubTitle = "Subtitle goes here and can span over two lines subtitle goes here",
                 StartTime = DateTime.UtcNow.AddSeconds(addDelaySeconds),
-                EndTime = DateTime.UtcNow.AddSeconds(durationSeconds),
+                EndTime = DateTime.UtcNow.AddSeconds(addDelaySeconds + durationSeconds),
                 ColorTheme = theme,
                 BackgroundImageUrl = backgroundUri,
                 LogoUrl = logoUri,
