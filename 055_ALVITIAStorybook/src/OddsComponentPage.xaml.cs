@@ -31,7 +31,7 @@ namespace ALVITIA.Storybook
             {
                 // The flag is checked only once per 15-second pass, so a pass already under way
                 // finishes its steps after the page disappears.
-                while (_shouldLoopThroughStates)
+                while (_shouldLoopThroughStates && BindingContext == vm)
                 {
                     await Task.Delay(3000);
                     vm.IsSuspended = true;
