@@ -40,7 +40,7 @@ namespace ALVITIA.Storybook
                 }, numberOfVoids: 0, comment: null),
 
             new StorybookPayTableViewModel(
-                startIndex: 5, numberOfOutcomes: 3, currentLevel: 6, outcomes: new List<IPayTableOutcomeViewModel>
+                startIndex: 5, numberOfOutcomes: 5, currentLevel: 5, outcomes: new List<IPayTableOutcomeViewModel>
                 {
                     new StorybookPayTableOutcomeViewModel(
                         OutcomeStatus.Won, numberOfOutcomes: 5, level: 5, odds: "+600", amount: "$35.00", isLosingLeg: false),
