@@ -25,14 +25,20 @@ namespace ALVITIA.Storybook.PlayerPages
             var scoutApiClient = NativeApp.Instance.DependencyLocator.Get<IScoutApiClient>();
 
             // Both requests run in parallel and the page stays empty until both finish.
-            // task.Result rethrows if a request faults, so OnDataLoaded still runs and then fails
-            // on a null response.
+            // task.Result rethrows if a request faults, so the page shows an error header instead
+            // of calling OnDataLoaded.
             Task.WhenAll(
                 scoutApiClient.GetFeaturedPlayers()
                     .ContinueWith(task => _featuredPlayers = task.Result),
                 scoutApiClient.GetPlayersByTeam("2", "42648", 4)
                     .ContinueWith(task => _bullsResponse = task.Result)
-            ).ContinueWith(_ => OnDataLoaded());
+            ).ContinueWith(t =>
+            {
+                if (t.Exception != null)
+                    Device.BeginInvokeOnMainThread(() => Content = CreateHeader("Failed to load players"));
+                else
+                    OnDataLoaded();
+            });
         }
 
         /// <summary>
