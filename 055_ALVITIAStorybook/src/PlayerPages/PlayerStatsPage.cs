@@ -93,6 +93,7 @@ namespace ALVITIA.Storybook.PlayerPages
             // one of them visible.
             grid.Children.Add(_loadingSkeleton, 0, 2, 1, 2);
             grid.Children.Add(_statsListView, 0, 2, 1, 2);
+            UpdateState();
 
             Content = grid;
         }
