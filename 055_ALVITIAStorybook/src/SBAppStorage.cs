@@ -30,12 +30,12 @@ namespace ALVITIA.Storybook
 
 
     /// <summary>
-    /// Returns a null task, so a caller that awaits the result gets a NullReferenceException.
+    /// Removes the value synchronously and returns an already completed task.
     /// </summary>
     public Task RemoveSetting(IAppStorageSettingKey key)
     {
       _settings.Remove(key.Key);
-      return null;
+      return Task.CompletedTask;
     }
 
 
@@ -43,7 +43,7 @@ namespace ALVITIA.Storybook
     {
       // Overwrites any value already stored under the same key.
       _settings[key.Key] = value;
-      return null;
+      return Task.CompletedTask;
     }
 
 
