@@ -6,11 +6,11 @@ namespace ALVITIA.Storybook
   class StorybookRemoteConfigUtility: IRemoteConfigUtility
   {
     /// <summary>
-    /// The task is never started, so awaiting it would never complete.
+    /// The task is already completed, so awaiting it returns immediately.
     /// </summary>
     public Task FetchAndActivate(bool forceRefresh)
     {
-      return new Task(() => { });
+      return Task.CompletedTask;
     }
 
 
