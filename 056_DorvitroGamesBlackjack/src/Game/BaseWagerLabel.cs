@@ -172,6 +172,7 @@ namespace Dorvitro.Games.Blackjack.Game
             if (!Visible) BlackjackTable.StateChanged = true;
             if (Wager != state.stake) BlackjackTable.StateChanged = true;
             if (CurrentStatus != newStatus) BlackjackTable.StateChanged = true;
+            Wager = (float)state.stake;
             
             if (isTransition)
             {
