@@ -354,6 +354,7 @@ namespace Dorvitro.Games.Blackjack.Game
             ui.RemoveElementByName("uiHandValueLabel_fxStatus");
             ui.RemoveElementByName("uiHandValueLabel_Stand");
             ui.RemoveElementByName("uiHandValueLabel_AutoStand");
+            ui.RemoveElementByName("uiHandValueLabel_DoubleDown");
             ui.RemoveElementByName("uiHandValueLabel_DealerWin");
             ui.RemoveElementByName("uiHandValueLabel_SelectionArrow");
             ui.RemoveElementByName("uiHandValueLabel_SelectionRing");
@@ -488,7 +489,7 @@ namespace Dorvitro.Games.Blackjack.Game
                 SetValue(lowValue, state.handValue);
             }
 
-            if (!Visible)
+            if (!Visible && state.handValue > 0)
             {
                 Visible = true;
             }
