@@ -288,7 +288,17 @@ namespace Dorvitro.Games.Blackjack.Game
 			//At this point we are certain the player has Deposited, so it's ready to create all the chips.
             //If the hands count is wrong we assume a complete mess up in syncing, so just clear all
 			//We expect to see active chip stacks for every hand that is playable or playing
-			if (m_ChipStacks.Count != seats[0].HandCount)
+			var expectedStacks = 0;
+			foreach (var kv in seats[0].GetHands())
+			{
+				var status = BlackjackHand.GetCurrentStatus(nextGameState.playersHands[kv.Key].status);
+				if (status == HandStatus.playable || status == HandStatus.playing)
+				{
+					expectedStacks++;
+				}
+			}
+			var handStacks = m_ChipStacks.Count - (m_ChipStacks.ContainsKey(InsuranceStack) ? 1 : 0);
+			if (handStacks != seats[0].HandCount && handStacks != expectedStacks)
 			{
 				// Flags the table so the change is picked up as a visible state difference.
 				BlackjackTable.StateChanged = true;
