@@ -15,6 +15,10 @@ namespace Dorvitro.Games.Blackjack.Game.Templates
 
         private AnimationInstance m_ActiveTransition = null;
         private Vector2 m_BlackjackSuitsOffset;
+        private int m_ShowGeneration = 0;
+        private Tween m_SuitsTween = null;
+        private Tween m_SuitsScaleTween = null;
+        private Tween m_BackgroundTween = null;
 
         public Vector2 Position 
         { 
@@ -96,6 +100,11 @@ namespace Dorvitro.Games.Blackjack.Game.Templates
                         BlackjackGame.Instance.FX.CancelAnimation(ref m_ActiveTransition);
                     }
 
+                    m_ShowGeneration++;
+                    m_SuitsTween?.Cancel();
+                    m_SuitsScaleTween?.Cancel();
+                    m_BackgroundTween?.Cancel();
+
                     m_Visible = value;
                     RefreshVisuals ();
              
@@ -143,12 +152,13 @@ namespace Dorvitro.Games.Blackjack.Game.Templates
 
             // The suits start on the background and sweep out to their rest offset.
             m_BlackjackSuits.Position = m_BlackjackBackground.Position;
-            SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackSuits, x => m_BlackjackSuits.Position, sweepEndPosition, 0.16f).Easing(EasingFunctions.SineOut).OnEnd(OnAnimInFinish);
+            m_SuitsTween = SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackSuits, x => m_BlackjackSuits.Position, sweepEndPosition, 0.16f).Easing(EasingFunctions.SineOut).OnEnd(OnAnimInFinish);
         }
 
         private void OnAnimInFinish(Tween tween)
         {
-            SDK.App.Core.Instance.FX.PlayAnimationWait(0.70f, 0, StartAnimOut);
+            int generation = m_ShowGeneration;
+            SDK.App.Core.Instance.FX.PlayAnimationWait(0.70f, 0, anim => { if (generation == m_ShowGeneration) StartAnimOut(anim); });
         }
 
         private void StartAnimOut(AnimationInstance anim)
@@ -157,8 +167,8 @@ namespace Dorvitro.Games.Blackjack.Game.Templates
             Vector2 targetScale = m_BlackjackSuits.Scale;
             targetScale.Y = 0.0f;
 
-            SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackSuits, x => m_BlackjackSuits.Scale, targetScale, 0.10f);
-            SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackSuits, x => m_BlackjackSuits.Position, m_BlackjackBackground.Position, 0.10f).Easing(EasingFunctions.SineIn).OnEnd(AnimSuitsOut);
+            m_SuitsScaleTween = SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackSuits, x => m_BlackjackSuits.Scale, targetScale, 0.10f);
+            m_SuitsTween = SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackSuits, x => m_BlackjackSuits.Position, m_BlackjackBackground.Position, 0.10f).Easing(EasingFunctions.SineIn).OnEnd(AnimSuitsOut);
         }
 
         private void AnimSuitsOut(Tween tween)
@@ -167,7 +177,7 @@ namespace Dorvitro.Games.Blackjack.Game.Templates
 
             Vector2 targetScale = m_BlackjackBackground.Scale;
             targetScale.Y = 0.0f;
-            SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackBackground, x => m_BlackjackBackground.Scale, targetScale, 0.16f).Easing(EasingFunctions.SineIn).OnEnd(AnimOutComplete);
+            m_BackgroundTween = SDK.App.Core.Instance.FX.Tweener.TweenTo(m_BlackjackBackground, x => m_BlackjackBackground.Scale, targetScale, 0.16f).Easing(EasingFunctions.SineIn).OnEnd(AnimOutComplete);
         }
 
         private void AnimOutComplete(Tween tween)
