@@ -159,15 +159,16 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
         private void DealCard()
         {
             HandTransitionData handTransitionData = m_HandTransitionData[m_HandDealt];
-            // Deals the hand's first new card, placed as the last card in the hand.
+            // Deals the hand's first undealt new card, placed at its own position in the hand.
             if (handTransitionData.m_NewCards.Count > 0)
             {
-                int index = handTransitionData.m_Hand.GetCardsInHand().Count - 1;
+                int index = handTransitionData.m_Hand.GetCardsInHand().Count - handTransitionData.m_NewCards.Count;
                 Matrix placementMatrix = handTransitionData.m_Hand.GetCardPlacement(index, handTransitionData.m_Hand.GetCardsInHand().Count, true, handTransitionData.m_NewCards[0].Sideways);
                 CreateCardAnim(handTransitionData.m_NewCards[0], TransitionCard.CardAnimationType.ToPlayerFaceUp, placementMatrix);
+                handTransitionData.m_NewCards.RemoveAt(0);
+                m_CardsDealt++;
             }
 
-            m_CardsDealt++;
             // A 0.05s wait between cards spaces out the deals.
             Core.Instance.FX.PlayAnimationWait(0.05f, 0, new Action<AnimationInstance>(DealCards));
 
