@@ -15,18 +15,25 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 	/// </summary>
 	internal class TransitionGameFinished : TransitionCard
 	{
+		private bool m_Cancelled;
+
 		public TransitionGameFinished(BlackjackTable table, BlackjackGameState nextGameState, BlackjackGameState previousGameState, List<PlayerSeat> seats, BlackjackHand dealerHand) : base(table, nextGameState, previousGameState, seats, dealerHand)
 		{
 		}
 
 		public override void StartTransition(Action<bool> completionCallback)
 		{
+			this.m_Cancelled = false;
 			base.StartTransition(completionCallback);
 			App.Core.Instance.FX.PlayAnimationWait(0.3f, 0, new Action<AnimationInstance>(this.PlayHandFX));
 		}
 
 		private void PlayHandFX(AnimationInstance instance)
 		{
+			if (this.m_Cancelled)
+			{
+				return;
+			}
 			PlayerSeat playerSeat = this.m_Table.Seats[0];
 			// Subscribe before UpdateAllHandFX so a finish event raised during that call is not
 			// missed.
@@ -49,12 +56,17 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 
 		public override void CancelTransition()
 		{
-			// Cancelling only detaches the handler; TransitionFinished is not called.
+			// Cancelling detaches the handler and marks the transition cancelled; TransitionFinished is not called.
+			this.m_Cancelled = true;
 			this.m_Table.Seats[0].HandFXFinishedEvent -= this.OnHandFXFinishedEvent;
 		}
 
 		private void BalanceUpdateFinished(AnimationInstance anim)
 		{
+			if (this.m_Cancelled)
+			{
+				return;
+			}
 			this.TransitionFinished();
 		}
 
