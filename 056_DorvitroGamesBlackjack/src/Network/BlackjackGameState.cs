@@ -85,9 +85,9 @@ namespace Dorvitro.Games.Blackjack.Network
             }
             public bool IsPush()
             {
-                // Any payout up to the stake counts as a push, so winnings of 5 on a stake of 10
-                // is also a push.
-                return winnings > 0 && winnings <= stake;
+                // Only a payout equal to the stake counts as a push; winnings of 5 on a stake of 10
+                // is a loss.
+                return winnings > 0 && winnings == stake;
             }
         }
 
