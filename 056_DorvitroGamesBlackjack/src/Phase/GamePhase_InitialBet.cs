@@ -352,9 +352,9 @@ namespace Dorvitro.Games.Blackjack.Phase
             UIButton btnOn = m_Actions[InputAction.Lightning_On];
             UIButton btnOff = m_Actions[InputAction.Lightning_Off];
 
-            // Both buttons get the same visibility, driven by the animations option.
+            // Only one button is shown at a time, driven by the animations option.
             btnOn.Visible = !playerConfig.optionsAnimations;
-            btnOff.Visible = !playerConfig.optionsAnimations;
+            btnOff.Visible = playerConfig.optionsAnimations;
         }
 
 		protected void AddBet(int amount, bool isMultiChip = false)
