@@ -91,6 +91,8 @@ namespace Dorvitro.Games.Blackjack.Phase
 		        m_Actions[ InputAction.EvenMoneyNo ].Enabled = m_CurrentSeat.Current != null;
 		        m_Actions[ InputAction.InsuranceYes ].Visible = false;
 		        m_Actions[ InputAction.InsuranceNo ].Visible = false;
+		        m_Actions[ InputAction.EvenMoneyYes ].Visible = true;
+		        m_Actions[ InputAction.EvenMoneyNo ].Visible = true;
 	        }
 	        else
 	        {
@@ -102,6 +104,8 @@ namespace Dorvitro.Games.Blackjack.Phase
 		        m_Actions[ InputAction.EvenMoneyNo ].Enabled = false;
 				m_Actions[ InputAction.EvenMoneyYes ].Visible = false;
 				m_Actions[ InputAction.EvenMoneyNo ].Visible = false;                
+		        m_Actions[ InputAction.InsuranceYes ].Visible = true;
+		        m_Actions[ InputAction.InsuranceNo ].Visible = true;
 	        }
         }
         /*--------------------------------------------------------------------------------------------*/
@@ -120,14 +124,9 @@ namespace Dorvitro.Games.Blackjack.Phase
 	        m_CurrentSeat = m_Table.Seats.GetEnumerator();
 	        SelectNextSeat();
 
-	        // With the insurance option turned off, every seat is declined automatically;
-	        // TakeInsurance returns true only after the last seat, so the loop ends exactly when
-	        // the request has been sent. An even money seat at the head of the table stops this
-	        // and waits for input.
-	        if(!IsEvenMoneyBet() && !BlackjackGame.Instance.PlayerConfig.optionsInsurance)
-	        {
-				while(!TakeInsurance(false)){ }
-	        }
+	        // With the insurance option turned off, every seat without blackjack is declined
+	        // automatically; an even money seat stops this and waits for input.
+	        DeclineUntilEvenMoney();
         }
         /*--------------------------------------------------------------------------------------------*/
         protected override void BeginPhaseTransition()									        
@@ -222,7 +221,19 @@ namespace Dorvitro.Games.Blackjack.Phase
 		        return true;
 	        }
 
+	        DeclineUntilEvenMoney();
+
 	        return false;
+        }
+        /*--------------------------------------------------------------------------------------------*/
+        private void	DeclineUntilEvenMoney	()
+        {
+	        // TakeInsurance returns true only after the last seat, so the loop ends exactly when
+	        // the request has been sent.
+	        if(BlackjackGame.Instance.PlayerConfig.optionsInsurance)
+		        return;
+
+	        while(m_CurrentSeat.Current != null && !IsEvenMoneyBet() && !TakeInsurance(false)){ }
         }
         /*--------------------------------------------------------------------------------------------*/
         bool	SelectNextSeat			()																				
