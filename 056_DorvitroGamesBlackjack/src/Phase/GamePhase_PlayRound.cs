@@ -120,9 +120,9 @@ namespace Dorvitro.Games.Blackjack.Phase
 	        UIButton offButton = m_Actions[InputAction.Lightning_On];
 	        UIButton onButton = m_Actions[InputAction.Lightning_Off];
 	        
-			// Both bolt buttons share one visibility, so they show only while animations are off.
+			// Exactly one bolt button shows, matching the current animations setting.
 			offButton.Visible = !config.optionsAnimations;
-			onButton.Visible = !config.optionsAnimations;
+			onButton.Visible = config.optionsAnimations;
         }
         /*--------------------------------------------------------------------------------------------*/
         public override void UpdatePhase                                ( float currentTime )                   
