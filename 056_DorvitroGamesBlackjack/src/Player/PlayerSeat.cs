@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Dorvitro.Games.Blackjack.Game;
 using Dorvitro.Games.Blackjack.Network;
 using Dorvitro.Games.SDK.App;
@@ -43,9 +44,8 @@ namespace Dorvitro.Games.Blackjack.Player
 
         public void Synchronize(BlackjackGameState state,String selectedHand)
         {
-            // The hands are rebuilt only when the count differs; a count that matches but has
-            // other keys makes the lookup below throw.
-            if (m_Hands.Count != state.playersHands.Count)
+            // The hands are rebuilt when the count differs or any server key is missing here.
+            if (m_Hands.Count != state.playersHands.Count || state.playersHands.Any(p => !m_Hands.ContainsKey(p.Key)))
             {
                 BlackjackTable.StateChanged = true;
                 Cleanup();
