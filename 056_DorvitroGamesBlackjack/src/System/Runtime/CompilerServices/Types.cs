@@ -152,6 +152,7 @@ namespace Dorvitro.Games.Blackjack.Game.FX
             {
                 m_VisibleTween.Cancel();
                 m_VisibleTween = null;
+                m_UIImage.Scale = m_UIImage.InitialScale;
                 m_Visible = visible;
                 m_UIImage.Visible = false;
             }
@@ -179,6 +180,7 @@ namespace Dorvitro.Games.Blackjack.Game.FX
                         {
                             m_VisibleTween.Cancel();
                             m_VisibleTween = null;
+                            m_UIImage.Scale = m_UIImage.InitialScale;
                         }
 
                         m_UIImage.Visible = m_Visible;
@@ -359,9 +361,10 @@ namespace Dorvitro.Games.Blackjack.Game.Animation
             _ = m_TweenLookup.TryGetValue(id, out List<Tween>? tweens);
             if (tweens != null)
             {
-                for (int i = 0; i < tweens.Count; i++)
+                Tween[] toStop = tweens.ToArray();
+                for (int i = 0; i < toStop.Length; i++)
                 {
-                    tweens[i].CancelAndComplete();
+                    toStop[i].CancelAndComplete();
                 }
 
                 // The whole group is removed after cancelling, so a later AddLookup with the same
