@@ -161,6 +161,7 @@ namespace Dorvitro.Games.SDK.App
         {
             if (Layer != null)
             {
+                Layer.Unschedule(Update);
                 DetachFromLayer();
                 Layer = null;
             }
@@ -241,6 +242,11 @@ namespace Dorvitro.Games.SDK.App
         /// </summary>
         private void RunInternal()
         {
+            if (Layer == null)
+            {
+                return;
+            }
+
             if (m_Ready)
             {
                 Resume();
