@@ -18,7 +18,10 @@ namespace Dorvitro.Games.SDK.Asset
         {
             if (!m_AssetCache.TryGetValue(name, out var asset))
             {
-                asset = SoundEffect.FromStream(GetAssetStream(sourceAssemblies, name));
+                using (var stream = GetAssetStream(sourceAssemblies, name))
+                {
+                    asset = SoundEffect.FromStream(stream);
+                }
                 m_AssetCache[name] = asset;
             }
 
