@@ -16,7 +16,10 @@ namespace Dorvitro.Games.SDK.Asset
             {
                 // Textures are cached by name only, so the same name from different assemblies
                 // shares one entry.
-                asset = new CCTexture2D(GetAssetStream(sourceAssemblies, name));
+                using (var stream = GetAssetStream(sourceAssemblies, name))
+                {
+                    asset = new CCTexture2D(stream);
+                }
                 m_AssetCache[name] = asset;
             }
 
