@@ -61,12 +61,12 @@ namespace Dorvitro.Games.SDK.FX
 
         public override void End()
         {
-            // When blending, the end pose is the blend target without the offset, unlike Update,
-            // which adds it.
+            // When blending, the end pose is the blend target plus the offset, as in Update.
             Matrix endTransform;
             if (m_Anim.m_BlendTarget.HasValue)
             {
                 endTransform = m_Anim.m_BlendTarget.Value;
+                endTransform.Translation += m_Anim.m_AnimOffset;
             }
             else
             {
