@@ -129,9 +129,13 @@ namespace Dorvitro.Games.SDK.Scene
         {
             Vector3 worldForward = m_WorldMat.Forward;
             worldForward.Normalize();
-            // Acos gives only the unsigned angle from Vector3.Forward, from 0 to 180 degrees, so
-            // turns either way map to the same rotation.
-            float rotationRad = (float)Math.Acos(Vector3.Dot(worldForward, Vector3.Forward));
+            // Acos gives the unsigned angle from Vector3.Forward, from 0 to 180 degrees, and the
+            // sign of X gives the direction of the turn.
+            float rotationRad = (float)Math.Acos(MathHelper.Clamp(Vector3.Dot(worldForward, Vector3.Forward), -1f, 1f));
+            if ( worldForward.X > 0 )
+            {
+                rotationRad = -rotationRad;
+            }
             float rotationDeg = MathHelper.ToDegrees(rotationRad);
 
             Element.Position = Core.Instance.Camera.GetScreenPosition(m_WorldMat.Translation, ElementAnchor);
