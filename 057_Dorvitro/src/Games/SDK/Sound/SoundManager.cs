@@ -65,8 +65,7 @@ namespace Dorvitro.Games.SDK.Sound
             // The dictionary indexer throws KeyNotFoundException for a name not loaded by Startup,
             // including any call before Startup runs.
             SoundEffect soundEffect = m_SoundLookup[effect];
-            SoundEffectInstance soundEffectInstance = soundEffect.CreateInstance();
-            soundEffectInstance.Play();
+            soundEffect.Play();
         }
 
         /// <summary>
