@@ -431,6 +431,8 @@ namespace ALVITIA.Pools.ViewModels
             _bracketViewsList = new List<GenericBracketView>();
             // Children are cleared before BatchBegin so the batch only covers the new content.
             _absoluteLayout.Children.Clear();
+            _bracketViews.Clear();
+            _connectorViews.Clear();
             _absoluteLayout.BatchBegin();
             var deviceWidth = Application.Current.MainPage.Width;
             var extraYPosition = 0.0;
@@ -813,7 +815,7 @@ namespace ALVITIA.Pools.ViewModels
             // to the final round.
             if (noPicksMaybe)
             {
-                if (_bracketItems.Count((item) => item.IsChampionship && item.TieBreakerText != "") == 0)
+                if (_bracketItems.Count((item) => item.IsChampionship && !string.IsNullOrEmpty(item.TieBreakerText)) == 0)
                 {
                     Device.BeginInvokeOnMainThread(ChampGoToTie);
                 }
