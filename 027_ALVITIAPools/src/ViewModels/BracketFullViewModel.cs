@@ -537,6 +537,8 @@ namespace ALVITIA.Pools.ViewModels
       _bracketViewsList = new List<BracketView>();
 
       _absoluteLayout.Children.Clear();
+      _bracketViews.Clear();
+      _connectorViews.Clear();
       _absoluteLayout.BatchBegin();
 
 
