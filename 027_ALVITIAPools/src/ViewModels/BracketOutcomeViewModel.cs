@@ -315,11 +315,11 @@ namespace ALVITIA.Pools.ViewModels
                     pickItem.Outcomes.Add(topOutcome);
                 }
             }
-            // The pick item must hold exactly two outcomes here, and Outcomes[0].isTopBracketItem
-            // must have a value, or .Value throws. Whichever outcome is not flagged as top becomes
-            // the bottom.
-            _topOutcome = pickItem.Outcomes[0].isTopBracketItem.Value ? pickItem.Outcomes[0] : pickItem.Outcomes[1];
-            _bottomOutcome = pickItem.Outcomes[0].isTopBracketItem.Value ? pickItem.Outcomes[1] : pickItem.Outcomes[0];
+            // The pick item must hold exactly two outcomes here. A null isTopBracketItem on
+            // Outcomes[0] counts as bottom. Whichever outcome is not flagged as top becomes the
+            // bottom.
+            _topOutcome = pickItem.Outcomes[0].isTopBracketItem == true ? pickItem.Outcomes[0] : pickItem.Outcomes[1];
+            _bottomOutcome = pickItem.Outcomes[0].isTopBracketItem == true ? pickItem.Outcomes[1] : pickItem.Outcomes[0];
 
             PickItemMatchStatus = pickItem.MatchStatus;
 
@@ -552,10 +552,10 @@ namespace ALVITIA.Pools.ViewModels
         public void UpdateMatchInfo(MatchOutcomePickItem pickItem)
         {
             // A TBD start time shows the pick item's own display text instead of a formatted date.
-            _matchStatus = pickItem.IsStartTimeTbd ? pickItem.MatchStartTimeTbdDisplay : EntryTimeDateFormatting.FormatEntryPostedDate(pickItem.MatchStartTime);
+            MatchStatus = pickItem.IsStartTimeTbd ? pickItem.MatchStartTimeTbdDisplay : EntryTimeDateFormatting.FormatEntryPostedDate(pickItem.MatchStartTime);
             MatchStatusColor = ArenaColors.Get(ColorName.GRAY, 400);
             MatchStatusFontAttr = FontAttributes.None;
-            _selectedMatchStatus = _matchStatus;
+            SelectedMatchStatus = _matchStatus;
             PickItemMatchStatus = pickItem.MatchStatus;
             TopScore = "";
             BottomScore = "";
@@ -1220,7 +1220,7 @@ namespace ALVITIA.Pools.ViewModels
                             // struck through when the bracket is no longer intact.
                             if (outcome.pickItemOutcomeId == 0)
                             {
-                                if (outcome.BracketStatus != null)
+                                if (outcome.BracketStatus?.ExpectedPickItemOutcome != null)
                                 {
                                     // bracket broken prior to the game starting
                                     SetTopOutcome(outcome.BracketStatus.ExpectedPickItemOutcome);
@@ -1391,7 +1391,7 @@ namespace ALVITIA.Pools.ViewModels
                         {
                             if (outcome.pickItemOutcomeId == 0)
                             {
-                                if (outcome.BracketStatus != null)
+                                if (outcome.BracketStatus?.ExpectedPickItemOutcome != null)
                                 {
                                     // bracket broken prior to the game starting
                                     SetBottomOutcome(outcome.BracketStatus.ExpectedPickItemOutcome);
