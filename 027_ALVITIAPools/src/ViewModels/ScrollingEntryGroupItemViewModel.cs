@@ -193,6 +193,7 @@ namespace ALVITIA.Pools.ViewModels
             {
                 var mop = mopList[0];
                 mop.MatchStatusText = pickItem.MatchStatusText;
+                mop.MatchStatus = pickItem.MatchStatus;
 
                 // Outcomes in the update that have no matching stored outcome are ignored; only
                 // the first match by id is changed.
