@@ -8,7 +8,7 @@ namespace ALVITIA.Tests.Pools
 {
     /// <summary>
     /// The pools pusher client that PoolsApp registers in the started gaming app, on the backend
-    /// replacement's push channels, and the lobby's pool card that listens to it.
+    /// replacement's push channels, and the lobby's pool card and a live bracket entry that listen to it.
     /// </summary>
     [Collection("GamingFeatureFlags")]
     public class PoolsPusherTests
@@ -28,6 +28,26 @@ namespace ALVITIA.Tests.Pools
             var card = lobby.Pools.Single(c => c.Pool.PoolKey == "nfl-week-1");
             Assert.True(await Eventually.True(() => card.CurrentEntryCount == 12));
             Assert.Equal(250.5, card.CurrentPrizePool);
+        }
+
+        [Fact]
+        public async Task ALiveBracketEntryListensToItsChannelAgainWhenShownAgain()
+        {
+            using var app = await PoolsOnApp.Start();
+            app.Backend.SeedRunPools();
+            app.Credentials = ("demo", "Passw0rd1");
+            await PoolsOnApp.OpenLobby(app);
+            app.Driver.Tap("LIVE");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Hoops Bracket\"")), app.Driver.Show());
+            app.Driver.Tap("Hoops Bracket");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"CHAMPIONSHIP\"") && app.Backend.SubscribedChannels.Contains("pools-pool-hoops-bracket")), app.Driver.Show());
+
+            // The pool's details cover the entry, then close.
+            app.Driver.Tap("Details");
+            Assert.True(await Eventually.True(() => !app.Backend.SubscribedChannels.Contains("pools-pool-hoops-bracket")), app.Driver.Show());
+            app.Driver.Execute("back");
+
+            Assert.True(await Eventually.True(() => app.Backend.SubscribedChannels.Contains("pools-pool-hoops-bracket")), app.Driver.Show());
         }
     }
 }
