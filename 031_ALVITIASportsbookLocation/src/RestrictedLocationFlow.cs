@@ -323,8 +323,16 @@ namespace ALVITIA.Sportsbook.Location
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    await PopupNavigation.Instance.RemovePageAsync(page, animated);
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopupNavigation.Instance.RemovePageAsync(page, animated);
+                        completionSource.SetResult(true);
+                    }
+                    catch (Exception)
+                    {
+                        // Removed meanwhile: nothing popped, as when it is not on the stack.
+                        completionSource.SetResult(false);
+                    }
                     return;
                 });
 
