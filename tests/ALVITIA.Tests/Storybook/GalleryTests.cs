@@ -131,5 +131,30 @@ namespace ALVITIA.Tests.Storybook
             Assert.Contains("Main / Home / Casino Lobby / Gameplay / In-Game game mode switch popup / No Cash", stories);
             Assert.True(stories.Count > 10 && failed.Count == 0, stories.Count + " stories; these fail:\n" + string.Join("\n", failed));
         }
+
+        [Fact]
+        public void AMerchandisingCardAddedWithADelayStaysForItsWholeDuration()
+        {
+            using var storybook = new StorybookOnHost();
+            var driver = storybook.Driver;
+            driver.Start();
+            driver.Tap("Components Library");
+            driver.Tap("Merchandising Widget");
+            try
+            {
+                driver.Execute("type Delay 5 seconds");
+                driver.Execute("type Duration 5 seconds");
+                driver.Execute("tap Remove First");
+                Assert.Contains("label \"NFL Parlay\"", driver.Execute("tap Add"));
+
+                // It ends 5 s after its start, 10 s after the tap: at 7.5 s it is still shown.
+                System.Threading.Thread.Sleep(7500);
+                Assert.Contains("label \"NFL Parlay\"", driver.ShowNow());
+            }
+            finally
+            {
+                driver.Execute("back");
+            }
+        }
     }
 }
