@@ -47,23 +47,28 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                 gameResources.CopyTo(file);
             }
 
-            using (var archive = ZipFile.OpenRead(archiveFile))
+            try
             {
-                foreach (var entry in archive.Entries)
+                using (var archive = ZipFile.OpenRead(archiveFile))
                 {
-                    var destinationPath = Path.Combine(gameDirectory.FullName, entry.FullName);
-
-                    if (string.IsNullOrEmpty(entry.Name))
-                        Directory.CreateDirectory(destinationPath);
-                    else
+                    foreach (var entry in archive.Entries)
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
-                        entry.ExtractToFile(destinationPath, true);
+                        var destinationPath = Path.Combine(gameDirectory.FullName, entry.FullName);
+
+                        if (string.IsNullOrEmpty(entry.Name))
+                            Directory.CreateDirectory(destinationPath);
+                        else
+                        {
+                            Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
+                            entry.ExtractToFile(destinationPath, true);
+                        }
                     }
                 }
             }
-
-            File.Delete(archiveFile);
+            finally
+            {
+                File.Delete(archiveFile);
+            }
         }
 
         private bool PathContainsArchive(string path) => _archiveExtensions.Contains(Path.GetExtension(path));
