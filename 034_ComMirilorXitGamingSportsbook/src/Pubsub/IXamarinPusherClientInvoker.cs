@@ -156,11 +156,13 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Pubsub {
 			// after the call, so repeated calls from one native frame do not fill the local
 			// reference table.
 			IntPtr native_channelName = JNIEnv.NewString (channelName);
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_channelName);
-			bool __rm = JNIEnv.CallBooleanMethod (Handle, id_isSubscribed_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_channelName);
-			return __rm;
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_channelName);
+				return JNIEnv.CallBooleanMethod (Handle, id_isSubscribed_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_channelName);
+			}
 		}
 
 		static Delegate? cb_registerReceiveDataCallback_Lkotlin_jvm_functions_Function1_;
@@ -295,12 +297,15 @@ namespace Com.Mirilor.Xit.Gaming.Sportsbook.Pubsub {
 			// Same argument order as Subscribe: subscriber, then channelName.
 			IntPtr native_subscriber = JNIEnv.NewString (subscriber);
 			IntPtr native_channelName = JNIEnv.NewString (channelName);
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_subscriber);
-			__args [1] = new JValue (native_channelName);
-			JNIEnv.CallVoidMethod (Handle, id_unsubscribe_Ljava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_subscriber);
-			JNIEnv.DeleteLocalRef (native_channelName);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_subscriber);
+				__args [1] = new JValue (native_channelName);
+				JNIEnv.CallVoidMethod (Handle, id_unsubscribe_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_subscriber);
+				JNIEnv.DeleteLocalRef (native_channelName);
+			}
 		}
 
 	}
