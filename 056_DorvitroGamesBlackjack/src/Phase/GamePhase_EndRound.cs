@@ -71,7 +71,7 @@ namespace Dorvitro.Games.Blackjack.Phase
 				action.Value.Enabled = true;
 			}
 			m_Actions[InputAction.Lightning_On].Visible = !Game.PlayerConfig.optionsAnimations;
-			m_Actions[InputAction.Lightning_Off].Visible = !Game.PlayerConfig.optionsAnimations;
+			m_Actions[InputAction.Lightning_Off].Visible = Game.PlayerConfig.optionsAnimations;
 		}
 
 		private void CloseGame( AnimationInstance anim )
