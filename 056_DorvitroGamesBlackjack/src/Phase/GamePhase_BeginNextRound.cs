@@ -96,7 +96,7 @@ namespace Dorvitro.Games.Blackjack.Phase
 			m_Actions[InputAction.NewBet].Enabled = true;
 			m_Actions[InputAction.Options].Enabled = true;
 			m_Actions[InputAction.Lightning_On].Visible = !Game.PlayerConfig.optionsAnimations;
-			m_Actions[InputAction.Lightning_Off].Visible = !Game.PlayerConfig.optionsAnimations;
+			m_Actions[InputAction.Lightning_Off].Visible = Game.PlayerConfig.optionsAnimations;
 
 			m_RebetLabel.Label = UILabel.CurrencyString( wager );
 		}
