@@ -226,6 +226,20 @@ namespace ALVITIA.Tests.Blackjack
 		}
 
 		[Fact]
+		public void TheBoltAtTheBetTurnsAnimationsOffAndOnAgain()
+		{
+			using( var table = new BlackjackTable() )
+			{
+				// Animations are on: with a chip placed, the bolt that turns them off shows.
+				table.Tap( "Bet_25" );
+				table.Tap( "Lightning_Off" );
+				Assert.False( table.Game.PlayerConfig.optionsAnimations );
+				table.Tap( "Lightning_On" );
+				Assert.True( table.Game.PlayerConfig.optionsAnimations );
+			}
+		}
+
+		[Fact]
 		public void ADealAboveTheSpendingLimitShowsTheLimitMessage()
 		{
 			using( var table = new BlackjackTable( setup: s => s.SpendingLimit = 20 ) )
