@@ -44,6 +44,20 @@ namespace ALVITIA.Tests.Pools
             Assert.Equal(new[] { 50001L, 50012L, 50012L }, entry.Picks.OrderBy(pick => pick.Key).Select(pick => pick.Value.Single()));
         }
 
+        [Fact]
+        public async Task AChampionshipOfTwoTeamsNotToBePickedStillShowsItsBracket()
+        {
+            using var app = await PoolsOnApp.Start();
+            app.Credentials = ("demo", "Passw0rd1");
+            var pool = app.Backend.AddBracketPool("title-game", "Title Game", new[] { ("Duke", "Kansas") }, 5100);
+            foreach (var team in pool.PickSet["matchBracketPickItems"][0]["matchOutcomePickItemOutcomes"])
+                team["disallowPicking"] = true;
+            await PoolsOnApp.OpenLobby(app);
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Title Game\"")), app.Driver.Show());
+            app.Driver.Tap("Title Game");
+            Assert.True(await Eventually.True(() => app.Driver.ShowNow().Contains("label \"Kansas\"") && app.Driver.ShowNow().Contains("label \"0/0 Picks\"")), app.Driver.Show());
+        }
+
         static int Count(string page, string line) => page.Split('\n').Count(shown => shown.Trim() == line);
     }
 }
