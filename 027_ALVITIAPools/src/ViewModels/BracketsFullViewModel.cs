@@ -668,8 +668,8 @@ namespace ALVITIA.Pools.ViewModels
                             {
                                 if (model.TopNotPickable && model.BottomNotPickable)
                                 {
-                                    var item = _groupedBracketItems[i + 1].Where(item =>
-                                        item.PickItem.PickItemId == model.PickItem.ChildPickItemId).FirstOrDefault();
+                                    var item = i < rounds ? _groupedBracketItems[i + 1].Where(item =>
+                                        item.PickItem.PickItemId == model.PickItem.ChildPickItemId).FirstOrDefault() : null;
                                     if (item != null)
                                     {
                                         if (model.IsTopBracket)
@@ -704,8 +704,8 @@ namespace ALVITIA.Pools.ViewModels
                         {
                             if (model.TopNotPickable && model.BottomNotPickable)
                             {
-                                var item = _groupedBracketItems[i + 1].Where(item =>
-                                    item.GenericPickItem.PickItemId == model.GenericPickItem.ChildPickItemId).FirstOrDefault();
+                                var item = i < rounds ? _groupedBracketItems[i + 1].Where(item =>
+                                    item.GenericPickItem.PickItemId == model.GenericPickItem.ChildPickItemId).FirstOrDefault() : null;
                                 if (item != null)
                                 {
                                     if (model.IsTopBracket)
