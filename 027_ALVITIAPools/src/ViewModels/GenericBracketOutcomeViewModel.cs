@@ -1792,8 +1792,8 @@ namespace ALVITIA.Pools.ViewModels
         }
 
         /// <summary>
-        /// Writes the backing fields directly, so no change notifications are raised for the
-        /// selected name, seed or id. Only SelectedChampion notifies.
+        /// The selected name, seed and id go through their setters, so bindings to them are
+        /// notified, as is SelectedChampion.
         /// </summary>
         public void ResetSelectedTeam()
         {
@@ -1801,10 +1801,10 @@ namespace ALVITIA.Pools.ViewModels
 
             _currentlySelected = SelectedTeam.None;
 
-            _selectedTeamName = "";
-            _selectedTeamSeed = "";
+            SelectedTeamName = "";
+            SelectedTeamSeed = "";
 
-            _selectedTeamId = 0;
+            SelectedTeamId = 0;
 
             SelectedChampion = _selectedTeamName;
 
@@ -2068,19 +2068,19 @@ namespace ALVITIA.Pools.ViewModels
 
         /// <summary>
         /// Returns the lookup id for whichever side's name matches the selected name. If both names
-        /// are equal, for example both "", both ids are returned. Each participant must be
-        /// non-null, or ContainsKey throws.
+        /// are equal, for example both "", both ids are returned. A side with no participant is
+        /// skipped.
         /// </summary>
         public List<long> GetSelectedOutcomeIds(Dictionary<string, long> teamPickOutcomeIdLookup)
         {
             List<long> results = new List<Int64>();
 
-            if (SelectedTeamName == TopTeamName && teamPickOutcomeIdLookup.ContainsKey(_topOutcome.Participant))
+            if (SelectedTeamName == TopTeamName && _topOutcome.Participant != null && teamPickOutcomeIdLookup.ContainsKey(_topOutcome.Participant))
             {
                 results.Add(teamPickOutcomeIdLookup[_topOutcome.Participant]);
             }
 
-            if (SelectedTeamName == BottomTeamName && teamPickOutcomeIdLookup.ContainsKey(_bottomOutcome.Participant))
+            if (SelectedTeamName == BottomTeamName && _bottomOutcome.Participant != null && teamPickOutcomeIdLookup.ContainsKey(_bottomOutcome.Participant))
             {
                 results.Add(teamPickOutcomeIdLookup[_bottomOutcome.Participant]);
             }
