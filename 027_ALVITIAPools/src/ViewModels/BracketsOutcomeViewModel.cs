@@ -3526,7 +3526,7 @@ namespace ALVITIA.Pools.ViewModels
                     // Only a real pick made with shouldSwitch set is broadcast to the other
                     // bracket cells. Without this guard a clear or an initial restore would push a
                     // team into the next round.
-                    if (newSelection != SelectedTeam.None)
+                    if (shouldContinue && newSelection != SelectedTeam.None)
                     {
                         if (shouldSwitch)
                         {
@@ -3685,7 +3685,7 @@ namespace ALVITIA.Pools.ViewModels
                     // Only a real pick made with shouldSwitch set is broadcast to the other
                     // bracket cells. Without this guard a clear or an initial restore would push a
                     // team into the next round.
-                    if (newSelection != SelectedTeam.None)
+                    if (shouldContinue && newSelection != SelectedTeam.None)
                     {
                         if (shouldSwitch)
                         {
@@ -3744,12 +3744,12 @@ namespace ALVITIA.Pools.ViewModels
             {
                 // This branch assumes the generic outcomes are set whenever either match outcome
                 // is null.
-                if (SelectedTeamName == TopTeamName && teamPickOutcomeIdLookup.ContainsKey(_genericTopOutcome.Participant))
+                if (SelectedTeamName == TopTeamName && _genericTopOutcome.Participant != null && teamPickOutcomeIdLookup.ContainsKey(_genericTopOutcome.Participant))
                 {
                     ids.Add(teamPickOutcomeIdLookup[_genericTopOutcome.Participant]);
                 }
 
-                if (SelectedTeamName == BottomTeamName && teamPickOutcomeIdLookup.ContainsKey(_genericBottomOutcome.Participant))
+                if (SelectedTeamName == BottomTeamName && _genericBottomOutcome.Participant != null && teamPickOutcomeIdLookup.ContainsKey(_genericBottomOutcome.Participant))
                 {
                     ids.Add(teamPickOutcomeIdLookup[_genericBottomOutcome.Participant]);
                 }
