@@ -123,16 +123,21 @@ namespace ALVITIA.Native.MyBetsV2.Views
                 var webSocketNotificationService = NativeApp.Instance.DependencyLocator.Get<IShelbyWebSocketNotificationService>();
                 if (webSocketNotificationService != null)
                 {
-                    webSocketNotificationService.Connected -= Connected;
-                    webSocketNotificationService.Disconnected -= Disconnected;
-                    webSocketNotificationService.MessageSent -= MessageSent;
-                    webSocketNotificationService.MessageReceived -= MessageReceived;
+                    DetachWebSocketNotification(webSocketNotificationService);
                 }
             }
             catch (Exception e)
             {
                 Console.WriteLine($"Could not release WebSocket notifications - {e.Message}");
             }
+        }
+
+        private void DetachWebSocketNotification(IShelbyWebSocketNotificationService webSocketNotificationService)
+        {
+            webSocketNotificationService.Connected -= Connected;
+            webSocketNotificationService.Disconnected -= Disconnected;
+            webSocketNotificationService.MessageSent -= MessageSent;
+            webSocketNotificationService.MessageReceived -= MessageReceived;
         }
 
         protected override void OnParentSet()
@@ -208,10 +213,7 @@ namespace ALVITIA.Native.MyBetsV2.Views
                     // and OnAppearing. Without it each call would attach another copy and every
                     // event would flash the bar again. It also leaves them detached when tracking
                     // is off.
-                    webSocketNotificationService.Connected -= Connected;
-                    webSocketNotificationService.Disconnected -= Disconnected;
-                    webSocketNotificationService.MessageSent -= MessageSent;
-                    webSocketNotificationService.MessageReceived -= MessageReceived;
+                    DetachWebSocketNotification(webSocketNotificationService);
 
                     if (webSocketNotificationService.IsTrackingEnabled())
                     {
