@@ -569,7 +569,7 @@ namespace ALVITIA.Gaming.ViewModels
 			}
 			catch (Exception e)
 			{
-				//this was previously swallowed, adding logs to alert of any issues in initial launch: DK7-19992
+				//this was previously swallowed, adding logs to alert of any issues in initial launch
 				try
 				{
 					string modalStackInfo = GetModalStackInfo();
