@@ -225,7 +225,7 @@ namespace ALVITIA.Gaming.Builders
                             : (IListMember)new CenterOfListPaddingViewModel(eventName: offerEvent.Name));
                     }
                     startTimesOfEvents.Add(DateFormattingUtil.FormatDay(offerEvent));
-                    EventViewModel eventViewModel = App.EventViewModelFactory.GetViewModel((Native.Api.SportingEvents.Contracts.Event)offerEvent, EventViewMode.MultipleMarkets);
+                    EventViewModel eventViewModel = App.EventViewModelFactory.GetViewModel(offerEvent, EventViewMode.MultipleMarkets);
                     // A header is shown only when the event changes. On the widget host page it
                     // goes into the expanded list instead of the collapsed one.
                     if (isDifferentEvent && !IsEventWidget)

@@ -611,7 +611,7 @@ namespace ALVITIA.Gaming.DataStructures
             OddsType oddsType = 0;
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
-                oddsType = (OddsType)appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
+                oddsType = appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
             }
 
             int offerIndexOffset = betButtonVM.OfferIndex + 1;
@@ -668,7 +668,7 @@ namespace ALVITIA.Gaming.DataStructures
             OddsType oddsType = 0;
             if (appStorage.ContainsSetting(AppStorageSettingKey.OddsType))
             {
-                oddsType = (OddsType)appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
+                oddsType = appStorage.GetSetting<OddsType>(AppStorageSettingKey.OddsType);
             }
 
             int offerIndexOffset = betButtonVM.OfferIndex + 1;

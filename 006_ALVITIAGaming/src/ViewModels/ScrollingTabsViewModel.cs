@@ -147,14 +147,13 @@ namespace ALVITIA.Gaming.ViewModels
                         {
                             NewTagUtil.OnNewOfferCategorySelected(Strings.QuickSGPTitle, appStorageSettingKey);
                         };
-                        TabViewModel tabViewModel = !areSecondaryTabs ? (TabViewModel) new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode,
+                        tabViewModel2 = !areSecondaryTabs ? new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode,
                             isNew: isTabNew, tabSelectedAction: tabSelectedAction) : new SubcategoryNameViewModel(tabName, null, tabId, TabController,
                             index < tabNames.Count - 1, gamingNavigationContext, isTabNew, tabSelectedAction);
-                        tabViewModel2 = tabViewModel;
                     }
                     else
                     {
-                        tabViewModel2 = !areSecondaryTabs ? (TabViewModel) new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode) : new SubcategoryNameViewModel(tabName, null, tabId, TabController,
+                        tabViewModel2 = !areSecondaryTabs ? new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode) : new SubcategoryNameViewModel(tabName, null, tabId, TabController,
                             index < tabNames.Count - 1, gamingNavigationContext);
                     }
                     // Several tabs can match when tabIds repeat an id. Each match is marked

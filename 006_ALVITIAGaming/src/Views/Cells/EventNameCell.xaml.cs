@@ -46,12 +46,12 @@ namespace ALVITIA.Gaming.Views.Cells
                     // model, replacing the XAML bindings; the tap area is enabled only while
                     // IsDisabled is false.
                     this.eventView.SetBinding(ALVITIA.Native.Accessibility.TapGrid.TapCommandProperty, new Binding("NavigationCommand", source: item));
-                    this.eventView.SetBinding(ALVITIA.Native.Accessibility.TapGrid.IsTapAreaEnabledProperty, new Binding("IsDisabled", converter: (IValueConverter)new ALVITIA.Gaming.Converters.InverseBooleanConverter(), source: item.EventViewModel));
+                    this.eventView.SetBinding(ALVITIA.Native.Accessibility.TapGrid.IsTapAreaEnabledProperty, new Binding("IsDisabled", converter: new ALVITIA.Gaming.Converters.InverseBooleanConverter(), source: item.EventViewModel));
                 }
                 else if (this.BindingContext is Gaming.ViewModels.BetComponentViewModel betViewModel)
                 {
                     this.eventView.SetBinding(ALVITIA.Native.Accessibility.TapGrid.TapCommandProperty, new Binding("NavigateToEventPage", source: betViewModel.EventViewModel));
-                    this.eventView.SetBinding(ALVITIA.Native.Accessibility.TapGrid.IsTapAreaEnabledProperty, new Binding("IsDisabled", converter: (IValueConverter)new ALVITIA.Gaming.Converters.InverseBooleanConverter(), source: betViewModel.EventViewModel));
+                    this.eventView.SetBinding(ALVITIA.Native.Accessibility.TapGrid.IsTapAreaEnabledProperty, new Binding("IsDisabled", converter: new ALVITIA.Gaming.Converters.InverseBooleanConverter(), source: betViewModel.EventViewModel));
                 }
             }
 
