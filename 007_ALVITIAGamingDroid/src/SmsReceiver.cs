@@ -77,8 +77,7 @@ namespace ALVITIA.Gaming.Droid
             }
 
             var regex = @"\d+";
-            var match = Regex.Match(text, regex).Value;
-            return match;
+            return Regex.Match(text, regex).Value;
         }
 
     }

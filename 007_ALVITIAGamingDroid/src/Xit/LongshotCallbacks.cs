@@ -60,17 +60,13 @@ namespace ALVITIA.Gaming.Droid.Xit
         
         public async Task<string> JwtTokenAsync()
         {
-            var jwt = await GetEnterpriseJWT();
-
-            return jwt;
+            return await GetEnterpriseJWT();
         }
         
         internal virtual async Task<string> GetEnterpriseJWT()
         {
             // Uses the cached token when one exists, without forcing a refresh.
-            var jwt = await _enterpriseJWTProvider.GetToken(forceRefresh: false);
-
-            return jwt;
+            return await _enterpriseJWTProvider.GetToken(forceRefresh: false);
         }
         
         bool ILongshotClientCallbacks.EnableLiveInGameWebSocketExperience()

@@ -37,15 +37,13 @@ namespace ALVITIA.Gaming.Droid.Xit
 
         public async Task<string> JwtTokenAsync()
         {
-            string token = await GetEnterpriseJWTAsync();
-            return token;
+            return await GetEnterpriseJWTAsync();
         }
 
         internal virtual async Task<string> GetEnterpriseJWTAsync()
         {
             // Passes false to GetToken on every request.
-            var token = await _enterpriseJWTProvider.GetToken(false);
-            return token;
+            return await _enterpriseJWTProvider.GetToken(false);
         }
 
     }

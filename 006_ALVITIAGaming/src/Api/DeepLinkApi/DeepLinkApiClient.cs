@@ -186,8 +186,7 @@ namespace ALVITIA.Gaming.Api.DeepLinkApi
             queryParams["version"] = HttpUtility.UrlEncode(VersionTracking.CurrentBuild);
             queryParams["url"] = uri.ToString();
             queryParams["format"] = "json";
-            string path = "attributions/v1/deeplinks/?" + queryParams?.ToString();
-            return path;
+            return "attributions/v1/deeplinks/?" + queryParams?.ToString();
         }
 
         private string GetDeeplinkUriCacheKey(Uri uri)

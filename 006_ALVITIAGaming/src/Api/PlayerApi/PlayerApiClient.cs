@@ -145,8 +145,7 @@ namespace ALVITIA.Gaming.Api.PlayerApi
             try
             {
                 string endpoint = $"settings.json;jsessionid={jsessionId}";
-                var result = await _httpClient.GetAsync<ClientSettingsChangeRequest>(ProductConfigurationModule.ActiveProductConfig.KambiPlayerApiHost + endpoint, null);
-                return result;
+                return await _httpClient.GetAsync<ClientSettingsChangeRequest>(ProductConfigurationModule.ActiveProductConfig.KambiPlayerApiHost + endpoint, null);
             }
             catch (Exception)
             {
@@ -161,8 +160,7 @@ namespace ALVITIA.Gaming.Api.PlayerApi
                 // withRuleDetails=true asks for rule details along with each reward; the session
                 // id goes before the query string.
                 string endpoint = $"bonus/reward/all.json;jsessionid={jsessionId}" + "?withRuleDetails=true";
-                var result = await _httpClient.GetAsync<AllPunterRewards>(ProductConfigurationModule.ActiveProductConfig.KambiPlayerApiHost + endpoint, null);
-                return result;
+                return await _httpClient.GetAsync<AllPunterRewards>(ProductConfigurationModule.ActiveProductConfig.KambiPlayerApiHost + endpoint, null);
             }
             catch (Exception)
             {
