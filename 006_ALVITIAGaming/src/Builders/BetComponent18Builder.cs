@@ -106,7 +106,7 @@ namespace ALVITIA.Gaming.Builders
                     // _totalOutcomeRowCount is written inside BuildGroupingList, so the call above
                     // must come first. At 8 or more outcome rows the event gets a view more entry
                     // that holds the collapsed rows.
-                    if (viewMoreEnabled && _totalOutcomeRowCount >= 8)
+                    if (viewMoreEnabled && _totalOutcomeRowCount >= OUTCOME_ROW_NUMBER_COLLAPSE_THRESHOLD)
                     {
                         var viewMoreBetComponentVM = new ViewMoreBetComponentViewModel(
                                                                 winOffer.OfferSubcategoryId.Value,

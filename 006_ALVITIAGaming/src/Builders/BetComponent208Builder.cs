@@ -74,7 +74,7 @@ namespace ALVITIA.Gaming.Builders
                         // The view more toggle is added only after the last offer in a list, and
                         // only when that offer has at least 8 line rows or rows of the list were
                         // collapsed.
-                        if ((offerList.IndexOf(offer) == offerList.Count - 1) && viewMoreEnabled && (_totalOutcomeRowCount >= 8 || collapsedViewMoreAllListMembers.Any()))
+                        if ((offerList.IndexOf(offer) == offerList.Count - 1) && viewMoreEnabled && (_totalOutcomeRowCount >= OUTCOME_ROW_NUMBER_COLLAPSE_THRESHOLD || collapsedViewMoreAllListMembers.Any()))
                         {
                             // The cast throws if OfferSubcategoryId is null.
                             ViewMoreBetComponentViewModel viewMoreBetComponentVM = new ViewMoreBetComponentViewModel((int) offer.OfferSubcategoryId, anEvent.EventId, collapsedViewMoreAllListMembers, null);

@@ -493,7 +493,7 @@ namespace ALVITIA.Gaming.Builders
         {            
             // With two buttons the row count set by the build stays as it is. Otherwise it is the
             // number of buttons divided by two, using integer division, so 5 buttons give 2 rows.
-            if (betButtonViewModels.Count != 2)
+            if (betButtonViewModels.Count != _numOutcomesPerRow)
             {
                 _totalOutcomeRowCount = betButtonViewModels.Count / _numOutcomesPerRow;
             }            

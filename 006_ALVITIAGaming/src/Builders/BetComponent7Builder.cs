@@ -75,7 +75,7 @@ namespace ALVITIA.Gaming.Builders
                         // _totalOutcomeRowCount holds the row count of the offer just built; the
                         // toggle appears when the last offer has 8 rows (24 outcomes) or more, or
                         // when any offer of the list left rows collapsed.
-                        if (isLastOffer && viewMoreEnabled && (_totalOutcomeRowCount >= 8 || expandedList.Any()))
+                        if (isLastOffer && viewMoreEnabled && (_totalOutcomeRowCount >= OUTCOME_ROW_NUMBER_COLLAPSE_THRESHOLD || expandedList.Any()))
                         {
                             var viewMoreBetComponentVM = new ViewMoreBetComponentViewModel((int)offer.OfferSubcategoryId, offerEvent.EventId, expandedList);
                             initialMemberList.Add(viewMoreBetComponentVM);

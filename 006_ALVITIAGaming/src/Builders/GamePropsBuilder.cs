@@ -349,7 +349,7 @@ namespace ALVITIA.Gaming.Builders
                         // _totalOutcomeRowCount starts as the group's offer count and may be
                         // replaced in AddRowsToList. For example, 24 buttons in 3-wide rows gives
                         // 8, which adds the view-more row.
-                        if (viewMoreEnabled && _totalOutcomeRowCount >= 8)
+                        if (viewMoreEnabled && _totalOutcomeRowCount >= OUTCOME_ROW_NUMBER_COLLAPSE_THRESHOLD)
                         {
                             var viewMoreBetComponentVM = new ViewMoreBetComponentViewModel(offer.OfferSubcategoryId.Value, offerEvent.EventId, allSportListMemberViewModelDefiningTheParticipantsForViewMore);
                             viewMoreListMemberViewModels.Add(viewMoreBetComponentVM);
