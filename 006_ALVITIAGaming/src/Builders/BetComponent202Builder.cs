@@ -94,8 +94,8 @@ namespace ALVITIA.Gaming.Builders
 
                         // Every member goes into ViewMoreAllListMembers whether it was shown or
                         // collapsed, so expanding can rebuild the full order.
-                        var groupingList2 = new ObservableCollection<IListMember>(groupingDictionary[allSportListMembersListKey]);
-                        foreach (var item in groupingList2)
+                        var allSportListMembers = new ObservableCollection<IListMember>(groupingDictionary[allSportListMembersListKey]);
+                        foreach (var item in allSportListMembers)
                         {
                             componentBuilt.ViewMoreAllListMembers.Add(item);
                         }

@@ -69,7 +69,7 @@ namespace ALVITIA.Gaming.Builders
                                 navigationContext, appStorage, xamarinTracker, offerIndex, viewMoreEnabled);
 
                         collapsedViewMoreAllListMembers.AddRange(groupingLists[collapsedListKey]);
-                        var offerList1 = groupingLists[initialDisplayListKey];
+                        var offerListInitial = groupingLists[initialDisplayListKey];
 
                         // The view more toggle is added only after the last offer in a list, and
                         // only when that offer has at least 8 line rows or rows of the list were
@@ -78,7 +78,7 @@ namespace ALVITIA.Gaming.Builders
                         {
                             // The cast throws if OfferSubcategoryId is null.
                             ViewMoreBetComponentViewModel viewMoreBetComponentVM = new ViewMoreBetComponentViewModel((int) offer.OfferSubcategoryId, anEvent.EventId, collapsedViewMoreAllListMembers, null);
-                            offerList1.Add(viewMoreBetComponentVM);
+                            offerListInitial.Add(viewMoreBetComponentVM);
 
                             // The handler keeps componentBuilt and the view model alive for as
                             // long as the toggle raises events.
@@ -95,7 +95,7 @@ namespace ALVITIA.Gaming.Builders
                             };
                         }
 
-                        componentBuilt.AddRangeBc(offerList1, false);
+                        componentBuilt.AddRangeBc(offerListInitial, false);
                         // ViewMoreAllListMembers gets every row, including collapsed ones, so
                         // expanding can restore the full list.
                         foreach (var member in new ObservableCollection<IListMember>(groupingLists[allSportListMembersListKey]))

@@ -126,7 +126,7 @@ namespace ALVITIA.Gaming.ViewModels
             if (tabNames.AnyAndNotNull())
             {
                 List<ITabViewModel> list = new List<ITabViewModel>();
-                bool flag = false;
+                bool anyTabSelected = false;
                 int index = 0;
                 foreach (string tabName in tabNames)
                 {
@@ -136,7 +136,7 @@ namespace ALVITIA.Gaming.ViewModels
                     string tabId = tabNames.Count == tabIds?.Count
                         ? tabIds[index]
                         : index.ToString();
-                    TabViewModel tabViewModel2;
+                    TabViewModel tabViewModel;
                     // The quick same-game parlay tab gets a "new" tag when the feature is on.
                     // Selecting it records that the category has been seen, so the tag can be
                     // cleared.
@@ -147,29 +147,29 @@ namespace ALVITIA.Gaming.ViewModels
                         {
                             NewTagUtil.OnNewOfferCategorySelected(Strings.QuickSGPTitle, appStorageSettingKey);
                         };
-                        tabViewModel2 = !areSecondaryTabs ? new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode,
+                        tabViewModel = !areSecondaryTabs ? new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode,
                             isNew: isTabNew, tabSelectedAction: tabSelectedAction) : new SubcategoryNameViewModel(tabName, null, tabId, TabController,
                             index < tabNames.Count - 1, gamingNavigationContext, isTabNew, tabSelectedAction);
                     }
                     else
                     {
-                        tabViewModel2 = !areSecondaryTabs ? new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode) : new SubcategoryNameViewModel(tabName, null, tabId, TabController,
+                        tabViewModel = !areSecondaryTabs ? new TabViewModel(tabName, tabColor, tabId, TabController, gamingNavigationContext: gamingNavigationContext, colorMode: colorMode) : new SubcategoryNameViewModel(tabName, null, tabId, TabController,
                             index < tabNames.Count - 1, gamingNavigationContext);
                     }
                     // Several tabs can match when tabIds repeat an id. Each match is marked
                     // selected, and the controller ends on the last one.
                     if (tabId == selectedTab)
                     {
-                        tabViewModel2.IsSelected = true;
-                        flag = true;
+                        tabViewModel.IsSelected = true;
+                        anyTabSelected = true;
                         TabController.SelectTab(tabId);
                     }
-                    list.Add(tabViewModel2);
+                    list.Add(tabViewModel);
                     ++index;
                 }
                 // Falls back to the first tab when selectedTab matches no id, so one tab is always
                 // selected.
-                if (!flag)
+                if (!anyTabSelected)
                 {
                     list.First().IsSelected = true;
                     TabController.SelectTab(list.First().TabId);
@@ -182,12 +182,12 @@ namespace ALVITIA.Gaming.ViewModels
             }
         }
 
-        public ScrollingTabsViewModel(IReadOnlyList<IndicatorTabViewModel> idicatorIndicatorTabViewModels,
+        public ScrollingTabsViewModel(IReadOnlyList<IndicatorTabViewModel> indicatorTabViewModels,
             TabViewModel.ColorModes colorMode = TabViewModel.ColorModes.Static)
         {
             // The indicator tabs are used as given. No tab is marked selected and the controller
             // selects nothing here.
-            TabsItemsSource = idicatorIndicatorTabViewModels;
+            TabsItemsSource = indicatorTabViewModels;
             TabController = new TabController();
             TabController.TabSelected += OnTabSelected;
             if (FeatureManager.IsLightModeEnabled())
