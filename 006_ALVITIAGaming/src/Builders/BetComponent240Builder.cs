@@ -219,10 +219,10 @@ namespace ALVITIA.Gaming.Builders
                     {
                         collapsedListForSingleOffer.Add(isDifferentEvent
                             ? new EndOfListPaddingViewModel(eventName: offerEvent.Name)
-                            : (IListMember)new CenterOfListPaddingViewModel(eventName: offerEvent.Name));
+                            : new CenterOfListPaddingViewModel(eventName: offerEvent.Name));
                         completeListForSingleOffer.Add(isDifferentEvent
                             ? new EndOfListPaddingViewModel(eventName: offerEvent.Name)
-                            : (IListMember)new CenterOfListPaddingViewModel(eventName: offerEvent.Name));
+                            : new CenterOfListPaddingViewModel(eventName: offerEvent.Name));
                     }
                     startTimesOfEvents.Add(DateFormattingUtil.FormatDay(offerEvent));
                     EventViewModel eventViewModel = App.EventViewModelFactory.GetViewModel(offerEvent, EventViewMode.MultipleMarkets);
@@ -336,7 +336,7 @@ namespace ALVITIA.Gaming.Builders
             if (betComponent.Count > 1)
                 betComponent.Add(isInitialBuild
                     ? new EndOfListPaddingViewModel(null, true)
-                    : (IListMember)new CenterOfListPaddingViewModel(null, true)
+                    : new CenterOfListPaddingViewModel(null, true)
                 );
             return betComponent;
         }
