@@ -361,7 +361,7 @@ namespace ALVITIA.Gaming.ViewModels
 			GeoLocationModule_GeolocationContextUpdated(this, geoLocationModule.CurrentGeolocationStatus);
 			_geoLocationModule.GeolocationContextUpdated += GeoLocationModule_GeolocationContextUpdated;
 
-			SafeMessagingCenter.Subscribe<Xamarin.Forms.Application>(this, DKGamingMessagingCenterKeys.EnableSignOutOnUnauthorized.ToString(), EnableSignOutOnUnauthorized, (Xamarin.Forms.Application)null);
+			SafeMessagingCenter.Subscribe<Xamarin.Forms.Application>(this, DKGamingMessagingCenterKeys.EnableSignOutOnUnauthorized.ToString(), EnableSignOutOnUnauthorized, null);
 		}
 
 		#endregion
