@@ -188,7 +188,6 @@ namespace ALVITIA.Gaming.ViewModels
 				}
 			}
 
-			IGamingNetworkEngine gamingNetworkEngine = networkEngine;
 			// These are static flags, so setting them here affects every instance of each page
 			// view model type, not just the ones created by this object.
 			HomePageViewModel.IsStraplineFeatureEnabled = FeatureManager.IsStraplinePromotionEnabled(StraplineZoneEnum.NativeHomeScreenZone);
@@ -220,7 +219,7 @@ namespace ALVITIA.Gaming.ViewModels
 					sportsMod,
 					navigationContext,
 					_appStorage,
-					gamingNetworkEngine,
+					networkEngine,
 					_xamarinTracker,
 					betOffersPusherClient,
 					casinoModule,
@@ -246,7 +245,7 @@ namespace ALVITIA.Gaming.ViewModels
 					navigationContext,
 					authenticationModule,
 					userProfileModule,
-					gamingNetworkEngine,
+					networkEngine,
 					storage,
 					userSessionModule,
 					geoLocationModule,
@@ -345,7 +344,7 @@ namespace ALVITIA.Gaming.ViewModels
 						new BetOfferApiClient(navigationContext),
 						FeaturedBetOffersApiClient.DisplayGroupsRequest.Live,
 						_appStorage,
-						gamingNetworkEngine,
+						networkEngine,
 						xamarinTracker,
 						betOffersPusherClient,
 						tracer,
