@@ -73,14 +73,14 @@ namespace ALVITIA.Gaming.Droid.Utilities.AppUpdate
             try
             {
             var navContext = App.DependencyLocator.Get<IGamingNavigationContext>();
-            var confirmMessage = forceUpdate;
+            var shouldUpdate = forceUpdate;
             if (!forceUpdate)
             {
-                confirmMessage = await navContext.DisplayAlert(Strings.UpdateAvailableAlertTitle, updateMessage,
+                shouldUpdate = await navContext.DisplayAlert(Strings.UpdateAvailableAlertTitle, updateMessage,
                                     Strings.UpdateAvailableAcceptButton, Strings.UpdateAvailableRejectButton);
             }
 
-            if (confirmMessage)
+            if (shouldUpdate)
             {
                 if (FeatureManager.IsUpdateSideloadFromPlaystoreEnabled())
                 {
