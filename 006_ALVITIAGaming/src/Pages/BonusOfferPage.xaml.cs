@@ -162,7 +162,7 @@ namespace ALVITIA.Gaming.Pages
             };
 
             // These fixed offsets shift the backdrop circle relative to the dial centre.
-            canvas.DrawCircle((float) (coordinates.x - 28), coordinates.y + 12, (float) radius, circleGaugePaint);
+            canvas.DrawCircle(coordinates.x - 28, coordinates.y + 12, (float) radius, circleGaugePaint);
         }
 
         private async void animateProgress(int progress)
