@@ -18,7 +18,7 @@ namespace ALVITIA.Gaming.Pages
         private int _radialGaugeWidth = 35;
         private int _side = 500;
 
-        private float _upperPading = 25.0f;
+        private float _upperPadding = 25.0f;
 
         public BonusOfferPage()
         {
@@ -102,17 +102,17 @@ namespace ALVITIA.Gaming.Pages
                     StrokeCap = SKStrokeCap.Round
                 };
 
-                SKRect Rectangle = new SKRect(left, top, right, bottom);
+                SKRect rectangle = new SKRect(left, top, right, bottom);
 
                 var path = new SKPath();
-                path.AddArc(Rectangle, startAngle, sweepAngle);
+                path.AddArc(rectangle, startAngle, sweepAngle);
                 canvas.DrawPath(path, baseGaugePaint);
 
-                using (var sWeepPath = new SKPath())
+                using (var sweepPath = new SKPath())
                 {
                     // The negative sweep draws the active arc counter-clockwise from the top. Its
                     // length in degrees is the hidden slider's value, from 0 to 360.
-                    sWeepPath.AddArc(Rectangle, startAngle, -(float) sweepAngleSlider.Value);
+                    sweepPath.AddArc(rectangle, startAngle, -(float) sweepAngleSlider.Value);
                     SKColor[] tintedGradients =
                     {
                         _isFreshMission ? Color.FromHex("#FFFFFF").ToSKColor() : Color.FromHex("#429321").ToSKColor(),
@@ -125,7 +125,7 @@ namespace ALVITIA.Gaming.Pages
                         new SKPoint(coordinates.x, coordinates.y),
                         tintedGradients,
                         null);
-                    canvas.DrawPath(sWeepPath, activeGaugePaint);
+                    canvas.DrawPath(sweepPath, activeGaugePaint);
                 }
 
                 path.Dispose();
@@ -265,9 +265,9 @@ namespace ALVITIA.Gaming.Pages
             // The rectangle is 2 * y wide, centred on x, and shifted down by the upper padding.
             // Its top comes out as just the padding.
             int left = (int) (center.x - center.y);
-            int top = (int) (center.y - center.y + _upperPading);
+            int top = (int) (center.y - center.y + _upperPadding);
             int right = (int) (center.x + center.y);
-            int bottom = (int) (center.y + center.y + _upperPading);
+            int bottom = (int) (center.y + center.y + _upperPadding);
 
             // Trimming 10 from the bottom makes the arc's box 10 units shorter than it is wide.
             return (left, top, right, bottom - 10);
