@@ -18,7 +18,7 @@ namespace ALVITIA.Gaming.Pages
 			BindableProperty.Create(nameof(ShowFavorites), typeof(bool), typeof(AccountPage), null, BindingMode.OneWay,
 				propertyChanged: (bindable, _, _) => (bindable as AccountPage)?.UpdateShowFavorites());
 
-		// The named parts of the page that InitializeComponent (AccountPage.2) builds.
+		// The named parts of the page that InitializeComponent (AccountPage.InitializeComponent.cs) builds.
 		private A11yContentView ViewOrderContainer;
 		private AccountPageHeaderView HeaderView;
 		private ListView list;
