@@ -26,8 +26,7 @@ namespace ALVITIA.Inf.Native.Android
         public async Task<bool> RequestNotificationPermission()
         {
             _requestPermissionLauncher.Launch("android.permission.POST_NOTIFICATIONS");
-            var isGranted = await _isGrantedTcs.Task;
-            return isGranted;
+            return await _isGrantedTcs.Task;
         }
 
         public Task<bool> CanRequestNotificationPermission()
