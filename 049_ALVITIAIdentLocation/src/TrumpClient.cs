@@ -32,8 +32,8 @@ namespace ALVITIA.Ident.Location
 
             // Two retries with exponential waits are allowed, and a retry popup is shown on error.
             DefaultRetryOptions = new RetryOptions {RetryCount = 2, ExponentialRetryWait = true};
-            NetworkErrorProjectCode = 5;
-            NetworkErrorApiClientCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Location;
+            NetworkErrorApiClientCode = (int)LocationApiClients.TrumpClient;
             AddRetryPopOnError();
         }
 

@@ -24,8 +24,8 @@ namespace ALVITIA.Ident.Native.Authentication.Api
                 RetryCount = 0,
                 ExponentialRetryWait = false
             };
-            NetworkErrorProjectCode = 1;
-            NetworkErrorApiClientCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Authentication;
+            NetworkErrorApiClientCode = (int)AuthenticationApiClients.CredentialAvailabilityApiClient;
         }
 
         public async Task<bool> CheckUsernameAvailabilityAsync(string username)

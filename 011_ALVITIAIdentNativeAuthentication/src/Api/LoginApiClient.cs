@@ -64,7 +64,7 @@ namespace ALVITIA.Ident.Native.Authentication.Api
                 RetryCount = 0,
                 ExponentialRetryWait = true
             };
-            NetworkErrorProjectCode = 1;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Authentication;
             // Network errors from this client are reported with project code 1 and the
             // registration client code from AuthenticationApiClients, so reordering that enum
             // changes the reported code.

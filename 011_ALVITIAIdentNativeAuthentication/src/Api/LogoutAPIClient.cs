@@ -28,7 +28,7 @@ namespace ALVITIA.Ident.Native.Authentication.Api
 				RetryCount = 0,
 				ExponentialRetryWait = true
 			};
-			NetworkErrorProjectCode = 1;
+			NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Authentication;
 			NetworkErrorApiClientCode = (int)AuthenticationApiClients.LogoutApiClient;
 		}
 

@@ -24,7 +24,7 @@ namespace ALVITIA.Ident.Native.Authentication.Api
         public PreRegMarketingApiClient(INetworkEngine network, Inf.Native.Interfaces.INavigationContext navigationContext) : base(navigationContext)
         {
             _networkEngine = network;
-            NetworkErrorProjectCode = 1;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Authentication;
             NetworkErrorApiClientCode = (int)AuthenticationApiClients.PreRegMarketingApiClient;
         }
 

@@ -34,7 +34,7 @@ namespace ALVITIA.Inf.Native.Experiment.Api
         public ExperimentApiClient(INavigationContext navigationContext, INetworkEngine engine) : base(navigationContext, null)
         {
             _engine = engine;
-            NetworkErrorProjectCode = 4;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Experiment;
             NetworkErrorApiClientCode = (int)ExperimentApiClients.ExperimentApiClient;
         }
 
