@@ -59,8 +59,8 @@ namespace ALVITIA.Inf.Native.Android.Renderers
             }
 
             // Empty or whitespace HTML leaves the previous text in place.
-            var val = Element.GetValue(HtmlLabel.HtmlProperty) as string;
-            if (string.IsNullOrWhiteSpace(val))
+            var html = Element.GetValue(HtmlLabel.HtmlProperty) as string;
+            if (string.IsNullOrWhiteSpace(html))
             {
                 return;
             }
@@ -72,7 +72,7 @@ namespace ALVITIA.Inf.Native.Android.Renderers
                 Control.LinksClickable  = true;
                 // The custom movement method handles link taps so the label can decide whether to
                 // open them.
-                Control.MovementMethod  = new MovementMethodThingy(Element as HtmlLabel);
+                Control.MovementMethod  = new LinkTapMovementMethod(Element as HtmlLabel);
                 Control.Enabled         = true;
                 Control.Focusable       = false;
                 Control.SetLinkTextColor(_textColor.ToAndroid());
@@ -80,29 +80,29 @@ namespace ALVITIA.Inf.Native.Android.Renderers
                 // FromHtml(string, int) exists from API 24 (N); older versions use the
                 // single-argument form.
                 var text = Build.VERSION.SdkInt >= BuildVersionCodes.N
-                               ? Html.FromHtml(val, FromHtmlOptions.ModeLegacy)
-                               : Html.FromHtml(val);
+                               ? Html.FromHtml(html, FromHtmlOptions.ModeLegacy)
+                               : Html.FromHtml(html);
                
-                var stringBuilder = new SpannableString(text);
+                var spannableText = new SpannableString(text);
 
-                foreach (URLSpan urlSpan in stringBuilder.GetSpans(0,
-                                                                   stringBuilder.Length(),
+                foreach (URLSpan urlSpan in spannableText.GetSpans(0,
+                                                                   spannableText.Length(),
                                                                    Java.Lang.Class.FromType(typeof(URLSpan))))
                 {
                     // Each link gets bold text and a span that removes the underline, over the
                     // same range as the URL span.
-                    stringBuilder.SetSpan(new StyleSpan(TypefaceStyle.Bold),
-                                          stringBuilder.GetSpanStart(urlSpan),
-                                          stringBuilder.GetSpanEnd(urlSpan),
+                    spannableText.SetSpan(new StyleSpan(TypefaceStyle.Bold),
+                                          spannableText.GetSpanStart(urlSpan),
+                                          spannableText.GetSpanEnd(urlSpan),
                                           0);
 
-                    stringBuilder.SetSpan(new NoUnderlineSpan(),
-                                          stringBuilder.GetSpanStart(urlSpan),
-                                          stringBuilder.GetSpanEnd(urlSpan),
+                    spannableText.SetSpan(new NoUnderlineSpan(),
+                                          spannableText.GetSpanStart(urlSpan),
+                                          spannableText.GetSpanEnd(urlSpan),
                                           0);
                 }
 
-                Control.SetText(stringBuilder, TextView.BufferType.Spannable);
+                Control.SetText(spannableText, TextView.BufferType.Spannable);
             }
             catch (ObjectDisposedException)
             {
@@ -121,11 +121,11 @@ namespace ALVITIA.Inf.Native.Android.Renderers
             }
         }
 
-        private class MovementMethodThingy : BaseMovementMethod
+        private class LinkTapMovementMethod : BaseMovementMethod
         {
             private readonly HtmlLabel _label;
 
-            public MovementMethodThingy(HtmlLabel label)
+            public LinkTapMovementMethod(HtmlLabel label)
             {
                 this._label = label;
             }
