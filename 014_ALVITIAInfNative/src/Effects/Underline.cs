@@ -56,14 +56,14 @@ namespace ALVITIA.Inf.Native.Effects
                 return;
             }
 
-            var questionEffect = (UnderlineEffect)view.Effects.FirstOrDefault(e => e is UnderlineEffect);
-            if (questionEffect == null)
+            var underlineEffect = (UnderlineEffect)view.Effects.FirstOrDefault(e => e is UnderlineEffect);
+            if (underlineEffect == null)
             {
-                questionEffect = new UnderlineEffect();
-                view.Effects.Add(questionEffect);
+                underlineEffect = new UnderlineEffect();
+                view.Effects.Add(underlineEffect);
             }
 
-            assignment(questionEffect);
+            assignment(underlineEffect);
         } 
     }
 }
