@@ -30,10 +30,10 @@ namespace ALVITIA.Ident.Native.Authentication.Utilities.Hashcash
                 // The counter is appended in uppercase hex. The stamp returned is exactly the
                 // string that was hashed.
                 var counterInHex = counter.ToString("X");
-                var csharp1 = unhashedString + ":" + counterInHex;
+                var stamp = unhashedString + ":" + counterInHex;
                 SHA256 sha256 = SHA256.Create();
-                byte[] passwordInBytes = Encoding.UTF8.GetBytes(csharp1);
-                if (GetStringFromHash(sha256.ComputeHash(passwordInBytes)).StartsWith(startString, StringComparison.Ordinal))
+                byte[] stampBytes = Encoding.UTF8.GetBytes(stamp);
+                if (GetStringFromHash(sha256.ComputeHash(stampBytes)).StartsWith(startString, StringComparison.Ordinal))
                 {
                     return unhashedString + ":" + counterInHex;
                 }
