@@ -110,7 +110,7 @@ namespace ALVITIA.Ident.Native.Authentication
                     // Takes the title of the page below the top one; with zero or one page on the
                     // stack it reports an empty string.
                     string farthestPageBack = navStack.Count > 1 ? navStack[navStack.Count - 2].Title : "";
-                    Dictionary<string, object> gd = new Dictionary<string, object>()
+                    Dictionary<string, object> errorProperties = new Dictionary<string, object>()
                     {
                         {"Context", context },
                         {"LastPage", farthestPageBack },
@@ -124,12 +124,12 @@ namespace ALVITIA.Ident.Native.Authentication
                             // Caller args are copied last with the indexer, so a key such as
                             // "Message" overrides the built-in value rather than throwing on a
                             // duplicate.
-                            gd[entry.Key] = entry.Value;
+                            errorProperties[entry.Key] = entry.Value;
                         }
                     }
                     // Failures are reported as events instead of rethrown; TrackEvent must be set
                     // or this handler throws.
-                    TrackEvent("LoginPageUIError", gd, false);
+                    TrackEvent("LoginPageUIError", errorProperties, false);
                 }
             });
         }
@@ -148,7 +148,7 @@ namespace ALVITIA.Ident.Native.Authentication
             {
                 var navStack = DependencyLocator.Get<INavigationContext>().NavigationStack;
                 string farthestPageBack = navStack.Count > 1 ? navStack[navStack.Count - 2].Title : "";
-                Dictionary<string, object> gd = new Dictionary<string, object>()
+                Dictionary<string, object> errorProperties = new Dictionary<string, object>()
                 {
                     {"Context", context },
                     {"LastPage", farthestPageBack },
@@ -159,10 +159,10 @@ namespace ALVITIA.Ident.Native.Authentication
                 {
                     foreach (KeyValuePair<string, object> entry in args)
                     {
-                        gd[entry.Key] = entry.Value;
+                        errorProperties[entry.Key] = entry.Value;
                     }
                 }
-                TrackEvent("LoginPageUIError", gd, false);
+                TrackEvent("LoginPageUIError", errorProperties, false);
             }
         }
     }
