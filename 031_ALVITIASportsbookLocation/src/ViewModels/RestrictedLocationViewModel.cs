@@ -202,12 +202,12 @@ namespace ALVITIA.Sportsbook.Location.ViewModels
         /// Splits on the delimiter and colours every odd segment as a hyperlink. For example,
         /// "a{split}b{split}c" gives spans a, b (link), c.
         /// </summary>
-        private FormattedString FormatStringWithLinks(string _string, string _delim = "{split}")
+        private FormattedString FormatStringWithLinks(string text, string delimiter = "{split}")
         {
-            if (_string == null || _string == string.Empty) return null;
+            if (text == null || text == string.Empty) return null;
 
             FormattedString stringOut = new FormattedString();
-            string[] result = _string.Split(new string[] { _delim }, StringSplitOptions.None);
+            string[] result = text.Split(new string[] { delimiter }, StringSplitOptions.None);
 
             for (int i = 0; i < result.Count(); i++)
             {
