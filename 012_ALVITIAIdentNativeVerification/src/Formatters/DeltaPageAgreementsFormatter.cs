@@ -51,8 +51,8 @@ namespace ALVITIA.Ident.Native.Verification.Formatters
                     {
                         // Only the "RelativeUrl" type gets the app base URI in front; every other
                         // type is used as given.
-                        String HHRLBaseURL = (linkIdentifiers[htmlVarsIndex].Type == "RelativeUrl" ? baseUriAppSpecific : "") + linkIdentifiers[htmlVarsIndex].Location;
-                        agreementsTextHTML += "<a href=\"" + HHRLBaseURL + "\">" + linkIdentifiers[htmlVarsIndex].DisplayText + "</a>";
+                        String linkUrl = (linkIdentifiers[htmlVarsIndex].Type == "RelativeUrl" ? baseUriAppSpecific : "") + linkIdentifiers[htmlVarsIndex].Location;
+                        agreementsTextHTML += "<a href=\"" + linkUrl + "\">" + linkIdentifiers[htmlVarsIndex].DisplayText + "</a>";
                     }
                 }
                 else
