@@ -47,8 +47,8 @@ namespace ALVITIA.Wallets.WalletSDK.Util
                 return new Tuple<decimal, string, string>(amount, transactionToken, currencyCode);
             }
 
-            UriBuilder banuri = new UriBuilder(url);
-            NameValueCollection querycollection = HttpUtility.ParseQueryString(banuri.Query);
+            UriBuilder uriBuilder = new UriBuilder(url);
+            NameValueCollection querycollection = HttpUtility.ParseQueryString(uriBuilder.Query);
 
             foreach (var key in querycollection.AllKeys)
             {
