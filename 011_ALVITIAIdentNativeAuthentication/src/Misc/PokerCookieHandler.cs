@@ -109,8 +109,7 @@ namespace ALVITIA.Ident.Native.Authentication.Misc
         private void TrackCookieUpdate()
         {
             var parameters = new Dictionary<string, object>();
-            var context = "PokerCookieHandler_GchUpdate";
-            parameters.Add("Context", context);
+            parameters.Add("Context", "PokerCookieHandler_GchUpdate");
             parameters.Add("Url", _webView.Uri);
             parameters.Add("gch_sb", !string.IsNullOrEmpty(_gamingNetworkEngine.Api.Cookies["gch_sb"]));
             parameters.Add("jwe", !string.IsNullOrEmpty(_gamingNetworkEngine.Api.Cookies["jwe"]));

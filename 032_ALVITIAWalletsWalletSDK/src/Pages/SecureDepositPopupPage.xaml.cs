@@ -42,8 +42,7 @@ namespace ALVITIA.Wallets.WalletSDK.Pages
             {
                 Status = Enums.QuickDepositStatus.UserCancelled
             });
-            var provider = WalletModule.DependencyLocator;
-            await provider.Get<INavigationService>().PopAllPopupPageAsync();
+            await WalletModule.DependencyLocator.Get<INavigationService>().PopAllPopupPageAsync();
             // Cleared only after the pop completes; if the pop throws, the flag stays set and
             // later closes are ignored.
             _handlingOnClose = false;
