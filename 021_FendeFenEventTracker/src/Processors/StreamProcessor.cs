@@ -26,8 +26,8 @@ namespace FendeFen.EventTracker.Processors
         public StreamProcessor(Models.Environment environment, string appId, IEventClient<TEvent> client)
         {
             this._streamEventQueue = new ConcurrentQueue<TEvent>();
-            var cancellationToken = new CancellationTokenSource();
-            this._cancellationToken = cancellationToken.Token;
+            var cancellationTokenSource = new CancellationTokenSource();
+            this._cancellationToken = cancellationTokenSource.Token;
             this._resetEvent = new ManualResetEvent(false);
 
             var streamProcessorConfigurationProvider = new StreamProcessorConfigurationProvider();
@@ -42,8 +42,8 @@ namespace FendeFen.EventTracker.Processors
             _configuration = streamProcessorConfigurationProvider.GetStreamProcessorConfiguration(environment, appId);
             _client = client;
             this._streamEventQueue = new ConcurrentQueue<TEvent>();
-            var cancellationToken = new CancellationTokenSource();
-            this._cancellationToken = cancellationToken.Token;
+            var cancellationTokenSource = new CancellationTokenSource();
+            this._cancellationToken = cancellationTokenSource.Token;
             this._resetEvent = new ManualResetEvent(false);
 
             StartProcessing();
