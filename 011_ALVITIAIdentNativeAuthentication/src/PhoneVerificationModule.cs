@@ -78,13 +78,13 @@ namespace ALVITIA.Ident.Native.Authentication
                 var pageUpdatePhone = new UpdatePhoneNumberPage();
                 // The callback stores the typed number; it must run before Start() completes so
                 // enrollment below uses it.
-                var pageUPDPViewModel = new UpdatePhoneNumberViewModel( phoneNumber => { _phoneNumber = phoneNumber; } ) ;
-                pageUpdatePhone.BindingContext = pageUPDPViewModel;
+                var pageUpdatePhoneViewModel = new UpdatePhoneNumberViewModel( phoneNumber => { _phoneNumber = phoneNumber; } ) ;
+                pageUpdatePhone.BindingContext = pageUpdatePhoneViewModel;
                 NavigationPage.SetHasBackButton(pageUpdatePhone, false);
                 // Not awaited, so the page is pushed while Start() below waits for the user's
                 // input.
                 _navigationContext.PushIntoNavigationModal(pageUpdatePhone).DKHandleExceptionDefault();
-                await pageUPDPViewModel.Start();
+                await pageUpdatePhoneViewModel.Start();
 
             }
             else
