@@ -223,9 +223,9 @@ namespace ALVITIA.Inf.Native.Networking
         /// </summary>
         /// <param name="absoluteOrRelativeUri">Path and Query without the domain, i.e. "api/planner/shifts"</param>
         /// <param name="requestBody">serializable request body </param>
-        /// <param name="timeout">Options can specify a custom timeout for the call @see <see cref="HttpRequestOptions"/></param>
+        /// <param name="options">Options can specify a custom timeout for the call @see <see cref="HttpRequestOptions"/></param>
         /// <returns>status code if success. Throws exception if >= 400</returns>
-        Task<HttpStatusCode> PostAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions timeout = null);
+        Task<HttpStatusCode> PostAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null);
 
         /// <summary>
         /// (Deprecated, use WithResponseDetails version) Performs a raw PUT async with status code on success. 
@@ -244,9 +244,9 @@ namespace ALVITIA.Inf.Native.Networking
         /// </summary>
         /// <param name="absoluteOrRelativeUri">Path and Query without the domain, i.e. "api/planner/shifts"</param>
         /// <param name="requestBody">serializable request body </param>
-        /// <param name="timeout">Options can specify a custom timeout for the call @see<see cref="HttpRequestOptions"/></param>
+        /// <param name="options">Options can specify a custom timeout for the call @see<see cref="HttpRequestOptions"/></param>
         /// <returns>status code if success. Throws exception if >= 400</returns>
-        Task<HttpStatusCode> PutAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions timeout = null);
+        Task<HttpStatusCode> PutAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null);
         #endregion Status codes
     }
 }

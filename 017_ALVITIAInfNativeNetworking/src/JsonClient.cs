@@ -216,14 +216,14 @@ namespace ALVITIA.Inf.Native.Networking
         public Task<Tuple<TResponse, HttpStatusCode>> PostAsyncWithStatusCode<TResponse>(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null)
             => SendAndReadWithStatusCodeAsync<TResponse>(HttpMethod.Post, absoluteOrRelativeUri, requestBody, options);
 
-        public Task<HttpStatusCode> PostAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions timeout = null)
-            => SendWithStatusCodeAsync(HttpMethod.Post, absoluteOrRelativeUri, requestBody, timeout);
+        public Task<HttpStatusCode> PostAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null)
+            => SendWithStatusCodeAsync(HttpMethod.Post, absoluteOrRelativeUri, requestBody, options);
 
         public Task<Tuple<TResponse, HttpStatusCode>> PutAsyncWithStatusCode<TResponse>(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null)
             => SendAndReadWithStatusCodeAsync<TResponse>(HttpMethod.Put, absoluteOrRelativeUri, requestBody, options);
 
-        public Task<HttpStatusCode> PutAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions timeout = null)
-            => SendWithStatusCodeAsync(HttpMethod.Put, absoluteOrRelativeUri, requestBody, timeout);
+        public Task<HttpStatusCode> PutAsyncWithStatusCode(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null)
+            => SendWithStatusCodeAsync(HttpMethod.Put, absoluteOrRelativeUri, requestBody, options);
         #endregion Status codes
     }
 }
