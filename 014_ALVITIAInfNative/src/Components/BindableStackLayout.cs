@@ -11,23 +11,23 @@ namespace ALVITIA.Inf.Native.Components
     {
         public static readonly BindableProperty ItemsProperty =
                     BindableProperty.Create("Items", typeof(ObservableCollection<View>), typeof(BindableStackLayout), null, Xamarin.Forms.BindingMode.OneWay, null,
-                        propertyChanged: (BindableObject b, object o, object n) =>
+                        propertyChanged: (BindableObject bindable, object oldValue, object newValue) =>
                         {
                             // Removes only the views from the old collection, so children added
                             // some other way stay in place.
-                            if(o != null)
+                            if(oldValue != null)
                             {
-                                foreach (View v in (ObservableCollection<View>)o)
+                                foreach (View view in (ObservableCollection<View>)oldValue)
                                 {
-                                    (b as BindableStackLayout).Children.Remove(v);
+                                    (bindable as BindableStackLayout).Children.Remove(view);
                                 }
                             }
 
-                            if (n != null)
+                            if (newValue != null)
                             {
-                                foreach (View v in (ObservableCollection<View>)n)
+                                foreach (View view in (ObservableCollection<View>)newValue)
                                 {
-                                    (b as BindableStackLayout).Children.Add(v);
+                                    (bindable as BindableStackLayout).Children.Add(view);
                                 }
                             }
 
