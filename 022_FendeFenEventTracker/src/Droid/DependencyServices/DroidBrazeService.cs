@@ -127,11 +127,11 @@ namespace FendeFen.EventTracker.Droid.DependencyServices
                 {
                     try
                     {
-                        var e = _logBrazeEventQueue.Dequeue();
+                        var queuedEvent = _logBrazeEventQueue.Dequeue();
                         // Re-entering LogCustomEvent here sends the event, because the flag was
                         // set true just above; setting the flag after the loop would re-queue
                         // every event forever.
-                        LogCustomEvent(e.Name, (Dictionary<string, object>)e.Dictionary);
+                        LogCustomEvent(queuedEvent.Name, (Dictionary<string, object>)queuedEvent.Dictionary);
                     }
                     catch
                     {
