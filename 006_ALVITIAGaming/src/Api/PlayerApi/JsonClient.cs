@@ -58,22 +58,18 @@ namespace ALVITIA.Gaming.Api.PlayerApi
             return SendAsync<TResponse>(HttpMethod.Post, absoluteOrRelativeUri, requestBody, options);
         }
 
-        /// <summary>
-        /// This parameter carries the full request options, not only a timeout; it is passed
-        /// straight through as options.
-        /// </summary>
-        public Task PostAsync(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions timeout = null)
+        public Task PostAsync(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null)
         {
-            return SendAsync(HttpMethod.Post, absoluteOrRelativeUri, requestBody, timeout);
+            return SendAsync(HttpMethod.Post, absoluteOrRelativeUri, requestBody, options);
         }
 
         public Task<TResponse> PutAsync<TResponse>(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null) {
             return SendAsync<TResponse>(HttpMethod.Put, absoluteOrRelativeUri, requestBody, options);
         }
         
-        public Task PutAsync(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions timeout = null)
+        public Task PutAsync(string absoluteOrRelativeUri, object requestBody, HttpRequestOptions options = null)
         {
-            return SendAsync(HttpMethod.Put, absoluteOrRelativeUri, requestBody, timeout);
+            return SendAsync(HttpMethod.Put, absoluteOrRelativeUri, requestBody, options);
         }
 
         /// <summary>
