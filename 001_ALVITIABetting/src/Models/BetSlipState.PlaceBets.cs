@@ -328,7 +328,7 @@ namespace ALVITIA.Betting.Models
             // Successful bets were already taken off those cards above.
             if (!containsActionRequiredCards)
             {
-                //Do not call when pls from actionrequired for removal of picks. bug fix SPTC-2143
+                //Do not call when pls from actionrequired for removal of picks.
                 removePicksTask = RemoveAllPicks(RemoveAllPicksStrategy.FromActionRequiredCard);
             }
 
