@@ -65,7 +65,7 @@ namespace ALVITIA.Betting.ViewModels
                 return;
             }
 
-            var trueOdds = outcomes.Aggregate(1m, (odds, outcome) => odds * (decimal)outcome.oddsDecimal);
+            var trueOdds = outcomes.Aggregate(1m, (odds, outcome) => odds * outcome.oddsDecimal);
             UpdateEnterpriseOdds(OddsConverter.GetOddsLabel(trueOdds), trueOdds);
         }
 

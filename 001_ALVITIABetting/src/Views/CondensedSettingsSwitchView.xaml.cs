@@ -37,7 +37,7 @@ namespace ALVITIA.Betting.Views
         /// </summary>
         public string Label
         {
-            get { return (string)SettingSwitchLabel.Text; }
+            get { return SettingSwitchLabel.Text; }
             set
             {
                 SettingSwitchLabel.Text = value;

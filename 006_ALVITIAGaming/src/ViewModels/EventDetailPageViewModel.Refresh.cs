@@ -192,7 +192,7 @@ namespace ALVITIA.Gaming.ViewModels
             // already present.
             if (!_isLiveEvent && FeatureManager.IsEventPageBettingSplitsEnabled() && EventResponse?.Event is not null)
             {
-                await _trendingBetsModule.GetBettingSplitsAsync(((DKCRetirementContract)EventResponse.Event).EventGroupId);
+                await _trendingBetsModule.GetBettingSplitsAsync(EventResponse.Event.EventGroupId);
             }
 
             await RunEventCallAsync(selectedTabId);
