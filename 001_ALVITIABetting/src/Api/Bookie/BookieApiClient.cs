@@ -73,8 +73,7 @@ namespace ALVITIA.Betting.Api.Bookie
                 if (string.IsNullOrWhiteSpace(sessionId))
                     return "";
 
-                var jsessionId = "&jsessionid=" + sessionId;
-                return jsessionId;
+                return "&jsessionid=" + sessionId;
             }
         }
 

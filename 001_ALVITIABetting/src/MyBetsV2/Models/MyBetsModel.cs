@@ -67,8 +67,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
                         return EmptyContentTypeEnum.Login;
                     }
 
-                    var currentContentsType = reader.Read(contentModel.ContentType);
-                    return currentContentsType;
+                    return reader.Read(contentModel.ContentType);
                 });
 
             // Seeded once from the service; afterwards it follows only the login and logout

@@ -160,8 +160,7 @@ namespace ALVITIA.Betting.Api.Bookie.MockJSON
 
             using (var reader = new System.IO.StreamReader(assembly.GetManifestResourceStream(typeof(MockJSONDummy).Namespace + resourceName)))
             {
-                var output = JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
-                return output;
+                return JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
             }
         }
         public string ValidReward { get; set; }

@@ -33,8 +33,7 @@ namespace ALVITIA.Betting.Api.EnterpriseBonusApi.MockJSON
 
             using (var reader = new System.IO.StreamReader(assembly.GetManifestResourceStream(typeof(MockJsonDummy).Namespace + resourceName)))
             {
-                var output = JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
-                return output;
+                return JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
             }
         }
     }

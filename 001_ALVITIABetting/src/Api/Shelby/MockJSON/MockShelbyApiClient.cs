@@ -50,8 +50,7 @@ namespace ALVITIA.Betting.Api.Shelby.MockJSON
 
             using (var reader = new System.IO.StreamReader(assembly.GetManifestResourceStream(typeof(MockJSONDummy).Namespace + resourceName)))
             {
-                var output = JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
-                return output;
+                return JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
             }
         }
     }

@@ -251,8 +251,7 @@ namespace ALVITIA.Betting.Api.Wager.MockJSON
 
             using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream(typeof(MockJSONDummy).Namespace + resourceName)))
             {
-                var output = JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
-                return output;
+                return JsonConvert.DeserializeObject<T>(reader.ReadToEnd());
             }
         }
 

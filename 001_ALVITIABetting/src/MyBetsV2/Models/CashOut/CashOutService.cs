@@ -113,8 +113,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
         public async Task<bool> CheckIsCashOutPermitted()
         {
             // Permitted only when the permissions module reports no restriction at all.
-            var isCashOutPermitted = await BettingApp.Instance.BettingPermissionsModule.CheckForBetPlacementRestriction("Cashout", false, false) == BetPlacementRestriction.None;
-            return isCashOutPermitted;
+            return await BettingApp.Instance.BettingPermissionsModule.CheckForBetPlacementRestriction("Cashout", false, false) == BetPlacementRestriction.None;
         }
 
         /// <summary>

@@ -374,8 +374,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
                 return Strings.Bet_Bonus;
             }
 
-            var paidAmount = CurrencyFormatter.Format(_shelbyBet.Stake.GetValueOrDefault(), _shelbyBet.Currency, false);
-            return paidAmount;
+            return CurrencyFormatter.Format(_shelbyBet.Stake.GetValueOrDefault(), _shelbyBet.Currency, false);
         }
 
         private string GetBetTitle()
