@@ -185,13 +185,13 @@ namespace ALVITIA.Betting.Views
             if (bindingContext is SlipRoundRobinBetContainerViewModel)
             {
                 // Matches the round-robin row by BetSlipReferenceKey.
-                var x = container.FirstOrDefault(view => (view as ContentView)?.Content?.BindingContext is SlipRoundRobinViewModel viewModel && viewModel.BetSlipReferenceKey == (bindingContext as SlipRoundRobinBetContainerViewModel).GetSlipRoundRobin().BetSlipReferenceKey);
+                var roundRobinRow = container.FirstOrDefault(view => (view as ContentView)?.Content?.BindingContext is SlipRoundRobinViewModel viewModel && viewModel.BetSlipReferenceKey == (bindingContext as SlipRoundRobinBetContainerViewModel).GetSlipRoundRobin().BetSlipReferenceKey);
 
-                if (x != null)
+                if (roundRobinRow != null)
                 {
                     // Assumes rows of equal height: a 40-high row at index 1 gives 80 plus the
                     // parlay section height.
-                    return x.Height * (container.IndexOf(x) + 1) + GetParlaySectionHeight();
+                    return roundRobinRow.Height * (container.IndexOf(roundRobinRow) + 1) + GetParlaySectionHeight();
                 }
             }
             else if (bindingContext is SlipParlayBetContainerViewModel parlayBetContainerViewModel)

@@ -362,31 +362,31 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             _cashOutService.SubscribeOnCashOutResults(BetId, HandleCashoutResult);
         }
 
-        private void HandleCashoutResult(CashOutOperationResponse obj)
+        private void HandleCashoutResult(CashOutOperationResponse response)
         {
             // Results are ignored unless a request is in progress, and after disposal. A decline
             // made by this client's own decision is ignored so that declining a new offer does not
             // show as a failed cash-out.
-            if (!_isInProgress.Value || obj?.DeclineReason?.Name == "DeclinedByClientDecision" || _isDisposed) return;
+            if (!_isInProgress.Value || response?.DeclineReason?.Name == "DeclinedByClientDecision" || _isDisposed) return;
             Log.Info(nameof(HandleCashoutResult));
             SendSuspendedAnalyticEventIfNeeded();
-            var analyticContext = PrepareAnalyticsContext(obj);
+            var analyticContext = PrepareAnalyticsContext(response);
             // A missing response counts as a failure.
-            if (obj == null)
+            if (response == null)
             {
                 HandleFailedCashOut(analyticContext);
                 return;
             }
-            switch (obj.Status)
+            switch (response.Status)
             {
                 case var status when status == "Accepted":
-                    HandleSuccessCashOut(obj, analyticContext);
+                    HandleSuccessCashOut(response, analyticContext);
                     break;
                 case var status when status == "Declined":
                     HandleFailedCashOut(analyticContext);
                     break;
                 case var status when status == "NewOffer":
-                    HandleNewOffer(obj, analyticContext);
+                    HandleNewOffer(response, analyticContext);
                     break;
                 // A delay is not final: the request stays in progress and a later result for the
                 // same bet decides the outcome.
@@ -418,13 +418,13 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             }
         }
 
-        private void HandleSuccessCashOut(CashOutOperationResponse obj, CashOutProcessContext analyticContext)
+        private void HandleSuccessCashOut(CashOutOperationResponse response, CashOutProcessContext analyticContext)
         {
             Log.Info(nameof(HandleSuccessCashOut));
             _cashOutTrack.StartNextStep(CashOutTrack.Steps.ShowResult);
             _isCashedOut.Value = true;
             // A missing operation amount stores -1.
-            CashedOutAmount.Value = obj.CashOutOperation?.CashOutAmount ?? -1m;
+            CashedOutAmount.Value = response.CashOutOperation?.CashOutAmount ?? -1m;
             _isInProgress.Value = false;
             _isCashedOut.Value = true;
             Message.Value = GetEmptyOrBoostMessage();
@@ -481,39 +481,39 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             }
         }
 
-        private CashOutProcessContext PrepareAnalyticsContext(CashOutOperationResponse obj)
+        private CashOutProcessContext PrepareAnalyticsContext(CashOutOperationResponse response)
         {
             var context = new CashOutProcessContext(_analyticContext);
 
-            if (obj != null)
+            if (response != null)
             {
                 context.WagerCashoutResponseAnalytic = new WagerCashoutResponseAnalytic
                 {
-                    Status = obj.Status,
-                    StatusCode = obj.StatusCode,
-                    Description = obj.Description,
+                    Status = response.Status,
+                    StatusCode = response.StatusCode,
+                    Description = response.Description,
                     PurchaseId = _purchaseId,
                     ResponseBetId = BetId.Value,
-                    RemainingAmount = obj.DeclineReason?.RemainingAmount,
+                    RemainingAmount = response.DeclineReason?.RemainingAmount,
                 };
-                _cashOutTrack.Context.Status = obj.Status;
-                _cashOutTrack.Context.StatusCode = obj.StatusCode;
-                _cashOutTrack.Context.Description = obj.Description;
-                if (obj.DeclineReason != null)
+                _cashOutTrack.Context.Status = response.Status;
+                _cashOutTrack.Context.StatusCode = response.StatusCode;
+                _cashOutTrack.Context.Description = response.Description;
+                if (response.DeclineReason != null)
                 {
-                    context.WagerCashoutResponseAnalytic.DeclineReasonName = obj.DeclineReason.Name;
-                    context.WagerCashoutResponseAnalytic.DeclineReason = obj.DeclineReason.Reason;
-                    context.WagerCashoutResponseAnalytic.LimitPeriod = obj.DeclineReason.LimitPeriod;
+                    context.WagerCashoutResponseAnalytic.DeclineReasonName = response.DeclineReason.Name;
+                    context.WagerCashoutResponseAnalytic.DeclineReason = response.DeclineReason.Reason;
+                    context.WagerCashoutResponseAnalytic.LimitPeriod = response.DeclineReason.LimitPeriod;
                     // A null remaining amount here does not overwrite the one set in the
                     // initializer.
-                    if (obj.DeclineReason?.RemainingAmount != null)
+                    if (response.DeclineReason?.RemainingAmount != null)
                     {
-                        context.WagerCashoutResponseAnalytic.RemainingAmount = obj.DeclineReason?.RemainingAmount;
+                        context.WagerCashoutResponseAnalytic.RemainingAmount = response.DeclineReason?.RemainingAmount;
                     }
                 }
 
                 // Flags responses that carry no operation details.
-                context.IsBetNotRefreshed = obj.CashOutOperation == null;
+                context.IsBetNotRefreshed = response.CashOutOperation == null;
             }
             else
             {
@@ -528,22 +528,22 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             return context;
         }
 
-        private void HandleNewOffer(CashOutOperationResponse obj, CashOutProcessContext analyticContext)
+        private void HandleNewOffer(CashOutOperationResponse response, CashOutProcessContext analyticContext)
         {
             Log.Info(nameof(HandleSuccessCashOut));
             _cashOutTrack.StartNextStep(CashOutTrack.Steps.NewOfferConfirm);
             _cashOutTrack.Context.IsNewOffer = true;
-            if (obj != null)
+            if (response != null)
             {
                 // A result without operation details is this bet's, as results are routed by bet id.
                 _newOffer = new NewOfferDto
                 {
-                    NewOfferId = obj.NewOfferId,
-                    BetId = obj.CashOutOperation?.CashOutInformation?.BetId ?? BetId.Value
+                    NewOfferId = response.NewOfferId,
+                    BetId = response.CashOutOperation?.CashOutInformation?.BetId ?? BetId.Value
                 };
-                if (obj.CashOutOperation?.CashOutAmount != null)
+                if (response.CashOutOperation?.CashOutAmount != null)
                 {
-                    _amount.Value = obj.CashOutOperation.CashOutAmount;
+                    _amount.Value = response.CashOutOperation.CashOutAmount;
                 }
                 
             }
@@ -551,7 +551,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             Message.Value = _localisation.OddsChangeMessage();
             // The new offer's amount becomes the one to confirm; without it the live amount is
             // used.
-            _confirmAmount = obj?.CashOutOperation?.CashOutAmount ?? _amount.Value;
+            _confirmAmount = response?.CashOutOperation?.CashOutAmount ?? _amount.Value;
             
             // Returns to Confirm so the user must accept the new offer within its own configured
             // time limit.
@@ -560,7 +560,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.CashOut
             
             int timerForConfirmationInSeconds = FeatureManager.ConfirmCashOutNewOfferTimerInSeconds();
             StartConfirmCashOutTimer(timerForConfirmationInSeconds);
-            _analyticHandler.HandleEvent(analyticContext.NewOfferReceived(obj?.CashOutOperation?.CashOutAmount ?? -1));
+            _analyticHandler.HandleEvent(analyticContext.NewOfferReceived(response?.CashOutOperation?.CashOutAmount ?? -1));
         }
 
         private void AcceptNewOffer()
