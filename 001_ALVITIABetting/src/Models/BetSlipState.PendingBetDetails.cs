@@ -235,8 +235,8 @@ namespace ALVITIA.Betting.Models
             {
                 // A progressive parlay is restored only with 3 to 12 picks inclusive. It is added
                 // first, before same-game parlays and singles.
-                if (progressiveParlay?.SelectedOutcomeModels.Count >= 3 &&
-                    progressiveParlay?.SelectedOutcomeModels.Count <= 12)
+                if (progressiveParlay?.SelectedOutcomeModels.Count >= ProgressiveParlayConstants.MINIMUM_PROGRESSIVE_PARLAY_OUTCOMES &&
+                    progressiveParlay?.SelectedOutcomeModels.Count <= ProgressiveParlayConstants.MAXIMUM_PROGRESSIVE_PARLAY_OUTCOMES)
                 {
                     SelectedOutcomes.Add(progressiveParlay);
                 }

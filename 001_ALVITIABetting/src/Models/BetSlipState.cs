@@ -294,7 +294,7 @@ namespace ALVITIA.Betting.Models
                     BetSlipBindingContext.ProgressiveParlayBet.UpdateSelectedOutcomes(validPicks);
                     // Fewer than three valid picks takes the parlay off the stack while its entry
                     // stays in SelectedOutcomes.
-                    if (validPicksCount < 3)
+                    if (validPicksCount < ProgressiveParlayConstants.MINIMUM_PROGRESSIVE_PARLAY_OUTCOMES)
                     {
                         _betSlipNavigator.RemoveProgressiveParlayFromBetSlipStack();
                     }

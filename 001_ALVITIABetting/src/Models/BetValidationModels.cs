@@ -348,7 +348,7 @@ namespace ALVITIA.Betting.Models
                 {
                     // With more than three outcomes, only the last non-combinable selection is
                     // proposed for removal.
-                    if (progressiveParlayContainerViewModel.ProgressiveParlayOutcome?.SelectedOutcomeModels?.Count > 3)
+                    if (progressiveParlayContainerViewModel.ProgressiveParlayOutcome?.SelectedOutcomeModels?.Count > ProgressiveParlayConstants.MINIMUM_PROGRESSIVE_PARLAY_OUTCOMES)
                     {
                         BettingApp.Instance.BetSlipState.ProposeRemoveOutcomeFromProgressiveParlay(combinabilityRestrictions?.SelectionsForProgressiveParlay?.Last(), ProgressiveParlayToastReason.NonCombinable, true);
                         return;

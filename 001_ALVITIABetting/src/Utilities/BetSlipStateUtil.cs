@@ -15,6 +15,7 @@ using ALVITIA.Betting.Services;
 using ALVITIA.Betting.ViewModels;
 using ALVITIA.Betting.ViewModels.BetSlip.ProgressiveParlay;
 using ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay;
+using ALVITIA.Betting.Constants;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Native.Arena;
@@ -1308,7 +1309,7 @@ namespace ALVITIA.Betting.Utilities
                     }).ToArray();
             // Fewer than three outcomes is treated as no progressive parlay, and an empty array is
             // sent for validation.
-            if (progressiveParlays == null || progressiveParlays.Length < 3)
+            if (progressiveParlays == null || progressiveParlays.Length < ProgressiveParlayConstants.MINIMUM_PROGRESSIVE_PARLAY_OUTCOMES)
             {
                 return new Selection[0];
             }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ALVITIA.Betting.Constants;
 
 namespace ALVITIA.Betting.Models.ProgressiveParlay
 {
@@ -24,6 +25,6 @@ namespace ALVITIA.Betting.Models.ProgressiveParlay
 		/// Fewer than three selections is not a valid progressive parlay; a null list would throw
 		/// here.
 		/// </summary>
-		public override bool IsValidProgressiveParlay => IsProgressiveParlay && SelectedOutcomeModels.Count >= 3;
+		public override bool IsValidProgressiveParlay => IsProgressiveParlay && SelectedOutcomeModels.Count >= ProgressiveParlayConstants.MINIMUM_PROGRESSIVE_PARLAY_OUTCOMES;
 	}
 }

@@ -8,6 +8,7 @@ using ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby;
 using ALVITIA.Betting.MyBetsV2.Models.CashOut;
 using ALVITIA.Betting.MyBetsV2.Providers;
 using ALVITIA.Betting.MyBetsV2.Services;
+using ALVITIA.Betting.Constants;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Inf.Native.Extensions;
 using ALVITIA.Inf.Native.Logger;
@@ -263,7 +264,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
             // Paging continues from the NextToDate of the previous successful response; a reload
             // starts again from the newest bet.
             var nextToDate = reload ? null : _nextBetHistoryCallStartDate;
-            var betsCountToLoad = 10;
+            var betsCountToLoad = MyBetsV2Constants.NUMBER_OF_BETS;
             var shouldUpdate = false;
 
             // An update pass refetches at least as many bets as are shown and patches them in
@@ -274,7 +275,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
             {
                 // Example: with 23 bets shown the request asks for 23; with 4 shown it asks for
                 // 10.
-                betsCountToLoad = _bets.Count > betsCountToLoad ? _bets.Count : 10;
+                betsCountToLoad = _bets.Count > betsCountToLoad ? _bets.Count : MyBetsV2Constants.NUMBER_OF_BETS;
                 shouldUpdate = true;
             }
 
@@ -455,7 +456,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models
         private bool RefreshSilentTimeOut()
         {
             // Uses local time, so a clock change can shorten or lengthen the 10 second window.
-            return DateTime.Now - _lastUpdate > TimeSpan.FromSeconds(10);
+            return DateTime.Now - _lastUpdate > TimeSpan.FromSeconds(MyBetsV2Constants.SILENT_REFRESH_DELAY_SEC);
         }
 
         private int GetSportId(ShelbyBet shelbyBet, IReadOnlyDictionary<string, Event> events)

@@ -1,5 +1,6 @@
 using ALVITIA.Betting.Api.Bookie;
 using ALVITIA.Betting.Api.Shelby.Contracts;
+using ALVITIA.Betting.Constants;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -25,7 +26,7 @@ namespace ALVITIA.Betting.MyBetsV2.Services
         /// sent.
         /// </summary>
         Task<ShelbyBetsResponse> GetShelbyBetsHistory(
-            int count = 10, 
+            int count = MyBetsV2Constants.NUMBER_OF_BETS, 
             BetHistoryType types = BetHistoryType.all, 
             DateTime? startDate = null);
         /// <summary>

@@ -13,6 +13,7 @@ using ALVITIA.Inf.Native.Logger;
 using ALVITIA.Inf.Native.WebSockets;
 using ALVITIA.Native.MyBetsV2;
 using ALVITIA.Betting.MyBetsV2.Models.Analytics;
+using ALVITIA.Betting.Constants;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -93,7 +94,7 @@ namespace ALVITIA.Betting.MyBetsV2.Services
         /// Returns an empty failed response instead of throwing when the user is signed out;
         /// startDate is echoed back as NextToDate so paging does not advance.
         /// </summary>
-        public async Task<ShelbyBetsResponse> GetShelbyBetsHistory(int count = 10,
+        public async Task<ShelbyBetsResponse> GetShelbyBetsHistory(int count = MyBetsV2Constants.NUMBER_OF_BETS,
             BetHistoryType type = BetHistoryType.all,
             DateTime? startDate = default)
         {
@@ -124,7 +125,7 @@ namespace ALVITIA.Betting.MyBetsV2.Services
         /// Always returns a non-null response whose Bets and Events are never null, whatever the
         /// socket returned.
         /// </summary>
-        private async Task<ShelbyBetsResponse> GetBetsHistory(int count = 10,
+        private async Task<ShelbyBetsResponse> GetBetsHistory(int count = MyBetsV2Constants.NUMBER_OF_BETS,
             BetHistoryType type = BetHistoryType.all,
             DateTime? startDate = default)
         {

@@ -9,6 +9,7 @@ using ALVITIA.Betting.MyBetsV2.Models.CashOut;
 using ALVITIA.Betting.MyBetsV2.Providers;
 using ALVITIA.Betting.MyBetsV2.Services;
 using ALVITIA.Betting.Utilities;
+using ALVITIA.Betting.Constants;
 using ALVITIA.Foundation;
 using ALVITIA.Foundation.Core;
 using ALVITIA.Inf.Native.Extensions;
@@ -280,7 +281,7 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
             foreach (var c in _shelbyBet.Combinations ?? Array.Empty<Combination>())
             {
                 combinationPage.Add(new ShelbyCombinationsModel(_shelbyBet.Selections, c, _shelbyBet.Currency));
-                if (combinationPage.Count == 10)
+                if (combinationPage.Count == MyBetsV2Constants.COMBINATIONS_PER_PAGE)
                 {
                     yield return combinationPage.ToArray();
                     // The page is copied before it is cleared, so each yielded page keeps its own
