@@ -59,7 +59,7 @@ namespace ALVITIA.Betting.Models
 
             // The offer expires DelayPeriod seconds after the status update, e.g. an update at
             // 12:00:00 with a delay of 30 expires at 12:00:30 UTC.
-            ExpirationTimeUtc = placedBet.StatusUpdateTime.AddSeconds((double) placedBet.DelayPeriod.GetValueOrDefault());
+            ExpirationTimeUtc = placedBet.StatusUpdateTime.AddSeconds(placedBet.DelayPeriod.GetValueOrDefault());
         }
 
         /// <summary>

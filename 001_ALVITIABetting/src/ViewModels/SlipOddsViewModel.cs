@@ -127,7 +127,7 @@ namespace ALVITIA.Betting.ViewModels
                 return;
             }
 
-            UpdateEnterpriseOdds(OddsConverter.GetOddsLabel(outcome), (decimal?)outcome.oddsDecimal);
+            UpdateEnterpriseOdds(OddsConverter.GetOddsLabel(outcome), outcome.oddsDecimal);
         }
 
         /// <summary>

@@ -463,7 +463,7 @@ namespace ALVITIA.Betting.Api.Bookie
                 var path = $"/bonusoffers/v3/rafbonusoffers?role=Referrer&product={product}&Format=json";
 
                 return await Get<RAFOfferResponse>(
-                    ((INetworkEngine)_networkEngine).Api,
+                    _networkEngine.Api,
                     path,
                     httpRequestOptions: new HttpRequestOptions { ThrowOnError = false }
                 );
@@ -482,7 +482,7 @@ namespace ALVITIA.Betting.Api.Bookie
             {
                 // The cookie holds Base64-encoded UTF-8 JSON for a KambiSession. A missing or
                 // empty cookie gives null.
-                var kambiSessionCookie = ((INetworkEngine)_networkEngine).Api.Cookies["kambiSession"];
+                var kambiSessionCookie = _networkEngine.Api.Cookies["kambiSession"];
 
                 if (!String.IsNullOrEmpty(kambiSessionCookie))
                 {

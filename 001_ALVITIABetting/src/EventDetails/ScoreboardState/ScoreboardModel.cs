@@ -53,8 +53,8 @@ namespace ALVITIA.Betting.EventDetails.ScoreboardState
 
 			// The logo lookup takes the event group id from the contract cast, so data must also
 			// be that contract type or the cast throws.
-			FirstTeamIcon.Value = _teamLogoService.GetLogoUrl(((DKCRetirementContract)data).EventGroupId, data.TeamName1);
-			SecondTeamIcon.Value = _teamLogoService.GetLogoUrl(((DKCRetirementContract)data).EventGroupId, data.TeamName2);
+			FirstTeamIcon.Value = _teamLogoService.GetLogoUrl(data.EventGroupId, data.TeamName1);
+			SecondTeamIcon.Value = _teamLogoService.GetLogoUrl(data.EventGroupId, data.TeamName2);
 
 			// Minutes and seconds from the status become a clock value; minutes of 90 and seconds
 			// of 5 give 01:30:05 as hours, minutes and seconds.

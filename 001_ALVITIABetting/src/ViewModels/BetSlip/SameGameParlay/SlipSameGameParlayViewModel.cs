@@ -1320,7 +1320,7 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                 return;
             }
             
-            var bettValModel = new BetValidationModel(bet, (SlipBetContainerViewModel)unModSGPState, isLoggedIn);
+            var bettValModel = new BetValidationModel(bet, unModSGPState, isLoggedIn);
             // Falls back to one selection when the response has no selection list.
             await LoadRewards(bettValModel, calculation.SelectionsForYourBet?.Length ?? 1);
         }
