@@ -447,7 +447,7 @@ namespace ALVITIA.Betting.Models
         {
             // Parlays with exactly one selection to add are not saved for the next session; a null
             // SelectionsToAdd gives a null count, which is not 1, so such parlays are saved.
-            _outcomesModule.SaveSGPsForNextSession(SelectedOutcomes.Where(OutcomeModel => OutcomeModel.SGPModel != null && OutcomeModel.SGPModel.SelectionsToAdd?.Count != 1).ToList()).DKHandleExceptionDefault();
+            _outcomesModule.SaveSGPsForNextSession(SelectedOutcomes.Where(selectedOutcome => selectedOutcome.SGPModel != null && selectedOutcome.SGPModel.SelectionsToAdd?.Count != 1).ToList()).DKHandleExceptionDefault();
         }
 
         private async Task CheckFastMarketsOfferLabelForTracking(List<PickInfoViewModel> pickInfoViewModels, int betsCount)

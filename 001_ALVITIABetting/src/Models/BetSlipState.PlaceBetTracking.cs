@@ -41,36 +41,36 @@ namespace ALVITIA.Betting.Models
         /// </summary>
         private PlaceBetEvent PlaceBetAnalyticEvent(PlaceBetResponse bet)
         {
-            var createPlacebetEvent = _betslipTrackingHelper.TelemetryContext.PlaceBetEvent();
+            var placeBetEvent = _betslipTrackingHelper.TelemetryContext.PlaceBetEvent();
             // Only the first bet decides the reported type; an empty Bets list yields an empty
             // string rather than null.
-            createPlacebetEvent.BetType = bet.Bets.FirstOrDefault()?.Type ?? "";
+            placeBetEvent.BetType = bet.Bets.FirstOrDefault()?.Type ?? "";
             if (bet.Selections != null && bet.Selections.Length > 0
                 && bet.SelectionsForYourBet != null && bet.SelectionsForYourBet.Length > 0)
             {
                 // Regular selections come first, then the "your bet" ones, so with 2 regular and 1
                 // extra selection the list is [s1, s2, y1]. The three lists stay index-aligned
                 // because each is projected from the same sequences in the same order.
-                createPlacebetEvent.SelectionIds = bet.Selections.Select(x => x.Id).Concat(bet.SelectionsForYourBet.Select(x => x.Id));
-                createPlacebetEvent.MarketIds = bet.Selections.Select(x => x.MarketId).Concat(bet.SelectionsForYourBet.Select(x => x.MarketId));
-                createPlacebetEvent.EventIds = bet.Selections.Select(x => x.ProviderEventId).Concat(bet.SelectionsForYourBet.Select(x => x.ProviderEventId));
+                placeBetEvent.SelectionIds = bet.Selections.Select(x => x.Id).Concat(bet.SelectionsForYourBet.Select(x => x.Id));
+                placeBetEvent.MarketIds = bet.Selections.Select(x => x.MarketId).Concat(bet.SelectionsForYourBet.Select(x => x.MarketId));
+                placeBetEvent.EventIds = bet.Selections.Select(x => x.ProviderEventId).Concat(bet.SelectionsForYourBet.Select(x => x.ProviderEventId));
             }
             else if (bet.Selections != null && bet.Selections.Length > 0)
             {
-                createPlacebetEvent.SelectionIds = bet.Selections.Select(x => x.Id);
-                createPlacebetEvent.MarketIds = bet.Selections.Select(x => x.MarketId);
-                createPlacebetEvent.EventIds = bet.Selections.Select(x => x.ProviderEventId);
+                placeBetEvent.SelectionIds = bet.Selections.Select(x => x.Id);
+                placeBetEvent.MarketIds = bet.Selections.Select(x => x.MarketId);
+                placeBetEvent.EventIds = bet.Selections.Select(x => x.ProviderEventId);
             }
             else if (bet.SelectionsForYourBet != null && bet.SelectionsForYourBet.Length > 0)
             {
-                createPlacebetEvent.SelectionIds = bet.SelectionsForYourBet.Select(x => x.Id);
-                createPlacebetEvent.MarketIds = bet.SelectionsForYourBet.Select(x => x.MarketId);
-                createPlacebetEvent.EventIds = bet.SelectionsForYourBet.Select(x => x.ProviderEventId);
+                placeBetEvent.SelectionIds = bet.SelectionsForYourBet.Select(x => x.Id);
+                placeBetEvent.MarketIds = bet.SelectionsForYourBet.Select(x => x.MarketId);
+                placeBetEvent.EventIds = bet.SelectionsForYourBet.Select(x => x.ProviderEventId);
             }
             // Flags are true only when the first bet carries a free bet or boost object; later
             // bets in the response are ignored.
-            createPlacebetEvent.FreeBet = (bet.Bets.FirstOrDefault()?.FreeBet != null) ? true : false;
-            createPlacebetEvent.BetBoost = (bet.Bets.FirstOrDefault()?.BetBoost != null) ? true : false;
+            placeBetEvent.FreeBet = (bet.Bets.FirstOrDefault()?.FreeBet != null) ? true : false;
+            placeBetEvent.BetBoost = (bet.Bets.FirstOrDefault()?.BetBoost != null) ? true : false;
             // Live status is left unset when there are no regular selections or no live-id set.
             // Only regular selections are checked, not the "your bet" ones.
             if (bet.Selections != null && _betslipTrackingHelper.TelemetryContext.LiveOutcomeIds != null)
@@ -81,15 +81,15 @@ namespace ALVITIA.Betting.Models
                 // anything else, including an empty selection array, reports PreMatch.
                 if (allLives.Contains(true) && allLives.Contains(false))
                 {
-                    createPlacebetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Combine;
+                    placeBetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Combine;
                 }
                 else if (allLives.Contains(true))
                 {
-                    createPlacebetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Live;
+                    placeBetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Live;
                 }
                 else
                 {
-                    createPlacebetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.PreMatch;
+                    placeBetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.PreMatch;
                 }
             }
             // This block repeats the one above with the same inputs, so it assigns the same
@@ -100,20 +100,20 @@ namespace ALVITIA.Betting.Models
                 var allLives = bet.Selections.Select((outcome) => { return liveIds.Contains(outcome.Id); }).ToList();
                 if (allLives.Contains(true) && allLives.Contains(false))
                 {
-                    createPlacebetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Combine;
+                    placeBetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Combine;
                 }
                 else if (allLives.Contains(true))
                 {
-                    createPlacebetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Live;
+                    placeBetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.Live;
                 }
                 else
                 {
-                    createPlacebetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.PreMatch;
+                    placeBetEvent.LiveStatus = BetPlacementTelemetryContext.LiveStatusType.PreMatch;
                 }
             }
-            createPlacebetEvent.Status = bet.Status;
-            createPlacebetEvent.WaitingBetId = bet.WaitingBetId;
-            return createPlacebetEvent;
+            placeBetEvent.Status = bet.Status;
+            placeBetEvent.WaitingBetId = bet.WaitingBetId;
+            return placeBetEvent;
         }
 
         /// <summary>
