@@ -36,17 +36,17 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 				{
 					// A split hand starts at the position of card 1 of the hand it splits from, so
 					// the card appears to slide out of the original hand instead of jumping.
-					BlackjackPlayerHand blackjackPlayerHand = this.m_Table.Seats[0].GetHands()[playerHandState.splitFrom];
-					Matrix cardPlacement = blackjackPlayerHand.GetCardPlacement(1, 2, true, false);
-					HandLayout layout = new HandLayout(blackjackPlayerHand.Layout);
+					BlackjackPlayerHand sourceHand = this.m_Table.Seats[0].GetHands()[playerHandState.splitFrom];
+					Matrix cardPlacement = sourceHand.GetCardPlacement(1, 2, true, false);
+					HandLayout layout = new HandLayout(sourceHand.Layout);
 					layout.m_CardHook = cardPlacement;
-					BlackjackPlayerHand blackjackPlayerHand2 = this.m_Table.Seats[0].AddHand(handId, layout, true);
+					BlackjackPlayerHand splitHand = this.m_Table.Seats[0].AddHand(handId, layout, true);
 					// Splitting the source hand comes after AddHand so the new hand already exists
 					// when the source hand gives up its card.
-					blackjackPlayerHand.SplitHand();
+					sourceHand.SplitHand();
 					// Only the first card from the state is added here; any later cards for this
 					// hand are dealt by other transitions.
-					blackjackPlayerHand2.AddCard(new Card(playerHandState.cards[0]));
+					splitHand.AddCard(new Card(playerHandState.cards[0]));
 					ChipManager.Instance.CreateChipStack(handId, layout.m_ChipHook, playerHandState.stake, true);
 					noSplitHands = false;
 					this.m_Table.Seats[0].GetHands()[handId].SetWagerValue(this.m_NextGameState.playersHands[handId]);
@@ -57,20 +57,20 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 				else
 				{
 					HandLayout handLayout = this.m_Table.GetHandLayout(this.m_NextGameState, handId, this.m_Table.m_LastSelectedHandId);
-					BlackjackPlayerHand blackjackPlayerHand3 = this.m_Table.Seats[0].AddHand(handId, handLayout, false);
+					BlackjackPlayerHand newHand = this.m_Table.Seats[0].AddHand(handId, handLayout, false);
 					ChipManager.Instance.CreateChipStack(handId, handLayout.m_ChipHook, playerHandState.stake, false);
-					blackjackPlayerHand3.HideWagerLabel();
+					newHand.HideWagerLabel();
 				}
 			}
 			// Every hand on the seat gets its insurance amount refreshed, not only the new ones; a
 			// missing side bet or insurance entry resets it to 0.
 			foreach (KeyValuePair<string, BlackjackPlayerHand> keyValuePair in this.m_Seats[0].GetHands())
 			{
-				BlackjackGameState.PlayerHandState playerHandState2 = this.m_NextGameState.playersHands[keyValuePair.Key];
+				BlackjackGameState.PlayerHandState playerHandState = this.m_NextGameState.playersHands[keyValuePair.Key];
 				float insuranceBetAmount = 0f;
-				if (playerHandState2.sideBets != null && playerHandState2.sideBets.insurance != null)
+				if (playerHandState.sideBets != null && playerHandState.sideBets.insurance != null)
 				{
-					insuranceBetAmount = playerHandState2.sideBets.insurance.stake;
+					insuranceBetAmount = playerHandState.sideBets.insurance.stake;
 				}
 				keyValuePair.Value.InsuranceBetAmount = insuranceBetAmount;
 			}
@@ -93,9 +93,9 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 				this.TransitionFinished();
 				return;
 			}
-			foreach (string key2 in this.m_NewHands)
+			foreach (string key in this.m_NewHands)
 			{
-				this.m_Table.Seats[0].GetHands()[key2].SetWagerValue(this.m_NextGameState.playersHands[key2]);
+				this.m_Table.Seats[0].GetHands()[key].SetWagerValue(this.m_NextGameState.playersHands[key]);
 			}
 			// Interval 0 leaves current layouts in place; Update then blends them toward the
 			// target over c_TransitionDuration.
@@ -119,13 +119,13 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 					break;
 				}
 			}
-			foreach (KeyValuePair<string, BlackjackPlayerHand> keyValuePair2 in this.m_Table.Seats[0].GetHands())
+			foreach (KeyValuePair<string, BlackjackPlayerHand> keyValuePair in this.m_Table.Seats[0].GetHands())
 			{
-				HandLayout handLayout = this.m_Table.GetHandLayout(this.m_NextGameState, keyValuePair2.Key, selectedHandId);
+				HandLayout handLayout = this.m_Table.GetHandLayout(this.m_NextGameState, keyValuePair.Key, selectedHandId);
 				// The blend starts from the layout left by the previous frame, so repeated calls
 				// move a shrinking share of the remaining distance until progress reaches 1.
-				keyValuePair2.Value.Layout = keyValuePair2.Value.Layout.Lerp(handLayout, interval);
-				ChipManager.Instance.MoveChipStack(keyValuePair2.Key, keyValuePair2.Value.Layout.m_ChipHook);
+				keyValuePair.Value.Layout = keyValuePair.Value.Layout.Lerp(handLayout, interval);
+				ChipManager.Instance.MoveChipStack(keyValuePair.Key, keyValuePair.Value.Layout.m_ChipHook);
 			}
 		}
 

@@ -116,15 +116,15 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 						// The first dealer card placement uses the opposite flag from the second,
 						// matching whichever of the two cards is the hole card.
 						bool blackjackHoleCardFirst = !BlackjackGame.DealerHoleCardFirst;
-						Matrix cardPlacement2 = this.m_DealerHand.GetCardPlacement(this.m_DealerCardsDealt, 2, blackjackHoleCardFirst, false);
-						this.CreateCardAnim(this.m_NewDealerCards[0], cardAnimType, cardPlacement2);
+						Matrix cardPlacement = this.m_DealerHand.GetCardPlacement(this.m_DealerCardsDealt, 2, blackjackHoleCardFirst, false);
+						this.CreateCardAnim(this.m_NewDealerCards[0], cardAnimType, cardPlacement);
 					}
 					else
 					{
-						TransitionCard.CardAnimationType cardAnimType2 = BlackjackGame.DealerHoleCardFirst ? TransitionCard.CardAnimationType.ToDealerFaceUp : TransitionCard.CardAnimationType.ToDealerFaceDown;
-						bool blackjackHoleCardFirst2 = BlackjackGame.DealerHoleCardFirst;
-						Matrix cardPlacement3 = this.m_DealerHand.GetCardPlacement(this.m_DealerCardsDealt, 2, blackjackHoleCardFirst2, false);
-						this.CreateCardAnim(this.m_NewDealerCards[1], cardAnimType2, cardPlacement3);
+						TransitionCard.CardAnimationType cardAnimType = BlackjackGame.DealerHoleCardFirst ? TransitionCard.CardAnimationType.ToDealerFaceUp : TransitionCard.CardAnimationType.ToDealerFaceDown;
+						bool blackjackHoleCardFirst = BlackjackGame.DealerHoleCardFirst;
+						Matrix cardPlacement = this.m_DealerHand.GetCardPlacement(this.m_DealerCardsDealt, 2, blackjackHoleCardFirst, false);
+						this.CreateCardAnim(this.m_NewDealerCards[1], cardAnimType, cardPlacement);
 					}
 					this.m_DealerCardsDealt++;
 					App.Core.Instance.FX.PlayAnimationWait(0.075f, 0, new Action<AnimationInstance>(this.DealCards));
