@@ -295,7 +295,7 @@ namespace Dorvitro.Games.Blackjack.Game
 			float maxSpread = ActiveLayout.m_CardMaxSpread;
 
 			Vector3 totalUnadjustedCardOffset = unadjustedCardOffset;
-			totalUnadjustedCardOffset *= (float)m_Cards.Count;
+			totalUnadjustedCardOffset *= m_Cards.Count;
 
 
 
@@ -343,7 +343,7 @@ namespace Dorvitro.Games.Blackjack.Game
 
 			// Offsets are taken along the hook's own axes so the fan follows the hand's
 			// orientation on the table.
-			Vector3 worldCardOffset = (worldCardOffsetX + worldCardOffsetY + worldCardOffsetZ) * (float)cardIndex;
+			Vector3 worldCardOffset = (worldCardOffsetX + worldCardOffsetY + worldCardOffsetZ) * cardIndex;
 			Matrix cardBasis = mat;
 			if (!isFaceUp)
 				cardBasis = Matrix.CreateRotationZ (MathHelper.Pi) * cardBasis;

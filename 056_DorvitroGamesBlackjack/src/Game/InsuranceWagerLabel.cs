@@ -80,7 +80,7 @@ namespace Dorvitro.Games.Blackjack.Game
         {
             get
             {
-                return (((UITransformLayout)BlackjackGame.Instance.UI.GetLayoutDefinition(c_WinIntroFXId)).m_Position - ((UITransformLayout)BlackjackGame.Instance.UI.GetLayoutDefinition(c_ParentId)).m_Position).Convert();
+                return (BlackjackGame.Instance.UI.GetLayoutDefinition(c_WinIntroFXId).m_Position - BlackjackGame.Instance.UI.GetLayoutDefinition(c_ParentId).m_Position).Convert();
             }
         }
 
@@ -88,7 +88,7 @@ namespace Dorvitro.Games.Blackjack.Game
         {
             get
             {
-                return (((UITransformLayout)BlackjackGame.Instance.UI.GetLayoutDefinition(c_WinFXId)).m_Position - ((UITransformLayout)BlackjackGame.Instance.UI.GetLayoutDefinition(c_ParentId)).m_Position).Convert();
+                return (BlackjackGame.Instance.UI.GetLayoutDefinition(c_WinFXId).m_Position - BlackjackGame.Instance.UI.GetLayoutDefinition(c_ParentId).m_Position).Convert();
             }
         }
 
@@ -96,7 +96,7 @@ namespace Dorvitro.Games.Blackjack.Game
         {
             get
             {
-                return (((UITransformLayout)BlackjackGame.Instance.UI.GetLayoutDefinition(c_LoseFXId)).m_Position - ((UITransformLayout)BlackjackGame.Instance.UI.GetLayoutDefinition(c_ParentId)).m_Position).Convert();
+                return (BlackjackGame.Instance.UI.GetLayoutDefinition(c_LoseFXId).m_Position - BlackjackGame.Instance.UI.GetLayoutDefinition(c_ParentId).m_Position).Convert();
             }
         }
 

@@ -94,7 +94,7 @@ namespace Dorvitro.Games.Blackjack.Phase
 		            string stackID = m_CurrentSeat.Current.GetInitialChipStackID();
 		            ChipManager.Instance.ClearChipStack(stackID);
                     // The wager was just zeroed, so this event always reports 0.
-                    SDK.App.Core.TrackGameEvent("Bet_Selection", "Clear_Bet", (int)m_CurrentSeat.Current.InitialWager);
+                    SDK.App.Core.TrackGameEvent("Bet_Selection", "Clear_Bet", m_CurrentSeat.Current.InitialWager);
                     break;
 	            case InputAction.Bet_1:
 		            AddBet(1);
@@ -414,7 +414,7 @@ namespace Dorvitro.Games.Blackjack.Phase
 			{
 				string stackID = m_CurrentSeat.Current.GetInitialChipStackID();
 			    ChipManager.Instance.AddChipsByValue(stackID, m_CurrentSeat.Current.InitialWager, true);
-				m_BetHistory.Push((int)m_CurrentSeat.Current.InitialWager);
+				m_BetHistory.Push(m_CurrentSeat.Current.InitialWager);
 			}
 
 			return true;

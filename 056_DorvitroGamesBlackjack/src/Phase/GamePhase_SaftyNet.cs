@@ -73,11 +73,11 @@ namespace Dorvitro.Games.Blackjack.Phase
 
         public override void Refresh()
         {
-            ((UIImage)m_Actions[InputActionSaftyNet.InsuranceYes]).Enabled = (m_CurrentSeat != null);
-            ((UIImage)m_Actions[InputActionSaftyNet.InsuranceNo]).Enabled = (m_CurrentSeat != null);
-            ((UIImage)m_Actions[InputActionSaftyNet.Options]).Enabled = false;
-            ((UIImage)m_Actions[InputActionSaftyNet.Lightning_On]).Enabled = false;
-            ((UIImage)m_Actions[InputActionSaftyNet.Lightning_Off]).Enabled = false;
+            m_Actions[InputActionSaftyNet.InsuranceYes].Enabled = (m_CurrentSeat != null);
+            m_Actions[InputActionSaftyNet.InsuranceNo].Enabled = (m_CurrentSeat != null);
+            m_Actions[InputActionSaftyNet.Options].Enabled = false;
+            m_Actions[InputActionSaftyNet.Lightning_On].Enabled = false;
+            m_Actions[InputActionSaftyNet.Lightning_Off].Enabled = false;
         }
 
         public override void BeginPhase(bool skipTransition)

@@ -60,11 +60,11 @@ namespace Dorvitro.Games.Blackjack.Phase
 
         public override void Refresh()
         {
-            ((UIImage)m_Actions[InputAction.InsuranceYes]).Enabled = true;
-            ((UIImage)m_Actions[InputAction.InsuranceNo]).Enabled = true;
-            ((UIImage)m_Actions[InputAction.Options]).Enabled = false;
-            ((UIImage)m_Actions[InputAction.Lightning_On]).Enabled = false;
-            ((UIImage)m_Actions[InputAction.Lightning_Off]).Enabled = false;
+            m_Actions[InputAction.InsuranceYes].Enabled = true;
+            m_Actions[InputAction.InsuranceNo].Enabled = true;
+            m_Actions[InputAction.Options].Enabled = false;
+            m_Actions[InputAction.Lightning_On].Enabled = false;
+            m_Actions[InputAction.Lightning_Off].Enabled = false;
         }
 
         public override void BeginPhase(bool skipTransition)

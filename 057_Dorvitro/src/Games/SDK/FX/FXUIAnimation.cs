@@ -32,7 +32,7 @@ namespace Dorvitro.Games.SDK.FX
             if (idx1 < m_Frames.Count)
             {
                 float lerpVal = arrIndexF - idx0;
-                return ((UITransformLayout)m_Frames[idx0]).Lerp((UITransformLayout)m_Frames[idx1], lerpVal);
+                return m_Frames[idx0].Lerp(m_Frames[idx1], lerpVal);
             }
             else
             {

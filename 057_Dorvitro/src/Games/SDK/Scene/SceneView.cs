@@ -61,7 +61,7 @@ namespace Dorvitro.Games.SDK.Scene
                 if ( string.IsNullOrEmpty(objLayout.Model) )
                 {
                     // No model, this is a transform
-                    m_Transforms[objLayout.Name] = AssetUtils.Convert(((ContentImporter.SceneTransformLayout)objLayout).WorldMat);
+                    m_Transforms[objLayout.Name] = AssetUtils.Convert(objLayout.WorldMat);
                 }
             }
         }
