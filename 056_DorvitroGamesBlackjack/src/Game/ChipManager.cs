@@ -231,7 +231,6 @@ namespace Dorvitro.Games.Blackjack.Game
                 var chip = kv.Value;
                 if (chip.GetBaseValue() == value)
                 {
-                    chip = kv.Value;
                     return chip;
                 }
             }
