@@ -273,7 +273,7 @@ namespace ALVITIA.Backend
                             progressMadeTowardsBonusOffer = new[] { new { actionName = "Wager", triggerName = "Casino wager", numerator = o.Wagered, denominator = o.Needed, currency = "USD" } },
                         }),
                     }
-                    : (object)new { }));
+                    : new { }));
 
             Map("GET", "/crisis/appcompatibility-notification-v2.json", req => BackendResponse.Ok(CasinoNotifications.Select(n => new
             {

@@ -418,7 +418,7 @@ namespace Xamarin.Forms.Platform.Stub
                 return node;
             }
             var taps = (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
-            Action tapGesture = taps != null && taps.Count > 0 ? () => taps.ForEach(t => t.SendTapped((View)element)) : (Action)null;
+            Action tapGesture = taps != null && taps.Count > 0 ? () => taps.ForEach(t => t.SendTapped((View)element)) : null;
             switch (element)
             {
                 case Label label:
@@ -434,12 +434,12 @@ namespace Xamarin.Forms.Platform.Stub
                     var icon = string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource file ? "(image " + file.File + ")" : null;
                     b.Extra = button.IsEnabled ? icon : (icon + " (disabled)").Trim();
                     // A disabled button takes the tap and does nothing, as on a device.
-                    b.Tap = button.IsEnabled ? button.SendClicked : (Action)(() => { });
+                    b.Tap = button.IsEnabled ? button.SendClicked : () => { };
                     return;
                 case ImageButton imageButton:
                     var ib = Add("button", AutomationProperties.GetName(imageButton));
                     ib.Extra = (imageButton.Source is FileImageSource iconFile ? "(image " + iconFile.File + ")" : "(image)") + (imageButton.IsEnabled ? "" : " (disabled)");
-                    ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : (Action)(() => { });
+                    ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : () => { };
                     return;
                 case SearchBar search:
                     var s = Add("search", search.Text);
