@@ -7,7 +7,7 @@ using Xunit;
 namespace ALVITIA.Tests.Gaming
 {
     /// <summary>
-    /// The promotions the app fetches for its site experience (its home strapline: BindingGapsTests).
+    /// The promotions the app fetches for its site experience (its home strapline: PageBindingsTests).
     /// </summary>
     public class PromotionsTests
     {

@@ -16,7 +16,7 @@ namespace ALVITIA.Tests.Gaming
     /// What the pages' bindings show once the view models hold the members they name.
     /// </summary>
     [Collection("GamingFeatureFlags")]
-    public class BindingGapsTests
+    public class PageBindingsTests
     {
         /// <summary>
         /// The account page's play span strip: hidden for a located player the server gives no play
