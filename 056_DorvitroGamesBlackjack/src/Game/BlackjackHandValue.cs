@@ -153,9 +153,9 @@ namespace Dorvitro.Games.Blackjack.Game
         /// <summary>
         /// The labels need the element anchor before the refresh positions them.
         /// </summary>
-        public void UpdateAnchor(Matrix a, Anchor anchor)
+        public void UpdateAnchor(Matrix anchorMatrix, Anchor anchor)
         {
-            Anchor = a;
+            Anchor = anchorMatrix;
             m_ElementAnchor = anchor;
 
             m_HighValueLabel.ElementAnchor = anchor;
