@@ -429,33 +429,33 @@ namespace Xamarin.Forms.Platform.Stub
                     return;
                 case Button button:
                     // A text-less button is named as a screen reader reads it (its name, else its hint).
-                    var b = Add("button", new[] { button.Text, AutomationProperties.GetName(button), AutomationProperties.GetHelpText(button) }.FirstOrDefault(t => !string.IsNullOrEmpty(t)));
+                    var buttonNode = Add("button", new[] { button.Text, AutomationProperties.GetName(button), AutomationProperties.GetHelpText(button) }.FirstOrDefault(t => !string.IsNullOrEmpty(t)));
                     // A button that shows only its icon is named by the icon's file, as a device shows the icon.
                     var icon = string.IsNullOrEmpty(button.Text) && button.ImageSource is FileImageSource file ? "(image " + file.File + ")" : null;
-                    b.Extra = button.IsEnabled ? icon : (icon + " (disabled)").Trim();
+                    buttonNode.Extra = button.IsEnabled ? icon : (icon + " (disabled)").Trim();
                     // A disabled button takes the tap and does nothing, as on a device.
-                    b.Tap = button.IsEnabled ? button.SendClicked : () => { };
+                    buttonNode.Tap = button.IsEnabled ? button.SendClicked : () => { };
                     return;
                 case ImageButton imageButton:
-                    var ib = Add("button", AutomationProperties.GetName(imageButton));
-                    ib.Extra = (imageButton.Source is FileImageSource iconFile ? "(image " + iconFile.File + ")" : "(image)") + (imageButton.IsEnabled ? "" : " (disabled)");
-                    ib.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : () => { };
+                    var imageButtonNode = Add("button", AutomationProperties.GetName(imageButton));
+                    imageButtonNode.Extra = (imageButton.Source is FileImageSource iconFile ? "(image " + iconFile.File + ")" : "(image)") + (imageButton.IsEnabled ? "" : " (disabled)");
+                    imageButtonNode.Tap = imageButton.IsEnabled ? ((IButtonController)imageButton).SendClicked : () => { };
                     return;
                 case SearchBar search:
-                    var s = Add("search", search.Text);
-                    s.Extra = string.IsNullOrEmpty(search.Placeholder) ? null : "placeholder \"" + search.Placeholder + "\"";
-                    s.Type = value => { search.Text = value; ((ISearchBarController)search).OnSearchButtonPressed(); };
+                    var searchNode = Add("search", search.Text);
+                    searchNode.Extra = string.IsNullOrEmpty(search.Placeholder) ? null : "placeholder \"" + search.Placeholder + "\"";
+                    searchNode.Type = value => { search.Text = value; ((ISearchBarController)search).OnSearchButtonPressed(); };
                     return;
                 case Entry entry:
-                    var e = Add("entry", entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text);
-                    e.Extra = string.IsNullOrEmpty(entry.Placeholder) ? null : "placeholder \"" + entry.Placeholder + "\"";
-                    e.Type = value => entry.Text = value;
-                    e.Tap = tapGesture;
+                    var entryNode = Add("entry", entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text);
+                    entryNode.Extra = string.IsNullOrEmpty(entry.Placeholder) ? null : "placeholder \"" + entry.Placeholder + "\"";
+                    entryNode.Type = value => entry.Text = value;
+                    entryNode.Tap = tapGesture;
                     return;
                 case Editor editor:
-                    var ed = Add("entry", editor.Text);
-                    ed.Extra = string.IsNullOrEmpty(editor.Placeholder) ? null : "placeholder \"" + editor.Placeholder + "\"";
-                    ed.Type = value => editor.Text = value;
+                    var editorNode = Add("entry", editor.Text);
+                    editorNode.Extra = string.IsNullOrEmpty(editor.Placeholder) ? null : "placeholder \"" + editor.Placeholder + "\"";
+                    editorNode.Type = value => editor.Text = value;
                     return;
                 case Switch toggle:
                     Add("switch", toggle.IsToggled ? "on" : "off").Tap = () => toggle.IsToggled = !toggle.IsToggled;
@@ -464,9 +464,9 @@ namespace Xamarin.Forms.Platform.Stub
                     Add("checkbox", check.IsChecked ? "on" : "off").Tap = () => check.IsChecked = !check.IsChecked;
                     return;
                 case Picker picker:
-                    var p = Add("picker", picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null);
-                    p.Extra = string.IsNullOrEmpty(picker.Title) ? null : "title \"" + picker.Title + "\"";
-                    p.Type = value => picker.SelectedIndex = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase)));
+                    var pickerNode = Add("picker", picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null);
+                    pickerNode.Extra = string.IsNullOrEmpty(picker.Title) ? null : "title \"" + picker.Title + "\"";
+                    pickerNode.Type = value => picker.SelectedIndex = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase)));
                     return;
                 case WebView web:
                     // No page is drawn here: a web view shows the address it loads.
@@ -482,9 +482,9 @@ namespace Xamarin.Forms.Platform.Stub
             if (element is View canvas && Drawn?.Invoke(canvas) is IEnumerable<(string Kind, string Text, string State, Action Tap)> drawn)
                 foreach (var line in drawn)
                 {
-                    var d = Add(line.Kind, line.Text);
-                    d.Extra = line.State;
-                    d.Tap = line.Tap;
+                    var drawnNode = Add(line.Kind, line.Text);
+                    drawnNode.Extra = line.State;
+                    drawnNode.Tap = line.Tap;
                 }
             if (tapGesture != null)
             {
