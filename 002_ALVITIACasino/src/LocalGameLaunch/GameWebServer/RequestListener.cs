@@ -456,16 +456,16 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                 var values = incomingRequest.Headers.GetValues(key);
                 if (values.Length >= 1)
                 {
-                    //DKS-6306 - IIS String.format bug
+                    //IIS String.format bug
                     var rawValue = string.Join(",", values);
-                    if (key != "Origin") //DKS-6578
+                    if (key != "Origin")
                     {
-                        //DKS-5582 Host headers needs to be replaced with proxyDestination to pass on target server
+                        //Host headers needs to be replaced with proxyDestination to pass on target server
                         if (key == "Host")
                         {
                             rawValue = proxyDestination;
                         }
-                        if (key == "Cookie") //DKS-5371 (Cookies are generated with creds for getting userDetails (Requires cookies from native app )  ) 
+                        if (key == "Cookie") //Cookies are generated with creds for getting userDetails (Requires cookies from native app )
                         {
                             if (proxyDestination.Contains("mirilor") || proxyDestination.Contains("zalmerexcasino"))
                             {
@@ -493,7 +493,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                 }
 
 
-                //DKS-6306 - IIS strings.format fix
+                //IIS strings.format fix
                 Dictionary<string, string> headerCollection = new Dictionary<string, string>();
                 foreach (var responseHeader in response.Headers)
                 {
@@ -544,7 +544,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                 var values = fromRequest.Headers.GetValues(key);
                 if (values.Length >= 1)
                 {
-                    //DKS-6306 - IIS String.format bug
+                    //IIS String.format bug
                     var rawValue = string.Join(",", values);
 
                     //Host headers needs to be replaced with target server Host name
@@ -552,7 +552,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                     {
                         rawValue = targetUri.Host;
                     }
-                    //DKS-5371 (Cookies are generated with creds from RGS to properly load assets providers require user to be logged into their .com)
+                    //Cookies are generated with creds from RGS to properly load assets providers require user to be logged into their .com
                     if (key == "Cookie")
                     {
                         if (targetUri.Authority.Contains("mirilor") || targetUri.Authority.Contains("zalmerexcasino"))
@@ -630,7 +630,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
             {
                 if (Native.Utilities.Features.FeatureManager.IsCasinoODRPortSwitchEnabled())
                 {
-                    return new Uri("http://localhost:17175/"); //Changed port due to SAT-18622
+                    return new Uri("http://localhost:17175/");
                 }
                 else
                 {
