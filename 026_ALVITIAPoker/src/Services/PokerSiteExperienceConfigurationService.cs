@@ -34,7 +34,7 @@ namespace ALVITIA.Poker.Services
         {
             try
             {
-                var response = (Dictionary<string,PokerSiteExperienceConfiguration>) await PokerApp.Instance.DependencyLocator.Get<IGamingNetworkEngine>().PokerBase.GetAsync<Dictionary<string, PokerSiteExperienceConfiguration>>("/assets/site-experience-config/config.json");
+                var response = await PokerApp.Instance.DependencyLocator.Get<IGamingNetworkEngine>().PokerBase.GetAsync<Dictionary<string, PokerSiteExperienceConfiguration>>("/assets/site-experience-config/config.json");
 
                 if (response == null)
                 {

@@ -494,7 +494,7 @@ namespace ALVITIA.Pools.ViewModels
                         connectorImage.WidthRequest = _connectorImage.WidthRequest;
                         connectorImage.HeightRequest = _connectorImage.HeightRequest;
                         var x = _bracketPositions.CellWidth;
-                        var y = _bracketPositions.GetYPosition(roundNumber, (int)o) - (_viewHeight / 2);
+                        var y = _bracketPositions.GetYPosition(roundNumber, o) - (_viewHeight / 2);
                         _absoluteLayout.Children.Add(connectorImage, new Point(x, y));
                         _connectorViews.Add(connectorImage);
                     }
@@ -542,7 +542,7 @@ namespace ALVITIA.Pools.ViewModels
                         connectorImage.WidthRequest = _connectorImage.WidthRequest;
                         connectorImage.HeightRequest = _connectorImage.HeightRequest;
                         var x = _bracketPositions.CellWidth;
-                        var y = _bracketPositions.GetYPosition(roundNumber, (int) o) - (_viewHeight / 2);
+                        var y = _bracketPositions.GetYPosition(roundNumber, o) - (_viewHeight / 2);
                         _absoluteLayout.Children.Add(connectorImage, new Point(x, y));
                         _connectorViews.Add(connectorImage);
                     }
@@ -1028,7 +1028,7 @@ namespace ALVITIA.Pools.ViewModels
                             Device.BeginInvokeOnMainThread(async () =>
                             {
                                 SafeMessagingCenter.Send(Application.Current,
-                                    DKPoolsMessagingCenterKeys.GotoRoundMessage.ToString(), (long) i);
+                                    DKPoolsMessagingCenterKeys.GotoRoundMessage.ToString(), i);
                                 if (i != _finalFourRound && i != _champRound)
                                 {
                                     // The 600 ms wait lets the round slide finish before scrolling

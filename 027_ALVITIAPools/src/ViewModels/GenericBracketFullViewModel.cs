@@ -196,7 +196,7 @@ namespace ALVITIA.Pools.ViewModels
 
             // Only first-round items feed the lookup, since every team appears there; a team name
             // seen twice keeps the later outcome id.
-            foreach (var item in _bracketItems.Where((item) => item.RoundNumber == (long)1).ToList())
+            foreach (var item in _bracketItems.Where((item) => item.RoundNumber == 1).ToList())
             {
                 if (item.TopOutcome.PickItemOutcomeId.HasValue)
                 {
@@ -295,7 +295,7 @@ namespace ALVITIA.Pools.ViewModels
             for (var i = 1; i < maxRounds + 1; i++)
             {
                 var roundNumber = i;
-                List<GenericBracketOutcomeViewModel> roundItems = bItems.Where((item) => item.RoundNumber == (long)roundNumber).ToList();
+                List<GenericBracketOutcomeViewModel> roundItems = bItems.Where((item) => item.RoundNumber == roundNumber).ToList();
 
                 // Round 1 keeps the order of bItems; every later round is rebuilt from the
                 // previous round and needs that round already in the dictionary.
@@ -375,7 +375,7 @@ namespace ALVITIA.Pools.ViewModels
                 item.SetInitialPosition(x, y);
                 // ActualY is what LoadViewsAtY checks, so it must be set before any view is added
                 // to the layout.
-                item.ActualY = (int)y;
+                item.ActualY = y;
                 // Views are only recorded here, not added to the layout; LoadViewsAtY adds them
                 // later when they scroll into view.
                 _bracketViewsList.Add(new GenericBracketView(obj, new Point(x, y)));
@@ -678,7 +678,7 @@ namespace ALVITIA.Pools.ViewModels
                     var oldLocation = _bracketCurrentLocations[i];
                     // Rounds from the target onward shift left by delta, which puts the target at
                     // location 0.
-                    var newLocation = (long)(oldLocation - delta);
+                    var newLocation = oldLocation - delta;
                     MoveRoundToLocation(i, newLocation);
                 }
 

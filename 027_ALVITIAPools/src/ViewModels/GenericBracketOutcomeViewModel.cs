@@ -1825,7 +1825,7 @@ namespace ALVITIA.Pools.ViewModels
                 UpdateOutcome(SelectedTeam.None, null, "");
                 UpdateDisplayChevron();
 
-                if ((ICommand)RepaintCanvas != null)
+                if (RepaintCanvas != null)
                 {
                     if (RepaintCanvas.CanExecute(null))
                     {

@@ -473,7 +473,7 @@ namespace ALVITIA.Pools.ViewModels
 
                 for (int i = 0; i < list.Count; i++)
                 {
-                    PickSet ps = (PickSet)list[i];
+                    PickSet ps = list[i];
 
                     if ((i == 0) || (ps.GameTypeId != list[i - 1].GameTypeId))
                     {

@@ -130,7 +130,7 @@ namespace ALVITIA.Pools.Views
         {
             if (deeplink.Contains("dksb://sb/event"))
             {
-                ((INavigationContext)PoolsApp.Instance.DependencyLocator.Get<IGamingNavigationContext>()).OpenDeeplink(deeplink, "");
+                PoolsApp.Instance.DependencyLocator.Get<IGamingNavigationContext>().OpenDeeplink(deeplink, "");
             }
             else
             {

@@ -154,7 +154,7 @@ namespace ALVITIA.Casino.ViewModels.PPW
                 // The target is what has been earned plus what is still needed. For example,
                 // earned 2,500 and needed 7,500 gives a target of 10,000 and progress of 25.
                 amountNeededForNextTier = PpwDynastyRewardsCardModel.EarnedAmountInCurrentPeriod + (decimal) PpwDynastyRewardsCardModel.AmountNeededToEarnNextTier;
-                progress = (decimal) 100 * (PpwDynastyRewardsCardModel.EarnedAmountInCurrentPeriod / amountNeededForNextTier);
+                progress = 100 * (PpwDynastyRewardsCardModel.EarnedAmountInCurrentPeriod / amountNeededForNextTier);
             }
 
             CurrentStatusTier = PpwDynastyRewardsCardModel.CurrentStatusTier;

@@ -86,11 +86,9 @@ namespace ALVITIA.Casino.Api.Clients.Ppw
         {
             var endPoint = $"bonusoffers/v3/users/{userKey}/bonusoffers/cumulativetriggerprogress?tags=rolloverbonus&{_mobileQueryParameter}";
             
-            // Api is reached through the INetworkEngine interface, so the gaming engine is cast to
-            // it.
             return 
                 await Get<PpwRolloverBonusGamesCardModel>(
-                    ((INetworkEngine)_networkEngine).Api, 
+                    _networkEngine.Api, 
                     endPoint,
                     (int) PpwApiClientEndpoints.GetRolloverBonus
                     );
@@ -102,7 +100,7 @@ namespace ALVITIA.Casino.Api.Clients.Ppw
             
             return 
                 await Get<PpwDynastyRewardsCardModel>(
-                    ((INetworkEngine)_networkEngine).Api, 
+                    _networkEngine.Api, 
                     endPoint,
                     (int) PpwApiClientEndpoints.GetDynastyAwards
                 );
