@@ -73,9 +73,7 @@ namespace ALVITIA.Casino
 
         public async Task<FreeCreditsRewardViewModel> GetFreeCreditsRewardViewModelAsync()
         {
-            var result = await _lobbyCoordinator.GetFreeCreditsRewardViewModelAsync();
-
-            return result;
+            return await _lobbyCoordinator.GetFreeCreditsRewardViewModelAsync();
         }
 
         public async Task<ContentView> GetLobbyContentViewAsync(long? categoryId = null, bool forceCasinoRefresh = false)
@@ -223,8 +221,7 @@ namespace ALVITIA.Casino
         public bool GetAppDataStoreKeyIsSliderCasinoGameInProgress(CasinoSliderGameConfig sliderConfig)
         {
             // *** Hard coded to always take the value from the Cloud ***
-            var result = GetAppDataStoreKeyBool(new AppDataStoreKey(sliderConfig.GameInProgressKey, true));
-            return result;
+            return GetAppDataStoreKeyBool(new AppDataStoreKey(sliderConfig.GameInProgressKey, true));
         }
 
         /// <summary>

@@ -113,8 +113,7 @@ namespace ALVITIA.Casino.Coordinators
             {
                 var handler = new JwtSecurityTokenHandler();
                 var decodedJwt = (JwtSecurityToken)handler.ReadToken(token);
-                var deserializedToken = JsonConvert.DeserializeObject<DeserializedFbJwt>(decodedJwt.Claims.First(claim => claim.Type == "claims").Value);
-                return deserializedToken;
+                return JsonConvert.DeserializeObject<DeserializedFbJwt>(decodedJwt.Claims.First(claim => claim.Type == "claims").Value);
             }
             catch (Exception e)
             {

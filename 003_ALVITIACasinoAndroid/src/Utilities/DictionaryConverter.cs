@@ -91,8 +91,7 @@ namespace ALVITIA.Casino.Android.Utilities
             if (javaObject is BigDecimal bigDecimalValue)
             {
                 var decimalStr = bigDecimalValue.ToString();
-                var decimalValue = decimal.Parse(decimalStr, NumberStyles.Float, CultureInfo.InvariantCulture);
-                return decimalValue;
+                return decimal.Parse(decimalStr, NumberStyles.Float, CultureInfo.InvariantCulture);
             }
 
             // A null value also lands here and is reported as "null".
@@ -145,8 +144,7 @@ namespace ALVITIA.Casino.Android.Utilities
             {
                 // Convert C# decimal to Java BigDecimal
                 var javaBigDecimalStr = decimalValue.ToString(CultureInfo.InvariantCulture);
-                var javaBigDecimal = new BigDecimal(javaBigDecimalStr);
-                return javaBigDecimal;
+                return new BigDecimal(javaBigDecimalStr);
             }
 
             var errorMsg = $"Unsupported type: {value?.GetType()?.FullName ?? "null"} in {typeof(DictionaryConverter).FullName}.ConvertToJavaObject";

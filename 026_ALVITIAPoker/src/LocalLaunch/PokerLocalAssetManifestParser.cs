@@ -18,8 +18,7 @@ namespace ALVITIA.Poker.LocalLaunch
             }
             var doc = XDocument.Load(xmlStream);
             var ns = (XNamespace)"http://schemas.microsoft.com/developer/msbuild/2003";
-            var xEleme = doc.Descendants(ns + "EmbeddedResource");
-            return xEleme;
+            return doc.Descendants(ns + "EmbeddedResource");
         }
         public static string ExtractFileNameFromPath(string resourcePath)
         {

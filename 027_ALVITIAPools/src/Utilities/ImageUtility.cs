@@ -40,8 +40,7 @@ namespace ALVITIA.Pools.Utilities
                 // handle a zero-size image.
                 if (resourceNameRawPath != null)
                     {
-                        var finalImageAsSkBitmap = SKBitmap.Decode(resourceNameRawPath);
-                        return finalImageAsSkBitmap;
+                        return SKBitmap.Decode(resourceNameRawPath);
                     }
                     else
                         return new SKBitmap();

@@ -1180,8 +1180,7 @@ namespace ALVITIA.Pools.ViewModels
 
         private string getPoolPrize()
         {
-            var poolPrize = AbbreviatedCurrencyFormatter.FormatPrizePoolBalance(_currentPrizePool, Pool.CanPrizePoolGrow, Pool.PoolStartTime);
-            return poolPrize;
+            return AbbreviatedCurrencyFormatter.FormatPrizePoolBalance(_currentPrizePool, Pool.CanPrizePoolGrow, Pool.PoolStartTime);
         }
 
         private string getEntriesText()
@@ -1194,8 +1193,7 @@ namespace ALVITIA.Pools.ViewModels
             else
             {
                 // For example, 2 entries give "2x Entry: " followed by the abbreviated fee.
-                string entriesText = TotalEntries.ToString() + "x Entry: " + AbbreviatedCurrencyFormatter.FormatEntryFee(Pool.EntryFee);
-                return entriesText;
+                return TotalEntries.ToString() + "x Entry: " + AbbreviatedCurrencyFormatter.FormatEntryFee(Pool.EntryFee);
             }
         }
 

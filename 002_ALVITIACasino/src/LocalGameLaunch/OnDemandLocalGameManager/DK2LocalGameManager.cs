@@ -63,8 +63,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.OnDemandLocalGameManager
             // Only the first "/latest/" is replaced, e.g. "/g/latest/x/latest/" with version "2.1"
             // becomes "/g/2.1/x/latest/". A null path or no version leaves the path unchanged.
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("/latest/");
-            string result = regex.Replace(launchUriAbsolutePath, "/" + _currentODRGameVersion + "/", 1);
-            return result;
+            return regex.Replace(launchUriAbsolutePath, "/" + _currentODRGameVersion + "/", 1);
         }
     }
 }

@@ -44,9 +44,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<MenuListResponse>(_networkEngine.CasinoBase, $"/api/api/v1/menus{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetMenus, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<MenuListResponse>(_networkEngine.CasinoBase, $"/api/api/v1/menus{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetMenus, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -72,9 +70,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<CategoryListResponse>(_networkEngine.CasinoBase, $"/api/api/v4/menus/{menuId}/categories{_mobileQueryParameter}{(getPersonalizedSuggestedGames ? "&vector=true" : "")}{(getDynamicCategories ? "&dynamic=true" : "")}{(onlyGamesWithProviderGameAssets ? "&OnlyGamesWithProviderGameAssets=true" : "")}", (int)WiseauApiClientEndpoints.GetCategories, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<CategoryListResponse>(_networkEngine.CasinoBase, $"/api/api/v4/menus/{menuId}/categories{_mobileQueryParameter}{(getPersonalizedSuggestedGames ? "&vector=true" : "")}{(getDynamicCategories ? "&dynamic=true" : "")}{(onlyGamesWithProviderGameAssets ? "&OnlyGamesWithProviderGameAssets=true" : "")}", (int)WiseauApiClientEndpoints.GetCategories, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -89,9 +85,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<CategoryListResponse>(_networkEngine.CasinoBase, $"/api/api/v3/menus/{menuId}/categories{_mobileQueryParameter}{(getPersonalizedSuggestedGames ? "&vector=true" : "")}{(getDynamicCategories ? "&dynamic=true" : "")}{(onlyGamesWithProviderGameAssets ? "&OnlyGamesWithProviderGameAssets=true" : "")}", (int)WiseauApiClientEndpoints.GetCategories, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<CategoryListResponse>(_networkEngine.CasinoBase, $"/api/api/v3/menus/{menuId}/categories{_mobileQueryParameter}{(getPersonalizedSuggestedGames ? "&vector=true" : "")}{(getDynamicCategories ? "&dynamic=true" : "")}{(onlyGamesWithProviderGameAssets ? "&OnlyGamesWithProviderGameAssets=true" : "")}", (int)WiseauApiClientEndpoints.GetCategories, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -112,9 +106,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<GameResponse>(_networkEngine.CasinoBase, $"/api/api/v4/games/{gameGuid}{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetGame, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<GameResponse>(_networkEngine.CasinoBase, $"/api/api/v4/games/{gameGuid}{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetGame, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -218,9 +210,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<FreeCreditGamesListResponse>(_networkEngine.CasinoBase, $"/api/api/v2/freecredits/games{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetFreeCreditGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<FreeCreditGamesListResponse>(_networkEngine.CasinoBase, $"/api/api/v2/freecredits/games{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetFreeCreditGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -232,9 +222,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<FreeCreditGamesListResponse>(_networkEngine.CasinoBase, $"/api/api/v1/freecredits/games{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetFreeCreditGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<FreeCreditGamesListResponse>(_networkEngine.CasinoBase, $"/api/api/v1/freecredits/games{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetFreeCreditGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -249,9 +237,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<GameResponse>(_networkEngine.CasinoBase, $"/api/api/v1/games/deeplink/{gameAlias}{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetGame, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<GameResponse>(_networkEngine.CasinoBase, $"/api/api/v1/games/deeplink/{gameAlias}{_mobileQueryParameter}", (int)WiseauApiClientEndpoints.GetGame, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -272,9 +258,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
             {
                 // MaxGameCount is appended with "&" because the mobile parameter already opened
                 // the query string.
-                var result = await Get<GameListResponse>(_networkEngine.CasinoBase, $"/api/api/v2/history/games{_mobileQueryParameter}" + $"&MaxGameCount={maxCount}", (int)WiseauApiClientEndpoints.GetRecentlyPlayedGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<GameListResponse>(_networkEngine.CasinoBase, $"/api/api/v2/history/games{_mobileQueryParameter}" + $"&MaxGameCount={maxCount}", (int)WiseauApiClientEndpoints.GetRecentlyPlayedGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -286,9 +270,7 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
         {
             try
             {
-                var result = await Get<GameListResponse>(_networkEngine.CasinoBase, $"/api/api/v1/history/me/games{_mobileQueryParameter}" + $"&MaxGameCount={maxCount}", (int)WiseauApiClientEndpoints.GetRecentlyPlayedGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
-
-                return result;
+                return await Get<GameListResponse>(_networkEngine.CasinoBase, $"/api/api/v1/history/me/games{_mobileQueryParameter}" + $"&MaxGameCount={maxCount}", (int)WiseauApiClientEndpoints.GetRecentlyPlayedGames, new HttpRequestOptions { ThrowOnError = false }).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
