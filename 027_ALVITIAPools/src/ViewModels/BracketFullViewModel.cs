@@ -271,9 +271,9 @@ namespace ALVITIA.Pools.ViewModels
       _bracketPositions = new BracketPositions(roundMax);
 
       // Only first-round matches feed the lookup, because every team appears there.
-      foreach (var m in _bracketItems.Where(item => item.RoundNumber == 1).ToList()) {
-        _teamPickOutcomeIdLookup[m.TopTeamName] = m.TopOutcome.pickItemOutcomeId;
-        _teamPickOutcomeIdLookup[m.BottomTeamName] = m.BottomOutcome.pickItemOutcomeId;
+      foreach (var bracketItem in _bracketItems.Where(item => item.RoundNumber == 1).ToList()) {
+        _teamPickOutcomeIdLookup[bracketItem.TopTeamName] = bracketItem.TopOutcome.pickItemOutcomeId;
+        _teamPickOutcomeIdLookup[bracketItem.BottomTeamName] = bracketItem.BottomOutcome.pickItemOutcomeId;
       }
     }
 
@@ -290,8 +290,8 @@ namespace ALVITIA.Pools.ViewModels
       var count = _bracketItems.Count((item) => item.IsPicked);
       // The tiebreaker counts as one extra pick once the championship item has tiebreaker text.
       // This matches the fixed +1 in GetTotalPickCount.
-      var count2 = _bracketItems.Count((item) => item.IsChampionship && item.TieBreakerText != "");
-      return count + count2;
+      var tieBreakerCount = _bracketItems.Count((item) => item.IsChampionship && item.TieBreakerText != "");
+      return count + tieBreakerCount;
     }
 
     public long GetTotalPickCount()
@@ -302,15 +302,15 @@ namespace ALVITIA.Pools.ViewModels
 
       var count = _bracketItems.Count((item) => item.IsPickable);
       // Adds one slot for the tiebreaker to the pickable matches.
-      var count2 = 1;
-      return count + count2;
+      var tieBreakerCount = 1;
+      return count + tieBreakerCount;
 
     }
 
     public bool HasTieBreaker()
     {
-      var m = _bracketItems.Where(item => item.IsChampionship && item.TieBreakerText != "").FirstOrDefault();
-      if (m != null) {
+      var championship = _bracketItems.Where(item => item.IsChampionship && item.TieBreakerText != "").FirstOrDefault();
+      if (championship != null) {
         return true;
       }
 
@@ -319,9 +319,9 @@ namespace ALVITIA.Pools.ViewModels
 
     public string GetTieBreakerText()
     {
-      var m = _bracketItems.Where(item => item.IsChampionship && item.TieBreakerText != "").FirstOrDefault();
-      if (m != null) {
-        return m.TieBreakerText;
+      var championship = _bracketItems.Where(item => item.IsChampionship && item.TieBreakerText != "").FirstOrDefault();
+      if (championship != null) {
+        return championship.TieBreakerText;
       }
 
       return "";
@@ -329,9 +329,9 @@ namespace ALVITIA.Pools.ViewModels
 
     public long GetTieBreakerPickItemId()
     {
-      var m = _bracketItems.Where(item => item.TieBreakerText != "").FirstOrDefault();
-      if (m != null && m.TieBreakerPickItem != null) {
-        return m.TieBreakerPickItem.PickItemId;
+      var tieBreakerItem = _bracketItems.Where(item => item.TieBreakerText != "").FirstOrDefault();
+      if (tieBreakerItem != null && tieBreakerItem.TieBreakerPickItem != null) {
+        return tieBreakerItem.TieBreakerPickItem.PickItemId;
       }
 
       return 0;
@@ -449,16 +449,16 @@ namespace ALVITIA.Pools.ViewModels
       var rows = _groupedBracketItems[roundNumber];
       int currentR = 0;
 
-      foreach (var b in rows) {
+      foreach (var bracketItem in rows) {
 
         // The championship card is 75 wider than the others.
         var cellWidth = _bracketPositions.CellWidth;
-        if (b.IsChampionship) {
+        if (bracketItem.IsChampionship) {
           cellWidth += 75;
         }
 
         var view = new BracketFullOutcomeView() {
-          BindingContext = b,
+          BindingContext = bracketItem,
           WidthRequest = cellWidth,
           Margin = new Thickness(0),
           Padding = new Thickness(0)
@@ -469,9 +469,9 @@ namespace ALVITIA.Pools.ViewModels
         int xPos = roundIndex * _bracketPositions.CellWidth + roundIndex * _widthSeparation;
         int yPos = _bracketPositions.GetYPosition(roundIndex, currentR);
 
-        b.SetInitialPosition(xPos, yPos);
+        bracketItem.SetInitialPosition(xPos, yPos);
         // LoadViewsAtY tests ActualY, so it must be set before the view is recorded.
-        b.ActualY = yPos;
+        bracketItem.ActualY = yPos;
 
         
         _bracketViewsList.Add(new BracketView(view, new Point(xPos, yPos)));
@@ -491,7 +491,7 @@ namespace ALVITIA.Pools.ViewModels
         // none.
         for (long mR = 0; mR < rows.Count / 2; mR++) {
           
-          var c = new Image(){
+          var connector = new Image(){
             Source = _connectorImage.Source,
             Aspect = _connectorImage.Aspect,
             WidthRequest = _connectorImage.WidthRequest,
@@ -503,8 +503,8 @@ namespace ALVITIA.Pools.ViewModels
           // connector is then raised by half a card height (47 after integer division).
           var conY = _bracketPositions.GetYPosition(roundNumber, (int) mR) - _viewHeight / 2;
 
-          _absoluteLayout.Children.Add(c, new Point(conX, conY));
-          _connectorViews.Add(c);
+          _absoluteLayout.Children.Add(connector, new Point(conX, conY));
+          _connectorViews.Add(connector);
         }
       }
       
@@ -543,40 +543,40 @@ namespace ALVITIA.Pools.ViewModels
 
 
       var deviceWidth = Application.Current.MainPage.Width;
-      double buffIter = 0;
+      double extraYPosition = 0;
       
       // Header views stack from the top with fixed heights: 140, 70 and 75. Their total becomes
       // the bracket's Y offset.
-      foreach (var m in _extraViewModels) {
-        var pView = m as PoolSummaryCellViewModel;
-        if (pView != null) {
-          var psv = new PoolSummaryView(){BindingContext = pView, WidthRequest = deviceWidth};
-          _absoluteLayout.Children.Add(psv, new Point(0, buffIter));
-          buffIter += 140;
+      foreach (var viewModel in _extraViewModels) {
+        var poolSummaryViewModel = viewModel as PoolSummaryCellViewModel;
+        if (poolSummaryViewModel != null) {
+          var psv = new PoolSummaryView(){BindingContext = poolSummaryViewModel, WidthRequest = deviceWidth};
+          _absoluteLayout.Children.Add(psv, new Point(0, extraYPosition));
+          extraYPosition += 140;
         }
 
-        var eView = m as ScrollingEntryGroupItemSelectorViewModel;
-        if (eView != null) {
-          var egpv = new ScrollingEntryGroupItemSelectorView(){BindingContext = eView, WidthRequest = deviceWidth};
-          _absoluteLayout.Children.Add(egpv, new Point(0, buffIter));
-          buffIter += 70;
+        var entrySelectorViewModel = viewModel as ScrollingEntryGroupItemSelectorViewModel;
+        if (entrySelectorViewModel != null) {
+          var egpv = new ScrollingEntryGroupItemSelectorView(){BindingContext = entrySelectorViewModel, WidthRequest = deviceWidth};
+          _absoluteLayout.Children.Add(egpv, new Point(0, extraYPosition));
+          extraYPosition += 70;
         }
 
-        var rView = m as EntryRankingsViewModel;
-        if (rView != null) {
+        var rankingsViewModel = viewModel as EntryRankingsViewModel;
+        if (rankingsViewModel != null) {
           var erv = new EntryRankingsBracketsView(){
             BackgroundColor = Color.Black,
-            BindingContext = rView,
+            BindingContext = rankingsViewModel,
             WidthRequest = deviceWidth,
             HeightRequest = 60
           };
-          _absoluteLayout.Children.Add(erv, new Point(0, buffIter));
-          buffIter += 75;
+          _absoluteLayout.Children.Add(erv, new Point(0, extraYPosition));
+          extraYPosition += 75;
         }
       }
 
       // This must be set before CreateRound, because GetYPosition reads it.
-      _bracketPositions.YOffset = (int) buffIter;
+      _bracketPositions.YOffset = (int) extraYPosition;
 
       var maxRounds = (int) _bracketItems.Max(item => item.RoundNumber);
 
@@ -954,19 +954,19 @@ namespace ALVITIA.Pools.ViewModels
     /// </summary>
     public void CheckForChampionshipFinal()
     {
-      var m = _bracketItems
+      var championship = _bracketItems
         .Where(item => item.IsChampionship && item.MatchStatus.ToUpper() == "FINAL")
         .FirstOrDefault();
-      if (m != null) {
+      if (championship != null) {
         bool correct = false;
-        if (m.TopOutcome.isSelected != null) {
-          if (m.TopOutcome.isSelected.Value && m.TopOutcome.CorrectOutcome) {
+        if (championship.TopOutcome.isSelected != null) {
+          if (championship.TopOutcome.isSelected.Value && championship.TopOutcome.CorrectOutcome) {
             correct = true;
           }
         }
 
-        if (m.BottomOutcome.isSelected != null) {
-          if (m.BottomOutcome.isSelected.Value && m.BottomOutcome.CorrectOutcome) {
+        if (championship.BottomOutcome.isSelected != null) {
+          if (championship.BottomOutcome.isSelected.Value && championship.BottomOutcome.CorrectOutcome) {
             correct = true;
           }
         }
@@ -982,9 +982,9 @@ namespace ALVITIA.Pools.ViewModels
 
     public void UpdatePickItem(MatchOutcomePickItem pickItem)
     {
-      var m = _bracketItems.Where(item => item.PickItem.PickItemId == pickItem.PickItemId).FirstOrDefault();
-      if (m != null) {
-        m.UpdatePickItem(pickItem);
+      var bracketItem = _bracketItems.Where(item => item.PickItem.PickItemId == pickItem.PickItemId).FirstOrDefault();
+      if (bracketItem != null) {
+        bracketItem.UpdatePickItem(pickItem);
       }
     }
 

@@ -447,20 +447,20 @@ namespace ALVITIA.Pools.ViewModels
             {
                 var roundList = _groupedBracketItems[roundNumber];
                 var order = 0;
-                foreach (var outcomeMoel in roundList)
+                foreach (var outcomeModel in roundList)
                 {
                     // The cell width comes from CellWidth. The championship cell is 75 wider.
-                    var h = _bracketPositions.CellWidth;
+                    var cellWidth = _bracketPositions.CellWidth;
 
-                    if (outcomeMoel.IsChampionship)
+                    if (outcomeModel.IsChampionship)
                     {
-                        h += 75;
+                        cellWidth += 75;
                     }
 
                     var outcomeView = new BracketFullOutcomeView
                     {
-                        BindingContext = outcomeMoel,
-                        WidthRequest = h,
+                        BindingContext = outcomeModel,
+                        WidthRequest = cellWidth,
                         Margin = new Thickness(0, 0, 0, 0),
                         Padding = new Thickness(0),
                     };
@@ -469,8 +469,8 @@ namespace ALVITIA.Pools.ViewModels
                     // at 2 × 330 = 660.
                     var x = roundIndex * _bracketPositions.CellWidth + (roundIndex * _widthSeparation);
                     var y = _bracketPositions.GetYPosition(roundIndex, order);
-                    outcomeMoel.SetInitialPosition(x, y);
-                    outcomeMoel.ActualY = y;
+                    outcomeModel.SetInitialPosition(x, y);
+                    outcomeModel.ActualY = y;
 
                     _bracketViewsList.Add(new BracketView(outcomeView, new Point(x, y)));
 
@@ -503,27 +503,27 @@ namespace ALVITIA.Pools.ViewModels
             { 
                 var roundList = _groupedBracketItems[roundNumber];
                 var order = 0;
-                foreach (var outcomeMoel in roundList)
+                foreach (var outcomeModel in roundList)
                 {
-                    var h = _bracketPositions.CellWidth;
+                    var cellWidth = _bracketPositions.CellWidth;
 
-                    if (outcomeMoel.IsChampionship)
+                    if (outcomeModel.IsChampionship)
                     {
-                        h += 75;
+                        cellWidth += 75;
                     }
 
                     var outcomeView = new GenericBracketFullOutcomeView
                     {
-                        BindingContext = outcomeMoel,
-                        WidthRequest = h,
+                        BindingContext = outcomeModel,
+                        WidthRequest = cellWidth,
                         Margin = new Thickness(0, 0, 0, 0),
                         Padding = new Thickness(0),
                     };
 
                     var x = roundIndex * _bracketPositions.CellWidth + (roundIndex * _widthSeparation);
                     var y = _bracketPositions.GetYPosition(roundIndex, order);
-                    outcomeMoel.SetInitialPosition(x, y);
-                    outcomeMoel.ActualY = y;
+                    outcomeModel.SetInitialPosition(x, y);
+                    outcomeModel.ActualY = y;
 
                     _genericBracketViewsList.Add(new GenericBracketView(outcomeView, new Point(x, y)));
 
@@ -885,21 +885,21 @@ namespace ALVITIA.Pools.ViewModels
             // The layout height is 110 per cell plus the header offset. The final-four round gets
             // 150 extra and the championship gets 350 extra. For example, 4 cells with YOffset 285
             // give 440 + 285 = 725.
-            var rH = numItems * 110 + _bracketPositions.YOffset;
+            var heightRequest = numItems * 110 + _bracketPositions.YOffset;
             if (roundNumber == _finalFourRound)
             {
-                rH += 150;
+                heightRequest += 150;
             }
             else if (roundNumber == _champRound)
             {
-                rH += 350;
+                heightRequest += 350;
             }
 
             // Going back: every later round is laid out to the right at slots 1, 2, and so on,
             // then the target goes to slot 0. The height is applied before the moves.
             if (diff < 0)
             {
-                _absoluteLayout.HeightRequest = rH;
+                _absoluteLayout.HeightRequest = heightRequest;
                 HandleSpecialRounds(roundNumber);
 
                 var count = 1;
@@ -937,7 +937,7 @@ namespace ALVITIA.Pools.ViewModels
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await Task.Delay(500);
-                    _absoluteLayout.HeightRequest = rH;
+                    _absoluteLayout.HeightRequest = heightRequest;
                     HandleSpecialRounds(roundNumber);
                 });
             }
@@ -1015,8 +1015,8 @@ namespace ALVITIA.Pools.ViewModels
             if (_bracketItems != null && _bracketItems.Any())
             {
                 var isFinished = true;
-                var r = _bracketItems.Max(item => item.RoundNumber);
-                for (var i = 1L; i <= r; i++)
+                var maxRounds = _bracketItems.Max(item => item.RoundNumber);
+                for (var i = 1L; i <= maxRounds; i++)
                 {
                     var picked = _bracketItems.Where(item => item.IsPickable && !item.IsPicked && item.RoundNumber == i)
                         .OrderBy(item => item.CurrentY).FirstOrDefault();

@@ -357,13 +357,13 @@ namespace ALVITIA.Pools.ViewModels
 				// they are not kept in fields.
 				RankingCellTapped = new Command(() =>
 				{
-					var vc = new LiveEntryViewModel(_navigationContext, _gamingNetworkEngine,
+					var liveEntryViewModel = new LiveEntryViewModel(_navigationContext, _gamingNetworkEngine,
 						_pusherClient, _appStorage, _entryGroupApiClient, _sportCustomizer, _pickSetRendering, userProfileModule,
 						_entryResults, _poolDetails, poolResults, networkMonitor);
 
 					var page = new LiveEntryPage()
 					{
-						BindingContext = vc
+						BindingContext = liveEntryViewModel
 					};
 
 					_navigationContext.PushInnerAsync(page);

@@ -361,7 +361,7 @@ namespace ALVITIA.Pools.ViewModels
                     // The championship cell is 75 wider than the other cells.
                     cellWidth = cellWidth + 75;
                 }
-                var obj = new GenericBracketFullOutcomeView()
+                var outcomeView = new GenericBracketFullOutcomeView()
                 {
                     BindingContext = item,
                     WidthRequest = cellWidth,
@@ -378,10 +378,10 @@ namespace ALVITIA.Pools.ViewModels
                 item.ActualY = y;
                 // Views are only recorded here, not added to the layout; LoadViewsAtY adds them
                 // later when they scroll into view.
-                _bracketViewsList.Add(new GenericBracketView(obj, new Point(x, y)));
+                _bracketViewsList.Add(new GenericBracketView(outcomeView, new Point(x, y)));
                 if (!_bracketViews.ContainsKey(roundNumber))
                     _bracketViews[roundNumber] = new List<GenericBracketFullOutcomeView>();
-                _bracketViews[roundNumber].Add(obj);
+                _bracketViews[roundNumber].Add(outcomeView);
                 itemsCount = itemsCount + 1;
             }
 
@@ -443,36 +443,36 @@ namespace ALVITIA.Pools.ViewModels
             {
                 if (viewModel is PoolSummaryCellViewModel psvm)
                 {
-                    var obj = new PoolSummaryView()
+                    var summaryView = new PoolSummaryView()
                     {
                         BindingContext = psvm,
                         WidthRequest = deviceWidth
                     };
-                    _absoluteLayout.Children.Add(obj, new Point(0, extraYPosition));
+                    _absoluteLayout.Children.Add(summaryView, new Point(0, extraYPosition));
                     extraYPosition = extraYPosition + 140;
                 }
 
                 if (viewModel is ScrollingEntryGroupItemSelectorViewModel sevm)
                 {
-                    var obj = new ScrollingEntryGroupItemSelectorView()
+                    var selectorView = new ScrollingEntryGroupItemSelectorView()
                     {
                         BindingContext = sevm,
                         WidthRequest = deviceWidth
                     };
-                    _absoluteLayout.Children.Add(obj, new Point(0, extraYPosition));
+                    _absoluteLayout.Children.Add(selectorView, new Point(0, extraYPosition));
                     extraYPosition = extraYPosition + 70;
                 }
 
                 if (viewModel is EntryRankingsViewModel erm)
                 {
-                    var obj = new EntryRankingsBracketsView()
+                    var rankingsView = new EntryRankingsBracketsView()
                     {
                         BackgroundColor = Color.Black,
                         BindingContext = erm,
                         WidthRequest = deviceWidth,
                         HeightRequest = 50
                     };
-                    _absoluteLayout.Children.Add(obj, new Point(0, extraYPosition));
+                    _absoluteLayout.Children.Add(rankingsView, new Point(0, extraYPosition));
                     extraYPosition = extraYPosition + 75;
                 }
             }
