@@ -1328,11 +1328,11 @@ namespace ALVITIA.Pools.ViewModels
 					{
 						if (_pickSetType == PoolsPickSetTypes.SuperPools)
 						{
-							if (item is EntryGroupItemsViewModel itemx)
+							if (item is EntryGroupItemsViewModel superPoolsItem)
 							{
 								// In SuperPools, items with no selected outcome are left out of
 								// the list.
-								if (itemx.SingleViewModel.OutcomePickItem.Outcomes
+								if (superPoolsItem.SingleViewModel.OutcomePickItem.Outcomes
 									.Count(arg => arg.isSelected == true) == 0)
 								{
 									continue;
@@ -1342,11 +1342,11 @@ namespace ALVITIA.Pools.ViewModels
 
 						// A grouping header is inserted whenever the header text changes. Items
 						// that share a header must be next to each other, or the header repeats.
-						if (item is EntryGroupItemsViewModel y && y.SingleViewModel.GroupingHeader != currentGroupingHeader)
+						if (item is EntryGroupItemsViewModel groupItems && groupItems.SingleViewModel.GroupingHeader != currentGroupingHeader)
 						{
-							EntryGroupingHeaderViewModel header2 = new EntryGroupingHeaderViewModel(y.SingleViewModel.GroupingHeader);
-							currentGroupingHeader = y.SingleViewModel.GroupingHeader;
-							liveEntries.Add(header2);
+							EntryGroupingHeaderViewModel groupingHeader = new EntryGroupingHeaderViewModel(groupItems.SingleViewModel.GroupingHeader);
+							currentGroupingHeader = groupItems.SingleViewModel.GroupingHeader;
+							liveEntries.Add(groupingHeader);
 						}
 
 						liveEntries.Add(item);
@@ -1383,11 +1383,11 @@ namespace ALVITIA.Pools.ViewModels
 			// The entry result message, when present, is placed first as its own group.
 			if (pickSetDisplay.EntryResultMessage != null && pickSetDisplay.EntryResultMessage != "")
 		    {
-			    LiveInGamePageGroup survivorEntries2 = new LiveInGamePageGroup(false, "");
+			    LiveInGamePageGroup resultMessageGroup = new LiveInGamePageGroup(false, "");
 			    var singleLabelViewModel = new SingleLabelViewModel(pickSetDisplay.EntryResultMessage);
-			    survivorEntries2.Add(singleLabelViewModel);
+			    resultMessageGroup.Add(singleLabelViewModel);
 
-			    groupSource.Add(survivorEntries2);
+			    groupSource.Add(resultMessageGroup);
 			}
 
 		    if (_pickSetType == PoolsPickSetTypes.SuperPools)
@@ -1474,8 +1474,8 @@ namespace ALVITIA.Pools.ViewModels
 				    }
 			    }
 
-			    LiveInGamePageGroup survivorEntries2 = new LiveInGamePageGroup(_showEventStatusHeader, headerWeekText.ToUpper(), lockText != null ? lockText.ToUpper() : null);
-			    survivorEntries2.UpdateHorizontalTextAlignment(Xamarin.Forms.TextAlignment.Center);
+			    LiveInGamePageGroup weekGroup = new LiveInGamePageGroup(_showEventStatusHeader, headerWeekText.ToUpper(), lockText != null ? lockText.ToUpper() : null);
+			    weekGroup.UpdateHorizontalTextAlignment(Xamarin.Forms.TextAlignment.Center);
 
 			    // If no pick exists for this week, a placeholder row is added so the user can
 			    // still open edit picks for it.
@@ -1488,7 +1488,7 @@ namespace ALVITIA.Pools.ViewModels
 
 					    survivorEntry.PicksCommand = new Command(GotoEditPicksForEntryGroup);
 					    EntryGroupItemsViewModel survivorEntryItemsViewModel = new EntryGroupItemsViewModel(survivorEntry, _pickSetType);
-					    survivorEntries2.Add(survivorEntryItemsViewModel);
+					    weekGroup.Add(survivorEntryItemsViewModel);
 				    }
 			    }
 
@@ -1504,10 +1504,10 @@ namespace ALVITIA.Pools.ViewModels
 					newEntry.PicksCommand  = new Command(GotoEditPicksForEntryGroup);
 				    EntryGroupItemsViewModel survivorEntryItemsViewModel = new EntryGroupItemsViewModel(newEntry,_pickSetType);
 
-				    survivorEntries2.Add(survivorEntryItemsViewModel);
+				    weekGroup.Add(survivorEntryItemsViewModel);
 				}
 
-			    groupSource.Add(survivorEntries2);
+			    groupSource.Add(weekGroup);
 		    }
 
 		    GroupSource = groupSource;

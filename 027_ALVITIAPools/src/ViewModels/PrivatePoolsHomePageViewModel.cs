@@ -326,8 +326,8 @@ namespace ALVITIA.Pools.ViewModels
             sessionResult.Add(referAFriendVm);
             sessionResult.Add(lineSeparator);
 
-            var headerVm2 = new PrivatePoolsStepsHeaderViewModel("", "Join a Pool", "Enter the Invitation code sent by the pool owner.", false, false);
-            headerVm2.ViewMargin = new Thickness(20, 35, 20, 0);
+            var joinPoolHeaderVm = new PrivatePoolsStepsHeaderViewModel("", "Join a Pool", "Enter the Invitation code sent by the pool owner.", false, false);
+            joinPoolHeaderVm.ViewMargin = new Thickness(20, 35, 20, 0);
 
             // The first callback submits the typed code. The second keeps _currentInviteCode in
             // step with the text and turns the join button on only when the text is not empty.
@@ -349,21 +349,21 @@ namespace ALVITIA.Pools.ViewModels
             JoinButton.IsDisabled = true;
             JoinButton.ViewMargin = new Thickness(40, 10, 40, 10);
 
-            sessionResult.Add(headerVm2);
+            sessionResult.Add(joinPoolHeaderVm);
             sessionResult.Add(dataEntryVm);
             sessionResult.Add(JoinButton);
             sessionResult.Add(lineSeparator);
 
             if (_myPrivatePools.Count > 0)
             {
-                var headerVm3 = new PrivatePoolsStepsHeaderViewModel("", "My Pools", "", false, false);
-                headerVm3.ViewMargin = new Thickness(20, 35, 20, 0);
+                var myPoolsHeaderVm = new PrivatePoolsStepsHeaderViewModel("", "My Pools", "", false, false);
+                myPoolsHeaderVm.ViewMargin = new Thickness(20, 35, 20, 0);
 
                 // Sets the colour of the header's subtext. The app resources must define the
                 // FB_LOST_TEXT key, or the indexer throws.
-                headerVm3.HeaderSubTextColor = (Color)Application.Current.Resources["FB_LOST_TEXT"];
+                myPoolsHeaderVm.HeaderSubTextColor = (Color)Application.Current.Resources["FB_LOST_TEXT"];
 
-                sessionResult.Add(headerVm3);
+                sessionResult.Add(myPoolsHeaderVm);
 
                 foreach (var joinedPrivatePool in _myPrivatePools)
                 {
