@@ -222,7 +222,7 @@ namespace ALVITIA.Pools.ViewModels
             RendererStyle = _pickSetRendering.RendererForPickSetDisplay(picks);
             var pickItemsSourceResponse = RendererStyle.PickItems;
             // Pick set types 5 and 6 hide the clear, import and quick-pick buttons while editing.
-            if (_pickSetDisplay.PickSetTypeId == 5 || _pickSetDisplay.PickSetTypeId == 6)
+            if (_pickSetDisplay.PickSetTypeId == (int)PoolsPickSetTypes.SuperPools || _pickSetDisplay.PickSetTypeId == (int)PoolsPickSetTypes.Survivor)
             {
                 if (_isEdit)
                 {
@@ -279,7 +279,7 @@ namespace ALVITIA.Pools.ViewModels
             updateParams.EntryGroupKeys = new List<string>(){_entryGroupKey};
             updateParams.Picks = new List<PoolPick>();
             updateParams.PickSetId = _poolEntryGroupResponse.PoolDetails.PickSetId;
-            if (_pickSetDisplay.PickSetTypeId == 6)
+            if (_pickSetDisplay.PickSetTypeId == (int)PoolsPickSetTypes.Survivor)
             {
                 OutcomeTeamPicksSurvivor.ForEach(outcomeTeamPick =>
                 {
@@ -293,7 +293,7 @@ namespace ALVITIA.Pools.ViewModels
                 });
             }
 
-            if (_pickSetDisplay.PickSetTypeId == 5)
+            if (_pickSetDisplay.PickSetTypeId == (int)PoolsPickSetTypes.SuperPools)
             {
                 // After this loop, currentRound holds the grouping name of the last item whose
                 // round still locks in the future.

@@ -1066,7 +1066,7 @@ namespace ALVITIA.Pools.ViewModels
             _navigationContext = navigationContext;
             _fromStandings = false;
             // Pick item type 2 turns on spread display. Other types show team names only.
-            SetupViewModel(navigationContext, outcomePickItem, rnd, (outcomePickItem.PickItemTypeId == 2));
+            SetupViewModel(navigationContext, outcomePickItem, rnd, (outcomePickItem.PickItemTypeId == (int)PickItemTypeIds.Spread));
         }
 
         public EntryGroupItemViewModel(IGamingNavigationContext navigationContext, GenericBracketPickItem genericBracketPickitem, Pool pool, Random rnd)
@@ -1087,7 +1087,7 @@ namespace ALVITIA.Pools.ViewModels
             _currentSport = currentSport;
             // Set before SetupViewModel so the team updates inside it fill in the pick share.
             PickDistributionFlag = pickDistributionFlag;
-            SetupViewModel(navigationContext, outcomePickItem, rnd, outcomePickItem.PickItemTypeId == 2);
+            SetupViewModel(navigationContext, outcomePickItem, rnd, outcomePickItem.PickItemTypeId == (int)PickItemTypeIds.Spread);
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace ALVITIA.Pools.ViewModels
         public int SelectedCount { get; protected set; }
 
         public List<OutcomeTeamPickViewModel> OutcomeTeamPicks => _itemsSource.OfType<OutcomeTeamPickViewModel>().ToList();
-        public List<OutcomeTeamPickViewModel> OutcomeTeamPicksSurvivor => _pickSetDisplay?.PickSetTypeId == 6 ? OutcomeTeamPicks : new List<OutcomeTeamPickViewModel>();
+        public List<OutcomeTeamPickViewModel> OutcomeTeamPicksSurvivor => _pickSetDisplay?.PickSetTypeId == (int)PoolsPickSetTypes.Survivor ? OutcomeTeamPicks : new List<OutcomeTeamPickViewModel>();
         public List<IndividualEventGridViewModel> IndividualOutcomePicks => _itemsSource.OfType<IndividualEventGridViewModel>().ToList();
         public List<BracketOutcomeViewModel> BracketOutcomePicks => _bracketFullViewModel == null ? new List<BracketOutcomeViewModel>() : _bracketOutcomes;
         public List<GenericBracketOutcomeViewModel> GenericBracketOutcomePicks => _genericBracketFullViewModel == null ? new List<GenericBracketOutcomeViewModel>() : _genericBracketOutcomes;

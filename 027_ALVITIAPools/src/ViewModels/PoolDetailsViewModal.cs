@@ -298,7 +298,7 @@ namespace ALVITIA.Pools.ViewModels
                 PoolsDetailsQueryDateTimeFormatting.FormatStartDate(pool.PoolStartTime)));
 
             // The allowed-picks row shows only when PickSetTypeId is 5.
-            if (pool.PickSetTypeId == 5)
+            if (pool.PickSetTypeId == (int)PoolsPickSetTypes.SuperPools)
             {
                 //TOTAL ALLOWED PICKS
                 listItems.Add(new TwoColumnViewModel(

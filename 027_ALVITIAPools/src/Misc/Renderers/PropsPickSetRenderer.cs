@@ -161,7 +161,7 @@ namespace ALVITIA.Pools.Misc.Renderers
                     }                    
                 }
             }
-            else if (pickSetDisplay.PickSetTypeId == 5)
+            else if (pickSetDisplay.PickSetTypeId == (int)PoolsPickSetTypes.SuperPools)
             {
                 // A missing MaxTotalPicks shows as 0, e.g. "4/0 Picks Remaining".
                 long maxTotalPick = 0;
