@@ -382,14 +382,14 @@ namespace ALVITIA.Pools.ViewModels
       long maxRounds,
       List<BracketOutcomeViewModel> bItems)
     {
-      Dictionary<long, List<BracketOutcomeViewModel>> ret = new Dictionary<long, List<BracketOutcomeViewModel>>();
+      Dictionary<long, List<BracketOutcomeViewModel>> groupedBracketItems = new Dictionary<long, List<BracketOutcomeViewModel>>();
       for (int i = 1; i < maxRounds + 1; i++) {
         int roundNumber = i;
-        List<BracketOutcomeViewModel> tempItems =
+        List<BracketOutcomeViewModel> roundItems =
           bItems.Where(item => item.RoundNumber == roundNumber).ToList();
 
         if (roundNumber <= 1) {
-          ret[roundNumber] = tempItems;
+          groupedBracketItems[roundNumber] = roundItems;
           continue;
         }
         
@@ -397,9 +397,9 @@ namespace ALVITIA.Pools.ViewModels
         // the second is skipped.
         Dictionary<long, bool> usedMatches = new Dictionary<long, bool>();
 
-        tempItems = new List<BracketOutcomeViewModel>();
+        roundItems = new List<BracketOutcomeViewModel>();
         bool pickItemR2Top = true;
-        foreach (var prevItem in ret[i - 1]) {
+        foreach (var prevItem in groupedBracketItems[i - 1]) {
           var matchPickId = prevItem.PickItem.ChildPickItemId;
           if (!usedMatches.ContainsKey(matchPickId)) {
             // The lookup searches _bracketItems, not bItems. A child id with no matching item is
@@ -418,7 +418,7 @@ namespace ALVITIA.Pools.ViewModels
                 thisItem.SelectedRow = 1;
               }
 
-              tempItems.Add(thisItem);
+              roundItems.Add(thisItem);
               // The toggle flips only when an item was added, so skipped or missing ids do not
               // shift the pattern.
               pickItemR2Top = !pickItemR2Top;
@@ -429,10 +429,10 @@ namespace ALVITIA.Pools.ViewModels
         }
 
 
-        ret[roundNumber] = tempItems;
+        groupedBracketItems[roundNumber] = roundItems;
       }
 
-      return ret;
+      return groupedBracketItems;
     }
 
     /// <summary>

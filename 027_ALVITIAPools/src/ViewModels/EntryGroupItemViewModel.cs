@@ -1228,11 +1228,11 @@ namespace ALVITIA.Pools.ViewModels
                 }
                 HomePickDistribution = "";
                 if (outcome.PercentSelected.HasValue) {
-                    double temp = (double)outcome.PercentSelected.Value;
-                    HomePickDistribution = temp.ToString("0.00") + "%";
+                    double percentSelected = (double)outcome.PercentSelected.Value;
+                    HomePickDistribution = percentSelected.ToString("0.00") + "%";
                     // The percent arrives on a 0 to 100 scale and the progress bar uses 0 to 1.
                     // For example, 37.5 shows as "37.50%" with progress 0.375.
-                    HomePickDistributionProgress = temp/100;
+                    HomePickDistributionProgress = percentSelected/100;
                 }
                 // Check if all outcomes are incorrect, color them gray
                 CheckIfAllRed ();
@@ -1279,10 +1279,10 @@ namespace ALVITIA.Pools.ViewModels
                 }
                 AwayPickDistribution = "";
                 if (outcome.PercentSelected.HasValue) {
-                    double temp = (double)outcome.PercentSelected.Value;
-                    AwayPickDistribution = temp.ToString("0.00") + "%";
+                    double percentSelected = (double)outcome.PercentSelected.Value;
+                    AwayPickDistribution = percentSelected.ToString("0.00") + "%";
                     // The same 0 to 100 percent to 0 to 1 progress mapping as for the home side.
-                    AwayPickDistributionProgress = temp/100;
+                    AwayPickDistributionProgress = percentSelected/100;
                 }
                 // Check if all outcomes are incorrect, color them gray
                 CheckIfAllRed ();

@@ -98,10 +98,10 @@ namespace ALVITIA.Casino.ViewModels.Lobby
             }
             else
             {
-                (string, string, string) temp = this.NoneJurisdiction;
-                RegulatedByText = temp.Item1;
-                RegulationText = temp.Item2;
-                RegulationAbbrText = temp.Item3;
+                (string, string, string) noneJurisdiction = this.NoneJurisdiction;
+                RegulatedByText = noneJurisdiction.Item1;
+                RegulationText = noneJurisdiction.Item2;
+                RegulationAbbrText = noneJurisdiction.Item3;
             }
         }
     }
