@@ -16,10 +16,7 @@ namespace ALVITIA.Pools.TemplateSelectors
         
         private DataTemplate DetailsItemCellTemplate = new DataTemplate(typeof(DetailsItemCell));
         private DataTemplate SingleLabelCellTemplate = new DataTemplate(typeof(SingleLabelCell));
-		/// <summary>
-		/// Despite its name, this field holds the one-column button cell template.
-		/// </summary>
-		private DataTemplate OneColumnCellTemplate = new DataTemplate(typeof(OneColumnButtonCell));
+		private DataTemplate OneColumnButtonCellTemplate = new DataTemplate(typeof(OneColumnButtonCell));
 		private DataTemplate PayTableCellTemplate = new DataTemplate(typeof (PayTableCell));
 
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
@@ -32,7 +29,7 @@ namespace ALVITIA.Pools.TemplateSelectors
 			else if (typeof(SingleLabelViewModel) == item.GetType())
 				return SingleLabelCellTemplate;
 			else if (typeof(OneColumnButtonViewModel) == item.GetType())
-				return OneColumnCellTemplate;
+				return OneColumnButtonCellTemplate;
 			else if (typeof(PayTableViewModel) == item.GetType())
 				return PayTableCellTemplate;
 			

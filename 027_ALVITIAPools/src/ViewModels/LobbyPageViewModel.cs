@@ -2027,15 +2027,15 @@ namespace ALVITIA.Pools.ViewModels
                     break;
             }
 
-            return filters.Concat(ParseEventFilters(pools)).Concat(ParsePoolFilters(pools)).ToList();
+            return filters.Concat(ParsePoolFilters(pools)).Concat(ParseEventFilters(pools)).ToList();
         }
 
         /// <summary>
-        /// Despite the name, this builds one option per event category in display order. Each
+        /// This builds one option per event category in display order. Each
         /// option carries the game type ids found under that category; ids repeat when several
         /// pools share a type. A category is marked selected when SelectedFilters holds it.
         /// </summary>
-        private List<PoolFilterOption> ParsePoolFilters(List<Pool> fromPools)
+        private List<PoolFilterOption> ParseEventFilters(List<Pool> fromPools)
         {
             var returnFilters = new List<PoolFilterOption>();
 
@@ -2056,7 +2056,7 @@ namespace ALVITIA.Pools.ViewModels
         /// This builds one option per game type, ordered by the display ordinal of the first pool
         /// of each type. Each option carries that type's event category ids.
         /// </summary>
-        private List<PoolFilterOption> ParseEventFilters(List<Pool> fromPools)
+        private List<PoolFilterOption> ParsePoolFilters(List<Pool> fromPools)
         {
             var returnFilters = new List<PoolFilterOption>();
             
