@@ -19,10 +19,9 @@ namespace ALVITIA.Casino.ViewModels.Embed
         {
             get
             {
-                var points = Points;
                 // Smaller screens get smaller type text: below 400 gives 8, below 500 gives 10,
                 // otherwise 12.
-                return points switch
+                return Points switch
                 {
                     < 400 => 8,
                     < 500 => 10,

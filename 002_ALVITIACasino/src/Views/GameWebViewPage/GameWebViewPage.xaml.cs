@@ -90,9 +90,7 @@ namespace ALVITIA.Casino.Views.GameWebViewPage
                 _subscribedViewModel = null;
             }
 
-            var bindingContext = BindingContext;
-
-            if (bindingContext is GameWebViewPageViewModel gameWebViewPageViewModel)
+            if (BindingContext is GameWebViewPageViewModel gameWebViewPageViewModel)
             {
                 JackpotWinView.BindingContext = gameWebViewPageViewModel.MiriLorJackpotWinViewModel;
 
