@@ -44,7 +44,7 @@ namespace ALVITIA.Pools.ViewModels
             None
         }
 
-        private Random _r = new Random();
+        private Random _random = new Random();
         private ISportCustomizer _sportCustomizer;
 
         private Color _topCellBackground;
@@ -249,7 +249,7 @@ namespace ALVITIA.Pools.ViewModels
         {
             // The Random is shared with the caller, so random quick picks across cells draw from
             // one sequence.
-            _r = r;
+            _random = r;
             _roundName = roundName;
             IsLiveEntry = isLive;
             _pool = pool;
@@ -1048,7 +1048,7 @@ namespace ALVITIA.Pools.ViewModels
                     {
                         if (TopPickable && BottomPickable)
                         {
-                            if (NumberGeneratorUtility.GetRandomBoolean(_r))
+                            if (NumberGeneratorUtility.GetRandomBoolean(_random))
                             {
                                 TopSelected(null);
                             }

@@ -65,7 +65,7 @@ namespace ALVITIA.Pools.ViewModels
         private bool _isPicked;
         private IOutcomeSelector _outcomeSelector;
         private IGamingNavigationContext _navigationContext;
-        private Random _r = new Random();
+        private Random _random = new Random();
         private MatchOutcomePickItem _pickItem;
         private DKPoolsSportingEvent _currentSport;
         private MatchOutcomePickItemOutcome _topOutcome;
@@ -1605,7 +1605,7 @@ namespace ALVITIA.Pools.ViewModels
 
         public BracketsOutcomeViewModel(IGamingNavigationContext navigationContext, ISportCustomizer sportCustomizer, IOutcomeSelector outcomeSelector, DKPoolsSportingEvent currentSport, MatchOutcomePickItem pickItem, int selectedRow, Random r, Command<BracketsOutcomeViewModel> displayActionSheetTop, Command<BracketsOutcomeViewModel> displayActionSheetBottom, bool isChampionship, Pool pool, List<TieBreakerPickItem> tieBreakerPickItems, bool isLive, bool isMine, string roundName, List<MatchOutcomePickItem> firstRoundPickItems = null)
         {
-            _r = r;
+            _random = r;
             _roundName = roundName;
             IsLiveEntry = isLive;
             _pool = pool;
@@ -2539,7 +2539,7 @@ namespace ALVITIA.Pools.ViewModels
                     // rolling.
                     if(TopPickable && BottomPickable)
                     {
-                        if (NumberGeneratorUtility.GetRandomBoolean(_r))
+                        if (NumberGeneratorUtility.GetRandomBoolean(_random))
                         {
                             TopSelected(null);
                             return;
