@@ -657,12 +657,12 @@ namespace ALVITIA.Pools.ViewModels
         Device.BeginInvokeOnMainThread(() => {
 
           var counter = 0;
-          _bracketViews[roundNumber].ForEach(obj => {
+          _bracketViews[roundNumber].ForEach(outcomeView => {
 
-            obj.ViewModel.ActualY = -1;
+            outcomeView.ViewModel.ActualY = -1;
             // A round sent off screen is moved two screen widths to the left. ActualY is set to -1
             // so LoadViewsAtY never picks it up.
-            obj.ViewModel.MoveTo(obj, -1 * (long) AppHelper.ScreenSize.Width * 2, _bracketPositions.YOffset);
+            outcomeView.ViewModel.MoveTo(outcomeView, -1 * (long) AppHelper.ScreenSize.Width * 2, _bracketPositions.YOffset);
 
             counter++;
           });
@@ -677,7 +677,7 @@ namespace ALVITIA.Pools.ViewModels
         Device.BeginInvokeOnMainThread(() => {
 
           var counter = 0;
-          _bracketViews[roundNumber].ForEach(obj => {
+          _bracketViews[roundNumber].ForEach(outcomeView => {
             var iXPos = _bracketPositions.GetXPosition(location);
             var yChange = _bracketPositions.GetYPosition(location, counter);
 
@@ -685,13 +685,13 @@ namespace ALVITIA.Pools.ViewModels
             // being shown.
             if (roundNumber == _champRound && roundNumber == _currentRoundShowing) {
               yChange += 150;
-              iXPos = (int) ((_absoluteLayout.Width / 2) - ((obj.Width)/2));
+              iXPos = (int) ((_absoluteLayout.Width / 2) - ((outcomeView.Width)/2));
             }
 
 
-            obj.ViewModel.ActualY = yChange;
+            outcomeView.ViewModel.ActualY = yChange;
 
-            obj.ViewModel.MoveTo(obj, iXPos, yChange);
+            outcomeView.ViewModel.MoveTo(outcomeView, iXPos, yChange);
 
             counter++;
           });
@@ -790,7 +790,7 @@ namespace ALVITIA.Pools.ViewModels
       // Connectors are hidden during the move. After 500 ms they reappear, one for each pair of
       // cards in the target round, except in the championship round.
       Device.BeginInvokeOnMainThread(() => {
-        _connectorViews.ForEach(obj => { obj.IsVisible = false; });
+        _connectorViews.ForEach(connector => { connector.IsVisible = false; });
       });
       
       double scrollY = 0;
@@ -806,7 +806,7 @@ namespace ALVITIA.Pools.ViewModels
         }
         else
         {
-          _connectorViews.ForEach(obj => { obj.IsVisible = false; });
+          _connectorViews.ForEach(connector => { connector.IsVisible = false; });
         }
         
         // Loads any cards that the new positions bring into the current scroll band.
@@ -999,28 +999,28 @@ namespace ALVITIA.Pools.ViewModels
 
       _bracketViewsList.Where(view => !view.isDisplayed && (view.view.ViewModel.ActualY >= topY && view.view.ViewModel.ActualY <= bottomY))
         .ToList()
-        .ForEach(obj => {
-          long xV = obj.view.ViewModel.CurrentX - obj.view.ViewModel.OffsetX;
-          long yV = obj.view.ViewModel.CurrentY - obj.view.ViewModel.OffsetY;
+        .ForEach(bracketView => {
+          long xV = bracketView.view.ViewModel.CurrentX - bracketView.view.ViewModel.OffsetX;
+          long yV = bracketView.view.ViewModel.CurrentY - bracketView.view.ViewModel.OffsetY;
           var masterPoint = new Point(xV, yV);
-          _absoluteLayout.Children.Add(obj.view, masterPoint);
-          if (obj.view.ViewModel.IsChampionship) {
+          _absoluteLayout.Children.Add(bracketView.view, masterPoint);
+          if (bracketView.view.ViewModel.IsChampionship) {
             // The championship card is added first so its width can be measured, then re-added
             // centered when the championship round is showing.
-            xV = (long)(_absoluteLayout.Width / 2 - obj.view.Width / 2) - obj.view.ViewModel.CurrentX;
-            _absoluteLayout.Children.Remove(obj.view);
+            xV = (long)(_absoluteLayout.Width / 2 - bracketView.view.Width / 2) - bracketView.view.ViewModel.CurrentX;
+            _absoluteLayout.Children.Remove(bracketView.view);
             if (_currentRoundShowing == _champRound) {
               masterPoint = new Point(xV, yV);
-               _absoluteLayout.Children.Add(obj.view, masterPoint);
-              obj.isDisplayed = true;
+               _absoluteLayout.Children.Add(bracketView.view, masterPoint);
+              bracketView.isDisplayed = true;
             } else {
-              _absoluteLayout.Children.Add(obj.view, masterPoint);
-              obj.isDisplayed = true;
+              _absoluteLayout.Children.Add(bracketView.view, masterPoint);
+              bracketView.isDisplayed = true;
             }
             
           }
           else {
-            obj.isDisplayed = true;
+            bracketView.isDisplayed = true;
           }
         });
 

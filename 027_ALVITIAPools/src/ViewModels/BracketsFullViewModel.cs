@@ -769,20 +769,20 @@ namespace ALVITIA.Pools.ViewModels
                     var counter = 0;
                     if (_bracketViews != null && _bracketViews.Any())
                     {
-                        _bracketViews[roundNumber].ForEach(obj =>
+                        _bracketViews[roundNumber].ForEach(outcomeView =>
                         {
-                            obj.ViewModel.ActualY = -1;
-                            obj.ViewModel.MoveTo(obj, -(long) AppHelper.ScreenSize.Width * 2, _bracketPositions.YOffset);
+                            outcomeView.ViewModel.ActualY = -1;
+                            outcomeView.ViewModel.MoveTo(outcomeView, -(long) AppHelper.ScreenSize.Width * 2, _bracketPositions.YOffset);
                             counter++;
                         });
                         _bracketCurrentLocations[roundNumber] = location;
                     }
                     else
                     {
-                        _genericBracketViews[roundNumber].ForEach(obj =>
+                        _genericBracketViews[roundNumber].ForEach(outcomeView =>
                         {
-                            obj.ViewModel.ActualY = -1;
-                            obj.ViewModel.MoveTo(obj, -(long) AppHelper.ScreenSize.Width * 2, _bracketPositions.YOffset);
+                            outcomeView.ViewModel.ActualY = -1;
+                            outcomeView.ViewModel.MoveTo(outcomeView, -(long) AppHelper.ScreenSize.Width * 2, _bracketPositions.YOffset);
                             counter++;
                         });
                         _bracketCurrentLocations[roundNumber] = location;
@@ -796,7 +796,7 @@ namespace ALVITIA.Pools.ViewModels
                     var counter = 0;
                     if (_bracketViews != null && _bracketViews.Any())
                     {
-                        _bracketViews[roundNumber].ForEach(obj =>
+                        _bracketViews[roundNumber].ForEach(outcomeView =>
                         {
                             var x = _bracketPositions.GetXPosition(location);
                             var y = _bracketPositions.GetYPosition(location, counter);
@@ -807,18 +807,18 @@ namespace ALVITIA.Pools.ViewModels
                                 roundNumber == _currentRoundShowing)
                             {
                                 y += 150;
-                                x = (int) ((_absoluteLayout.Width / 2) - (obj.Width / 2));
+                                x = (int) ((_absoluteLayout.Width / 2) - (outcomeView.Width / 2));
                             }
 
-                            obj.ViewModel.ActualY = y;
-                            obj.ViewModel.MoveTo(obj, x, y);
+                            outcomeView.ViewModel.ActualY = y;
+                            outcomeView.ViewModel.MoveTo(outcomeView, x, y);
                             counter++;
                         });
                         _bracketCurrentLocations[roundNumber] = location;
                     }
                     else
                     {
-                        _genericBracketViews[roundNumber].ForEach(obj =>
+                        _genericBracketViews[roundNumber].ForEach(outcomeView =>
                         {
                             var x = _bracketPositions.GetXPosition(location);
                             var y = _bracketPositions.GetYPosition(location, counter);
@@ -826,11 +826,11 @@ namespace ALVITIA.Pools.ViewModels
                                 roundNumber == _currentRoundShowing)
                             {
                                 y += 150;
-                                x = (int) ((_absoluteLayout.Width / 2) - (obj.Width / 2));
+                                x = (int) ((_absoluteLayout.Width / 2) - (outcomeView.Width / 2));
                             }
 
-                            obj.ViewModel.ActualY = y;
-                            obj.ViewModel.MoveTo(obj, x, y);
+                            outcomeView.ViewModel.ActualY = y;
+                            outcomeView.ViewModel.MoveTo(outcomeView, x, y);
                             counter++;
                         });
                         _bracketCurrentLocations[roundNumber] = location;
@@ -945,7 +945,7 @@ namespace ALVITIA.Pools.ViewModels
             // All connectors are hidden during the slide. After 500 ms, the first numItems / 2 are
             // shown again unless the championship round is showing. No more are shown than the
             // connector list holds.
-            Device.BeginInvokeOnMainThread(() => { _connectorViews.ForEach(obj => { obj.IsVisible = false; }); });
+            Device.BeginInvokeOnMainThread(() => { _connectorViews.ForEach(connector => { connector.IsVisible = false; }); });
 
             double scrY = 0;
             Device.BeginInvokeOnMainThread(async () =>
@@ -960,7 +960,7 @@ namespace ALVITIA.Pools.ViewModels
                 }
                 else
                 {
-                    _connectorViews.ForEach(obj => { obj.IsVisible = false; });
+                    _connectorViews.ForEach(connector => { connector.IsVisible = false; });
                 }
 
                 // Cells that slid into the viewport are loaded at the current scroll position,
@@ -1234,35 +1234,35 @@ namespace ALVITIA.Pools.ViewModels
             {
                 _bracketViewsList.Where(view => !view.isDisplayed
                                                 && view.view.ViewModel.ActualY >= topY &&
-                                                view.view.ViewModel.ActualY <= bottomY).ToList().ForEach(obj =>
+                                                view.view.ViewModel.ActualY <= bottomY).ToList().ForEach(bracketView =>
                 {
                     // The layout position is the model's current position minus its offset.
-                    var x = obj.view.ViewModel.CurrentX - obj.view.ViewModel.OffsetX;
-                    var curY = obj.view.ViewModel.CurrentY - obj.view.ViewModel.OffsetY;
+                    var x = bracketView.view.ViewModel.CurrentX - bracketView.view.ViewModel.OffsetX;
+                    var curY = bracketView.view.ViewModel.CurrentY - bracketView.view.ViewModel.OffsetY;
                     var toPoint = new Point(x, curY);
-                    _absoluteLayout.Children.Add(obj.view, toPoint);
-                    if (obj.view.ViewModel.IsChampionship)
+                    _absoluteLayout.Children.Add(bracketView.view, toPoint);
+                    if (bracketView.view.ViewModel.IsChampionship)
                     {
                         // The championship cell is re-added at a horizontally centred x when its
                         // round is showing. Otherwise it goes back at its normal point.
-                        x = (long) ((_absoluteLayout.Width / 2) - (obj.view.Width / 2)) -
-                            obj.view.ViewModel.CurrentX;
-                        _absoluteLayout.Children.Remove(obj.view);
+                        x = (long) ((_absoluteLayout.Width / 2) - (bracketView.view.Width / 2)) -
+                            bracketView.view.ViewModel.CurrentX;
+                        _absoluteLayout.Children.Remove(bracketView.view);
                         if (_currentRoundShowing == _champRound)
                         {
                             toPoint = new Point(x, curY);
-                            _absoluteLayout.Children.Add(obj.view, toPoint);
-                            obj.isDisplayed = true;
+                            _absoluteLayout.Children.Add(bracketView.view, toPoint);
+                            bracketView.isDisplayed = true;
                         }
                         else
                         {
-                            _absoluteLayout.Children.Add(obj.view, toPoint);
-                            obj.isDisplayed = true;
+                            _absoluteLayout.Children.Add(bracketView.view, toPoint);
+                            bracketView.isDisplayed = true;
                         }
                     }
                     else
                     {
-                        obj.isDisplayed = true;
+                        bracketView.isDisplayed = true;
                     }
                 });
             }
@@ -1270,32 +1270,32 @@ namespace ALVITIA.Pools.ViewModels
             {
                 _genericBracketViewsList.Where(view => !view.isDisplayed
                                                 && view.view.ViewModel.ActualY >= topY &&
-                                                view.view.ViewModel.ActualY <= bottomY).ToList().ForEach(obj =>
+                                                view.view.ViewModel.ActualY <= bottomY).ToList().ForEach(bracketView =>
                 {
-                    var x = obj.view.ViewModel.CurrentX - obj.view.ViewModel.OffsetX;
-                    var curY = obj.view.ViewModel.CurrentY - obj.view.ViewModel.OffsetY;
+                    var x = bracketView.view.ViewModel.CurrentX - bracketView.view.ViewModel.OffsetX;
+                    var curY = bracketView.view.ViewModel.CurrentY - bracketView.view.ViewModel.OffsetY;
                     var toPoint = new Point(x, curY);
-                    _absoluteLayout.Children.Add(obj.view, toPoint);
-                    if (obj.view.ViewModel.IsChampionship)
+                    _absoluteLayout.Children.Add(bracketView.view, toPoint);
+                    if (bracketView.view.ViewModel.IsChampionship)
                     {
-                        x = (long) ((_absoluteLayout.Width / 2) - (obj.view.Width / 2)) -
-                            obj.view.ViewModel.CurrentX;
-                        _absoluteLayout.Children.Remove(obj.view);
+                        x = (long) ((_absoluteLayout.Width / 2) - (bracketView.view.Width / 2)) -
+                            bracketView.view.ViewModel.CurrentX;
+                        _absoluteLayout.Children.Remove(bracketView.view);
                         if (_currentRoundShowing == _champRound)
                         {
                             toPoint = new Point(x, curY);
-                            _absoluteLayout.Children.Add(obj.view, toPoint);
-                            obj.isDisplayed = true;
+                            _absoluteLayout.Children.Add(bracketView.view, toPoint);
+                            bracketView.isDisplayed = true;
                         }
                         else
                         {
-                            _absoluteLayout.Children.Add(obj.view, toPoint);
-                            obj.isDisplayed = true;
+                            _absoluteLayout.Children.Add(bracketView.view, toPoint);
+                            bracketView.isDisplayed = true;
                         }
                     }
                     else
                     {
-                        obj.isDisplayed = true;
+                        bracketView.isDisplayed = true;
                     }
                 });
             }

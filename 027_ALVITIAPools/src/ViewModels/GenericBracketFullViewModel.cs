@@ -559,13 +559,13 @@ namespace ALVITIA.Pools.ViewModels
                 Device.BeginInvokeOnMainThread(() =>
                {
                    var counter = 0;
-                   _bracketViews[roundNumber].ForEach((obj) =>
+                   _bracketViews[roundNumber].ForEach((outcomeView) =>
                    {
                        var yPosition = _bracketPositions.GetYPosition(location, counter);
-                       obj.ViewModel.ActualY = -1;
+                       outcomeView.ViewModel.ActualY = -1;
                        // Rounds moved off screen go two screen widths left and ActualY -1 keeps
                        // them out of lazy loading.
-                       obj.ViewModel.MoveTo(obj, -(long)AppHelper.ScreenSize.Width * 2, (long)_bracketPositions.YOffset);
+                       outcomeView.ViewModel.MoveTo(outcomeView, -(long)AppHelper.ScreenSize.Width * 2, (long)_bracketPositions.YOffset);
                        counter++;
                    });
 
@@ -577,7 +577,7 @@ namespace ALVITIA.Pools.ViewModels
                 Device.BeginInvokeOnMainThread(() =>
                {
                    var counter = 0;
-                   _bracketViews[roundNumber].ForEach((obj) =>
+                   _bracketViews[roundNumber].ForEach((outcomeView) =>
                    {
                        var yAdder = 0;
                        var xPosition = _bracketPositions.GetXPosition(location);
@@ -588,11 +588,11 @@ namespace ALVITIA.Pools.ViewModels
                        if (roundNumber == _champRound && roundNumber == _currentRoundShowing)
                        {
                            yAdder = yAdder + 150;
-                           xPosition = (int)((_absoluteLayout.Width / 2) - (obj.Width / 2));
+                           xPosition = (int)((_absoluteLayout.Width / 2) - (outcomeView.Width / 2));
                        }
                        yPosition = yPosition + yAdder;
-                       obj.ViewModel.ActualY = yPosition;
-                       obj.ViewModel.MoveTo(obj, xPosition, yPosition);
+                       outcomeView.ViewModel.ActualY = yPosition;
+                       outcomeView.ViewModel.MoveTo(outcomeView, xPosition, yPosition);
                        counter++;
                    });
 
@@ -695,9 +695,9 @@ namespace ALVITIA.Pools.ViewModels
             // except the championship.
             Device.BeginInvokeOnMainThread(() =>
             {
-                _connectorViews.ForEach((obj) =>
+                _connectorViews.ForEach((connector) =>
                 {
-                    obj.IsVisible = false;
+                    connector.IsVisible = false;
                 });
             });
 
@@ -720,9 +720,9 @@ namespace ALVITIA.Pools.ViewModels
                 }
                 else
                 {
-                    _connectorViews.ForEach((obj) =>
+                    _connectorViews.ForEach((connector) =>
                     {
-                        obj.IsVisible = false;
+                        connector.IsVisible = false;
                     });
                 }
 
@@ -899,34 +899,34 @@ namespace ALVITIA.Pools.ViewModels
             double topY = y;
             double bottomY = topY + Application.Current.MainPage.Height;
 
-            _bracketViewsList.Where((view) => (view.isDisplayed == false && view.view.ViewModel.ActualY >= topY && view.view.ViewModel.ActualY <= bottomY)).ToList().ForEach((obj) =>
+            _bracketViewsList.Where((view) => (view.isDisplayed == false && view.view.ViewModel.ActualY >= topY && view.view.ViewModel.ActualY <= bottomY)).ToList().ForEach((bracketView) =>
                     {
                         // Position is the current location less the view's offset, so the layout
                         // point plus its translation lands on CurrentX and CurrentY.
-                        var xPosition = obj.view.ViewModel.CurrentX - obj.view.ViewModel.OffsetX;
-                        var yPosition = obj.view.ViewModel.CurrentY - obj.view.ViewModel.OffsetY;
+                        var xPosition = bracketView.view.ViewModel.CurrentX - bracketView.view.ViewModel.OffsetX;
+                        var yPosition = bracketView.view.ViewModel.CurrentY - bracketView.view.ViewModel.OffsetY;
 
-                        _absoluteLayout.Children.Add(obj.view, new Point(xPosition, yPosition));
-                        if (obj.view.ViewModel.IsChampionship)
+                        _absoluteLayout.Children.Add(bracketView.view, new Point(xPosition, yPosition));
+                        if (bracketView.view.ViewModel.IsChampionship)
                         {
                             // The championship view is added first so its width is known, then
                             // re-added centred when its round is showing.
-                            var x = (long)(_absoluteLayout.Width / 2 - obj.view.Width / 2) - obj.view.ViewModel.CurrentX;
-                            _absoluteLayout.Children.Remove(obj.view);
+                            var x = (long)(_absoluteLayout.Width / 2 - bracketView.view.Width / 2) - bracketView.view.ViewModel.CurrentX;
+                            _absoluteLayout.Children.Remove(bracketView.view);
                             if (_currentRoundShowing == _champRound)
                             {
-                                _absoluteLayout.Children.Add(obj.view, new Point(x, yPosition));
-                                obj.isDisplayed = true;
+                                _absoluteLayout.Children.Add(bracketView.view, new Point(x, yPosition));
+                                bracketView.isDisplayed = true;
                             }
                             else
                             {
-                                _absoluteLayout.Children.Add(obj.view, new Point(xPosition, yPosition));
-                                obj.isDisplayed = true;
+                                _absoluteLayout.Children.Add(bracketView.view, new Point(xPosition, yPosition));
+                                bracketView.isDisplayed = true;
                             }
                         }
                         else
                         {
-                            obj.isDisplayed = true;
+                            bracketView.isDisplayed = true;
                         }
                     });
 
