@@ -138,18 +138,18 @@ namespace ALVITIA.Pools.ViewModels
             // SetChampionshipWinner call a few lines below.
             _champValueText = new Lazy<Label>(() =>
             {
-                var lba = new Label()
+                var winnerLabel = new Label()
                 {
                     Text = "-- NO TEAM SELECTED --",
                     FontFamily = "SairaSemiCondensed700"
                 };
-                lba.VerticalOptions = LayoutOptions.CenterAndExpand;
-                lba.HorizontalOptions = LayoutOptions.Center;
-                lba.FontSize = 24;
-                lba.TextColor = (Color)Application.Current.Resources["FB_PRIMARY_TEXT"];
-                lba.HorizontalTextAlignment = TextAlignment.Center;
-                lba.VerticalTextAlignment = TextAlignment.End;
-                return lba;
+                winnerLabel.VerticalOptions = LayoutOptions.CenterAndExpand;
+                winnerLabel.HorizontalOptions = LayoutOptions.Center;
+                winnerLabel.FontSize = 24;
+                winnerLabel.TextColor = (Color)Application.Current.Resources["FB_PRIMARY_TEXT"];
+                winnerLabel.HorizontalTextAlignment = TextAlignment.Center;
+                winnerLabel.VerticalTextAlignment = TextAlignment.End;
+                return winnerLabel;
             });
             _champTrophyIconText = new Label();
             _champTrophyIconText.Text = "\uf091";
@@ -314,21 +314,21 @@ namespace ALVITIA.Pools.ViewModels
                         {
                             // The child is looked up in the full _bracketItems list, not bItems; a
                             // child id with no item is skipped and does not flip the alternation.
-                            var gbI = _bracketItems.Where((item) => item.PickItem.PickItemId == pickItemId).ToList().FirstOrDefault();
-                            if (gbI != null)
+                            var childItem = _bracketItems.Where((item) => item.PickItem.PickItemId == pickItemId).ToList().FirstOrDefault();
+                            if (childItem != null)
                             {
                                 // Children alternate between row 2 and row 1 in the order they are
                                 // found, starting with row 2.
                                 if (selectTop)
                                 {
-                                    gbI.SelectedRow = 2;
+                                    childItem.SelectedRow = 2;
                                 }
                                 else
                                 {
-                                    gbI.SelectedRow = 1;
+                                    childItem.SelectedRow = 1;
                                 }
 
-                                roundItems.Add(gbI);
+                                roundItems.Add(childItem);
                                 selectTop = !selectTop;
                             }
                         }
@@ -502,16 +502,16 @@ namespace ALVITIA.Pools.ViewModels
                         // feeds, chosen by IsTopBracket.
                         if (model.TopNotPickable && model.BottomNotPickable)
                         {
-                            var bi = _groupedBracketItems.ContainsKey(i + 1) ? _groupedBracketItems[i + 1].Where((item) => item.PickItem.PickItemId == model.PickItem.ChildPickItemId).FirstOrDefault() : null;
-                            if (bi != null)
+                            var nextRoundItem = _groupedBracketItems.ContainsKey(i + 1) ? _groupedBracketItems[i + 1].Where((item) => item.PickItem.PickItemId == model.PickItem.ChildPickItemId).FirstOrDefault() : null;
+                            if (nextRoundItem != null)
                             {
                                 if (model.IsTopBracket)
                                 {
-                                    bi.SetNonPickable(GenericBracketOutcomeViewModel.SelectedTeam.Top);
+                                    nextRoundItem.SetNonPickable(GenericBracketOutcomeViewModel.SelectedTeam.Top);
                                 }
                                 else
                                 {
-                                    bi.SetNonPickable(GenericBracketOutcomeViewModel.SelectedTeam.Bottom);
+                                    nextRoundItem.SetNonPickable(GenericBracketOutcomeViewModel.SelectedTeam.Bottom);
                                 }
                             }
 

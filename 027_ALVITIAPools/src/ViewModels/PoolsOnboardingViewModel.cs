@@ -68,7 +68,7 @@ namespace ALVITIA.Pools.ViewModels
 
             // One command is shared by the carousel and ClosePage, so closing from either place
             // dismisses the modal and logs the same tracking event.
-            Command c = new Command(() =>
+            Command closeCommand = new Command(() =>
             {
                 // Tracking only happens when the modal can actually be dismissed; a null or
                 // disabled dismissModal makes closing do nothing and log nothing.
@@ -95,8 +95,8 @@ namespace ALVITIA.Pools.ViewModels
 
             // The carousel must be created before the command can run, because the lambda reads
             // its FinalSlide and Position when it is executed.
-            PoolsOnboardingCarouselViewModel = new PoolsOnboardingCarouselViewModel(c);
-            ClosePage = c;
+            PoolsOnboardingCarouselViewModel = new PoolsOnboardingCarouselViewModel(closeCommand);
+            ClosePage = closeCommand;
             LetsStart = new Command(() => 
             {
                 // Showing the carousel also changes the slide number reported on exit from 0 to
