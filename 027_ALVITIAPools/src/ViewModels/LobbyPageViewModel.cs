@@ -602,8 +602,8 @@ namespace ALVITIA.Pools.ViewModels
                 // The list stored in _upcomingPools is chosen before the fallback below. If
                 // Incomplete is requested while no unentered joins exist, _upcomingPools holds the
                 // upcoming entries and not the list that is shown.
-                var entryGroupSet = _currentUpcomingFilterType == UpcomingFilterType.Incomplete && entries.UnenteredPrivatePoolJoins != null ? entries.UnenteredPrivatePoolJoins : entries.UpcomingPoolEntries ?? new List<EntryGroupSet>();
-                _upcomingPools = new List<EntryGroupSet>(entryGroupSet);
+                var entryGroupSets = _currentUpcomingFilterType == UpcomingFilterType.Incomplete && entries.UnenteredPrivatePoolJoins != null ? entries.UnenteredPrivatePoolJoins : entries.UpcomingPoolEntries ?? new List<EntryGroupSet>();
+                _upcomingPools = new List<EntryGroupSet>(entryGroupSets);
                 // Unentered private pool joins are what make the Contests/Incomplete switch
                 // appear. When there are joins but no upcoming entries, the Incomplete list is
                 // forced and the switch is hidden, since only one side has content.
@@ -612,7 +612,7 @@ namespace ALVITIA.Pools.ViewModels
                     UpcomingContestsSegmentedControlVisible = true;
                     if (entries.UpcomingPoolEntries == null || entries.UpcomingPoolEntries.Count == 0)
                     {
-                        entryGroupSet = entries.UnenteredPrivatePoolJoins;
+                        entryGroupSets = entries.UnenteredPrivatePoolJoins;
                         _currentUpcomingFilterType = UpcomingFilterType.Incomplete;
                         UpcomingContestsSegmentedControlVisible = false;
                         HeaderText = "Incomplete Entries";
@@ -623,11 +623,11 @@ namespace ALVITIA.Pools.ViewModels
                     // When there are no unentered joins, the view always falls back to Contests,
                     // whatever segment was selected before.
                     _currentUpcomingFilterType = UpcomingFilterType.Contests;
-                    entryGroupSet = entries.UpcomingPoolEntries ?? new List<EntryGroupSet>();
+                    entryGroupSets = entries.UpcomingPoolEntries ?? new List<EntryGroupSet>();
                     UpcomingContestsSegmentedControlVisible = false;
                 }
 
-                var poolEntries = new List<EntryGroupSet>(entryGroupSet);
+                var poolEntries = new List<EntryGroupSet>(entryGroupSets);
 
                 // Sport and pool type filters and the sort apply only to Contests. Incomplete rows
                 // show in server order with no filters.
@@ -654,27 +654,27 @@ namespace ALVITIA.Pools.ViewModels
                 
                 // This total is summed but never read. A missing EntryDetails counts as 0.
                 double totalAmountInBlasts = 0;
-                foreach (var entryGroupSet1 in poolEntries)
+                foreach (var entryGroupSet in poolEntries)
                 {
-                    totalAmountInBlasts += entryGroupSet1.EntryDetails?.TotalEntryCost ?? 0;
+                    totalAmountInBlasts += entryGroupSet.EntryDetails?.TotalEntryCost ?? 0;
                     switch (_currentUpcomingFilterType)
                     {
                         case UpcomingFilterType.Contests:
                             {
-                                itemsSource.Add(new PoolSummaryCellViewModel(_navigationContext, _gamingNetworkEngine, _sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Upcoming, entryGroupSet1, null, new Command<Pool>(OpenEntryGroupPage), new Command<Pool>(AddEntryTapped), new Command<Pool>(ShareTapped), new Command<EntryGroupSet>(MakePicksTapped)));
+                                itemsSource.Add(new PoolSummaryCellViewModel(_navigationContext, _gamingNetworkEngine, _sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Upcoming, entryGroupSet, null, new Command<Pool>(OpenEntryGroupPage), new Command<Pool>(AddEntryTapped), new Command<Pool>(ShareTapped), new Command<EntryGroupSet>(MakePicksTapped)));
                             }
 
                             break;
 
                         case UpcomingFilterType.Incomplete:
                             {
-                                var vm = new PoolSummaryCellViewModel(_navigationContext, _gamingNetworkEngine, _sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Incomplete, entryGroupSet1.PoolDetails, null, new Command<Pool>(OpenEntryGroupPage), new Command<Pool>(AddEntryTapped), new Command<Pool>(ShareTapped), new Command<Pool>(MakePicksTapped), new Command<string>(OpenRemoveConfirmationAsync));
+                                var vm = new PoolSummaryCellViewModel(_navigationContext, _gamingNetworkEngine, _sportCustomizer, _pickSetRendering, PoolSummaryCellViewModel.PoolState.Incomplete, entryGroupSet.PoolDetails, null, new Command<Pool>(OpenEntryGroupPage), new Command<Pool>(AddEntryTapped), new Command<Pool>(ShareTapped), new Command<Pool>(MakePicksTapped), new Command<string>(OpenRemoveConfirmationAsync));
 
                                 // An Incomplete row is built from PoolDetails alone. It picks up
                                 // entry data only when the same PoolKey also appears among the
                                 // upcoming entries; otherwise it shows no entry details. Only the
                                 // first match is used.
-                                var entry = entries.UpcomingPoolEntries?.FirstOrDefault(groupSet => groupSet.PoolDetails.PoolKey == entryGroupSet1.PoolDetails.PoolKey);
+                                var entry = entries.UpcomingPoolEntries?.FirstOrDefault(groupSet => groupSet.PoolDetails.PoolKey == entryGroupSet.PoolDetails.PoolKey);
                                 if (entry != null)
                                 {
                                     vm.SetEntryData(entry.EntryDetails);
@@ -755,13 +755,13 @@ namespace ALVITIA.Pools.ViewModels
                 double totalAmountWon = 0;
                 if (entries.PoolResults != null)
                 {
-                    var entryGroupSet = new List<PoolResults>(entries.PoolResults);
-                    foreach (var entryGroupSet1 in entryGroupSet)
+                    var poolResultsList = new List<PoolResults>(entries.PoolResults);
+                    foreach (var poolResults in poolResultsList)
                     {
                         // Totals are taken from the current user's entry results. The amount
                         // risked is summed but never read.
-                        totalAmountRisked += entryGroupSet1.EntryResultsForCurrentUser.TotalEntryCost;
-                        totalAmountWon += entryGroupSet1.EntryResultsForCurrentUser.Winnings;
+                        totalAmountRisked += poolResults.EntryResultsForCurrentUser.TotalEntryCost;
+                        totalAmountWon += poolResults.EntryResultsForCurrentUser.Winnings;
 
                         var viewModel = new PoolSummaryCellViewModel(
                             _navigationContext, 
@@ -769,8 +769,8 @@ namespace ALVITIA.Pools.ViewModels
                             _sportCustomizer,
                             _pickSetRendering,
                             entryType == EntryType.Live ? PoolSummaryCellViewModel.PoolState.Live : PoolSummaryCellViewModel.PoolState.Recent, 
-                            entryGroupSet1.PoolDetails, 
-                            entryGroupSet1, 
+                            poolResults.PoolDetails, 
+                            poolResults, 
                             isLive,
                             new Command<PoolResults>(LivePoolCellTapped), 
                             new Command<PoolResults>(OpenStandingsPage),
