@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace ALVITIA.Native.MyBetsV2.Views
 {
     /// <summary>
-    /// The named elements of the view that InitializeComponent (MyBetsViewV2.3.xaml.cs) builds.
+    /// The named elements of the view that InitializeComponent (MyBetsViewV2.InitializeComponent.cs) builds.
     /// </summary>
     public partial class MyBetsViewV2
     {
