@@ -141,10 +141,8 @@ namespace ALVITIA.Native.Views.EventPage
 
         public void ResetPosition(double? height = null, double? width = null, System.Action finished = null)
         {
-            // Below, h is the width, used for horizontal limits, and w is the height, used for
-            // vertical ones.
-            var w = height ?? HeightRequest;
-            var h = width ?? WidthRequest;
+            var playerHeight = height ?? HeightRequest;
+            var playerWidth = width ?? WidthRequest;
 
             var translationX = 0.0;
             var translationY = 0.0;
@@ -158,21 +156,21 @@ namespace ALVITIA.Native.Views.EventPage
             {
                 if (_deltaX > 0)
                 {
-                    translationX = ParentWidth - (h); // snap to right
+                    translationX = ParentWidth - (playerWidth); // snap to right
                 }
             }
             else
             {
                 // Halfway position
-                if (TranslationX > (ParentWidth - h) / 2)
+                if (TranslationX > (ParentWidth - playerWidth) / 2)
                 {
-                    translationX = ParentWidth - (h); // snap to right
+                    translationX = ParentWidth - (playerWidth); // snap to right
                 }
             }
 
             // More than half the player past either side dismisses it, but only on a pan release,
             // when no height is passed.
-            if (TranslationX < -((h) / 2) || TranslationX + ((h) / 2) > ParentWidth)
+            if (TranslationX < -((playerWidth) / 2) || TranslationX + ((playerWidth) / 2) > ParentWidth)
             {
                 shouldDismissPlayer = !height.HasValue;
             }
@@ -185,14 +183,14 @@ namespace ALVITIA.Native.Views.EventPage
                 if (_deltaY < 0)
                 {
                     // Puts the top edge at the parent's top.
-                    translationY = (-ParentHeight + w);
+                    translationY = (-ParentHeight + playerHeight);
                 }
             }
             else
             {
-                if (TranslationY < (-ParentHeight + w) / 2)
+                if (TranslationY < (-ParentHeight + playerHeight) / 2)
                 {
-                    translationY = (-ParentHeight + w);
+                    translationY = (-ParentHeight + playerHeight);
                 }
             }
 
