@@ -55,12 +55,12 @@ namespace ALVITIA.Native.Api.MinApp
 	    /// </summary>
 	    private string GetCacheQueryParam(long interval = TWELVE_HOURS_IN_TICKS)
 	    {
-		    var utcDateTime = DateTime.Now;
-		    var offset = utcDateTime.Ticks % interval;
-		    var truncatedUtcDatetime = utcDateTime.AddTicks(-offset);
+		    var localDateTime = DateTime.Now;
+		    var offset = localDateTime.Ticks % interval;
+		    var truncatedLocalDateTime = localDateTime.AddTicks(-offset);
 		    // Round-trip format. It is URL-encoded because it contains colons and a time zone
 		    // offset.
-		    var param = System.Web.HttpUtility.UrlEncode(truncatedUtcDatetime.ToString("o", CultureInfo.CurrentCulture));
+		    var param = System.Web.HttpUtility.UrlEncode(truncatedLocalDateTime.ToString("o", CultureInfo.CurrentCulture));
 		    return param;
 	    }
     }
