@@ -248,17 +248,17 @@ namespace ALVITIA.Native.MyBetsV2.Views
             }
         }
 
-        private void CollectionChangedHandler(INotifyCollectionChanged arg1, NotifyCollectionChangedEventArgs arg2)
+        private void CollectionChangedHandler(INotifyCollectionChanged source, NotifyCollectionChangedEventArgs args)
         {
             // Only Add is applied incrementally; any other action rebuilds every row from the
             // source and scrolls to the top first.
-            if (arg2.Action == NotifyCollectionChangedAction.Add)
+            if (args.Action == NotifyCollectionChangedAction.Add)
             {
-                _bets.AddRange(CreateBetWrappers(arg2.NewItems.Cast<IBetViewModel>()));
+                _bets.AddRange(CreateBetWrappers(args.NewItems.Cast<IBetViewModel>()));
             }
             else
             {
-                if (arg1 is IEnumerable<IBetViewModel> collection)
+                if (source is IEnumerable<IBetViewModel> collection)
                 {
                     _bets.SyncAction(ScrollToTop);
                     _bets.ReplaceRange(CreateBetWrappers(collection));
@@ -273,9 +273,9 @@ namespace ALVITIA.Native.MyBetsV2.Views
             }
         }
 
-        private void PropertyChangedHandler(INotifyPropertyChanged arg1, PropertyChangedEventArgs arg2)
+        private void PropertyChangedHandler(INotifyPropertyChanged source, PropertyChangedEventArgs args)
         {
-            if (arg2.PropertyName == nameof(_viewModel.Content) && _viewModel.Content != null)
+            if (args.PropertyName == nameof(_viewModel.Content) && _viewModel.Content != null)
             {
                 SubscribeOnCollectionChanged();
                 // After the bets collection is hooked up, the Content property listener is no
