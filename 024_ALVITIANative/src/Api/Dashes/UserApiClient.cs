@@ -35,8 +35,7 @@ namespace ALVITIA.Native.Api.Dashes
             try
             {
                 var endpoint = _networkEngine.Api;
-                var result = await Get<UserInfoResponse>(endpoint, userInfoURL);
-                return result;
+                return await Get<UserInfoResponse>(endpoint, userInfoURL);
             }
             catch 
             {

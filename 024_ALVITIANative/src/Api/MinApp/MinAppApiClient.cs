@@ -38,8 +38,7 @@ namespace ALVITIA.Native.Api.MinApp
             {
                 // That brand fetches from BrandBase. Every other brand uses SportsbookBase.
                 var networkModel = BrandConfigUtility.GetBrandName() == "GALVEREL" ? _gamingNetworkEngine.BrandBase : _gamingNetworkEngine.SportsbookBase;
-                var result = await Get<MinAppConfigModel>(networkModel, _minAppEndpoint);
-                return result;
+                return await Get<MinAppConfigModel>(networkModel, _minAppEndpoint);
             }
             catch (Exception)
             {
@@ -60,8 +59,7 @@ namespace ALVITIA.Native.Api.MinApp
 		    var truncatedLocalDateTime = localDateTime.AddTicks(-offset);
 		    // Round-trip format. It is URL-encoded because it contains colons and a time zone
 		    // offset.
-		    var param = System.Web.HttpUtility.UrlEncode(truncatedLocalDateTime.ToString("o", CultureInfo.CurrentCulture));
-		    return param;
+		    return System.Web.HttpUtility.UrlEncode(truncatedLocalDateTime.ToString("o", CultureInfo.CurrentCulture));
 	    }
     }
 }

@@ -48,8 +48,7 @@ namespace ALVITIA.Native.Api.Scout
         {
             try
             {
-                var response = await Get<PlayersByTeamResponse>(_networkEngine.ScoutApi, string.Format("api/players/v1/sports/{0}/leagues/{1}/teams/{2}", sportId, leagueId, teamId));
-                return response;
+                return await Get<PlayersByTeamResponse>(_networkEngine.ScoutApi, string.Format("api/players/v1/sports/{0}/leagues/{1}/teams/{2}", sportId, leagueId, teamId));
             }
             catch
             {
@@ -65,9 +64,8 @@ namespace ALVITIA.Native.Api.Scout
             var numPlayers = FeatureManager.GetPlayerNavigationMaxPlayers();
             try
             {
-                var response = await Get<PlayersByLeagueResponse>(_networkEngine.ScoutApi,
+                return await Get<PlayersByLeagueResponse>(_networkEngine.ScoutApi,
                     string.Format("api/players/v1/sports/{0}/leagues/{1}/teams?includePlayers=true&limit={2}", sportId, leagueId, numPlayers));
-                return response;
             }
             catch
             {
@@ -80,8 +78,7 @@ namespace ALVITIA.Native.Api.Scout
         {
             try
             {
-                var response = await Get<FeaturedPlayersResponse>(_networkEngine.ScoutApi, "api/players/v1/players/featured");
-                return response;
+                return await Get<FeaturedPlayersResponse>(_networkEngine.ScoutApi, "api/players/v1/players/featured");
             }
             catch
             {
@@ -94,8 +91,7 @@ namespace ALVITIA.Native.Api.Scout
         {
             try
             {
-                var response = await Get<TeamsByLeagueResponse>(_networkEngine.ScoutApi, $"api/players/v1/sports/{sportId}/leagues/{leagueId}/teams");
-                return response;
+                return await Get<TeamsByLeagueResponse>(_networkEngine.ScoutApi, $"api/players/v1/sports/{sportId}/leagues/{leagueId}/teams");
             }
             catch
             {
@@ -108,8 +104,7 @@ namespace ALVITIA.Native.Api.Scout
         {
             try
             {
-                var response = await Get<LeaguesResponse>(_networkEngine.ScoutApi, "api/players/v1/leagues");
-                return response;
+                return await Get<LeaguesResponse>(_networkEngine.ScoutApi, "api/players/v1/leagues");
             }
             catch
             {
@@ -122,8 +117,7 @@ namespace ALVITIA.Native.Api.Scout
         {
             try
             {
-                var response = await Get<StatisticsCategoriesResponse>(_networkEngine.ScoutApi, $@"api/players/v1/players/{playerId}/statistics/categories");
-                return response;
+                return await Get<StatisticsCategoriesResponse>(_networkEngine.ScoutApi, $@"api/players/v1/players/{playerId}/statistics/categories");
             }
             catch
             {
@@ -158,8 +152,7 @@ namespace ALVITIA.Native.Api.Scout
 
             try
             {
-                var response = await Get<StatisticsResponse>(_networkEngine.ScoutApi, endpoint);
-                return response;
+                return await Get<StatisticsResponse>(_networkEngine.ScoutApi, endpoint);
             }
             catch
             {
@@ -174,8 +167,7 @@ namespace ALVITIA.Native.Api.Scout
             var limit = FeatureManager.GetPlayerNewsLimit();
             try
             {
-                var response = await Get<PlayerNewsResponse>(_networkEngine.ScoutApi, $"api/players/v1/players/{playerId}/news?limit={limit}");
-                return response;
+                return await Get<PlayerNewsResponse>(_networkEngine.ScoutApi, $"api/players/v1/players/{playerId}/news?limit={limit}");
             }
             catch
             {

@@ -37,8 +37,7 @@ namespace ALVITIA.Native.Api.StaticResource
 
             try
             {
-                var result = await Get<List<ServiceStatusNotificationResponse>>(_networkEngine.BrandBase, url).ConfigureAwait(false);
-                return result;
+                return await Get<List<ServiceStatusNotificationResponse>>(_networkEngine.BrandBase, url).ConfigureAwait(false);
             }
             catch (Exception)
             {

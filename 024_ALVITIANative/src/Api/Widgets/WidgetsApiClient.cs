@@ -39,8 +39,7 @@ namespace ALVITIA.Native.Api.Widgets
                     // cached copies are bypassed. Its format follows the current culture.
                     requestString += $"?Date={DateTime.Now}";
                 }
-                var response = await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
-                return response;
+                return await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
             }
             catch (Exception ex)
             {
@@ -60,8 +59,7 @@ namespace ALVITIA.Native.Api.Widgets
                 {
                     requestString += $"?Date={DateTime.Now}";
                 }
-                var response = await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
-                return response;
+                return await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
             }
             catch (Exception ex)
             {
@@ -76,8 +74,7 @@ namespace ALVITIA.Native.Api.Widgets
                 // This request gets no ops-mode timestamp, unlike the home, fallback and quick
                 // parlay requests.
                 string requestString = $"/sportsbook/configuration/widgets/{ProductConfigurationModule.ActiveSiteExperience}/league/V1/widgets.json".ToLower();
-                var response = await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
-                return response;
+                return await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
             }
             catch (Exception ex)
             {
@@ -91,8 +88,7 @@ namespace ALVITIA.Native.Api.Widgets
             try
             {
                 string requestString = $"/sportsbook/configuration/widgets/{ProductConfigurationModule.ActiveSiteExperience}/event/V1/widgets.json".ToLower();
-                var response = await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
-                return response;
+                return await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
             }
             catch (Exception ex)
             {
@@ -110,8 +106,7 @@ namespace ALVITIA.Native.Api.Widgets
                     requestString += $"?Date={DateTime.Now}";
                 }
                 // Quick parlay is fetched through SportsbookBase rather than WidgetsClient.
-                var response = await Get<QuickParlayWidgetsResponseWrapper>(_networkEngine.SportsbookBase, requestString);
-                return response;
+                return await Get<QuickParlayWidgetsResponseWrapper>(_networkEngine.SportsbookBase, requestString);
             }
             catch (Exception ex)
             {
@@ -127,8 +122,7 @@ namespace ALVITIA.Native.Api.Widgets
                 // lowercased too. For example, "Ab C" becomes "ab+c".
                 string requestString = $"/sportsbook/configuration/widgets/{ProductConfigurationModule.ActiveSiteExperience}/specialeventtakeover-{HttpUtility.UrlEncode(eventId)}/V1/widgets.json".ToLower();
 
-                var response = await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
-                return response;
+                return await Get<WidgetsResponseWrapper>(_networkEngine.WidgetsClient, requestString);
             }
             catch (Exception ex)
             {
