@@ -25,8 +25,7 @@ namespace ALVITIA.Identity.PlaySpans.Helpers
             }
             // Malformed Base64 throws FormatException here rather than returning null.
             var bytes = Convert.FromBase64String(body);
-            var jwsSb = JsonConvert.DeserializeObject<JwsSb>(Encoding.UTF8.GetString(bytes));
-            return jwsSb;
+            return JsonConvert.DeserializeObject<JwsSb>(Encoding.UTF8.GetString(bytes));
         }
     }
 }
