@@ -131,18 +131,15 @@ public static class GlideExtensions
             {
                 case Xamarin.Forms.FileImageSource fileSource:
                 {
-                    var result = await LoadBitmapFromFile(context, fileSource.File, token).ConfigureAwait(false);
-                    return result;
+                    return await LoadBitmapFromFile(context, fileSource.File, token).ConfigureAwait(false);
                 }
                 case Xamarin.Forms.UriImageSource uriSource:
                 {
-                    var result = await LoadBitmapFromUri(context, uriSource.Uri, token).ConfigureAwait(false);
-                    return result;
+                    return await LoadBitmapFromUri(context, uriSource.Uri, token).ConfigureAwait(false);
                 }
                 case ALVITIA.Native.ImageLoading.UriImageSource2 uriSource2:
                 {
-                    var result = await LoadBitmapFromUri(context, uriSource2.Uri, token).ConfigureAwait(false);
-                    return result;
+                    return await LoadBitmapFromUri(context, uriSource2.Uri, token).ConfigureAwait(false);
                 }
             }
 
@@ -203,8 +200,7 @@ public static class GlideExtensions
             try
             {
                 // A failed or non-bitmap result comes back as null.
-                var bitmap = future.Get() as Bitmap;
-                return bitmap;
+                return future.Get() as Bitmap;
             }
             finally
             {

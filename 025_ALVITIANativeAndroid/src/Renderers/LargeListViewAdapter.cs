@@ -131,9 +131,7 @@ namespace ALVITIA.Native.Android.Renderers
                 throw new Exception("Method GetCellForPosition not found");
             }
             // The result is null when the call does not return a Cell.
-            var result = method.Invoke(_adapter, new object[] { position }) as Cell;
-
-            return result;
+            return method.Invoke(_adapter, new object[] { position }) as Cell;
         }
 
         public override View GetDropDownView(int position, View convertView, ViewGroup parent)
