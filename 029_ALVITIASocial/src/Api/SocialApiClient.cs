@@ -182,9 +182,7 @@ namespace ALVITIA.Social.Api
                 // string.
                 var successEnum = result["success"].ToString();
                 // A bet that is a JSON object comes back as its indented JSON text.
-                var bet = result["bet"].ToString();
-
-                return bet;
+                return result["bet"].ToString();
             }
             catch
             {
