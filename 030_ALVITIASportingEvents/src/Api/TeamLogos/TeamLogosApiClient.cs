@@ -29,8 +29,7 @@ namespace ALVITIA.SportingEvents.Api.TeamLogos
                 // The hourly query value changes the request address, so each hour misses any HTTP
                 // cache. Local time is used.
                 var time = $"time={DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}-{DateTime.Now.Hour}"; // Force caching to update every hour
-                var result = await Get<TeamLogosResponse>(_networkEngine.SportsbookBase, $"static/logos/provider/2/logos.json?{time}");
-                return result;
+                return await Get<TeamLogosResponse>(_networkEngine.SportsbookBase, $"static/logos/provider/2/logos.json?{time}");
             }
             catch (Exception)
             {
