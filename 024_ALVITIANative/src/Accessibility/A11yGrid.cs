@@ -376,7 +376,7 @@ namespace ALVITIA.Native.Accessibility
                         description.PropertyChanged += ReadoutDescription_PropertyChanged;
                     }
 
-                    ((BindableObject)visualElement).PropertyChanged += LabelOrImage_PropertyChanged;
+                    visualElement.PropertyChanged += LabelOrImage_PropertyChanged;
                 }
 
             }
@@ -411,7 +411,7 @@ namespace ALVITIA.Native.Accessibility
             // value before it is overwritten here.
             if (isViewInTapArea)
             {
-                AutomationProperties.SetIsInAccessibleTree((BindableObject)child, IsViewTappable(child));
+                AutomationProperties.SetIsInAccessibleTree(child, IsViewTappable(child));
             }
         }
 
@@ -476,7 +476,7 @@ namespace ALVITIA.Native.Accessibility
                     description.PropertyChanged -= ReadoutDescription_PropertyChanged;
                 }
 
-                ((BindableObject)visualElement).PropertyChanged -= LabelOrImage_PropertyChanged;
+                visualElement.PropertyChanged -= LabelOrImage_PropertyChanged;
             }
 
             if (child is Layout layout && (layout is Grid || layout is StackLayout) && !(layout is A11yGrid))

@@ -11,7 +11,7 @@ namespace ALVITIA.Native.Storybook
 		/// </summary>
 		public IChapter Parent
 		{
-			get { return Shared.Instance<C>() as IChapter; }
+			get { return Shared.Instance<C>(); }
 		}
 
 		public abstract string Title { get; }

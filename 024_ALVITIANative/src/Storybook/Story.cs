@@ -14,7 +14,7 @@ namespace ALVITIA.Native.Storybook
         /// </summary>
         public IChapter Chapter
         {
-            get { return Shared.Instance<C>() as IChapter; }
+            get { return Shared.Instance<C>(); }
         }
 
         public abstract string Title

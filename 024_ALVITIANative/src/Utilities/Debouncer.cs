@@ -59,7 +59,7 @@ namespace ALVITIA.Native.Utilities
                 var timeToWaitInMS = _interval - TimeSinceLastInvocationInMS();
                 await Task.Delay((int)(timeToWaitInMS < 0 ? 0 : timeToWaitInMS));
             }
-            while (TimeSinceLastInvocationInMS() < (double)_interval);
+            while (TimeSinceLastInvocationInMS() < _interval);
 
             // Cleared before the action runs, so a call made during the action starts a new wait.
             Action action;

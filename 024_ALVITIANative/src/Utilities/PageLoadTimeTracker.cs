@@ -95,7 +95,7 @@ namespace ALVITIA.Native.Utilities
                 return;
             }
 
-            TCS.TrySetResult((double?)_sw.Elapsed.TotalMilliseconds);
+            TCS.TrySetResult(_sw.Elapsed.TotalMilliseconds);
         }
 
         public static async Task<Dictionary<string, object>> GetPageLoadTime(Page page)

@@ -44,7 +44,7 @@ namespace ALVITIA.Native.ViewModels
                 // event ids.
                 if (!(_event is null))
                 {
-                    ((INavigationContext)NativeApp.Instance.DependencyLocator.Get<IGamingNavigationContext>()).OpenDeeplink("dksb://sb/instanttennis/"+_event.EventGroupId + '/' + _event.EventId, "");
+                    NativeApp.Instance.DependencyLocator.Get<IGamingNavigationContext>().OpenDeeplink("dksb://sb/instanttennis/"+_event.EventGroupId + '/' + _event.EventId, "");
                 }
             });
         }

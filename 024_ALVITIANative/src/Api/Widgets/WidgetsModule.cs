@@ -506,7 +506,7 @@ namespace ALVITIA.Native.Api.Widgets
                 return _widgetConfigurationMapping[WidgetPage.QuickParlay.ToString()]
                     .Where(IsWidgetActive).Where(widget =>
                         widget.ExcludedSiteExperiences?.Contains(ProductConfigurationModule
-                            .ActiveSiteExperience) != true).OfType<LeagueWidget>().OrderBy(x => (int)x.Rank).ToList();        
+                            .ActiveSiteExperience) != true).OfType<LeagueWidget>().OrderBy(x => x.Rank).ToList();        
             }
 
             return new List<LeagueWidget>();

@@ -87,7 +87,7 @@ namespace ALVITIA.Native.ViewModels.InGameWidget
         {
             if (RemainingItemViewModels.Count > 0)
             {
-                RemainingItemViewModels.RemoveAt((int)RemainingItemViewModels.Count - 1);
+                RemainingItemViewModels.RemoveAt(RemainingItemViewModels.Count - 1);
             }
             else if (DefaultItemViewModel != null)
             {

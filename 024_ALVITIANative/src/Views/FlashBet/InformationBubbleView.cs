@@ -240,7 +240,7 @@ namespace ALVITIA.Native.Views.FlashBet
 
             var formattedString = new FormattedString();
 
-            var number = (int)informationBubbleView.MarketCount;
+            var number = informationBubbleView.MarketCount;
 
             formattedString.Spans.Add(new Span
             {

@@ -10,7 +10,7 @@ namespace ALVITIA.Native.Views.QuickParlay
             // Reuses the main-markets view, only widening its middle label to two lines.
             TrendingMainMarketsView view = (TrendingMainMarketsView)Activator.CreateInstance(typeof(TrendingMainMarketsView));
             view.ExpandMiddleLabelToTwoLines();
-            this.View = (View)view;
+            this.View = view;
         }
     }
 }
