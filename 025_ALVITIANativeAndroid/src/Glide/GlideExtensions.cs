@@ -43,7 +43,7 @@ public static class GlideExtensions
 
             if (imageView is IGlideRenderer imageRenderer &&
                 !imageRenderer.IsSizeSet &&
-                IsSizeKnown(((FormsPlatform.IVisualElementRenderer)imageRenderer).Element))
+                IsSizeKnown(imageRenderer.Element))
             {
                 // If we call `Load()` while the image view doesn't have a unknown size,
                 // then Glide will automatically override the requested dimensions to
@@ -227,7 +227,7 @@ public static class GlideExtensions
                 GlideForms.Debug("Loading `{0}` as an Android resource", file);
                 // Without a known size the resource is set directly, skipping Glide and its size
                 // override, and counts as loaded.
-                if (imageView is IGlideRenderer imageRenderer && IsSizeKnown(((FormsPlatform.IVisualElementRenderer)imageRenderer).Element))
+                if (imageView is IGlideRenderer imageRenderer && IsSizeKnown(imageRenderer.Element))
                 {
                     var builder = request.Load((Java.Lang.Integer)resourceId);
                     return LoadIntoView(builder, imageView);
