@@ -174,7 +174,7 @@ namespace ALVITIA.Mocks.Betting.Wagers
             await Task.Delay(2000);
             await _betSlipState.AddOutcomesFromDeepLink(selectionIds.ToList());
             await Task.Delay(1000);
-            ((KeyboardButtonViewModel) _betSlipState.BetSlipViewModel.Keyboard.StandardKeyboard.AddButtons[2])
+            _betSlipState.BetSlipViewModel.Keyboard.StandardKeyboard.AddButtons[2]
                 .ButtonCommand.Execute(new object());
         }
 
