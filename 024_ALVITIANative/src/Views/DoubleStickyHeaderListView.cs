@@ -787,11 +787,8 @@ namespace ALVITIA.Native.Views
                 return;
             }
 
-            var t1 = ScrollableTopStickyHeader.CreateContent();
-            var t2 = ScrollableTopStickyHeader.CreateContent();
-
-            _scrollableTopStuckHeader = t1 as View;
-            _scrollableTopUnstuckHeader = t2 as View;
+            _scrollableTopStuckHeader = ScrollableTopStickyHeader.CreateContent() as View;
+            _scrollableTopUnstuckHeader = ScrollableTopStickyHeader.CreateContent() as View;
 
             _scrollableTopStuckHeader.IsVisible = false;
             _scrollableTopStuckHeader.VerticalOptions = LayoutOptions.Start;
@@ -866,11 +863,8 @@ namespace ALVITIA.Native.Views
 
             // Two instances from one template: the stuck copy overlays the list, and the unstuck
             // copy scrolls inside the header.
-            var t1 = StickyScrollView.CreateContent();
-            var t2 = StickyScrollView.CreateContent();
-
-            var stuckScrollView = t1 as Layout;
-            var unstuckScrollView = t2 as Layout;
+            var stuckScrollView = StickyScrollView.CreateContent() as Layout;
+            var unstuckScrollView = StickyScrollView.CreateContent() as Layout;
 
             unstuckScrollView.Margin = new Thickness(0, 0, 0, ContentOffset);
 
