@@ -305,7 +305,7 @@ namespace ALVITIA.Native.Views.Sportsbook
                     // The body starts below the 7-unit arrow. Shrinking height by the same amount
                     // keeps the body plus arrow within the requested height, e.g. 100 gives a body
                     // from y 7 to 100.
-                    y = 7d;
+                    y = TRIANGLE_HEIGHT;
                     actualPoint = new Point(totalWidthOffset, 0d);
                     topRight = new Point(totalWidthOffset + TRIANGLE_BASE / 2, TRIANGLE_HEIGHT);
                     bottomRight = new Point(totalWidthOffset - TRIANGLE_BASE / 2, TRIANGLE_HEIGHT);
