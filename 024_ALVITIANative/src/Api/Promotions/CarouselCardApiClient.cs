@@ -31,8 +31,8 @@ namespace ALVITIA.Native.Api.Promotions
         {
             // Allows up to 10 retries, with the wait growing between attempts.
             DefaultRetryOptions = new RetryOptions { RetryCount = 10, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 8;
+            NetworkErrorProjectCode = ErrorReportingProjectCode.ND;
+            NetworkErrorApiClientCode = (int)GamingApiClients.CarouselCardApiClient;
         }        
 
         /// <summary>

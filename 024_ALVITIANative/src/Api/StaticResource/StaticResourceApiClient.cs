@@ -22,8 +22,8 @@ namespace ALVITIA.Native.Api.StaticResource
             // This client retries twice with exponentially growing waits. Its network errors carry
             // project code 0 and client code 20.
             DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 20;
+            NetworkErrorProjectCode = ErrorReportingProjectCode.ND;
+            NetworkErrorApiClientCode = (int)GamingApiClients.StaticResourceApiClient;
         }
 
         /// <summary>
