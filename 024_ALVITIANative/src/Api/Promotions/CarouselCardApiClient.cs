@@ -77,7 +77,7 @@ namespace ALVITIA.Native.Api.Promotions
 
             // ThrowOnError makes HTTP failures throw, and GetCarouselCardsAsync turns them into
             // null.
-            var response = await Get<BlitzCarouselCardsResponse>(engine.PromotionOptInsApi, path + $"?{parameters}", 0, new HttpRequestOptions { ThrowOnError = true }, null, true, false, false, true, null, null);
+            var response = await Get<BlitzCarouselCardsResponse>(engine.PromotionOptInsApi, path + $"?{parameters}", (int)CarouselCardEndpoints.GetCarouselCards, new HttpRequestOptions { ThrowOnError = true }, null, true, false, false, true, null, null);
             return BlitzToLegacyCarouselCardsResponse(response);
         }
 
