@@ -328,22 +328,22 @@ namespace ALVITIA.Native.Utilities
                 return;
             }
 
-            var ff = _appStorage.GetSetting<List<FeatureFlag>>(AppStorageSettingKey.FeatureFlagOverrides)
+            var pusherDebugOverride = _appStorage.GetSetting<List<FeatureFlag>>(AppStorageSettingKey.FeatureFlagOverrides)
                    .Find((flag) => flag.Feature == FeatureSwitchManager.PusherDebug_Enabled.Feature);
 
             // Overrides take effect only on physical devices, and only when an override for the
             // pusher debug flag is stored.
-            if (ff != null && DeviceInfo.DeviceType == DeviceType.Physical)
+            if (pusherDebugOverride != null && DeviceInfo.DeviceType == DeviceType.Physical)
             {
                 // _debugEnabled keeps enable and disable idempotent across repeated flag
                 // notifications.
-                if (ff.GetState() == FeatureState.Enabled && !_debugEnabled)
+                if (pusherDebugOverride.GetState() == FeatureState.Enabled && !_debugEnabled)
                 {
                     Accelerometer.ShakeDetected += Accelerometer_ShakeDetected;
                     Accelerometer.Start(SensorSpeed.UI);
                     _debugEnabled = true;
                 }
-                else if (ff.GetState() == FeatureState.Disabled && _debugEnabled)
+                else if (pusherDebugOverride.GetState() == FeatureState.Disabled && _debugEnabled)
                 {
                     Accelerometer.Stop();
                     Accelerometer.ShakeDetected -= Accelerometer_ShakeDetected;
