@@ -180,7 +180,7 @@ namespace ALVITIA.Social.Api
 
                 // A missing success or bet key makes ToString throw, so the catch returns an empty
                 // string.
-                var successEnum = result["success"].ToString();
+                var success = result["success"].ToString();
                 // A bet that is a JSON object comes back as its indented JSON text.
                 return result["bet"].ToString();
             }
