@@ -128,13 +128,13 @@ namespace ALVITIA.SportingEvents.Repositories
             // When no data has loaded yet, the check yields null rather than false, and the method
             // returns a group with null MiddleTerm and Teams.
             if (_teamLogosEventGroups?.ContainsKey(eventGroupId) == false) return null;
-            var teamLogosResponse = new ALVITIA.Native.Models.TeamLogosEventGroup()
+            var teamLogosEventGroup = new ALVITIA.Native.Models.TeamLogosEventGroup()
             {
                 EventGroupId = eventGroupId,
                 MiddleTerm = _teamLogosEventGroups?[eventGroupId].MiddleTerm,
                 Teams = _teamLogosEventGroups?[eventGroupId].Teams
             };
-            return teamLogosResponse;
+            return teamLogosEventGroup;
         }
 
         public bool IsPlayerLogosEnabled(string eventGroupId)
