@@ -43,10 +43,9 @@ namespace ALVITIA.SportingEvents.Repositories
         /// </summary>
         public EventViewModel GetViewModelByEventId(string eventId)
         {
-            var result = Values
+            return Values
                 .SelectMany(d => d.Values)
                 .FirstOrDefault(eventVm => eventVm?.EventModel?.EventId == eventId);
-            return result;
         }
         
         public EventViewModel GetViewModel(Event eventModel, EventViewMode viewMode, bool shouldForceUpdate = false)
