@@ -235,18 +235,18 @@ namespace ALVITIA.Native.Utilities
             }
         }
 
-        private void OnMessageReceived(PusherMessage obj)
+        private void OnMessageReceived(PusherMessage message)
         {
             // Exceptions from MessageReceived listeners are caught so they do not propagate back
             // into the pusher client.
             try
             {
-                MessageReceived?.Invoke(this, obj);
-                PusherTracker.AddNewMessage(obj?.Data, obj?.Channel);
+                MessageReceived?.Invoke(this, message);
+                PusherTracker.AddNewMessage(message?.Data, message?.Channel);
             }
             catch (Exception e)
             {
-                Console.WriteLine("Pusher OnMessageReceivedError: " + e.Message + " - On Message: " + obj.Data);
+                Console.WriteLine("Pusher OnMessageReceivedError: " + e.Message + " - On Message: " + message.Data);
             }
         }
 
