@@ -48,7 +48,7 @@ namespace ALVITIA.Native.Colors {
 			}
 		}
 
-		private void SwitchColorMode(object obj) {
+		private void SwitchColorMode(object sender) {
 			// Handlers run in the order added, and one that throws stops the rest.
 			themeChangeHandlers.ForEach(handler => { handler(); });
 		}

@@ -321,7 +321,7 @@ namespace ALVITIA.Native.Utilities
             }
         }
 
-        private void HandleFeatureFlagsObtained(Application obj)
+        private void HandleFeatureFlagsObtained(Application sender)
         {
             if (!_appStorage.ContainsSetting(AppStorageSettingKey.FeatureFlagOverrides))
             {

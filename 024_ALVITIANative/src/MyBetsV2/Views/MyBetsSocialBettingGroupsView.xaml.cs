@@ -58,7 +58,7 @@ namespace ALVITIA.Native.MyBetsV2.Views
             return _socialView.View;
         }
 
-        private void SocialNeedsRefreshAction(object obj)
+        private void SocialNeedsRefreshAction(object sender)
         {
             // The widget may have no reload command or may refuse to run it; that refresh is then
             // dropped.

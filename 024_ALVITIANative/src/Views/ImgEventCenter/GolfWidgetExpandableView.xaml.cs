@@ -112,7 +112,7 @@ namespace ALVITIA.Native.Views.ImgEventCenter
         /// <summary>
         /// The view model is told before the animation starts.
         /// </summary>
-        private void OnExpandCollapse(View obj)
+        private void OnExpandCollapse(View tappedView)
         {
             if (_isExpanded)
             {

@@ -51,7 +51,7 @@ namespace ALVITIA.Native.Views.Promotions
         /// <summary>
         /// Taps are ignored unless the binding context is a PromotionViewModel.
         /// </summary>
-        private async void OpenTermsModal(View arg1, object arg2)
+        private async void OpenTermsModal(View tappedView, object parameter)
         {
             if (BindingContext is PromotionViewModel)
                 await ((PromotionViewModel)BindingContext).PushTermsModal();
