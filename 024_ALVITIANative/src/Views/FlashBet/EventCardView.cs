@@ -522,18 +522,18 @@ namespace ALVITIA.Native.Views.FlashBet
 					{
 						var fadeOutPossession1 = _team1Possession.FadeTo(0, 300, Easing.CubicInOut);
 						var fadeOutPossession2 = _team2Possession.FadeTo(0, 300, Easing.CubicInOut);
-						var fadeTeamLogo1 = _team1LogoImage.TranslateTo(0, 0, 300, Easing.CubicInOut);
-						var fadeTeamLogo2 = _team2LogoImage.TranslateTo(0, 0, 300, Easing.CubicInOut);
-						var fadeName1 = _team1NameLabel.TranslateTo(0, 0, 300, Easing.CubicInOut);
-						var fadeName2 = _team2NameLabel.TranslateTo(0, 0, 300, Easing.CubicInOut);
+						var slideTeamLogo1 = _team1LogoImage.TranslateTo(0, 0, 300, Easing.CubicInOut);
+						var slideTeamLogo2 = _team2LogoImage.TranslateTo(0, 0, 300, Easing.CubicInOut);
+						var slideName1 = _team1NameLabel.TranslateTo(0, 0, 300, Easing.CubicInOut);
+						var slideName2 = _team2NameLabel.TranslateTo(0, 0, 300, Easing.CubicInOut);
 						_ = await Task.WhenAll(new[]
 						{
 							fadeOutPossession1,
 							fadeOutPossession2,
-							fadeTeamLogo1,
-							fadeTeamLogo2,
-							fadeName1,
-							fadeName2
+							slideTeamLogo1,
+							slideTeamLogo2,
+							slideName1,
+							slideName2
 						});
 					}
 					else
