@@ -646,12 +646,11 @@ namespace ALVITIA.Native.Views
                 return;
             }
 
-            // fadeOut holds the vertical collapse and scaleOut holds the fade. Both run at the
-            // same time for 500 ms.
-            var fadeOut = _topProgressBoxView.ScaleYTo(0, 500, Easing.CubicOut);
-            var scaleOut = _topProgressBoxView.FadeTo(0, 500, Easing.CubicOut);
+            // The vertical collapse and the fade run at the same time for 500 ms.
+            var scaleOut = _topProgressBoxView.ScaleYTo(0, 500, Easing.CubicOut);
+            var fadeOut = _topProgressBoxView.FadeTo(0, 500, Easing.CubicOut);
 
-            await Task.WhenAll(fadeOut, scaleOut);
+            await Task.WhenAll(scaleOut, fadeOut);
         }
 
         /// <summary>
