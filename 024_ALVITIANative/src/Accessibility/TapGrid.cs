@@ -442,10 +442,10 @@ namespace ALVITIA.Native.Accessibility
 
         void UpdateReadableText(object newValue)
         {
-            var s = (string)newValue;
+            var readableText = (string)newValue;
             try
             {
-                AutomationProperties.SetName(_button, s);
+                AutomationProperties.SetName(_button, readableText);
             }
             catch (Exception e)
             {

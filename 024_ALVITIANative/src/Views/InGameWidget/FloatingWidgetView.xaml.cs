@@ -57,12 +57,12 @@ namespace ALVITIA.Native.Views.InGameWidget
 
         private bool _debugFlag = false;
 
-        private void Log(string s)
+        private void Log(string message)
         {
             if (_debugFlag &&
                 Device.RuntimePlatform == Device.iOS)
             {
-                Console.WriteLine(s);
+                Console.WriteLine(message);
             }
         }
 
