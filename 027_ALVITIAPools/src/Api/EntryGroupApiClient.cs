@@ -51,7 +51,7 @@ namespace ALVITIA.Pools.Api
 
             // These project and client codes label network errors from this client. LobbyApiClient
             // uses client code 0.
-            NetworkErrorProjectCode = 3;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Pools;
             NetworkErrorApiClientCode = 1;
 
             AddAlertPopOnFailure();

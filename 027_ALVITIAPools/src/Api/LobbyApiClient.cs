@@ -47,7 +47,7 @@ namespace ALVITIA.Pools.Api
 
             // Project code 3 is shared with EntryGroupApiClient. Client code 0 identifies this
             // client.
-            NetworkErrorProjectCode = 3;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Pools;
             NetworkErrorApiClientCode = 0;
 
             AddAlertPopOnFailure();

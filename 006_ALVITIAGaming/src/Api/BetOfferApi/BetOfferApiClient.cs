@@ -7,6 +7,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Api.BetOffers.Contracts;
 using ALVITIA.Native.Api.SportingEvents.Contracts;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.BetOfferApi
 {
@@ -37,8 +38,8 @@ namespace ALVITIA.Gaming.Api.BetOfferApi
                 RetryCount = 2,
                 ExponentialRetryWait = true
             };
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.BetOfferApiClient;
 
             // Registered in the constructor so every request of this client shows an alert on
             // failure.

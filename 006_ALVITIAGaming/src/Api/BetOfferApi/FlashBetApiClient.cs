@@ -7,6 +7,7 @@ using ALVITIA.Native.Utilities;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.BetOfferApi
 {
@@ -26,8 +27,8 @@ namespace ALVITIA.Gaming.Api.BetOfferApi
         public FlashBetApiClient(INavigationContext navigationContext) : base(navigationContext)
         {
             DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 17;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.FlashBetApiClient;
         }
 
         /// <summary>

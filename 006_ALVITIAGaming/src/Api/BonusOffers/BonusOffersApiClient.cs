@@ -53,7 +53,7 @@ namespace ALVITIA.Gaming.Api.BonusOffers
             _navigationContext = navigationContext;
             _xamarinTracker = xamarinTracker;
             DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
             // Every call from this client reports the GetReferAFriend code as its client code.
             NetworkErrorApiClientCode = (int)BonusOfferEndpoints.GetReferAFriend;
         }

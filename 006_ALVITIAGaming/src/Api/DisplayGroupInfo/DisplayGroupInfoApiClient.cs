@@ -7,6 +7,7 @@ using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Inf.Native.Cache;
 using ALVITIA.Native.Api;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.DisplayGroupInfo
 {
@@ -29,8 +30,8 @@ namespace ALVITIA.Gaming.Api.DisplayGroupInfo
             // Up to ten retries with exponential waits, so a persistent outage can hold a caller
             // for a long time before the fallback value comes back.
             DefaultRetryOptions = new RetryOptions { RetryCount = 10, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 4;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.DisplayGroupInfoApiClient;
             // Failures also raise an alert popup on top of the silent empty result returned below.
             AddAlertPopOnFailure();
         }

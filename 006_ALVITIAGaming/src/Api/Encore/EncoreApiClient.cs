@@ -6,6 +6,7 @@ using ALVITIA.Native.Api.Encore.Contracts;
 using System;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.Encore
 {
@@ -21,8 +22,8 @@ namespace ALVITIA.Gaming.Api.Encore
                 ExponentialRetryWait = true
             };
 
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 14;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.EncoreApiClient;
 
             AddAlertPopOnFailure();
         }

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using ALVITIA.Native.Utilities;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.EventApi
 {
@@ -28,8 +29,8 @@ namespace ALVITIA.Gaming.Api.EventApi
                 ExponentialRetryWait = true
             };
 
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 5;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.EventApiClient;
 
             AddAlertPopOnFailure();
         }

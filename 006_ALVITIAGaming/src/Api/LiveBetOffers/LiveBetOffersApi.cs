@@ -33,7 +33,7 @@ namespace ALVITIA.Gaming.Api.LiveBetOffers
 
         public FeaturedBetOffersApiClient(INavigationContext navigationContext) : base(navigationContext)
         {
-            NetworkErrorProjectCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
             NetworkErrorApiClientCode = 6;
         }
 

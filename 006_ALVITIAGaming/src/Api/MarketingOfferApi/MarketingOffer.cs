@@ -7,6 +7,7 @@ using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.MarketingOfferApi
 {
@@ -69,10 +70,10 @@ namespace ALVITIA.Gaming.Api.MarketingOfferApi
                 ExponentialRetryWait = false
             };
 
-            NetworkErrorProjectCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
             // Identifies this client in network error codes: events use 5, featured offers 6,
             // Encore 14 and this client 7.
-            NetworkErrorApiClientCode = 7;
+            NetworkErrorApiClientCode = (int)GamingApiClients.MarketingOfferApiClient;
         }
 
         /// <summary>

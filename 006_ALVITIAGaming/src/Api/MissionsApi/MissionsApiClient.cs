@@ -6,6 +6,7 @@ using ALVITIA.Ident.Native.Authentication;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.MissionsApi
 {
@@ -29,8 +30,8 @@ namespace ALVITIA.Gaming.Api.MissionsApi
                 RetryCount = 2,
                 ExponentialRetryWait = true
             };
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 15;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.MissionsApiClient;
         }
         
         private enum MissionsEndpoints

@@ -11,6 +11,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Api.Promotions.Contracts;
 using ALVITIA.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.PromotionalOfferApi
 {
@@ -45,9 +46,9 @@ namespace ALVITIA.Gaming.Api.PromotionalOfferApi
 
             // A failed request is retried twice, with an exponentially growing wait between tries.
             DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
             // Code 13 identifies this client in network error reports.
-            NetworkErrorApiClientCode = 13;
+            NetworkErrorApiClientCode = (int)GamingApiClients.PromotionalOfferApiClient;
         }
 
         /// <summary>

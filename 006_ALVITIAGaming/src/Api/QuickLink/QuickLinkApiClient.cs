@@ -6,6 +6,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Utilities.Features;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.QuickLink
 {
@@ -20,9 +21,9 @@ namespace ALVITIA.Gaming.Api.QuickLink
         {
             // A failed request is retried twice, with an exponentially growing wait between tries.
             DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
-            NetworkErrorProjectCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
             // Code 9 identifies this client in network error reports.
-            NetworkErrorApiClientCode = 9;
+            NetworkErrorApiClientCode = (int)GamingApiClients.QuickLinkApiClient;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using ALVITIA.Gaming.Networking;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Native.Interfaces;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Gaming.Api.RewardsApi
 {
@@ -23,9 +24,9 @@ namespace ALVITIA.Gaming.Api.RewardsApi
             _networkEngine = networkEngine;
             // A failed request is retried twice, with an exponentially growing wait between tries.
             DefaultRetryOptions = new RetryOptions {RetryCount = 2, ExponentialRetryWait = true};
-            NetworkErrorProjectCode = 0;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
             // Code 21 identifies this client in network error reports.
-            NetworkErrorApiClientCode = 21;
+            NetworkErrorApiClientCode = (int)GamingApiClients.RewardsApiClient;
             
             // Builds the summary path for a user key. For example, "abc" gives
             // "/loyaltystatus/v1/abc/summary?format=json".

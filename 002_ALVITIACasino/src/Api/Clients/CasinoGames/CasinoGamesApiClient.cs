@@ -4,6 +4,7 @@ using ALVITIA.Casino.Api.Clients.CasinoGames.Contracts;
 using ALVITIA.Inf.Native.Api;
 using ALVITIA.Inf.Native.Interfaces;
 using ALVITIA.Inf.Native.Networking;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Casino.Api.Clients.CasinoGames
 {
@@ -26,8 +27,8 @@ namespace ALVITIA.Casino.Api.Clients.CasinoGames
         {
             _networkEngine = networkEngine;
             this.DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
-            this.NetworkErrorProjectCode = 0;
-            this.NetworkErrorApiClientCode = 19;
+            this.NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            this.NetworkErrorApiClientCode = (int)GamingApiClients.CasinoGamesApiClient;
         }
         #endregion
 

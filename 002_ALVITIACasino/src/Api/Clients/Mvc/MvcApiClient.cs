@@ -11,6 +11,7 @@ using ALVITIA.Inf.Native.Networking;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Linq;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Casino.Api.Clients.Mvc
 {
@@ -47,8 +48,8 @@ namespace ALVITIA.Casino.Api.Clients.Mvc
         {
             _networkEngine = networkEngine;
             this.DefaultRetryOptions = new RetryOptions {RetryCount = 2, ExponentialRetryWait = true};
-            this.NetworkErrorProjectCode = 0;
-            this.NetworkErrorApiClientCode = 18;
+            this.NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            this.NetworkErrorApiClientCode = (int)GamingApiClients.MvcApiClient;
         }
         #endregion
 

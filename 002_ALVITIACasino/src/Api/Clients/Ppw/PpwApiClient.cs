@@ -13,6 +13,7 @@ using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Api.Encore.Contracts;
 using ALVITIA.Native.Api.Promotions.Contracts;
 using Newtonsoft.Json;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Casino.Api.Clients.Ppw
 {
@@ -57,8 +58,8 @@ namespace ALVITIA.Casino.Api.Clients.Ppw
             _networkEngine = networkEngine ?? throw new ArgumentNullException(nameof(networkEngine));
             // Two retries with exponentially growing waits between attempts.
             this.DefaultRetryOptions = new RetryOptions {RetryCount = 2, ExponentialRetryWait = true};
-            this.NetworkErrorProjectCode = 0;
-            this.NetworkErrorApiClientCode = 11;
+            this.NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            this.NetworkErrorApiClientCode = (int)GamingApiClients.PpwApiClient;
             // Appended to the query of the rollover and loyalty endpoints so those services answer
             // in JSON for a mobile client.
             this._mobileQueryParameter = $"format=json&ClientType=MOBILE";

@@ -5,6 +5,7 @@ using ALVITIA.Inf.Native.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Casino.Api.Clients.StaticResource
 {
@@ -27,8 +28,8 @@ namespace ALVITIA.Casino.Api.Clients.StaticResource
                 ExponentialRetryWait = true
             };
 
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 20;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.StaticResourceApiClient;
         }
         public async Task<List<ServiceStatusNotificationResponse>> GetServiceStatusNotificationAsync()
         {

@@ -9,6 +9,7 @@ using ALVITIA.Inf.Native.Networking;
 using ALVITIA.Native.Utilities.Features;
 using System;
 using System.Threading.Tasks;
+using ALVITIA.Native.Misc;
 
 namespace ALVITIA.Casino.Api.Clients.Wiseau
 {
@@ -31,8 +32,8 @@ namespace ALVITIA.Casino.Api.Clients.Wiseau
             DefaultRetryOptions = new RetryOptions { RetryCount = 2, ExponentialRetryWait = true };
             // Project and client codes identify this client when the base class reports network
             // errors.
-            NetworkErrorProjectCode = 0;
-            NetworkErrorApiClientCode = 16;
+            NetworkErrorProjectCode = (int)NetworkErrorProjectCodes.Gaming;
+            NetworkErrorApiClientCode = (int)GamingApiClients.WiseauApiClient;
             // Starts with "?", so every other query parameter must be appended with "&" after it.
             _mobileQueryParameter = "?format=json&ClientType=MOBILE";
         }
