@@ -249,8 +249,8 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
 
             if (SGPModel.IsOfferOpen && !SGPModel.IsOfferSuspended)
             {
-                var openSuspendedCount = 0;
-                var suspendedOpenCount = 0;
+                var closedCount = 0;
+                var suspendedCount = 0;
                 foreach (var sgpPick in SGPPicks)
                 {
                     // Skips picks missing from the new model; the remaining picks are still
@@ -264,13 +264,13 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                     sgpPick.Opacity = 1.0f;
                     if (!pick.IsMarketOpen)
                     {
-                        openSuspendedCount++;
+                        closedCount++;
                         sgpPick.SlipLine.UpdateSelectionDataState(DataStateEnum.Closed);
                         SGPModel.SameGameParlayModelState = SameGameParlayModelState.ClosedSuspended;
                     }
                     else if (pick.IsSuspended)
                     {
-                        suspendedOpenCount++;
+                        suspendedCount++;
                         sgpPick.SlipLine.UpdateSelectionDataState(DataStateEnum.Suspended);
                         SGPModel.SameGameParlayModelState = SameGameParlayModelState.ClosedSuspended;
                     }
@@ -285,15 +285,15 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                 IsAddPicksEnabled = true;
                 // A parlay needs at least two usable picks: with 3 picks and 2 closed, 3 - 2 = 1
                 // and the stake is disabled as closed.
-                bool offersAreClosed = SGPModel.Selections.Length - openSuspendedCount <= 1;
-                bool offersAreSuspended = SGPModel.Selections.Length - suspendedOpenCount <= 1;
+                bool offersAreClosed = SGPModel.Selections.Length - closedCount <= 1;
+                bool offersAreSuspended = SGPModel.Selections.Length - suspendedCount <= 1;
 
                 SlipOdds.UpdateAvailability(SGPModel.IsOfferOpen, SGPModel.IsOfferSuspended);
                 InputStake.UpdateEnabledStatus(!SGPModel.IsOfferOpen || SGPModel.IsOfferSuspended,
                     offersAreClosed || offersAreSuspended);
 
                 // Validates unless both closed and suspended picks are present at once.
-                if (shouldValidate && (openSuspendedCount == 0 || suspendedOpenCount == 0))
+                if (shouldValidate && (closedCount == 0 || suspendedCount == 0))
                 {
                     Task.Run(() => ValidateSelectionsAndCalculateOdds(CalculateBetsCaller.SlipSameGameParlayViewModel_UpdateSgpPicksWithNewState));
                 }
@@ -1258,16 +1258,13 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
 
                             NotifySgpSelectionsChanged();
 
-                            // Despite the names, openSuspendedCount counts suspended picks here
-                            // and suspendedOpenCount counts closed-market picks, the reverse of
-                            // UpdateSgpPicksWithNewState.
-                            var openSuspendedCount = SGPModel.Selections.Count(it => it.IsSuspended);
-                            var suspendedOpenCount = SGPModel.Selections.Count(it => !it.IsMarketOpen);
+                            var suspendedCount = SGPModel.Selections.Count(it => it.IsSuspended);
+                            var closedCount = SGPModel.Selections.Count(it => !it.IsMarketOpen);
                             // Eligible while the picks outnumber the suspended plus closed picks
                             // minus one. Example: 4 picks with 2 suspended and 1 closed gives 4 >
                             // 2, so eligible; 4 picks with 3 suspended and 2 closed gives 4 > 4,
                             // false. A pick that is both suspended and closed is counted twice.
-                            IsSameGameParlayEligible = SGPModel.Selections.Length > (openSuspendedCount + suspendedOpenCount) - 1;
+                            IsSameGameParlayEligible = SGPModel.Selections.Length > (suspendedCount + closedCount) - 1;
                             _shouldTrackAnalyticsForPrePack = false;
                             ResetCalculateBetsFlags();
                             BettingApp.Instance.SelectedOutcomesChanged?.Invoke(this, new PropertyChangedEventArgs(null));
@@ -1277,9 +1274,9 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
 
                 if (SlipOdds is SlipOddsViewModel eo && !eo.IsClosed && !eo.IsSuspended)
                 {
-                    var openSuspendedCount = SGPModel.Selections.Count(it => it.IsSuspended);
-                    var suspendedOpenCount = SGPModel.Selections.Count(it => !it.IsMarketOpen);
-                    var closedSuspendedCount = openSuspendedCount + suspendedOpenCount;
+                    var suspendedCount = SGPModel.Selections.Count(it => it.IsSuspended);
+                    var closedCount = SGPModel.Selections.Count(it => !it.IsMarketOpen);
+                    var closedSuspendedCount = suspendedCount + closedCount;
 
                     // calculation is non-null at this point, so this always clears the loading
                     // state.
@@ -1288,11 +1285,11 @@ namespace ALVITIA.Betting.ViewModels.BetSlip.SameGameParlay
                     // Closed when every pick is affected; suspended when all but one are. Example:
                     // 3 picks with 2 suspended gives offersAreSuspended true and offersAreClosed
                     // false.
-                    var offersAreClosed = suspendedOpenCount == SGPModel.Selections.Length ||
-                                          openSuspendedCount == SGPModel.Selections.Length ||
+                    var offersAreClosed = closedCount == SGPModel.Selections.Length ||
+                                          suspendedCount == SGPModel.Selections.Length ||
                                           closedSuspendedCount == SGPModel.Selections.Length;
-                    var offersAreSuspended = openSuspendedCount == SGPModel.Selections.Length - 1 ||
-                                             suspendedOpenCount == SGPModel.Selections.Length - 1 ||
+                    var offersAreSuspended = suspendedCount == SGPModel.Selections.Length - 1 ||
+                                             closedCount == SGPModel.Selections.Length - 1 ||
                                              closedSuspendedCount == SGPModel.Selections.Length - 1;
 
                     InputStake.UpdateEnabledStatus(offersAreClosed, offersAreSuspended, eo.IsStateLoading);
