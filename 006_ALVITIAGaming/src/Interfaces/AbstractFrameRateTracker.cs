@@ -117,15 +117,14 @@ namespace ALVITIA.Gaming.Interfaces
 
         void HandleExtrapolatedFPS(double frameTimeSeconds)
         {
-            // Despite the name this is the frame interval; e.g. 0.0167 s gives a rate of about 60.
-            double extrapolatedFrameRate = (frameTimeSeconds - _previousTimeSeconds);
+            double frameInterval = (frameTimeSeconds - _previousTimeSeconds);
             // On the first frame the interval is the full timestamp, so the first reported rate is
             // not meaningful; a frame with a zero interval reports no rate.
-            if (extrapolatedFrameRate == 0)
+            if (frameInterval == 0)
             {
                 return;
             }
-            double extrapolatedFrameRateFixed = Math.Round((1 / extrapolatedFrameRate));
+            double extrapolatedFrameRateFixed = Math.Round((1 / frameInterval));
             _trackingDelegate?.HandleFrameData(frameTimeSeconds, Convert.ToInt32(extrapolatedFrameRateFixed), 0);
 
             // set our time again the ensure the extrapolated numbers are valid.
