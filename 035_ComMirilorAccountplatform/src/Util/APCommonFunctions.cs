@@ -116,16 +116,16 @@ namespace Com.Mirilor.Accountplatform.Util
             }
 
             /// <summary>
-            /// The second parameter is a Locale despite its name. Null is passed to Java as null.
+            /// A null locale is passed to Java as null.
             /// </summary>
             [Register("formatAsCurrency", "(DLjava/util/Locale;)Ljava/lang/String;", "")]
-            public unsafe string FormatAsCurrency(double _this_formatAsCurrency, Java.Util.Locale currency)
+            public unsafe string FormatAsCurrency(double _this_formatAsCurrency, Java.Util.Locale locale)
             {
                 try
                 {
                     JniArgumentValue* args = stackalloc JniArgumentValue[2];
                     args[0] = new JniArgumentValue(_this_formatAsCurrency);
-                    args[1] = new JniArgumentValue(currency == null ? IntPtr.Zero : currency.Handle);
+                    args[1] = new JniArgumentValue(locale == null ? IntPtr.Zero : locale.Handle);
                     var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod("formatAsCurrency.(DLjava/util/Locale;)Ljava/lang/String;", this, args);
                     // TransferLocalRef releases the JNI local reference after the string is
                     // copied. A null Java result gives a null string.
@@ -133,7 +133,7 @@ namespace Com.Mirilor.Accountplatform.Util
                 }
                 finally
                 {
-                    GC.KeepAlive(currency);
+                    GC.KeepAlive(locale);
                 }
             }
 
