@@ -74,18 +74,7 @@ namespace ALVITIA.Storybook.Dependencies
             {
                 // The push runs on the main thread, and the returned task completes only after the
                 // popup has been pushed. If PushAsync throws, the task completes with that exception.
-                Device.InvokeOnMainThreadAsync(async () =>
-                {
-                    try
-                    {
-                        await PopupNavigation.Instance.PushAsync(page, animated);
-                        completionSource.SetResult(true);
-                    }
-                    catch (Exception ex)
-                    {
-                        completionSource.SetException(ex);
-                    }
-                });
+                CompleteOnMainThread(completionSource, () => PopupNavigation.Instance.PushAsync(page, animated));
 
                 // This runs right after the push is queued, so it can fire before the popup is
                 // actually on screen.
@@ -104,18 +93,7 @@ namespace ALVITIA.Storybook.Dependencies
 
             if (PopupNavigation.Instance.PopupStack.AnyAndNotNull())
             {
-                Device.InvokeOnMainThreadAsync(async () =>
-                {
-                    try
-                    {
-                        await PopupNavigation.Instance.PopAsync(animated);
-                        completionSource.SetResult(true);
-                    }
-                    catch (Exception ex)
-                    {
-                        completionSource.SetException(ex);
-                    }
-                });
+                CompleteOnMainThread(completionSource, () => PopupNavigation.Instance.PopAsync(animated));
             }
             else
             {
@@ -135,18 +113,7 @@ namespace ALVITIA.Storybook.Dependencies
 
             if (PopupNavigation.Instance.PopupStack.AnyAndNotNull())
             {
-                Device.InvokeOnMainThreadAsync(async () =>
-                {
-                    try
-                    {
-                        await PopupNavigation.Instance.PopAllAsync(animated);
-                        completionSource.SetResult(true);
-                    }
-                    catch (Exception ex)
-                    {
-                        completionSource.SetException(ex);
-                    }
-                });
+                CompleteOnMainThread(completionSource, () => PopupNavigation.Instance.PopAllAsync(animated));
             }
             else
             {
@@ -166,18 +133,7 @@ namespace ALVITIA.Storybook.Dependencies
 
             if (PopupNavigation.Instance.PopupStack.AnyAndNotNull() && page != null)
             {
-                Device.InvokeOnMainThreadAsync(async () =>
-                {
-                    try
-                    {
-                        await PopupNavigation.Instance.RemovePageAsync(page, animated);
-                        completionSource.SetResult(true);
-                    }
-                    catch (Exception ex)
-                    {
-                        completionSource.SetException(ex);
-                    }
-                });
+                CompleteOnMainThread(completionSource, () => PopupNavigation.Instance.RemovePageAsync(page, animated));
             }
             else
             {
@@ -185,6 +141,26 @@ namespace ALVITIA.Storybook.Dependencies
             }
 
             return completionSource.Task;
+        }
+
+        /// <summary>
+        /// Runs a popup call on the main thread; the task completes with true once the call is
+        /// done, or with the exception it throws.
+        /// </summary>
+        private static void CompleteOnMainThread(TaskCompletionSource<bool> completionSource, Func<Task> popupCall)
+        {
+            Device.InvokeOnMainThreadAsync(async () =>
+            {
+                try
+                {
+                    await popupCall();
+                    completionSource.SetResult(true);
+                }
+                catch (Exception ex)
+                {
+                    completionSource.SetException(ex);
+                }
+            });
         }
 
         public INavigation GetInnerNavigation()
