@@ -75,6 +75,12 @@ namespace ALVITIA.Wallets.WalletSDK
         {
             try
             {
+                // A call made while a run is active does not start a second flow; it leaves the
+                // running flow's fields as they are and waits on its completion source.
+                if (_showQuickDepositInProgress)
+                {
+                    return await _taskCompletionSource.Task;
+                }
                 _initialRequestedDepositAmount = requestedDepositAmount;
                 _initialForceWebView = forceWebView;
                 _initialDisplayConfirmation = displayConfirmation;
@@ -94,18 +100,9 @@ namespace ALVITIA.Wallets.WalletSDK
                     _taskCompletionSource.TrySetResult(paymentResult);
                 };
 
-                // Dialog and loading page are rebuilt before the in-progress check, so a second
-                // call replaces the fields the running flow uses.
                 _quickDepositView = new DialogPage(_setPaymentResult, _navigationService);
 
                 _loadingPage = new LoadingPage();
-                // A call made while a run is active does not start a second flow; it waits on the
-                // completion source created just above, which only child pages holding the new
-                // _setPaymentResult can complete.
-                if (_showQuickDepositInProgress)
-                {
-                    return await _taskCompletionSource.Task;
-                }
                 _showQuickDepositInProgress = true;
 #pragma warning disable CS0618
                 // The loading page is only pushed for the in-app flow; the FPSDK flow presents its
