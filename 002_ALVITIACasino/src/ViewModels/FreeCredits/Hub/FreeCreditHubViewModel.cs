@@ -84,6 +84,7 @@ namespace ALVITIA.Casino.ViewModels.FreeCredits.Hub
         {
             // Reset replaces the contents in place, so bindings on ListViewModels stay attached.
             ListViewModels.Reset(BuildListViewModels(games));
+            OnPropertyChanged(nameof(ShowNoFreeCreditsLabel));
         }
 
         /// <summary>
