@@ -68,10 +68,10 @@ namespace ALVITIA.Gaming.Builders
 
                         // The view-more row is attached only after the last offer of a group, and
                         // only when some offer in it had at least OUTCOME_COLLAPSE_THRESHOLD (8)
-                        // rows. _totalOutcomeRowCount is reset per offer, so this tests the last
-                        // offer's tallest column alone. IndexOf finds the first equal item, so a
-                        // repeated offer reference would not count as last.
-                        if (offers.IndexOf(offer) == offers.Count - 1 && viewMoreEnabled && _totalOutcomeRowCount >= OUTCOME_COLLAPSE_THRESHOLD)
+                        // rows: the last offer's tallest column, or the rows earlier offers left
+                        // collapsed. IndexOf finds the first equal item, so a repeated offer
+                        // reference would not count as last.
+                        if (offers.IndexOf(offer) == offers.Count - 1 && viewMoreEnabled && (_totalOutcomeRowCount >= OUTCOME_COLLAPSE_THRESHOLD || offerListCollapsed.Any()))
                         {
                             var viewMoreBetComponentVM = new ViewMoreBetComponentViewModel(offer.OfferSubcategoryId.Value, offerEvent.EventId, offerListCollapsed);
                             offerListInitial.Add(viewMoreBetComponentVM);
