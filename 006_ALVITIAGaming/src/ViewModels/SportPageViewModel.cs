@@ -360,9 +360,9 @@ namespace ALVITIA.Gaming.ViewModels
 
                     if (FeatureManager.IsNewOfferPusherEnabled())
                     {
-                        // subcategoryId.Value throws if the subcategory has no ComponentId. In
-                        // that case the factory above already received null.
-                        _pusherClient?.SubscribeToNewOffersForBetComponent(_subscriberKey, firstOfferSubcategory.SubcategoryId, eventGroup.eventGroupId, new BetComponentForNewOffers(eventGroup.events, firstOfferSubcategory.Offers, component, subcategoryId.Value, firstOfferSubcategory.SubcategoryId, firstOfferSubcategory.Name, eventGroup.eventGroupId, builder, false, null));
+                        // A subcategory with no ComponentId subscribes with component id 0, as the
+                        // factory above already received null.
+                        _pusherClient?.SubscribeToNewOffersForBetComponent(_subscriberKey, firstOfferSubcategory.SubcategoryId, eventGroup.eventGroupId, new BetComponentForNewOffers(eventGroup.events, firstOfferSubcategory.Offers, component, subcategoryId.GetValueOrDefault(), firstOfferSubcategory.SubcategoryId, firstOfferSubcategory.Name, eventGroup.eventGroupId, builder, false, null));
                     }
                 }
                 else if (eventGroupDescriptor.name != null)
