@@ -44,11 +44,11 @@ namespace ALVITIA.Gaming.Droid.Renderers
 
                     if (gradientLabel.Orientation == GradientLabel.GradientOrientation.Horizontal)
                     {
-                        height = Control.MeasuredHeight;
+                        width = Control.MeasuredWidth;
                     }
                     else
                     {
-                        width = Control.MeasuredWidth;
+                        height = Control.MeasuredHeight;
                     }
 
                     var shader = new Android.Graphics.LinearGradient(0, 0, width, height,
