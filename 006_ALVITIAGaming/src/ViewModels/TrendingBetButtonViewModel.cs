@@ -19,7 +19,7 @@ namespace ALVITIA.Gaming.ViewModels
 	/// the bet slip and keeps the button's selected, closed and suspended state in step with the
 	/// slip.
 	/// </summary>
-	public class TrendingBetButtonViewModel : BaseViewModel, IBetButtonViewModel
+	public class TrendingBetButtonViewModel : BaseViewModel, IBetButtonViewModel, IDisposable
 	{
 		readonly OddsType _oddsType;
 		readonly BetButtonHostPage _hostPage;
@@ -188,5 +188,7 @@ namespace ALVITIA.Gaming.ViewModels
 
 		bool IsOutcomeSelected()
 			=> App.SelectedOutcomesRepository?.IsOutcomeSelected(_outcomeId, null) == true;
+
+		public void Dispose() => App.SelectedOutcomesChanged -= SelectedOutcomesChanged;
 	}
 }
