@@ -226,6 +226,10 @@ namespace ALVITIA.Gaming.ViewModels
 
             ClearMarketData();
 
+            // The trending lists shown without a league are cached nowhere: they are released here.
+            foreach (var component in MasterList)
+                component.Dispose();
+
             // Clear trending bets data
             if (_trendingMarketsSecondaryTabs != null)
             {
