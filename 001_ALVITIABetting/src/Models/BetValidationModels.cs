@@ -292,10 +292,10 @@ namespace ALVITIA.Betting.Models
                         Selection selection1 = calculateBetsResponse.SelectionsForYourBet?.FirstOrDefault(sel => selection.Id == sel.Id);
                         if (selection1 != null)
                         {
-                            // The message carries the suspended state from before the update,
-                            // because IsSuspended is only overwritten on the next line.
+                            // The message carries the server's suspended state, which the lines
+                            // below also store.
                             var eventSuspendMessage = "validated-suspend-outcome-" + selection.Id;
-                            SafeMessagingCenter.Send<object, bool>(this, eventSuspendMessage, selection.IsSuspended);
+                            SafeMessagingCenter.Send<object, bool>(this, eventSuspendMessage, selection1.IsSuspended);
 
                             // Selections found in SelectionsForYourBet take the server's state.
                             // Selections that are not found keep their current state.

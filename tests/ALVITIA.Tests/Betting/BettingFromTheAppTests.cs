@@ -357,6 +357,36 @@ namespace ALVITIA.Tests.Betting
         }
 
         /// <summary>
+        /// The slip tells a same game parlay's leg the state the wager service answers for it: a leg
+        /// answered suspended is told so on the first answer.
+        /// </summary>
+        [Fact]
+        public async Task ASameGameParlaysLegAnsweredSuspendedIsToldSoOnTheFirstAnswer()
+        {
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("SameGameParlay_Enabled")) { Credentials = ("demo", "Passw0rd1") };
+            ((StandInGeoLocationClient)app.Get<IGeoLocationClient>()).Location = "US-NJ";
+            app.Backend.WagerSuspended.Add("1003");
+            var message = ALVITIA.Betting.Constants.MessagingCenterConstants.VALIDATED_SUSPEND_OUTCOME + "1003";
+            var told = new System.Collections.Concurrent.ConcurrentQueue<bool>();
+            ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Subscribe<object, bool>(this, message, (_, suspended) => told.Enqueue(suspended));
+            try
+            {
+                app.Driver.Start();
+                await SignIn(app);
+                Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"Celtics same game parlay\"")), app.Driver.Show());
+                app.Driver.Execute("tap +650#2");
+                await OpenFromTheBar(app);
+                // The parlay's answer is told first (the answer's plain selections follow).
+                Assert.True(await HeaderTests.Eventually(() => !told.IsEmpty), app.Driver.Show());
+                Assert.True(told.TryPeek(out var first) && first);
+            }
+            finally
+            {
+                ALVITIA.Inf.Native.Utilities.SafeMessagingCenter.Unsubscribe<object, bool>(this, message);
+            }
+        }
+
+        /// <summary>
         /// A same game parlay's leg whose market closes after its card is priced reads closed on the
         /// slip's parlay (the wager service prices the parlay on its open leg alone), which can't be placed as it is.
         /// </summary>
