@@ -9,9 +9,9 @@ namespace ALVITIA.Betting.Models
 	{
 		public TeaserPickModel(CombinationOutcome teaserOutcome, BaseSelectedOutcomeModel originalOutcome)
 		{
-			Id = teaserOutcome.ProviderOutcomeId;
+			Id = teaserOutcome?.ProviderOutcomeId;
 			// A missing line counts as 0, so the change equals the whole teased line.
-			var teasedLine = teaserOutcome.Line ?? 0;
+			var teasedLine = teaserOutcome?.Line ?? 0;
 			var originalOutcomeLine = originalOutcome?.OutcomeModel.line ?? 0;
 
 			OutcomeLabel = originalOutcome?.OutcomeLabel;
