@@ -522,10 +522,10 @@ namespace ALVITIA.Betting.MyBetsV2.Models.Bets.Shelby
 
         private void UpdateIsLive()
         {
-            // The Any lambda ignores its argument, so it repeats the score panel check rather than
-            // checking each selection.
+            // The bet is live when its score panel or any selection's own score panel is in
+            // progress.
             var containsLiveSelections = TeamScoreInfoModel?.Status.Value == EventStatus.InProgress || 
-                                         (Selections?.Any(_ => TeamScoreInfoModel?.Status.Value == EventStatus.InProgress) ?? false);
+                                         (Selections?.Any(selection => selection.TeamScoreModel?.Status.Value == EventStatus.InProgress) ?? false);
             CashOutModel?.UpdateIsLive(containsLiveSelections);
         }
 
