@@ -41,15 +41,13 @@ namespace ALVITIA.Betting.ViewModels
                 {
                     // first, remember that the PBA info has been seen
                     _appStorage.SetSetting(AppStorageSettingKey.HasSeenPbaInfo, true);
+                    _pbaInfo = value;
                     // then open the PBA info page while action is required
                     if(_betSlipNavigator.IsActionRequired)
                     {
-                        // This opens the page with the value held in the field, not the incoming
-                        // one, and returns without storing the new value.
                         _betSlipNavigator.OpenPbaInfo(_pbaInfo);
                         return;
                     }
-                    _pbaInfo = value;
                 }
             }
         }
