@@ -40,8 +40,6 @@ namespace ALVITIA.Betting.Views
                 // Runs on the main thread because it animates and replaces child views.
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    await StartGridLoadingAsync(grid);
-
                     foreach (View view in grid.Children)
                     {
                         // Only cells built by GenerateLabel are ContentView-wrapped labels. Each
@@ -63,6 +61,8 @@ namespace ALVITIA.Betting.Views
                             content.Content = loadingImage;
                         }
                     }
+
+                    await StartGridLoadingAsync(grid);
                 });
             }
         }
