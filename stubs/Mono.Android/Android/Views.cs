@@ -47,7 +47,9 @@ namespace Android.App
 {
 	public partial class Activity
 	{
-		public void RunOnUiThread (Action action) => throw new JniUnavailableException ("Activity.RunOnUiThread");
+		// Its caller here (a web view's chrome client) is called on the UI thread, where Android runs
+		// the action at once.
+		public void RunOnUiThread (Action action) => action ();
 	}
 }
 
@@ -107,7 +109,9 @@ namespace Android.Webkit
 	public abstract partial class PermissionRequest
 	{
 		public abstract string [] GetResources ();
+		public const string ResourceVideoCapture = "android.webkit.resource.VIDEO_CAPTURE";
 		public abstract void Grant (string [] resources);
+		public abstract void Deny ();
 	}
 
 	public partial class GeolocationPermissions : Java.Lang.Object

@@ -20,6 +20,42 @@ namespace ALVITIA.Tests.Android
             public void Invoke(string origin, bool allow, bool retain) => Answer = $"{origin} {allow} {retain}";
         }
 
+        // The web page's side of a camera or microphone request (the platform web view's request).
+        private sealed class Request : PermissionRequest
+        {
+            private readonly string[] _resources;
+            public string Answer;
+            public Request(params string[] resources) : base(System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer) => _resources = resources;
+            public override string[] GetResources() => _resources;
+            public override void Grant(string[] resources) => Answer = "grant " + string.Join(" ", resources);
+            public override void Deny() => Answer = "deny";
+        }
+
+        /// <summary>
+        /// A web page asks for the camera and the microphone: only the camera, which the document
+        /// upload uses, is granted, and a page asking for the microphone alone is refused.
+        /// </summary>
+        [Fact]
+        public void AWebPageIsGrantedTheCameraAloneOfWhatItAsksFor()
+        {
+            var app = MainActivityTests.OnBackend();
+            try
+            {
+                var client = new MyDocUploadFormsWebviewRendererClient(MainActivity.Instance);
+                var both = new Request("android.webkit.resource.VIDEO_CAPTURE", "android.webkit.resource.AUDIO_CAPTURE");
+                var microphone = new Request("android.webkit.resource.AUDIO_CAPTURE");
+                client.OnPermissionRequest(both);
+                client.OnPermissionRequest(microphone);
+
+                Assert.Equal("grant android.webkit.resource.VIDEO_CAPTURE", both.Answer);
+                Assert.Equal("deny", microphone.Answer);
+            }
+            finally
+            {
+                MainActivityTests.Stop(app);
+            }
+        }
+
         [Fact]
         public void AWebPagesLocationPromptIsAnsweredOnceByTheDevicesAnswerOrAtOnceWhenGranted()
         {

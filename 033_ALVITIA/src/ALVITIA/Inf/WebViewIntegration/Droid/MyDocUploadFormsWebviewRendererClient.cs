@@ -44,7 +44,13 @@ namespace ALVITIA.Inf.WebViewIntegration.Droid
         {
 			 _activity.RunOnUiThread(() =>
 			{
-				request.Grant(request.GetResources());
+				// Only the camera, which the document upload takes its pictures with, is granted; a
+				// page asking for anything else (the microphone, ...) is refused.
+				var camera = Array.FindAll(request.GetResources(), resource => resource == PermissionRequest.ResourceVideoCapture);
+				if (camera.Length > 0)
+					request.Grant(camera);
+				else
+					request.Deny();
 			});
 		}
 
