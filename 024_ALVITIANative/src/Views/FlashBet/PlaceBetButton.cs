@@ -102,6 +102,8 @@ namespace ALVITIA.Native.Views.FlashBet
 		{
 			base.OnBindingContextChanged();
 
+			var previousSelectedBetButton = SelectedBetButton;
+
 			// Unsubscribe from the current selection before replacing it, so its events stop
 			// restyling this button.
 			if (SelectedBetButton != null)
@@ -120,6 +122,14 @@ namespace ALVITIA.Native.Views.FlashBet
 				var selectedButtonFromParent = VisualTreeHelper.GetChildren<BetButton>(cardFront).FirstOrDefault(betButton => betButton.IsButtonSelected);
 
 				SelectedBetButton = selectedButtonFromParent;
+			}
+
+			// A selection that stays (the same button, or no CardFront) is not set again, so the
+			// handlers removed above are added back here.
+			if (SelectedBetButton != null && SelectedBetButton == previousSelectedBetButton)
+			{
+				SelectedBetButton.PropertyChanged += SelectedBetButton_PropertyChanged;
+				SelectedBetButton.PropertyChanging += SelectedBetButton_PropertyChanging;
 			}
 		}
 
