@@ -32,8 +32,9 @@ namespace ALVITIA.Native.Arena
         private static double ClosedWidth = 51f;
         private static double SuspendedWidth = 76f;
         private static double IconWidth = 25f;
-        public Style BetOddsStateStyle { get; }
-        public Style SelectionLineStateStyle { get; }
+        // Read from the mode when used, since the mode is set only after the constructor has run.
+        public Style BetOddsStateStyle => IsWagerSplitMode == OddsStyleMode.WagerSplit ? LabelStyles.Get(LabelStyleType.Body) : LabelStyles.Get(LabelStyleType.TAGS, LabelStyleSize.Large);
+        public Style SelectionLineStateStyle => IsWagerSplitMode == OddsStyleMode.WagerSplit ? LabelStyles.Get(LabelStyleType.Body) : LabelStyles.Get(LabelStyleType.TAGS, LabelStyleSize.Medium);
         public OddsStyleMode IsWagerSplitMode { get; set; }
 
         public OddsDataLabel() : this(DataStrategyEnum.SelectionLine) { }
@@ -65,18 +66,6 @@ namespace ALVITIA.Native.Arena
             }
 
             _dataStrategyEnum = dataStrategyEnum;
-
-            if (IsWagerSplitMode == OddsStyleMode.WagerSplit)
-            {
-                BetOddsStateStyle = LabelStyles.Get(LabelStyleType.Body);
-                SelectionLineStateStyle = LabelStyles.Get(LabelStyleType.Body);
-            }
-            else
-            {
-                BetOddsStateStyle = LabelStyles.Get(LabelStyleType.TAGS, LabelStyleSize.Large);
-                SelectionLineStateStyle = LabelStyles.Get(LabelStyleType.TAGS, LabelStyleSize.Medium);
-            }
-
 
             // Both strategies start with the BetOdds tag style. SelectionLine switches to its own
             // style only when it enters Closed or Suspended.
