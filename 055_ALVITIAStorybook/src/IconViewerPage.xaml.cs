@@ -119,7 +119,7 @@ namespace ALVITIA.Storybook
                 {
                     ImageSource = SportIcons.Get(new SportIcons.IconIds()
                     {
-                        DisplayGroupId = "dkc"
+                        DisplayGroupId = x.ToString()
                     }, true),
                     Name = $"{key}: {x}"
                 });
@@ -127,7 +127,7 @@ namespace ALVITIA.Storybook
                 {
                     ImageSource = SportIcons.Get(new SportIcons.IconIds()
                     {
-                        DisplayGroupId = "dke"
+                        DisplayGroupId = DKE
                     }, true),
                     Name = $"{key}: {DKE}",
                 });
