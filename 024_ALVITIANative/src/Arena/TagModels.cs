@@ -132,7 +132,7 @@ namespace ALVITIA.Native.Arena
         {
             Tag = TagModelEnum.ProgressiveParlay,
             Foreground = "\uE969",
-            Background = "\uE969",
+            Background = "\uE968",
             ForegroundLight = ArenaColors.Get(ColorName.Watermelon, 700),
             BackgroundLight = ArenaColors.Get(ColorName.Watermelon, 0),
             ForegroundDark = ArenaColors.Get(ColorName.Watermelon, 400),
