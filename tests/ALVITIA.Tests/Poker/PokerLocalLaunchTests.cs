@@ -70,7 +70,7 @@ namespace ALVITIA.Tests.Poker
             var lobbyFolder = Path.Combine(_storage, $"web-lobby-{_app.Get<IGamingNetworkEngine>().CurrentEnvironmentString}");
             Directory.CreateDirectory(lobbyFolder);
             File.WriteAllText(Path.Combine(lobbyFolder, "index.html"),
-                $"<script>var api = \"{_app.Backend.BaseUri.Authority}\";</script>");
+                $"<script>var api = \"{_app.Backend.BaseUri.Authority}\", pub = \"https://public-{_app.Backend.BaseUri.Authority}\";</script>");
 
             var manager = PokerRequestListenerFactoryService.GetPokerLocalLoadManager(_storage, PokerAssetType.Lobby);
             Assert.Same(manager, PokerRequestListenerFactoryService.GetPokerLocalLoadManager(_storage, PokerAssetType.Lobby));
@@ -81,9 +81,9 @@ namespace ALVITIA.Tests.Poker
                 using var http = new HttpClient();
 
                 // "/lobby" is redirected to the root, which serves the unpacked index page with
-                // the remote host rewritten to the local lobby server.
+                // the remote host, and its public- address, rewritten to the local lobby server.
                 var page = await http.GetStringAsync(new Uri(launchUri, "lobby"));
-                Assert.Equal($"<script>var api = \"http://localhost:{launchUri.Port}\";</script>", page);
+                Assert.Equal($"<script>var api = \"http://localhost:{launchUri.Port}\", pub = \"http://localhost:{launchUri.Port}/\";</script>", page);
 
                 // The notification file is reverse-proxied, without SSL, to the sportsbook host.
                 var notifications = await http.GetStringAsync(new Uri(launchUri, "static/pkr-notification-v2.json"));

@@ -96,15 +96,14 @@ namespace ALVITIA.Poker.LocalLaunch.ResourceManagers
             {
                 updatedContent = updatedContent.Replace($"{client.BaseUri.GetLeftPart(UriPartial.Authority)}", "");
             }
-            if (updatedContent.Contains(client.BaseUri.Authority))
-            {
-                updatedContent = updatedContent.Replace($"{client.BaseUri.Authority}", "");
-            }
-
             if (updatedContent.Contains("https://public-"))
             {
                 updatedContent = updatedContent.Replace($"https://public-{client.BaseUri.Authority}",
                     $"http://localhost:{PokerRequestListenerFactoryService.LobbyPort}/");
+            }
+            if (updatedContent.Contains(client.BaseUri.Authority))
+            {
+                updatedContent = updatedContent.Replace($"{client.BaseUri.Authority}", "");
             }
             return updatedContent;
         }
