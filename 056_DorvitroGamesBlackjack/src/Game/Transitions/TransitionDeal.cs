@@ -93,7 +93,6 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 					if (handTransitionData.m_NewCards.Count > this.m_CardsDealt)
 					{
 						int cardsDealt = this.m_CardsDealt;
-						this.m_CardsDealt++;
 						Matrix cardPlacement = handTransitionData.m_Hand.GetCardPlacement(cardsDealt, handTransitionData.m_NewCards.Count, true, false);
 						this.CreateCardAnim(handTransitionData.m_NewCards[cardsDealt], TransitionCard.CardAnimationType.ToPlayerFaceUp, cardPlacement);
 					}
@@ -105,6 +104,7 @@ namespace Dorvitro.Games.Blackjack.Game.Transitions
 						return;
 					}
 					this.m_HandDealt = 0;
+					this.m_CardsDealt++;
 					this.m_DealToNextPlayerHand = false;
 					return;
 				}
