@@ -302,8 +302,8 @@ namespace Dorvitro.Games.Blackjack.Game {
                     if (handState.isSplitHand && !string.IsNullOrEmpty(handState.splitFrom)) {
                         // If the parent is missing from the order, IndexOf gives -1 and the split
                         // hand is inserted at the front.
-                        int parentIndex = m_NextGameState.playOrder.IndexOf(handState.splitFrom);
                         m_NextGameState.playOrder.Remove(handId);
+                        int parentIndex = m_NextGameState.playOrder.IndexOf(handState.splitFrom);
                         m_NextGameState.playOrder.Insert(parentIndex + 1, handId);
                     }
                 }
