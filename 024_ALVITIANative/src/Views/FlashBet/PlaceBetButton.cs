@@ -124,12 +124,12 @@ namespace ALVITIA.Native.Views.FlashBet
 				SelectedBetButton = selectedButtonFromParent;
 			}
 
-			// A selection that stays (the same button, or no CardFront) is not set again, so the
-			// handlers removed above are added back here.
+			// A selection that stays (the same button, or no CardFront) is not set again, so its
+			// property-changed handler does not run: it is run here to add back the handlers
+			// removed above.
 			if (SelectedBetButton != null && SelectedBetButton == previousSelectedBetButton)
 			{
-				SelectedBetButton.PropertyChanged += SelectedBetButton_PropertyChanged;
-				SelectedBetButton.PropertyChanging += SelectedBetButton_PropertyChanging;
+				UpdateSelectedBetButton();
 			}
 		}
 
