@@ -40,11 +40,10 @@ namespace ALVITIA.Betting.Utilities
                 }
             }
 
-            // ToDictionary throws if two distinct rewards share an Id, since Distinct only removes
-            // equal reward instances.
+            // Rewards of one group share their group id; the first of them stands for the group.
             var dictReward = (rewards.AvailableRewards ?? Enumerable.Empty<Reward>())
                                .Where(reward => reward?.Id != null)
-                               .Distinct()
+                               .DistinctBy(reward => reward.Id)
                                .ToDictionary(reward => reward.Id, reward => reward);
 
             foreach (string validRewardId in validRewards)
