@@ -52,7 +52,7 @@ namespace ALVITIA.Native.MyBetsV2.Views
 
             // Subscribed only once per view, because this method runs only under the first-binding
             // guard.
-            SafeMessagingCenter.Subscribe<object>(Application.Current,
+            SafeMessagingCenter.Subscribe<object>(this,
                 DKSocialMessagingCenterKeys.SocialNeedsRefresh.ToString(), SocialNeedsRefreshAction, null);
 
             return _socialView.View;
