@@ -166,7 +166,7 @@ namespace ALVITIA.Native.Views.FlashBet
 			{
 				IsDisabled = true;
 			}
-			else if (string.IsNullOrEmpty(InputText) || (decimal.TryParse(InputText, out decimal amount) && amount < 0.1m))
+			else if (string.IsNullOrEmpty(InputText) || !decimal.TryParse(InputText, out decimal amount) || amount < 0.1m)
 			{
 				IsDisabled = true;
 			}
