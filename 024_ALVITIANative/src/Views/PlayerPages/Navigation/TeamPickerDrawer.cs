@@ -303,9 +303,10 @@ namespace ALVITIA.Native.Views.PlayerPages.Navigation
 		{
 			base.OnBindingContextChanged();
 
-			// Resets State to its default, PageLoading, before the new context is checked, so a
-			// PageError forced for an earlier context does not carry over.
-			ClearValue(StateProperty);
+			// Binds State to the new context again before it is checked, so a PageError forced for
+			// an earlier context (setting it dropped the binding) does not carry over, and a context
+			// already past loading keeps the state it has.
+			this.SetBinding(StateProperty, new Binding(nameof(TeamPlayerPickerViewModel.State)));
 
 			if (this.BindingContext is not TeamPlayerPickerViewModel vm)
 			{
