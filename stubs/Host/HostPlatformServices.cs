@@ -44,10 +44,14 @@ namespace ALVITIA.Host
             // A web page's script reaches the app through its web view's bridge, as the Android JSBridge hands it on.
             Xamarin.Forms.Platform.Stub.PageDriver.WebCall = (view, name, payload) =>
                 ((ALVITIA.Inf.WebViewIntegration.BaseWebView)view).InvokeAction(new ALVITIA.Inf.WebViewIntegration.JsToNativeCall { Name = name, PayloadJson = payload });
-            locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
+            RegisterTouchFeedback(locator);
             locator.RegisterSingle<IRemoteConfigUtility>(() => new HostRemoteConfigUtility());
             locator.RegisterSingle<ALVITIA.Poker.LocalLaunch.Interfaces.IPokerLocalLaunchCookieHelper>(() => new HostPokerLocalLaunchCookieHelper());
         }
+
+        /// <summary>The device's touch feedback, which the platform hands the storybook app in too (its keypads and segmented controls play it).</summary>
+        public static void RegisterTouchFeedback(IDependencyLocator locator)
+            => locator.RegisterSingle<ITouchFeedbackService>(() => new HostTouchFeedback());
 
         /// <summary>As Android's, the poker game page's local-launch cookies need no syncing here.</summary>
         class HostPokerLocalLaunchCookieHelper : ALVITIA.Poker.LocalLaunch.Interfaces.IPokerLocalLaunchCookieHelper

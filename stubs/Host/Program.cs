@@ -203,6 +203,7 @@ namespace ALVITIA.Host
             => constructor.GetParameters()
                 .Select(p => typeof(Exception).IsAssignableFrom(p.ParameterType) ? failure
                     : p.ParameterType == typeof(Action<IDependencyLocator>) && constructor.DeclaringType.Assembly.GetName().Name == "ALVITIA.Gaming" ? (Action<IDependencyLocator>)(locator => PlatformRegistrations(locator, () => Environment.GetEnvironmentVariable("ALVITIA_LOGIN")))
+                    : p.ParameterType == typeof(Action<IDependencyLocator>) && constructor.DeclaringType.Assembly.GetName().Name == "Storybook" ? (Action<IDependencyLocator>)HostPlatformServices.RegisterTouchFeedback
                     : p.HasDefaultValue ? p.DefaultValue
                     : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)
                 .ToArray();

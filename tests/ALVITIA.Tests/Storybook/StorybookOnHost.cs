@@ -5,7 +5,7 @@ using Xamarin.Forms.Platform.Stub;
 namespace ALVITIA.Tests.Storybook
 {
     /// <summary>
-    /// The storybook app as the host starts it (`-- storybook`: the brand config and window service
+    /// The storybook app as the host starts it (`-- storybook`: the brand config, window service and touch feedback
     /// the platform hands in first), stopped as a closed app stops when its test ends.
     /// </summary>
     public sealed class StorybookOnHost : IDisposable
