@@ -217,8 +217,6 @@ namespace ALVITIA.Gaming.Builders
 
 			var offerSubcategoryKeys = label_to_betbuttons.Keys.ToList();
 
-			//Column title row under the header
-			collapsedCellList.Add(SportListMemberFactory.CreateBetComponentViewModel(offerSubcategoryKeys, null, -1, "", null, null));
 			if (ShouldAddToGroupingList(viewMoreEnabled))
 			{
 				if (_offerHeaderMode == OfferHeaderMode.OfferName)
@@ -239,6 +237,8 @@ namespace ALVITIA.Gaming.Builders
 				}
 				initialCellList.Add(SportListMemberFactory.CreateBetComponentViewModel(offerSubcategoryKeys, null, -1, "", null));
 			}
+			//Column title row under the header
+			collapsedCellList.Add(SportListMemberFactory.CreateBetComponentViewModel(offerSubcategoryKeys, null, -1, "", null, null));
 
 			//THE COLUMNS
 			int numberOfColumns = label_to_betbuttons.Keys.Count();
