@@ -621,22 +621,23 @@ namespace ALVITIA.Gaming.ViewModels
         {
             var displayGroup = await _betOfferApiClient.GetDisplayGroup(DisplayGroupId, true);
             
-            // Unlike PopulateDisplayGroup, this path has no null guards. A null display group,
-            // event group or offer list throws inside the background task.
-            var events =  displayGroup
+            // As in PopulateDisplayGroup, a missing display group reads as an empty one, and a
+            // league sent without its event group (past the populated ones), events or offers,
+            // or a subcategory sent without its offers, adds nothing.
+            var events =  displayGroup?
                                 .EventGroupDescriptors?
-                                .SelectMany(eventGroupDescriptor => eventGroupDescriptor.eventGroup.events)
+                                .SelectMany(eventGroupDescriptor => eventGroupDescriptor.eventGroup?.events ?? new List<Event>())
                                 .ToList();
 
-            var offers = displayGroup
+            var offers = displayGroup?
                             .EventGroupDescriptors?
-                            .SelectMany(eventGroupDescriptor => eventGroupDescriptor.eventGroup.offerCategories)
-                            .SelectMany(categories => categories
-                                .offerSubcategoryDescriptors
+                            .SelectMany(eventGroupDescriptor => eventGroupDescriptor.eventGroup?.offerCategories ?? new List<OfferCategory>())
+                            .SelectMany(categories => (categories
+                                .offerSubcategoryDescriptors ?? new List<OfferSubcategoryDescriptor>())
                                 .SelectMany(subcategoryDescriptor => subcategoryDescriptor
-                                                                            .offerSubcategory
-                                                                            .Offers
-                                                                            .SelectMany(offers => offers))).ToList();
+                                                                            .offerSubcategory?
+                                                                            .Offers?
+                                                                            .SelectMany(offers => offers) ?? new List<Native.Api.BetOffers.Contracts.Offer>())).ToList();
             
             _pusherClient.RefreshOutcomesOnResume(_subscriberKey, DisplayGroupId, offers, events);
             

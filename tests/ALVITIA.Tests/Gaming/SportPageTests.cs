@@ -36,5 +36,26 @@ namespace ALVITIA.Tests.Gaming
             Assert.IsNotType<SportPage>(app.Driver.CurrentPage);
             Assert.Empty(viewModel.MasterList);
         }
+
+        /// <summary>
+        /// With the resume refresh of outcomes, a resumed app reprices the sport page's rows from
+        /// the display group fetched again, though a league past the first three comes without its
+        /// event group.
+        /// </summary>
+        [Fact]
+        public async Task AResumeRepricesTheSportPagesRowsThoughALeagueComesWithoutItsEventGroup()
+        {
+            using var app = new GamingAppOnBackend(StartLoadsTests.SavedOverrides("NewOnResumeRefresh_Enabled"));
+            app.Backend.DisplayGroups[0].EventGroups.AddRange(new[] { ("88809", "CFL"), ("88810", "XFL"), ("88811", "USFL") });
+            app.Driver.Start();
+            app.Driver.Execute("open dksb://sb/sport/88670561");
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+150\"")), app.Driver.Show());
+
+            app.Backend.LeagueEvents["88808"][0].GameLines[2] = ("Moneyline", null, "+165", "-190");
+            app.Driver.Execute("sleep");
+            app.Driver.Execute("resume");
+
+            Assert.True(await HeaderTests.Eventually(() => app.Driver.ShowNow().Contains("label \"+165\"")), app.Driver.Show());
+        }
     }
 }
