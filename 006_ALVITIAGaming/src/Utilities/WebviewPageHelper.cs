@@ -170,7 +170,10 @@ namespace ALVITIA.Gaming.Utilities
             }
             else if (_refreshOnLogout)
             {
-                _authenticationModule.LoggedOut += Refresh;
+                // Held only while the page is shown, as the page's own logout handling is, so a
+                // closed page no longer reloads on logouts nor stays alive through the handler.
+                WebviewPage.WebViewPage.Appearing += (sender, e) => _authenticationModule.LoggedOut += Refresh;
+                WebviewPage.WebViewPage.Disappearing += (sender, e) => _authenticationModule.LoggedOut -= Refresh;
             }
 
             var webviewSessionModel = new WebViewSessionModel();
