@@ -310,6 +310,8 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                 try
                 {
                     HttpRequestMessage mediaAssetsRequest;
+                    // The request's body can be read once only; both remote requests send this copy.
+                    var body = ReadBody(incomingRequest);
                     if (resource.MediaAssetsPath != null)
                     {
                         if (!_mediaTypeDataStore.TryGetMediaType(incomingRequest.Url, out string incomingMediaType))
@@ -322,7 +324,7 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                         {
                             Method = new HttpMethod(incomingRequest.HttpMethod),
                             RequestUri = requestUri,
-                            Content = new StringContent(ReadBody(incomingRequest), Encoding.UTF8, incomingMediaType)
+                            Content = new StringContent(body, Encoding.UTF8, incomingMediaType)
                         };
                         SynchronizeHeaders(incomingRequest, mediaAssetsRequest, resource.MediaAssetsPath);
                         try
@@ -361,7 +363,7 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                         {
                             Method = new HttpMethod(incomingRequest.HttpMethod),
                             RequestUri = requestUri,
-                            Content = new StringContent(ReadBody(incomingRequest), Encoding.UTF8, "application/json")
+                            Content = new StringContent(body, Encoding.UTF8, "application/json")
                         };
                         SynchronizeHeaders(incomingRequest, mediaAssetsRequest, resource.RemoteAssetPath);
                         try
