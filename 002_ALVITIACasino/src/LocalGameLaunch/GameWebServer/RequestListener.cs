@@ -217,6 +217,15 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                 contentBytes = response.Content;
                 foreach (var header in response.Headers)
                 {
+                    if (header.Key == "Set-Cookie")
+                    {
+                        // Cookies cannot share a header, so each goes on its own Set-Cookie line.
+                        foreach (var cookie in header.Value.Split('\n'))
+                        {
+                            context.Response.AppendHeader(header.Key, cookie);
+                        }
+                        continue;
+                    }
                     context.Response.AddHeader(header.Key, header.Value);
                 }
                 if (!string.IsNullOrWhiteSpace(response.MediaType))
@@ -500,7 +509,7 @@ namespace ALVITIA.Casino.LocalGameLaunch.GameWebServer
                     string value = "";
                     foreach (var val in responseHeader.Value)
                     {
-                        value = (value == "" ? val : value + "; " + val);
+                        value = (value == "" ? val : value + (responseHeader.Key == "Set-Cookie" ? "\n" : "; ") + val);
                     }
                    
                     headerCollection.Add(responseHeader.Key, value);
