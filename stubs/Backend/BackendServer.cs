@@ -212,7 +212,8 @@ namespace ALVITIA.Backend
             }
             context.Response.StatusCode = response.Status;
             foreach (var header in response.Headers)
-                context.Response.Headers[header.Key] = header.Value;
+                foreach (var value in header.Value.Split('\n')) // one line per value, as for each cookie
+                    context.Response.Headers.Add(header.Key, value);
             if (response.Body != null)
             {
                 var bytes = Encoding.UTF8.GetBytes(response.Body as string ?? JsonConvert.SerializeObject(response.Body));

@@ -22,6 +22,9 @@ namespace ALVITIA.Backend
             new PokerNotification { Mode = "warn", Message = "Poker maintenance tonight", SiteExperiences = { "NJ-POK" } },
         };
 
+        /// <summary>Cookies the host sets with the notification, each on its own Set-Cookie line.</summary>
+        public List<string> PokerNotificationCookies { get; } = new List<string>();
+
         public class PokerSiteConfig
         {
             public string MinLobbyVersion;
@@ -50,15 +53,20 @@ namespace ALVITIA.Backend
                     ["blackjackGameGuid"] = se.Value.BlackjackGameGuid,
                 }))).ToString()));
 
-            Map("GET", "/(static|crisis)/pkr-notification-v2.json", req => BackendResponse.Ok(
-                new JArray(PokerNotifications.Select(n => new JObject
+            Map("GET", "/(static|crisis)/pkr-notification-v2.json", req =>
+            {
+                var response = BackendResponse.Ok(new JArray(PokerNotifications.Select(n => new JObject
                 {
                     ["siteExperiences"] = new JArray(n.SiteExperiences),
                     ["enabled"] = n.Enabled,
                     ["mode"] = n.Mode,
                     ["message"] = n.Message,
                     ["nativeMessage"] = n.Message,
-                })).ToString()));
+                })).ToString());
+                if (PokerNotificationCookies.Count > 0)
+                    response.Headers["Set-Cookie"] = string.Join("\n", PokerNotificationCookies);
+                return response;
+            });
         }
     }
 }

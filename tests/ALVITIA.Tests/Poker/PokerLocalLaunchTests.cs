@@ -85,9 +85,12 @@ namespace ALVITIA.Tests.Poker
                 var page = await http.GetStringAsync(new Uri(launchUri, "lobby"));
                 Assert.Equal($"<script>var api = \"http://localhost:{launchUri.Port}\", pub = \"http://localhost:{launchUri.Port}/\";</script>", page);
 
-                // The notification file is reverse-proxied, without SSL, to the sportsbook host.
-                var notifications = await http.GetStringAsync(new Uri(launchUri, "static/pkr-notification-v2.json"));
-                Assert.Contains("Poker maintenance tonight", notifications);
+                // The notification file is reverse-proxied, without SSL, to the sportsbook host,
+                // and each cookie the host sets with it is passed on as its own.
+                _app.Backend.PokerNotificationCookies.AddRange(new[] { "session=s1; Path=/", "region=nj; Path=/" });
+                var proxied = await http.GetAsync(new Uri(launchUri, "static/pkr-notification-v2.json"));
+                Assert.Contains("Poker maintenance tonight", await proxied.Content.ReadAsStringAsync());
+                Assert.Equal(_app.Backend.PokerNotificationCookies, proxied.Headers.GetValues("Set-Cookie"));
                 Assert.Contains("GET /static/pkr-notification-v2.json", _app.Backend.Received);
             }
             finally

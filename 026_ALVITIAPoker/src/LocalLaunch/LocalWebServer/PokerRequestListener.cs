@@ -210,6 +210,13 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                                     {
                                         // The body is sent whole with its length, so a proxied chunked encoding is not passed on.
                                         if (header.Key == "Transfer-Encoding") continue;
+                                        if (header.Key == "Set-Cookie")
+                                        {
+                                            // Cookies cannot share a header, so each goes on its own Set-Cookie line.
+                                            foreach (var cookie in header.Value.Split('\n'))
+                                                context.Response.AppendHeader(header.Key, cookie);
+                                            continue;
+                                        }
                                         context.Response.AddHeader(header.Key, header.Value);
                                     }
 
@@ -574,7 +581,7 @@ namespace ALVITIA.Poker.LocalLaunch.LocalWebServer
                     var headerValues = "";
                     foreach (var hv in header.Value)
                     {
-                        headerValues = headerValues == "" ? hv : headerValues + "; " + hv;
+                        headerValues = headerValues == "" ? hv : headerValues + (header.Key == "Set-Cookie" ? "\n" : "; ") + hv;
                     }
 
                     responseHeaders.Add(header.Key, headerValues);
