@@ -103,6 +103,21 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
             _timer.Start();
         }
 
+        public override void OnAppearing()
+        {
+            base.OnAppearing();
+            _timer?.Start();
+        }
+
+        /// <summary>
+        /// The pots stop rotating while the page is not shown; OnAppearing starts them again.
+        /// </summary>
+        public override void OnDiappearing()
+        {
+            base.OnDiappearing();
+            _timer?.Stop();
+        }
+
         /// <summary>
         /// The timer raises Elapsed on a thread-pool thread, so its ticks are posted here on the
         /// UI thread before the properties change.
