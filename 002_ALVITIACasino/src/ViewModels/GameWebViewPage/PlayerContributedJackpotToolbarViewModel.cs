@@ -294,6 +294,21 @@ namespace ALVITIA.Casino.ViewModels.GameWebViewPage
             _timer.Start();
         }
 
+        public override void OnAppearing()
+        {
+            base.OnAppearing();
+            _timer?.Start();
+        }
+
+        /// <summary>
+        /// The pots stop rotating while the page is not shown; OnAppearing starts them again.
+        /// </summary>
+        public override void OnDiappearing()
+        {
+            base.OnDiappearing();
+            _timer?.Stop();
+        }
+
         /// <summary>
         /// Font size and padding depend on the title and must-drop state. A must-drop pot of
         /// 1,000,000 or more uses size 9, a smaller one size 10, and a plain single-level pot with
